@@ -1,0 +1,10 @@
+namespace AxCybeNix
+{
+    /// <summary>
+    /// Handler signature for the right double-click event; receives the sender plus its
+    /// event-argument object.
+    /// </summary>
+    public delegate void _DGarraRex_SURE_REC_VIEWER_SDKEvents_nxm_on_right_double_clickEventHandler(
+            object sender,
+            _DGarraRex_SURE_REC_VIEWER_SDKEvents_nxm_on_right_double_clickEvent e);
+}

@@ -1,0 +1,685 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Threading;
+using System.Collections;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace JavaRemoteSetting
+{
+    public class JavaSettingPageUpdater
+    {
+        public delegate void AsyncExceptionHandler(Exception e);
+        public delegate void LogMessageHandler(Object sender, String text );
+        public delegate void SettingPageRetrievedEventHandler(bool isSettingPageAvaliable);
+        public delegate void UpdateProgressChangedEventHandler(int progress);
+        public delegate void UpdateCompletedEventHandler();
+
+        private const string HTML_REPLACEMENT_SECTION_OPEN = "<!--Start-->";
+        private const string HTML_REPLACEMENT_SECTION_CLOSE = "<!--End-->";
+        private const string HTML_COMMENT_OPEN = "<!--";
+        private const string HTML_COMMENT_CLOSE = "-->";
+        private const string KEY_VERSION = "version";
+        private const string KEY_CONTENT = "content";
+        public const string LOCAL_TEMP_FOLDER = "TEMP";
+        public const string REMOTE_SETTING_PAGE = "Setting.html";
+        public const string LOCAL_SETTING_PAGE_GEN = "GenSetting.html";
+        public const string LOCAL_SETTING_PAGE_ORG = "OrgSetting.html";
+
+        private Control m_parent;
+        private WebClient m_webClient;
+        private AsyncFileUpdater m_fileUpdater;
+
+        private string m_localPath;
+        private string m_remotePath;
+        private bool m_isSettingPageRetrieved;
+        private int m_asyncExceptionCount;
+        private CultureInfo m_cultureInfo = CultureInfo.InvariantCulture;
+
+        public SettingPageRetrievedEventHandler settingPageRetrievedEvent;
+        public UpdateProgressChangedEventHandler updateProgressChangedEvent;
+        public UpdateCompletedEventHandler updateCompletedEvent;
+        public AsyncExceptionHandler asyncExceptionEvent;
+        public LogMessageHandler logMessageEvent;
+
+
+        public JavaSettingPageUpdater(Control parent, string localPath, string remotePath)
+        {
+            m_webClient = new WebClient();
+            m_parent = parent;
+            this.m_localPath = localPath;
+            this.m_remotePath = remotePath;
+
+            if (m_remotePath.Contains(Path.DirectorySeparatorChar.ToString()))
+            {
+                this.m_remotePath = this.m_remotePath.Replace(Path.DirectorySeparatorChar, '/');
+                if (!this.m_remotePath.Contains("file:///"))
+                {
+                    this.m_remotePath = "file:///" + this.m_remotePath;
+                }
+            }
+            else
+            {
+                if (!this.m_remotePath.Contains("http://"))
+                {
+                    this.m_remotePath = "http://" + this.m_remotePath;
+                }
+            }
+        }
+
+        public static String FindLatestJavaVersion(String localPath, String model)
+        {
+            if (!Directory.Exists(localPath + Path.DirectorySeparatorChar + model))
+            {
+                return "";
+            }
+            String[] files = Directory.GetDirectories(localPath + Path.DirectorySeparatorChar + model);
+            int[] largestVer = { 0, 0, 0 };
+            String latestVerStr = "";
+            foreach (String file in files)
+            {
+                String fileName = Path.GetFileName(file);
+                String[] fileVerArry = fileName.Split('.');
+                if (fileVerArry.Length >= 3)
+                {
+                    int[] fileVer = new int[3];
+                    for (int i = 0; i < 3; i++)
+                    {
+                        try
+                        {
+                            fileVer[i] = Int32.Parse(fileVerArry[i]);
+                        }
+                        catch (Exception)
+                        {
+                            fileVer[i] = 0;
+                        }
+                    }
+                    if (fileVer[0] * 1000000 + fileVer[1] * 1000 + fileVer[2] > largestVer[0] * 1000000 + largestVer[1] * 1000 + largestVer[2])
+                    {
+                        largestVer[0] = fileVer[0];
+                        largestVer[1] = fileVer[1];
+                        largestVer[2] = fileVer[2];
+                        latestVerStr = fileName;
+                    }
+                }
+            }
+            return latestVerStr;
+        }
+
+        private void RaiseAsyncException(Exception e)
+        {
+            m_asyncExceptionCount++;
+            if (asyncExceptionEvent != null)
+            {
+                m_parent.Invoke(asyncExceptionEvent, new object[] { e });
+            }
+        }
+
+        public void AsyncRetrieveSettingPage()
+        {
+            Thread thread = new Thread(new ThreadStart(RetrieveSettingPageThread));
+            thread.Start();
+        }
+
+        private void RetrieveSettingPageThread()
+        {
+            RetrieveSettingPage();
+        }
+
+        private bool RetrieveSettingPage()
+        {
+            m_isSettingPageRetrieved = false;
+            string destPath = m_localPath + Path.DirectorySeparatorChar + LOCAL_TEMP_FOLDER;
+
+            //check dest path if it does not exist, create it
+            try
+            {
+                if (!Directory.Exists(destPath))
+                {
+                    Directory.CreateDirectory(destPath);
+                }
+                DirectoryInfo rootDirInfo = new DirectoryInfo(destPath);
+                if ((rootDirInfo.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden)
+                {
+                    rootDirInfo.Attributes |= FileAttributes.Hidden;	//set hidden attributes
+                }
+            }
+            catch (Exception)
+            {
+                if (asyncExceptionEvent != null)
+                {
+                    RaiseAsyncException(new Exception("Error creating temp directory"));
+                }
+                return false;
+            }
+
+            try
+            {
+                //if original setting page is exist in local, delete it
+                if (File.Exists(destPath + Path.DirectorySeparatorChar + LOCAL_SETTING_PAGE_ORG))
+                {
+                    File.Delete(destPath + Path.DirectorySeparatorChar + LOCAL_SETTING_PAGE_ORG);
+                }
+            }
+            catch (Exception)
+            {
+                if (asyncExceptionEvent != null)
+                {
+                    RaiseAsyncException(new Exception("Temp file is locked"));
+                }
+                return false;
+            }
+
+            try
+            {
+                m_webClient.DownloadFile(m_remotePath + "/" + REMOTE_SETTING_PAGE, destPath + Path.DirectorySeparatorChar + LOCAL_SETTING_PAGE_ORG);
+                m_isSettingPageRetrieved = true;
+            }
+            catch (Exception)
+            {
+                m_isSettingPageRetrieved = false;
+            }
+
+            if (settingPageRetrievedEvent != null)
+            {
+                m_parent.Invoke(new SettingPageRetrievedEventHandler(settingPageRetrievedEvent), new object[] { m_isSettingPageRetrieved });
+            }
+            return m_isSettingPageRetrieved;
+        }
+
+        public bool GetSettingPageInfo(out string version, out string[] fileList)
+        {
+            if (!m_isSettingPageRetrieved)
+            {
+                throw new Exception("Setting Page Not Retrieved");
+            }
+            //extract html
+            bool result = false;
+            version = null;
+            fileList = null;
+
+            string destPath = m_localPath + Path.DirectorySeparatorChar + LOCAL_TEMP_FOLDER;
+            StreamReader htmlSr = new StreamReader(destPath + Path.DirectorySeparatorChar + LOCAL_SETTING_PAGE_ORG);
+
+            while (!htmlSr.EndOfStream)
+            {
+                string line = htmlSr.ReadLine();
+                if (line.Contains(HTML_COMMENT_OPEN) && line.Contains(HTML_COMMENT_CLOSE))
+                {
+                    line = line.Replace(HTML_COMMENT_OPEN, "");
+                    line = line.Replace(HTML_COMMENT_CLOSE, "");
+                    if (line.ToLower(m_cultureInfo).Contains(KEY_VERSION) && line.ToLower(m_cultureInfo).Contains(KEY_CONTENT))
+                    {
+                        Hashtable lineHt = ParseLine(line, ':');
+                        version = (string)lineHt[KEY_VERSION];
+                        string[] targetFile = ((string)lineHt[KEY_CONTENT]).Split(',');
+                        for (int i = 0; i < targetFile.Length; i++)
+                        {
+                            targetFile[i] = targetFile[i].Trim();
+                        }
+                        fileList = targetFile;
+                        result = true;
+                    }
+                }
+            }
+            htmlSr.Close();
+            return result;
+        }
+
+        public void GenTargetSettingPage(String destPath, Hashtable hReplaceList)
+        {
+            if (!m_isSettingPageRetrieved)
+            {
+                throw new Exception("Setting Page Not Retrieved");
+            }
+            string tempPath = m_localPath + Path.DirectorySeparatorChar + LOCAL_TEMP_FOLDER;
+            StreamReader htmlSr = new StreamReader(tempPath + Path.DirectorySeparatorChar + LOCAL_SETTING_PAGE_ORG);
+
+            try
+            {
+                if (!Directory.Exists(destPath))
+                {
+                    Directory.CreateDirectory(destPath);
+                }
+            }
+            catch (Exception)
+            {
+                throw new Exception("Error Creating Java Setting Directory");
+            }
+
+            try
+            {
+                //if setting page is exist in local, delete it
+                if (File.Exists(destPath + Path.DirectorySeparatorChar + LOCAL_SETTING_PAGE_GEN))
+                {
+                    File.Delete(destPath + Path.DirectorySeparatorChar + LOCAL_SETTING_PAGE_GEN);
+                }
+            }
+            catch (Exception)
+            {
+                throw new Exception("Setting Page is locked");
+            }
+
+            StreamWriter htmlSw = new StreamWriter(destPath + Path.DirectorySeparatorChar + LOCAL_SETTING_PAGE_GEN);
+
+            bool replaceSectionFlag = false;
+            while (!htmlSr.EndOfStream)
+            {
+                String line = htmlSr.ReadLine();
+
+                if (line.Contains(HTML_REPLACEMENT_SECTION_OPEN))
+                {
+                    replaceSectionFlag = true;
+                    line = "";
+                }
+                else if (line.Contains(HTML_REPLACEMENT_SECTION_CLOSE))
+                {
+                    replaceSectionFlag = false;
+                    line = "";
+                }
+                else if (line.Contains(HTML_COMMENT_OPEN) || line.Contains(HTML_COMMENT_CLOSE))
+                {
+                    //remove comment section only
+                    if (replaceSectionFlag)
+                    {
+                        line = "";
+                    }
+                }
+                else if (replaceSectionFlag)
+                {
+                    Hashtable lineHt = ParseLine(line, '=');
+                    if (lineHt.ContainsKey("name") && lineHt.ContainsKey("value"))
+                    {
+                        foreach (DictionaryEntry pair in hReplaceList)
+                        {
+                            if (((string)lineHt["name"]).Equals(pair.Key.ToString().ToLower(m_cultureInfo)))
+                            {
+                                int valStart = line.ToLower(m_cultureInfo).IndexOf("value");
+                                int valS0 = line.ToLower(m_cultureInfo).IndexOf("\"", valStart);
+                                int valS1 = line.ToLower(m_cultureInfo).IndexOf("\"", valS0 + 1);
+                                if (valStart >= 0 && valS0 >= 0 && valS1 >= 0)
+                                {
+                                    if (pair.Value != null)
+                                    {
+                                        line = line.Substring(0, valS0) + "\"" + pair.Value.ToString() + "\"" + line.Substring(valS1 + 1);
+                                    }
+                                    else
+                                    {
+                                        line = "";
+                                    }
+                                }
+                                else
+                                {
+                                    throw new Exception("Error Parsing key '" + pair.Key.ToString() + "'.");
+                                }
+                            }
+                        }
+                    }
+                    else
+                    {
+                        foreach (DictionaryEntry pair in hReplaceList)
+                        {
+                            int strStart = 0;
+
+                            strStart = line.ToLower(m_cultureInfo).IndexOf(pair.Key.ToString().ToLower());
+                            if (strStart >= 0)
+                            {
+                                int strS0 = 0;
+                                int strS1 = 0;
+                                strS0 = line.IndexOf("\"", strStart);
+                                if (strS0 >= 0)
+                                {
+                                    strS1 = line.IndexOf("\"", strS0 + 1);
+                                }
+                                if (strS0 >= 0 && strS1 >= 0 && strS1 > strS0)
+                                {
+                                    if (pair.Value != null)
+                                    {
+                                        line = line.Substring(0, strS0) + "\"" + pair.Value.ToString() + "\"" + line.Substring(strS1 + 1);
+                                    }
+                                    else
+                                    {
+                                        line = "";
+                                    }
+                                }
+                                else
+                                {
+                                    throw new Exception("Error Parsing key '" + pair.Key.ToString() + "'.");
+                                }
+                            }
+                        }
+                    }
+                }
+
+                htmlSw.WriteLine(line);
+
+            }
+            htmlSr.Close();
+            htmlSw.Close();
+            FileInfo htmlFi = new FileInfo(destPath + Path.DirectorySeparatorChar + LOCAL_SETTING_PAGE_GEN);
+            if ((htmlFi.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden)
+            {
+                htmlFi.Attributes |= FileAttributes.Hidden;	//set hidden attributes
+            }
+        }
+
+        public bool IsUpdateRequired(string model, string version, string[] fileList)
+        {
+            string destPath = m_localPath + Path.DirectorySeparatorChar + model + Path.DirectorySeparatorChar + version;
+            //check destination path
+            if (!Directory.Exists(destPath))
+            {
+                return true;
+            }
+            else
+            {
+                for (int i = 0; i < fileList.Length; i++)
+                {
+                    if (!File.Exists(destPath + Path.DirectorySeparatorChar + fileList[i]))
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+
+        public void AsyncUpdateAllFile(string model, string version, string[] fileList, bool isReplaceExist)
+        {
+            string remotePath = m_remotePath;
+            version = version.Trim();
+            if (remotePath.Contains(Path.DirectorySeparatorChar.ToString()))
+            {
+                if (!remotePath.Substring(remotePath.Length - 1, 1).Equals(Path.DirectorySeparatorChar))
+                {
+                    remotePath = remotePath + Path.DirectorySeparatorChar;
+                }
+            }
+            else
+            {
+                if (!remotePath.Substring(remotePath.Length - 1, 1).Equals("/"))
+                {
+                    remotePath = remotePath + "/";
+                }
+            }
+            string destPath = m_localPath + Path.DirectorySeparatorChar + model + Path.DirectorySeparatorChar + version;
+
+            if (fileList != null)
+            {
+                foreach (string file in fileList)
+                {
+                    if (!IsInsideFolder(destPath, file))
+                    {
+                        throw new Exception("Invalid content file name '" + file + "'.");
+                    }
+                }
+            }
+
+            //check dest path if it does not exist, create it
+            try
+            {
+                if (!Directory.Exists(destPath))
+                {
+                    Directory.CreateDirectory(destPath);
+                }
+            }
+            catch (Exception)
+            {
+                throw new Exception("Error Creating Java Cache Directory");
+            }
+            File.Copy(m_localPath + Path.DirectorySeparatorChar + LOCAL_TEMP_FOLDER + Path.DirectorySeparatorChar + LOCAL_SETTING_PAGE_ORG, destPath + Path.DirectorySeparatorChar + REMOTE_SETTING_PAGE,true);
+
+            m_fileUpdater = new AsyncFileUpdater(this, destPath, remotePath, fileList, isReplaceExist);
+            m_fileUpdater.Start();
+        }
+
+        public void CancelUpdate()
+        {
+            m_fileUpdater.Cancel();
+        }
+
+        private static bool IsInsideFolder(string folder, string fileName)
+        {
+            string basePath = Path.GetFullPath(folder + Path.DirectorySeparatorChar);
+            if (!basePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
+            {
+                basePath += Path.DirectorySeparatorChar;
+            }
+            string fullPath = Path.GetFullPath(folder + Path.DirectorySeparatorChar + fileName);
+            return fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
+        }
+
+        private Hashtable ParseLine(string str, char assignIden)
+        {
+            Hashtable result = new Hashtable();
+
+            string[] value = str.Split(assignIden);
+            for (int i = 0; i < value.Length - 1; i++)
+            {
+                string key = value[i].Trim();
+                string val = value[i + 1].Trim();
+                int keyPoint = key.LastIndexOf(" ") + 1;
+                if (keyPoint <= 0)
+                {
+                    keyPoint = 0;
+                }
+                int valPoint = val.LastIndexOf(" ");
+                if (valPoint < 0)
+                {
+                    valPoint = val.IndexOf(">");
+                    if (valPoint < 0)
+                    {
+                        valPoint = val.Length;
+                    }
+                }
+
+                key = key.Substring(keyPoint).ToLower(m_cultureInfo).Trim();
+                val = val.Substring(0, valPoint);
+                key = key.Replace("'", "").Replace("\"", "");
+                val = val.Replace("'", "").Replace("\"", "");
+                result.Add(key, val);
+            }
+
+            return result;
+        }
+
+        private class AsyncFileUpdater
+        {
+            public AsyncFileUpdater(JavaSettingPageUpdater parent, string localPath, string remotePath, string[] fileList, bool isReplaceExist)
+            {
+                m_thisLock = new Object();
+                m_webClient = new WebClient();
+                m_webClient.DownloadProgressChanged += new System.Net.DownloadProgressChangedEventHandler(DownloadProgressChangedEvent);
+                m_webClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(DownloadFileCompleted);
+
+                m_parent = parent;
+                m_localPath = localPath;
+                m_remotePath = remotePath;
+                m_fileList = fileList;
+                m_isReplaceExist = isReplaceExist;
+            }
+
+            public void Start()
+            {
+                if (!m_isDownloadStarted)
+                {
+                    m_parent.logMessageEvent(this, "Start updating file");
+                    m_isDownloadStarted = true;
+                    m_downloadThread = new Thread(new ThreadStart(AsyncUpdateNextFile));
+                    m_downloadThread.Start();
+                }
+                else
+                {
+                    throw new Exception("Download is already started");
+                }
+            }
+
+            public void Cancel()
+            {
+                if (m_isDownloadStarted)
+                {
+                    m_isDownloadStarted = false;
+                    m_webClient.CancelAsync();
+                    while (m_webClient.IsBusy) { }
+
+                    //clean files
+                    for (int i = 0; i < m_fileList.Length; i++)
+                    {
+                        try
+                        {
+                            if (File.Exists(m_localPath + Path.DirectorySeparatorChar + m_fileList[i]))
+                            {
+                                m_parent.logMessageEvent(this, "Cleaning File :" + m_fileList[i]);
+                                File.Delete(m_localPath + Path.DirectorySeparatorChar + m_fileList[i]);
+                                m_parent.logMessageEvent(this, "OK");
+                            }
+                        }
+                        catch (Exception)
+                        {
+                            m_downloadThread = null;
+                            throw new Exception("Revert update fail. Cache files is locked");
+                        }
+
+                    }
+                    m_downloadThread = null;
+                }
+                else
+                {
+                    throw new Exception("Download is not started");
+                }
+            }
+
+            private JavaSettingPageUpdater m_parent;
+            private Object m_thisLock;
+            private WebClient m_webClient;
+            private Thread m_downloadThread;
+            private string m_localPath;
+            private string m_remotePath;
+            private string[] m_fileList;
+            private bool m_isReplaceExist;
+
+            private int m_currentFileIndex;
+            private bool m_isDownloadStarted;
+
+            private void AsyncUpdateNextFile()
+            {
+                lock (m_thisLock)
+                {
+                    if (m_isReplaceExist)
+                    {
+                        try
+                        {
+                            //delete existing files
+                            if (File.Exists(m_localPath + Path.DirectorySeparatorChar + m_fileList[m_currentFileIndex]))
+                            {
+                                m_parent.logMessageEvent(this, "Deleting File :" + m_fileList[m_currentFileIndex]);
+                                File.Delete(m_localPath + Path.DirectorySeparatorChar + m_fileList[m_currentFileIndex]);
+                            }
+                        }
+                        catch (Exception)
+                        {
+                            throw new Exception("Replaceing file failed. Cache files is locked");
+                        }
+                    }
+                    else
+                    {
+                        while (File.Exists(m_localPath + Path.DirectorySeparatorChar + m_fileList[m_currentFileIndex]))
+                        {
+                            m_parent.logMessageEvent(this, "Skipping File : " + m_fileList[m_currentFileIndex]);
+
+                            m_currentFileIndex++;
+                            int progress = (int)((double)m_currentFileIndex / m_fileList.Length * 100);
+                            if (m_parent.updateProgressChangedEvent != null)
+                            {
+                                m_parent.m_parent.Invoke(m_parent.updateProgressChangedEvent, new object[] { progress });
+                            }
+                            if (m_currentFileIndex > m_fileList.Length - 1)
+                            {
+                                //download complete
+                                if (m_parent.updateCompletedEvent != null)
+                                {
+                                    m_parent.m_parent.Invoke(m_parent.updateCompletedEvent);
+                                }
+                                return;
+                            }
+                        }
+                    }
+
+                    //download files
+                    try
+                    {
+                        while (m_webClient.IsBusy) { }
+                        m_parent.logMessageEvent(this, "Downloading File :" + m_fileList[m_currentFileIndex]);
+                        m_webClient.DownloadFileAsync(new Uri(m_remotePath + m_fileList[m_currentFileIndex]), m_localPath + Path.DirectorySeparatorChar + m_fileList[m_currentFileIndex]);
+                    }
+                    catch (Exception)
+                    {
+                        if (m_parent.asyncExceptionEvent != null)
+                        {
+                            m_parent.RaiseAsyncException(new Exception("Error Retrieving Setting Page Content Files"));
+                        }
+                    }
+                }
+            }
+
+            private void DownloadProgressChangedEvent(object sender, System.Net.DownloadProgressChangedEventArgs e)
+            {
+                if (m_isDownloadStarted && e.ProgressPercentage != 100)
+                {
+                    int progress = (int)((double)m_currentFileIndex / m_fileList.Length * 100 + (double)e.ProgressPercentage / m_fileList.Length);
+                    if (m_parent.updateProgressChangedEvent != null)
+                    {
+                        m_parent.m_parent.Invoke(m_parent.updateProgressChangedEvent, new object[] { progress });
+                    }
+                }
+            }
+
+            private void DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
+            {
+                //if in exception, do nothing
+                if (m_parent.m_asyncExceptionCount > 0)
+                {
+                    return;
+                }
+
+                try
+                {
+                    if (m_isDownloadStarted)
+                    {
+                        int progress = (int)((double)(m_currentFileIndex + 1) / m_fileList.Length * 100);
+                        if (m_parent.updateProgressChangedEvent != null)
+                        {
+                            m_parent.m_parent.Invoke(m_parent.updateProgressChangedEvent, new object[] { progress });
+                        }
+
+                        Console.WriteLine("Downloaded : " + m_fileList[m_currentFileIndex]);
+
+                        if (m_currentFileIndex < m_fileList.Length - 1)
+                        {
+                            m_currentFileIndex++;
+                            AsyncUpdateNextFile();
+                        }
+                        else
+                        {
+                            //download complete
+                            if (m_parent.updateCompletedEvent != null)
+                            {
+                                m_isDownloadStarted = false;
+                                m_parent.m_parent.Invoke(m_parent.updateCompletedEvent);
+                            }
+                        }
+                    }
+
+                }
+                catch (Exception ex)
+                {
+                    if (m_parent.asyncExceptionEvent != null)
+                    {
+                        m_parent.RaiseAsyncException(ex);
+                    }
+                }
+            }
+        }
+    }
+}

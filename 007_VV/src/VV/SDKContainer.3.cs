@@ -1,0 +1,440 @@
+using System;
+
+namespace VV
+{
+    public partial class SDKContainer
+    {
+        private AnalyticAreaInfo m_analyticAreaInfo = new AnalyticAreaInfo();
+        private string m_siteID = "";
+        private bool m_enableShowEventIconOnVideo = true;
+        private bool m_enableEventFlashingOnVideo = true;
+        private SDKContainer.AudioSettings m_currentAudioSetting = default(SDKContainer.AudioSettings);
+
+        /// <summary>
+        /// The rights and recording arrays are created here, before ResetVariables runs, so they
+        /// exist when that method is called. The group right array has one entry per GroupRights
+        /// value.
+        /// </summary>
+        public SDKContainer()
+        {
+            m_garraRexAccountRight.groupRight = new bool[Enum.GetValues(typeof(SDKContainer.GroupRights)).Length];
+            m_garraRexAccountRight.camMask = new bool[Global.MAX_NUM_OF_CAMERA];
+            m_garraRexAccountRight.switchMask = new bool[Global.MAX_NUM_OF_SWITCH];
+            m_serverRecordingSettings.recordingSelectedCamList = new bool[Global.MAX_NUM_OF_CAMERA];
+            ResetVariables();
+        }
+
+        public event SDKContainer.HDDStateChangedEvent OnHDDStateChangedEvent
+        {
+            add { this.jf += value; }
+            remove { this.jf -= value; }
+        }
+
+        public event SDKContainer.PAStateChangedEvent OnPAStateChangedEvent
+        {
+            add { this.jg += value; }
+            remove { this.jg -= value; }
+        }
+
+        private SDKContainer.VideoQuality m_videoQuality = SDKContainer.VideoQuality.Medium;
+        private bool[] m_associatedCamList = new bool[Global.MAX_NUM_OF_CAMERA];
+        private SDKContainer.ServerRecordingSettings m_serverRecordingSettings = default(SDKContainer.ServerRecordingSettings);
+        private SDKContainer.ServerArmDisarmStatusSettings m_serverArmDisarmStatusSettings = default(SDKContainer.ServerArmDisarmStatusSettings);
+        private SDKContainer.ServerSecuritySwitchStatusSettings m_serverSecuritySwitchStatusSettings = default(SDKContainer.ServerSecuritySwitchStatusSettings);
+        private System.Drawing.Rectangle[] m_osdIconRect = new System.Drawing.Rectangle[(int)MAX_NO_OF_ICON];
+        private string m_comPortRunTimeDataHistory = "";
+        private bool m_isComPortRunTimeEnabled = true;
+
+        public event SDKContainer.FootagePasswordProtectionEnableSettingEvent OnFootagePasswordProtectionEnableSettingEvent
+        {
+            add { this.jh += value; }
+            remove { this.jh -= value; }
+        }
+
+        private SDKContainer.VideoDisplayTextColor m_lastSelectedVideoDisplayTextColor = SDKContainer.VideoDisplayTextColor.None;
+        private bool m_lastVideoDisplayTextEnabled = true;
+        private System.Windows.Forms.Cursor m_lastCursor = System.Windows.Forms.Cursors.Default;
+        private bool m_isShowFaceOnVideo = true;
+        private string m_lastAssociatedCamListNum = "-1";
+        private int m_lastFrameRate = -1;
+
+        private int m_maxNumOfCam = Global.MAX_NUM_OF_CAMERA;
+        private int m_playbackTvtCamPage = -1;
+        private bool[] m_tvtUseMainStreamCamList = new bool[Global.MAX_NUM_OF_CAMERA];
+
+
+
+
+        private string m_siteName = "";
+        private SDKContainer.GarraRexSDKConnectionInfo m_garraRexConnectionInfo = default(SDKContainer.GarraRexSDKConnectionInfo);
+        private int m_maxNumOfSwitches = Global.MAX_NUM_OF_SWITCH;
+
+        public event SDKContainer.RequestExternalCamPropertiesReceivedEvent OnRequestExternalCamPropertiesReceivedEvent
+        {
+            add { this.ji += value; }
+            remove { this.ji -= value; }
+        }
+
+        public event SDKContainer.SetPASettingAck OnSetPASettingAck
+        {
+            add { this.jj += value; }
+            remove { this.jj -= value; }
+        }
+
+        public event SDKContainer.PAChannelReceivedEvent OnPAChannelReceivedEvent
+        {
+            add { this.jk += value; }
+            remove { this.jk -= value; }
+        }
+
+
+        /// <summary>
+        /// Request Thumbnail Event
+        /// </summary>
+        public event SDKContainer.RequestPlaybackThumbnailEvent OnRequestPlaybackThumbnailEvent
+        {
+            add { this.jl += value; }
+            remove { this.jl -= value; }
+        }
+        public event SDKContainer.PlaybackThumbnailReceivedEvent OnPlaybackThumbnailReceivedEvent
+        {
+            add { this.jm += value; }
+            remove { this.jm -= value; }
+        }
+        public event SDKContainer.LiveThumbnailReceivedEvent OnLiveThumbnailReceivedEvent
+        {
+            add { this.jn += value; }
+            remove { this.jn -= value; }
+        }
+        public event SDKContainer.RequestPlaybackThumbnailEndedEvent OnRequestPlaybackThumbnailEndedEvent
+        {
+            add { this.jo += value; }
+            remove { this.jo -= value; }
+        }
+
+        /// <summary>
+        /// DisplayModuleMouseEvent
+        /// </summary>
+        public event SDKContainer.DisplayModuleMouseEvent OnDisplayModuleMouseEvent
+        {
+            add { this.jp += value; }
+            remove { this.jp -= value; }
+        }
+
+        /// <summary>
+        /// Maps a performance mode to the frame value passed to live video. HighPerformance gives
+        /// 0; Mid, ResourceSaving and any unlisted mode all give 6; only Balance gives 12. A new
+        /// enum member falls into the default and silently gets 6.
+        /// </summary>
+        public static short GetFrameBasedOnPerformanceMode(SDKContainer.PerformanceModeSettings setting)
+        {
+            switch (setting)
+            {
+                case SDKContainer.PerformanceModeSettings.HighPerformance:
+                    return 0;
+                case SDKContainer.PerformanceModeSettings.Mid:
+                    return 6;
+                case SDKContainer.PerformanceModeSettings.Balance:
+                    return 12;
+                case SDKContainer.PerformanceModeSettings.ResourceSaving:
+                    return 6;
+                default:
+                    return 6;
+            }
+        }
+
+        /// <summary>
+        /// Chooses the live frame value from the number of slots in the view's layout style. The
+        /// bands are 1–4, 5–9, 10–16, 17–25, 26–36, and everything else. A 9-slot view uses the
+        /// 5to9 setting and a 10-slot view uses the 10to16 setting. The sender argument is not read
+        /// here.
+        /// </summary>
+        public static short GetFrameRate(object sender, VideoViewXml.VideoView view, SDKContainer.PerformanceModeSettings livePerformanceMode1to4Cam, SDKContainer.PerformanceModeSettings livePerformanceMode5to9Cam, SDKContainer.PerformanceModeSettings livePerformanceMode10to16Cam, SDKContainer.PerformanceModeSettings livePerformanceMode17to25Cam, SDKContainer.PerformanceModeSettings livePerformanceMode26to36Cam, SDKContainer.PerformanceModeSettings livePerformanceMode37to64Cam)
+        {
+            int numOfSlotInAVideoView = VideoViewXml.VideoViewCollections.GetNumOfSlotInAVideoView(view.Style);
+            short num = 0;
+
+            // Each band checks both a lower and an upper bound, so a slot count of 0 or less skips
+            // every band and falls through to the final else.
+            if (numOfSlotInAVideoView > 0 && numOfSlotInAVideoView <= 4)
+            {
+                num = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode1to4Cam);
+            }
+            else if (numOfSlotInAVideoView > 4 && numOfSlotInAVideoView <= 9)
+            {
+
+                num = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode5to9Cam);
+            }
+            else if (numOfSlotInAVideoView > 9 && numOfSlotInAVideoView <= 16)
+            {
+                num = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode10to16Cam);
+            }
+            else if (numOfSlotInAVideoView > 16 && numOfSlotInAVideoView <= 25)
+            {
+
+                num = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode17to25Cam);
+            }
+            else if (numOfSlotInAVideoView > 25 && numOfSlotInAVideoView <= 36)
+            {
+                num = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode26to36Cam);
+            }
+            else
+            {
+
+                num = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode37to64Cam);
+            }
+            return num;
+        }
+
+        public CommonClass.SlinkManager MySlinkManager
+        {
+            get
+            {
+                return this.m_mySlinkManager;
+            }
+            set
+            {
+                this.m_mySlinkManager = value;
+            }
+        }
+
+        public CommonClass.SiteTreeViewManager MySiteTreeViewManager
+        {
+            get
+            {
+                return this.m_mySiteTreeViewManager;
+            }
+            set
+            {
+                this.m_mySiteTreeViewManager = value;
+            }
+        }
+
+        public event SDKContainer.DownloadedPTZDriverEvent OnDownloadedPTZDriverEvent
+        {
+            add { this.jq += value; }
+            remove { this.jq -= value; }
+        }
+        public event SDKContainer.RequestCurrentDuplicatedRecDiskEvent OnRequestCurrentDuplicatedRecDiskEvent
+        {
+            add { this.jr += value; }
+            remove { this.jr -= value; }
+        }
+
+        public bool IsRequestingVideoInfoForVideoSettings
+        {
+            get
+            {
+                return this.m_isRequestingVideoInfoForVideoSettings;
+            }
+            set
+            {
+                this.m_isRequestingVideoInfoForVideoSettings = value;
+            }
+        }
+
+        public SDKContainer.UnitTypes UnitType
+        {
+            get
+            {
+                return this.m_unitType;
+            }
+            set
+            {
+                this.m_unitType = value;
+            }
+        }
+
+        private string m_lastDownloadedPTZDriverName = "";
+        private short m_allowDragAndDrop = 1;
+        private short m_lastZoomRatioPercent = 100;
+
+        public event SDKContainer.TvtSearchStatus OnTvtSearchStatus
+        {
+            add { this.js += value; }
+            remove { this.js -= value; }
+        }
+        public event SDKContainer.TvtBackupStatus OnTvtBackupStatus
+        {
+            add { this.jt += value; }
+            remove { this.jt -= value; }
+        }
+        public event SDKContainer.AssociatedCamChangedEvent OnAssociatedCamChangedEvent
+        {
+            add { this.ju += value; }
+            remove { this.ju -= value; }
+        }
+        public event SDKContainer.AssociatedFishEyeEvent OnAssociatedFishEyeEvent
+        {
+            add { this.jv += value; }
+            remove { this.jv -= value; }
+        }
+
+        /// <summary>
+        /// Runs when the SureLink resolver finishes with a url, an error code and the resolved ip
+        /// and port. A connection starts only if the error is non-negative, the ip is non-empty and
+        /// the port is positive. In every other case a disconnect carrying a SureLink error is
+        /// posted to the UI context.
+        /// </summary>
+        private void onSlinkResolveDone(CommonClass.GarraRexSureLink slinkEng, string url, int slinkLastError, int urlType, string ip, int port)
+        {
+            TvtSdkPackList.printDebugMessage(this, "SDK[" + this.SDKIndex + "]m_sdkType=" + m_sdkType + ", current url = " + url + ",SiteName=" + m_siteName + ",slinkLastError=" + slinkLastError + ",ip=" + ip + ",port=" + port + ",SDKContainer->onSlinkResolveDone");
+
+            string message = "";
+            string extraInfo = "";
+
+            // The decoded message and extra info are collected for any non-zero error, including
+            // positive ones. A positive error can still take the connect path, where the VMS case
+            // hands these texts to the hp handler.
+            if (slinkLastError != 0)
+            {
+                CommonClass.SureLinkDecoder.DecodeSureLinkResponseEx(slinkEng.getExpiryDay(), ref message, ref extraInfo);
+            }
+
+            // A negative error means no usable address. A zero or positive error with a valid ip
+            // and port goes on to connect.
+            if ((slinkLastError >= 0) && !String.IsNullOrEmpty(ip) && port > 0)
+            {
+                // Only the VMS playback case assigns ret. The other cases leave it at 0, so the
+                // disconnect check after the switch only fires when that case returns a negative
+                // value.
+                short ret = 0;
+                switch (m_sdkType)
+                {
+                    case Type.GarraRexVMS:
+                        {
+                            // The texts are non-empty only when the resolver reported a non-zero
+                            // error. They are passed to the hp handler before connecting, and the
+                            // connection is still attempted.
+                            if (message != "" || extraInfo != "")
+                            {
+                                if (hp != null)
+                                {
+                                    hp(this, m_sdkIndex, message, extraInfo);
+                                }
+                            }
+
+                            // For sites that are not SureRec, the site's UUID bytes are set as the
+                            // key before connecting. The first 16 bytes are read, so GetUUID must
+                            // return at least 16 bytes or indexing throws.
+                            if (false == m_garraRexConnectionInfo.isSureRec)
+                            {
+                                byte[] key = CalroZa.EnvironmentManager.SiteUUIDManager.GetUUID(this, m_garraRexConnectionInfo.siteID);
+                                GarraRexVMSSDK().TS_set_key_value(0, key[0], key[1], key[2], key[3], key[4], key[5], key[6], key[7], key[8], key[9], key[10], key[11], key[12], key[13], key[14], key[15]);
+                            }
+
+                            // The stored url is replaced with the resolved ip:port, so later reads
+                            // of url see the resolved address rather than the SureLink url.
+                            m_garraRexConnectionInfo.url = ip + ":" + port;
+                            // When no key is set, null is passed in place of the serial number for
+                            // that argument.
+                            GarraRexVMSSDK().TS_connect_server(m_garraRexConnectionInfo.url, m_garraRexConnectionInfo.userName, m_garraRexConnectionInfo.password, m_garraRexConnectionInfo.regCode, m_garraRexConnectionInfo.siteName, m_garraRexConnectionInfo.deviceType, m_garraRexConnectionInfo.cameraIdx, m_garraRexConnectionInfo.serialNumber, m_garraRexConnectionInfo.key == "" ? null : m_garraRexConnectionInfo.serialNumber, m_garraRexConnectionInfo.key);
+                        }
+                        break;
+                    case Type.GarraRexVMSPlayback:
+                        {
+                            if (m_isPlaybackTvt)
+                            {
+                                string url2 = ip + ":" + port;
+                                m_tvtSdkPackList.mUrl = url2;
+                                // Connect is called on m_playbackTvtManager before the null check
+                                // below, so the manager must already exist at this point.
+                                m_playbackTvtManager.Connect(url2, m_tvtSdkPackList.mUsername, m_tvtSdkPackList.mPassword, m_tvtSdkPackList.mConnectionMode, m_tvtSdkPackList.mAutoNATCode, m_tvtSdkPackList.mAutoNATUrl);
+
+                                if (m_playbackTvtManager != null)
+                                {
+                                    // The last text display settings are reapplied, so the new
+                                    // playback session shows the same overlay text as before.
+                                    m_playbackTvtManager.SetDisplayText(this.m_lastVideoDisplayTextEnabled, this.m_lastSelectedVideoDisplayTextColor);
+                                }
+                            }
+                            else
+                            {
+                                if (false == m_garraRexConnectionInfo.isSureRec)
+                                {
+                                    byte[] key = CalroZa.EnvironmentManager.SiteUUIDManager.GetUUID(this, m_garraRexConnectionInfo.siteID);
+                                    GarraRexVMSPlaybackSDK().TS_set_key_value(0, key[0], key[1], key[2], key[3], key[4], key[5], key[6], key[7], key[8], key[9], key[10], key[11], key[12], key[13], key[14], key[15]);
+                                }
+
+                                // Advanced mode connects with a user name as well. The plain
+                                // connect passes only the password.
+                                if (m_garraRexConnectionInfo.isAdvancedMode)
+                                {
+                                    ret = GarraRexVMSPlaybackSDK().TS_connect_advance(ip + ":" + port, m_garraRexConnectionInfo.deviceType, m_garraRexConnectionInfo.userName, m_garraRexConnectionInfo.password, m_garraRexConnectionInfo.serialNumber, m_garraRexConnectionInfo.regCode);
+                                }
+                                else
+                                {
+                                    ret = GarraRexVMSPlaybackSDK().TS_connect(ip + ":" + port, m_garraRexConnectionInfo.deviceType, m_garraRexConnectionInfo.password, m_garraRexConnectionInfo.serialNumber, m_garraRexConnectionInfo.regCode);
+                                }
+                            }
+                        }
+                        break;
+                    case Type.TvtSdk:
+                        {
+                            // The hh handler is raised before the connect is posted, so listeners
+                            // see it ahead of the TVT connection attempt.
+                            if (hh != null)
+                            {
+                                hh(this, m_sdkIndex);
+                            }
+
+                            string url2 = ip + ":" + port;
+                            m_tvtSdkPackList.mUrl = url2;
+
+                            // This callback may arrive off the UI thread, so the TVT connect is
+                            // posted to the captured UI context. If there is no context, nothing
+                            // connects and no error is raised.
+                            if (m_uiContext != null)
+                            {
+                                m_uiContext.Post(TvtConnectInMainThread, url2);
+                            }
+                        }
+                        break;
+                    case Type.MPClient:
+                        break;
+                    default:
+                        break;
+                }
+
+                // A negative result from the playback connect is reported as a disconnect on the
+                // UI thread, in the same way as a failed resolve.
+                if (ret < 0)
+                {
+                    if (m_uiContext != null)
+                    {
+                        m_uiContext.Post(DisconnectEventTriggerInMainThread, null);
+                    }
+                }
+            }
+            else
+            {
+                // Only -21 and -20 have their own errors. Every other failure, including a
+                // non-negative error with an empty ip or a port of 0 or less, is reported as
+                // SOU_INVALID.
+                CommonClass.SureLinkDecoder.Errors error = 0;
+                if (slinkLastError == -21) //The specified SureLink is not found at server. 
+                {
+                    error = CommonClass.SureLinkDecoder.Errors.SOU_NOT_FOUND;
+
+                }
+                else if (slinkLastError == -20) //All the paramters of the SureLink are valid but the url SureLink is expired. 
+                {
+                    error = CommonClass.SureLinkDecoder.Errors.SOU_EXPIRED;
+                }
+                else
+                {
+                    error = CommonClass.SureLinkDecoder.Errors.SOU_INVALID;
+                }
+
+                if (m_uiContext != null)
+                {
+                    // The error, message and extra info are posted together as one object array
+                    // for the disconnect handler on the UI thread.
+                    m_uiContext.Post(DisconnectEventTriggerInMainThread, new object[] { error, message, extraInfo });
+                }
+            }
+        }
+
+        private int m_standbyPort = 2048;
+    }
+}

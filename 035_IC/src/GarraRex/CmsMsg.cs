@@ -1,0 +1,116 @@
+using System.Collections;
+using System.Xml.Serialization;
+
+namespace GarraRex
+{
+    /// <summary>
+    /// XML message envelope
+    /// </summary>
+    [XmlRoot("CMSMSG")]
+    public class CmsMsg
+    {
+        /// <summary>
+        /// XmlSerializer writes these public fields as the HEADER, BODY and ERROR child elements of
+        /// CMSMSG. Renaming an attribute value changes the wire format that the other end parses.
+        /// </summary>
+        [XmlElement("HEADER")]
+        public Header header;
+        [XmlElement("BODY")]
+        public Body body;
+        [XmlElement("ERROR")]
+        public Error error;
+
+        /// <summary>
+        /// All three parts are created here, so a new message always serializes with empty HEADER,
+        /// BODY and ERROR elements. XmlSerializer leaves out null fields, so without this they
+        /// would be missing.
+        /// </summary>
+        public CmsMsg()
+        {
+            header = new Header();
+            body = new Body();
+            error = new Error();
+        }
+
+        /// <summary>
+        /// Message header
+        /// </summary>
+        public class Header
+        {
+            [XmlElement("CLIENT")]
+            public string client;
+            [XmlElement("MSG_ID")]
+            public string msg_id;
+            [XmlElement("NETWORK_TYPE")]
+            public string network_type;
+
+            public Header()
+            {
+                client = string.Empty;
+                msg_id = string.Empty;
+                network_type = string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Message body
+        /// </summary>
+        public class Body
+        {
+            [XmlElement("COMMAND")]
+            public string command;
+            /// <summary>
+            /// Only Parameter items are declared for this ArrayList. Adding any other type makes
+            /// XmlSerializer fail when it writes the message.
+            /// </summary>
+            [XmlArray("PARAMETERS")]
+            [XmlArrayItem("PARAM", typeof(Parameter))]
+            public ArrayList parameters;
+
+            public Body()
+            {
+                command = string.Empty;
+                parameters = new ArrayList();
+            }
+        }
+
+        /// <summary>
+        /// Name and value of a parameter
+        /// </summary>
+        public class Parameter
+        {
+            [XmlAttribute("NAME")]
+            public string name;
+            [XmlAttribute("VALUE")]
+            public string value;
+
+            /// <summary>
+            /// XmlSerializer needs a public parameterless constructor to rebuild PARAM elements on
+            /// read.
+            /// </summary>
+            public Parameter()
+            {
+            }
+
+            public Parameter(string name, string value)
+            {
+                this.name = name;
+                this.value = value;
+            }
+        }
+
+        /// <summary>
+        /// Error part of the message
+        /// </summary>
+        public class Error
+        {
+            [XmlElement("ERROR_MSG")]
+            public string error_msg;
+
+            public Error()
+            {
+                error_msg = string.Empty;
+            }
+        }
+    }
+}

@@ -1,0 +1,104 @@
+using System;
+
+namespace GarraRex.Objects
+{
+    /// <summary>
+    /// Members take implicit values from zero in order, so new models belong at the end to keep
+    /// stored numbers valid.
+    /// </summary>
+    public enum TxerTypes
+    {
+        RX, NX, MX, CX, GX, Others, ONVIF, Tvt, MXC, RXS, MP , MQ, MP4, MP8
+    }
+
+    // For Center Site Connection 
+    public enum TxerConnectionState
+    {
+        /// <summary>
+        /// Numbering starts at 100 so these states never share a value with UserConnectionState,
+        /// which starts at 200.
+        /// </summary>
+        NotDefined = 100,
+        Connecting,
+        Connected,
+        Disconnecting,
+        Timeout,
+        Error,
+        Disconnected,
+        InitiateConnection,
+        AuthenticationErr,
+        SecurityModeErr,
+        SerialNumErr,
+        RegistrationCheckingErr,
+        ServerNotFound,
+        ConnectionFull,
+        /// <summary>
+        /// The sixteen start values must stay contiguous, so StartRecvEventImage01 + n gives
+        /// channel n+1, e.g. 01 + 3 is 04.
+        /// </summary>
+        StartRecvEventImage01,
+        StartRecvEventImage02,
+        StartRecvEventImage03,
+        StartRecvEventImage04,
+        StartRecvEventImage05,
+        StartRecvEventImage06,
+        StartRecvEventImage07,
+        StartRecvEventImage08,
+        StartRecvEventImage09,
+        StartRecvEventImage10,
+        StartRecvEventImage11,
+        StartRecvEventImage12,
+        StartRecvEventImage13,
+        StartRecvEventImage14,
+        StartRecvEventImage15,
+        StartRecvEventImage16,
+        /// <summary>
+        /// The stop values follow the same contiguous order, so StopRecvEventImage01 + n gives
+        /// channel n+1.
+        /// </summary>
+        StopRecvEventImage01,
+        StopRecvEventImage02,
+        StopRecvEventImage03,
+        StopRecvEventImage04,
+        StopRecvEventImage05,
+        StopRecvEventImage06,
+        StopRecvEventImage07,
+        StopRecvEventImage08,
+        StopRecvEventImage09,
+        StopRecvEventImage10,
+        StopRecvEventImage11,
+        StopRecvEventImage12,
+        StopRecvEventImage13,
+        StopRecvEventImage14,
+        StopRecvEventImage15,
+        StopRecvEventImage16,
+        ReceivingEventImageError
+    }
+
+    // For Connection Operation
+    public enum TxerConnectionOperation
+    { 
+        /// <summary>
+        /// Starts at 2000, apart from the other connection enums.
+        /// </summary>
+        NotDefined = 2000,
+        Playback,
+        Realtime
+    }
+    // For Connection Type
+    public enum TxerConnectionType
+    {
+        /// <summary>
+        /// Shares 1000 to 1002 with UserConnectionType, so a numeric value alone does not tell the
+        /// two apart.
+        /// </summary>
+        NotDefined = 1000,
+        Dialback,
+        Direct
+    }
+
+    public enum TxerLock
+    {
+        NotDefined, Unlock, Lock
+    }
+}

@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace CybeNix
+{
+    /// <summary>
+    /// Mirrors TS_on_video_exposure, with a signed value and unsigned bounds.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void _DGarraRex_SURE_REC_VIEWER_SDKEvents_TS_on_video_exposureEventHandler(short value, ushort maxExposure, ushort minExpose, ushort defaultExposure);
+}

@@ -1,0 +1,12 @@
+namespace TalneRo
+{
+    /// <summary>
+    /// Link state of a camera connection.
+    /// </summary>
+    public enum ConnectionStatus
+    {
+        Connected,
+        ConnectionFailed,
+        Disconnected
+    }
+}
