@@ -4,7 +4,7 @@ namespace ProjectGlobal
     /// Settings are public static fields, so any caller can overwrite them at runtime; only
     /// MAX_NUM_OF_SWITCH is a compile-time constant.
     /// </summary>
-    public class ProjectGlobal
+    public partial class ProjectGlobal
     {
         public static string SOFTWARE_VERSION_FOR_LITE_AND_BUSINESS = "1.53.12";
         public static string SOFTWARE_VERSION_FOR_PRO = "1.19.00";

@@ -41,7 +41,10 @@ namespace FenriNia
             /// Tampered with Tampering.
             /// </summary>
             TriggeringAndTampering = 9,
-            TriggeredAndTampering = 12
+            TriggeredAndTampering = 12,
+
+            //a broadcast that only tells of a change, the next flag
+            Updated = 16
         }
 
         //rule action enumerator
@@ -95,7 +98,10 @@ namespace FenriNia
             UnattendedObj = 1003,
             Tamper = 1004,
             //max analytic event
-            MaxAnalyticEvent = 1005
+            MaxAnalyticEvent = 1005,
+
+            //a transmitter broadcast event that no sensor raised, outside both ranges
+            ScheduleMaintenance = 2000
         }
 
         //zone type

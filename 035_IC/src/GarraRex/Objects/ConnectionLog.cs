@@ -200,12 +200,12 @@ namespace GarraRex.Objects
                 }
                 if (temp.name.Equals("CenterDateTime"))
                 {
-                    this.centerDateTime = GarraRex.Objects.Helper.ParseDateTime(temp.value);
+                    this.centerDateTime = GarraRex.Helper.ParseDateTime(temp.value);
                     continue;
                 }
                 if (temp.name.Equals("SiteDateTime"))
                 {
-                    this.siteDateTime = GarraRex.Objects.Helper.ParseDateTime(temp.value);
+                    this.siteDateTime = GarraRex.Helper.ParseDateTime(temp.value);
                     continue;
                 }
                 if (temp.name.Equals("Remarks"))

@@ -197,12 +197,12 @@ namespace GarraRex.Objects
                 }
                 else if (temp.name.Equals("SiteDateTime"))
                 {
-                    this.siteDateTime = GarraRex.Objects.Helper.ParseDateTime(temp.value);
+                    this.siteDateTime = GarraRex.Helper.ParseDateTime(temp.value);
                     
                 }
                 else if (temp.name.Equals("CenterDateTime"))
                 {
-                    this.centerDateTime = GarraRex.Objects.Helper.ParseDateTime(temp.value);
+                    this.centerDateTime = GarraRex.Helper.ParseDateTime(temp.value);
                     
                 }
                 else if (temp.name.Equals("Serial_Num"))

@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using CmsMsg;
+using static GarraRex.CmsMsg;
 
 namespace GarraRex.Objects
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Xml.Serialization;
 using System.Globalization;
 using System.Windows.Forms;
-using GarraRexEnvironmentManager;
 
 namespace GarraRex.Objects
 {

@@ -4,7 +4,7 @@ using System.Net.Sockets;
 using System.Globalization;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using VideoViewXml.VideoViewStyles;
+using static VideoViewXml.VideoViewStyles;
 using ProjectGlobal;
 using IC;
 

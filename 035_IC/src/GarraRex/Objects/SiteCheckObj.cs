@@ -1,6 +1,6 @@
  using System;
 using System.Collections;
-using CmsMsg;
+using static GarraRex.CmsMsg;
 using System.Globalization;
 
 namespace GarraRex.Objects

@@ -1,8 +1,7 @@
-using CmsMsg;
+using static GarraRex.CmsMsg;
 using IC.ModelSync;
 using System;
 using System.Drawing;
-using GarraRex.Track;
 
 namespace GarraRex.Objects
 {

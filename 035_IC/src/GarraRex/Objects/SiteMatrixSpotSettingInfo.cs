@@ -1,6 +1,5 @@
-using CmsMsg;
+using static GarraRex.CmsMsg;
 using IC.ModelSync;
-using GarraRex.Track;
 
 namespace GarraRex.Objects
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using CmsMsg;
+using static GarraRex.CmsMsg;
 using System.Globalization;
 
 namespace GarraRex.Objects
@@ -85,7 +85,7 @@ namespace GarraRex.Objects
 		}
 
 		//Used to parse CMS parameters to this object
-        public void readCmsMsg(CmsMsg.CmsMsg msg)
+        public void readCmsMsg(CmsMsg msg)
         {
 			for (short i = 0; i < msg.body.parameters.Count; i++)
 			{

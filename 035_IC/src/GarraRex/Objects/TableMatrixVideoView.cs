@@ -1,6 +1,5 @@
 using System.Collections;
 using System;
-using GarraRex.Track;
 using GarraRex.Objects;
 using IC.ModelSync;
 

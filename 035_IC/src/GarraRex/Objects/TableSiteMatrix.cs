@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System;
 using GarraRex.Objects;
-using CmsMsg;
+using static GarraRex.CmsMsg;
 using IC.ModelSync;
 using ProjectGlobal;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using CmsMsg;
+using static GarraRex.CmsMsg;
 using System.Globalization;
 
 namespace GarraRex.Objects
@@ -125,7 +125,7 @@ namespace GarraRex.Objects
         }
 
         //This method supports the ability to read information from the given CMS object and put into this object
-        public void readCmsMsg(CmsMsg.CmsMsg msg)
+        public void readCmsMsg(CmsMsg msg)
         {
 
             for (short i = 0; i < msg.body.parameters.Count; i++)

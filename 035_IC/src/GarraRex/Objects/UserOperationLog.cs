@@ -134,12 +134,12 @@ namespace GarraRex.Objects
                 {
                     // The date is parsed by Helper.ParseDateTime, so that must accept the yyyyMMdd
                     // HH:mm:ss text written above.
-                    this.centerDateTime = GarraRex.Objects.Helper.ParseDateTime(temp.value);
+                    this.centerDateTime = GarraRex.Helper.ParseDateTime(temp.value);
                     continue;
                 }
                 if (temp.name.Equals("SiteDateTime"))
                 {
-                    this.siteDateTime = GarraRex.Objects.Helper.ParseDateTime(temp.value);
+                    this.siteDateTime = GarraRex.Helper.ParseDateTime(temp.value);
                     continue;
                 }
                 if (temp.name.Equals("Remarks"))

@@ -1,5 +1,5 @@
 using System;
-using GarraRex.CmsMsg;
+using static GarraRex.CmsMsg;
 
 namespace GarraRex.Objects
 {

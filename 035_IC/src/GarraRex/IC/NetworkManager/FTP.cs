@@ -4,7 +4,6 @@ using System.IO;
 
 using System.Timers;
 
-using GarraRex.App.VideoViewXml;
 using GarraRex.DebugTools;
 
 namespace GarraRex.IC.NetworkManager
@@ -518,6 +517,12 @@ namespace GarraRex.IC.NetworkManager
     {
         public const String UPLOAD = "UPLOAD";
         public const String DOWNLOAD = "DOWNLOAD";
+        // The command and header codes of FTP_Manager1's exchange, in TeleWin's FTP codes.
+        public const byte FTP_UPLOAD_CMD = TeleWinPacket.FTPCMD_WRITEFILEANDPROP;
+        public const byte FTP_UPLOAD_CMD_RESP = TeleWinPacket.FTPCMD_WRITEFILEACK;
+        public const byte FTP_DNLOAD_CMD = TeleWinPacket.FTPCMD_READFILE;
+        public const byte FTP_DNLOAD_CMD_RESP = TeleWinPacket.FTPCMD_RETURNFILEPROP;
+        public const byte FTP_MSG_HEAD_OKAY_FILE = TeleWinPacket.FTPHEADER_END;
         public bool sent;
         public DateTime senttime;
         public int retry_count;

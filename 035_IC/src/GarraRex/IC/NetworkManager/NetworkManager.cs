@@ -2,8 +2,6 @@ using System;
 using System.Net.Sockets;
 using System.Threading;
 using GarraRex.DebugTools;
-using GarraRex.Common;
-using CalroZa.struSet;
 
 namespace GarraRex.IC.NetworkManager
 {

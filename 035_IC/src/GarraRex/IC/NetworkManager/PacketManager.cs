@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
-using GarraRex.Helpers;
 using GarraRex.DebugTools;
 
 
@@ -406,7 +405,7 @@ namespace GarraRex.IC.NetworkManager
             byte packettype = twpacket.getPacketType();
             switch (packettype)
             {
-                case TeleWinPacket.FTP_CMD_PACKET:                  // PH 6 Receive <<               
+                case TeleWinPacket.FTP_COMMAND_PACKET:                  // PH 6 Receive <<               
                     this.decodeFtpCmdPacket(twpacket);
                     break;
                 case TeleWinPacket.FTP_DATA_PACKET:                 // PH 10 Receive <<

@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using System.Xml.Serialization;
+using GarraRex;
+using GarraRex.DebugTools;
+using GarraRex.Objects;
+using Xunit;
+
+namespace Tests.Parts
+{
+    public class GarraRexSharedTests
+    {
+        [Fact]
+        public void DebugLogWritesItsLinesToTheFileInTheNamedFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dbg" + Path.GetRandomFileName());
+            DebugLog.Init(dir);
+            try
+            {
+                DebugLog.WriteLine(this, "first line");
+                DebugLog.WriteExceptionLineEx(this, new InvalidOperationException("boom"), "Compress");
+            }
+            finally
+            {
+                DebugLog.Close();
+            }
+            DebugLog.WriteLine(this, "after close");
+
+            string[] lines = File.ReadAllLines(Path.Combine(dir, DebugLog.LOG_FILE_NAME));
+            Assert.Equal(2, lines.Length);
+            Assert.EndsWith("] GarraRexSharedTests: first line", lines[0]);
+            Assert.Contains("[Exception] [Compress] GarraRexSharedTests: System.InvalidOperationException: boom", lines[1]);
+        }
+
+        [Fact]
+        public void ObjectTravelsInACmsMsgAndReadsBack()
+        {
+            var sent = new SoftwareOperationObj();
+            sent.clientID = "7";
+            sent.operation = SoftwareOperation.ImproperRestart;
+            sent.centerDateTime = new DateTime(2005, 3, 15, 9, 55, 26);
+            var msg = new CmsMsg();
+            msg.header.msg_id = "42";
+            msg.body.command = "logSoftwareOperation";
+            msg.body.parameters = sent.convertToCmsMsgParameters();
+
+            var serializer = new XmlSerializer(typeof(CmsMsg));
+            var xml = new StringWriter();
+            serializer.Serialize(xml, msg);
+            Assert.Contains("<PARAM NAME=\"Operation\" VALUE=\"3\" />", xml.ToString());
+            var back = (CmsMsg)serializer.Deserialize(new StringReader(xml.ToString()));
+
+            var read = new SoftwareOperationObj();
+            read.readCmsMsg(back);
+            Assert.Equal("42", back.header.msg_id);
+            Assert.Equal("logSoftwareOperation", back.body.command);
+            Assert.Equal("7", read.clientID);
+            Assert.Equal(SoftwareOperation.ImproperRestart, read.operation);
+            Assert.Equal(sent.centerDateTime, read.centerDateTime);
+        }
+    }
+}
