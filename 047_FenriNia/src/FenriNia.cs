@@ -44,7 +44,11 @@ namespace FenriNia
             TriggeredAndTampering = 12,
 
             //a broadcast that only tells of a change, the next flag
-            Updated = 16
+            Updated = 16,
+
+            //the transmitter event matrix statuses of GarraRex.NetworkManager's alarm packets
+            TE_EVENT_STATUS_IDLE = 0,
+            TE_EVENT_STATUS_CANCELED = 32
         }
 
         //rule action enumerator
@@ -60,7 +64,9 @@ namespace FenriNia
             LiveAssociatedCam = 6,
             PTZ = 7,
             EventStatus = 8,
-            EventLog = 9
+            EventLog = 9,
+            //the settings of every action at once, as a transmitter reports them
+            Shared = 10
         }
 
         //event type
@@ -101,7 +107,24 @@ namespace FenriNia
             MaxAnalyticEvent = 1005,
 
             //a transmitter broadcast event that no sensor raised, outside both ranges
-            ScheduleMaintenance = 2000
+            ScheduleMaintenance = 2000,
+
+            //the transmitter event matrix of GarraRex.NetworkManager's alarm packets, indexed
+            //by these values, after the normal events
+            TE_EVENT_MATRIX_SYSTEM_FLT = 17,
+            TE_EVENT_MATRIX_UPS = 18,
+            TE_EVENT_MATRIX_DI = 19,
+            TE_EVENT_MATRIX_DO = 20,
+            TE_EVENT_MATRIX_AI = 21,
+            TE_EVENT_MATRIX_BWI = 22,
+            TE_EVENT_MATRIX_SPEED_DOME = 23,
+            TE_EVENT_MATRIX_VA = 24,
+            TE_EVENT_MATRIX_VIDEO_LOSS = 25,
+            TE_EVENT_MATRIX_MOTION_ROI = 26,
+            TE_EVENT_MATRIX_UVSS_FAN_ROI = 27,
+            TE_EVENT_MATRIX_UVSS_OPER_ROI = 28,
+            TE_EVENT_MATRIX_NSA = 29,
+            MAX_NUM_OF_EVENTS = 30
         }
 
         //zone type

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using IC;
 using GarraRex.Objects;
-using ICEnum;
 using CalroZa;
 
 namespace CommonClass

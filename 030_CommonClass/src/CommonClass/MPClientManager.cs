@@ -219,7 +219,7 @@ namespace CommonClass
 
 
 
-        private GarraRex.Objects.DisplayVideoRatio m_displayVideoRatio = DisplayVideoRatio.FullScreen;
+        private GarraRex.Objects.DisplayVideoRatio m_displayVideoRatio = DisplayVideoRatio.Auto;
 
         private bool m_isCalledDisconnect = false;
 
@@ -807,11 +807,11 @@ namespace CommonClass
                 // 1.7777 is 16/9 and 1.3333 is 4/3. Any other ratio mode leaves 0.
                 switch (m_displayVideoRatio)
                 {
-                    case DisplayVideoRatio.FullScreen:
-                    case DisplayVideoRatio.Widescreen169:
+                    case DisplayVideoRatio.Auto:
+                    case DisplayVideoRatio.R16To9:
                         aspectRatio = 1.77777777f;
                         break;
-                    case DisplayVideoRatio.Standard43:
+                    case DisplayVideoRatio.R4To3:
                         aspectRatio = 1.33333334f;
                         break;
                 }
@@ -890,14 +890,14 @@ namespace CommonClass
                 // keeps status 0 but is still posted.
                 if (eventTopic == "MotionTopic")
                 {
-                    eventType = (int)FenriNia.FenriNia.EventTypes.MotionDetection;
+                    eventType = (int)FenriNia.FenriNia.EventTypes.Motion;
                     if (data == "IsMotion=1")
                     {
-                        eventStatus = (int)FenriNia.FenriNia.EventStatus.StartTriggered;
+                        eventStatus = (int)FenriNia.FenriNia.EventStatus.Triggering;
                     }
                     else if (data == "IsMotion=0")
                     {
-                        eventStatus = (int)FenriNia.FenriNia.EventStatus.Stop;
+                        eventStatus = (int)FenriNia.FenriNia.EventStatus.Normal;
                     }
 
                 }
@@ -906,11 +906,11 @@ namespace CommonClass
                     eventType = (int)FenriNia.FenriNia.EventTypes.Alarm;
                     if (data == "IsTrigger=1")
                     {
-                        eventStatus = (int)FenriNia.FenriNia.EventStatus.StartTriggered;
+                        eventStatus = (int)FenriNia.FenriNia.EventStatus.Triggering;
                     }
                     else if (data == "IsTrigger=0")
                     {
-                        eventStatus = (int)FenriNia.FenriNia.EventStatus.Stop;
+                        eventStatus = (int)FenriNia.FenriNia.EventStatus.Normal;
                     }
                 }
 

@@ -7,7 +7,6 @@ using MelveTix;
 using System.Windows.Forms;
 
 using ProjectGlobal;
-using GarraRexControlGlobal;
 
 namespace CommonClass
 {
@@ -253,7 +252,7 @@ namespace CommonClass
                 }
                 FenriNia.FenriNia.EventTypes eventType = FenriNia.FenriNia.EventTypes.Alarm;
                 int src = 0;
-                FenriNia.FenriNia.EventStatus eventStatus = FenriNia.FenriNia.EventStatus.Norm;
+                FenriNia.FenriNia.EventStatus eventStatus = FenriNia.FenriNia.EventStatus.Normal;
                 // Matching only runs when a bare line break arrives, so the earlier text of an
                 // event is gathered first and the buffer is kept until something translates.
                 if (text == "\r\n")
@@ -305,7 +304,7 @@ namespace CommonClass
                 if (m_msg.IndexOf(m_currentDriverInfo.EventTriggerString[(int)FenriNia.FenriNia.EventTypes.Alarm]) > 0)
                 {
                     isEvent = true;
-                    eventStatus = FenriNia.FenriNia.EventStatus.Trigger;
+                    eventStatus = FenriNia.FenriNia.EventStatus.Triggering;
                     // The auto-clear timer is armed only when the driver has no clear text and a
                     // nonzero off time; the time is in seconds, so 5 gives an interval of 5000 ms.
                     if (m_currentDriverInfo.EventClearString[(int)FenriNia.FenriNia.EventTypes.Alarm] == "" && m_currentDriverInfo.EventAutoClearTimeInSec[(int)FenriNia.FenriNia.EventTypes.Alarm] != 0)
@@ -320,7 +319,7 @@ namespace CommonClass
                 else if (m_msg.IndexOf(m_currentDriverInfo.EventClearString[(int)FenriNia.FenriNia.EventTypes.Alarm]) > 0)
                 {
                     isEvent = true;
-                    eventStatus = FenriNia.FenriNia.EventStatus.Norm;
+                    eventStatus = FenriNia.FenriNia.EventStatus.Normal;
                     m_autoClearTimerList[(int)eventType].Stop ();
                 }
             }
@@ -331,7 +330,7 @@ namespace CommonClass
                 if (m_msg.IndexOf(m_currentDriverInfo.EventTriggerString[(int)FenriNia.FenriNia.EventTypes.Motion]) > 0)
                 {
                     isEvent = true;
-                    eventStatus = FenriNia.FenriNia.EventStatus.Trigger;
+                    eventStatus = FenriNia.FenriNia.EventStatus.Triggering;
                     if (m_currentDriverInfo.EventClearString[(int)FenriNia.FenriNia.EventTypes.Motion] == "" && m_currentDriverInfo.EventAutoClearTimeInSec[(int)FenriNia.FenriNia.EventTypes.Motion] != 0)
                     {
                         m_autoClearTimerList[(int)eventType].Interval = m_currentDriverInfo.EventAutoClearTimeInSec[(int)FenriNia.FenriNia.EventTypes.Motion] * 1000;
@@ -342,7 +341,7 @@ namespace CommonClass
                 else if (m_msg.IndexOf(m_currentDriverInfo.EventClearString[(int)FenriNia.FenriNia.EventTypes.Motion]) > 0)
                 {
                     isEvent = true;
-                    eventStatus = FenriNia.FenriNia.EventStatus.Norm;
+                    eventStatus = FenriNia.FenriNia.EventStatus.Normal;
                     m_autoClearTimerList[(int)eventType].Stop();
                 }
             }
@@ -353,7 +352,7 @@ namespace CommonClass
                 if (m_msg.IndexOf(m_currentDriverInfo.VCAEventTriggerString) > 0)
                 {
                     isEvent = true;
-                    eventStatus = FenriNia.FenriNia.EventStatus.Trigger;
+                    eventStatus = FenriNia.FenriNia.EventStatus.Triggering;
                     if (m_currentDriverInfo.VCAEventClearString == "" && m_currentDriverInfo.VCAEventAutoClearTimeInSec != 0)
                     {
                         m_autoClearTimerList[(int)eventType].Interval = m_currentDriverInfo.VCAEventAutoClearTimeInSec * 1000;
@@ -364,7 +363,7 @@ namespace CommonClass
                 else if (m_msg.IndexOf(m_currentDriverInfo.VCAEventClearString) > 0)
                 {
                     isEvent = true;
-                    eventStatus = FenriNia.FenriNia.EventStatus.Norm;
+                    eventStatus = FenriNia.FenriNia.EventStatus.Normal;
                     m_autoClearTimerList[(int)eventType].Stop();
                 }
             }
@@ -386,7 +385,7 @@ namespace CommonClass
                 {
                     if (OnEventReceivedEvent != null)
                     {
-                        OnEventReceivedEvent(this, (FenriNia.FenriNia.EventTypes)i, 0, FenriNia.FenriNia.EventStatus.Norm);
+                        OnEventReceivedEvent(this, (FenriNia.FenriNia.EventTypes)i, 0, FenriNia.FenriNia.EventStatus.Normal);
                     }
                     break;
                 }

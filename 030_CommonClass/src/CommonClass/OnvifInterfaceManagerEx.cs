@@ -1,5 +1,5 @@
 using CommonClass.ONVIF;
-using DllInterface;
+using static CommonClass.DllInterface;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -183,7 +183,7 @@ namespace CommonClass
 
         private int m_decodedWidth = 0;
         private int m_decodedHeight = 0;
-        private DisplayVideoRatio m_displayVideoRatio = DisplayVideoRatio.FullView;
+        private DisplayVideoRatio m_displayVideoRatio = DisplayVideoRatio.Auto;
 
         public OnvifInterfaceManagerEx(string identifier, int idx, string startUpPath, SynchronizationContext uiContext)
         {
@@ -702,7 +702,7 @@ namespace CommonClass
                                 isSuccess = mVideoDecoder.DecodeVideo(frameType, ref outW, ref outH,
                                                                       1920, 1080,
                                                                       1, (byte)codec,
-                                                                      (long)0, inBufAddr.ToInt64(), imgSize);
+                                                                      (byte)0, inBufAddr.ToInt64(), imgSize);
                             }
                             else
                             {
@@ -774,11 +774,11 @@ namespace CommonClass
                 // Full view and 16:9 both pass 16/9, about 1.778. 4:3 passes about 1.333, and any
                 // other value passes 0.
                 double vRatio = 0;
-                if (m_displayVideoRatio == DisplayVideoRatio.FullView || m_displayVideoRatio == DisplayVideoRatio.SixteenToNine)
+                if (m_displayVideoRatio == DisplayVideoRatio.Auto || m_displayVideoRatio == DisplayVideoRatio.R16To9)
                 {
                     vRatio = (double)16 / (double)9;
                 }
-                else if (m_displayVideoRatio == DisplayVideoRatio.FourToThree)
+                else if (m_displayVideoRatio == DisplayVideoRatio.R4To3)
                 {
                     vRatio = (double)4 / (double)3;
                 }

@@ -191,7 +191,7 @@ namespace CommonClass
         public void SetCamName(string text, int camIdx, bool isShow, VideoDisplayTextColor textColor)
         {
             DisplayTextOverlay(m_camNameDisplayHandle[camIdx], camIdx, isShow, text,
-                5, 0, (int)GarraRex.HorAlignment.VIEWER_TEXT_ALIGN_H_CENTER, (int)GarraRex.BottomAlignment.VIEWER_TEXT_ALIGN_V_TOP, GetTextColorFromVideoDisplayTextColor(textColor), GetBgColorFromVideoDisplayTextColor(textColor));
+                5, 0, GarraRex.DisplayMod.kAlignModeCentre, GarraRex.DisplayMod.kAlignModeTop, GetTextColorFromVideoDisplayTextColor(textColor), GetBgColorFromVideoDisplayTextColor(textColor));
         }
 
         public void SetCamDisplayDateTime(DateTime dt, int camIdx, bool isShow, VideoDisplayTextColor textColor) 
@@ -199,7 +199,7 @@ namespace CommonClass
             // The date and time use a fixed day-first, 24-hour pattern, for example 05/03/2024
             // 14:07:09.
             DisplayTextOverlay(m_camDateTimeDisplayHandle[camIdx], camIdx, isShow, dt.ToString("dd/MM/yyyy HH:mm:ss"),
-                5, 0, (int)GarraRex.HorAlignment.VIEWER_TEXT_ALIGN_H_RIGHT, (int)GarraRex.BottomAlignment.VIEWER_TEXT_ALIGN_V_TOP, GetTextColorFromVideoDisplayTextColor(textColor), GetBgColorFromVideoDisplayTextColor(textColor));
+                5, 0, GarraRex.DisplayMod.kAlignModeRight, GarraRex.DisplayMod.kAlignModeTop, GetTextColorFromVideoDisplayTextColor(textColor), GetBgColorFromVideoDisplayTextColor(textColor));
         }
 
         /// <summary>
@@ -248,27 +248,26 @@ namespace CommonClass
                     {
                         switch (eventMatrix[i].status)
                         { 
-                            case FenriNia.FenriNia.EventStatus.AlarmTampered:
-                            case FenriNia.FenriNia.EventStatus.AlarmTampering:
-                            case FenriNia.FenriNia.EventStatus.AlarmTriggered_TamperAlarm:
-                                // Both tamper states and a trigger caused by a tamper alarm all
-                                // map to the tampering icon.
+                            case FenriNia.FenriNia.EventStatus.Tampering:
+                            case FenriNia.FenriNia.EventStatus.TriggeringAndTampering:
+                            case FenriNia.FenriNia.EventStatus.TriggeredAndTampering:
+                                // Every status with tampering in it maps to the tampering icon.
                                 bIsTampering = true;
                                 break;
 
-                            case FenriNia.FenriNia.EventStatus.AlarmTriggered:
-                            case FenriNia.FenriNia.EventStatus.AlarmTriggering:
+                            case FenriNia.FenriNia.EventStatus.Triggering:
+                            case FenriNia.FenriNia.EventStatus.TriggeringAndTampered:
                                 bIsTriggering = true;
                                 break;
 
-                            case FenriNia.FenriNia.EventStatus.VLTriggered:
-                            case FenriNia.FenriNia.EventStatus.VLTriggering:
-                                // VL states set bIsTampered, which shows the AlarmTampered icon.
+                            case FenriNia.FenriNia.EventStatus.Tampered:
+                            case FenriNia.FenriNia.EventStatus.TriggeredAndTampered:
+                                // Tampered states set bIsTampered, which shows the AlarmTampered icon.
                                 bIsTampered = true;
                                 break;
 
-                            case FenriNia.FenriNia.EventStatus.RemoteTampered:
-                                // RemoteTampered sets bIsTriggered, which shows the AlarmTriggered
+                            case FenriNia.FenriNia.EventStatus.Triggered:
+                                // Triggered sets bIsTriggered, which shows the AlarmTriggered
                                 // icon, or MotionTriggered for motion events.
                                 bIsTriggered = true;
                                 break;
@@ -356,7 +355,7 @@ namespace CommonClass
             if (visible)
             {
                 // Every icon is drawn at 30 x 30, aligned to the right edge.
-                this.m_displayMod[camId].setTextureIconOrientation(handle[(int)eventType], (int)ImageFormat.IMAGE_FORMAT_PNG, x, y, this.m_eventIconSize.Width, this.m_eventIconSize.Height, (int)HorAlignment.VIEWER_TEXT_ALIGN_H_RIGHT, 0);
+                this.m_displayMod[camId].setTextureIconOrientation(handle[(int)eventType], GarraRex.DisplayMod.kFitModeAbsoluteSizeKeepRatio, x, y, this.m_eventIconSize.Width, this.m_eventIconSize.Height, GarraRex.DisplayMod.kAlignModeRight, 0);
             }
 
             this.m_displayMod[camId].setTextureEnable(handle[(int)eventType], visible);

@@ -88,7 +88,7 @@ namespace CommonClass
         /// Returned by GetThroughput when the recorder is not found, its id cannot be parsed, or
         /// its throughput type matches no known case.
         /// </summary>
-        const GarraRex.Objects.NXR.ThroughputList DEFAULT_THROUGH_PUT_WHEN_ERROR_OCCUR = GarraRex.Objects.NXR.ThroughputList.ThreeM;
+        const GarraRex.Objects.NXR.ThroughputList DEFAULT_THROUGH_PUT_WHEN_ERROR_OCCUR = GarraRex.Objects.NXR.ThroughputList._3Mbps;
         #endregion
 
         #region constructor

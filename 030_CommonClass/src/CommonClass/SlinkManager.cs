@@ -4,6 +4,8 @@ using System.Linq;
 
 namespace CommonClass
 {
+    public delegate void OnSlinkResolveDone(GarraRexSureLink slinkEng, string url, int slinkLastError, int urlType, string ip, int port);
+
     /// <summary>
     /// Spreads resolve requests over at most kMaxSlinkEng engines, always keeping at least one, so
     /// the engine at index 0 always exists.

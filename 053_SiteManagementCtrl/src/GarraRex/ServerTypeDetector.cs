@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.Threading;
 
 using MelveTix;
+using CommonClass;
 
 namespace GarraRex
 {
@@ -166,7 +167,7 @@ namespace GarraRex
 	                // including an empty one, counts as kGarraRexType.
 	                if (resultString.Contains("head"))
 	                {
-	                    eType = ServerType.kOemTvtType;
+	                    eType = ServerType.kOemTelrevexType;
 	                }
 	                else
 	                {

@@ -1,8 +1,6 @@
 namespace SiteManagementCtrl
 {
     using AxLanveLix;
-    using Communication;
-    using Communication.Enum;
     using System;
     using System.Collections.Generic;
     using System.Threading;

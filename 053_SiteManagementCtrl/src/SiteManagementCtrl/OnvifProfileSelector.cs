@@ -120,7 +120,7 @@ namespace SiteManagementCtrl
             this.m_deviceInfo.setIPPort(ipPort, ProjectGlobal.ProjectGlobal.ONVIF_HTTP_PORT);
             // For this site type the port parsed from ipPort is replaced by the standard ONVIF
             // HTTP port.
-            if (siteType == GarraRex.Objects.SiteType.TelrodexDVR)
+            if (siteType == GarraRex.Objects.SiteType.GarraRexMPOnvif)
             {
                 this.m_deviceInfo.mPort = ProjectGlobal.ProjectGlobal.ONVIF_HTTP_PORT;
             }
@@ -255,7 +255,7 @@ namespace SiteManagementCtrl
                                 int ResHeight = ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_EXPECTED_RESOLUTION_H_FOR_LIVE;
                                 // For this site type the live target size comes from MP_LIVE_WIDTH
                                 // and MP_LIVE_HEIGHT instead of the generic live target.
-                                if (this.m_siteType == GarraRex.Objects.SiteType.TelrodexDVR)
+                                if (this.m_siteType == GarraRex.Objects.SiteType.GarraRexMPOnvif)
                                 {
                                     ResWidth = ProjectGlobal.ProjectGlobal.MP_LIVE_WIDTH;
                                     ResHeight = ProjectGlobal.ProjectGlobal.MP_LIVE_HEIGHT;
@@ -286,7 +286,7 @@ namespace SiteManagementCtrl
                                 // gives 25, while a device maximum of 15 stays 15.
                                 int num4 = option.mH264FrameRateRangeMax;
                                 int num5 = ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_MAX_FRAME_RATE_ALLOW;
-                                if (this.m_siteType == GarraRex.Objects.SiteType.TelrodexDVR)
+                                if (this.m_siteType == GarraRex.Objects.SiteType.GarraRexMPOnvif)
                                 {
                                     num5 = ProjectGlobal.ProjectGlobal.MP_PROFILE_MAX_FRAME_RATE_ALLOW;
                                 }
@@ -304,7 +304,7 @@ namespace SiteManagementCtrl
                                 // The width at the HD option index is the one used to compute the
                                 // bit rate.
                                 int num9 = option.mH264ResWidthArr[this.m_siteOnvifProfile.RecStreamHDVideoProfileIdx];
-                                if (this.m_siteType == GarraRex.Objects.SiteType.TelrodexDVR)
+                                if (this.m_siteType == GarraRex.Objects.SiteType.GarraRexMPOnvif)
                                 {
                                     num7 = ProjectGlobal.ProjectGlobal.MP_VIDEO_QUALITY;
                                     num8 = CalroZa.EnvironmentManager.GetONVIFBitRate(true, ProjectGlobal.ProjectGlobal.MP_VIDEO_QUALITY, num9, num4);
@@ -339,11 +339,11 @@ namespace SiteManagementCtrl
                                 // was needed.
                                 this.m_siteobj.OnvifConfig.Name = pinfo.mProfileToken;
                                 this.m_siteobj.OnvifConfig.BitRate = pinfo.mVideoBRlimit;
-                                this.m_siteobj.OnvifConfig.ConnectionMode = ConnectionModes.TCPMode;
+                                this.m_siteobj.OnvifConfig.ConnectionMode = ConnectionModes.TCP;
                                 this.m_siteobj.OnvifConfig.FrameRate = pinfo.mVideoFR;
                                 this.m_siteobj.OnvifConfig.Resolution = new GarraRex.Objects.VideoResolution(option.mH264ResWidthArr[this.m_siteOnvifProfile.RecStreamHDVideoProfileIdx], option.mH264ResHeightArr[this.m_siteOnvifProfile.RecStreamHDVideoProfileIdx]);
                                 this.m_siteobj.OnvifConfig.ResolutionL = new GarraRex.Objects.VideoResolution(option.mH264ResWidthArr[this.m_siteOnvifProfile.RecStreamSDVideoProfileIdx], option.mH264ResHeightArr[this.m_siteOnvifProfile.RecStreamSDVideoProfileIdx]);
-                                this.m_siteobj.OnvifConfig.VideoQuality = pinfo.mVideoQuality;
+                                this.m_siteobj.OnvifConfig.VideoQuality = (int)pinfo.mVideoQuality;
                                 this.m_siteobj.OnvifConfig.VideoStream = pinfo.mVideoSrcToken;
                                 this.m_siteobj.OnvifConfig.VideoCodec = ProjectGlobal.ProjectGlobal.ONVIF_CODEC_H264;
                                 this.m_siteobj.OnvifConfig.CodecProfile = ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_EXPECTED_CODEC_NAME;
@@ -354,10 +354,10 @@ namespace SiteManagementCtrl
                                 {
                                     this.m_siteobj.OnvifConfig.Name2 = pinfo.mProfileToken;
                                     this.m_siteobj.OnvifConfig.BitRate2 = pinfo.mVideoBRlimit;
-                                    this.m_siteobj.OnvifConfig.ConnectionMode2 = ConnectionModes.TCPMode;
+                                    this.m_siteobj.OnvifConfig.ConnectionMode2 = ConnectionModes.TCP;
                                     this.m_siteobj.OnvifConfig.FrameRate2 = pinfo.mVideoFR;
                                     this.m_siteobj.OnvifConfig.Resolution2 = new GarraRex.Objects.VideoResolution(option.mH264ResWidthArr[this.m_siteOnvifProfile.LiveStreamHDVideoProfileIdx], option.mH264ResHeightArr[this.m_siteOnvifProfile.LiveStreamHDVideoProfileIdx]);
-                                    this.m_siteobj.OnvifConfig.VideoQuality2 = pinfo.mVideoQuality;
+                                    this.m_siteobj.OnvifConfig.VideoQuality2 = (int)pinfo.mVideoQuality;
                                 }
                                 // A separate live configuration goes through the same capping,
                                 // quality and conditional write as recording, using its own
@@ -370,7 +370,7 @@ namespace SiteManagementCtrl
                                     this.m_deviceInfo.getVideoProfileOption(this.m_siteOnvifProfile.LiveStreamVideoConfigIdx, ref option2);
                                     int num10 = option2.mH264FrameRateRangeMax;
                                     int num11 = ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_MAX_FRAME_RATE_ALLOW;
-                                    if (this.m_siteType == GarraRex.Objects.SiteType.TelrodexDVR)
+                                    if (this.m_siteType == GarraRex.Objects.SiteType.GarraRexMPOnvif)
                                     {
                                         num11 = ProjectGlobal.ProjectGlobal.MP_PROFILE_MAX_FRAME_RATE_ALLOW;
                                     }
@@ -388,7 +388,7 @@ namespace SiteManagementCtrl
                                     // The bit rate for the live stream is derived from the width
                                     // at the live option index.
                                     int num15 = option2.mH264ResWidthArr[this.m_siteOnvifProfile.LiveStreamHDVideoProfileIdx];
-                                    if (this.m_siteType == GarraRex.Objects.SiteType.TelrodexDVR)
+                                    if (this.m_siteType == GarraRex.Objects.SiteType.GarraRexMPOnvif)
                                     {
                                         num13 = ProjectGlobal.ProjectGlobal.MP_VIDEO_QUALITY;
                                         num14 = CalroZa.EnvironmentManager.GetONVIFBitRate(true, ProjectGlobal.ProjectGlobal.MP_VIDEO_QUALITY, num15, num10);
@@ -414,10 +414,10 @@ namespace SiteManagementCtrl
                                     }
                                     this.m_siteobj.OnvifConfig.Name2 = pinfo2.mProfileToken;
                                     this.m_siteobj.OnvifConfig.BitRate2 = pinfo2.mVideoBRlimit;
-                                    this.m_siteobj.OnvifConfig.ConnectionMode2 = ConnectionModes.TCPMode;
+                                    this.m_siteobj.OnvifConfig.ConnectionMode2 = ConnectionModes.TCP;
                                     this.m_siteobj.OnvifConfig.FrameRate2 = pinfo2.mVideoFR;
                                     this.m_siteobj.OnvifConfig.Resolution2 = new GarraRex.Objects.VideoResolution(option2.mH264ResWidthArr[this.m_siteOnvifProfile.LiveStreamHDVideoProfileIdx], option2.mH264ResHeightArr[this.m_siteOnvifProfile.LiveStreamHDVideoProfileIdx]);
-                                    this.m_siteobj.OnvifConfig.VideoQuality2 = pinfo2.mVideoQuality;
+                                    this.m_siteobj.OnvifConfig.VideoQuality2 = (int)pinfo2.mVideoQuality;
                                 }
                                 // The interface is closed before the success post. The finally
                                 // block calls close again, which does nothing because the

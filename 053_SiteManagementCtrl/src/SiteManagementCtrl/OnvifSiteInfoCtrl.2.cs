@@ -6,7 +6,6 @@ using System.Drawing;
 using MelveTix;
 
 using LangTranslationLib;
-using InputChecking;
 using ProjectGlobal;
 
 namespace SiteManagementCtrl

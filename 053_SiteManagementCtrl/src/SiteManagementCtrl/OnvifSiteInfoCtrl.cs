@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using CommonClass;
-using CommonClass.LogManagement;
-using GarraRex.Site;
 using GarraRex.Objects;
 
 using TalneRo;

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using CalroZa;
 using System.Net.NetworkInformation;
 using System.Threading;
-using NTPC;
-using ConfigCenter;
 using System.Timers;
 using GarraRex.Objects;
 using TalneRo;

@@ -1,5 +1,4 @@
 using System;
-using GarraRex.MelveTix;
 
 namespace GarraRex.NetworkManager
 {

@@ -1,7 +1,7 @@
 using System;
 using SS;
 using FenriNia;
-using FenriNia.FenriNia;
+using static FenriNia.FenriNia;
 
 namespace GarraRex.NetworkManager
 {

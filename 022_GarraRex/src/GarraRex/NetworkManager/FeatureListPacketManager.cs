@@ -1,5 +1,4 @@
 using System;
-using GarraRex.MelveTix;
 
 namespace GarraRex.NetworkManager
 {
@@ -12,6 +11,16 @@ namespace GarraRex.NetworkManager
         public const int MAX_FEATURE_LIST_RETRY = 5;
         public const int MAX_FEATURE_BYTES = 0xFF;
         public const int FEATURE_START_BYTE_IND = 0x05;
+
+        /// <summary>
+        /// Feature codes of this client, in the (group &lt;&lt; 16) | index form of FeatureListPacket:
+        /// two indexes of the system group that FeatureListPacket leaves free.
+        /// </summary>
+        public static class FeatureCode
+        {
+            public const uint FEATURE_ADVANCED_SECURTY_MODE = 0x9000e;
+            public const uint FEATURE_AUTO_PAIRING = 0x90016;
+        }
 
         public delegate void FeatureListReceiveEvent(object sender);
         private FeatureListReceiveEvent m_featureListReceiveHandler;
@@ -134,7 +143,7 @@ namespace GarraRex.NetworkManager
             }
             catch (Exception e)
             {
-                GarraRex.MelveTix.AsyncLogWriter.logCatch(this, e);
+                MelveTix.AsyncLogWriter.logCatch(this, e);
             }
 
             return false;
@@ -194,7 +203,7 @@ namespace GarraRex.NetworkManager
             }
             catch (Exception e)
             {
-                GarraRex.MelveTix.AsyncLogWriter.logCatch(this, e);
+                MelveTix.AsyncLogWriter.logCatch(this, e);
             }
         }
 

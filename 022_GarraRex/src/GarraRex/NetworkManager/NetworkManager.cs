@@ -1,10 +1,7 @@
 using System;
 using System.Linq;
-using SiteManagmentCtrl;
 using ProjectGlobal;
-using GarraRex.NetworkManager.Utility;
 using FenriNia;
-using AsmBsm.Common;
 using MelveTix;
 
 namespace GarraRex.NetworkManager

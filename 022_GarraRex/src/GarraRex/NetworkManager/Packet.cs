@@ -32,6 +32,14 @@ namespace GarraRex.NetworkManager
         public const int ERROR_INVALID_PACKET       = 7;
         public const int ERROR_INVALID_CHECKSUM     = 8;
 
+        /* Packet Validity, as the IsValidPacket results that callers compare against */
+        public enum PACKET_VALIDATION_CHECKS
+        {
+            SUCCESS = VALID_PACKET,
+            INVALID_PID = ERROR_INVALID_PID,
+            INVALID_ML_LENGTH = ERROR_INVALID_ML
+        }
+
         /* PacketID for Playback */
         public const byte PLAYBACK                  = 0x00;
         public const byte STOP_PLAYBACK             = 0x01;

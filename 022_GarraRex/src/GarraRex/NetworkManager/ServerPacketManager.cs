@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using GarraRex.MelveTix;
 using GarraRex.NetworkManager;
 using System.Text;
 
@@ -307,7 +306,7 @@ namespace GarraRex.NetworkManager
         /// </summary>
         public void RequestEventImages(ushort eventCamera)
         {
-            GarraRex.MelveTix.AsyncLogWriter.logMessage(this, "Request event image of camera = " + eventCamera);
+            MelveTix.AsyncLogWriter.logMessage(this, "Request event image of camera = " + eventCamera);
             ServerPacket packet = new ServerPacket();
             packet.RequestAVData(
                 m_eventImageInfo.eventDateTime
@@ -321,7 +320,7 @@ namespace GarraRex.NetworkManager
 
         public void SendReqRecordingEnabled()
         {
-            GarraRex.MelveTix.AsyncLogWriter.logMessage(this, "Request schedule recording enabled");
+            MelveTix.AsyncLogWriter.logMessage(this, "Request schedule recording enabled");
             // The server's answer arrives as packet type 0x16 and is decoded in the dispatcher
             // below.
             ServerPacket packet = new ServerPacket(0x16);
@@ -330,7 +329,7 @@ namespace GarraRex.NetworkManager
 
         public void SendReqRecordingStatus()
         {
-            GarraRex.MelveTix.AsyncLogWriter.logMessage(this, "Request REC_CAMERAS_PACKET");
+            MelveTix.AsyncLogWriter.logMessage(this, "Request REC_CAMERAS_PACKET");
             // The answer arrives as packet type 0x1B and raises OnRecStatusPacketReceiveEvent.
             ServerPacket packet = new ServerPacket(0x1B);
             m_packetSender.SendPacket(packet);
@@ -380,7 +379,7 @@ namespace GarraRex.NetworkManager
             }
             catch (Exception e)
             {
-                GarraRex.MelveTix.AsyncLogWriter.logCatch(this, e);
+                MelveTix.AsyncLogWriter.logCatch(this, e);
             }
         }
 
@@ -394,7 +393,7 @@ namespace GarraRex.NetworkManager
             }
             catch (Exception e)
             {
-                GarraRex.MelveTix.AsyncLogWriter.logCatch(this, e);
+                MelveTix.AsyncLogWriter.logCatch(this, e);
             }
         }
 
@@ -408,7 +407,7 @@ namespace GarraRex.NetworkManager
             }
             catch (Exception e)
             {
-                GarraRex.MelveTix.AsyncLogWriter.logCatch(this, e);
+                MelveTix.AsyncLogWriter.logCatch(this, e);
             }
         }
 
@@ -422,7 +421,7 @@ namespace GarraRex.NetworkManager
             }
             catch (Exception e)
             {
-                GarraRex.MelveTix.AsyncLogWriter.logCatch(this, e);
+                MelveTix.AsyncLogWriter.logCatch(this, e);
             }
         }
 
@@ -439,7 +438,7 @@ namespace GarraRex.NetworkManager
             }
             catch (Exception e)
             {
-                GarraRex.MelveTix.AsyncLogWriter.logCatch(this, e);
+                MelveTix.AsyncLogWriter.logCatch(this, e);
             }
             return false;
         }
@@ -549,7 +548,7 @@ namespace GarraRex.NetworkManager
             }
             catch (Exception e)
             {
-                GarraRex.MelveTix.AsyncLogWriter.logCatch(this, e);
+                MelveTix.AsyncLogWriter.logCatch(this, e);
             }
         }
         /// <summary>

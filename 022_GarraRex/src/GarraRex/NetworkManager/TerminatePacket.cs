@@ -1,5 +1,4 @@
 using System;
-using GarraRex.Common;
 using MelveTix;
 
 namespace GarraRex.NetworkManager

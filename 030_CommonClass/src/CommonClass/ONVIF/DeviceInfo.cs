@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using OnvifInterface;
+using static CommonClass.ONVIF.OnvifInterface;
 
 namespace CommonClass.ONVIF
 {
