@@ -11,7 +11,7 @@ namespace TordaRex
     [Guid("cfa242ea-18d7-4a71-8bd2-8864135c09b8")]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
-    public class GarraRex_VMS_PROClass : GarraRex_VMS_PRO, _DGarraRex_VMS_PRO, _DGarraRex_VMS_PROEvents_Event
+    public partial class GarraRex_VMS_PROClass : GarraRex_VMS_PRO, _DGarraRex_VMS_PRO, _DGarraRex_VMS_PROEvents_Event
     {
         /// <summary>
         /// DispId -552 is the standard COM dispatch id for an About box, so this member is found by

@@ -13,7 +13,7 @@ namespace TordaRex
     /// method without any compile-time error.
     /// </summary>
     [Guid("5E62E579-C22B-4F87-8379-10BCB1D25B41"), TypeLibType(TypeLibTypeFlags.FDispatchable), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface _DGarraRex_VMS_PRO
+    public partial interface _DGarraRex_VMS_PRO
     {
         /// <summary>
         /// DispId -552 is the standard automation identifier for showing an ActiveX control's About

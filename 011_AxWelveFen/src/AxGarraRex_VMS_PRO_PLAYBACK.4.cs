@@ -8,8 +8,6 @@ namespace AxWelveFen
     /// <summary>
     /// AxHost wrapper class for the activeX com object WelveFen.GarraRex_VMS_PRO_PLAYBACK
     /// </summary>
-    [DesignTimeVisible(true), AxHost.ClsidAttribute("{dfe89798-8ca7-4c87-b06f-1b1f4cb277e6}")]
-    [DefaultEvent("TS_on_error")]
     public partial class AxGarraRex_VMS_PRO_PLAYBACK : AxHost
     {
 	

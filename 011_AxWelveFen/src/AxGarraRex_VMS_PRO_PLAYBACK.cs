@@ -8,9 +8,6 @@ namespace AxWelveFen
     using WelveFen;
     
     
-    [DefaultEvent("TS_on_error")]
-    [ClsidAttribute("{dfe89798-8ca7-4c87-b06f-1b1f4cb277e6}")]
-    [DesignTimeVisibleAttribute(true)]
     public partial class AxGarraRex_VMS_PRO_PLAYBACK : AxHost
     {
         /// <summary>

@@ -20,7 +20,7 @@ namespace WelveFen
 	[ComSourceInterfaces(typeof(_DGarraRex_VMS_PRO_PLAYBACKEvents))]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
 	[ClassInterface(ClassInterfaceType.None)]
-	public class GarraRex_VMS_PRO_PLAYBACKClass : _DGarraRex_VMS_PRO_PLAYBACK, GarraRex_VMS_PRO_PLAYBACK, _DGarraRex_VMS_PRO_PLAYBACKEvents_Event
+	public partial class GarraRex_VMS_PRO_PLAYBACKClass : _DGarraRex_VMS_PRO_PLAYBACK, GarraRex_VMS_PRO_PLAYBACK, _DGarraRex_VMS_PRO_PLAYBACKEvents_Event
 	{
 		/// <summary>
 		/// Dispatch id -552 is the standard OLE id for the About box. Containers may invoke it by

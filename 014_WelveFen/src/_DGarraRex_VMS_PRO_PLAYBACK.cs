@@ -16,7 +16,7 @@ namespace WelveFen
     [Guid("773E66F0-3A0C-4DF4-B81C-E34647DB61E4")]
     [InterfaceType(2)]
     [ComImport()]
-    public interface _DGarraRex_VMS_PRO_PLAYBACK
+    public partial interface _DGarraRex_VMS_PRO_PLAYBACK
     {
         
         /// <summary>

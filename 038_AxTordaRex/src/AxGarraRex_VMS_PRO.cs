@@ -13,9 +13,6 @@ namespace AxTordaRex
     /// from the inputted COM object, so please do not modify the contents
     /// of this file.
     /// </summary>
-    [ClsidAttribute("{cfa242ea-18d7-4a71-8bd2-8864135c09b8}")]
-    [DefaultEvent("nx_on_system_state_changed")]
-    [DesignTimeVisible(true)]
     public partial class AxGarraRex_VMS_PRO : AxHost
     {
         

@@ -13,7 +13,7 @@ namespace CybeNix
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [ComImport]
-    public interface _DGarraRex_SURE_REC_VIEWER_SDK
+    public partial interface _DGarraRex_SURE_REC_VIEWER_SDK
     {
         /// <summary>
         /// DispId -552 is the standard DISPID_ABOUTBOX, which containers use to show the control's

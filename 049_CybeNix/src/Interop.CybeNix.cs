@@ -15,7 +15,7 @@ namespace CybeNix {
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
-    public class GarraRex_SURE_REC_VIEWER_SDKClass : _DGarraRex_SURE_REC_VIEWER_SDK, GarraRex_SURE_REC_VIEWER_SDK, _DGarraRex_SURE_REC_VIEWER_SDKEvents_Event {
+    public partial class GarraRex_SURE_REC_VIEWER_SDKClass : _DGarraRex_SURE_REC_VIEWER_SDK, GarraRex_SURE_REC_VIEWER_SDK, _DGarraRex_SURE_REC_VIEWER_SDKEvents_Event {
         
         /// <summary>
         /// DispId -552 is the standard COM dispatch ID for a control's About box. PreserveSig means
