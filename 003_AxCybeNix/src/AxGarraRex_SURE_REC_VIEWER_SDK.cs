@@ -1729,6 +1729,12 @@ namespace AxCybeNix
             {
             }
         }
+
+        protected override void CreateHandle()
+        {
+            if (!Stubs.ActiveX.ComControlStandIn.CreateHandle(this))
+                base.CreateHandle();
+        }
         #endregion
 
         #region Raise Event Invoke Methods

@@ -277,6 +277,12 @@ namespace AxLorreVex
             {
             }
         }
+
+        protected override void CreateHandle()
+        {
+            if (!Stubs.ActiveX.ComControlStandIn.CreateHandle(this))
+                base.CreateHandle();
+        }
         
         /// <summary>
         /// The field is read twice, once for the check and once for the call. If another thread

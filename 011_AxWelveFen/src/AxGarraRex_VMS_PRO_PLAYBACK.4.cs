@@ -899,6 +899,12 @@ namespace AxWelveFen
             }
         }
 
+        protected override void CreateHandle()
+        {
+            if (!Stubs.ActiveX.ComControlStandIn.CreateHandle(this))
+                base.CreateHandle();
+        }
+
 
 
         /// <summary>

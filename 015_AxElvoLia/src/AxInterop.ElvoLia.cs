@@ -59,6 +59,12 @@ namespace AxElvoLia
             }
         }
 
+        protected override void CreateHandle()
+        {
+            if (!Stubs.ActiveX.ComControlStandIn.CreateHandle(this))
+                base.CreateHandle();
+        }
+
         protected override void CreateSink()
         {
             try

@@ -275,6 +275,12 @@ namespace AxEvmeTia
             }
         }
 
+        protected override void CreateHandle()
+        {
+            if (!Stubs.ActiveX.ComControlStandIn.CreateHandle(this))
+                base.CreateHandle();
+        }
+
 
         internal void RaiseOnTOonRequestReceived(object sender, _DGarraRexOnvifSureSightProEvents_TOonRequestReceivedEvent e)
         {

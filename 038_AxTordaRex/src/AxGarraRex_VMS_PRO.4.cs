@@ -504,6 +504,12 @@ namespace AxTordaRex
             }
         }
 
+        protected override void CreateHandle()
+        {
+            if (!Stubs.ActiveX.ComControlStandIn.CreateHandle(this))
+                base.CreateHandle();
+        }
+
         /// <summary>
         /// Each Raise* method is called from the event multicaster. It forwards the sender and
         /// arguments unchanged to the attached handler, and does nothing when no handler is
