@@ -6,8 +6,8 @@ namespace AxObneTro
 
     /// <summary>
     /// The rest of the wrapper of the GarraRex_VMS_PLAYBACK control: recorder connection, playback,
-    /// footage extraction and recorder information. The events declared in the other piece keep their
-    /// handler lists in the fields below.
+    /// footage extraction and recorder information. The events declared in the other piece keep
+    /// their handler lists in the fields below.
     /// </summary>
     public partial class AxGarraRex_VMS_PLAYBACK : System.Windows.Forms.AxHost
     {

@@ -5,8 +5,8 @@ namespace AxQuanoVo
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Wraps the SureLink ActiveX control (QuanoVo.GarraRex_SLINK_SDKClass) that resolves a SureLink
-    /// address into the IP address and port of the recorder.
+    /// Wraps the SureLink ActiveX control (QuanoVo.GarraRex_SLINK_SDKClass) that resolves a
+    /// SureLink address into the IP address and port of the recorder.
     /// </summary>
     [DesignTimeVisible(true)]
     [System.Windows.Forms.AxHost.Clsid("{e54e52d8-5534-47f9-acf3-4b42e003cd00}")]

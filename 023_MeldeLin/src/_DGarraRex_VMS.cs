@@ -4,10 +4,11 @@ namespace MeldeLin
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Dispatch interface of the GarraRex_VMS live-video control (GarraRex_VMS.ocx).
-    /// The control's type library is in no file of this code base, so neither this interface's id
-    /// nor its dispatch ids are known. It is declared with IDispatch's id and without dispatch ids, so each
-    /// call is bound by the member's name (IDispatch::GetIDsOfNames). It holds the members the wrapper calls.
+    /// Dispatch interface of the GarraRex_VMS live-video control (GarraRex_VMS.ocx). The control's
+    /// type library is in no file of this code base, so neither this interface's id nor its
+    /// dispatch ids are known. It is declared with IDispatch's id and without dispatch ids, so each
+    /// call is bound by the member's name (IDispatch::GetIDsOfNames). It holds the members the
+    /// wrapper calls.
     /// </summary>
     [ComImport, Guid("00020400-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _DGarraRex_VMS

@@ -4,9 +4,9 @@ namespace MeldeLin
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// The GarraRex_VMS control's event interface, whose id the event provider looks up. Its events and
-    /// their arguments are those the wrapper's callers handle; the dispatch ids are those of the same
-    /// events of the VMS_PRO control (TordaRex), the trace log event's being in no file.
+    /// The GarraRex_VMS control's event interface, whose id the event provider looks up. Its events
+    /// and their arguments are those the wrapper's callers handle; the dispatch ids are those of
+    /// the same events of the VMS_PRO control (TordaRex), the trace log event's being in no file.
     /// </summary>
     [ComImport, Guid("451CCEA0-9747-46CD-B9B4-00F26C60DB55"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _DGarraRex_VMSEvents

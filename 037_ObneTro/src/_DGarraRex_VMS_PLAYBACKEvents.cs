@@ -4,9 +4,9 @@ namespace ObneTro
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// The GarraRex_VMS_PLAYBACK control's event interface, whose id the event provider looks up, with
-    /// the events its provider advises; arguments and dispatch ids are those of the same events of the
-    /// VMS_PRO_PLAYBACK control (WelveFen).
+    /// The GarraRex_VMS_PLAYBACK control's event interface, whose id the event provider looks up,
+    /// with the events its provider advises; arguments and dispatch ids are those of the same
+    /// events of the VMS_PRO_PLAYBACK control (WelveFen).
     /// </summary>
     [ComImport, Guid("00202A95-5A67-4851-B58B-BB9C64683694"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _DGarraRex_VMS_PLAYBACKEvents

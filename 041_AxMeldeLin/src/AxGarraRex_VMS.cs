@@ -6,8 +6,8 @@ namespace AxMeldeLin
 
     /// <summary>
     /// Wraps the GarraRex_VMS ActiveX control: one recorder connection showing one camera's live,
-    /// event or dial-back video, with its audio, PTZ, switches and camera settings. VV creates one per
-    /// video pane, 001's analytics and the reference image cache one each.
+    /// event or dial-back video, with its audio, PTZ, switches and camera settings. VV creates one
+    /// per video pane, 001's analytics and the reference image cache one each.
     /// </summary>
     [DefaultEvent("nx_on_system_state_changed")]
     [DesignTimeVisible(true)]
@@ -22,7 +22,8 @@ namespace AxMeldeLin
 
         /// <summary>
         /// The control's class id is in no file of this code base (VVInstaller registers
-        /// GarraRex_VMS.ocx, whose class id belongs here); with none, creating the real control fails.
+        /// GarraRex_VMS.ocx, whose class id belongs here); with none, creating the real control
+        /// fails.
         /// </summary>
         public AxGarraRex_VMS()
             : base("00000000-0000-0000-0000-000000000000")
