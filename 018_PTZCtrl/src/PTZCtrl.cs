@@ -1105,17 +1105,33 @@ namespace PTZCtrl
 
         #region Override functions.
         /// <summary>
+        /// Height of ptzTablePanel when ptzTablePanel_SizeChanged last squared it.
+        /// </summary>
+        private int m_ptzTablePanelHeight = -1;
+        /// <summary>
+        /// Width of ptzTablePanel when secondPanel_Resize last sized secondPanel from it.
+        /// </summary>
+        private int m_secondPanelForWidth = -1;
+
+        /// <summary>
         /// Resize arrow buttons when pan size changed.
         /// </summary>
         /// <param name="sender">Event sender.</param>
         /// <param name="e">Event parameters.</param>
         private void ptzTablePanel_SizeChanged(object sender, EventArgs e)
         {
+            // The docked panel's cell gives it back its own width each time, so only a new height
+            // is acted on; under Mono the two would otherwise resize each other without end.
+            if (this.ptzTablePanel.Height == this.m_ptzTablePanelHeight)
+            {
+                return;
+            }
+            this.m_ptzTablePanelHeight = this.ptzTablePanel.Height;
+
             // Centres a square of side Height. For example, 162 x 135 gives an offset of |135 -
             // 162| / 2 = 13 and a size of 135 x 135.
             this.ptzTablePanel.Location = new System.Drawing.Point(Math.Abs((this.ptzTablePanel.Height - this.ptzTablePanel.Width) / 2), this.ptzTablePanel.Location.Y);
-            // Setting Size raises SizeChanged again. On that pass the panel is already square, so
-            // the size no longer changes and the recursion stops.
+            // Setting Size raises SizeChanged again, with the same height, so that pass returns.
             this.ptzTablePanel.Size = new System.Drawing.Size(this.ptzTablePanel.Height, this.ptzTablePanel.Height);
         }
 
@@ -1126,6 +1142,14 @@ namespace PTZCtrl
         /// <param name="e">Event parameters.</param>
         private void secondPanel_Resize(object sender, EventArgs e)
         {
+            // As for ptzTablePanel, the cell gives the docked panel its own size back, so only a
+            // new width of ptzTablePanel is acted on.
+            if (this.ptzTablePanel.Width == this.m_secondPanelForWidth)
+            {
+                return;
+            }
+            this.m_secondPanelForWidth = this.ptzTablePanel.Width;
+
             // Height is a quarter of the width so that four buttons sit in one row, for example a
             // width of 162 gives a height of 40.
             this.secondPanel.Size = new System.Drawing.Size(this.ptzTablePanel.Width, this.ptzTablePanel.Width / 4);
