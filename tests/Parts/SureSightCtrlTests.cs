@@ -37,6 +37,7 @@ namespace Tests.Parts
                 Assert.Equal("Playback video\n  URL : rtsp://cam\n  Start time : 2020/5/1 9:5:0\n  Cam : 2",
                     Report(new[] { "action=playback", "url= rtsp://cam", "start_time=2020/5/1 9:5:0", "cam=2" }));
             }
+            Application.DoEvents();
         }
     }
 }
