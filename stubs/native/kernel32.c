@@ -16,3 +16,133 @@ void *LocalFree(void *memory)
     free(memory);
     return NULL;
 }
+
+/* The INI file calls of IniFileNameSpace.IniFile, done for real on the file: "[section]" lines
+ * and "key=value" lines, section and key names compared without regard to case. */
+#include <stdio.h>
+#include <string.h>
+#include <strings.h>
+
+static char *read_all(const char *path, long *length)
+{
+    FILE *file = fopen(path, "rb");
+    char *text;
+    *length = 0;
+    if (file == NULL) {
+        return calloc(1, 1);
+    }
+    fseek(file, 0, SEEK_END);
+    *length = ftell(file);
+    fseek(file, 0, SEEK_SET);
+    text = calloc(1, (size_t)*length + 1);
+    *length = (long)fread(text, 1, (size_t)*length, file);
+    fclose(file);
+    return text;
+}
+
+/* The line of text at or after *pos: its start and the length without the line break. */
+static int next_line(const char *text, long length, long *pos, const char **line)
+{
+    long start = *pos, end = start;
+    if (start >= length) {
+        return -1;
+    }
+    while (end < length && text[end] != '\n') {
+        end++;
+    }
+    *pos = end + 1;
+    *line = text + start;
+    return (int)(end > start && text[end - 1] == '\r' ? end - start - 1 : end - start);
+}
+
+static int is_section(const char *line, int n, const char *section)
+{
+    size_t s = strlen(section);
+    return n >= 2 && line[0] == '[' && (size_t)n >= s + 2 && line[s + 1] == ']' && strncasecmp(line + 1, section, s) == 0;
+}
+
+/* The offset of the value on a "key=value" line, or -1. */
+static int key_value(const char *line, int n, const char *key)
+{
+    size_t k = strlen(key);
+    return ((size_t)n > k && strncasecmp(line, key, k) == 0 && line[k] == '=') ? (int)k + 1 : -1;
+}
+
+int32_t GetPrivateProfileString(const char *section, const char *key, const char *def, char *result, int32_t size, const char *path)
+{
+    long length, pos = 0;
+    char *text = read_all(path, &length);
+    const char *line, *value = def;
+    int n, in_section = 0, value_length = (int)strlen(def), offset;
+    while ((n = next_line(text, length, &pos, &line)) >= 0) {
+        if (n > 0 && line[0] == '[') {
+            in_section = is_section(line, n, section);
+        } else if (in_section && (offset = key_value(line, n, key)) >= 0) {
+            value = line + offset;
+            value_length = n - offset;
+            break;
+        }
+    }
+    if (value_length > size - 1) {
+        value_length = size - 1;
+    }
+    memcpy(result, value, (size_t)value_length);
+    result[value_length] = 0;
+    free(text);
+    return value_length;
+}
+
+int64_t WritePrivateProfileString(const char *section, const char *key, const char *value, const char *path)
+{
+    long length, pos = 0, insert = -1, replace_end = -1;
+    char *text = read_all(path, &length);
+    const char *line;
+    int n, in_section = 0, found_section = 0;
+    FILE *file;
+    while ((n = next_line(text, length, &pos, &line)) >= 0) {
+        if (n > 0 && line[0] == '[') {
+            if (in_section) {
+                break;
+            }
+            in_section = is_section(line, n, section);
+            found_section |= in_section;
+            if (in_section) {
+                insert = pos;
+            }
+        } else if (in_section && key_value(line, n, key) >= 0) {
+            insert = line - text;
+            replace_end = pos < length ? pos : length;
+            break;
+        } else if (in_section && n > 0) {
+            insert = pos;
+        }
+    }
+    file = fopen(path, "wb");
+    if (file == NULL) {
+        free(text);
+        return 0;
+    }
+    if (!found_section) {
+        fwrite(text, 1, (size_t)length, file);
+        if (length > 0 && text[length - 1] != '\n') {
+            fputs("\r\n", file);
+        }
+        fprintf(file, "[%s]\r\n%s=%s\r\n", section, key, value);
+    } else {
+        if (insert > length) {
+            insert = length;
+        }
+        fwrite(text, 1, (size_t)insert, file);
+        if (insert > 0 && text[insert - 1] != '\n') {
+            fputs("\r\n", file);
+        }
+        fprintf(file, "%s=%s\r\n", key, value);
+        if (replace_end < 0) {
+            replace_end = insert;
+        }
+        fwrite(text + replace_end, 1, (size_t)(length - replace_end), file);
+    }
+    fclose(file);
+    free(text);
+    return 1;
+}

@@ -79,7 +79,7 @@ namespace CommonClass
 
                 curStringCount = inputString.Length / 2 - 2;     //去除随机字符
 
-                if (curStringCount > (m_MAX_ENCRYPT_LEN - 1))
+                if (curStringCount > m_MAX_ENCRYPT_LEN)
                     curStringCount = (m_MAX_ENCRYPT_LEN - 1);
 
                 currentRandom = (short)((readString << 8) | (readString2 & 0xff));//组成16bit随机数
