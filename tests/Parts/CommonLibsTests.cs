@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using CommonClass;
 using GarraRex.NetworkManager;
 using Xunit;
@@ -163,6 +164,58 @@ namespace Tests.Parts
                 Assert.Equal(16, read.numOfCamera);
                 Assert.Equal(TxerType.RX, read.txerType);
                 Assert.True(read.isSupportBS8418);
+            }
+        }
+    
+        [Fact]
+        public void AlarmStatusFromTheUnitIsAnnouncedOncePerChange()
+        {
+            using (var pair = new NetworkPair())
+            {
+                var announced = new System.Collections.Concurrent.BlockingCollection<string>();
+                pair.Viewer.OnEventStatusPacketDataReceiveEven += (s, type, source) => announced.Add(type + " " + source);
+                byte[] triggering = AlarmStatus(FenriNia.FenriNia.EventTypes.TE_EVENT_MATRIX_DI, 3, FenriNia.FenriNia.EventStatus.Triggering);
+                byte[] idle = AlarmStatus(FenriNia.FenriNia.EventTypes.TE_EVENT_MATRIX_DI, 3, FenriNia.FenriNia.EventStatus.TE_EVENT_STATUS_IDLE);
+
+                // noise before the first packet, and a repeat that changes nothing, in one write
+                var first = new System.Collections.Generic.List<byte> { 0x00, 0x13 };
+                first.AddRange(triggering);
+                first.AddRange(triggering);
+                pair.Unit.SendData(first.ToArray());
+                Assert.True(announced.TryTake(out string change, 5000));
+                Assert.Equal("TE_EVENT_MATRIX_DI 3", change);
+                Assert.True(pair.Viewer.IsEventTriggeringOrTriggered());
+
+                pair.Unit.SendData(idle);
+                Assert.True(announced.TryTake(out change, 5000));
+                Assert.False(announced.TryTake(out change, 200));
+                Assert.False(pair.Viewer.IsEventTriggeringOrTriggered());
+            }
+        }
+
+        static byte[] AlarmStatus(FenriNia.FenriNia.EventTypes type, byte source, FenriNia.FenriNia.EventStatus status)
+        {
+            var packet = new Packet(new byte[] { Packet.SOP, AlarmPacket.ALARM_PACKET_PID, 0, 0 }, 0, 4);
+            byte[] content = { AlarmPacket.TYPE_EVENT_STATUS, (byte)type, 0, source, (byte)status, 1, 24, 5, 17, 10, 30, 0 };
+            packet.PutData(content, content.Length);
+            return packet.GetBytes();
+        }
+    }
+
+    [Collection("Forms")]
+    public class DebugPasswordFormTests
+    {
+        [Theory]
+        [InlineData("Super2", DialogResult.OK)]
+        [InlineData("super2", DialogResult.Cancel)]
+        public void OnlyTheDebugPasswordOpensTheDebugFunctions(string typed, DialogResult expected)
+        {
+            using (var form = new SS.AskDebugPasswordForm())
+            {
+                form.Show();
+                Shown.Find<TextBox>(form, "passwordTextBox").Text = typed;
+                Shown.Find<Button>(form, "okBtn").PerformClick();
+                Assert.Equal(expected, form.DialogResult);
             }
         }
     }

@@ -13,6 +13,27 @@ namespace SiteManagementCtrl
 {
     public partial class OnvifSiteInfoCtrl : UserControl
     {
+        /// <summary>
+        /// Whether the control adds a new site or edits one that is stored.
+        /// </summary>
+        public enum Mode
+        {
+            Add,
+            Edit
+        }
+
+        /// <summary>
+        /// The steps of talking to the ONVIF site, which GUIChangeGUIByConnectStatus shows.
+        /// </summary>
+        public enum OnvifSiteConnectStatus
+        {
+            Disconnected,
+            Connecting,
+            Connected,
+            LoadingConfig,
+            Saving
+        }
+
         private const int MAX_SITE_IP_HISTORY = 10;
 
         /// <summary>
