@@ -1,7 +1,6 @@
 using System;
 using sureSight.VideoView;
 using System.Xml.Serialization;
-using sureSight.VideoView.Types;
 
 using System.Drawing;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using sureSight.VideoView;
-using sureSight.VideoView.Types;
 
 namespace VideoViewXml
 {

@@ -28,7 +28,7 @@ namespace VV
     /// spot controls. Most child controls are created on first use, so code must check for null
     /// before touching them.
     /// </summary>
-    public class FramePanelCtrl : UserControl
+    public partial class FramePanelCtrl : UserControl
     {
         public const int MAX_NUM_OF_ROI_PER_CAM = 3;
         private const int ICON_SIZE = 20;
@@ -59,18 +59,6 @@ namespace VV
             public int Right;
             public int Top;
             public int Bottom;
-        }
-
-        /// <summary>
-        /// Edges as fractions of the displayed video width and height, so they keep their meaning
-        /// across window sizes and overlay resolutions.
-        /// </summary>
-        public struct RectangleZoomRatioF
-        {
-            public float LeftRatio;
-            public float RightRatio;
-            public float TopRatio;
-            public float BottomRatio;
         }
 
         private bool m_isRoiMouseDowned = false;

@@ -11,14 +11,8 @@ namespace VV
     /// Commands go to the first manager that holds the site, and notifications are re-raised once
     /// with a UnitTypes tag naming the manager they came from.
     /// </summary>
-    public class GlobalConnectionManager
+    public partial class GlobalConnectionManager
     {
-        /// <summary>
-        /// Tags which ConnectionManager a notification came from or a command was routed to. Live,
-        /// Event and Dialback match the three constructor arguments.
-        /// </summary>
-        public enum UnitTypes { Live, Event, Dialback }
-
         #region event
         /// <summary>
         /// The forwarded events repeat the ConnectionManager signatures with a UnitTypes argument
