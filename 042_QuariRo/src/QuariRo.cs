@@ -32,7 +32,9 @@ namespace QuariRo
         public enum KeyboardTypes
         {
             GarraRexKBSeries = 0,
-            Others = 1
+            Others = 1,
+            // the name VV gives the desk keyboard series in its settings
+            Desk = GarraRexKBSeries
         } ;
 
         public enum PTZProtocol
