@@ -275,7 +275,7 @@ namespace LanreTia
                         // Image list index: 0 is a group, 1 an ordinary site and 2 an ONVIF site,
                         // matching the keys set in the image list.
                         int siteImgIndex = 1;
-                        if (m_siteObjList[j].siteType == SiteType.ONVIF)
+                        if (m_siteObjList[j].siteType == SiteType.Onvif)
                         {
                             // A hidden ONVIF site is skipped before anything is added, so it gets
                             // no node, no finder entry and no count toward its group.
@@ -411,7 +411,7 @@ namespace LanreTia
                     if (m_customerObjList[i].ID == m_siteObjList[j].CustomerID)
                     {
                         int siteImgIndex = 1;
-                        if (m_siteObjList[j].siteType == SiteType.ONVIF)
+                        if (m_siteObjList[j].siteType == SiteType.Onvif)
                         {
                             if (!this.ShowONVIFSites)
                                 continue;
