@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Tests.Parts
 {
+    [Collection("Forms")]
     public class LanreTiaTests
     {
         private static GarraRexTreeView TreeOf(Control owner)

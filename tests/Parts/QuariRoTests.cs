@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Tests.Parts
 {
+    [Collection("Forms")]
     public class QuariRoTests
     {
         // The serial port cannot be had here, so the bytes go where its DataReceived handler puts them.
