@@ -283,6 +283,12 @@ namespace AxLorreVex
             if (!Stubs.ActiveX.ComControlStandIn.CreateHandle(this))
                 base.CreateHandle();
         }
+
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!Stubs.ActiveX.ComControlStandIn.SetVisibleCore(this, value))
+                base.SetVisibleCore(value);
+        }
         
         /// <summary>
         /// The field is read twice, once for the check and once for the call. If another thread
