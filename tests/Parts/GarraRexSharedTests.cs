@@ -58,5 +58,28 @@ namespace Tests.Parts
             Assert.Equal(SoftwareOperation.ImproperRestart, read.operation);
             Assert.Equal(sent.centerDateTime, read.centerDateTime);
         }
+
+        [Fact]
+        public void BroadcastReplyOfASiteMatrixReadsBackAsTheViewerReadsIt()
+        {
+            var reply = new SiteMatrixPatrolScheduleMsg();
+            reply.BroadcastCmd = BroadcastCommand.PatrolScheduleRunningStatus;
+            reply.SourceClient = new SourceSiteMatrixClientInfoUnit(5, BroadcastClientType.SiteMatrix, 3, -1);
+            reply.DestClient = new DestinationClientInfoUnit(-1, BroadcastClientType.SureSightProVV);
+            reply.SiteMatrixID = 3;
+            reply.IsRunning = true;
+            var parameters = reply.ConvertToCmsMsg(reply);
+
+            Assert.Equal("bCMD", ((CmsMsg.Parameter)parameters[0]).name);
+            var read = new SiteMatrixPatrolScheduleMsg();
+            read.SourceClient = new SourceSiteMatrixClientInfoUnit();
+            read.ReadCmsMsg(parameters);
+            Assert.Equal(BroadcastCommand.PatrolScheduleRunningStatus, read.BroadcastCmd);
+            Assert.True(read.IsRunning);
+            Assert.Equal(3, ((SourceSiteMatrixClientInfoUnit)read.SourceClient).SiteMatrixID);
+            Assert.Equal(5, read.SourceClient.ClientID);
+            Assert.Equal(BroadcastClientType.SureSightProVV, read.DestClient.ClientType);
+            Assert.Equal(-1, read.ViewOrSiteID);
+        }
     }
 }

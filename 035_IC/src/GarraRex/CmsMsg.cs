@@ -112,5 +112,22 @@ namespace GarraRex
                 error_msg = string.Empty;
             }
         }
+
+        /// <summary>
+        /// Names of PARAM elements that requests carry; the request processor reads them under
+        /// these names (the Site_ID, Group_ID ... columns, and ConnectToDB's SQLCEPath and SQLCEPassw).
+        /// </summary>
+        public static class CmsMsgContent
+        {
+            public const string SQLCEPath_Para = "SQLCEPath";
+            public const string SQLCEPassw_Para = "SQLCEPassw";
+            public const string Site_ID_Para = "Site_ID";
+            public const string Group_ID_Para = "Group_ID";
+            public const string NXR_ID_Para = "NXR_ID";
+            public const string SiteMap_ID_Para = "SiteMap_ID";
+            public const string SiteCheck_Para = "SiteCheck";
+            public const string NetworkType_Para = "NetworkType";
+            public const string Type_Para = "Type";
+        }
     }
 }

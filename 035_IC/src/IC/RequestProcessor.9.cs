@@ -11,7 +11,7 @@ namespace IC
     public partial class RequestProcessor
     {
         #region NXR
-        public System.Data.DataSet insertNXR(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        public System.Data.DataSet insertNXR(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             System.Data.DataSet data = new DataSet();
 
@@ -39,7 +39,7 @@ namespace IC
             return data;
         }
 
-        public void updateNXR(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        public void updateNXR(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             try
             {
@@ -55,7 +55,7 @@ namespace IC
 
         }
 
-        public void DeleteNXR(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        public void DeleteNXR(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             try
             {
@@ -111,7 +111,7 @@ namespace IC
             }
         }
 
-        private System.Data.DataSet getNXRSRecSetting(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        private System.Data.DataSet getNXRSRecSetting(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             System.Data.DataSet data = new DataSet("CMSDATASET");
 
@@ -132,7 +132,7 @@ namespace IC
             return data;
         }
 
-        public void insertNXRSRecSetting(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        public void insertNXRSRecSetting(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             try
             {
@@ -152,7 +152,7 @@ namespace IC
             }
         }
 
-        public void updateNXRSRecSetting(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        public void updateNXRSRecSetting(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             try
             {
@@ -167,7 +167,7 @@ namespace IC
             }
         }
 
-        public void DeleteNXRSRecSetting(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        public void DeleteNXRSRecSetting(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             try
             {
@@ -184,7 +184,7 @@ namespace IC
             }
         }
 
-        public void DeleteNXRSRecSettingByNXRID(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        public void DeleteNXRSRecSettingByNXRID(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             try
             {
@@ -205,7 +205,7 @@ namespace IC
 
         #region Event Setting
 
-        private System.Data.DataSet getEventSetting(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        private System.Data.DataSet getEventSetting(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             System.Data.DataSet data = new DataSet("CMSDATASET");
 
@@ -226,7 +226,7 @@ namespace IC
             return data;
         }
 
-        public void AddEventSetting(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        public void AddEventSetting(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             try
             {
@@ -240,7 +240,7 @@ namespace IC
             }
         }
 
-        public void DeleteEventSetting(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        public void DeleteEventSetting(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             try
             {
@@ -257,7 +257,7 @@ namespace IC
         #endregion
 
         #region User Control
-        private System.Data.DataSet getRight_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        private System.Data.DataSet getRight_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             System.Data.DataSet data = new DataSet("CMSDATASET");
 
@@ -278,7 +278,7 @@ namespace IC
             return data;
         }
 
-        public void insertRight_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        public void insertRight_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             try
             {
@@ -292,7 +292,7 @@ namespace IC
             }
         }
 
-        public void deleteRight_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        public void deleteRight_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             bool flag = true;
 
@@ -327,7 +327,7 @@ namespace IC
 
         }
 
-        private System.Data.DataSet getAccess_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        private System.Data.DataSet getAccess_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             System.Data.DataSet data = new DataSet("CMSDATASET");
 
@@ -396,7 +396,7 @@ namespace IC
             }
         }
 
-        private void insertAccess_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        private void insertAccess_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             try
             {
@@ -423,7 +423,7 @@ namespace IC
             }            
         }
 
-        private void deleteAccess_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        private void deleteAccess_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             bool flag = true;
 
@@ -456,7 +456,7 @@ namespace IC
             }
         }
 
-        private System.Data.DataSet getCameraAccess_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        private System.Data.DataSet getCameraAccess_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             System.Data.DataSet data = new DataSet("CMSDATASET");
 
@@ -502,7 +502,7 @@ namespace IC
             }
         }
 
-        private void insertCameraAccess_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        private void insertCameraAccess_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             try
             {
@@ -529,7 +529,7 @@ namespace IC
             }
         }
 
-        private void deleteCameraAccess_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg.Request req)
+        private void deleteCameraAccess_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
             bool flag = true;
 
@@ -567,7 +567,7 @@ namespace IC
         #region  Patrol Schedule
 
         //this function is to serve the patrol schedule tuning function in admin console, and CMS's patrol mode
-        public void AddPatrolSchedule(GarraRex.CmsMsg.Request req)
+        public void AddPatrolSchedule(GarraRex.CmsMsg req)
         {
             string command_str = m_sqlBuilder.insertCommand("PatrolSchedule", req.body.parameters);
             SqlCeCommand command = new SqlCeCommand(command_str, m_sqlConn);
@@ -577,7 +577,7 @@ namespace IC
             }
         }
 
-        public void UpdatePatrolSchedule(GarraRex.CmsMsg.Request req)
+        public void UpdatePatrolSchedule(GarraRex.CmsMsg req)
         {
             string command_str = m_sqlBuilder.updateCommand("PatrolSchedule", "PatrolScheduleID", req.body.parameters);
             SqlCeCommand command = new SqlCeCommand(command_str, m_sqlConn);
@@ -587,7 +587,7 @@ namespace IC
             }
         }
 
-        public void DelPatrolSchedule(GarraRex.CmsMsg.Request req)
+        public void DelPatrolSchedule(GarraRex.CmsMsg req)
         {
             string command_str = m_sqlBuilder.updateCommand("PatrolSchedule", "PatrolScheduleID", req.body.parameters);
             SqlCeCommand command = new SqlCeCommand(command_str, m_sqlConn);
@@ -597,7 +597,7 @@ namespace IC
             }
         }
 
-        public void DelAllPatrolScheduleData(GarraRex.CmsMsg.Request req)
+        public void DelAllPatrolScheduleData(GarraRex.CmsMsg req)
         {
             try
             {
@@ -624,7 +624,7 @@ namespace IC
 
         }
 
-        public void DelPatrolScheduleWithoutSitesViews(GarraRex.CmsMsg.Request req)
+        public void DelPatrolScheduleWithoutSitesViews(GarraRex.CmsMsg req)
         {
             System.Data.DataSet data = new DataSet("CMSDATASET");
             try
@@ -652,7 +652,7 @@ namespace IC
             }
         }
 
-        public System.Data.DataSet GetBiggestPatrolScheduleID(GarraRex.CmsMsg.Request req)
+        public System.Data.DataSet GetBiggestPatrolScheduleID(GarraRex.CmsMsg req)
         {
             System.Data.DataSet data = new DataSet("CMSDATASET");
             try
@@ -671,7 +671,7 @@ namespace IC
             return data;
         }
 
-        public System.Data.DataSet GetPatrolSchedule(GarraRex.CmsMsg.Request req)
+        public System.Data.DataSet GetPatrolSchedule(GarraRex.CmsMsg req)
         {
             System.Data.DataSet data = new DataSet("CMSDATASET");
             try
@@ -690,7 +690,7 @@ namespace IC
             return data;
         }
 
-        public System.Data.DataSet GetAllPatrolSchedule(GarraRex.CmsMsg.Request req)
+        public System.Data.DataSet GetAllPatrolSchedule(GarraRex.CmsMsg req)
         {
             System.Data.DataSet data = new DataSet("CMSDATASET");
             try
@@ -707,7 +707,7 @@ namespace IC
             return data;
         }
 
-        public System.Data.DataSet GetPatrolScheduleTable(GarraRex.CmsMsg.Request req)
+        public System.Data.DataSet GetPatrolScheduleTable(GarraRex.CmsMsg req)
         {
             System.Data.DataSet data = new DataSet("CMSDATASET");
             try
@@ -725,7 +725,7 @@ namespace IC
             return data;
         }
 
-        public System.Data.DataSet GetPatrolViewListTable(GarraRex.CmsMsg.Request req)
+        public System.Data.DataSet GetPatrolViewListTable(GarraRex.CmsMsg req)
         {
             System.Data.DataSet data = new DataSet("CMSDATASET");
             try
@@ -752,7 +752,7 @@ namespace IC
             return data;
         }
 
-        public System.Data.DataSet GetPatrolEnableSettingTable(GarraRex.CmsMsg.Request req)
+        public System.Data.DataSet GetPatrolEnableSettingTable(GarraRex.CmsMsg req)
         {
             System.Data.DataSet data = new DataSet("CMSDATASET");
             try
@@ -769,7 +769,7 @@ namespace IC
             return data;
         }
 
-        public void AddViewList(GarraRex.CmsMsg.Request req)
+        public void AddViewList(GarraRex.CmsMsg req)
         {
             string command_str = m_sqlBuilder.insertCommand("PatrolViewList", req.body.parameters);
             SqlCeCommand command = new SqlCeCommand(command_str, m_sqlConn);
@@ -779,7 +779,7 @@ namespace IC
             }
         }
 
-        public void DelViewList(GarraRex.CmsMsg.Request req)
+        public void DelViewList(GarraRex.CmsMsg req)
         {
             string command_str = m_sqlBuilder.deleteCommand("PatrolViewList", req.body.parameters);
             SqlCeDataAdapter adapter = new SqlCeDataAdapter(command_str, m_sqlConn);
@@ -788,7 +788,7 @@ namespace IC
             SqlCeCommand command = new SqlCeCommand(command_str, m_sqlConn);
             command.ExecuteNonQuery();
         }
-        public void DelPatrolViewListByViewID(GarraRex.CmsMsg.Request req)
+        public void DelPatrolViewListByViewID(GarraRex.CmsMsg req)
         {
             string command_str = m_sqlBuilder.deleteCommand("PatrolViewList", req.body.parameters);
             SqlCeCommand command = new SqlCeCommand(command_str, m_sqlConn);

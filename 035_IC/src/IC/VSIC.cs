@@ -13,7 +13,7 @@ namespace IC
     /// This class sends video-server commands to the central system and re-raises the replies from
     /// VSResProcessor as its own events. Most forwarders replace the sender with this instance.
     /// </summary>
-    public class VSIC : ICControl
+    public partial class VSIC : ICControl
     {
         #region Delegate, EventHandler
         public delegate void SiteReceivedEvent(object sender, SiteObj[] siteobj,Int32 msg_id);

@@ -187,7 +187,18 @@ namespace GarraRex.Objects
     ViewUpdated,
     SiteMatrixUpdated,
     SiteMatrixLostStatusChangedEvent,
-    TestMsg
+    TestMsg,
+    // The names VV's handlers give these commands.
+    SiteMatrixPatrolScheduleSettingChange = UpdatePatrolSchedule,
+    SiteMatrixPatrolScheduleActiveNodeChange = CurrentRunningNodeID,
+    SiteMatrixPatrolScheduleActiveChange = PatrolScheduleRunningStatus,
+    BROADCAST_COMMAND_SITEMATRIX_PATROL_SCHEDULE_UPDATED = UpdatePatrolSchedule,
+    BROADCAST_COMMAND_SITEMATRIX_STOP_PATROL_SCHEDULE = PatrolScheduleRunningStatus,
+    BROADCAST_COMMAND_SITEMATRIX_PATROL_SCHEDULE_NODE_CHANGED = CurrentRunningNodeID,
+    BROADCAST_CMD_START_PATROL_SCHEDULER = PatrolScheduleRunningStatus,
+    BROADCAST_CMD_PATROL_VIEW_CHANGED = SiteMatrixPatrolScheduleViewChanged,
+    BROADCAST_CMD_PATROL_SITE_CHANGED = SiteMatrixPatrolScheduleSiteChanged,
+    BROADCAST_CMD_CAM_IMAGE_CHANGED = ReferencePicture
   }
   public enum CameraImageTypes
   {
