@@ -1,5 +1,3 @@
-using GarraRex;
-
 namespace IC
 {
     public partial class VSIC
