@@ -1,8 +1,12 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Xml.Serialization;
 using GarraRex;
 using GarraRex.DebugTools;
+using GarraRex.IC.NetworkManager;
 using GarraRex.Objects;
 using Xunit;
 
@@ -80,6 +84,37 @@ namespace Tests.Parts
             Assert.Equal(5, read.SourceClient.ClientID);
             Assert.Equal(BroadcastClientType.SureSightProVV, read.DestClient.ClientType);
             Assert.Equal(-1, read.ViewOrSiteID);
+        }
+            [Fact]
+        public void FileUploadedOverThePacketLinkArrivesWhole()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var client = new NetworkManager();
+            var received = new ManualResetEvent(false);
+            byte[] gotBuffer = null;
+            string gotName = null;
+            client.OnFileStreamReceivedEventHandler += (sender, buffer, name) => { gotBuffer = buffer; gotName = name; received.Set(); };
+            client.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            var server = new NetworkManager(new SocketClient(listener.AcceptSocket()));
+            server.BeginEventCallBack();
+            try
+            {
+                byte[] file = new byte[600];
+                for (int i = 0; i < file.Length; i++)
+                    file[i] = (byte)(i * 7 + 0x77);
+                server.UploadMemoryStream("reply.xmd", ref file);
+
+                Assert.True(received.WaitOne(10000));
+                Assert.Equal(file, gotBuffer);
+                Assert.Equal("reply.xmd", gotName);
+            }
+            finally
+            {
+                client.Dispose();
+                server.Dispose();
+                listener.Stop();
+            }
         }
     }
 }
