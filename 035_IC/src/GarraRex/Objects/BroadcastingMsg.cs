@@ -5,45 +5,71 @@ using static GarraRex.CmsMsg;
 namespace GarraRex.Objects
 {
     /// <summary>
-    /// The client that sends a broadcast. Written and read under the source keys of
-    /// SqlCmd.BoradcastMsg.
+    /// One end of a broadcast: a client ID, or -1 with the type of client meant, and for a site
+    /// matrix client its matrix and monitor. Each end has its own keys in SqlCmd.BoradcastMsg.
     /// </summary>
-    public class SourceClientInfoUnit
+    public abstract class ClientInfoUnit
     {
         public int ClientID;
         public BroadcastClientType ClientType;
+        // client ID, client type, site matrix ID, monitor ID
+        private readonly string[] m_keys;
 
-        public SourceClientInfoUnit() : this(-1, BroadcastClientType.None)
-        {
-        }
-
-        public SourceClientInfoUnit(int clientID, BroadcastClientType clientType)
+        protected ClientInfoUnit(int clientID, BroadcastClientType clientType, params string[] keys)
         {
             ClientID = clientID;
             ClientType = clientType;
+            m_keys = keys;
         }
 
         internal virtual void AddParameters(ArrayList parameters)
         {
-            parameters.Add(new Parameter(SqlCmd.BoradcastMsg.sourceClientID, ClientID.ToString()));
-            parameters.Add(new Parameter(SqlCmd.BoradcastMsg.sourceClientType, ((int)ClientType).ToString()));
+            parameters.Add(new Parameter(m_keys[0], ClientID.ToString()));
+            parameters.Add(new Parameter(m_keys[1], ((int)ClientType).ToString()));
         }
 
         internal virtual bool ReadParameter(Parameter p)
         {
-            if (p.name == SqlCmd.BoradcastMsg.sourceClientID)
+            if (p.name == m_keys[0])
                 ClientID = Convert.ToInt32(p.value);
-            else if (p.name == SqlCmd.BoradcastMsg.sourceClientType)
+            else if (p.name == m_keys[1])
                 ClientType = (BroadcastClientType)Convert.ToInt32(p.value);
+            else
+                return false;
+            return true;
+        }
+
+        protected void AddSiteMatrixParameters(ArrayList parameters, int siteMatrixID, int monitorID)
+        {
+            parameters.Add(new Parameter(m_keys[2], siteMatrixID.ToString()));
+            parameters.Add(new Parameter(m_keys[3], monitorID.ToString()));
+        }
+
+        protected bool ReadSiteMatrixParameter(Parameter p, ref int siteMatrixID, ref int monitorID)
+        {
+            if (p.name == m_keys[2])
+                siteMatrixID = Convert.ToInt32(p.value);
+            else if (p.name == m_keys[3])
+                monitorID = Convert.ToInt32(p.value);
             else
                 return false;
             return true;
         }
     }
 
-    /// <summary>
-    /// A site matrix client as sender, with the matrix and monitor it speaks for.
-    /// </summary>
+    public class SourceClientInfoUnit : ClientInfoUnit
+    {
+        public SourceClientInfoUnit() : this(-1, BroadcastClientType.None)
+        {
+        }
+
+        public SourceClientInfoUnit(int clientID, BroadcastClientType clientType)
+            : base(clientID, clientType, SqlCmd.BoradcastMsg.sourceClientID, SqlCmd.BoradcastMsg.sourceClientType,
+                SqlCmd.BoradcastMsg.sourceSiteMatrixID, SqlCmd.BoradcastMsg.sourceMonitorID)
+        {
+        }
+    }
+
     public class SourceSiteMatrixClientInfoUnit : SourceClientInfoUnit
     {
         public int SiteMatrixID = -1;
@@ -63,56 +89,25 @@ namespace GarraRex.Objects
         internal override void AddParameters(ArrayList parameters)
         {
             base.AddParameters(parameters);
-            parameters.Add(new Parameter(SqlCmd.BoradcastMsg.sourceSiteMatrixID, SiteMatrixID.ToString()));
-            parameters.Add(new Parameter(SqlCmd.BoradcastMsg.sourceMonitorID, MonitorID.ToString()));
+            AddSiteMatrixParameters(parameters, SiteMatrixID, MonitorID);
         }
 
         internal override bool ReadParameter(Parameter p)
         {
-            if (p.name == SqlCmd.BoradcastMsg.sourceSiteMatrixID)
-                SiteMatrixID = Convert.ToInt32(p.value);
-            else if (p.name == SqlCmd.BoradcastMsg.sourceMonitorID)
-                MonitorID = Convert.ToInt32(p.value);
-            else
-                return base.ReadParameter(p);
-            return true;
+            return ReadSiteMatrixParameter(p, ref SiteMatrixID, ref MonitorID) || base.ReadParameter(p);
         }
     }
 
-    /// <summary>
-    /// The clients a broadcast is for: a client ID, or -1 with the type of client that should take
-    /// it. Written and read under the destination keys of SqlCmd.BoradcastMsg.
-    /// </summary>
-    public class DestinationClientInfoUnit
+    public class DestinationClientInfoUnit : ClientInfoUnit
     {
-        public int ClientID;
-        public BroadcastClientType ClientType;
-
         public DestinationClientInfoUnit() : this(-1, BroadcastClientType.None)
         {
         }
 
         public DestinationClientInfoUnit(int clientID, BroadcastClientType clientType)
+            : base(clientID, clientType, SqlCmd.BoradcastMsg.destClientID, SqlCmd.BoradcastMsg.destClientType,
+                SqlCmd.BoradcastMsg.destSiteMatrixID, SqlCmd.BoradcastMsg.destMonitorID)
         {
-            ClientID = clientID;
-            ClientType = clientType;
-        }
-
-        internal virtual void AddParameters(ArrayList parameters)
-        {
-            parameters.Add(new Parameter(SqlCmd.BoradcastMsg.destClientID, ClientID.ToString()));
-            parameters.Add(new Parameter(SqlCmd.BoradcastMsg.destClientType, ((int)ClientType).ToString()));
-        }
-
-        internal virtual bool ReadParameter(Parameter p)
-        {
-            if (p.name == SqlCmd.BoradcastMsg.destClientID)
-                ClientID = Convert.ToInt32(p.value);
-            else if (p.name == SqlCmd.BoradcastMsg.destClientType)
-                ClientType = (BroadcastClientType)Convert.ToInt32(p.value);
-            else
-                return false;
-            return true;
         }
     }
 
@@ -138,19 +133,12 @@ namespace GarraRex.Objects
         internal override void AddParameters(ArrayList parameters)
         {
             base.AddParameters(parameters);
-            parameters.Add(new Parameter(SqlCmd.BoradcastMsg.destSiteMatrixID, SiteMatrixID.ToString()));
-            parameters.Add(new Parameter(SqlCmd.BoradcastMsg.destMonitorID, MonitorID.ToString()));
+            AddSiteMatrixParameters(parameters, SiteMatrixID, MonitorID);
         }
 
         internal override bool ReadParameter(Parameter p)
         {
-            if (p.name == SqlCmd.BoradcastMsg.destSiteMatrixID)
-                SiteMatrixID = Convert.ToInt32(p.value);
-            else if (p.name == SqlCmd.BoradcastMsg.destMonitorID)
-                MonitorID = Convert.ToInt32(p.value);
-            else
-                return base.ReadParameter(p);
-            return true;
+            return ReadSiteMatrixParameter(p, ref SiteMatrixID, ref MonitorID) || base.ReadParameter(p);
         }
     }
 
