@@ -1,8 +1,12 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Xml.Serialization;
 using GarraRex;
 using GarraRex.DebugTools;
+using GarraRex.IC.NetworkManager;
 using GarraRex.Objects;
 using Xunit;
 
@@ -57,6 +61,60 @@ namespace Tests.Parts
             Assert.Equal("7", read.clientID);
             Assert.Equal(SoftwareOperation.ImproperRestart, read.operation);
             Assert.Equal(sent.centerDateTime, read.centerDateTime);
+        }
+
+        [Fact]
+        public void BroadcastReplyOfASiteMatrixReadsBackAsTheViewerReadsIt()
+        {
+            var reply = new SiteMatrixPatrolScheduleMsg();
+            reply.BroadcastCmd = BroadcastCommand.PatrolScheduleRunningStatus;
+            reply.SourceClient = new SourceSiteMatrixClientInfoUnit(5, BroadcastClientType.SiteMatrix, 3, -1);
+            reply.DestClient = new DestinationClientInfoUnit(-1, BroadcastClientType.SureSightProVV);
+            reply.SiteMatrixID = 3;
+            reply.IsRunning = true;
+            var parameters = reply.ConvertToCmsMsg(reply);
+
+            Assert.Equal("bCMD", ((CmsMsg.Parameter)parameters[0]).name);
+            var read = new SiteMatrixPatrolScheduleMsg();
+            read.SourceClient = new SourceSiteMatrixClientInfoUnit();
+            read.ReadCmsMsg(parameters);
+            Assert.Equal(BroadcastCommand.PatrolScheduleRunningStatus, read.BroadcastCmd);
+            Assert.True(read.IsRunning);
+            Assert.Equal(3, ((SourceSiteMatrixClientInfoUnit)read.SourceClient).SiteMatrixID);
+            Assert.Equal(5, read.SourceClient.ClientID);
+            Assert.Equal(BroadcastClientType.SureSightProVV, read.DestClient.ClientType);
+            Assert.Equal(-1, read.ViewOrSiteID);
+        }
+            [Fact]
+        public void FileUploadedOverThePacketLinkArrivesWhole()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var client = new NetworkManager();
+            var received = new ManualResetEvent(false);
+            byte[] gotBuffer = null;
+            string gotName = null;
+            client.OnFileStreamReceivedEventHandler += (sender, buffer, name) => { gotBuffer = buffer; gotName = name; received.Set(); };
+            client.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            var server = new NetworkManager(new SocketClient(listener.AcceptSocket()));
+            server.BeginEventCallBack();
+            try
+            {
+                byte[] file = new byte[600];
+                for (int i = 0; i < file.Length; i++)
+                    file[i] = (byte)(i * 7 + 0x77);
+                server.UploadMemoryStream("reply.xmd", ref file);
+
+                Assert.True(received.WaitOne(10000));
+                Assert.Equal(file, gotBuffer);
+                Assert.Equal("reply.xmd", gotName);
+            }
+            finally
+            {
+                client.Dispose();
+                server.Dispose();
+                listener.Stop();
+            }
         }
     }
 }
