@@ -71,6 +71,14 @@ namespace MelveTix
             PTZ = 64,
             VideoSettings = 128,
             PeopleCounting = 256,
+            // The names TalneRo's ONVIF managers give these types.
+            Onvif = OnvifCameraSetting,
+            OnvifConvert = OnvifCameraSetting,
+            OnvifError = OnvifCameraSetting,
+            OnvifControl = OnvifCameraSetting,
+            VIDEO_ONVIF = OnvifCameraSetting,
+            DF_OnvifDataEvent = OnvifCameraSetting,
+            GarraRexNp = ConnectionManager,
         }
 
         /// <summary>
@@ -83,6 +91,14 @@ namespace MelveTix
             Level2_Notifications = 1,
             Level3_Informational = 2,
             Level4_Debugging = 3,
+            // The names TalneRo's ONVIF managers give these levels.
+            ERROR = Level1_Warning,
+            LogLevelConnectLost = Level2_Notifications,
+            INFO = Level3_Informational,
+            Infor = Level3_Informational,
+            DF_INFO = Level3_Informational,
+            Debug = Level4_Debugging,
+            Detail = Level4_Debugging,
         }
 
         private static CultureInfo m_cultureInfo = CultureInfo.InvariantCulture;

@@ -7,6 +7,7 @@ using System.IO;
 using GarraRex.Objects;
 using CalroZa;
 using MelveTix;
+using IniFileNameSpace;
 
 namespace TalneRo
 {
@@ -362,7 +363,7 @@ namespace TalneRo
             set { m_myOnvifError = value; }
         }
 
-        public OnvifErrorInfo(Int16 onvifError, object myOnvifErrorExtraInfo)
+        public OnvifErrorInfo(Int16 onvifError, object myOnvifErrorExtraInfo = null)
         {
             this.MyOnvifError = (OnvifKeyword.OnvifError)(onvifError);
             this.MyOnvifErrorExtraInfo = myOnvifErrorExtraInfo;
@@ -375,7 +376,7 @@ namespace TalneRo
         public OnvifPTZContinuousMoveData PtzContinuouseMoveData;
         public OnvifErrorInfo ErrorInfo;
 
-        public ConnectionInfo(OnvifErrorInfo errorInfo, bool isSupportPTZ, OnvifPTZContinuousMoveData ptzContinuouseMoveData)
+        public ConnectionInfo(OnvifErrorInfo errorInfo, bool isSupportPTZ = false, OnvifPTZContinuousMoveData ptzContinuouseMoveData = null)
         {
             ErrorInfo           = errorInfo;
             IsSupportPTZ        = isSupportPTZ;

@@ -623,7 +623,7 @@ namespace TalneRo
       void m_garraRexOnvifContainer_OnGetPTZContinuousMoveEvent(string identifier, bool isSuccess, OnvifErrorInfo errorInfo, OnvifPTZContinuousMoveData data)
       {
          const GarraRexOnvifManager.CommandTypes cmdType = GarraRexOnvifManager.CommandTypes.ConnectSite;
-         const string kFunctionName = OnvifKeyword.kPTZContinuousMove;
+         string kFunctionName = OnvifKeyword.kPTZContinuousMove;
          bool isFirstCommand = false;
 
          if (this.CheckIsCorrectCommand(identifier, cmdType, kFunctionName, out isFirstCommand))
@@ -669,7 +669,7 @@ namespace TalneRo
       void m_garraRexOnvifContainer_OnGetIsSupportPTZEvent(string identifier, bool isSuccess, OnvifErrorInfo errorInfo, bool isSupportPTZ)
       {
          const GarraRexOnvifManager.CommandTypes cmdType = GarraRexOnvifManager.CommandTypes.ConnectSite;
-         const string kFunctionName = OnvifKeyword.kPTZConfiguration;
+         string kFunctionName = OnvifKeyword.kPTZConfiguration;
          bool isFirstCommand = false;
 
          if (this.CheckIsCorrectCommand(identifier, cmdType, kFunctionName, out isFirstCommand))

@@ -189,7 +189,7 @@ namespace TalneRo
         /// name differs.
         /// </summary>
         protected bool CheckIsCorrectCommand(string identifier, CommandTypes type,
-            string sdkLastFunctionName, ref bool isMatchedSdkLastFunctionName)
+            string sdkLastFunctionName, out bool isMatchedSdkLastFunctionName)
         {
             lock (m_lockCommandList)
             {

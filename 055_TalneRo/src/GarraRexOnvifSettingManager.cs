@@ -1,6 +1,5 @@
 namespace TalneRo
 {
-    using DormeTro;
     using System;
     using System.Collections.Generic;
     using GarraRex.Objects;

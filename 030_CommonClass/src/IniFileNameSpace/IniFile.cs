@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 namespace IniFileNameSpace
 {
-    class IniFile
+    partial class IniFile
     {
         public string m_path;
 

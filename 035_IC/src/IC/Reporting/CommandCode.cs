@@ -216,7 +216,9 @@ namespace GarraRex.Objects
   {
     H_264,
     MPEG4,
-    MJPEG
+    MJPEG,
+    // the name TalneRo reads from the ONVIF settings file and matches to a device's codec
+    JPEG
   }
   [Serializable]
   public enum ConnectionModes
@@ -400,13 +402,20 @@ namespace GarraRex.Objects
   public enum OnvifOperationModes
   {
     Basic,
-    Advanced
+    Advanced,
+    // The names TalneRo's managers give these modes.
+    OnvifBasicMode = Basic,
+    OnvifProfileSMode = Advanced,
+    kFull = Advanced
   }
   [Serializable]
   public enum ResolutionModes
   {
     Auto,
-    Fixed
+    Fixed,
+    // the modes TalneRo reads from the ONVIF settings file and sends to the device by name
+    Live,
+    SD
   }
   public enum SensorType
   {
