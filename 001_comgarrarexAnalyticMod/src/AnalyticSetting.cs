@@ -566,6 +566,8 @@ namespace com.garrarex.AnalyticMod
 		public static int kUnattendedObjId = 3;
 		public static int kTamperId = 4;
 		public static int kFeatureTotal = 4;
+		// the name SiteInfo sizes its feature flags by
+		public static int kFeatureCnt = kFeatureTotal;
 		
 		public List<CountingSetting> mCountingSettings = new List<CountingSetting>();
 		public List<IntrusionSetting> mIntrusionSettings = new List<IntrusionSetting>();

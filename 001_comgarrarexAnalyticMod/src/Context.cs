@@ -27,6 +27,14 @@ namespace com.garrarex.AnalyticMod
 
         public ReportControl mReportControl;
 
+        /// <summary>
+        /// The kind of connection MainControl opens to a site for its frames (nxc_connect_type).
+        /// </summary>
+        public enum ConnectType
+        {
+            kAgent = 0
+        }
+
         public Context()
         {
             // EngLog is created first so the components built after it can log.

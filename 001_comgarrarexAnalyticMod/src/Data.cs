@@ -156,7 +156,9 @@ namespace com.garrarex.AnalyticMod
     public enum SdkType
     {
         kSdkTypeVMS = 0,
-        kSdkTypeSRec = 1
+        kSdkTypeSRec = 1,
+        // the name SdkWrapper gives it
+        kSdkTypeVms = kSdkTypeVMS
     };
 
     /// <summary>

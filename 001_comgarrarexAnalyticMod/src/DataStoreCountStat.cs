@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using com.garrarex.SDK;
 
 namespace com.garrarex.AnalyticMod
 {

@@ -112,7 +112,7 @@ namespace com.garrarex.AnalyticMod
 
                     // The payload is { engId, rate, width, height }. Receivers depend on this
                     // order.
-                    mContext.mNotificationCenter.post((int)Context.NotificationRecieverType.RECIEVER_SENDMSG, new object[] { engId, fi.mFrameRate, fi.mW, fi.mH });
+                    mContext.mNotificationCenter.post(NotificationCenter.kTypeOnFrameInfo, new object[] { engId, fi.mFrameRate, fi.mW, fi.mH });
                 }
             }
         }

@@ -107,7 +107,7 @@ namespace com.garrarex.AnalyticMod
             // sees it.
             mLastError = errCode;
             if (isNotify) {
-                mContext.mNotificationCenter.post ((int)NotificationEvent.kError, new object[]{engId, errCode});
+                mContext.mNotificationCenter.post (NotificationCenter.kTypeOnErrorChanged, new object[]{engId, errCode});
             }
         }
 
@@ -117,7 +117,7 @@ namespace com.garrarex.AnalyticMod
             // listeners.
             if (mSystemState != state) {
                 mSystemState = state;
-                mContext.mNotificationCenter.post ((int)NotificationEvent.kSystemState, new object[]{state});
+                mContext.mNotificationCenter.post (NotificationCenter.kTypeOnSystemStateChanged, new object[]{state});
             }
         }
 
@@ -127,7 +127,7 @@ namespace com.garrarex.AnalyticMod
             // notification.
             if (!mCamStates[engId].isEqual (sdkCamState, analyticState)) {
                 mCamStates[engId].set (sdkCamState, analyticState);
-                mContext.mNotificationCenter.post ((int)NotificationEvent.kCamState, new object[]{engId, sdkCamState, analyticState});
+                mContext.mNotificationCenter.post (NotificationCenter.kTypeOnCamStateChanged, new object[]{engId, sdkCamState, analyticState});
             }
         }
 
@@ -138,7 +138,7 @@ namespace com.garrarex.AnalyticMod
                 camState.mSdkCamState = sdkCamState;
                 // The notification always carries both halves of the camera state, even when only
                 // one changed.
-                mContext.mNotificationCenter.post ((int)NotificationEvent.kCamState, new object[]{engId, camState.mSdkCamState, camState.mAnalyticState});
+                mContext.mNotificationCenter.post (NotificationCenter.kTypeOnCamStateChanged, new object[]{engId, camState.mSdkCamState, camState.mAnalyticState});
             }
         }
 
@@ -147,7 +147,7 @@ namespace com.garrarex.AnalyticMod
             CamState camState = mCamStates[engId];
             if (camState.mAnalyticState != analyticState) {
                 camState.mAnalyticState = analyticState;
-                mContext.mNotificationCenter.post ((int)NotificationEvent.kCamState, new object[]{engId, camState.mSdkCamState, camState.mAnalyticState});
+                mContext.mNotificationCenter.post (NotificationCenter.kTypeOnCamStateChanged, new object[]{engId, camState.mSdkCamState, camState.mAnalyticState});
             }
         }
 

@@ -71,7 +71,7 @@ namespace com.garrarex.AnalyticMod
 
             // Licence loading and site mapping run on a worker thread; the loop is started first
             // and idles until sites and licences exist.
-            if ((int)mInfoSystem.mSystemState == (int)SystemState.kOnCreate)
+            if ((int)mInfoSystem.mSystemState == (int)SystemState.kIdle)
             {
                 mThreadManager.add(performInit, "Init", null);
                 mInfoSystem.setSystemState(SystemState.kInitialing);
@@ -846,7 +846,7 @@ namespace com.garrarex.AnalyticMod
                     DateTime updateTime;
                     // NetClient SDKs supply a frame timestamp; other SDK types fall back to the
                     // local clock at processing time.
-                    if (mInfoUser.mSdkType == Context.SdkType.kNetClient)
+                    if (mInfoUser.mSdkType == SdkType.kSdkTypeVMS)
                     {
                         updateTime = Context.parseSdkDateTime(timeCodeStr);
                     }

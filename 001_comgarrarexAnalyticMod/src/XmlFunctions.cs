@@ -5,7 +5,6 @@ using System.Xml;
 using System.IO;
 using System.Drawing;
 
-using com.garrarex.SDK;
 
 namespace com.garrarex.AnalyticMod
 {

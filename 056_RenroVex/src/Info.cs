@@ -53,7 +53,7 @@ namespace RenroVex
         public string mTipStr = "";
         public bool mIsTipEnabled = false;
 
-        public OnCalibrationUpdated mOnCalibrationUpdated;
+        public RenroVex.OnCalibrationUpdated mOnCalibrationUpdated;
 
         /// <summary>
         /// Must run before calibration code reads mCalNodeToDetect or mCalHuman2dLine, since both

@@ -57,7 +57,7 @@ namespace RenroVex
             this.toolStripMenuItemChangeColorOrange = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.mUdpDataPresentPanel = new RenroVex.UdpDataPresentPanel();
+            this.mUdpDataPresentPanel = new global::RenroVex.UdpDataPresentPanel();
             this.mContextMenuStripControl.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -138,7 +138,7 @@ namespace RenroVex
             m_udpMouseOpearationHandler = new UdpMouseOperationHandler(this);
             m_udpMouseOpearationHandler.OnUdpPresentationObjectsListUpdatedEvent += updateGui;
             m_inOutCountAnimationTimer.Interval = 1000;
-            m_inOutCountAnimationTimer.Tick += new EventHandler(m_inOutCountAnimationTimer_Tick);
+            m_inOutCountAnimationTimer.Tick += new System.EventHandler(m_inOutCountAnimationTimer_Tick);
             m_inOutCountAnimationTimer.Stop();
             mObjFont = new Font(Font.FontFamily, 10, FontStyle.Bold);
             
@@ -509,7 +509,7 @@ namespace RenroVex
             List<int> outEvents = new List<int>();
             for (int i = 0; i < events.Count; i++)
             {
-                if ((EventState)events[i].mState == EventState.kEventInZone)
+                if ((EventState)events[i].mState == EventState.kTriggering)
                 {
                     inEvents.Add(events[i].mObjId);
                 }
