@@ -566,8 +566,8 @@ namespace com.garrarex.AnalyticMod
 		public static int kUnattendedObjId = 3;
 		public static int kTamperId = 4;
 		public static int kFeatureTotal = 4;
-		// the name SiteInfo sizes its feature flags by
-		public static int kFeatureCnt = kFeatureTotal;
+		// the feature flags a site holds: every id from kCountingId to kTamperId
+		public static int kFeatureCnt = kTamperId + 1;
 		
 		public List<CountingSetting> mCountingSettings = new List<CountingSetting>();
 		public List<IntrusionSetting> mIntrusionSettings = new List<IntrusionSetting>();
