@@ -5,10 +5,7 @@ using System.Threading;
 using System.IO;
 using System.Collections.Generic;
 using ProjectGlobal;
-using ProjectGlobal.DataWriter;
-using ProjectGlobal.DataReader;
 using GlacialComponents.Controls;
-using GarraRex.EventArguments;
 using GarraRex.Objects;
 
 namespace FootageExtractionCtrl
@@ -25,6 +22,17 @@ namespace FootageExtractionCtrl
         public event FootageExtractionCancelledEvent OnFootageExtractionCancelledEvent;
         public event FootageExtractionErrorEvent OnFootageExtractionErrorEvent;
         public event CloseEvent OnCloseEvent;
+        // The code raises the events under these names; the host subscribes to the On... events.
+        private AddScheduleEvent BeginGetFootageExtractionInfo { get { return OnAddScheduleEvent; } }
+        private RemovedScheduleEvent AskUserConfirmToRemoveCurrentSelectedFootageExtrationSchedule { get { return OnRemovedScheduleEvent; } }
+        private FootageExtractionStoppedEvent HandleFootageExtractionPaused { get { return OnFootageExtractionStoppedEvent; } }
+        private FootageExtractionFinishedEvent AskUserConfirmToRemoveAllFootageExtractionInfo { get { return OnFootageExtractionFinishedEvent; } }
+        private FootageExtractionStartedEvent AskUserConfirmToResetStatusOfApparentStatusFootageExtractionList { get { return OnFootageExtractionStartedEvent; } }
+        private FootageExtractionPausedEvent AskUserConfirmToPauseCurrentFootageExtractionSchedule { get { return OnFootageExtractionPausedEvent; } }
+        private FootageExtractionResumedEvent AskUserConfirmToContinueIncompletedFootageExtaction { get { return OnFootageExtractionResumedEvent; } }
+        private FootageExtractionCancelledEvent AskUserConfirmToDeleteCurrentFootageExtractionSchedule { get { return OnFootageExtractionCancelledEvent; } }
+        private FootageExtractionErrorEvent ShowGuiErrorMessageRequested { get { return OnFootageExtractionErrorEvent; } }
+        private CloseEvent ExitFromFootageExtractionForm { get { return OnCloseEvent; } }
         private readonly object m_lockFootageExtractionList = new object();
         private uint m_maxFootageExtractionSizeForQuickModeInMB = 650;
         private string m_defaultFootageExtractionStorageFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + Path.DirectorySeparatorChar + "FootageExtraction";

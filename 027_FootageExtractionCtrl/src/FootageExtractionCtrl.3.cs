@@ -6,14 +6,9 @@ using System.IO;
 
 using GlacialComponents.Controls;
 
-using Edge.IC;
-using Edge.IC.GlacialList;
-using Edge.IC.RecLogStorage;
 
-using GlobalUtilLib;
 
 using LangTranslationLib;
-using Edge.SystemFramework.GlobalConfig;
 namespace FootageExtractionCtrl
 {
     public partial class FootageExtractionCtrl : UserControl

@@ -30,7 +30,8 @@ namespace FootageExtractionCtrl
         public enum FootageExtractionFormStatus
         {
             Initializing = 0, WaitingForExtraction = 1, WaitingForResume = 2, GettingExtractionInfo = 3, Extracting = 4,
-            WaitingForStopping = 5, WaitingForStopAtPreparingWithoutResumeFeature = 6, WaitingForConvertion = 7, Finished = 8
+            WaitingForStopping = 5, WaitingForStopAtPreparingWithoutResumeFeature = 6, WaitingForConvertion = 7, Finished = 8,
+            NotReady, Closing, Stopped, StatusNotAvailable
         }
 
         private void checkBoxCam1_Click(object sender, System.EventArgs e)

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using GlacialComponents.Controls;
 
 using GarraRex.Objects;
-using FootageExtraction;
 
 namespace FootageExtractionCtrl
 {
@@ -200,7 +199,7 @@ namespace FootageExtractionCtrl
         /// <summary>
         /// Starts at the site-wide camera limit rather than at the 64 check boxes declared here.
         /// </summary>
-        private int m_maxNumOfCam = DataModule.Sites.MAX_CAM_PER_SITE;
+        private int m_maxNumOfCam = ProjectGlobal.ProjectGlobal.MAX_NUM_OF_CAM;
         /// <summary>
         /// The camera check boxes are declared out of numeric order (17 to 26 come after 64), so
         /// declaration order cannot be relied on to fill this array by camera number.

@@ -456,6 +456,7 @@ namespace FootageExtractionCtrl
         public enum FootageExtractionState
         {
             Waiting,
+            WaitingForStart = Waiting,
             WaitingWhenScheduleStarted,
             GettingExtractionInfo,
             GotExtractionInfo,
