@@ -35,9 +35,9 @@ namespace FootageExtractionCtrl
             this.radioButtonModeAllCam = NewRadioButton("All cameras", 120, 48, this.radioButtonModeAllCam_Click);
             this.radioButtonModeSelectedCam = NewRadioButton("Selected cameras", 240, 48, this.radioButtonModeSelectedCam_Click);
             this.radioButtonModeQuick = NewRadioButton("Quick", 390, 48, this.radioButtonModeQuick_Click);
-            this.lblMaxExtractionSize = NewLabel("", 470, 50);
+            this.lblMaxExtractionSize = NewLabel("", 500, 50);
             this.panelQuickModeOption = new Panel();
-            this.panelQuickModeOption.SetBounds(560, 44, 240, 28);
+            this.panelQuickModeOption.SetBounds(590, 44, 215, 28);
             this.label17 = NewLabel("One frame every", 0, 6);
             this.numericUpDownQuickModeFrameInSecond = new NumericUpDown();
             this.numericUpDownQuickModeFrameInSecond.Maximum = 3600;
@@ -48,6 +48,7 @@ namespace FootageExtractionCtrl
             // cameras: 16 a row
             this.label3 = NewLabel("Cameras:", 8, 80);
             this.btnCamSelectionAll = new Button();
+            this.btnCamSelectionAll.Name = "btnCamSelectionAll";
             this.btnCamSelectionAll.Text = "Clear all";
             this.btnCamSelectionAll.SetBounds(8, 96, 100, 27);
             this.btnCamSelectionAll.Click += new System.EventHandler(this.btnCamSelectionAll_Click);
@@ -159,6 +160,9 @@ namespace FootageExtractionCtrl
             this.tabPageEndDateTimePeriodLength = new TabPage("Period length");
             this.label8 = NewLabel("Length:", 4, 8);
             this.numericUpDownPeriodLength = new NumericUpDown();
+            this.numericUpDownPeriodLength.Minimum = 1;
+            this.numericUpDownPeriodLength.Maximum = 1440;
+            this.numericUpDownPeriodLength.Value = 60;
             this.numericUpDownPeriodLength.SetBounds(80, 5, 70, 23);
             this.numericUpDownPeriodLength.ValueChanged += new System.EventHandler(this.numericUpDownPeriodLength_ValueChanged);
             this.label9 = NewLabel("min", 155, 8);
@@ -174,6 +178,9 @@ namespace FootageExtractionCtrl
             this.tabPageEndDateTimeMemorySize = new TabPage("Memory size");
             this.label13 = NewLabel("Size:", 4, 8);
             this.numericUpDownMemorySize = new NumericUpDown();
+            this.numericUpDownMemorySize.Minimum = 1;
+            this.numericUpDownMemorySize.Maximum = 4700;
+            this.numericUpDownMemorySize.Value = 4700;
             this.numericUpDownMemorySize.SetBounds(80, 5, 70, 23);
             this.label14 = NewLabel("MB", 155, 8);
             this.tabPageEndDateTimeMemorySize.Controls.AddRange(new Control[] { this.label13, this.numericUpDownMemorySize, this.label14 });
@@ -232,6 +239,7 @@ namespace FootageExtractionCtrl
                 column.Width = columnWidths[i];
                 this.glacialListExtractionList.Columns.Add(column);
             }
+            this.glacialListExtractionList.Name = "glacialListExtractionList";
             this.glacialListExtractionList.AllowMultiselect = false;
             this.glacialListExtractionList.BackColor = SystemColors.ControlLightLight;
             this.glacialListExtractionList.FullRowSelect = true;
@@ -242,11 +250,11 @@ namespace FootageExtractionCtrl
             this.groupBoxExtractionList.Controls.Add(this.glacialListExtractionList);
 
             // buttons
-            this.btnAddToList = NewButton("Add to list", 0, this.btnAddToList_Click);
-            this.btnRemoveFromList = NewButton("Remove", 1, this.btnRemoveFromList_Click);
-            this.btnClearList = NewButton("Clear list", 2, this.btnClearList_Click);
-            this.btnStartExtraction = NewButton("Start extraction", 3, this.btnStartExtraction_Click);
-            this.btnCancelExtraction = NewButton("Cancel", 4, this.btnCancelExtraction_Click);
+            this.btnAddToList = NewButton("btnAddToList", "Add to list", 0, this.btnAddToList_Click);
+            this.btnRemoveFromList = NewButton("btnRemoveFromList", "Remove", 1, this.btnRemoveFromList_Click);
+            this.btnClearList = NewButton("btnClearList", "Clear list", 2, this.btnClearList_Click);
+            this.btnStartExtraction = NewButton("btnStartExtraction", "Start extraction", 3, this.btnStartExtraction_Click);
+            this.btnCancelExtraction = NewButton("btnCancelExtraction", "Cancel", 4, this.btnCancelExtraction_Click);
             this.panelControl.Dock = DockStyle.Fill;
             this.panelControl.Controls.AddRange(new Control[] { this.btnAddToList, this.btnRemoveFromList, this.btnClearList, this.btnStartExtraction, this.btnCancelExtraction });
 
@@ -291,9 +299,10 @@ namespace FootageExtractionCtrl
             return radioButton;
         }
 
-        private static Button NewButton(string text, int index, System.EventHandler click)
+        private static Button NewButton(string name, string text, int index, System.EventHandler click)
         {
             Button button = new Button();
+            button.Name = name;
             button.Text = text;
             button.SetBounds(6 + index * 140, 6, 130, 28);
             button.Click += click;

@@ -422,10 +422,10 @@ namespace FootageExtractionCtrl
             public object Clone()
             {
                 FootageExtractionInfo info = (FootageExtractionInfo) base.MemberwiseClone();
-                // The new array always has MAX_NUM_OF_CAM entries, whatever the source length. A
-                // source array longer than that throws in the loop, and a null source array throws
-                // as well.
-                info.CamSelectionList = new bool[ProjectGlobal.MAX_NUM_OF_CAM];
+                // The new array has at least MAX_NUM_OF_CAM entries, and as many as the source
+                // when that is longer (the control keeps one per check box). A null source array
+                // throws.
+                info.CamSelectionList = new bool[Math.Max(ProjectGlobal.MAX_NUM_OF_CAM, this.CamSelectionList.Length)];
                 for (int i = 0; i < this.CamSelectionList.Length; i++)
                 {
                     info.CamSelectionList[i] = this.CamSelectionList[i];

@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using FootageExtractionCtrl;
+using GarraRex.Objects;
+using GlacialComponents.Controls;
+using Xunit;
+using Info = FootageExtractionCtrl.FootageExtractionManager.FootageExtractionInfo;
+using State = FootageExtractionCtrl.FootageExtractionManager.FootageExtractionState;
+using Tvt = FootageExtractionCtrl.FootageExtractionForTvtManager;
+
+namespace Tests.Parts
+{
+    [Collection("Forms")]
+    public class FootageExtractionTests
+    {
+        private static string NewFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "fe" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        [Fact]
+        public void ScheduleAddedToTheListIsSavedWithItsProgressAndFoundIncompleteOnReload()
+        {
+            string dir = NewFolder();
+            var site = new SiteObj { SiteID = "5", Name = "Gate/1", Serial_Num = "SN1" };
+            var ctrl = new FootageExtractionCtrl.FootageExtractionCtrl();
+            ctrl.SetDataRepositoryPath(dir, "Schedule.dat");
+            ctrl.SetDefaultFootageExtractionStoragePath(Path.Combine(dir, "out"));
+            var rights = new bool[64];
+            for (int i = 0; i < rights.Length; i++)
+                rights[i] = true;
+            ctrl.SetExtractionSiteInfo(site, rights, 16);
+            ctrl.SetRecordingStartTime(new DateTime(2020, 5, 1, 10, 0, 0));
+            Info added = null;
+            bool? beginSchedule = null;
+            ctrl.OnAddScheduleEvent += (s, info, begin) => { added = info; beginSchedule = begin; };
+
+            using (Shown.On(ctrl))
+            {
+                var selectAll = Shown.Find<Button>(ctrl, "btnCamSelectionAll");
+                selectAll.PerformClick();
+                selectAll.PerformClick();
+                Shown.Find<Button>(ctrl, "btnAddToList").PerformClick();
+                ctrl.SetCurrentExtractionProgress(20, 50, "cam1.avi", State.InProgress);
+                var list = Shown.Find<GlacialList>(ctrl, "glacialListExtractionList");
+                Assert.Equal(1, list.Items.Count);
+                Assert.Equal("Total:50% - cam1.avi(20%)", list.Items[0].SubItems[6].Text);
+                Shown.Run(300);
+            }
+
+            Assert.False(beginSchedule);
+            Assert.Equal(Path.Combine(dir, "out", "Gate 1_SN1_01052020100000_01052020110000_1-16_0_0"), added.BatchFileFullPath);
+            var reloaded = new FootageExtractionManager();
+            reloaded.SetDataRepositoryPath(dir, "Schedule.dat");
+            reloaded.SetSiteSerialNo("SN1");
+            Assert.True(reloaded.GetIsAnyIncompletedFootageExtractionSchedule());
+            Info saved = reloaded.GetAFootageExtractionInfo(0);
+            Assert.Equal((State.InProgress, 50, 20), (saved.ExtractionLastState, saved.DownloadingPercentageOverall, saved.DownloadingPercentageIndividualFile));
+        }
+
+        [Fact]
+        public void TvtSearchResultQueuedWithinTheSearchWindowStartsAndShowsProgress()
+        {
+            string dir = NewFolder();
+            var form = new FootageExtractionForTvtForm(Point.Empty, new Size(800, 600));
+            form.init(new SiteObj { SiteID = "7", Name = "Yard", Serial_Num = "TV9" });
+            form.SetDataRepositoryPath(dir, FootageExtractionForTvtForm.m_dataFileName);
+            form.SetDefaultFootageExtractionStoragePath(dir);
+            form.SetRecordingStartTime(new DateTime(2021, 3, 4));
+            var started = new List<Tvt.TvtFootageExtractionInfo>();
+            form.OnStartStopExtractionEvent += (start, info) => { if (start) started.Add(info); };
+
+            form.Show();
+            try
+            {
+                form.AddSearchedResult(new List<Tvt.TvtRecLog> {
+                    new Tvt.TvtRecLog("7", new DateTime(2021, 3, 4, 23, 40, 0), new DateTime(2021, 3, 5, 0, 20, 0), 2),
+                    new Tvt.TvtRecLog("7", new DateTime(2021, 3, 4, 8, 0, 0), new DateTime(2021, 3, 4, 8, 0, 0), 0) });
+                var recLogs = Shown.Find<ListView>(form, "listViewRecLog");
+                ((ListViewItem)Assert.Single(recLogs.Items)).Checked = true;
+                Shown.Find<Button>(form, "btnAddRecLog").PerformClick();
+                Shown.Find<Button>(form, "btnStartExtraction").PerformClick();
+                form.UpdateExtractionStatus(Tvt.TvtFootageExtractionInfo.TvtFootageExtractionStates.Downloading, 45);
+                Assert.Equal("Downloading-45%", Shown.Find<GlacialList>(form, "glacialListExtractionList").Items[0].SubItems[4].Text);
+                Shown.Run(300);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+
+            var queued = Assert.Single(started);
+            Assert.Equal(new DateTime(2021, 3, 4, 23, 59, 59), queued.RecLogInfo.EndDateTime);
+            Assert.Equal(Path.Combine(dir, "Yard_TV9_04032021234000_04032021235959_3") + ".avi", queued.Path + queued.FileName);
+            Assert.True(form.GetIsAnyIncompletedFootageExtractionSchedule());
+        }
+
+        [Fact]
+        public void ResumeFormReportsTheChosenOption()
+        {
+            using (var form = new FootageExtractionResumeForm(Point.Empty, new Size(800, 600)))
+            {
+                var chosen = new List<FootageExtractionResumeForm.ResumeOptions>();
+                form.OnSelectedEvent += (s, option) => chosen.Add(option);
+                form.Show();
+                Shown.Find<Button>(form, "btnClearSchedule").PerformClick();
+                Assert.Equal(FootageExtractionResumeForm.ResumeOptions.ClearResume, Assert.Single(chosen));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+        }
+    }
+}
