@@ -22,6 +22,7 @@ namespace JavaRemoteSetting
         private const string HTML_COMMENT_CLOSE = "-->";
         private const string KEY_VERSION = "version";
         private const string KEY_CONTENT = "content";
+        private const string KEY_SERIES = "series";
         public const string LOCAL_TEMP_FOLDER = "TEMP";
         public const string REMOTE_SETTING_PAGE = "Setting.html";
         public const string LOCAL_SETTING_PAGE_GEN = "GenSetting.html";
@@ -44,10 +45,24 @@ namespace JavaRemoteSetting
         public LogMessageHandler logMessageEvent;
 
 
-        public JavaSettingPageUpdater(Control parent, string localPath, string remotePath)
+        public JavaSettingPageUpdater(Control parent, string localPath, string remotePath) : this(parent)
+        {
+            ChangeLocation(localPath, remotePath);
+        }
+
+        public JavaSettingPageUpdater(Control parent)
         {
             m_webClient = new WebClient();
             m_parent = parent;
+        }
+
+        /// <summary>
+        /// Points the updater at a cache folder and at the place the setting page comes from: a
+        /// site's address (ip:port) or a local folder. The transmitter's serial number takes no
+        /// part in the page's location (see AsyncRetrieveSettingPage).
+        /// </summary>
+        public void ChangeLocation(string localPath, string remotePath, string serialNum = null)
+        {
             this.m_localPath = localPath;
             this.m_remotePath = remotePath;
 
@@ -56,7 +71,8 @@ namespace JavaRemoteSetting
                 this.m_remotePath = this.m_remotePath.Replace(Path.DirectorySeparatorChar, '/');
                 if (!this.m_remotePath.Contains("file:///"))
                 {
-                    this.m_remotePath = "file:///" + this.m_remotePath;
+                    // A path that starts at the root ("/srv/...") keeps three slashes in all.
+                    this.m_remotePath = "file:///" + this.m_remotePath.TrimStart('/');
                 }
             }
             else
@@ -114,6 +130,15 @@ namespace JavaRemoteSetting
             {
                 m_parent.Invoke(asyncExceptionEvent, new object[] { e });
             }
+        }
+
+        /// <summary>
+        /// The page is the same for every transmitter and language: they reach the applet as the
+        /// page's parameters (serial_no, lang), not through the page's address.
+        /// </summary>
+        public void AsyncRetrieveSettingPage(string serialNum, bool isNXRSerialNoMode, string lang)
+        {
+            AsyncRetrieveSettingPage();
         }
 
         public void AsyncRetrieveSettingPage()
@@ -190,17 +215,77 @@ namespace JavaRemoteSetting
 
         public bool GetSettingPageInfo(out string version, out string[] fileList)
         {
+            string series;
+            return GetSettingPageInfo(out series, out version, out fileList);
+        }
+
+        /// <summary>
+        /// Reads the comment of the retrieved page that names its version and content files, and
+        /// the series of models it belongs to when the comment names one ("series:"). False when
+        /// the page has no such comment.
+        /// </summary>
+        public bool GetSettingPageInfo(out string series, out string version, out string[] fileList)
+        {
             if (!m_isSettingPageRetrieved)
             {
                 throw new Exception("Setting Page Not Retrieved");
             }
+            string destPath = m_localPath + Path.DirectorySeparatorChar + LOCAL_TEMP_FOLDER;
+            return ReadSettingPageInfo(destPath + Path.DirectorySeparatorChar + LOCAL_SETTING_PAGE_ORG, out series, out version, out fileList);
+        }
+
+        /// <summary>
+        /// The version to open for a page that asks for version: that version when the cache holds
+        /// it, else the latest version the cache holds for the model, with the content files its
+        /// cached page lists. With neither, the version asked for and no list.
+        /// </summary>
+        public string GetSuitableVersion(string model, string version, out string[] fileList)
+        {
+            fileList = null;
+            string modelPath = m_localPath + Path.DirectorySeparatorChar + model;
+            string latestVersion = FindLatestJavaVersion(m_localPath, model);
+            if (Directory.Exists(modelPath + Path.DirectorySeparatorChar + version) || latestVersion == "")
+            {
+                return version;
+            }
+            string series, cachedVersion;
+            string cachedPage = modelPath + Path.DirectorySeparatorChar + latestVersion + Path.DirectorySeparatorChar + REMOTE_SETTING_PAGE;
+            if (File.Exists(cachedPage))
+            {
+                ReadSettingPageInfo(cachedPage, out series, out cachedVersion, out fileList);
+            }
+            return latestVersion;
+        }
+
+        /// <summary>
+        /// A site that disconnects can no longer serve the files being updated from it, so an
+        /// update from that site is cancelled.
+        /// </summary>
+        public void DisconnectSite(string ip, int port)
+        {
+            if (m_fileUpdater != null && m_remotePath == "http://" + ip + ":" + port)
+            {
+                try
+                {
+                    m_fileUpdater.Cancel();
+                }
+                catch (Exception e)
+                {
+                    // "Download is not started": the update had already ended.
+                    logMessageEvent?.Invoke(this, e.Message);
+                }
+            }
+        }
+
+        private bool ReadSettingPageInfo(string pagePath, out string series, out string version, out string[] fileList)
+        {
             //extract html
             bool result = false;
+            series = null;
             version = null;
             fileList = null;
 
-            string destPath = m_localPath + Path.DirectorySeparatorChar + LOCAL_TEMP_FOLDER;
-            StreamReader htmlSr = new StreamReader(destPath + Path.DirectorySeparatorChar + LOCAL_SETTING_PAGE_ORG);
+            StreamReader htmlSr = new StreamReader(pagePath);
 
             while (!htmlSr.EndOfStream)
             {
@@ -213,6 +298,7 @@ namespace JavaRemoteSetting
                     {
                         Hashtable lineHt = ParseLine(line, ':');
                         version = (string)lineHt[KEY_VERSION];
+                        series = (string)lineHt[KEY_SERIES];
                         string[] targetFile = ((string)lineHt[KEY_CONTENT]).Split(',');
                         for (int i = 0; i < targetFile.Length; i++)
                         {

@@ -6,6 +6,7 @@ using System.Threading;
 using System.IO;
 using LangTranslationLib;
 using JavaRemoteSettingUtil;
+using CalroZa.ExtendKeyFunction;
 
 namespace JavaRemoteSetting
 {
@@ -323,6 +324,7 @@ namespace JavaRemoteSetting
 		{
 			HandleLogMessage(this, "Retrieving setting page from remote");
 		
+			m_javaUpdater.settingPageRetrievedEvent = new JavaSettingPageUpdater.SettingPageRetrievedEventHandler(RemoteSettingPageRetrieved);
 			m_javaUpdater.ChangeLocation(m_localPath, m_url + ":" + m_port, m_serialNum);
 			m_javaUpdater.AsyncRetrieveSettingPage(m_serialNum, m_isNXRSerialNoMode, m_lang);
 		}
@@ -413,6 +415,7 @@ namespace JavaRemoteSetting
 
 			string path = m_localPath + Path.DirectorySeparatorChar + m_modelName + Path.DirectorySeparatorChar + defaultVersion;
 
+			m_javaUpdater.settingPageRetrievedEvent = new JavaSettingPageUpdater.SettingPageRetrievedEventHandler(DefaultSettingPageRetrieved);
 			m_javaUpdater.ChangeLocation(m_localPath, path, m_serialNum);
 			m_javaUpdater.AsyncRetrieveSettingPage(m_serialNum, m_isNXRSerialNoMode, m_lang);
 		}
