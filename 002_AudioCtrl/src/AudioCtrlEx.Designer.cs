@@ -81,11 +81,11 @@ namespace AudioCtrl
 		}
 		private void btnManagementPAFiles_Click(object sender, EventArgs e)
 		{
-			if (OnPAAdvanceSettingOpenClosed != null)
-				OnPAAdvanceSettingOpenClosed(this, true);//open the advance setting
+			if (OnAddSettingsClickedEvent != null)
+				OnAddSettingsClickedEvent(this, true);//open the advance setting
 			m_paSettingFrm.ShowDialog();
-			if (OnPAAdvanceSettingOpenClosed != null)
-				OnPAAdvanceSettingOpenClosed(this, false);//close the advance setting
+			if (OnAddSettingsClickedEvent != null)
+				OnAddSettingsClickedEvent(this, false);//close the advance setting
 		}
 		public bool GlobalAudioEnabled
 		{

@@ -226,87 +226,34 @@ namespace AudioCtrl
         private CheckBox checkBoxPACh17;
 
         #region "EVENT LISTENERS"
-        /// <summary>
-        /// The selected and not-selected events both carry only the site id. A handler must use
-        /// which event fired to tell selection from deselection.
-        /// </summary>
-        public delegate void SiteIsSelectedEvent(object sender, int siteId);
         public event SiteIsSelectedEvent OnSiteIsSelectedEvent;
 
-        /// <summary>
-        /// isEnable is an int rather than a bool, so handlers must agree on which integer values
-        /// mean enabled. The same applies to the meaning of inOutMode and relayType.
-        /// </summary>
-        public delegate void ARChannelChangedEvent(object sender, int ch, int vol, int isEnable, int inOutMode, int siteId, int sid, int instrumentId, int relayType);
         public event ARChannelChangedEvent OnARChannelChangedEvent;
 
-        public delegate void SiteIsNotSelectedEvent(object sender, int siteId);
         public event SiteIsNotSelectedEvent OnSiteIsNotSelectedEvent;
 
-        public delegate void ARVolChangedEvent(object sender, int vol, int siteId, int sid, int instrumentId);
         public event ARVolChangedEvent OnARVolChangedEvent;
 
-        public delegate void AddWavFileEvent(object sender, string fileName, int siteId, int sid, int instrumentId);
         public event AddWavFileEvent OnAddWavFileEvent;
 
-        public delegate void RemoveWavFileEvent(object sender, string fileName, int siteId, int sid, int instrumentId);
         public event RemoveWavFileEvent OnRemoveWavFileEvent;
 
-        public delegate void PAWavStartEvent(object sender, int siteId, int sid, int instrumentId, string fileName);
         public event PAWavStartEvent OnPAWavStartEvent;
 
-        public delegate void PAWavStopEvent(object sender, int siteId, int sid, int instrumentId, string fileName);
         public event PAWavStopEvent OnPAWavStopEvent;
 
-        /// <summary>
-        /// siteListSelectedIndex is the combo box position, which is not the same as siteId.
-        /// Handlers should not use one in place of the other.
-        /// </summary>
-        public delegate void AddSettingsClickedEvent(object sender, int siteId, int siteListSelectedIndex);
         public event AddSettingsClickedEvent OnAddSettingsClickedEvent;
 
-        /// <summary>
-        /// This event returns a value. If several handlers are attached, the caller sees only the
-        /// last handler's result. With no handler attached, the event field is null and must be
-        /// checked before it is invoked.
-        /// </summary>
-        public delegate float GetAudioReceptionLevelEvent(int ch);
         public event GetAudioReceptionLevelEvent OnGetAudioReceptionLevelEvent;
 
-        /// <summary>
-        /// The PA queries are keyed by file name, not by channel or site. Two sites that use the
-        /// same file name will get the same answer.
-        /// </summary>
-        public delegate bool PAEnabledEvent(string fileName);
         public event PAEnabledEvent OnPAEnabledEvent;
 
-        /// <summary>
-        /// Like the reception level query, this returns only the last subscriber's float. Its range
-        /// and scale are up to the host, so the caller must map it onto the progress bar's Minimum
-        /// and Maximum.
-        /// </summary>
-        public delegate float GetPALevelEvent(string fileName);
         public event GetPALevelEvent OnGetPALevelEvent;
 
-        /// <summary>
-        /// Unlike most events here, this one has no sender parameter. Handlers cannot tell which
-        /// control instance raised it.
-        /// </summary>
-        public delegate void SiteAudioEnabledEvent(int siteId, int sid, int instrumentId, bool enabled);
         public event SiteAudioEnabledEvent OnSiteAudioEnabledEvent;
 
-        /// <summary>
-        /// The mute state is reported per sid and instrumentId without a siteId. The host must
-        /// resolve the site from those two values.
-        /// </summary>
-        public delegate void ARMutedChangedEvent(object sender, int sid, int instrumentId, bool muted);
         public event ARMutedChangedEvent OnARMutedChangedEvent;
 
-        /// <summary>
-        /// This event carries no arguments. The host only learns that audio access was refused, not
-        /// which site or action caused the refusal.
-        /// </summary>
-        public delegate void NoAudioRightEvent();
         public event NoAudioRightEvent OnNoAudioRightEvent;
         #endregion
     }

@@ -44,7 +44,34 @@ namespace FenriNia
             TriggeredAndTampering = 12,
 
             //a broadcast that only tells of a change, the next flag
-            Updated = 16
+            Updated = 16,
+
+            //the names the event status list (021) reads: an open contact triggers, a close clears
+            Close = Normal,
+            Open = Triggering,
+            RestoreOpen = Triggered,
+            TamperClose = Tampering,
+            RestoreTamperClose = Tampered,
+            Restoration = 32,
+            DbRestoration = 64,
+
+            //the names the playback event indicator (034) reads; BUTT is its "no entry" mark
+            EVENT_STATUS_NONE = Normal,
+            EVENT_STATUS_START_TRIGERRING = Triggering,
+            EVENT_STATUS_ONGOING_TRIGERRING = Triggering,
+            EVENT_STATUS_DIRECT_TRIGRRING = Triggering,
+            EVENT_STATUS_END_TRIGRRING = Triggering,
+            EVENT_STATUS_START_TRIGGERED = Triggered,
+            EVENT_STATUS_ONGOING_TRIGGERED = Triggered,
+            EVENT_STATUS_END_TRIGGERED = Triggered,
+            EVENT_STATUS_BUTT = Uninstalled,
+
+            //the variants the global event indicator (046) counts with triggering or triggered
+            TamperingIgnore = 128,
+            TamperingFaulty = 256,
+            TamperingDeactivated = 512,
+            TriggeredIgnore = 1024,
+            TriggeredFaulty = 2048
         }
 
         //rule action enumerator
@@ -101,7 +128,54 @@ namespace FenriNia
             MaxAnalyticEvent = 1005,
 
             //a transmitter broadcast event that no sensor raised, outside both ranges
-            ScheduleMaintenance = 2000
+            ScheduleMaintenance = 2000,
+
+            //the names the event status list (021) reads
+            All = MaxTxerEvent,
+            InputNO = 17,
+            MotionDetect = Motion,
+            HDDFailure = HardDisk,
+            NetworkFailure = NetworkLoss,
+            FlowAnalysis = Counting,
+            Unattended = UnattendedObj,
+            AudioAnalysis = Tamper,
+
+            //the names the playback event indicator (034) reads, in the order of the values 0 to 15
+            EVENT_ALARM_OUT = ArmDisarmTamper,
+            EVENT_TILT = SecuritySwitchTamper,
+            EVENT_ALARM = Alarm,
+            EVENT_MOTION = Motion,
+            EVENT_VIDEOLOSS = VideoLoss,
+            EVENT_HDD = HardDisk,
+            EVENT_SYSTEMFAULE = SystemFailure,
+            EVENT_TEMPERATURE = SystemTamper,
+            EVENT_POWER = PowerFailure,
+            EVENT_DOWNLOAD = Restart,
+            EVENT_SWITCH = Schedule,
+            EVENT_HDD_EXIST = HardDiskExist,
+            EVENT_AUDIO = GuardExpired,
+            EVENT_EMERCALL = GuardExpired1,
+            EVENT_GENERAL = GuardExpired2,
+            EVENT_NETWORK_LOSS = NetworkLoss,
+            EVENT_NUMBER_OF = MaxTxerEvent,
+
+            //the names the global event indicator (046) walks, one for each value 0 to 15
+            ArmDisarmTamperTriggeringTypeEventID = ArmDisarmTamper,
+            SecuritySwitchTamperTypeEventID = SecuritySwitchTamper,
+            AlarmSensorTriggeringTypeEventID = Alarm,
+            MotionTriggeringTypeEventID = Motion,
+            VideoLossTriggeringTypeEventID = VideoLoss,
+            DiskUsageTriggeringTypeEventID = HardDisk,
+            SystemRedundantFailureTypeEventID = SystemFailure,
+            ControlUnitTamperTypeEventID = SystemTamper,
+            PowerFailureTriggeringTypeEventID = PowerFailure,
+            ResetServerFailureTypeEventID = Restart,
+            SureRECFailureTypeEventID = Schedule,
+            DiskUsageTriggeredTypeEventID = HardDiskExist,
+            GuardExpiredTriggeringTypeEventID = GuardExpired,
+            OverHeatTriggeringTypeEventID = GuardExpired1,
+            OverHeatTriggeredTypeEventID = GuardExpired2,
+            NetworkLossTriggeringTypeEventID = NetworkLoss
         }
 
         //zone type

@@ -1,0 +1,54 @@
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests.Parts
+{
+    /// <summary>Tests that show forms run one at a time: WinForms under Mono keeps one X connection.</summary>
+    [CollectionDefinition("Forms")]
+    public class FormsCollection { }
+
+    /// <summary>Shows controls on a form under Xvfb and drives them as a user would.</summary>
+    static class Shown
+    {
+        public static Form On(Control control)
+        {
+            var form = new Form { ClientSize = control.Size + new Size(20, 20) };
+            control.Location = new Point(10, 10);
+            form.Controls.Add(control);
+            form.Show();
+            return form;
+        }
+
+        /// <summary>Runs the message loop for a while, as the program would between user actions.</summary>
+        public static void Run(int milliseconds)
+        {
+            var timer = new Timer { Interval = milliseconds };
+            timer.Tick += (s, e) => { timer.Stop(); Application.ExitThread(); };
+            timer.Start();
+            Application.Run();
+            timer.Dispose();
+        }
+
+        public static Bitmap Draw(Control control)
+        {
+            var bitmap = new Bitmap(control.Width, control.Height);
+            control.DrawToBitmap(bitmap, new Rectangle(Point.Empty, control.Size));
+            return bitmap;
+        }
+
+        /// <summary>A left-button press and release on the control, as its window would report them.</summary>
+        public static void Press(Control control)
+        {
+            var args = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args });
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+    }
+}

@@ -1,0 +1,207 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using EventMatrix = FenriNia.FenriNia.EventMatrix;
+using EventStatus = FenriNia.FenriNia.EventStatus;
+using EventTypes = FenriNia.FenriNia.EventTypes;
+using PlaybackState = PlaybackCtrl2.PlaybackCtrl2.PlaybackCtrlState;
+
+namespace Tests.Parts
+{
+    /// <summary>The controls VV's screens place, driven on a shown form as VV and its user drive them.</summary>
+    [Collection("Forms")]
+    public class VVControlsTests
+    {
+        [Fact]
+        public void AudioVolumeAndMuteOfTheSelectedSiteReachTheHost()
+        {
+            var audio = new AudioCtrl.AudioCtrlEx();
+            bool[] all = Enumerable.Repeat(true, 32).ToArray();
+            audio.GlobalAudioEnabled = true;
+            audio.AddSiteToList("7", "Gate", 4, 1, 50, false, true, all, all, all, all, all, all, all, true);
+            var selected = new List<string>();
+            var volumes = new List<(string, int)>();
+            var mutes = new List<(string, bool)>();
+            audio.OnSiteIsSelectedEvent += (s, siteID, settings) => selected.Add(siteID + ":" + settings.audioReceptionVol);
+            audio.OnARVolChangedEvent += (s, siteID, value) => volumes.Add((siteID, value));
+            audio.OnARMutedChangedEvent += (s, siteID, isMuted) => mutes.Add((siteID, isMuted));
+
+            using (Shown.On(audio))
+            {
+                audio.SetSelectedSite("7");
+                var volume = Shown.Find<TrackBar>(audio, "arAudioVolTrackBar");
+                Assert.Equal(5, volume.Value);
+                volume.Value = 3;
+                typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(volume, new object[] { EventArgs.Empty });
+                Click(Shown.Find<CheckBox>(audio, "checkBoxAudioMute"));
+
+                Assert.False(volume.Enabled);
+            }
+
+            Assert.Equal(new[] { "7:50" }, selected);
+            Assert.Equal(("7", 30), Assert.Single(volumes));
+            Assert.Equal(("7", true), Assert.Single(mutes));
+            AudioCtrl.AudioCtrlEx.SiteAudioSettings kept = audio.GetSiteAudioSettings("7");
+            Assert.Equal(30, kept.audioReceptionVol);
+            Assert.True(kept.isAudioReceptionMuted);
+        }
+
+        [Fact]
+        public void EventStatusListShowsEventsNewestFirstAndFiltersByType()
+        {
+            var list = new EventStatusCtrl.EventStatusCtrl();
+            using (Shown.On(list))
+            {
+                list.AddEvent(new DateTime(2020, 5, 1, 8, 0, 0), "Gate", EventTypes.Alarm, EventStatus.Triggering, 0, "Door");
+                list.AddEvent(new DateTime(2020, 5, 1, 8, 0, 5), "Yard", EventTypes.VideoLoss, EventStatus.Normal, 2, "");
+                var view = Shown.Find<ListView>(list, "eventStatusListView");
+
+                Assert.Equal(new[] { "", "01/05/2020", "08:00:05", "Yard", "Video Loss", "-", "Clear" }, Texts(view.Items[0]));
+                Assert.Equal(new[] { "", "01/05/2020", "08:00:00", "Gate", "Alarm", "1(Door)", "Triggered" }, Texts(view.Items[1]));
+
+                Shown.Find<ComboBox>(list, "eventSelectionComboBox").SelectedIndex = (int)EventTypes.Alarm;
+                Assert.Equal("Gate", Assert.Single(view.Items.Cast<ListViewItem>()).SubItems[3].Text);
+            }
+        }
+
+        /// <summary>A click on a check box, as its window reports one: it toggles the box, then tells its handlers.</summary>
+        static void Click(CheckBox checkBox)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(checkBox, new object[] { EventArgs.Empty });
+        }
+
+        static string[] Texts(ListViewItem item)
+        {
+            return item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).ToArray();
+        }
+
+        [Fact]
+        public void SwitchClickRaisesItsToggleForTheSelectedSite()
+        {
+            var switches = new SwitchCtrl.SwitchCtrl();
+            switches.AddSiteToList("3", "Gate");
+            switches.SetSelectedSite("3");
+            switches.SetSwitchEnable("3", 1, true);
+            var clicks = new List<(string, int, bool)>();
+            var changes = new List<(string, int, bool)>();
+            switches.OnSwitchClickEvent += (s, siteID, index, isChecked) => clicks.Add((siteID, index, isChecked));
+            switches.OnSwitchStatusChanged += (s, siteID, index, isChecked) => changes.Add((siteID, index, isChecked));
+
+            using (Shown.On(switches))
+            {
+                Click(Shown.Find<CheckBox>(switches, "switch2CheckBox"));
+            }
+
+            Assert.Equal(("3", 1, true), Assert.Single(clicks));
+            Assert.Equal(("3", 1, true), Assert.Single(changes));
+        }
+
+        [Fact]
+        public void PlaybackEventIndicatorListsTheChannelsInTheStateItIsGiven()
+        {
+            var indicator = new EventIndicatorExCtrl.EventIndicatorExCtrl2();
+            indicator.Init(8, 4, 2, 8);
+            using (Shown.On(indicator))
+            {
+                indicator.ResetEventStatus();
+                var alarms = new EventMatrix[8];
+                alarms[0].status = EventStatus.Triggering;
+                alarms[3].status = EventStatus.Triggered;
+                indicator.UpdateEventStatusThreadSafe(EventTypes.Alarm, alarms);
+
+                Assert.Equal("1,4", Shown.Find<Label>(indicator, "alarmLabel").Text);
+                Assert.Equal("", Shown.Find<Label>(indicator, "motionLabel").Text);
+
+                indicator.ResetEventStatus();
+                Assert.Equal("", Shown.Find<Label>(indicator, "alarmLabel").Text);
+            }
+        }
+
+        [Fact]
+        public void PopUpPanelMovesTheViewIntoItsWindowAndGivesItBackOnClose()
+        {
+            var popUp = new PopUpPanelCtrlEx.PopUpPanelEx();
+            var view = new Panel { Size = new Size(200, 150) };
+            var fullScreen = new List<bool>();
+            using (Form main = Shown.On(popUp))
+            {
+                main.Controls.Add(view);
+                int closes = 0;
+                popUp.OnPopUpFormExCloseEvent += () => { closes++; popUp.RemoveControl(); main.Controls.Add(view); };
+                popUp.OnFullScreenEvent += (show, screen) => fullScreen.Add(show);
+                popUp.AddControl(view, new Panel());
+                popUp.ShowPopUpScreen();
+                Form window = view.FindForm();
+
+                Assert.NotSame(main, window);
+                Assert.True(window.Visible);
+                Assert.Equal(PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.Floating, popUp.GetDisplayStatus());
+
+                Shown.Find<Button>(window, "fullScreenButton").PerformClick();
+                Assert.Equal(PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.FullScreen, popUp.GetDisplayStatus());
+                Assert.Equal(Screen.FromControl(window).Bounds, window.Bounds);
+
+                window.Close();
+                Assert.False(window.Visible);
+                Assert.Equal(1, closes);
+                Assert.Same(main, view.FindForm());
+                Assert.Equal(PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.MainScreen, popUp.GetDisplayStatus());
+            }
+            Assert.Equal(new[] { true, false }, fullScreen);
+        }
+
+        [Fact]
+        public void GlobalIndicatorBlinksATriggeringAlarmAndAsksForTheAlert()
+        {
+            var global = new GlobalEventIndicatorCtrl.GlobalEventIndicatorCtrl();
+            global.Init(16, 4, 2);
+            var site = new GlobalEventIndicatorCtrl.GlobalEventIndicatorCtrl.SiteEventInfo { siteID = "5", eventMatrix = new EventMatrix[16][] };
+            for (int i = 0; i < 16; i++)
+                site.eventMatrix[i] = new EventMatrix[4];
+            site.eventMatrix[(int)EventTypes.Alarm][2].status = EventStatus.Triggering;
+            var alerts = new List<(bool, bool)>();
+            global.OnAnyAlarmTriggeringEvent += (s, triggering, triggered, sound, warning) => alerts.Add((triggering, sound));
+            var alarm = Shown.Find<PictureBox>(global, "alarmPictureBox");
+            var looks = new List<Image>();
+            alarm.BackgroundImageChanged += (s, e) => looks.Add(alarm.BackgroundImage);
+
+            using (Shown.On(global))
+            {
+                global.SetImage();
+                global.addSiteEventInfo(site);
+                global.Begin();
+                Shown.Run(3600);
+                global.Stop();
+            }
+
+            Assert.Equal((true, true), alerts.First());
+            Assert.True(looks.Count >= 2);
+            Assert.Equal(2, looks.Distinct().Count());
+        }
+
+        [Fact]
+        public void PlaybackButtonsRaiseThePlayCommandsInTurn()
+        {
+            var playback = new PlaybackCtrl2.PlaybackCtrl2();
+            var states = new List<PlaybackState>();
+            playback.OnStateChangedEvent += s => states.Add(((PlaybackCtrl2.PlaybackCtrl2)s).GetPlaybackCtrlState());
+            var forward = Shown.Find<Button>(playback, "btnForwardPlayback");
+
+            using (Shown.On(playback))
+            {
+                Shown.Find<Button>(playback, "btnPausePlayback").PerformClick();
+                forward.PerformClick();
+                forward.PerformClick();
+                Shown.Find<Button>(playback, "btnStopPlayback").PerformClick();
+
+                Assert.False(forward.Enabled);
+            }
+
+            Assert.Equal(new[] { PlaybackState.Playbacking, PlaybackState.FastForwarding1, PlaybackState.FastForwarding2, PlaybackState.Stopped }, states.ToArray());
+        }
+    }
+}
