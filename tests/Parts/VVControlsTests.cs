@@ -9,6 +9,7 @@ using EventMatrix = FenriNia.FenriNia.EventMatrix;
 using EventStatus = FenriNia.FenriNia.EventStatus;
 using EventTypes = FenriNia.FenriNia.EventTypes;
 using PlaybackState = PlaybackCtrl2.PlaybackCtrl2.PlaybackCtrlState;
+using Report = SiteCheckReportCtrl.SiteCheckReportCtrl;
 
 namespace Tests.Parts
 {
@@ -202,6 +203,32 @@ namespace Tests.Parts
             }
 
             Assert.Equal(new[] { PlaybackState.Playbacking, PlaybackState.FastForwarding1, PlaybackState.FastForwarding2, PlaybackState.Stopped }, states.ToArray());
+        }
+
+        [Fact]
+        public void SiteCheckReportListsTheDialResultsAndReportsTheSelectedSite()
+        {
+            var report = new Report();
+            var selected = new List<int>();
+            report.OnItemSelectionChangedEvent += (siteID, e) => selected.Add(siteID);
+
+            using (Shown.On(report))
+            {
+                report.BeginUpdate();
+                report.AddARow(12, Report.Result.Ok, "01/05/2020 08:00", "Gate", "DVR16", "1.2", "Connected",
+                    Report.RecordingStatus.ManualRecordingStarted, Report.ArmDisarmStatus.NotSupported);
+                report.AddARow(15, Report.Result.Failed, "01/05/2020 08:02", "Yard", "DVR8", "1.0", "No answer",
+                    Report.RecordingStatus.NotSupported, Report.ArmDisarmStatus.HardwareArmDisarmArmed);
+                report.EndUpdate();
+                ListView list = report.Controls.OfType<ListView>().Single();
+
+                Assert.Equal(new[] { "Gate", "Connected" }, new[] { list.Items[0].SubItems[3].Text, list.Items[0].SubItems[8].Text });
+                Assert.Equal(new[] { "Yard", "-" }, new[] { list.Items[1].SubItems[3].Text, list.Items[1].SubItems[6].Text });
+                list.Items[1].Selected = true;
+                Assert.Equal(15, report.GetSelectedItemSiteID());
+            }
+
+            Assert.Equal(new[] { 15 }, selected);
         }
     }
 }
