@@ -175,7 +175,7 @@ namespace Tests.Parts
                 global.SetImage();
                 global.addSiteEventInfo(site);
                 global.Begin();
-                Shown.Run(3600);
+                Shown.Run(4500);
                 global.Stop();
             }
 
