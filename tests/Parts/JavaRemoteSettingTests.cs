@@ -72,12 +72,6 @@ namespace Tests.Parts
         [Fact]
         public void OpenRequestFetchesTheSitesPageAndFilesAndGeneratesThePageWithTheSitesData()
         {
-            // the setting that an installation writes (README: setup)
-            using (RegistryKey folders = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders"))
-            {
-                if (folders.GetValue("Common Documents") == null)
-                    folders.SetValue("Common Documents", Path.Combine(Path.GetTempPath(), "CommonDocuments"));
-            }
             string install = NewFolder();
             Directory.CreateDirectory(Path.Combine(install, "JavaRemoteSetting", "Default"));
             string model = "m" + Path.GetRandomFileName().Replace(".", "");
