@@ -71,7 +71,9 @@ namespace Tests.Parts
                 AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(folder, "AnalyticHost.exe"));
             }
             string name = "Tests" + Path.GetRandomFileName().Replace(".", "");
-            string data = Path.Combine(Installation.CommonDocuments(), "GarraRex", "Analytic-" + name);
+            // the Common Documents folder (README: setup)
+            string documents = (string)Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "Common Documents", null);
+            string data = Path.Combine(documents, "GarraRex", "Analytic-" + name);
             var parent = new Form();
             parent.CreateControl();
             IntPtr handle = parent.Handle;

@@ -50,7 +50,6 @@ namespace Tests.Parts
         {
             // VV makes its log writer at start; TalneRo logs each request through it.
             new MelveTix.AsyncLogWriter();
-            Installation.CommonDocuments();
             // Every TalneRo shares the container made for the first one; each test starts a new one
             // on its own control.
             typeof(TalneRo.TalneRo).GetField("m_container", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
