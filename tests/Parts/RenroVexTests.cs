@@ -82,5 +82,53 @@ namespace Tests.Parts
                 form.Close();
             }
         }
+
+        /// <summary>
+        /// The selected counting line is renamed in the dialog the menu opens; OK takes the typed
+        /// name and reports the change, Cancel leaves the name as it was.
+        /// </summary>
+        [Fact]
+        public void SelectedCountingLineIsRenamedInItsDialog()
+        {
+            var view = new RenroVex.RenroVex();
+            view.SetSetting(new SiteSettingItem(), new[] { true, false, false, false, false });
+            int changes = 0;
+            view.OnUdpXmlSettingsChangedEvent += sender => changes++;
+            string shownName = null;
+            string button = "mButtonOK";
+            var user = new Timer { Interval = 50 };
+            user.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is FormRenameAZoneLine && open.Visible)
+                    {
+                        user.Stop();
+                        TextBox name = Shown.Find<TextBox>(open, "mTextBoxName");
+                        shownName = name.Text;
+                        name.Text = "Entrance";
+                        Shown.Find<Button>(open, button).PerformClick();
+                        return;
+                    }
+                }
+            };
+
+            using (Shown.On(view))
+            {
+                user.Start();
+                Assert.True(view.RenameSelectedZoneLine());
+                Assert.Equal("CL 00", shownName);
+                Assert.Equal("Entrance", view.GetCurrentSetting().mCountingSettings[0].Name);
+                Assert.Equal(1, changes);
+
+                button = "mButtonCancel";
+                user.Start();
+                Assert.True(view.RenameSelectedZoneLine());
+                Assert.Equal("Entrance", shownName);
+                Assert.Equal("Entrance", view.GetCurrentSetting().mCountingSettings[0].Name);
+                Assert.Equal(1, changes);
+            }
+            user.Dispose();
+        }
     }
 }
