@@ -184,5 +184,29 @@ namespace Tests.Parts
             device.Answer("cam1", "DeviceSystemDateTime", "0[sep]0");
             Assert.Equal(new[] { true, false }, clockSet);
         }
+
+        /// <summary>
+        /// The site editor lists a camera's video configurations in the mode chosen on the form:
+        /// advanced (profile S) or basic. An advanced camera with none gets the default profile made
+        /// first; a basic one reports its empty list.
+        /// </summary>
+        [Fact]
+        public void VideoConfigurationsAreListedInTheChosenMode()
+        {
+            var lists = new List<string>();
+            talneRo.OnGetVideoConfigurationEvent += (id, ok, configs) => lists.Add(id + ":" + string.Join(",", configs));
+
+            talneRo.GetVideoConfig("cam1", GarraRex.Objects.OnvifOperationModes.Advanced);
+            talneRo.GetVideoConfig("cam2", GarraRex.Objects.OnvifOperationModes.Basic);
+            Assert.Equal(new[] { "cam1 request VideoConfiguration ", "cam2 request VideoBasicConfiguration " }, device.Sent);
+            device.Answer("cam1", "VideoConfiguration", "1[sep]2[sep]Main[sep]Sub");
+            device.Answer("cam2", "VideoBasicConfiguration", "1[sep]0");
+            Assert.Equal(new[] { "cam1:Main,Sub", "cam2:" }, lists);
+
+            talneRo.GetVideoConfig("cam3", GarraRex.Objects.OnvifOperationModes.Advanced);
+            device.Answer("cam3", "VideoConfiguration", "1[sep]0");
+            Assert.Equal("cam3 set VideoConfigurationCreate " + OnvifKeyword.DEFAULT_ONVIF_PROFILE_NAME, device.Sent[3]);
+            Assert.Equal(2, lists.Count);
+        }
     }
 }
