@@ -1,5 +1,4 @@
 using System;
-using ProjectGlobal.LIB_GLOBAL;
 
 namespace IC
 {

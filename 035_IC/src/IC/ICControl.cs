@@ -10,7 +10,6 @@ using System.Xml;
 using CmsDatabaseAccess;
 using GarraRex;
 using GarraRex.DebugTools;
-using UploadManager;
 using Microsoft.Win32;
 using GarraRex.IC.NetworkManager;
 using System.Threading;

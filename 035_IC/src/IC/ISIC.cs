@@ -1,11 +1,7 @@
 using System.Collections;
-using VPlayer.LoginLogout;
 
-using GarraRex.Controls;
 using GarraRex.Objects;
-using GarraRex.SystemFramework;
-using GarraRex.CmsMsg;
-using GarraRex.Serializer;
+using static GarraRex.CmsMsg;
 
 namespace IC
 {

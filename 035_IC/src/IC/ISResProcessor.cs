@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 
 using GarraRex;
 using GarraRex.IC.NetworkManager;
-using GarraRex.App.LangTranslation;
 using GarraRex.DebugTools;
 using GarraRex.Objects;
 

@@ -8,11 +8,7 @@ using System.Security.AccessControl;
 using System.Text;
 using GarraRex;
 using GarraRex.Objects;
-using GarraRex.Security;
-using IC.DatabaseMaintainence;
-using IC.Utility;
 
-using IC.Utility.Xml;
 
 
 namespace IC

@@ -7,12 +7,10 @@ using System.Data;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Collections;
-using Ixvinix.Utility;
 using LangTranslationLib;
 using System.Windows.Forms;
 
 using System.Data.SqlServerCe;
-using SystemEntity;
 using GarraRex;
 using GarraRex.DebugTools;
 

@@ -13,8 +13,6 @@ using GarraRex.DebugTools;
 using GarraRex.Objects;
 using VideoViewXml;
 using ProjectGlobal;
-using LangResource;
-using EventMatrix;
 
 public partial class RequestProcessor
 {

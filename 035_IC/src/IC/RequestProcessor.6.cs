@@ -11,15 +11,10 @@ using System.Drawing.Imaging;
 using GarraRex;
 using GarraRex.Objects;
 using GarraRex.DebugTools;
-using DynamicONVIF.Onvif;
 using System.Collections;
-using GarraRex.DeviceCommon;
-using GarraRex.Configuration;
 
 using System.Windows.Forms;
 using System.Diagnostics;
-using GarraRex.MediaStreaming;
-using GarraRex.SoftNVR;
 
 
 
@@ -256,17 +251,6 @@ namespace IC
                 return parameters;
             }
             return parameters;
-        }
-
-        private static bool IsPathUnderFolder(string path, string baseFolder)
-        {
-            string fullBase = Path.GetFullPath(baseFolder);
-            if (!fullBase.EndsWith(Path.DirectorySeparatorChar.ToString()))
-            {
-                fullBase += Path.DirectorySeparatorChar;
-            }
-            string fullPath = Path.GetFullPath(path);
-            return fullPath.StartsWith(fullBase, StringComparison.OrdinalIgnoreCase);
         }
 
         public void updateCamera(ArrayList parameters, CmsMsg req)

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.Common;
 using System.Data.SqlServerCe;
 using System.Collections;
-using GarraRex.CmsMsg;
+using static GarraRex.CmsMsg;
 using GarraRex.DebugTools;
 
 namespace IC

@@ -6,12 +6,8 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using GarraRex;
 using FenriNia;
-using GarraRex.CmsMsg;
+using static GarraRex.CmsMsg;
 using GarraRex.DebugTools;
-using IC.Base;
-using XmlControlTool;
-using EventDef = GarraRex.CmsMsg.EventDef;
-using SwitchDef = GarraRex.CmsMsg.SwitchDef;
 using LangTranslationLib;
 using System.Linq;
 using System.Collections.Concurrent;
@@ -80,8 +76,6 @@ namespace IC
         private string TemportyPath = null;
 
         private string StorePath = null;
-
-        public delegate void DataSetReceivedEvent(DataSet Ds);
 
         public event DataSetReceivedEvent OnDataSetReceivedEvent;
 

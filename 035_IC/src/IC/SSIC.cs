@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
-using GarraRex.CmsMsg;
+using static GarraRex.CmsMsg;
 using GarraRex.Objects;
 using GarraRex.DebugTools;
 

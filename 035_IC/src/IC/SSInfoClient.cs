@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using IC;
-using GarraRex.CmsMsg;
+using static GarraRex.CmsMsg;
 using GarraRex.Objects;
 using Microsoft.Win32;
 using System.Data;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Collections;
-using GarraRex.CmsMsg;
+using static GarraRex.CmsMsg;
 using GarraRex.DebugTools;
 
 namespace IC

@@ -2,8 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using Microsoft.Win32;
-using GarraRex.CmsMsg;
-using GarraRex.AppInfo;
+using static GarraRex.CmsMsg;
 using GarraRex.DebugTools;
 using GarraRex.Objects;
 

@@ -12,7 +12,7 @@ using Microsoft.Win32;
 using System.Collections.Generic;
 using GarraRex.DebugTools;
 using GarraRex.Objects;
-using GarraRex.CmsMsg;
+using static GarraRex.CmsMsg;
 
 #endregion
 

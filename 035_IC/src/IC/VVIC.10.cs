@@ -1,17 +1,11 @@
 using System;
 using System.Collections;
-using GarraRex.Base;
-using GarraRex.CmsCmd;
-using GarraRex.CmsMsg;
+using static GarraRex.CmsMsg;
 using System.IO;
-using GarraRex.Objects.Site;
-using GarraRex.Objects.User;
 using GarraRex.Objects;
 using System.Threading;
-using GarraRex.VideoViewXml.VideoViewInfo;
 using System.Data.SqlServerCe;
 using VideoViewXml;
-using GarraRex.ProjectGlobal.GlobalVar;
 using System.Windows.Forms;
 using System.Data.Common;
 namespace IC

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 
-using GarraRex.CmsMsg;
+using static GarraRex.CmsMsg;
 
 using System.Windows.Forms;
 

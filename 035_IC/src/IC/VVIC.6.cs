@@ -1,26 +1,9 @@
 using System.Collections.Generic;
-using GarraRexEnvironmentManager.Event;
 using System.Windows.Forms;
-using GarraRex.Global;
-using AlarmEventObject;
-using ImageClipboard;
-using GarraRex_Position;
-using ImageClipboard.Event;
-using GarraRex.PtzControl;
-using ICResources;
-using TransferDevice;
-using RequestProcessor;
-using RequestProcessor.SendRequest;
-using EventMatrix;
 using LangTranslationLib;
 using System.Data;
-using GarraRex.GUI;
-using ICResponseProcessor;
 using GarraRex.Objects;
 using System.Drawing;
-using GarraRexExceptionObject;
-using ICControlHelpService;
-using WSResourceTypeText;
 
 namespace IC
 {
@@ -29,67 +12,39 @@ namespace IC
         //========================================================
         #region Site Contact Person
 
-        public delegate void SiteContactPersonReceivedEvent(SiteContactPerson[] siteContactPersons);
         #endregion
         //================================================================================
         #region NXR Image Configuration
 
-        public delegate void UpdateNXRRecordingTemplateInfoAck();
         public event UpdateNXRRecordingTemplateInfoAck OnUpdateNXRRecordingTemplateInfoAck;
 
-        public delegate void DeleteNXRRecordingTemplateInfoAck();
         public event DeleteNXRRecordingTemplateInfoAck OnDeleteNXRRecordingTemplateInfoAck;
 
-        public delegate void DeleteAllNXRRecordingTemplateInfoAck();
         public event DeleteAllNXRRecordingTemplateInfoAck OnDeleteAllNXRRecordingTemplateInfoAck;
 
-        public delegate void GetNXRIDbySiteIDReceived(int NXRID);
         public event GetNXRIDbySiteIDReceived OnGetNXRIDbySiteIDReceived;
 
-        /// <summary>
-        /// Delivers the recorder together with its image template in one notification.
-        /// </summary>
-        public delegate void GetNXRIDbySiteSerialNoReceived(NXREquipment nxr, NXRImageTemplateInfo nxrTemplateInfo);
         public event GetNXRIDbySiteSerialNoReceived OnGetNXRIDbySiteSerialNoReceived;
         #endregion
         //=================================================================================
         #region Event Suspension
 
-        public delegate void AddEventSuspenrionTimeReturnEvent(EventSuspension eventSuspension);
-        public event AddEventSuspenrionTimeReturnEvent OnAddEventSuspenrionTimeReturnEvent;
 
-        public delegate void DeleteEventSuspenrionTimeReturnEvent(string eventSuspensionDateFromTime);
-        public event DeleteEventSuspenrionTimeReturnEvent OnDeleteEventSuspenrionTimeReturnEvent;
 
-        /// <summary>
-        /// startTimeForNextLoad is passed so the listener can request the next batch starting from
-        /// that time.
-        /// </summary>
-        public delegate void EventSuspensionTimeReceivedEvent(string[] eventSuspensionType, EventSuspension[] eventSuspension, string startTimeForNextLoad);
-        public event EventSuspensionTimeReceivedEvent OnEventSuspensionTimeReceivedEvent;
         #endregion
         //=============================================================================================
         #region Site Camera Image
-        public delegate void GetSiteCameraImageInfoEvent(NXRCameraInfo nxrCameraInfo, string startTimeForNextLoad);
         public event GetSiteCameraImageInfoEvent OnGetSiteCameraImageInfoEvent;
 
-        public delegate void UpdateSiteACameraImageEvent(NXRCameraInfo nxrCameraInfo);
         public event UpdateSiteACameraImageEvent OnUpdateSiteACameraImageEvent;
 
-        public delegate void DeleteSiteACameraImageEvent();
         public event DeleteSiteACameraImageEvent OnDeleteSiteACameraImageEvent;
 
-        public delegate void GetSiteACameraImageDataEvent(NXRCameraInfo nxrCameraInfo);
         public event GetSiteACameraImageDataEvent OnGetSiteACameraImageDataEvent;
         #endregion
         //=============================================================================================
         #region People counting log
 
-        public delegate void GetPeopleCountingLogReceivedEvent(string[] cameraName,DataView dView);
-        /// <summary>
-        /// cameraName holds the camera names that go with the log rows in dView.
-        /// </summary>
-        public event GetPeopleCountingLogReceivedEvent OnGetPeopleCountingLogReceivedEvent;
 
         #endregion
         //=============================================================================================

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using GarraRex;
 using GarraRex.Objects;
 using System.IO;
-using SureSightVV;
 
 
 

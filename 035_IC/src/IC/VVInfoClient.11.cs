@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 using GarraRex.Objects;
-using GarraRex.CmsMsg;
+using static GarraRex.CmsMsg;
 using VideoViewXml;
 
 namespace IC

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GarraRex.Objects;
-using GarraRex.CmsMsg;
+using static GarraRex.CmsMsg;
 using System.Collections;
 using System.Data.SqlServerCe;
 

@@ -16,51 +16,10 @@ namespace IC
 {
     public partial class VVInfoClient
     {
-        public delegate void UpdateSiteACameraImageEvent(VvClientSideResponse response);
-        /// <summary>
-        /// Each event forwards subscriptions to a private delegate field; raising code must check
-        /// that field for null when no listener is attached.
-        /// </summary>
-        public event UpdateSiteACameraImageEvent OnUpdateSiteACameraImageEvent
-        {
-            add { fe += value; }
-            remove { fe -= value; }
-        }
-        public delegate void DeleteSiteACameraImageEvent(VvClientSideResponse response);
-        public event DeleteSiteACameraImageEvent OnDeleteSiteACameraImageEvent
-        {
-            add { ff += value; }
-            remove { ff -= value; }
-        }
-        public delegate void GetSiteACameraImageDataEvent(VvClientSideResponse response);
-        public event GetSiteACameraImageDataEvent OnGetSiteACameraImageDataEvent
-        {
-            add { fg += value; }
-            remove { fg -= value; }
-        }
-        public delegate void SystemSettingsUpdatedEvent(SystemSettingsassignment systemSetting);
         public event SystemSettingsUpdatedEvent OnSystemSettingsUpdated
         {
             add { fh += value; }
             remove { fh -= value; }
-        }
-        public delegate void DeleteSiteReceivedEvent(VvClientSideResponse vvasite);
-        public event DeleteSiteReceivedEvent OnDeleteSiteReceivedEvent
-        {
-            add { fi += value; }
-            remove { fi -= value; }
-        }
-        public delegate void CheckUserAccountReceivedEvent(VvClientSideResponse vvaUser);
-        public event CheckUserAccountReceivedEvent OnCheckUserAccountReceivedEvent
-        {
-            add { fj += value; }
-            remove { fj -= value; }
-        }
-        public delegate void GetPeopleCountingLogReceivedEvent(List<VvaPeopleCountingLog> peopleCountingLogs);
-        public event GetPeopleCountingLogReceivedEvent OnGetPeopleCountingLogReceivedEvent
-        {
-            add { fk += value; }
-            remove { fk -= value; }
         }
 
         /// <summary>

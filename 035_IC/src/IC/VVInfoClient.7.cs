@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-using GarraRex.Matrix;
 using GarraRex.DebugTools;
 using GarraRex.Objects;
-using ProjectGlobal.OSDSetting;
 
 
 namespace IC

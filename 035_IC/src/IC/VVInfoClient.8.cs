@@ -10,8 +10,6 @@ using System.Data.SqlServerCe;
 using VideoViewXml;
 using GarraRex.Objects;
 using GarraRex.DebugTools;
-using GarraRex.Interface;
-using Common;
 
 namespace IC
 {

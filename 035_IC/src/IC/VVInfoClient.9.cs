@@ -6,13 +6,10 @@ using System.Data.SqlServerCe;
 using System.Text.RegularExpressions;
 using Microsoft.Win32;
 using GarraRex;
-using GarraRex.CmsMsg;
+using static GarraRex.CmsMsg;
 using GarraRex.DebugTools;
-using GarraRex.EventMatrix;
-using GarraRex.Lib;
 using GarraRex.Objects;
 using CalroZa;
-using GarraRex.LangTranslation;
 namespace IC
 {
     /// <summary>

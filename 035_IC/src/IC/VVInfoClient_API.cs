@@ -6,12 +6,9 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Collections;
-using GarraRex.CmsMsg;
-using GarraRex.AgentMsg;
+using static GarraRex.CmsMsg;
 using GarraRex.Objects;
-using GarraRex.Transport;
 using GarraRex.DebugTools;
-using GarraRex.Environment;
 using VideoViewXml;
 #endif
 

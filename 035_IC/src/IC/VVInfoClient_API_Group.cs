@@ -8,12 +8,9 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Collections;
-using GarraRex.CmsMsg;
-using GarraRex.AgentMsg;
+using static GarraRex.CmsMsg;
 using GarraRex.Objects;
-using GarraRex.Transport;
 using GarraRex.DebugTools;
-using GarraRex.Environment;
 using VideoViewXml;
 #endif
 

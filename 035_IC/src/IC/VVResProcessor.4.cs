@@ -8,7 +8,6 @@ using VideoViewXml;
 using System.Data;
 using System.IO;
 using System.Xml.Serialization;
-using GarraRex.Matrix;
 
 namespace IC
 {
@@ -16,51 +15,6 @@ namespace IC
 	partial class VVResProcessor : ResponseProcessor
 	{
         #region Events
-        public event EventSettingReceivedEvent OnEventSettingReceivedEvent
-        {
-            add { aed += value; }
-            remove { aed -= value; }
-        }
-        public event CameraAccessRightReceivedEvent OnCameraAccessRightReceivedEvent
-        {
-            add { aee += value; }
-            remove { aee -= value; }
-        }
-        public event EventSuspensionTimeReceivedEvent OnEventSuspensionTimeReceivedEvent
-        {
-            add { aef += value; }
-            remove { aef -= value; }
-        }
-        public event GetSiteCameraImageInfoEvent OnGetSiteCameraImageInfoEvent
-        {
-            add { aeg += value; }
-            remove { aeg -= value; }
-        }
-        public event GetPeopleCountingLogReceivedEvent OnGetPeopleCountingLogReceivedEvent
-        {
-            add { aeh += value; }
-            remove { aeh -= value; }
-        }
-        public event GetAllNXRSiteRecordingInfoReceivedEvent OnGetAllNXRSiteRecordingInfoReceivedEvent
-        {
-            add { aei += value; }
-            remove { aei -= value; }
-        }
-        public event GetNXRSiteRecordingInfoReceivedEvent OnGetNXRSiteRecordingInfoReceivedEvent
-        {
-            add { aej += value; }
-            remove { aej -= value; }
-        }
-        public event GetAllNXRSiteRecordingTemplateInfoReceivedEvent OnGetAllNXRSiteRecordingTemplateInfoReceivedEvent
-        {
-            add { aek += value; }
-            remove { aek -= value; }
-        }
-        public event GetNXRSiteRecordingTemplateInfoReceivedEvent OnGetNXRSiteRecordingTemplateInfoReceivedEvent
-        {
-            add { ael += value; }
-            remove { ael -= value; }
-        }
         #endregion
 
         #region Members

@@ -1,15 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Resources;
-using FenriNiaOpr;
-using EVT = FenriNiaOpr.EVT;
-using EVTProp = FenriNiaOpr.EVTProp;
-using Condition = FenriNiaOpr.Condition;
-using STDLib;
 using System.Data.SqlClient;
 using System.Data.Sql;
-using TypeOfDay = FenriNiaOpr.TypeOfDay;
-using StringIDLib;
 namespace IC
 {
 	partial class VVResProcessor:ResponseProcessor

@@ -7,8 +7,7 @@ using System.Collections.Generic;
 using System.IO;
 
 using GarraRex.Objects;
-using GarraRex.CmsMsg;
-using GarraRex.Broadcast;
+using static GarraRex.CmsMsg;
 
 namespace IC
 {

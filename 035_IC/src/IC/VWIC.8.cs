@@ -7,11 +7,8 @@ using System.IO;
 using System.Collections;
 using System.Security.Cryptography;
 using System.Data.SqlServerCe;
-using GarraRex.CmsMsg;
+using static GarraRex.CmsMsg;
 using GarraRex.Objects;
-using LanguageTranslation;
-using VideoView;
-using GarraRex.Errorcode.CMS;
 
 namespace IC
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 
 using GarraRex.Objects;
-using GarraRex.Objects.Event;
 
 
 namespace IC

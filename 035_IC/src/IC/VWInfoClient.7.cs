@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-using GarraRex.CmsMsg;
+using static GarraRex.CmsMsg;
 using GarraRex.Objects;
 
 using CalroZa;

@@ -1,8 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using GarraRex.Global;
-using GarraRex.CmsMsg;
+using static GarraRex.CmsMsg;
 using GarraRex.Objects;
 using GarraRex.DebugTools;
 using System.Data;
