@@ -60,7 +60,22 @@ namespace VideoViewXml
             view1s5,
             view1s8,
             view1s12,
-            view1s16
+            view1s16,
+
+            //the styles that IC's request processor copies stored views to, from the older
+            //layouts named beside each in getVideoViewXMLFile
+            Style2x2,
+            Style3x3,
+            Style3x3_IR,
+            Style3x3P,
+            Style4x4,
+            Style4x4P,
+            Style4x4_IR,
+            Style5x5,
+            Style5x5_IR,
+            Style6x6,
+            Style8x6,
+            Style7x7_IR
         };
     }
 }

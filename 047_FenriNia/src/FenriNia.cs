@@ -44,7 +44,17 @@ namespace FenriNia
             TriggeredAndTampering = 12,
 
             //a broadcast that only tells of a change, the next flag
-            Updated = 16
+            Updated = 16,
+
+            //the names the site-connection list (035's ICListView) reads as an active event
+            TRIGGERING = Triggering,
+            TRIGGERED = Triggered,
+            TRIGGERRED = Triggered,
+            VIDEOSENT = Triggered,
+            AUDIOSENT = Triggered,
+            MEDICALALARM = Triggered,
+            MEDICALTRIGGERING = Triggering,
+            PanicAlarmTriggered = Triggered
         }
 
         //rule action enumerator

@@ -129,5 +129,20 @@ namespace GarraRex
             public const string NetworkType_Para = "NetworkType";
             public const string Type_Para = "Type";
         }
+
+        /// <summary>
+        /// The results that the acknowledgements report: 0 for a request that succeeded, and the
+        /// GarraRex.ErrorCode values that ResponseProcessor raises as errors.
+        /// </summary>
+        public enum ErrorCode
+        {
+            Success = 0,
+            // the server speaks another protocol version
+            BadRequest = GarraRex.ErrorCode.VERSION_NOT_MATCH,
+            // the database file could not be made or filled
+            DatabaseDataError = GarraRex.ErrorCode.CREATE_DATABASE_FAIL,
+            // the database could not be opened
+            DatabaseTransferError = GarraRex.ErrorCode.DATABASE_ERROR
+        }
     }
 }

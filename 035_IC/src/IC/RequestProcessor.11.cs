@@ -664,7 +664,7 @@ namespace IC
             }
             catch (Exception exception)
             {
-                DebugTools.DebugLog.WriteExceptionLine(this, exception);
+                GarraRex.DebugTools.DebugLog.WriteExceptionLine(this, exception);
                 return false;
             }
             return true;
@@ -760,7 +760,7 @@ namespace IC
             }
             catch (Exception exception)
             {
-                DebugTools.DebugLog.WriteExceptionLine(this, exception);
+                GarraRex.DebugTools.DebugLog.WriteExceptionLine(this, exception);
                 return false;
             }
             return true;

@@ -568,9 +568,9 @@ namespace IC
                     byte[] msgByte = SerializeMessage(msg);
                     m_push_msg_id++;
 
-                    if (afx != null)
+                    if (OnDataSetReceivedEvent != null)
                     {
-                        afx(this, msgByte, StorePath, storeFile);
+                        OnDataSetReceivedEvent(this, msgByte, StorePath, storeFile);
                     }
                 }
             }

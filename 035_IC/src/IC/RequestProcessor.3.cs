@@ -273,8 +273,8 @@ namespace IC
             string filename = "error_" + req.header.msg_id + ERROR_EXT;
 
             Byte[] bytes = SerializeMessage(msg);
-            if( afx != null )
-                afx(this, bytes, StorePath, filename);
+            if( OnDataSetReceivedEvent != null )
+                OnDataSetReceivedEvent(this, bytes, StorePath, filename);
         }
 
         private byte[] GeneralACKBuffer(int nm_id, string ackRequest, ArrayList parameters, string msg_id)

@@ -15,10 +15,10 @@ namespace IC
         {
             // Subscribing with += appends to the invocation list; adding the same handler twice
             // makes it run twice per raise.
-            add { ts += value; }
+            add { OnSystemSettingsUpdatedEvent += value; }
             // Unsubscribing removes the last matching occurrence only; removing a handler that was
             // never added is a no-op and does not throw.
-            remove { ts -= value; }
+            remove { OnSystemSettingsUpdatedEvent -= value; }
         }
 
 
@@ -37,14 +37,14 @@ namespace IC
 
         public event ContactPersonReceivedWithCompanyEvent OnContactPersonReceivedWithCompany
         {
-            add { uh += value; }
-            remove { uh -= value; }
+            add { OnContactPersonReceivedWithCompanyEvent += value; }
+            remove { OnContactPersonReceivedWithCompanyEvent -= value; }
         }
 
         public event GroupInfoReceivedEvent OnGroupReceivedEvent
         {
-            add { ui += value; }
-            remove { ui -= value; }
+            add { OnGroupInfoReceivedEvent += value; }
+            remove { OnGroupInfoReceivedEvent -= value; }
         }
 
 

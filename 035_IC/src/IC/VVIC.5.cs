@@ -31,32 +31,32 @@ namespace IC
             // Each acknowledgement event keeps its own subscriber list. A handler added for
             // inserts is not called for update or delete acknowledgements, even though all three
             // carry a bool.
-            add { wn += value; }
-            remove { wn -= value; }
+            add { OnInsertNXRSiteRecordingInfoAckEvent += value; }
+            remove { OnInsertNXRSiteRecordingInfoAckEvent -= value; }
         }
         /// <summary>
         /// Called whenever it actions replying imanager
         /// </summary>
         public event UpdateNXRSiteRecordingInfoAck OnUpdateNXRSiteRecordingInfoAck
         {
-            add { wo += value; }
-            remove { wo -= value; }
+            add { OnUpdateNXRSiteRecordingInfoAckEvent += value; }
+            remove { OnUpdateNXRSiteRecordingInfoAckEvent -= value; }
         }
         /// <summary>
         /// Called whenever it actions replying imanager
         /// </summary>
         public event DeleteNXRSiteRecordingInfoAck OnDeleteNXRSiteRecordingInfoAck
         {
-            add { wp += value; }
-            remove { wp -= value; }
+            add { OnDeleteNXRSiteRecordingInfoAckEvent += value; }
+            remove { OnDeleteNXRSiteRecordingInfoAckEvent -= value; }
         }
         /// <summary>
         /// Called whenever it actions replying imanager
         /// </summary>
         public event DeleteAllNXRSiteRecordingInfoAck OnDeleteAllNXRSiteRecordingInfoAck
         {
-            add { wq += value; }
-            remove { wq -= value; }
+            add { OnDeleteAllNXRSiteRecordingInfoAckEvent += value; }
+            remove { OnDeleteAllNXRSiteRecordingInfoAckEvent -= value; }
         }
         /// <summary>
         /// Called whenever it actions replying imanager
@@ -65,8 +65,8 @@ namespace IC
         {
             // Like the other accessors here, the list grows only through this add, so a subscriber
             // added more than once must be removed the same number of times to stop being called.
-            add { wt += value; }
-            remove { wt -= value; }
+            add { OnInsertNXRRecordingTemplateInfoAckEvent += value; }
+            remove { OnInsertNXRRecordingTemplateInfoAckEvent -= value; }
         }
         #endregion
     }

@@ -201,9 +201,9 @@ namespace IC
         #region m_vvresProcessor_OnGetPeopleCountingLogReceivedEvent
         void m_vvresProcessor_OnGetPeopleCountingLogReceivedEvent(DataSet ds)
         {
-            if (OnPeopleCountingLogReceivedEvent != null)
+            if (OnGetPeopleCountingLogReceivedEvent != null)
             {
-                OnPeopleCountingLogReceivedEvent(ds);
+                OnGetPeopleCountingLogReceivedEvent(ds);
             }
         }
         #endregion
@@ -259,10 +259,8 @@ namespace IC
         }
         void m_vvresProcessor_OnGetAllNXRSiteRecordingInfoReceivedEvent(object sender, List<NXRSiteRecordingInfo> siteRecordingInfoList, int msg_id)
         {
-            // This forwards through the m_-prefixed event, not a public On... name like the
-            // neighbouring handlers use.
-            if (m_OnGetAllNXRSiteRecordingInfoReceivedEvent != null)
-                m_OnGetAllNXRSiteRecordingInfoReceivedEvent(this, siteRecordingInfoList, msg_id);
+            if (OnGetAllNXRSiteRecordingInfoReceivedEvent != null)
+                OnGetAllNXRSiteRecordingInfoReceivedEvent(this, siteRecordingInfoList, msg_id);
         }
 
         void m_vvresProcessor_OnCameraAccessRightReceivedEvent(object sender, string[] siteID, int[] camID, string[] groupID)
@@ -389,8 +387,8 @@ namespace IC
         /// </summary>
         void m_vvresProcessor_OnSiteCheckListRecievedEvent(object sender, string cmd, DataSet ds)
         {
-            if (OnSiteCheckListRecievedEvent != null)
-                OnSiteCheckListRecievedEvent(this, ds);
+            if (OnSiteCheckListReceivedEvent != null)
+                OnSiteCheckListReceivedEvent(this, ds);
         }
 
         /// <summary>
@@ -459,9 +457,9 @@ namespace IC
             // working folder. For example, a file name of "a.xml" becomes the documents path, then
             // m_clientType, then "a.xml".
             string path = EnvironmentManager.GetCommonDocumentsPath() + Path.DirectorySeparatorChar + m_clientType + Path.DirectorySeparatorChar + filename;
-            if (OnCYNENIATotalUpdateFileReceivedEvent != null)
+            if (OnFileEvent != null)
             {
-                OnCYNENIATotalUpdateFileReceivedEvent(this, path);
+                OnFileEvent(this, path);
             }
         }
 
@@ -557,8 +555,8 @@ namespace IC
         void m_vvresProcessor_OnGroupReceivedEvent(object sender, string[] group_ids, string[] group_names, int msg_id)
         {
 
-            if (OnGroupReceivedEvent != null)
-                OnGroupReceivedEvent(this, group_ids, group_names, msg_id);
+            if (OnGroupInfoReceivedEvent != null)
+                OnGroupInfoReceivedEvent(this, group_ids, group_names, msg_id);
         }
 
         void m_vvresProcessor_OnContactPersonReceivedWithCompany(object sender, ContactPersonObj[] contactpersonobj, string company, int msg_id)
@@ -609,11 +607,11 @@ namespace IC
             {
                 // A null schedule means the monitor has none. In that case the outer event is
                 // raised with null so the UI can show an empty state.
-                if (OnSiteMatrixPatrolScheduleReceivedEvent != null)
+                if (OnSiteMatrixPatrolViewListReceivedEvent != null)
                 {
                     Console.WriteLine("VVIV : no patrol schedule for the monitor");
 
-                    OnSiteMatrixPatrolScheduleReceivedEvent(this, null);
+                    OnSiteMatrixPatrolViewListReceivedEvent(this, null);
                 }
             }
         }

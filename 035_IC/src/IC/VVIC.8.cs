@@ -61,11 +61,11 @@ namespace IC
 
             // The entry is removed only when a subscriber is attached; with none, the merged entry
             // stays pending for the next site-list message.
-            if (OnSiteMatrixPatrolScheduleListReceivedEvent != null)
+            if (OnSiteMatrixPatrolViewListReceivedEvent != null)
             {
                 // Raised before RemoveAt, so subscribers still find the entry in
                 // m_monitorPatrolSchList during the call.
-                OnSiteMatrixPatrolScheduleListReceivedEvent(this, m_monitorPatrolSchList[selectIndex]);
+                OnSiteMatrixPatrolViewListReceivedEvent(this, m_monitorPatrolSchList[selectIndex]);
                 m_monitorPatrolSchList.RemoveAt(selectIndex);
             }
         }
@@ -211,9 +211,9 @@ namespace IC
         /// </summary>
         void m_vvresProcessor_OnToBeDeletedPatrolScheduleReceivedEvent(object sender, string[] toBeDeletedSchedule)
         {
-            if (OnToBeDeletedPatrolScheduleReceivedEvent != null)
+            if (OnToBeDeletedPatrolScheduleByViewReceivedEvent != null)
             {
-                OnToBeDeletedPatrolScheduleReceivedEvent(this, toBeDeletedSchedule);
+                OnToBeDeletedPatrolScheduleByViewReceivedEvent(this, toBeDeletedSchedule);
             }
         }
 

@@ -24,33 +24,33 @@ namespace IC
         /// </summary>
         private void m_vvresProcessor_OnTxerConnectionReportedEvent(object sender, TxerBroadcastConnObj bconnobj)
         {
-            if (this.sc != null)
+            if (this.OnTxerConnectionReportedEvent != null)
             {
-                this.sc(this, bconnobj);
+                this.OnTxerConnectionReportedEvent(this, bconnobj);
             }
         }
 
         private void vvresProcessor_OnTxerConnectionUpdatedEvent(object sender, TxerBroadcastConnObj bconnobj)
         {
-            if (this.sa != null)
+            if (this.OnTxerConnectionUpdatedEvent != null)
             {
-                this.sa(this, bconnobj);
+                this.OnTxerConnectionUpdatedEvent(this, bconnobj);
             }
         }
 
         private void vvresProcessor_OnTxerConnectionRemovedEvent(object sender, TxerBroadcastConnObj bconnobj)
         {
-            if (this.sb != null)
+            if (this.OnTxerConnectionRemovedEvent != null)
             {
-                this.sb(this, bconnobj);
+                this.OnTxerConnectionRemovedEvent(this, bconnobj);
             }
         }
 
         private void vvresProcessor_OnTxerConnectionReceivedEvent(object sender, TxerBroadcastConnObj bconnobj)
         {
-            if (this.rz != null)
+            if (this.OnTxerConnectionReceivedEvent != null)
             {
-                this.rz(this, bconnobj);
+                this.OnTxerConnectionReceivedEvent(this, bconnobj);
             }
         }
         #endregion
@@ -63,20 +63,20 @@ namespace IC
         /// </summary>
         private void m_vvresProcessor_OnGetNothingEvent(object sender, int msg_id)
         {
-            if (sg != null)
-                sg(this, msg_id);
+            if (OnGetNothingEvent != null)
+                OnGetNothingEvent(this, msg_id);
         }
 
         private void m_vvresProcessor_OnSiteReceivedEvent(object sender, SiteObj[] siteobj, int msg_id)
         {
-            if (sf != null)
-                sf(this, siteobj, msg_id);
+            if (OnSiteReceivedEvent != null)
+                OnSiteReceivedEvent(this, siteobj, msg_id);
         }
 
         private void m_vvresProcessor_OnServerReceivedEvent(object sender, ServerObj[] serverobj, int msg_id)
         {
-            if (sq != null)
-                sq(this, serverobj, msg_id);
+            if (OnServerReceivedEvent != null)
+                OnServerReceivedEvent(this, serverobj, msg_id);
         }
         #endregion
 

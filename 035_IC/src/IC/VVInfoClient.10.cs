@@ -434,7 +434,7 @@ namespace IC
         /// </summary>
         private void m_ic_OnGetSiteCameraImageInfoEvent(System.Collections.Generic.List<SiteCameraImageInfo> siteCameraImageInfoList, int msg_id)
         {
-            Delegate[] dels = fd.GetInvocationList();
+            Delegate[] dels = OnGetSiteCameraImageInfoEvent.GetInvocationList();
 
             foreach (Delegate del in dels)
             {
@@ -527,7 +527,7 @@ namespace IC
         /// </summary>
         private void m_ic_OnGetSiteACameraImageDataEvent(SiteCameraImageInfo siteCameraImageInfo, Image image, int msg_id)
         {
-            Delegate[] dels = fg.GetInvocationList();
+            Delegate[] dels = OnGetSiteACameraImageDataEvent.GetInvocationList();
 
             foreach (Delegate del in dels)
             {
@@ -652,7 +652,7 @@ namespace IC
         /// </summary>
         private void m_ic_OnUpdateSiteACameraImageEvent(SiteCameraImageInfo siteCameraImageInfo, bool isSuccess, int msg_id)
         {
-            Delegate[] dels = fe.GetInvocationList();
+            Delegate[] dels = OnUpdateSiteACameraImageEvent.GetInvocationList();
 
             foreach (Delegate del in dels)
             {
@@ -675,7 +675,7 @@ namespace IC
         /// </summary>
         private void m_ic_OnDeleteSiteACameraImageEvent(SiteCameraImageInfo siteCameraImageInfo, bool isSuccess, int msg_id)
         {
-            Delegate[] dels = ff.GetInvocationList();
+            Delegate[] dels = OnDeleteSiteACameraImageEvent.GetInvocationList();
 
             foreach (Delegate del in dels)
             {

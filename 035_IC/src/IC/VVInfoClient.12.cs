@@ -72,7 +72,7 @@ namespace IC
                 // no subscribers.
                 if (broadCastCmd == BroadcastCommand.FullScreenModeStatus)
                 {
-                    if (er != null)
+                    if (OnFullScreenModeBroadcastMsgReceivedEvent != null)
                     {
                         // Patrol, reference picture, spot association and full screen messages get
                         // a SiteMatrix source unit before parsing. Plain BroadcastingMsg and lost
@@ -80,7 +80,7 @@ namespace IC
                         SiteMatrixFullScreenModeMsg smFullScreenModeStatus = new SiteMatrixFullScreenModeMsg();
                         smFullScreenModeStatus.SourceClient = new SourceSiteMatrixClientInfoUnit();
                         smFullScreenModeStatus.ReadCmsMsg(boradcastMsgList);
-                        er(this, smFullScreenModeStatus);
+                        OnFullScreenModeBroadcastMsgReceivedEvent(this, smFullScreenModeStatus);
                     }
                 }
                 else if ((broadCastCmd == BroadcastCommand.CurrentRunningNodeID) || (broadCastCmd == BroadcastCommand.PatrolScheduleRunningStatus) ||
@@ -89,72 +89,72 @@ namespace IC
                 {
                     // Seven commands share one handler and one message type. Subscribers must
                     // check the command inside the message to tell them apart.
-                    if (es != null)
+                    if (OnPatrolScheduleBroadcastMsgReceivedEvent != null)
                     {
                         SiteMatrixPatrolScheduleMsg sm_PSMsg = new SiteMatrixPatrolScheduleMsg();
                         sm_PSMsg.SourceClient = new SourceSiteMatrixClientInfoUnit();
                         sm_PSMsg.ReadCmsMsg(boradcastMsgList);
-                        es(this, sm_PSMsg);
+                        OnPatrolScheduleBroadcastMsgReceivedEvent(this, sm_PSMsg);
                     }
                 }
                 else if (broadCastCmd == BroadcastCommand.XMLUpdated)
                 {
-                    if(et != null)
+                    if(OnXMLUpdatedBroadcastReceivedEvent != null)
                     {
                         XMLUpdatedBroadcastMsg xmlMsg = new XMLUpdatedBroadcastMsg();
                         xmlMsg.ReadCmsMsg(boradcastMsgList);
-                        et(this, xmlMsg);
+                        OnXMLUpdatedBroadcastReceivedEvent(this, xmlMsg);
                     }
                 }
                 else if (broadCastCmd == BroadcastCommand.ReferencePicture)
                 {
-                    if (eu != null)
+                    if (OnReferencePictureBroadcastReceivedEvent != null)
                     {
                         ReferencePictureMsg rpMsg = new ReferencePictureMsg();
                         rpMsg.SourceClient = new SourceSiteMatrixClientInfoUnit();
                         rpMsg.ReadCmsMsg(boradcastMsgList);
-                        eu(this, rpMsg);
+                        OnReferencePictureBroadcastReceivedEvent(this, rpMsg);
                     }
                 }
                 else if ((broadCastCmd == BroadcastCommand.NXRUpdated) ||
                     (broadCastCmd == BroadcastCommand.SiteUpdated) ||
                     (broadCastCmd == BroadcastCommand.ViewUpdated))
                 {
-                    if (ev != null)
+                    if (OnSystemInfoChangedBroadcastReceivedEvent != null)
                     {
                         BroadcastingMsg broadcastingMsg = new BroadcastingMsg();
                         broadcastingMsg.ReadCmsMsg(boradcastMsgList);
-                        ev(this, broadcastingMsg);
+                        OnSystemInfoChangedBroadcastReceivedEvent(this, broadcastingMsg);
                     }
                 }
                 else if (broadCastCmd == BroadcastCommand.SpotAssociationChanged)
                 {
-                    if (ew != null)
+                    if (OnSpotAssociationChangedBroadcastReceivedEvent != null)
                     {
                         SiteMatrixSpotAssociationBroadcastMsg broadcastingMsg = new SiteMatrixSpotAssociationBroadcastMsg();
                         broadcastingMsg.SourceClient = new SourceSiteMatrixClientInfoUnit();
                         broadcastingMsg.ReadCmsMsg(boradcastMsgList);
-                        ew(this, broadcastingMsg);
+                        OnSpotAssociationChangedBroadcastReceivedEvent(this, broadcastingMsg);
                     }
                 }
                 else if ((broadCastCmd == BroadcastCommand.SiteMatrixConnected) ||
                     (broadCastCmd == BroadcastCommand.SiteMatrixDisconnected) ||
                     (broadCastCmd == BroadcastCommand.SiteMatrixAbnormalDisconnected))
                 {
-                    if (ex != null)
+                    if (OnConnectionStatusBroadcastMsgReceivedEvent != null)
                     {
                         BroadcastingMsg broadcastingMsg = new BroadcastingMsg();
                         broadcastingMsg.ReadCmsMsg(boradcastMsgList);
-                        ex(this, broadcastingMsg);
+                        OnConnectionStatusBroadcastMsgReceivedEvent(this, broadcastingMsg);
                     }
                 }
                 else if (broadCastCmd == BroadcastCommand.SiteMatrixLostStatusChangedEvent)
                 {
-                    if (ey != null)
+                    if (OnSiteMatrixLostBroadcastMsgReceivedEvent != null)
                     {
                         SiteMatrixLostBroadcastMsg broadcastingMsg = new SiteMatrixLostBroadcastMsg();
                         broadcastingMsg.ReadCmsMsg(boradcastMsgList);
-                        ey(this, broadcastingMsg);
+                        OnSiteMatrixLostBroadcastMsgReceivedEvent(this, broadcastingMsg);
                     }
                 }
                 else if (broadCastCmd == BroadcastCommand.SiteMatrixUpdated)
@@ -162,13 +162,13 @@ namespace IC
                     // A SiteMatrixUpdated broadcast is passed on only when its parameter is
                     // "VideoQuality". Its value is cast to VideoQuality, and any other parameter
                     // is silently dropped.
-                    if (ez != null)
+                    if (OnSiteMatrixUpdatedEvent != null)
                     {
                         SiteMatrixBroadcastMsg broadcastingMsg = new SiteMatrixBroadcastMsg();
                         broadcastingMsg.ReadCmsMsg(boradcastMsgList);
                         if (broadcastingMsg.Parameter.name == "VideoQuality")
                         {
-                            ez(this, (VideoQuality)(Convert.ToInt32(broadcastingMsg.Parameter.value)));
+                            OnSiteMatrixUpdatedEvent(this, (VideoQuality)(Convert.ToInt32(broadcastingMsg.Parameter.value)));
                         }
                     }
                 }

@@ -13,8 +13,8 @@ namespace IC
 		/// never calls another event's subscribers. Adding the same handler twice makes it run
 		/// twice, and removing a handler that was never added changes nothing.
 		/// </summary>
-		public event ContactPersonReceivedWithCompanyEvent OnContactPersonReceivedWithCompany { add { ae += value; } remove { ae -= value; } }
-		public event GroupInfoReceivedEvent OnGroupReceivedEvent { add { af += value; } remove { af -= value; } }
+		public event ContactPersonReceivedWithCompanyEvent OnContactPersonReceivedWithCompany { add { OnContactPersonReceivedWithCompanyEvent += value; } remove { OnContactPersonReceivedWithCompanyEvent -= value; } }
+		public event GroupInfoReceivedEvent OnGroupReceivedEvent { add { OnGroupInfoReceivedEvent += value; } remove { OnGroupInfoReceivedEvent -= value; } }
 
 
 	}

@@ -18,8 +18,8 @@ namespace IC
     {
         public event SystemSettingsUpdatedEvent OnSystemSettingsUpdated
         {
-            add { fh += value; }
-            remove { fh -= value; }
+            add { OnSystemSettingsUpdatedEvent += value; }
+            remove { OnSystemSettingsUpdatedEvent -= value; }
         }
 
         /// <summary>

@@ -219,11 +219,11 @@ namespace IC
         {
             // If nobody is subscribed, the reply is dropped and the pending entry for msg_id stays
             // in m_delegateHash.
-            if (this.eb != null)
+            if (this.OnUpdateUserGroupIndividualSwitchMonitoringRightEvent != null)
             {
                 // The invocation list is taken as a snapshot. Subscribers added or removed while
                 // this loop runs do not change the set being searched.
-                Delegate[] listeners = eb.GetInvocationList();
+                Delegate[] listeners = OnUpdateUserGroupIndividualSwitchMonitoringRightEvent.GetInvocationList();
 
                 foreach (Delegate myEventHandler in listeners)
                 {
@@ -281,9 +281,9 @@ namespace IC
         /// </summary>
         private void m_ic_OnGetNXRIDbySiteSerialNoReceived(object sender, int[] NXR_IDs, int msg_id)
         {
-            if (this.dz != null)
+            if (this.OnGetNXRIDbySiteSerialNoReceived != null)
             {
-                Delegate[] listeners = dz.GetInvocationList();
+                Delegate[] listeners = OnGetNXRIDbySiteSerialNoReceived.GetInvocationList();
 
                 foreach (Delegate myEventHandler in listeners)
                 {
@@ -324,8 +324,8 @@ namespace IC
         /// </summary>
         private void m_ic_OnCheckUserAccountReceivedEvent(object sender, bool isCorrect, int groupID)
         {
-            if (fj != null)
-                fj(this, isCorrect, groupID);
+            if (OnCheckUserAccountReceivedEvent != null)
+                OnCheckUserAccountReceivedEvent(this, isCorrect, groupID);
         }
 
         /// <summary>
@@ -333,8 +333,8 @@ namespace IC
         /// </summary>
         private void m_ic_OnGetPeopleCountingLogReceivedEvent(DataSet ds)
         {
-            if (fk != null)
-                fk(ds);
+            if (OnGetPeopleCountingLogReceivedEvent != null)
+                OnGetPeopleCountingLogReceivedEvent(ds);
         }
 
         /// <summary>
@@ -342,8 +342,8 @@ namespace IC
         /// </summary>
         private void m_ic_OnDeleteSiteReceivedEvent(object sender, string siteID)
         {
-            if (fi != null)
-                fi(this, siteID);
+            if (OnDeleteSiteReceivedEvent != null)
+                OnDeleteSiteReceivedEvent(this, siteID);
         }
 
         /// <summary>
@@ -351,8 +351,8 @@ namespace IC
         /// </summary>
         private void m_ic_OnSystemSettingsUpdated(object sender)
         {
-            if (fh != null)
-                fh(this);
+            if (OnSystemSettingsUpdatedEvent != null)
+                OnSystemSettingsUpdatedEvent(this);
         }
 
         #region NXR
@@ -363,9 +363,9 @@ namespace IC
         /// </summary>
         private void m_ic_OnNXRWithDelegateReceivedEvent(object sender, GarraRex.Objects.NXR[] nxrs, int msg_id)
         {
-            if (this.ef != null)
+            if (this.OnNXRReceivedEvent != null)
             {
-                Delegate[] listeners = ef.GetInvocationList();
+                Delegate[] listeners = OnNXRReceivedEvent.GetInvocationList();
 
                 foreach (Delegate myEventHandler in listeners)
                 {
@@ -403,8 +403,8 @@ namespace IC
         /// </summary>
         private void m_ic_OnNXRDeletedAck(object sender)
         {
-            if (el != null)
-                el(sender);
+            if (OnNXRDeletedAck != null)
+                OnNXRDeletedAck(sender);
         }
 
         /// <summary>
@@ -413,8 +413,8 @@ namespace IC
         /// </summary>
         private void m_ic_OnNXRUpdatedAck(object sender)
         {
-            if (ek != null)
-                ek(sender);
+            if (OnNXRUpdatedAck != null)
+                OnNXRUpdatedAck(sender);
         }
 
         #endregion NXR
@@ -425,8 +425,8 @@ namespace IC
         /// </summary>
         private void m_ic_OnSiteMapCustomImageDataFileEvent(object sender, string filename, string mapID, int index)
         {
-            if (bg != null)
-                bg(this, filename, mapID, index);
+            if (OnSiteMapCustomImageDataFileEvent != null)
+                OnSiteMapCustomImageDataFileEvent(this, filename, mapID, index);
         }
 
         /// <summary>
@@ -434,8 +434,8 @@ namespace IC
         /// </summary>
         private void m_ic_OnEventSuspensionTimeReceivedEvent(object sender, List<EventSuspensionSensorObj> eventSuspensionSensorObjList)
         {
-            if (fc != null)
-                fc(this, eventSuspensionSensorObjList);
+            if (OnEventSuspensionTimeReceivedEvent != null)
+                OnEventSuspensionTimeReceivedEvent(this, eventSuspensionSensorObjList);
         }
 
         /// <summary>
@@ -444,8 +444,8 @@ namespace IC
         /// </summary>
         private void m_ic_OnDeleteEventSuspenrionTimeReturnEvent(object sender, bool isSuccess)
         {
-            if (fb != null)
-                fb(this, isSuccess);
+            if (OnDeleteEventSuspenrionTimeReturnEvent != null)
+                OnDeleteEventSuspenrionTimeReturnEvent(this, isSuccess);
         }
 
         /// <summary>
@@ -453,8 +453,8 @@ namespace IC
         /// </summary>
         private void m_ic_OnAddEventSuspenrionTimeReturnEvent(object sender, bool isSuccess)
         {
-            if (fa != null)
-                fa(this, isSuccess);
+            if (OnAddEventSuspenrionTimeReturnEvent != null)
+                OnAddEventSuspenrionTimeReturnEvent(this, isSuccess);
         }
 
         /// <summary>
@@ -463,9 +463,9 @@ namespace IC
         /// </summary>
         private void m_ic_OnGetAllNXRSiteRecordingTemplateInfoReceivedEvent(object sender, List<NXRSiteRecordingTemplateInfo> templateInfo, int msg_id)
         {
-            if (this.dq != null)
+            if (this.OnGetAllNXRSiteRecordingTemplateInfoReceivedEvent != null)
             {
-                Delegate[] listeners = dq.GetInvocationList();
+                Delegate[] listeners = OnGetAllNXRSiteRecordingTemplateInfoReceivedEvent.GetInvocationList();
 
                 foreach (Delegate myEventHandler in listeners)
                 {
@@ -501,9 +501,9 @@ namespace IC
         /// </summary>
         private void m_ic_OnGetNXRSiteRecordingTemplateInfoReceivedEvent(object sender, GarraRex.Objects.NXRSiteRecordingTemplateInfo templateInfo, int msg_id)
         {
-            if (this.dr != null)
+            if (this.OnGetNXRSiteRecordingTemplateInfoReceivedEvent != null)
             {
-                Delegate[] listeners = dr.GetInvocationList();
+                Delegate[] listeners = OnGetNXRSiteRecordingTemplateInfoReceivedEvent.GetInvocationList();
 
                 foreach (Delegate myEventHandler in listeners)
                 {
@@ -539,9 +539,9 @@ namespace IC
         /// </summary>
         private void m_ic_OnGetAllNXRSiteRecordingInfoReceivedEvent(object sender, List<NXRSiteRecordingInfo> siteRecordingInfoList, int msg_id)
         {
-            if (this.dj != null)
+            if (this.OnGetAllNXRSiteRecordingInfoReceivedEvent != null)
             {
-                Delegate[] listeners = dj.GetInvocationList();
+                Delegate[] listeners = OnGetAllNXRSiteRecordingInfoReceivedEvent.GetInvocationList();
 
                 foreach (Delegate myEventHandler in listeners)
                 {

@@ -480,9 +480,9 @@ namespace IC
 
         private void m_ic_OnEnableSSEvent(object sender, bool enable)
         {
-            if (OnEnableSS != null)
+            if (OnEnableSSEvent != null)
             {
-                OnEnableSS(this, enable);
+                OnEnableSSEvent(this, enable);
             }
         }
 
@@ -513,9 +513,9 @@ namespace IC
         /// </summary>
         private void m_ic_OnCameraNameListReveivedEvent(object sender, CameraNameList[] list)
         {
-            if (OnCameraNameListReveivedEvent != null)
+            if (OnCameraNameListReceivedEvent != null)
             {
-                OnCameraNameListReveivedEvent(this, list);
+                OnCameraNameListReceivedEvent(this, list);
             }
         }
 
@@ -775,16 +775,16 @@ namespace IC
         {
             if (isGroup)
             {
-                if (OnGroupVideoViewTreeView != null)
+                if (OnGroupVideoViewTreeViewReceivedEvent != null)
                 {
-                    OnGroupVideoViewTreeView(this, treeView);
+                    OnGroupVideoViewTreeViewReceivedEvent(this, treeView);
                 }
             }
             else
             {
-                if (OnVideoViewTreeView != null)
+                if (OnMyVideoViewTreeViewReceivedEvent != null)
                 {
-                    OnVideoViewTreeView(this, treeView);
+                    OnMyVideoViewTreeViewReceivedEvent(this, treeView);
                 }
             }
         }
@@ -796,16 +796,16 @@ namespace IC
         {
             if (isGroup)
             {
-                if (OnGroupVideoViewInsert != null)
+                if (OnGroupVideoViewInsertedEvent != null)
                 {
-                    OnGroupVideoViewInsert(this, Id);
+                    OnGroupVideoViewInsertedEvent(this, Id);
                 }
             }
             else
             {
-                if (OnVideoViewInsert != null)
+                if (OnMyVideoViewInsertedEvent != null)
                 {
-                    OnVideoViewInsert(this, Id);
+                    OnMyVideoViewInsertedEvent(this, Id);
                 }
             }
         }
@@ -968,9 +968,9 @@ namespace IC
         /// </summary>
         private void m_ic_OnSiteMapReceivedEvent(object sender, SiteMapObj[] ds)
         {
-            if (OnSiteMapReceived != null)
+            if (OnSiteMapReceivedEvent != null)
             {
-                OnSiteMapReceived(this, ds);
+                OnSiteMapReceivedEvent(this, ds);
             }
         }
 
@@ -1233,7 +1233,7 @@ namespace IC
         /// </summary>
         private void m_ic_OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent(object sender, Dictionary<int, uint> siteSwitchDictionary, int msg_id)
         {
-            Delegate[] delList = OnUserGroupIndividualSwitchMonitoringRightEvent.GetInvocationList();
+            Delegate[] delList = OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent.GetInvocationList();
             Delegate del = null;
 
             for (int j = 0; j < delList.Length; j++)
@@ -1264,7 +1264,7 @@ namespace IC
         /// </summary>
         private void m_ic_OnGroupReceivedEvent(object sender, string[] group_ids, string[] group_names, int msg_id)
         {
-            Delegate[] delList = OnGroupReceivedEvent.GetInvocationList();
+            Delegate[] delList = OnGroupInfoReceivedEvent.GetInvocationList();
             Delegate del = null;
 
             for (int j = 0; j < delList.Length; j++)
@@ -1290,9 +1290,9 @@ namespace IC
 
         private void m_ic_OnContactPersonReceivedWithCompany(object sender, ContactPersonObj[] contactpersonobj, string company, int msg_id)
         {
-            if (OnContactPersonReceivedWithCompany != null)
+            if (OnContactPersonReceivedWithCompanyEvent != null)
             {
-                OnContactPersonReceivedWithCompany(this, contactpersonobj, company, msg_id);
+                OnContactPersonReceivedWithCompanyEvent(this, contactpersonobj, company, msg_id);
             }
         }
 

@@ -25,69 +25,69 @@ namespace IC
         /// </summary>
         private void m_ic_OnViewListReceivedEvent(object sender,DataSet ds,int msg_id)
         {
-            if (this.cc != null)
+            if (this.OnViewListReceivedEvent != null)
             {
-                this.cc(this, ds, msg_id);
+                this.OnViewListReceivedEvent(this, ds, msg_id);
             }
         }
         private void m_ic_OnSiteListReceivedEvent(object sender,DataSet ds,int msg_id)
         {
-            if (this.cd != null)
+            if (this.OnSiteListReceivedEvent != null)
             {
-                this.cd(this, ds, msg_id);
+                this.OnSiteListReceivedEvent(this, ds, msg_id);
             }
         }
         private void m_ic_OnPatrolGroupEnableReceivedEvent(object sender, bool isPatrolEnable)
         { 
-            if(this.ce!=null)
+            if(this.OnPatrolGroupEnableReceivedEvent!=null)
             { 
-                this.ce(this,isPatrolEnable);
+                this.OnPatrolGroupEnableReceivedEvent(this,isPatrolEnable);
             }
         }
         private void m_ic_OnSupporToolSQLDataReceivedEvent(object sender, DataSet ds)
         {
-            if (cf != null)
+            if (OnSupportToolSQLDataReceivedEvent != null)
             {
-                cf(this, ds);
+                OnSupportToolSQLDataReceivedEvent(this, ds);
             }
         }
         private void m_ic_OnToBeDeletedPatrolScheduleByViewReceivedEvent(object sender, string[] toBeDeletedSchedule)
         {
-            if ( cg != null )
+            if ( OnToBeDeletedPatrolScheduleByViewReceivedEvent != null )
             {
-                cg(this,toBeDeletedSchedule);
+                OnToBeDeletedPatrolScheduleByViewReceivedEvent(this,toBeDeletedSchedule);
             }
         }
 
         private void m_ic_OnToBeDeletedPatrolScheduleBySiteReceivedEvent(object sender, string[] toBeDeletedSchedule)
         {
-            if (ci != null)
+            if (OnToBeDeletedPatrolScheduleBySiteReceivedEvent != null)
             {
-                ci(this, toBeDeletedSchedule);
+                OnToBeDeletedPatrolScheduleBySiteReceivedEvent(this, toBeDeletedSchedule);
             }
         }
 
         private void m_ic_OnAlteredPatrolScheduleEvent(object sender)
         {
-            if (co != null)
+            if (OnAlteredPatrolScheduleEvent != null)
             {
-                co(this);
+                OnAlteredPatrolScheduleEvent(this);
             }
         }
 
         private void m_ic_OnSiteMatrixPatrolViewListReceivedEvent(object sender, MonitorPatrolSchedule monitorPatrolSch)
         {
-            if (cj != null)
+            if (OnSiteMatrixPatrolViewListReceivedEvent != null)
             {
-                cj(this,monitorPatrolSch);
+                OnSiteMatrixPatrolViewListReceivedEvent(this,monitorPatrolSch);
             }
         }
 
         private void m_ic_OnAllSiteMatrixPatrolScheduleEnableSettingReceivedEvent(object sender, List<SiteMatrixPatrolScheduleSetting> smPatrolScheduleEnableList)
         {
-            if (dd != null)
+            if (OnAllSiteMatrixPatrolScheduleEnableSettingReceivedEvent != null)
             {
-                dd(this,smPatrolScheduleEnableList);
+                OnAllSiteMatrixPatrolScheduleEnableSettingReceivedEvent(this,smPatrolScheduleEnableList);
             }
         }
         /// <summary>
@@ -178,7 +178,7 @@ namespace IC
         /// </summary>
         private void m_ic_OnCustomerReceivedEvent(object sender,List<CustomerObj> customerObjList,int msg_id)
         {
-            Delegate[] delegateArr= this.w.GetInvocationList();
+            Delegate[] delegateArr= this.OnCustomerReceivedEvent.GetInvocationList();
             Delegate tmp;
             Object[] parameters;
             foreach (Delegate d in delegateArr) {
@@ -210,9 +210,9 @@ namespace IC
         /// </summary>
         private void m_ic_OnUserRightEvent(object sender, int[] rights)
         {
-            if (this.v != null)
+            if (this.OnUserRightEvent != null)
             {
-                this.v(this, rights);
+                this.OnUserRightEvent(this, rights);
             }
         }
         /// <summary>
@@ -227,9 +227,9 @@ namespace IC
             m_userID = user_id;
             m_groupID = group_id;
             DebugLog.WriteLine(this,"User ID: " + user_id + "Group ID: " + group_id);
-            if (this.o != null)
+            if (this.OnUserLoginEvent != null)
             {
-                this.o(this, user_id, group_id);
+                this.OnUserLoginEvent(this, user_id, group_id);
             }
         }
         /// <summary>
@@ -241,7 +241,7 @@ namespace IC
         {
             try
             {
-                Delegate[] delegateArr = this.r.GetInvocationList();
+                Delegate[] delegateArr = this.OnGetNothingEvent.GetInvocationList();
                 Delegate tmp;
                 Object[] parameters;
                 foreach (Delegate d in delegateArr)
@@ -279,7 +279,7 @@ namespace IC
         {
             try
             {
-                Delegate[] delegateArr = this.q.GetInvocationList();
+                Delegate[] delegateArr = this.OnSiteReceivedEvent.GetInvocationList();
                 Delegate tmp;
                 Object[] parameters;
                 foreach (Delegate d in delegateArr)
@@ -328,7 +328,7 @@ namespace IC
         /// </summary>
         private void m_ic_OnServerReceivedEvent(object sender, ServerObj[] serverobj, int msg_id)
         {
-            Delegate[] delegateArr= this.u.GetInvocationList();
+            Delegate[] delegateArr= this.OnServerReceivedEvent.GetInvocationList();
             Delegate tmp;
             Object[] parameters;
             foreach (Delegate d in delegateArr)
@@ -355,9 +355,9 @@ namespace IC
         }
         private void m_ic_OnTxerConnectionReportedEvent(object sender, TxerBroadcastConnObj bconnobj)
         {
-            if (this.l != null)
+            if (this.OnTxerConnectionReportedEvent != null)
             {
-                this.l(this, bconnobj);
+                this.OnTxerConnectionReportedEvent(this, bconnobj);
             }
         }
         /// <summary>
@@ -368,7 +368,7 @@ namespace IC
             int errorCode = 0;
             // The connection flags below are updated only when j has a subscriber. Without one,
             // the error is ignored entirely.
-            if (this.j != null)
+            if (this.OnErrorReceivedEvent != null)
             {
                 if (Helper.IsInteger(message))
                 {
@@ -393,7 +393,7 @@ namespace IC
                     errorCode = (int)IC.ReturnCode.eUNKNOWN_ERROR;
                 }
                 string msg = Helper.ParseErrorCode(errorCode);
-                this.j(this, errorCode, msg);
+                this.OnErrorReceivedEvent(this, errorCode, msg);
             }
 
         }
@@ -406,10 +406,10 @@ namespace IC
         /// </summary>
         private void m_ic_OnDisconnected(object sender)
         {
-            if (this.j != null)
+            if (this.OnErrorReceivedEvent != null)
             {
 
-                this.j(this, (int)IC.ReturnCode.eCONNECT_SERVER_FAILED,
+                this.OnErrorReceivedEvent(this, (int)IC.ReturnCode.eCONNECT_SERVER_FAILED,
                     Helper.ParseErrorCode((int)IC.ReturnCode.eCONNECT_SERVER_FAILED));
             }
             m_connected = false;
@@ -435,9 +435,9 @@ namespace IC
                         m_clientID = "1";
                 }
             }
-            if (n != null)
+            if (OnConnected != null)
             {
-                n(this);
+                OnConnected(this);
             }
         }
         #endregion
@@ -1008,11 +1008,11 @@ namespace IC
                 string ip = string.Empty;
                 // Normalizes the address to "ip:port" when it can be parsed. Otherwise the text is
                 // kept as entered. The same ip and port variables are reused for Phone2.
-                if (EnvironmentManager.ConvertGarraRexIpOrDdnsStringToIPAndPort(site.Phone, ref ip, ref port))
+                if (CalroZa.EnvironmentManager.ConvertGarraRexIpOrDdnsStringToIPAndPort(site.Phone, ref ip, ref port))
                 {
                     site.Phone = ip + ":" + port;
                 }
-                if (EnvironmentManager.ConvertGarraRexIpOrDdnsStringToIPAndPort(site.Phone2, ref ip, ref port))
+                if (CalroZa.EnvironmentManager.ConvertGarraRexIpOrDdnsStringToIPAndPort(site.Phone2, ref ip, ref port))
                 {
                     site.Phone2 = ip + ":" + port;
                 }
@@ -1035,7 +1035,7 @@ namespace IC
             {
                 int port = 0;
                 string ip = string.Empty;
-                if (EnvironmentManager.ConvertOnvifIpOrDdnsStringToIPAndPort(site.Phone, ref ip, ref port))
+                if (CalroZa.EnvironmentManager.ConvertOnvifIpOrDdnsStringToIPAndPort(site.Phone, ref ip, ref port))
                 {
                     site.Phone = ip + ":" + port;
                 }
@@ -1148,11 +1148,11 @@ namespace IC
             int port = 1024;
             // ip and port are shared by both conversions. Each address is rewritten to "ip:port"
             // only when its own conversion succeeds.
-            if (EnvironmentManager.ConvertGarraRexIpOrDdnsStringToIPAndPort(phone, ref ip, ref port))
+            if (CalroZa.EnvironmentManager.ConvertGarraRexIpOrDdnsStringToIPAndPort(phone, ref ip, ref port))
             {
                 phone = ip + ":" + port;
             }
-            if (EnvironmentManager.ConvertGarraRexIpOrDdnsStringToIPAndPort(phone2, ref ip, ref port))
+            if (CalroZa.EnvironmentManager.ConvertGarraRexIpOrDdnsStringToIPAndPort(phone2, ref ip, ref port))
             {
                 phone2 = ip + ":" + port;
             }
@@ -1217,11 +1217,11 @@ namespace IC
             // type must carry a site ID.
             if (siteObj.siteType == SiteType.GarraRex)
             {
-                if (EnvironmentManager.ConvertGarraRexIpOrDdnsStringToIPAndPort(siteObj.Phone, ref ip, ref port))
+                if (CalroZa.EnvironmentManager.ConvertGarraRexIpOrDdnsStringToIPAndPort(siteObj.Phone, ref ip, ref port))
                 {
                     siteObj.Phone = ip + ":" + port;
                 }
-                if (EnvironmentManager.ConvertGarraRexIpOrDdnsStringToIPAndPort(siteObj.Phone2, ref ip, ref port))
+                if (CalroZa.EnvironmentManager.ConvertGarraRexIpOrDdnsStringToIPAndPort(siteObj.Phone2, ref ip, ref port))
                 {
                     siteObj.Phone2 = ip + ":" + port;
                 }

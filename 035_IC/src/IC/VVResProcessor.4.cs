@@ -39,9 +39,9 @@ namespace IC
 			FileStream f = new FileStream(filename, FileMode.OpenOrCreate);
 			f.Write(buffer, 0, buffer.Length);
 			f.Close();
-            if (adk != null)
+            if (OnReportEvent != null)
             {
-                adk(this, filename);
+                OnReportEvent(this, filename);
             }
 		}
         public override void ProcessFile(byte[] buffer, string filename)
@@ -84,18 +84,18 @@ namespace IC
                     case "reportTxerConn":
                         TxerBroadcastConnObj tbc = new TxerBroadcastConnObj();
                         tbc.readCmsMsg(m_msg);
-                        if (acz != null)
+                        if (OnTxerConnectionReportedEvent != null)
                         {
-                            acz(this, tbc);
+                            OnTxerConnectionReportedEvent(this, tbc);
                         }
                         break;
 
                     case "txerBoardcastEvent":
                         TxerBroadcastEventObj tbe = new TxerBroadcastEventObj();
                         tbe.readCmsMsg(m_msg);
-                        if (ada != null)
+                        if (OnTxerBroadcastEventEvent != null)
                         {
-                            ada(this, tbe);
+                            OnTxerBroadcastEventEvent(this, tbe);
                         }
                         break;
                     case "txerready":
@@ -116,8 +116,8 @@ namespace IC
                             else if (p.name.Equals("ErrorCode"))
                                 code = Convert.ToInt16(p.value);
                         }
-                        if (ade != null)
-                            ade(this, site, name, code);
+                        if (OnTxerErrorEvent != null)
+                            OnTxerErrorEvent(this, site, name, code);
                         break;
 
                     case "allSync":
@@ -128,16 +128,16 @@ namespace IC
                             if (p.name.Equals("Server_ID"))
                                 serverId = p.value;
                         }
-                        if (adf != null)
-                            adf(this, serverId);
+                        if (OnTxerRefreshEvent != null)
+                            OnTxerRefreshEvent(this, serverId);
                         break;
 
                     case "siteCheBroadE":
                         SiteCheckObj sco = new SiteCheckObj();
                         sco = sco.readParameters(m_msg.body.parameters);
-                        if (adb != null)
+                        if (OnSiteCheckBroadcastEvent != null)
                         {
-                            adb(this, sco);
+                            OnSiteCheckBroadcastEvent(this, sco);
                         }
                         break;
                     case "gSiteChkR":
@@ -148,27 +148,27 @@ namespace IC
                             if (p.name.Equals("GlobalSiteCheckFailed"))
                                 b = p.value.ToString() == "true" ? true : false;
                         }
-                        if (adg != null)
-                            adg(this, b);
+                        if (OnGlobalSiteCheckResultEvent != null)
+                            OnGlobalSiteCheckResultEvent(this, b);
                         break;
                     case "newAlarmImage":
                         AlarmImage image = new AlarmImage();
                         image.readParameeters(m_msg.body.parameters);
-                        if (acy != null)
+                        if (OnNewAlarmImageLogReceivedEvent != null)
                         {
-                            acy(this, image);
+                            OnNewAlarmImageLogReceivedEvent(this, image);
                         }
                         break;
                     case "reqSSDoSiteCheck":
-                        if (adi != null)
+                        if (OnRequestToDoSiteCheckEvent != null)
                         {
-                            adi(this);
+                            OnRequestToDoSiteCheckEvent(this);
                         }
                         break;
                     case "reqUpdateSysStatus":
-                        if (adn != null)
+                        if (OnUpdateSysStatusEvent != null)
                         {
-                            adn(this);
+                            OnUpdateSysStatusEvent(this);
                         }
                         break;
                     case "UDBSyncErr":
@@ -181,19 +181,19 @@ namespace IC
                                 err = p.value;
                             }
                         }
-                        if(adt != null)
+                        if(OnUpdateDBSyncErrorEvent != null)
                         {
-                            adt(this, err);
+                            OnUpdateDBSyncErrorEvent(this, err);
                         }
                         break;
                     case "enableSS":
-                        if (ads != null)
+                        if (OnEnableSSEvent != null)
                         {
                             for (int i = 0; i < m_msg.body.parameters.Count; ++i)
                             {
                                 CmsMsg.Parameter p = (CmsMsg.Parameter)m_msg.body.parameters[i];
                                 if (p.name == "enableSS")
-                                    ads(this, p.value == true.ToString() ? true : false);
+                                    OnEnableSSEvent(this, p.value == true.ToString() ? true : false);
                             }
                         }
                         break;
@@ -235,9 +235,9 @@ namespace IC
                 }
             }
 
-            if (adc != null)
+            if (OnTxerReadyEvent != null)
             {
-                adc(this, serverID, siteId, IP, port);
+                OnTxerReadyEvent(this, serverID, siteId, IP, port);
             }
         }
         #endregion
@@ -266,23 +266,23 @@ namespace IC
                             DebugLog.WriteExceptionLine(this, ex);
                         }
                     }
-                    if (abt != null)
+                    if (OnCustomerReceivedEvent != null)
                     {
-                        abt(this, customers, m_id);
+                        OnCustomerReceivedEvent(this, customers, m_id);
                     }
                 }
                 else
-                    if (abt != null)
+                    if (OnCustomerReceivedEvent != null)
                     {
-                        abt(this, customers, m_id);
+                        OnCustomerReceivedEvent(this, customers, m_id);
                     }
             }
             catch (Exception e)
             {
                 DebugLog.WriteExceptionLine(this, e);
-                if (abt != null)
+                if (OnCustomerReceivedEvent != null)
                 {
-                    abt(this, customers, m_id);
+                    OnCustomerReceivedEvent(this, customers, m_id);
                 }
             }
             return;
@@ -358,6 +358,11 @@ namespace IC
                 }
             }
         }
+        public delegate void ContactPersonByCustomIdReceivedEvent(object sender, ContactPersonObj[] persons);
+        public event ContactPersonByCustomIdReceivedEvent OnContactPersonByCustomIdReceivedEvent;
+        public delegate void ContactPersonByPersonIdReceivedEvent(object sender, ContactPersonObj person);
+        public event ContactPersonByPersonIdReceivedEvent OnContactPersonByPersonIdReceivedEvent;
+
         private void DecodeContactPersonByCustomerID()
         {
             ContactPersonObj[] persons = null;
@@ -454,411 +459,6 @@ namespace IC
                 }
             }
             return;
-        }
-
-        #endregion
-
-        #region Site -- Event setting
-
-        private void DecodeEventSetting()
-        {
-            if (aed != null)
-            {
-                EventSettingObj settingObj = new EventSettingObj();
-                settingObj.readParameter(m_msg.body.parameters);
-                EventSettingReceivedData data = new EventSettingReceivedData();
-                data.siteId = settingObj.siteId;
-                data.email = settingObj.email;
-                data.disable = settingObj.disable;
-                data.phone = settingObj.phone;
-                data.cameraUse = settingObj.cameraUse;
-                data.entryID = settingObj.entryID;
-                aed(this, data);
-            }
-        }
-
-        #endregion
-
-        #region Site -- Site Camera Access Right
-
-        void DecodeCameraAccessRight()
-        {
-            if (aee != null)
-            {
-                CameraAccessRight access = new CameraAccessRight();
-                access.readParameter(m_msg.body.parameters);
-                access.GetAllCameraInfor();
-                aee(this, access);
-            }
-        }
-
-        #endregion
-
-        #region Site -- Event Suspension Time
-
-        void DecodeEventSuspensionTime()
-        {
-            if (aef != null)
-            {
-                EventSuspensionTimeReceivedData suspensionTime = new EventSuspensionTimeReceivedData();
-                List<string> eventSuspensionTime = new List<string>();
-                bool etState = true;
-                foreach (CmsMsg.Parameter p in m_msg.body.parameters)
-                {
-                    if (p.name.Equals("SiteID"))
-                        suspensionTime.SiteId = p.value;
-                    else if (p.name.Equals("EtState"))
-                        etState = p.value.Equals("True") ? true : false;
-                    else if (p.name.Equals("EventST"))
-                    {
-                        eventSuspensionTime = (from value in p.value.Split('#') where value != "" select value).ToList();
-                        suspensionTime.EventSuspensionTime = eventSuspensionTime.ToArray<string>();
-                    }
-                }
-                DbModule.GetInstance().SaveEventTime(suspensionTime.SiteId, etState, eventSuspensionTime);
-                aef(this, suspensionTime);
-            }
-        }
-
-        #endregion
-
-        #region Site -- logical matrix
-
-        void DecodeGetSiteCameraImageInfo()
-        {
-            if (aeg != null)
-            {
-                SiteCameraInfoManager infoManager = new SiteCameraInfoManager();
-                SiteCameraInfo info = infoManager.ReadCameraConf(m_msg);
-                aeg(this, info);
-            }
-        }
-
-        #endregion
-
-        #region People counting Management
-
-        void DecodeGetPeopleCountingLog()
-        {
-            if (aeh != null)
-            {
-                NXRPeopleCountingInfoForReport info = new NXRPeopleCountingInfoForReport();
-                info.Read(m_msg);
-                aeh(this, info);
-            }
-        }
-
-        #endregion
-
-        #region get all NXR Site Recording Info
-
-        void DecodeGetAllNXRSiteRecordingInfo()
-        {
-            if (aei != null)
-            {
-                int totalRecordingDays = -1;
-                List<NXRSiteRecordingInfo> siteInfo = new List<NXRSiteRecordingInfo>();
-                string formatDate = ProjectResource.GetInstance().projectInfo.Language.Equals("US") ? @"MM/dd/yyyy HH:mm" : @"yyyy/MM/dd HH:mm";
-                try
-                {
-                    totalRecordingDays = int.Parse(m_msg.GetParameterValue("TotalRecordDays"));
-                    string businessDays = m_msg.GetParameterValue("BusinessDays");
-                    string businessHours = m_msg.GetParameterValue("BusinessHours");
-                    string sites = m_msg.GetParameterValue("Sites");
-                    string cameras = m_msg.GetParameterValue("Cameras");
-                    string bitRates = m_msg.GetParameterValue("BitRates");
-                    string settingTimes = m_msg.GetParameterValue("SettingTimes");
-                    string sendOutTimes = m_msg.GetParameterValue("SendOutTimes");
-
-                    string[] allSites = sites.Split('#');
-                    string[] allCameras = cameras.Split('#');
-                    string[] allBitRates = bitRates.Split('#');
-                    string[] allSettingTimes = settingTimes.Split('#');
-                    string[] allSendOutTimes = sendOutTimes.Split('#');
-                    string[] allBusinessDays = businessDays.Split('#');
-                    string[] allBusinessHours = businessHours.Split('#');
-                    if (allSites.Length == allCameras.Length && allSites.Length == allBitRates.Length)
-                    {
-                        NXRSiteRecordingInfo aSiteInfo = null;
-                        DateTime settingTime;
-                        DateTime sendOutTime;
-                        bool isSendOuted;
-                        int bitRate;
-                        for (int i = 0; i < allSites.Length; i++)
-                        {
-                            aSiteInfo = new NXRSiteRecordingInfo();
-                            aSiteInfo.SiteName = allSites[i];
-                            aSiteInfo.CameraName = allCameras[i];
-                            if (DateTime.TryParse(allSettingTimes[i], out settingTime))
-                            {
-                                aSiteInfo.SettingTime = settingTime.ToString(formatDate);
-                            }
-                            if (DateTime.TryParse(allSendOutTimes[i], out sendOutTime))
-                            {
-                                isSendOuted = true;
-                                aSiteInfo.SendOutTime = sendOutTime.ToString(formatDate);
-                            }
-                            else
-                            {
-                                isSendOuted = false;
-                                aSiteInfo.SendOutTime = @"";
-                            }
-                            if (int.TryParse(allBitRates[i], out bitRate))
-                            {
-                                aSiteInfo.BitRate = bitRate;
-                            }
-                            else
-                            {
-                                aSiteInfo.BitRate = 0;
-                            }
-                            if (allBusinessDays.Length > 0)
-                            {
-                                aSiteInfo.BusinessDays = allBusinessDays[i];
-                            }
-                            else
-                            {
-                                aSiteInfo.BusinessDays = string.Empty;
-                            }
-                            if (allBusinessHours.Length > 0)
-                            {
-                                aSiteInfo.BusinessHours = allBusinessHours[i];
-                            }
-                            else
-                            {
-                                aSiteInfo.BusinessHours = string.Empty;
-                            }
-                            aSiteInfo.RecordingDaysLeft = -1;  // to be updated when get the recording info for a specified site
-                            aSiteInfo.RecordingDaysAdjusted = -1; // to be updated when get the recording info for a specified site
-                            aSiteInfo.IsSendOuted = isSendOuted;
-                            siteInfo.Add(aSiteInfo);
-                        }
-                    }
-                }
-                catch (Exception e)
-                {
-                    DebugLog.WriteExceptionLine(this, e);
-                }
-                aei(this, totalRecordingDays, siteInfo);
-            }
-        }
-
-        #endregion
-
-        #region Get NXR Site Recording Info
-
-        void DecodeGetNXRSiteRecordingInfo()
-        {
-            if (aej != null)
-            {
-                List<NXRSiteRecordingDayInfo> recordingDaysInfo = new List<NXRSiteRecordingDayInfo>();
-                NXRSiteRecordingDayInfo aRecordingDayInfo;
-                DateTime aDate;
-                int status;
-                foreach (CmsMsg.Parameter param in m_msg.body.parameters)
-                {
-                    if (param.name.Equals("Info"))
-                    {
-                        string[] perDay = param.value.Split(',');
-                        foreach (string aDay in perDay)
-                        {
-                            string[] perMonth = aDay.Split('#');
-                            try
-                            {
-                                aDate = new DateTime(int.Parse(perMonth[0]), int.Parse(perMonth[1]), int.Parse(perMonth[2]));
-                                status = int.Parse(perMonth[3]);
-                                aRecordingDayInfo = new NXRSiteRecordingDayInfo()
-                                {
-                                    Date = aDate,
-                                    Status = status
-                                };
-                                recordingDaysInfo.Add(aRecordingDayInfo);
-                            }
-                            catch (Exception e)
-                            {
-                                DebugLog.WriteExceptionLine(this, e);
-                            }
-                        }
-                    }
-                }
-
-                aej(this, recordingDaysInfo);
-            }
-        }
-
-        #endregion
-
-        #region Handle GetAllNxrSiteRecordingTemplateInfo
-
-        void DecodeGetAllNXRSiteRecordingTemplateInfo()
-        {
-            if (aek != null)
-            {
-                if (m_msg.body.command.Equals("getAllNXRTemplateInfo")) // To be compatible with old server code
-                {
-                    string nodeList = "";
-                    string nodeIdList = "";
-                    string siteNameList = "";
-                    string siteIdList = "";
-                    string cameraNameList = "";
-                    string cameraIdList = "";
-                    string bitrateList = "";
-                    string retentionPeriodList = "";
-                    string lastUpdatesList = "";
-                    foreach (CmsMsg.Parameter p in m_msg.body.parameters)
-                    {
-                        if (p.name.Equals("NodeList"))
-                            nodeList = p.value;
-                        else if (p.name.Equals("NodeIdList"))
-                            nodeIdList = p.value;
-                        else if (p.name.Equals("SiteNameList"))
-                            siteNameList = p.value;
-                        else if (p.name.Equals("SiteIdList"))
-                            siteIdList = p.value;
-                        else if (p.name.Equals("CameraNameList"))
-                            cameraNameList = p.value;
-                        else if (p.name.Equals("CameraIdList"))
-                            cameraIdList = p.value;
-                        else if (p.name.Equals("BitRateList"))
-                            bitrateList = p.value;
-                        else if (p.name.Equals("RetentionPeriodList"))
-                            retentionPeriodList = p.value;
-                        else if (p.name.Equals("LastUpdate"))
-                            lastUpdatesList = p.value;
-                    }
-
-                    List<NXRSiteRecordingTemplateInfo> siteInfo = new List<NXRSiteRecordingTemplateInfo>();
-                    string[] AllNodes = nodeList.Split('#');
-                    string[] allNodeIds = nodeIdList.Split('#');
-                    string[] allSiteNames = siteNameList.Split('#');
-                    string[] allSiteIds = siteIdList.Split('#');
-                    string[] allCameraNames = cameraNameList.Split('#');
-                    string[] allCameraIds = cameraIdList.Split('#');
-                    string[] allBitRates = bitrateList.Split('#');
-                    string[] allretentionPeriods = retentionPeriodList.Split('#');
-                    if (allSiteNames.Length == allCameraNames.Length && allSiteNames.Length == allBitRates.Length)
-                    {
-                        NXRSiteRecordingTemplateInfo siteTemplateInfo;
-                        for (int i = 0; i < allSiteNames.Length; i++)
-                        {
-                            siteTemplateInfo = new NXRSiteRecordingTemplateInfo();
-                            siteTemplateInfo.NodeName = AllNodes[i];
-                            siteTemplateInfo.NodeId = allNodeIds[i];
-                            siteTemplateInfo.SiteName = allSiteNames[i];
-                            siteTemplateInfo.SiteID = allSiteIds[i];
-                            siteTemplateInfo.CameraName = allCameraNames[i];
-                            siteTemplateInfo.CameraID = int.Parse(allCameraIds[i]);
-                            siteTemplateInfo.BitRate = int.Parse(allBitRates[i]);
-                            siteTemplateInfo.RetentionPeriod = int.Parse(allretentionPeriods[i]);
-                            siteInfo.Add(siteTemplateInfo);
-                        }
-                    }
-
-                    aek(this, siteInfo);
-                }
-                else
-                {
-                    List<NXRSiteRecordingTemplateInfo> siteInfo = new List<NXRSiteRecordingTemplateInfo>();
-                    if (m_msg.body.parameters.Count > 0)
-                    {
-                        List<string> AllNodes = ((CmsMsg.Parameter)m_msg.body.parameters[0]).value.Split('#').ToList();
-                        List<string> allNodeIds = ((CmsMsg.Parameter)m_msg.body.parameters[6]).value.Split('#').ToList();
-                        List<string> allSiteNames = ((CmsMsg.Parameter)m_msg.body.parameters[1]).value.Split('#').ToList();
-                        List<string> allSiteIds = ((CmsMsg.Parameter)m_msg.body.parameters[2]).value.Split('#').ToList();
-                        List<string> allCameraNames = ((CmsMsg.Parameter)m_msg.body.parameters[3]).value.Split('#').ToList();
-                        List<string> allCameraIds = ((CmsMsg.Parameter)m_msg.body.parameters[4]).value.Split('#').ToList();
-                        List<string> allBitRates = ((CmsMsg.Parameter)m_msg.body.parameters[5]).value.Split('#').ToList();
-                        List<string> allretentionPeriods = ((CmsMsg.Parameter)m_msg.body.parameters[7]).value.Split('#').ToList();
-                        if (allSiteNames.Count == allCameraNames.Count && allSiteNames.Count == allBitRates.Count)
-                        {
-                            NXRSiteRecordingTemplateInfo siteTemplateInfo;
-                            for (int i = 0; i < allSiteNames.Count; i++)
-                            {
-                                siteTemplateInfo = new NXRSiteRecordingTemplateInfo();
-                                siteTemplateInfo.NodeName = AllNodes[i];
-                                siteTemplateInfo.NodeId = allNodeIds[i];
-                                siteTemplateInfo.SiteName = allSiteNames[i];
-                                siteTemplateInfo.SiteID = allSiteIds[i];
-                                siteTemplateInfo.CameraName = allCameraNames[i];
-                                siteTemplateInfo.CameraID = int.Parse(allCameraIds[i]);
-                                siteTemplateInfo.BitRate = int.Parse(allBitRates[i]);
-                                siteTemplateInfo.RetentionPeriod = int.Parse(allretentionPeriods[i]);
-                                siteInfo.Add(siteTemplateInfo);
-                            }
-                        }
-                    }
-                    aek(this, siteInfo);
-                }
-            }
-        }
-
-        #endregion
-
-        #region Get NXR site recording template
-
-        void DecodeGetNXRSiteRecordingTemplateInfo()
-        {
-            if (ael != null)
-            {
-                List<NXRSiteRecordingTemplateInfo> siteInfo = new List<NXRSiteRecordingTemplateInfo>();
-                if (m_msg.body.parameters.Count > 0)
-                {
-                    string NodeName = "";
-                    string NodeId = "";
-                    string SiteName = "";
-                    string SiteID = "";
-                    string CameraName = "";
-                    string CameraID = "";
-                    string BitRate = "";
-                    string RetentionPeriod = "";
-                    foreach (CmsMsg.Parameter p in m_msg.body.parameters)
-                    {
-                        if (p.name.Equals("NodeName"))
-                            NodeName = p.value;
-                        else if (p.name.Equals("NodeId"))
-                            NodeId = p.value;
-                        else if (p.name.Equals("SiteName"))
-                            SiteName = p.value;
-                        else if (p.name.Equals("SiteID"))
-                            SiteID = p.value;
-                        else if (p.name.Equals("CameraName"))
-                            CameraName = p.value;
-                        else if (p.name.Equals("CameraID"))
-                            CameraID = p.value;
-                        else if (p.name.Equals("BitRate"))
-                            BitRate = p.value;
-                        else if (p.name.Equals("RetentionPeriod"))
-                            RetentionPeriod = p.value;
-                    }
-
-                    string[] AllNodes = NodeName.Split('#');
-                    string[] allNodeIds = NodeId.Split('#');
-                    string[] allSiteNames = SiteName.Split('#');
-                    string[] allSiteIds = SiteID.Split('#');
-                    string[] allCameraNames = CameraName.Split('#');
-                    string[] allCameraIds = CameraID.Split('#');
-                    string[] allBitRates = BitRate.Split('#');
-                    string[] allretentionPeriods = RetentionPeriod.Split('#');
-                    if (allSiteNames.Length == allCameraNames.Length && allSiteNames.Length == allBitRates.Length)
-                    {
-                        NXRSiteRecordingTemplateInfo siteTemplateInfo;
-                        for (int i = 0; i < allSiteNames.Length; i++)
-                        {
-                            siteTemplateInfo = new NXRSiteRecordingTemplateInfo();
-                            siteTemplateInfo.NodeName = AllNodes[i];
-                            siteTemplateInfo.NodeId = allNodeIds[i];
-                            siteTemplateInfo.SiteName = allSiteNames[i];
-                            siteTemplateInfo.SiteID = allSiteIds[i];
-                            siteTemplateInfo.CameraName = allCameraNames[i];
-                            siteTemplateInfo.CameraID = int.Parse(allCameraIds[i]);
-                            siteTemplateInfo.BitRate = int.Parse(allBitRates[i]);
-                            siteTemplateInfo.RetentionPeriod = int.Parse(allretentionPeriods[i]);
-                            siteInfo.Add(siteTemplateInfo);
-                        }
-                    }
-                }
-
-                ael(this, siteInfo);
-            }
         }
 
         #endregion

@@ -380,16 +380,16 @@ namespace IC
             if (sites == null)
             {
                 sites = new SiteObj[0];
-                if (SiteReceived != null)
+                if (OnSiteReceivedEvent != null)
                 {
-                    SiteReceived(this, sites, m_id);
+                    OnSiteReceivedEvent(this, sites, m_id);
                 }
             }
             else
             {
-                if (SiteReceived != null)
+                if (OnSiteReceivedEvent != null)
                 {
-                    SiteReceived(this, sites, m_id);
+                    OnSiteReceivedEvent(this, sites, m_id);
                 }
             }
             // Only clears the local reference. Listeners still hold the array they were given.
@@ -450,9 +450,9 @@ namespace IC
             }
 
             // Listeners get every site row as received. Rows are not filtered on Deleted here.
-            if (IncludeDeletedSiteReceived != null)
+            if (OnIncludeDeletedSiteReceivedEvent != null)
             {
-                IncludeDeletedSiteReceived(this, sites, m_id);
+                OnIncludeDeletedSiteReceivedEvent(this, sites, m_id);
             }
         }
 
@@ -546,9 +546,9 @@ namespace IC
                 }
             }
 
-            if (SiteMapReceived != null)
+            if (OnSiteMapReceivedEvent != null)
             {
-                SiteMapReceived(this, mapObjs);
+                OnSiteMapReceivedEvent(this, mapObjs);
             }
         }
 
@@ -652,16 +652,16 @@ namespace IC
             // raised for both kinds.
             if (isGroupView)
             {
-                if (GroupVideoViewReceived != null)
+                if (OnGroupVideoViewReceivedEvent != null)
                 {
-                    GroupVideoViewReceived(this, videoViews);
+                    OnGroupVideoViewReceivedEvent(this, videoViews);
                 }
             }
             else
             {
-                if (MyVideoViewReceived != null)
+                if (OnMyVideoViewReceivedEvent != null)
                 {
-                    MyVideoViewReceived(this, videoViews);
+                    OnMyVideoViewReceivedEvent(this, videoViews);
                 }
             }
             // This runs after the flat-list listeners, so the tree is built from the same array
@@ -757,9 +757,9 @@ namespace IC
 
                 // Listeners are called synchronously, before the using block disposes the
                 // TreeView.
-                if (VideoViewTreeViewReceived != null)
+                if (OnVideoViewTreeViewReceivedEvent != null)
                 {
-                    VideoViewTreeViewReceived(this, treeView, isGroup);
+                    OnVideoViewTreeViewReceivedEvent(this, treeView, isGroup);
                 }
             }
         }

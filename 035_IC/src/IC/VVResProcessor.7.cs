@@ -501,9 +501,9 @@ namespace IC
                     // The array is delivered only after every row is filled. The return stops the
                     // final null notification from following it, so the callback runs at most once
                     // per call.
-                    if (auxVVResProcessor != null)
+                    if (OnCameraNameListReceivedEvent != null)
                     {
-                        auxVVResProcessor(this, cameraNameList);
+                        OnCameraNameListReceivedEvent(this, cameraNameList);
                         return;
                     }
                 }
@@ -511,11 +511,11 @@ namespace IC
             // This is reached when the data set has no tables, when "CameraNameList" has no rows,
             // or when the array was built but no callback was set. In the last case this test is
             // also false, and the built array is discarded.
-            if (auxVVResProcessor != null)
+            if (OnCameraNameListReceivedEvent != null)
             {
                 // Null signals that no camera records were produced; handlers must accept null
                 // rather than an empty array.
-                auxVVResProcessor(this, null);
+                OnCameraNameListReceivedEvent(this, null);
             }
         }
     }

@@ -268,9 +268,9 @@ namespace IC
                         }
                     }
                     #region Fire event to callback
-                    if (BookMarkReceived != null)
+                    if (OnBookMarkReceivedEvent != null)
                     {
-                        BookMarkReceived(this, bmObjs);
+                        OnBookMarkReceivedEvent(this, bmObjs);
                     }
                     #endregion
 
@@ -279,18 +279,18 @@ namespace IC
                 {
                     // Listeners get null, not an empty array, when the table has no rows. Check
                     // for null before reading Length.
-                    if (BookMarkReceived != null)
+                    if (OnBookMarkReceivedEvent != null)
                     {
-                        BookMarkReceived(this, null);
+                        OnBookMarkReceivedEvent(this, null);
                     }
                 }
                 #endregion
             }
             else
             {
-                if (BookMarkReceived != null)
+                if (OnBookMarkReceivedEvent != null)
                 {
-                    BookMarkReceived(this, null);
+                    OnBookMarkReceivedEvent(this, null);
                 }
             }
 
@@ -430,17 +430,17 @@ namespace IC
                     // branch, which is also skipped for lack of listeners.
                     if (!withDelegate)
                     {
-                        if (NXRReceived != null)
+                        if (OnNXRReceivedEvent != null)
                         {
-                            NXRReceived(this, nxrs);
+                            OnNXRReceivedEvent(this, nxrs);
                             return;
                         }
                     }
                     else
                     {
-                        if (NXRWithDelegateReceived != null)
+                        if (OnNXRWithDelegateReceivedEvent != null)
                         {
-                            NXRWithDelegateReceived(this, nxrs, id);
+                            OnNXRWithDelegateReceivedEvent(this, nxrs, id);
                             return;
                         }
                     }
@@ -454,16 +454,16 @@ namespace IC
                 // gets null, and the variant with the delegate still gets the id.
                 if (!withDelegate)
                 {
-                    if (NXRReceived != null)
+                    if (OnNXRReceivedEvent != null)
                     {
-                        NXRReceived(this, null);
+                        OnNXRReceivedEvent(this, null);
                     }
                 }
                 else
                 {
-                    if (NXRWithDelegateReceived != null)
+                    if (OnNXRWithDelegateReceivedEvent != null)
                     {
-                        NXRWithDelegateReceived(this, null, id);
+                        OnNXRWithDelegateReceivedEvent(this, null, id);
                     }
                 }
             }
@@ -473,16 +473,16 @@ namespace IC
                 // failure from an empty result.
                 if (!withDelegate)
                 {
-                    if (NXRReceived != null)
+                    if (OnNXRReceivedEvent != null)
                     {
-                        NXRReceived(this, null);
+                        OnNXRReceivedEvent(this, null);
                     }
                 }
                 else
                 {
-                    if (NXRWithDelegateReceived != null)
+                    if (OnNXRWithDelegateReceivedEvent != null)
                     {
-                        NXRWithDelegateReceived(this, null, id);
+                        OnNXRWithDelegateReceivedEvent(this, null, id);
                     }
                 }
             }
@@ -545,18 +545,18 @@ namespace IC
                     }
                 }
                 #region Fire event to callback
-                if (NXRRecSettingReceived != null)
+                if (OnNXRRecSettingReceivedEvent != null)
                 {
-                    NXRRecSettingReceived(this, nxrSettings);
+                    OnNXRRecSettingReceivedEvent(this, nxrSettings);
                 }
                 #endregion
                 #endregion
             }
             else
             {
-                if (NXRRecSettingReceived != null)
+                if (OnNXRRecSettingReceivedEvent != null)
                 {
-                    NXRRecSettingReceived(this, null);
+                    OnNXRRecSettingReceivedEvent(this, null);
                 }
             }
 
@@ -605,9 +605,9 @@ namespace IC
                         }
                     }
                 }
-                if (EventSettingReceived != null)
+                if (OnEventSettingReceivedEvent != null)
                 {
-                    EventSettingReceived(this, eventSettings, msg_id);
+                    OnEventSettingReceivedEvent(this, eventSettings, msg_id);
                 }
 
 
@@ -615,9 +615,9 @@ namespace IC
             }
             else
             {
-                if (EventSettingReceived != null)
+                if (OnEventSettingReceivedEvent != null)
                 {
-                    EventSettingReceived(this, null, msg_id);
+                    OnEventSettingReceivedEvent(this, null, msg_id);
                 }
             }
         }
@@ -656,16 +656,16 @@ namespace IC
                     }
                 }
 
-                if (CameraAccessRightReceived != null)
+                if (OnCameraAccessRightReceivedEvent != null)
                 {
-                    CameraAccessRightReceived(this, site_ids, cam_ids, group_ids);
+                    OnCameraAccessRightReceivedEvent(this, site_ids, cam_ids, group_ids);
                 }
             }
             else
             {
-                if (CameraAccessRightReceived != null)
+                if (OnCameraAccessRightReceivedEvent != null)
                 {
-                    CameraAccessRightReceived(this, null, null, null);
+                    OnCameraAccessRightReceivedEvent(this, null, null, null);
                 }
             }
         }

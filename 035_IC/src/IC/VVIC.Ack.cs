@@ -1,0 +1,65 @@
+using System.Collections;
+using GarraRex;
+
+namespace IC
+{
+    public partial class VVIC : ICControl
+    {
+        /// <summary>
+        /// Turns the acknowledgements of the login and site requests into this control's events.
+        /// A refused login carries only userlogin=false and is reported through OnResultError as
+        /// eAUTHENTICATION_FAILED.
+        /// </summary>
+        private void m_vvresProcessor_OnAckEvent(object sender, string ackCommand, ArrayList parameters, int msg_id)
+        {
+            switch (ackCommand)
+            {
+                case "ackuserlogin":
+                    string userID = GetAckParameter(parameters, "User_ID");
+                    if (userID == null)
+                    {
+                        if (OnResultError != null)
+                            OnResultError(this, ((int)ReturnCode.eAUTHENTICATION_FAILED).ToString());
+                    }
+                    else if (OnUserLoginEvent != null)
+                    {
+                        OnUserLoginEvent(this, userID, GetAckParameter(parameters, "Group_ID"));
+                    }
+                    break;
+                case "ackinsertSite":
+                    if (OnSiteInsertedEvent != null)
+                        OnSiteInsertedEvent(this, GetAckParameter(parameters, "Site_ID"), msg_id);
+                    break;
+                case "ackupdateSite":
+                    if (OnSiteUpdatedEvent != null)
+                        OnSiteUpdatedEvent(this, msg_id, GetAckParameter(parameters, "Site_ID"), parameters);
+                    break;
+                case "ackdeleteSite":
+                    if (OnDeleteSiteReceivedEvent != null)
+                        OnDeleteSiteReceivedEvent(this, GetAckParameter(parameters, "Site_ID"));
+                    break;
+                case "ackgetNothing":
+                    if (OnGetNothingEvent != null)
+                        OnGetNothingEvent(this, msg_id);
+                    break;
+                case "ackupdateSysSet":
+                    if (OnSystemSettingsUpdatedEvent != null)
+                        OnSystemSettingsUpdatedEvent(this);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The value of the first parameter of that name, or null when the acknowledgement has none.
+        /// </summary>
+        private static string GetAckParameter(ArrayList parameters, string name)
+        {
+            foreach (CmsMsg.Parameter parameter in parameters)
+            {
+                if (parameter.name == name)
+                    return parameter.value;
+            }
+            return null;
+        }
+    }
+}
