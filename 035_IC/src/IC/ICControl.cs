@@ -439,15 +439,15 @@ namespace IC
         }
 
         /// <summary>
-        /// A name with no backslash is treated as bare and placed under the common documents path
-        /// in a subfolder named after the client type. A name with any backslash is used as given.
+        /// A name with no directory separator is treated as bare and placed under the common
+        /// documents path in a subfolder named after the client type. A name with one is used as given.
         /// </summary>
         private void m_NetworkManager_OnFileStreamReceivedEventHandler(object sender, byte[] buffer, string filename)
         {
             DateTime dateTime = DateTime.Now;
 
             ICRequest req = new ICRequest();
-            if (filename.Split('\\').Length > 1)
+            if (filename.Split('\\', Path.DirectorySeparatorChar).Length > 1)
             {
                 req.filename = filename;
             }

@@ -1,0 +1,200 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using GarraRex.Objects;
+using IC;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Tests.Parts
+{
+    /// <summary>
+    /// IC.exe started as the README starts it, with the common documents (the README's setup step)
+    /// in a registry and a folder of its own, so that it makes a new database file.
+    /// </summary>
+    public class IcStart : IDisposable
+    {
+        public readonly string Documents = Path.Combine(Path.GetTempPath(), "icdocs" + Path.GetRandomFileName());
+        public readonly bool ShownLoggedIn;
+
+        [DllImport("libuser32.so")]
+        private static extern int FindWindow(string className, string title);
+
+        public IcStart()
+        {
+            string registry = Path.Combine(Documents, "registry");
+            string shellFolders = Path.Combine(registry, "LocalMachine", "software", "microsoft", "windows", "currentversion", "explorer", "shell folders");
+            Directory.CreateDirectory(shellFolders);
+            File.WriteAllText(Path.Combine(shellFolders, "values.xml"),
+                "<values>\n<value name=\"Common Documents\" type=\"string\">" + Documents + "</value>\n</values>\n");
+
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IC.exe") + "\"");
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = registry;
+            using (Process ic = Process.Start(start))
+            {
+                ic.OutputDataReceived += (sender, line) => { };
+                ic.BeginOutputReadLine();
+                DateTime end = DateTime.Now.AddSeconds(60);
+                while (!ShownLoggedIn && !ic.HasExited && DateTime.Now < end)
+                {
+                    Thread.Sleep(200);
+                    ShownLoggedIn = FindWindow(null, "IC - administrator") != 0;
+                }
+                if (!ic.HasExited)
+                    ic.Kill();
+                ic.WaitForExit();
+            }
+        }
+
+        public string Database
+        {
+            get { return Path.Combine(Documents, "sureSIGHTVV", "VMS.sdf"); }
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(Documents, true); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>
+    /// IC's start, then its client on a copy of the database that the start made, with the common
+    /// documents of this process pointed at a folder of each test's own.
+    /// </summary>
+    [Collection("Forms")]
+    public class IcProgramTests : IDisposable, IClassFixture<IcStart>
+    {
+        private const string SHELL_FOLDERS = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
+        private readonly IcStart m_start;
+        private readonly string m_documents = Path.Combine(Path.GetTempPath(), "icdocs" + Path.GetRandomFileName());
+        private readonly object m_previousDocuments;
+
+        public IcProgramTests(IcStart start)
+        {
+            m_start = start;
+            Directory.CreateDirectory(Path.Combine(m_documents, "sureSIGHTVV"));
+            if (File.Exists(start.Database))
+                File.Copy(start.Database, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
+            {
+                m_previousDocuments = key.GetValue("Common Documents");
+                key.SetValue("Common Documents", m_documents);
+            }
+        }
+
+        public void Dispose()
+        {
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
+            {
+                if (m_previousDocuments == null)
+                    key.DeleteValue("Common Documents", false);
+                else
+                    key.SetValue("Common Documents", m_previousDocuments);
+            }
+            try { Directory.Delete(m_documents, true); } catch (IOException) { }
+        }
+
+        /// <summary>
+        /// IC.exe makes the database file from the two scripts, logs the administrator in and
+        /// shows its window.
+        /// </summary>
+        [Fact]
+        public void IcExeCreatesTheDatabaseAndLogsTheAdministratorIn()
+        {
+            Assert.True(m_start.ShownLoggedIn);
+            Assert.True(File.Exists(m_start.Database));
+        }
+
+        /// <summary>
+        /// A wrong password is refused with IC's own error, and the client stays logged out.
+        /// </summary>
+        [Fact]
+        public void WrongPasswordIsRefusedWithTheLoginError()
+        {
+            VVInfoClient ic = Connect();
+            int errorCode = 0;
+            string message = null;
+            ic.OnErrorReceivedEvent += (sender, code, text) => { errorCode = code; message = text; };
+            try
+            {
+                ic.UserLogin("administrator", "111111");
+                WaitFor(() => errorCode != 0);
+
+                Assert.Equal(GarraRex.ErrorCode.USER_LOGIN_FAILED, errorCode);
+                Assert.Equal(GarraRex.Helper.ParseErrorCode(GarraRex.ErrorCode.USER_LOGIN_FAILED), message);
+                Assert.Equal((int)ReturnCode.eUSER_NOT_LOGIN, ic.GetSite(new VVInfoClient.SiteReceivedEvent((s, sites) => { })));
+            }
+            finally
+            {
+                ic.DisconnectLocalDatabase();
+            }
+        }
+
+        /// <summary>
+        /// A site added through the client is stored by the request processor, and once the group
+        /// holds a right to its camera, the group's sites read back hold it.
+        /// </summary>
+        [Fact]
+        public void AddedSiteComesBackWithTheGroupsSites()
+        {
+            VVInfoClient ic = Connect();
+            string groupId = null;
+            ic.OnUserLoginEvent += (sender, user, group) => groupId = group;
+            try
+            {
+                ic.UserLogin("administrator", "000000");
+                WaitFor(() => groupId != null);
+
+                string newSiteId = null;
+                ic.OnSiteInsertedEvent += (sender, id) => newSiteId = id;
+                var site = new SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" };
+                Assert.True(ic.AddSite(site) > 0);
+                WaitFor(() => newSiteId != null);
+
+                // a group sees the sites it holds a camera right to
+                ic.AddCameraAccess_Ctrl(newSiteId, groupId, 0);
+                SiteObj[] received = null;
+                VVInfoClient.SiteReceivedEvent callback = (sender, sites) => received = sites;
+                ic.OnSiteReceivedEvent += callback;
+                Assert.True(ic.GetSite(callback) > 0);
+                WaitFor(() => received != null);
+
+                SiteObj stored = Assert.Single(received);
+                Assert.Equal("Front gate", stored.Name);
+                Assert.Equal(Convert.ToInt32(newSiteId), Convert.ToInt32(stored.SiteID));
+            }
+            finally
+            {
+                ic.DisconnectLocalDatabase();
+            }
+        }
+
+        /// <summary>A client of the program's type connected to the local database, as MainForm connects it.</summary>
+        private VVInfoClient Connect()
+        {
+            var ic = new VVInfoClient("sureSIGHTVV", 0);
+            bool connected = false;
+            ic.OnConnected += sender => connected = true;
+            ic.ConnectLocalDatabase(Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
+            WaitFor(() => connected);
+            return ic;
+        }
+
+        /// <summary>Runs the message loop, which the client's replies come back through, until the condition holds.</summary>
+        private static void WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+    }
+}
