@@ -301,6 +301,15 @@ namespace IC
 
             nNXRSiteRecSettingsParams = Params.Count;
 
+            for (int x = 0; x < Params.Count; x++)
+            {
+                if (((CmsMsg.Parameter)allParams[x]).name == "IsSiteIDNull")
+                {
+                    Params.RemoveAt(x);
+                    break;
+                }
+            }
+
             string nRecSchNXRSiteRecSettingsID = string.Empty;
             string sqlCmd = m_sqlBuilder.insertCommand("NXRSiteRecSettings", Params);
             SqlCeCommand sqlCmmd = new SqlCeCommand(sqlCmd, m_sqlConn);
@@ -317,15 +326,6 @@ namespace IC
 
                     if (nRecSchNXRSiteRecSettingsID == string.Empty)
                         return -9;
-
-                    for (int x = 0; x < Params.Count; x++)
-                    {
-                        if (((CmsMsg.Parameter)allParams[x]).name == "IsSiteIDNull")
-                        {
-                            Params.RemoveAt(x);
-                            break;
-                        }
-                    }
 
                     for (int x = nNXRSiteRecSettingsParams; x < allParams.Count; x++)
                     {

@@ -202,7 +202,7 @@ namespace IC
 
         public string getContactPersonBySite(string site_id)
         {
-            String sql = "select * from ContactPerson,Customer where Customer_ID = Customer.Customer_ID " +
+            String sql = "select * from ContactPerson,Customer where ContactPerson.Customer_ID = Customer.Customer_ID " +
                 "and Customer.Customer_ID in (select Customer_ID from Site where Site_ID = '" + EscapeQuote(site_id) + "')";
             return sql;
         }
