@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 using Microsoft.Win32;
 using GarraRex.Objects;
-using static GarraRex.CmsMsg;
+using GarraRex.CmsMsg;
 using GarraRex.DebugTools;
 using FenriNia;
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using FenriNia;
+using GarraRex.Shared.CST;
 using GarraRex.Objects;
 using System.Drawing.Imaging;
 using System.Globalization;

@@ -3,7 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Data;
 using System.Windows.Forms;
+using GarraRex.Framework.Global;
+using GarraRex.Framework.Database;
+using GarraRex.Exception;
+using GarraRex.Protocol;
+using GarraRex.Framework.Global.LogClient;
 using GarraRex.IC;
+using GarraRex.SysComponents;
 using GarraRex.Objects;
 
 namespace IC

@@ -3,8 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using GarraRex;
+using GarraRex.Components;
 using GarraRex.DebugTools;
+using GarraRex.Definations.GlobalDef;
 using GarraRex.Objects;
+using Views;
 using Parameter = GarraRex.CmsMsg.Parameter;
 namespace IC
 {

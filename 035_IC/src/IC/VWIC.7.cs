@@ -7,7 +7,8 @@ using System.Collections.Generic;
 using System.IO;
 
 using GarraRex.Objects;
-using static GarraRex.CmsMsg;
+using GarraRex.CmsMsg;
+using GarraRex.Broadcast;
 
 namespace IC
 {

@@ -7,8 +7,11 @@ using System.IO;
 using System.Collections;
 using System.Security.Cryptography;
 using System.Data.SqlServerCe;
-using static GarraRex.CmsMsg;
+using GarraRex.CmsMsg;
 using GarraRex.Objects;
+using LanguageTranslation;
+using VideoView;
+using GarraRex.Errorcode.CMS;
 
 namespace IC
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Collections;
 using GarraRex.Objects;
-using static GarraRex.CmsMsg;
+using GarraRex.CmsMsg;
 using System.Data;
 using VideoViewXml;
 

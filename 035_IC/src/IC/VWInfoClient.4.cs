@@ -3,8 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using GarraRex.ECProtocol;
+using GarraRex.Data;
 using GarraRex.DebugTools;
 using GarraRex.Objects;
+using IC.SupportToolData;
 using Microsoft.Win32;
 using VideoViewXml;
 
@@ -18,6 +21,200 @@ namespace IC
         public string connectDatabase = string.Empty;
         public string m_clientType = "";
 
+        public event NXRInsertEvent OnNXRInsertEvent
+        {
+            add
+            {
+                // The add and remove accessors use a compare-and-swap loop instead of a lock:
+                // Delegate.Combine and Delegate.Remove build a new invocation list, and it is
+                // stored only if the field still holds the list the new one was built from;
+                // otherwise the loop retries with the current value. The same pattern is used for
+                // every event below.
+                NXRInsertEvent events = this.aba;
+                NXRInsertEvent msg2;
+                do
+                {
+                    msg2 = events;
+                    NXRInsertEvent value2 = (NXRInsertEvent)System.Delegate.Combine(msg2, value);
+                    events = System.Threading.Interlocked.CompareExchange<NXRInsertEvent>(ref this.aba, value2, msg2);
+                }
+                while ((object)events != (object)msg2);
+            }
+            remove
+            {
+                NXRInsertEvent events = this.aba;
+                NXRInsertEvent msg2;
+                do
+                {
+                    msg2 = events;
+                    NXRInsertEvent value2 = (NXRInsertEvent)System.Delegate.Remove(msg2, value);
+                    events = System.Threading.Interlocked.CompareExchange<NXRInsertEvent>(ref this.aba, value2, msg2);
+                }
+                while ((object)events != (object)msg2);
+            }
+        }
+        public event EventSettingReceivedEvent OnEventSettingReceivedEvent
+        {
+            add
+            {
+                EventSettingReceivedEvent events = this.abb;
+                EventSettingReceivedEvent msg2;
+                do
+                {
+                    msg2 = events;
+                    EventSettingReceivedEvent value2 = (EventSettingReceivedEvent)System.Delegate.Combine(msg2, value);
+                    events = System.Threading.Interlocked.CompareExchange<EventSettingReceivedEvent>(ref this.abb, value2, msg2);
+                }
+                while ((object)events != (object)msg2);
+            }
+            remove
+            {
+                EventSettingReceivedEvent events = this.abb;
+                EventSettingReceivedEvent msg2;
+                do
+                {
+                    msg2 = events;
+                    EventSettingReceivedEvent value2 = (EventSettingReceivedEvent)System.Delegate.Remove(msg2, value);
+                    events = System.Threading.Interlocked.CompareExchange<EventSettingReceivedEvent>(ref this.abb, value2, msg2);
+                }
+                while ((object)events != (object)msg2);
+            }
+        }
+        public event CameraAccessRightReceivedEvent OnCameraAccessRightReceivedEvent
+        {
+            add
+            {
+                CameraAccessRightReceivedEvent events = this.abc;
+                CameraAccessRightReceivedEvent msg2;
+                do
+                {
+                    msg2 = events;
+                    CameraAccessRightReceivedEvent value2 = (CameraAccessRightReceivedEvent)System.Delegate.Combine(msg2, value);
+                    events = System.Threading.Interlocked.CompareExchange<CameraAccessRightReceivedEvent>(ref this.abc, value2, msg2);
+                }
+                while ((object)events != (object)msg2);
+            }
+            remove
+            {
+                CameraAccessRightReceivedEvent events = this.abc;
+                CameraAccessRightReceivedEvent msg2;
+                do
+                {
+                    msg2 = events;
+                    CameraAccessRightReceivedEvent value2 = (CameraAccessRightReceivedEvent)System.Delegate.Remove(msg2, value);
+                    events = System.Threading.Interlocked.CompareExchange<CameraAccessRightReceivedEvent>(ref this.abc, value2, msg2);
+                }
+                while ((object)events != (object)msg2);
+            }
+        }
+        public event CheckIsAdminUserEvent OnCheckIsAdminUserEvent
+        {
+            add
+            {
+                CheckIsAdminUserEvent events = this.abd;
+                CheckIsAdminUserEvent msg2;
+                do
+                {
+                    msg2 = events;
+                    CheckIsAdminUserEvent value2 = (CheckIsAdminUserEvent)System.Delegate.Combine(msg2, value);
+                    events = System.Threading.Interlocked.CompareExchange<CheckIsAdminUserEvent>(ref this.abd, value2, msg2);
+                }
+                while ((object)events != (object)msg2);
+            }
+            remove
+            {
+                CheckIsAdminUserEvent events = this.abd;
+                CheckIsAdminUserEvent msg2;
+                do
+                {
+                    msg2 = events;
+                    CheckIsAdminUserEvent value2 = (CheckIsAdminUserEvent)System.Delegate.Remove(msg2, value);
+                    events = System.Threading.Interlocked.CompareExchange<CheckIsAdminUserEvent>(ref this.abd, value2, msg2);
+                }
+                while ((object)events != (object)msg2);
+            }
+        }
+        public event GetAllSiteConnectionErrorInAllSiteMatrix OnGetAllSiteConnectionErrorInAllSiteMatrix
+        {
+            add
+            {
+                GetAllSiteConnectionErrorInAllSiteMatrix events = this.abe;
+                GetAllSiteConnectionErrorInAllSiteMatrix msg2;
+                do
+                {
+                    msg2 = events;
+                    GetAllSiteConnectionErrorInAllSiteMatrix value2 = (GetAllSiteConnectionErrorInAllSiteMatrix)System.Delegate.Combine(msg2, value);
+                    events = System.Threading.Interlocked.CompareExchange<GetAllSiteConnectionErrorInAllSiteMatrix>(ref this.abe, value2, msg2);
+                }
+                while ((object)events != (object)msg2);
+            }
+            remove
+            {
+                GetAllSiteConnectionErrorInAllSiteMatrix events = this.abe;
+                GetAllSiteConnectionErrorInAllSiteMatrix msg2;
+                do
+                {
+                    msg2 = events;
+                    GetAllSiteConnectionErrorInAllSiteMatrix value2 = (GetAllSiteConnectionErrorInAllSiteMatrix)System.Delegate.Remove(msg2, value);
+                    events = System.Threading.Interlocked.CompareExchange<GetAllSiteConnectionErrorInAllSiteMatrix>(ref this.abe, value2, msg2);
+                }
+                while ((object)events != (object)msg2);
+            }
+        }
+        public event GetAllSiteEventStatusInAllSiteMatrix OnGetAllSiteEventStatusInAllSiteMatrix
+        {
+            add
+            {
+                GetAllSiteEventStatusInAllSiteMatrix events = this.abf;
+                GetAllSiteEventStatusInAllSiteMatrix msg2;
+                do
+                {
+                    msg2 = events;
+                    GetAllSiteEventStatusInAllSiteMatrix value2 = (GetAllSiteEventStatusInAllSiteMatrix)System.Delegate.Combine(msg2, value);
+                    events = System.Threading.Interlocked.CompareExchange<GetAllSiteEventStatusInAllSiteMatrix>(ref this.abf, value2, msg2);
+                }
+                while ((object)events != (object)msg2);
+            }
+            remove
+            {
+                GetAllSiteEventStatusInAllSiteMatrix events = this.abf;
+                GetAllSiteEventStatusInAllSiteMatrix msg2;
+                do
+                {
+                    msg2 = events;
+                    GetAllSiteEventStatusInAllSiteMatrix value2 = (GetAllSiteEventStatusInAllSiteMatrix)System.Delegate.Remove(msg2, value);
+                    events = System.Threading.Interlocked.CompareExchange<GetAllSiteEventStatusInAllSiteMatrix>(ref this.abf, value2, msg2);
+                }
+                while ((object)events != (object)msg2);
+            }
+        }
+        public event ShowMonitorIdentityInSiteMatrixEvent OnShowMonitorIdentityInSiteMatrixEvent
+        {
+            add
+            {
+                ShowMonitorIdentityInSiteMatrixEvent events = this.abg;
+                ShowMonitorIdentityInSiteMatrixEvent msg2;
+                do
+                {
+                    msg2 = events;
+                    ShowMonitorIdentityInSiteMatrixEvent value2 = (ShowMonitorIdentityInSiteMatrixEvent)System.Delegate.Combine(msg2, value);
+                    events = System.Threading.Interlocked.CompareExchange<ShowMonitorIdentityInSiteMatrixEvent>(ref this.abg, value2, msg2);
+                }
+                while ((object)events != (object)msg2);
+            }
+            remove
+            {
+                ShowMonitorIdentityInSiteMatrixEvent events = this.abg;
+                ShowMonitorIdentityInSiteMatrixEvent msg2;
+                do
+                {
+                    msg2 = events;
+                    ShowMonitorIdentityInSiteMatrixEvent value2 = (ShowMonitorIdentityInSiteMatrixEvent)System.Delegate.Remove(msg2, value);
+                    events = System.Threading.Interlocked.CompareExchange<ShowMonitorIdentityInSiteMatrixEvent>(ref this.abg, value2, msg2);
+                }
+                while ((object)events != (object)msg2);
+            }
+        }
 
         #region public property
         /// <summary>

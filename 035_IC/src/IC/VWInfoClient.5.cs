@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using GarraRex.Objects;
-using static GarraRex.CmsMsg;
+using GarraRex.CmsMsg;
 using GarraRex.DebugTools;
 using Microsoft.Win32;
 using System.Data;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 
 using GarraRex.Objects;
+using GarraRex.Objects.Event;
 
 
 namespace IC

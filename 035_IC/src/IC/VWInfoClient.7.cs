@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-using static GarraRex.CmsMsg;
+using GarraRex.CmsMsg;
 using GarraRex.Objects;
 
 using CalroZa;

@@ -1,7 +1,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using static GarraRex.CmsMsg;
+using GarraRex.Global;
+using GarraRex.CmsMsg;
 using GarraRex.Objects;
 using GarraRex.DebugTools;
 using System.Data;
