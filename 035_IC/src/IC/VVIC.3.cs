@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-
 using System.Net.Sockets;
 using System.Xml.Serialization;
 using Microsoft.Win32;
@@ -21,20 +20,6 @@ namespace IC
             remove { OnSystemSettingsUpdatedEvent -= value; }
         }
 
-
-
-
-
-
-
-
-
-
-
-
-
-
-
         public event ContactPersonReceivedWithCompanyEvent OnContactPersonReceivedWithCompany
         {
             add { OnContactPersonReceivedWithCompanyEvent += value; }
@@ -46,15 +31,6 @@ namespace IC
             add { OnGroupInfoReceivedEvent += value; }
             remove { OnGroupInfoReceivedEvent -= value; }
         }
-
-
-
-
-
-
-
-
-
 
         #endregion
     }

@@ -6,19 +6,9 @@ namespace IC
     {
         #region Public Event
 
-
-
-
-
-
-
-
-
         #endregion
 
         #region Event of Site Matrix
-
-
 
         #endregion
 
