@@ -46,6 +46,16 @@ namespace FenriNia
             //a broadcast that only tells of a change, the next flag
             Updated = 16,
 
+            //the names the site-connection list (035's ICListView) reads as an active event
+            TRIGGERING = Triggering,
+            TRIGGERED = Triggered,
+            TRIGGERRED = Triggered,
+            VIDEOSENT = Triggered,
+            AUDIOSENT = Triggered,
+            MEDICALALARM = Triggered,
+            MEDICALTRIGGERING = Triggering,
+            PanicAlarmTriggered = Triggered,
+
             //the names the event status list (021) reads: an open contact triggers, a close clears
             Close = Normal,
             Open = Triggering,

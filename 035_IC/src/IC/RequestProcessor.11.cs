@@ -8,11 +8,7 @@ using System.Security.AccessControl;
 using System.Text;
 using GarraRex;
 using GarraRex.Objects;
-using GarraRex.Security;
-using IC.DatabaseMaintainence;
-using IC.Utility;
 
-using IC.Utility.Xml;
 
 
 namespace IC
@@ -668,7 +664,7 @@ namespace IC
             }
             catch (Exception exception)
             {
-                DebugTools.DebugLog.WriteExceptionLine(this, exception);
+                GarraRex.DebugTools.DebugLog.WriteExceptionLine(this, exception);
                 return false;
             }
             return true;
@@ -764,7 +760,7 @@ namespace IC
             }
             catch (Exception exception)
             {
-                DebugTools.DebugLog.WriteExceptionLine(this, exception);
+                GarraRex.DebugTools.DebugLog.WriteExceptionLine(this, exception);
                 return false;
             }
             return true;
