@@ -69,6 +69,13 @@ namespace Tests.Parts
             }
         }
 
+        /// <summary>The file's text, or "" while it is missing or the loader still holds it open.</summary>
+        static string ReadWhileWritten(string path)
+        {
+            try { return File.ReadAllText(path); }
+            catch (IOException) { return ""; }
+        }
+
         [Fact]
         public void OpenRequestFetchesTheSitesPageAndFilesAndGeneratesThePageWithTheSitesData()
         {
@@ -107,7 +114,7 @@ namespace Tests.Parts
                 Send(window, "OpenJavaRemoteSetting", new[] { "Settings", "", "", "", "SN9", "admin", "1234", "127.0.0.1", port.ToString(),
                     model, "0", "", "1", "400", "300", "ENG001", "0", "1", "sureSIGHTVV" });
                 string script = Path.Combine(page, "CX_Java.js");
-                for (int i = 0; i < 100 && !(File.Exists(script) && File.ReadAllText(script).Contains("web.conf")); i++)
+                for (int i = 0; i < 100 && !ReadWhileWritten(script).Contains("web.conf"); i++)
                     Pump(100);
             }
             finally
