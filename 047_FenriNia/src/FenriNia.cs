@@ -46,9 +46,47 @@ namespace FenriNia
             //a broadcast that only tells of a change, the next flag
             Updated = 16,
 
-            //the transmitter event matrix statuses of GarraRex.NetworkManager's alarm packets
+            //the names the site-connection list (035's ICListView) reads as an active event
+            TRIGGERING = Triggering,
+            TRIGGERED = Triggered,
+            TRIGGERRED = Triggered,
+            VIDEOSENT = Triggered,
+            AUDIOSENT = Triggered,
+            MEDICALALARM = Triggered,
+            MEDICALTRIGGERING = Triggering,
+            PanicAlarmTriggered = Triggered,
+
+            //the names the event status list (021) reads: an open contact triggers, a close clears
+            Close = Normal,
+            Open = Triggering,
+            RestoreOpen = Triggered,
+            TamperClose = Tampering,
+            RestoreTamperClose = Tampered,
+            Restoration = 32,
+            DbRestoration = 64,
+
+            //the names the playback event indicator (034) reads; BUTT is its "no entry" mark
+            EVENT_STATUS_NONE = Normal,
+            EVENT_STATUS_START_TRIGERRING = Triggering,
+            EVENT_STATUS_ONGOING_TRIGERRING = Triggering,
+            EVENT_STATUS_DIRECT_TRIGRRING = Triggering,
+            EVENT_STATUS_END_TRIGRRING = Triggering,
+            EVENT_STATUS_START_TRIGGERED = Triggered,
+            EVENT_STATUS_ONGOING_TRIGGERED = Triggered,
+            EVENT_STATUS_END_TRIGGERED = Triggered,
+            EVENT_STATUS_BUTT = Uninstalled,
+
+            //the variants the global event indicator (046) counts with triggering or triggered
+            TamperingIgnore = 128,
+            TamperingFaulty = 256,
+            TamperingDeactivated = 512,
+            TriggeredIgnore = 1024,
+            TriggeredFaulty = 2048,
+
+            //the transmitter event matrix statuses of GarraRex.NetworkManager's alarm packets, sent
+            //as one byte; canceled takes 5, which triggering and triggered never make together
             TE_EVENT_STATUS_IDLE = 0,
-            TE_EVENT_STATUS_CANCELED = 32
+            TE_EVENT_STATUS_CANCELED = 5
         }
 
         //rule action enumerator
@@ -109,22 +147,69 @@ namespace FenriNia
             //a transmitter broadcast event that no sensor raised, outside both ranges
             ScheduleMaintenance = 2000,
 
+            //the names the event status list (021) reads
+            All = MaxTxerEvent,
+            InputNO = 17,
+            MotionDetect = Motion,
+            HDDFailure = HardDisk,
+            NetworkFailure = NetworkLoss,
+            FlowAnalysis = Counting,
+            Unattended = UnattendedObj,
+            AudioAnalysis = Tamper,
+
+            //the names the playback event indicator (034) reads, in the order of the values 0 to 15
+            EVENT_ALARM_OUT = ArmDisarmTamper,
+            EVENT_TILT = SecuritySwitchTamper,
+            EVENT_ALARM = Alarm,
+            EVENT_MOTION = Motion,
+            EVENT_VIDEOLOSS = VideoLoss,
+            EVENT_HDD = HardDisk,
+            EVENT_SYSTEMFAULE = SystemFailure,
+            EVENT_TEMPERATURE = SystemTamper,
+            EVENT_POWER = PowerFailure,
+            EVENT_DOWNLOAD = Restart,
+            EVENT_SWITCH = Schedule,
+            EVENT_HDD_EXIST = HardDiskExist,
+            EVENT_AUDIO = GuardExpired,
+            EVENT_EMERCALL = GuardExpired1,
+            EVENT_GENERAL = GuardExpired2,
+            EVENT_NETWORK_LOSS = NetworkLoss,
+            EVENT_NUMBER_OF = MaxTxerEvent,
+
+            //the names the global event indicator (046) walks, one for each value 0 to 15
+            ArmDisarmTamperTriggeringTypeEventID = ArmDisarmTamper,
+            SecuritySwitchTamperTypeEventID = SecuritySwitchTamper,
+            AlarmSensorTriggeringTypeEventID = Alarm,
+            MotionTriggeringTypeEventID = Motion,
+            VideoLossTriggeringTypeEventID = VideoLoss,
+            DiskUsageTriggeringTypeEventID = HardDisk,
+            SystemRedundantFailureTypeEventID = SystemFailure,
+            ControlUnitTamperTypeEventID = SystemTamper,
+            PowerFailureTriggeringTypeEventID = PowerFailure,
+            ResetServerFailureTypeEventID = Restart,
+            SureRECFailureTypeEventID = Schedule,
+            DiskUsageTriggeredTypeEventID = HardDiskExist,
+            GuardExpiredTriggeringTypeEventID = GuardExpired,
+            OverHeatTriggeringTypeEventID = GuardExpired1,
+            OverHeatTriggeredTypeEventID = GuardExpired2,
+            NetworkLossTriggeringTypeEventID = NetworkLoss,
+
             //the transmitter event matrix of GarraRex.NetworkManager's alarm packets, indexed
-            //by these values, after the normal events
-            TE_EVENT_MATRIX_SYSTEM_FLT = 17,
-            TE_EVENT_MATRIX_UPS = 18,
-            TE_EVENT_MATRIX_DI = 19,
-            TE_EVENT_MATRIX_DO = 20,
-            TE_EVENT_MATRIX_AI = 21,
-            TE_EVENT_MATRIX_BWI = 22,
-            TE_EVENT_MATRIX_SPEED_DOME = 23,
-            TE_EVENT_MATRIX_VA = 24,
-            TE_EVENT_MATRIX_VIDEO_LOSS = 25,
-            TE_EVENT_MATRIX_MOTION_ROI = 26,
-            TE_EVENT_MATRIX_UVSS_FAN_ROI = 27,
-            TE_EVENT_MATRIX_UVSS_OPER_ROI = 28,
-            TE_EVENT_MATRIX_NSA = 29,
-            MAX_NUM_OF_EVENTS = 30
+            //by these values, after the normal events and InputNO
+            TE_EVENT_MATRIX_SYSTEM_FLT = 18,
+            TE_EVENT_MATRIX_UPS = 19,
+            TE_EVENT_MATRIX_DI = 20,
+            TE_EVENT_MATRIX_DO = 21,
+            TE_EVENT_MATRIX_AI = 22,
+            TE_EVENT_MATRIX_BWI = 23,
+            TE_EVENT_MATRIX_SPEED_DOME = 24,
+            TE_EVENT_MATRIX_VA = 25,
+            TE_EVENT_MATRIX_VIDEO_LOSS = 26,
+            TE_EVENT_MATRIX_MOTION_ROI = 27,
+            TE_EVENT_MATRIX_UVSS_FAN_ROI = 28,
+            TE_EVENT_MATRIX_UVSS_OPER_ROI = 29,
+            TE_EVENT_MATRIX_NSA = 30,
+            MAX_NUM_OF_EVENTS = 31
         }
 
         //zone type

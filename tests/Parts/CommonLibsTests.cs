@@ -56,14 +56,17 @@ namespace Tests.Parts
             Call(manager, "InsertOnvifEventMsg", "<Msg Topic=tns1:Device/Trigger/DigitalInput Token=\"03\" State=\"false\"/>");
             Call(manager, "InsertOnvifEventMsg", "\r\n");
 
-            Assert.Equal(new[] { "Alarm 2 Triggering", "Alarm 2 Normal" }, seen);
+            Assert.Equal(new[] {
+                Tuple.Create(FenriNia.FenriNia.EventTypes.Alarm, 2, FenriNia.FenriNia.EventStatus.Triggering),
+                Tuple.Create(FenriNia.FenriNia.EventTypes.Alarm, 2, FenriNia.FenriNia.EventStatus.Normal) }, seen);
         }
 
-        readonly System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
+        readonly System.Collections.Generic.List<Tuple<FenriNia.FenriNia.EventTypes, int, FenriNia.FenriNia.EventStatus>> seen =
+            new System.Collections.Generic.List<Tuple<FenriNia.FenriNia.EventTypes, int, FenriNia.FenriNia.EventStatus>>();
 
         void EventReceived(object sender, FenriNia.FenriNia.EventTypes type, int src, FenriNia.FenriNia.EventStatus status)
         {
-            seen.Add(type + " " + src + " " + status);
+            seen.Add(Tuple.Create(type, src, status));
         }
 
         [Fact]
@@ -173,7 +176,7 @@ namespace Tests.Parts
             using (var pair = new NetworkPair())
             {
                 var announced = new System.Collections.Concurrent.BlockingCollection<string>();
-                pair.Viewer.OnEventStatusPacketDataReceiveEven += (s, type, source) => announced.Add(type + " " + source);
+                pair.Viewer.OnEventStatusPacketDataReceiveEven += (s, type, source) => announced.Add((int)type + " " + source);
                 byte[] triggering = AlarmStatus(FenriNia.FenriNia.EventTypes.TE_EVENT_MATRIX_DI, 3, FenriNia.FenriNia.EventStatus.Triggering);
                 byte[] idle = AlarmStatus(FenriNia.FenriNia.EventTypes.TE_EVENT_MATRIX_DI, 3, FenriNia.FenriNia.EventStatus.TE_EVENT_STATUS_IDLE);
 
@@ -183,7 +186,7 @@ namespace Tests.Parts
                 first.AddRange(triggering);
                 pair.Unit.SendData(first.ToArray());
                 Assert.True(announced.TryTake(out string change, 5000));
-                Assert.Equal("TE_EVENT_MATRIX_DI 3", change);
+                Assert.Equal((int)FenriNia.FenriNia.EventTypes.TE_EVENT_MATRIX_DI + " 3", change);
                 Assert.True(pair.Viewer.IsEventTriggeringOrTriggered());
 
                 pair.Unit.SendData(idle);

@@ -187,7 +187,18 @@ namespace GarraRex.Objects
     ViewUpdated,
     SiteMatrixUpdated,
     SiteMatrixLostStatusChangedEvent,
-    TestMsg
+    TestMsg,
+    // The names VV's handlers give these commands.
+    SiteMatrixPatrolScheduleSettingChange = UpdatePatrolSchedule,
+    SiteMatrixPatrolScheduleActiveNodeChange = CurrentRunningNodeID,
+    SiteMatrixPatrolScheduleActiveChange = PatrolScheduleRunningStatus,
+    BROADCAST_COMMAND_SITEMATRIX_PATROL_SCHEDULE_UPDATED = UpdatePatrolSchedule,
+    BROADCAST_COMMAND_SITEMATRIX_STOP_PATROL_SCHEDULE = PatrolScheduleRunningStatus,
+    BROADCAST_COMMAND_SITEMATRIX_PATROL_SCHEDULE_NODE_CHANGED = CurrentRunningNodeID,
+    BROADCAST_CMD_START_PATROL_SCHEDULER = PatrolScheduleRunningStatus,
+    BROADCAST_CMD_PATROL_VIEW_CHANGED = SiteMatrixPatrolScheduleViewChanged,
+    BROADCAST_CMD_PATROL_SITE_CHANGED = SiteMatrixPatrolScheduleSiteChanged,
+    BROADCAST_CMD_CAM_IMAGE_CHANGED = ReferencePicture
   }
   public enum CameraImageTypes
   {
@@ -205,7 +216,9 @@ namespace GarraRex.Objects
   {
     H_264,
     MPEG4,
-    MJPEG
+    MJPEG,
+    // the name TalneRo reads from the ONVIF settings file and matches to a device's codec
+    JPEG
   }
   [Serializable]
   public enum ConnectionModes
@@ -389,13 +402,20 @@ namespace GarraRex.Objects
   public enum OnvifOperationModes
   {
     Basic,
-    Advanced
+    Advanced,
+    // The names TalneRo's managers give these modes.
+    OnvifBasicMode = Basic,
+    OnvifProfileSMode = Advanced,
+    kFull = Advanced
   }
   [Serializable]
   public enum ResolutionModes
   {
     Auto,
-    Fixed
+    Fixed,
+    // the modes TalneRo reads from the ONVIF settings file and sends to the device by name
+    Live,
+    SD
   }
   public enum SensorType
   {
