@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using IC;
 using GarraRex.Objects;
 using CalroZa;
+using EnvironmentManager = CalroZa.EnvironmentManager;
 
 namespace CommonClass
 {

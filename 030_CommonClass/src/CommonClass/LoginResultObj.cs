@@ -16,7 +16,9 @@ namespace CommonClass
             Success,
             CannotConnect,
             WrongUsernamePassword,
-            WrongSecurityMode
+            WrongSecurityMode,
+            // the recorder's edition does not match the security mode asked for
+            WrongSecurityMode_NXREditionMismatched
         }
         private bool m_isAdmin;
         private bool m_isNXRConnected;

@@ -10,6 +10,7 @@ using System.Threading;
 using System.Net;
 using MelveTix;
 using CalroZa;
+using EnvironmentManager = CalroZa.EnvironmentManager;
 using WeeklyScheduleGraphCtrl;
 using BelteRia;
 

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using IC;
 using GarraRex.Objects;
 using CalroZa;
+using EnvironmentManager = CalroZa.EnvironmentManager;
 using MelveTix;
 
 namespace CommonClass
@@ -326,7 +327,7 @@ namespace CommonClass
 
 
                         // This value is read here but not used further.
-                        NXRRecordingType recordingFilesType = m_nXRSettingManager._processingType;
+                        NXRSettingsManager.ProcessingTypes recordingFilesType = m_nXRSettingManager._processingType;
 
                         if (m_loginResultObj == null)
                         {
@@ -470,7 +471,7 @@ namespace CommonClass
                     siteObj.Serial_Num = m_nXRSiteRecordingInfoListCurrent[i].NXRSerialNum;
                     siteObj.userName = m_currentNXR.username;
                     siteObj.Password = m_currentNXR.password;
-                    siteObj.siteType = SiteType.NXR;
+                    siteObj.siteType = SiteType.sureREC;
                     // A null user name is not equal to string.Empty, so it gets Security_mode 1.
                     if (siteObj.userName == string.Empty)
                     {
@@ -509,7 +510,7 @@ namespace CommonClass
                     // CustomerID is compared as an int, so "07" and "7" match. A value that is not
                     // numeric throws, and the catch in StartUpdateNXRs ends the loop over
                     // recorders.
-                    if (m_siteObjInDB[j].siteType == SiteType.NXR && m_siteObjInDB[j].Serial_Num == siteObjListFromNXR[i].Serial_Num && Convert.ToInt32(m_siteObjInDB[j].CustomerID) == Convert.ToInt32(siteObjListFromNXR[i].CustomerID))
+                    if (m_siteObjInDB[j].siteType == SiteType.sureREC && m_siteObjInDB[j].Serial_Num == siteObjListFromNXR[i].Serial_Num && Convert.ToInt32(m_siteObjInDB[j].CustomerID) == Convert.ToInt32(siteObjListFromNXR[i].CustomerID))
                     {
                         // Copies the DB SiteID so that UpdateSite targets the existing row.
                         siteObjListFromNXR[i].SiteID = m_siteObjInDB[j].SiteID;
@@ -544,7 +545,7 @@ namespace CommonClass
             }
             for (int i = 0; i < m_siteObjInDB.Length; i++)
             {
-                if (m_siteObjInDB[i].siteType == SiteType.NXR && Convert.ToInt32(m_siteObjInDB[i].CustomerID) == Convert.ToInt32(customerID.ToString()))
+                if (m_siteObjInDB[i].siteType == SiteType.sureREC && Convert.ToInt32(m_siteObjInDB[i].CustomerID) == Convert.ToInt32(customerID.ToString()))
                 {
                     bool isExitInNXR = false;
                     for (int j = 0; j < siteObjListFromNXR.Count; j++)
