@@ -10,7 +10,6 @@ namespace CommonClass {
     using System.Text;
     using IC;
     using MelveTix;
-    using DirectShowLib;
     using ImageServer;
     using System.Xml;
     using CalroZa;

@@ -9,7 +9,6 @@ using MelveTix;
 using System.Text;
 using System.Diagnostics;
 
-using GarraRexControlGlobal;
 
 namespace TORTEVIO
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
 using LanreTia.Modules;
-using ICSharpCode.SharpZipLib.Zip;
 using FenriNia;
 using MelveTix;
 using GarraRexControlGlobal;
@@ -12,7 +11,6 @@ using LanreTia.Languages;
 using LanreTia;
 using ProjectGlobal;
 using MonthCalendar;
-using GlacialComponents.Controls;
 using LangTranslationLib;
 using CalroZa;
 using PopUpPanelCtrlEx;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Threading;
 
-using VideoViewXML;
 using IC;
 using PatrolScheduleExportManager;
 using GarraRex.Objects;

@@ -17,8 +17,6 @@ using LanreTia;
 using ObneTro;
 using GarraRexSDK.HTTPConfig;
 using VV;
-using ICSharpCode.SharpZipLib.Core;
-using ICSharpCode.SharpZipLib.Zip;
 using VV.MultiplexConnection;
 using QuanoVo;
 using VVComponent;

@@ -3,16 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Threading;
 using MelveTix;
-using VV.CameraImageViewer;
 using System.Timers;
 using System.Drawing;
-using VVGlobal;
-using VV.HWObject;
-using StatusUpdateManagerCtrl;
 using System.Runtime.CompilerServices;
 using VV.VideoAnalytics;
 using com.garrarex.AnalyticMod;
-using UnityVect;
 //the connection between all viewer commands and the lower level SDK commands (all connect, disconnect events occure here)
 namespace VV
 {

@@ -9,7 +9,6 @@ using IC;
 using VideoViewXml;
 using GarraRex.Objects;
 using FenriNia;
-using GarraRexEnvironmentManager;
 using MelveTix;
 
 using System.Collections.Concurrent;

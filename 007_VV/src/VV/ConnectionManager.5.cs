@@ -6,11 +6,8 @@ using System.Threading;
 
 using GarraRex.Objects;
 using ProjectGlobal;
-using ProjectGlobal.CrossProcessCommandDefinition;
 using CommonClass;
-using InputChecking;
 using MelveTix;
-using GarraRexControlGlobal;
 using VideoViewXml;
 
 namespace VV

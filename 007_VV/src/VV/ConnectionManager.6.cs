@@ -5,8 +5,6 @@ using MeldeLin;
 using ObneTro;
 using CommonClass;
 using System.Windows.Forms;
-using sureSIGHTVV;
-using InputChecking;
 using RemoteController;
 
 namespace VV

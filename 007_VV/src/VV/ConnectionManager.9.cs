@@ -6,21 +6,11 @@ using System.IO.Ports;
 
 using GarraRex.Objects;
 
-using PlaybackGlobalCtrl;
-using ADConfigurationSettings;
-using GlobalData;
-using SecurityLib;
 
-using AnalyticMod;
-using GlobalPreferences;
 using ProjectGlobal;
 
 using FootageExtractionCtrl;
-using GarraRex.UI.MonthCalendar;
 using LangTranslationLib;
-using GarraRexLiveStreamCtrl;
-using VMSClientGlobal;
-using GarraRexControlGlobal;
 using VV.Face;
 
 namespace VV {

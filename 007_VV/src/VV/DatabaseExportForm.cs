@@ -1,10 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using GarraRexControlGlobal;
 using IC;
 using System.IO;
-using ICSharpCode.SharpZipLib.Zip;
 using MelveTix;
 using System.Globalization;
 

@@ -7,9 +7,7 @@ using ProjectGlobal;
 using MelveTix;
 using LangTranslationLib;
 using GarraRex.Objects;
-using ICSharpCode.SharpZipLib.Zip;
 using CalroZa;
-using GarraRexControlGlobal;
 using FootageExtractionCtrl;
 using IC;
 

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 #region GarraRex namespaces
 
-using ImageDisplay;
 using LangTranslationLib;
 
 #endregion GarraRex namespaces

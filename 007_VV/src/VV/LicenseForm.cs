@@ -4,11 +4,8 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using GarraRex.Video;
 using LangTranslationLib;
-using VV.SiteCheck;
 using MelveTix;
-using GlobalDefine;
 using VV.Global;
 using com.garrarex.AnalyticMod;
 

@@ -11,7 +11,6 @@ using LangTranslationLib;
 using GarraRexControlGlobal;
 using Microsoft.Win32;
 
-using AxLanveLix;
 
 using com.garrarex.AnalyticMod;
 using VV.VideoAnalytics;

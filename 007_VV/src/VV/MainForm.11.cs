@@ -12,7 +12,6 @@ using ProjectGlobal;
 
 using RemoteController;
 using FenriNia;
-using GarraRexControlGlobal;
 using VideoViewXml;
 using VideoAnalytics = VV.VideoAnalytics;
 

@@ -3,20 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using CommonClass;
-using DateTimePickerWithStringText;
 using LangTranslationLib;
 using SDKContainer;
-using Serialization;
-using SuperCalendar;
-using ICSharpCode.SharpZipLib.Zip;
 using GarraRex.Objects;
-using EndPointBase;
-using ExternalLinkCtrl;
-using InputChecking;
-using GarraRexCtrlGlobal;
-using RightsGlobal;
 using FenriNia;
-using GarraRexControlGlobal;
 
 
 namespace VV

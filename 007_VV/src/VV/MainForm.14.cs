@@ -22,19 +22,11 @@ using QuanoVo;
 using QuariRo;
 using LorreVex;
 using LanveLix;
-using TrackBarControlWithStepCtrl;
 
 using WeeklyScheduleGraphCtrl;
 using System.Security.Policy;
-using GarraRexToolTipWithDayAndNightImagesCtrl;
-using ExpandablePanel;
 using GlobalEventIndicatorCtrl;
 using SwitchCtrl;
-using GarraRexAnalyticMod;
-using GarraRexPrint;
-using MonthCalendar;
-using GarraRex.IpSetupUtility;
-using GarraRexProjectGlobal;
 
 namespace VV
 {

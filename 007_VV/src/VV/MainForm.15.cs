@@ -5,7 +5,6 @@ using System.Threading;
 using Microsoft.Win32;
 using System.Resources;
 
-using Nomad.Controls;
 using RemoteController;
 using IC;
 using IC.Objects;

@@ -7,19 +7,13 @@ using System.Windows.Forms;
 using RemoteController;
 using CommonClass;
 using System.Collections;
-using MediaStreamMonitorCtrl;
 using GarraRex;
 using GarraRex.Objects;
-using GarraRex.Channels;
 using System.Drawing;
 
 using LangTranslationLib;
 
-using TransparentCtrl;
-using AuxPortCtrl;
-using EventIndicatorCtrlEx;
 using MelveTix;
-using EventMatrix;
 using EventStatusCtrl;
 using System.Linq;
 using Microsoft.Win32;

@@ -17,8 +17,6 @@ using System.Net.NetworkInformation;
 using VV.SiteManagement.ImportSite;
 using TEVideoSettingModule;
 using CalroZa;
-using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Core;
 
 namespace VV
 {

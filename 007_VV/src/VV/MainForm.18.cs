@@ -1,14 +1,10 @@
 namespace VV
 {
     using AudioCtrl;
-    using AxInterop.LanveLix;
-    using AxInterop.ObneTro;
-    using AxInterop.MeldeLin;
     using CommonClass;
     using FootageExtractionCtrl;
     using IC;
     using LangTranslationLib;
-    using Nomad.Controls;
     using PlaybackCtrl2;
     using ProjectGlobal;
     using RemoteController;
@@ -21,7 +17,6 @@ namespace VV
     using System.Windows.Forms;
     using GarraRex;
     using GarraRex.Objects;
-    using GarraRex.Plugin;
     using MelveTix;
     using CalroZa;
     using FenriNia;

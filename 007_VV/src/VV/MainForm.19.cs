@@ -4,7 +4,6 @@ using System.Resources;
 using System.Security.Permissions;
 using System.Threading;
 using System.Windows.Forms;
-using ICSharpCode.SharpZipLib.Zip;
 using RemoteController;
 using LangTranslationLib;
 using CalroZa;
@@ -18,12 +17,8 @@ using LanreTia;
 using LanveLix;
 using VideoViewXml;
 using GarraRex.Objects;
-using AxInterop.QuanoVo;
-using PIPCtrl;
 using PopUpPanelCtrlEx;
 using RenroVex;
-using RenroVex.DDNS_Resolver;
-using AxInterop.LanveLix;
 
 namespace VV
 {

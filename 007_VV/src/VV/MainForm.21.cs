@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 
 using RemoteController;
-using ExpandablePanel;
 using MelveTix;
 
 #endregion Using Directives

@@ -5,28 +5,11 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Reflection;
 using Microsoft.Win32;
-using SW.Utility.Chart;
-using VV.Services.Events;
-using sureSIGHT.Server.Shared.VMS;
-using sureSIGHT.Server.Shared.VideoStreaming;
-using sureSIGHT.Server.Client.VMS.GarraRexSDK;
-using sureSIGHT.Server.Client.VideoStreaming.VideoScope;
-using sureSIGHT.Server.Client.VideoStreaming.SignalR;
-using sureSIGHT.Server.Client.Common.AudioControl;
-using AxVMSPlaybackLib;
 using AxMeldeLin;
-using VV.Base;
 using System.Drawing;
-using AnalyticMod;
 using FenriNia;
-using VV.Business;
 using VV.Playback;
-using AxLanveLix;
-using com.garrarex.Analytic;
-using ICSharpCode.SharpZipLib.Zip.Compression;
-using sureSIGHT.Server.Client.VMS.VideoScope;
 using CommonClass;
-using CCAClient;
 
 namespace VV
 {

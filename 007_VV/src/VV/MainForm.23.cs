@@ -6,13 +6,8 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
-using AnalyticMod;
 using AudioCtrl;
-using CSScan;
-using EventManagerEvent;
 using FootageExtractionCtrl;
-using GlacialList;
-using ICSharpCode.SharpZipLib.Zip;
 using IC;
 using InputChecking;
 using Microsoft.Win32;
@@ -22,23 +17,17 @@ using SiteCheckReportCtrl;
 using MeldeLin;
 using ObneTro;
 using GarraRex.DebugTools;
-using GarraRex.Obj;
 using GarraRex.Objects;
-using GarraRexAuxPortLib;
 using WelroNo;
 using MelveTix;
 using FenriNia;
 using LanreTia;
 using TalneRo;
-using GarraRexSwitchControl;
 using GarraRexToolTipWithDayAndNightImagesCtrl;
 using RenroVex;
-using GarraRexUIToolTip;
 using LorreVex;
-using TrackBarControlWithStepCtrl;
 using VV.PTZ;
 using CommonClass;
-using Analytics;
 
 namespace VV
 {

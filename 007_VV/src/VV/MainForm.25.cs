@@ -7,10 +7,7 @@ using System.IO;
 using System.Threading;
 using Microsoft.Win32;
 using Nomad.Controls;
-using Nomad.Controls.Menu;
 
-using Nomad.Controls.Docking;
-using Nomad.Controls.MultiPane;
 using RemoteController;
 using IC;
 using LangTranslationLib;

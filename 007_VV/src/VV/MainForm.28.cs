@@ -3,30 +3,22 @@ namespace VV
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using Nomad.Controls;
     using System.Drawing;
     using RemoteController;
     using IC;
     using System.Net;
     using CommonClass;
-    using RemoteController.Resource_Handling;
     using MelveTix;
     using VideoViewXml;
-    using GarraRexControlGlobal;
-    using VV.GlobalEventIndicator;
     using System.IO;
 
     using LangTranslationLib;
-    using GarraRexProjectGlobal;
-    using VV.GlobalPopupAlert;
     using System.Windows.Forms.Design;
-    using ProjectUserRight;
     using SiteManagementCtrl;
     using GarraRex.Objects;
 
     using com.garrarex.AnalyticMod;
     using VV.VideoAnalytics;
-    using UseFunctionSet;
 
     public partial class MainForm : RemoteControllerForm, ITopMostControllable
     {

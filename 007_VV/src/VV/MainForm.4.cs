@@ -12,7 +12,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using CommonClass;
 using MelveTix;
-using GlacialList.List.Data;
 using System.Collections;
 using Microsoft.Win32;
 using RemoteController;

@@ -33,7 +33,6 @@ using MelveTix;
 using TooltipWithSmallIconCtrl;
 using ExpandablePanel;
 
-using ICSharpCode.SharpZipLib.Zip;
 using System.Diagnostics;
 
 using SS;

@@ -6,30 +6,8 @@ using System.Windows.Forms;
 using LangTranslationLib;
 using RemoteController;
 using GarraRex;
-using GarraRex.Global;
 using GarraRex.Objects;
-using VV.NetCommand;
-using GarraRex.SDK;
-using HelpLib;
-using GarraRex.DB;
-using GarraRex.Ctrl.RecentPlaybackRecord;
-using GarraRex.Ctrl.SiteMapViewer;
-using GarraRex.Log;
-using VV.LiveMap;
-using NXRdll;
-using VV.SSEventServer;
-using VV.WebServer;
-using VV.EventServer;
-using VV.Transmit;
-using VV.IP.Setup;
-using sureSIGHTVV;
-using sureSIGHTVV.WebServer;
-using sureSIGHTVV.lib.Webcast;
-using ChangeSystemBar;
-using VV.SRTool;
 using SiteCameraIconList;
-using LMSYSCONTROLLib;
-using EventHandler;
 
 
 namespace VV

@@ -2,17 +2,14 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using AnalyticMod;
 using AudioCtrl;
 using CommonClass;
 using FootageExtractionCtrl;
-using ICSharpCode.SharpZipLib.Zip;
 using LangTranslationLib;
 using PopUpPanelCtrlEx;
 using ProjectGlobal;
 using RemoteController;
 using SDKContainer;
-using SYSCommonType;
 using System.Xml.XPath;
 namespace VV
 {

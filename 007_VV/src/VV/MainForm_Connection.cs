@@ -14,7 +14,6 @@ using MelveTix;
 using ExpandablePanel;
 using AudioCtrl;
 using ProjectGlobal;
-using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.Win32;
 
 namespace VV

@@ -6,7 +6,6 @@ using System.IO;
 using System.Security.AccessControl;
 using System.Windows.Forms;
 
-using ICSharpCode.SharpZipLib.Zip;
 
 using CommonClass;
 

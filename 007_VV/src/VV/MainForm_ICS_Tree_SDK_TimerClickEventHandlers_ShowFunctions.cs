@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using Nomad.Controls;
 using LangTranslationLib;
 using SDKContainer;
 using MelveTix;

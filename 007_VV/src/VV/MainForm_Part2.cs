@@ -4,15 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GarraRex.Video.Stream;
-using SwitchHandler;
-using SiteHandler;
 using SiteManagementCtrl;
-using ProfileHandler;
-using PopUpPanelCtrl;
-using EventMatrixTreeViewManagerLib;
-using RemoteControllerHandler;
-using PossibleConflictPreventerLib;
 using RemoteController;
 
 namespace VV

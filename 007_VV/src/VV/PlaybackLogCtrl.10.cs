@@ -6,17 +6,13 @@ using System.Windows.Forms;
 
 
 
-using GarraRexPlaybackLib;
 
 using LangTranslationLib;
 
 
 using CalroZa;
 
-using VideoView;
-using OnvifDataStructure;
 
-using VV.MetaData;
 
 namespace VV
 {

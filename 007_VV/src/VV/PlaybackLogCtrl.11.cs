@@ -1,15 +1,8 @@
 namespace VV
 {
-    using AxQuanoVo;
     using AxObneTro;
     using AxMeldeLin;
-    using Ixlelix;
-    using Ixlelix.Controller;
-    using InputChecking;
-    using IPSetup;
-    using IPSetup.Version;
     using LangTranslationLib;
-    using sureSIGHT;
     using System;
     using System.Collections.Generic;
     using System.Drawing;
@@ -18,14 +11,9 @@ namespace VV
     using System.Reflection;
     using System.Threading;
     using System.Windows.Forms;
-    using GarraRexAnalytic;
     using VV.Properties;
     using MelveTix;
     using CalroZa;
-    using GarraRexGlobal;
-    using GarraRexMonthCalendar;
-    using GarraRexStructGlobal;
-    using UDPPacketHandler_N;
     using VideoViewXml;
 
     public partial class PlaybackLogCtrl : UserControl

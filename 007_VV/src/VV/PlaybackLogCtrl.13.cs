@@ -7,15 +7,12 @@ using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using GarraRex.Module.IPRadioModule;
 using VideoViewXml;
 using System.Diagnostics.Eventing.Reader;
 using System.Security;
 using System.Security.Principal;
 
 
-using ExpandablePanel;
-using TNPhotoView;
 using CommonClass;
 using System.ComponentModel;
 using ArrayList = System.Collections.ArrayList;

@@ -3,12 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using WelroNo;
 using LangTranslationLib;
-using ControlGlobalLib;
-using ProjectGlobalLib;
 using CommonClass;
-using SureSightLib.Util;
-using InputCheckingLib;
-using Glory;
 
 namespace VV
 {

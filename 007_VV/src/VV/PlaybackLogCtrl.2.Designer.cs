@@ -2,11 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GarraRex.CommonClass;
-using GarraRex.VideoData;
-using GarraRex.GarraRexUDP;
-using GarraRex.InputChecking;
-using GarraRex.Global;
 
 namespace VV
 {

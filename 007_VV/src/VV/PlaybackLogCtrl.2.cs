@@ -1,13 +1,7 @@
-using Common;
 using CommonClass;
 using System.Windows.Forms;
-using GarraRexControlGlobal;
 using CalroZa;
 using LanreTia;
-using GarraRexSearchTool;
-using VMS_COMP;
-using VMS_PC_GUI_DLL;
-using VMSPlaybackGUI;
 
 namespace VV
 {

@@ -3,28 +3,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GarraRexVideoView2k;
 using GarraRexCtrlGlobal = GarraRexControlGlobal.Global;
 using L = CommonClass.Language;
 using System.Threading;
-using GarraRexCommonLib;
-using GarraRexControlGlobal;
 using ProjectGlobal;
 using PlaybackCtrl;
 using SDKContainer;
-using WaveFormLib;
-using VV.SpecialEvent;
 using VV.Playback;
 using VV.Playback.PlaybackLogCtrl;
-using TEMonitor;
-using SwitchButton;
-using GarraRexWeeklyScheduleGraph;
-using GarraRexSLINKSDK;
-using GarraRexCommonClass;
-using GarraRex4KMediaSDK;
-using HWDecoderCtrl;
-using MatrixCtrl;
-using GarraRexCOSIllegalParkingLibrary;
 
 namespace VV
 {

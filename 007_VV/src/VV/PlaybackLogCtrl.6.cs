@@ -4,8 +4,6 @@ using System.Drawing.Drawing2D;
 using System.IO.Compression;
 using System.Windows.Forms;
 using CommonClass;
-using GlacialComponents.Controls;
-using ICSharpCode.SharpZipLib.Zip;
 using IC.DataExtraction.SLIK;
 using SGS_Software_To_Elmebex_Converter;
 using GarraRexControlGlobal;

@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using MelveTix;
-using GarraRexCameraImageViewer;
 using System.Data.Odbc;
-using ComGarraRex;
 using AxObneTro;
 
 using VV.Properties;

@@ -8,21 +8,14 @@ using System.Drawing.Drawing2D;
 using System.Collections.Generic;
 using CommonClass;
 
-using MediaDatabase;
 
-using ChartDirector;
 using IntPtr = System.IntPtr;
 using GarraRex.Objects;
-using GarraRexControlGlobal;
 using IC;
-using ICSharpCode.SharpZipLib.Zip;
 using LangTranslationLib;
 using MelveTix;
 using ProjectGlobal;
-using GarraRexTranscodeForWeb;
 using FenriNia;
-using GarraRexDatabase;
-using GarraRexDataType;
 #endregion
 
 namespace VV

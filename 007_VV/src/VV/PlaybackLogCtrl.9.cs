@@ -7,19 +7,12 @@ namespace VV
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using CommonFunction;
     using FootageExtractionCtrl;
-    using EnvironmentPlusCompatibilityChecking;
     using SDKContainer;
-    using ICCtrl;
     using LangTranslationLib;
     using ProjectGlobal;
     using System.ServiceProcess;
-    using GarraRexControlGlobal;
     using RemoteController;
-    using GarraRexCameraImageViewerControl;
-    using AnalyticModule;
-    using GUILibrary;
     using System.Windows.Forms.VisualStyles;
     using var = VideoViewXml.VideoViewXml;
     

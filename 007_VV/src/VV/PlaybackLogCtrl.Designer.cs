@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;
 
-using GarraRexLib;
-using GarraRexCommonClass;
 
 
 ////////////////////////////////////////////////////////////

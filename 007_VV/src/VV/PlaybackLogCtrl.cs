@@ -8,8 +8,6 @@ using VV.Playback;
 using SS;
 using CommonClass;
 using LangTranslationLib;
-using GarraRexToolTip;
-using LogicalLayerLib;
 using LanreTia.Modules.SuperContextMenu;
 using GarraRex.Objects;
 using System.Xml.Serialization;

@@ -4,23 +4,17 @@ using System.Windows.Forms;
 using GarraRex.Objects;
 using CommonClass;
 using IC;
-using GarraRex.Global;
 using LangTranslationLib;
 using WeeklyScheduleGraphCtrl;
 using MelveTix;
-using AnalyticMod;
 using EventStatusCtrl;
 using ProjectGlobal;
-using GarraRexControlGlobal;
-using ICSharpCode.SharpZipLib.Checksums;
 using System.Security.Cryptography;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Drawing.Imaging;
 using System.Timers;
 using System.Threading;
 using System.Media;
 using System.Drawing.Drawing2D;
-using InputChecking;
 
 namespace VV
 {

@@ -6,26 +6,15 @@ using System.Drawing;
 using EventIndicatorExCtrl;
 using ViewSelectionCtrl;
 using PlaybackCtrl;
-using ExpandableCtrl;
-using TimeChartWithScrollbar;
-using GarraRexGetPlaybackLogLib;
 using LangTranslationLib;
 
 //DLL and linker setting
-using GarraRexPlaybackLinker;
 using MelveTix;
 using GarraRex.Objects;
-using GarraRexPlaybackCtrlLib;
-using GarraRexPrintCtrl;
-using ProductionReportCtrl;
-using GarraRexControlLib;
-using GarraRexGraphicLib.Container;
 using System.Timers;
-using WelroNoLib;
 using SiteManagementCtrl;
 using CommonClass;
 using PopUpPanelCtrlEx;
-using GarraRexGetNXREventLib;
 using Microsoft.Win32;
 
 namespace VV{

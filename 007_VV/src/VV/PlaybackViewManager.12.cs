@@ -2,10 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GarraRex.Communication;
 
 
-using GarraRex.DataStructure;
 using GarraRex.Objects;
 
 

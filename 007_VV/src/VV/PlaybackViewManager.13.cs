@@ -2,22 +2,15 @@ using System.Windows.Forms;
 using System.Drawing;
 using CalroZa;
 using MelveTix;
-using MaskMainCtrl;
 using EventStatusCtrl;
-using FootageExtractionTemp;
 using ObneTro;
 using PlaybackCtrl2;
 using ViewSelectionCtrl;
 using System.Media;
-using AnalyticMod;
 using System.IO.Compression;
 using System.Data;
-using HVRProject;
-using SwitchIconGraphCtrl;
-using MaskTypeCtrl;
 using SiteCheckReportCtrl;
 using System.Linq;
-using ExpandablePanelCtrl;
 using AudioCtrl;
 
 namespace VV

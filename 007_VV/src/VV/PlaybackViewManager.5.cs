@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
-using GarraRexControlGlobal.VmsContainerWrapper;
-using VV.InfoClass;
 using VV.Playback;
 using System.Windows.Forms;
 using VideoViewXml;
 using System.Threading;
-using VV.Util;
 using System.Drawing;
-using Remote;
 using MelveTix;
 using CalroZa;
 using VV.Playback.PlaybackLogCtrl;

@@ -7,7 +7,6 @@ using SS;
 using System.Threading;
 using EnvironmentManager = CalroZa.EnvironmentManager;
 using MelveTix;
-using InputChecking;
 using FenriNia;
 using ProjectGlobal;
 using LangTranslationLib;

@@ -10,12 +10,9 @@ using System.Drawing.Imaging;
 
 using VV;
 using VV.Playback;
-using VV.DigitalPtzControl;
 
-using Global;
 using Objects = GarraRex.Objects;
 using CommonClass;
-using SDKLib;
 
 namespace VV
 {

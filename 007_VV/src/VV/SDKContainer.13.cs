@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using RemoteController;
 
 using FenriNia;
-using GarraRexControlGlobal;
 
 namespace VV
 {

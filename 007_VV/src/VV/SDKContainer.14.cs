@@ -3,21 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Globalization;
 using CommonClass;
-using TVT.TvtSdkWrapper.ImgMgtDef;
 using System.ComponentModel;
 using System.Drawing;
 using TELREVEX;
-using VV.Common;
-using TVT.TvtSdkWrapper.PlaybackMgrDef;
-using mp_client;
 using GarraRex.Objects;
-using cmp_protocol_client.ControlImp;
 using GarraRex.NetworkManager;
 using System.Runtime.InteropServices.ComTypes;
-using mp_client.Client;
-using ICSharpCode.SharpZipLib.Zip;
 using CalroZa;
-using GarraRex.FormatConverter;
 using VV;
 
 namespace VV

@@ -1,27 +1,17 @@
 using System;
 using System.Text;
 using System.IO;
-using AxLanveLix;
 using TalneRo;
 using AxMeldeLin;
 using LanveLix;
 using ProjectGlobal;
 using System.Drawing;
 using System.Windows.Forms;
-using DebugTrace;
-using ConsoleTrace;
 using AxObneTro;
 using System.IO.Ports;
 using CommonClass;
-using InputChecking;
 using System.Threading;
 using GarraRex.Objects;
-using GarraRex.SureLink.Domain.ConfigDevice;
-using AxQuanoVo;
-using GarraRexControlGlobal;
-using ControlGlobal;
-using CommonClass.Zone;
-using ViewModel;
 
 namespace VV
 {

@@ -10,7 +10,6 @@ using FenriNia;
 using System.Windows.Forms;
 using System.Timers;
 using System.Drawing.Printing;
-using GarraRex.Objects.DPTZ;
 using CommonClass;
 
 #endregion

@@ -4,8 +4,6 @@ using System.Linq;
 using TELREVEX;
 using System.Collections;
 using GarraRex;
-using GarraRex.Pages;
-using GarraRex.GlobalLib;
 using GarraRex.Objects;
 using WelvaTia;
 

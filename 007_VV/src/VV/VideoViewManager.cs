@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using CommonClass;
-using Global;
 using LangTranslationLib;
 using ProjectGlobal;
 using FenriNia;

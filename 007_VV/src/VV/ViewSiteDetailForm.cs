@@ -1,6 +1,5 @@
 namespace VV
 {
-    using ICSharpCode.SharpZipLib.Zip;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using ICSharpCode.SharpZipLib.Zip;
 
 using RenroVex.TCPModule;
 

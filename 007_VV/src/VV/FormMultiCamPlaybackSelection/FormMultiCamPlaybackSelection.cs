@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using CommonClass;
 using ProjectGlobal;
-using GarraRexControlGlobal;
 using WelroNo;
 using FenriNia;
 using QuariRo;

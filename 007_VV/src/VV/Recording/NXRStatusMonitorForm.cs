@@ -10,7 +10,6 @@ using CommonClass;
 using GarraRex.Objects;
 using MelveTix;
 using System.Threading;
-using INC.LibApp;
 
 namespace VV.Recording
 {

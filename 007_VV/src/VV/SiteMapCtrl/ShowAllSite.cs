@@ -5,9 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using LangTranslationLib;
 using GarraRex.Objects;
-using GarraRex.Objects.Sites;
 using VV.SiteMapCtrl;
-using VV.SiteMapCtrl.Class;
 
 
 namespace VV.SiteMapCtrl

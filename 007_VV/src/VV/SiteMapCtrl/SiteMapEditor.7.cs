@@ -9,7 +9,6 @@ using System.IO;
 using MelveTix;
 using ProjectGlobal;
 using CalroZa;
-using GarraRexControlGlobal;
 using LangTranslationLib;
 
 namespace VV.SiteMapCtrl

@@ -8,12 +8,7 @@ using System.Collections;
 using LangTranslationLib;
 using CommonClass;
 
-using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.GZip;
-using ICSharpCode.SharpZipLib.Tar;
-using VV.PTZCtrlLib;
 using System.Drawing.Drawing2D;
-using VV.InputChecking;
 
 using QuariRo;
 

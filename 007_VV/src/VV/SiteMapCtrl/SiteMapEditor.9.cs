@@ -1,11 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using GarraRexControlGlobal;
 using MelveTix;
 using RenroVex;
 using VideoViewXml;
-using VV.Core;
 
 namespace VV.SiteMapCtrl
 {

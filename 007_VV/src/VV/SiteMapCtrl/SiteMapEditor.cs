@@ -7,7 +7,6 @@ using GarraRexControl;
 using System.IO;
 using CommonClass;
 using System.Collections.Generic;
-using GlacialComponents.Controls;
 using VideoViewXml;
 using RenroVex;
 using VV.Actions;

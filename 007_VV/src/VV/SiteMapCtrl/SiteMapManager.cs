@@ -5,7 +5,6 @@ using System.Threading;
 using IC;
 using CommonClass;
 
-using sureSIGHTVV.SlinkDataAccess;
 using VideoViewXml;
 using GarraRex.Objects;
 

@@ -7,19 +7,13 @@ using Microsoft.Win32;
 using System.Runtime.Remoting;
 using System.Timers;
 using System.Security;
-using GarraRexControlGlobal.VNSGateWayLib; 
 
 using System.Runtime.Serialization.Formatters.Binary;
-using VideoView2;
 using SiteMapCtrlV2;
-using SmartSite;
 using System.Drawing;
 using System.Timers;
-using VVInfoClient;
 using SiteMapCtrl.SiteMapNeighbourView;
 using System.Xml.Serialization;
-using GarraRexControlGlobal;
-using GarraRexControlGlobal.VNSGateWayLib;
 
 using WelroNo;
 

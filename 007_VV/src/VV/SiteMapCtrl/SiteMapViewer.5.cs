@@ -6,16 +6,10 @@ using System.Collections;
 using IC;
 using MelveTix;
 using MeldeLin;
-using SiteMapEditor;
 using LangTranslationLib;
 using System.Collections.Generic;
-using GarraRex.Controls.SiteMap;
-using GarraRex.Controls.ImageSelection;
-using GarraRex.UDPClasses.StatusObject;
 using GarraRex.Objects;
-using GarraRex.RemoteConnect.Definition;
 using System.Security.Cryptography;
-using remoteCtrlLib;
 
 
 namespace VV.SiteMapCtrl

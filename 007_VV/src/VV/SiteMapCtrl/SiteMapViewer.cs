@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Threading;
 using System.Windows.Forms;
-using GlobalCommon;
 using IC;
 using GarraRexToolTipWithDayAndNightImagesCtrl;
 

@@ -8,7 +8,6 @@ using LangTranslationLib;
 using IC;
 using SDKContainer;
 
-using VV.General;
 
 namespace VV.VideoAnalytics
 {
