@@ -171,9 +171,9 @@ namespace VV
         {
             // A null callback means nobody listens; the popup is still hidden and the panels
             // redrawn.
-            if (d != null)
+            if (OnPlaybackSelectedDateTimeEvent != null)
             {
-                d(m_selectedDateTime, false, 0);
+                OnPlaybackSelectedDateTimeEvent(m_selectedDateTime, false, 0);
             }
 
             Console.WriteLine("Hide..............3");
@@ -186,9 +186,9 @@ namespace VV
         private void btnBackup_Click(object sender, EventArgs e)
         {
             UpdateDuplicatedRecSelection();
-            if (m_onEvidenceBackupClicked != null)
+            if (OnBackupVideoEvent != null)
             {
-                m_onEvidenceBackupClicked();
+                OnBackupVideoEvent();
             }
         }
 
@@ -266,7 +266,7 @@ namespace VV
 
                     // The search start and end markers can only be grabbed in search or face range
                     // modes, with preview support, and when not in minute view.
-                    if ((GetReqThumbnailMode() == ReqThumbnailModes.ThumbnailSearchMode || GetReqThumbnailMode() == ReqThumbnailModes.FaceDetectionImageRangeMode) && m_isSupportPreview && m_logDisplayMode != LogDisplayMode.MIN)
+                    if ((GetReqThumbnailMode() == ReqThumbnailModes.ThumbnailSearchMode || GetReqThumbnailMode() == ReqThumbnailModes.FaceDetectionImageRangeMode) && m_isSupportPreview && m_logDisplayMode != PlaybackViewManager.LogDisplayMode.MIN)
                     {
                         if (m_panelMouseMoveStartIndex == m_tnSearchModeDateTimeStartIndex)
                         {
@@ -321,7 +321,7 @@ namespace VV
             // break.
             if (GetReqThumbnailMode() == ReqThumbnailModes.ThumbnailSearchMode || GetReqThumbnailMode() == ReqThumbnailModes.FaceDetectionImageRangeMode)
             {
-                if (m_isSupportPreview && m_logDisplayMode != LogDisplayMode.MIN)
+                if (m_isSupportPreview && m_logDisplayMode != PlaybackViewManager.LogDisplayMode.MIN)
                 {
                     for (short i = 0; i < Global.MAX_NUM_OF_RECORDING_LOG + 1; i++)
                     {
@@ -398,7 +398,7 @@ namespace VV
                     }
                 }
 
-                if (GetReqThumbnailMode() == ReqThumbnailModes.ThumbnailSequenceMode)
+                if (GetReqThumbnailMode() == ReqThumbnailModes.ThumbnailSearchMode)
                 {
                     recordingLogBarPanel.Invalidate();
 
@@ -472,7 +472,7 @@ namespace VV
                 }
                 else if (GetReqThumbnailMode() == ReqThumbnailModes.ThumbnailSearchMode || GetReqThumbnailMode() == ReqThumbnailModes.FaceDetectionImageRangeMode)
                 {
-                    if (m_isSupportPreview && m_logDisplayMode != LogDisplayMode.MIN)
+                    if (m_isSupportPreview && m_logDisplayMode != PlaybackViewManager.LogDisplayMode.MIN)
                     {
                         if (m_panelMouseMoveEndIndex > m_panelMouseMoveStartIndex)
                         {
@@ -573,9 +573,9 @@ namespace VV
                                                 break;
                                             }
 
-                                            if (d_selectTnSearchCamId != null)
+                                            if (OnSelectedTnSearchCamIndexChangedEvent != null)
                                             {
-                                                d_selectTnSearchCamId(m_selectedTnSearchCamIndex);
+                                                OnSelectedTnSearchCamIndexChangedEvent(m_selectedTnSearchCamIndex);
                                             }
                                             tabPageTNSearchMode.Text = LangTranslator.Translate("Thumbnail search") + ":" + m_cameraIdxTextBox[m_selectedTnSearchCamIndex].Text;
 
@@ -641,9 +641,9 @@ namespace VV
             // Plays from the calendar date plus the hour and minute spinners; seconds are always
             // 0.
             m_selectedDateTime = new DateTime(monthCalendarDateSelection.SelectionStart.Year, monthCalendarDateSelection.SelectionStart.Month, monthCalendarDateSelection.SelectionStart.Day, (Int32)numericUpDownSearchHour.Value, (Int32)numericUpDownSearchMin.Value, 0);
-            if (d != null)
+            if (OnPlaybackSelectedDateTimeEvent != null)
             {
-                d(m_selectedDateTime, false, 0);
+                OnPlaybackSelectedDateTimeEvent(m_selectedDateTime, false, 0);
             }
 
             m_poperContainerForPlaybackThumbnail.Hide();
@@ -655,9 +655,9 @@ namespace VV
         private void btnLogBackup_Click(object sender, EventArgs e)
         {
             UpdateDuplicatedRecSelection();
-            if (m_onEvidenceBackupClicked != null)
+            if (OnBackupVideoEvent != null)
             {
-                m_onEvidenceBackupClicked();
+                OnBackupVideoEvent();
             }
         }
 
@@ -665,9 +665,9 @@ namespace VV
         {
             // The loading state is set before the callback, even when no handler is attached.
             SetLoading();
-            if (m_onPrevPageSelected != null)
+            if (OnGoToLogPreviousEvent != null)
             {
-                m_onPrevPageSelected();
+                OnGoToLogPreviousEvent();
             }
 
 
@@ -676,9 +676,9 @@ namespace VV
         private void btnNext_Click(object sender, EventArgs e)
         {
             SetLoading();
-            if (m_onNextPageSelected != null)
+            if (OnGoToLogNextEvent != null)
             {
-                m_onNextPageSelected();
+                OnGoToLogNextEvent();
             }
         }
 
@@ -864,11 +864,11 @@ namespace VV
                 // wide. For example, 720x1280 is scaled by height and 1920x1080 by width.
                 if (image.Height > image.Width && image.Height > 480)
                 {
-                    image = EnvironmentManager.ResizeImageToMaxHeight(image, 480);
+                    image = CalroZa.EnvironmentManager.ResizeImageToMaxHeight(image, 480);
                 }
                 else if (image.Width > 640)
                 {
-                    image = EnvironmentManager.ResizeImageToMaxWith(image, 640);
+                    image = CalroZa.EnvironmentManager.ResizeImageToMaxWith(image, 640);
                 }
             }
 

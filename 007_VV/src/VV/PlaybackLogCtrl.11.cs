@@ -36,12 +36,12 @@ namespace VV
                     {
                         if (image.Height > 480)
                         {
-                            image = EnvironmentManager.ResizeImageToMaxHeight(image, 480);
+                            image = CalroZa.EnvironmentManager.ResizeImageToMaxHeight(image, 480);
                         }
                     }
                     else if (image.Width > 640)
                     {
-                        image = EnvironmentManager.ResizeImageToMaxWith(image, 640);
+                        image = CalroZa.EnvironmentManager.ResizeImageToMaxWith(image, 640);
                     }
                 }
                 if (this.GetReqThumbnailMode() == ReqThumbnailModes.FaceDetectionImageSingleMode)
@@ -134,12 +134,12 @@ namespace VV
                     {
                         if (image.Height > 480)
                         {
-                            image = EnvironmentManager.ResizeImageToMaxHeight(image, 480);
+                            image = CalroZa.EnvironmentManager.ResizeImageToMaxHeight(image, 480);
                         }
                     }
                     else if (image.Width > 640)
                     {
-                        image = EnvironmentManager.ResizeImageToMaxWith(image, 640);
+                        image = CalroZa.EnvironmentManager.ResizeImageToMaxWith(image, 640);
                     }
                 }
                 lock (this.m_lockImages)
@@ -253,7 +253,7 @@ namespace VV
                 string text = ((int) (camNum + 1)).ToString();
                 if (!this.m_isNXR && (!this.m_forceToMultiCamSupport && !this.toolStripButtonEnableMultiCamPlayback.Checked))
                 {
-                    EnvironmentManager.DrawOutlineText(e.Graphics, text, this.Font, new Point(3, 3), Brushes.White);
+                    CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, text, this.Font, new Point(3, 3), Brushes.White);
                     if (this.m_isNeedToDrawSelectedCam && (this.m_selectedCamIndex == camNum))
                     {
                         e.Graphics.DrawRectangle(this.m_pictureBoxPreviewPen, new Rectangle(new Point(0, 0), ((PictureBox) sender).Size));
@@ -263,7 +263,7 @@ namespace VV
                 // SetPlaybackThumbnail stored it.
                 string s = this.m_previewImageDateTime[camNum].ToString("HH:mm", this.m_cultureInfo);
                 SizeF ef = e.Graphics.MeasureString(s, this.Font);
-                EnvironmentManager.DrawOutlineText(e.Graphics, s, this.Font, new Point((int) ((((PictureBox) sender).Width / 2) - (ef.Width / 2f)), (int) ((((PictureBox) sender).Height - ef.Height) - 5f)), Brushes.Black, Brushes.Yellow);
+                CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, s, this.Font, new Point((int) ((((PictureBox) sender).Width / 2) - (ef.Width / 2f)), (int) ((((PictureBox) sender).Height - ef.Height) - 5f)), Brushes.Black, Brushes.Yellow);
             }
         }
 
@@ -362,7 +362,7 @@ namespace VV
                     this.richTextBoxSelectedDateTime.SelectAll();
                     this.richTextBoxSelectedDateTime.SelectionBackColor = SystemColors.Control;
                     this.richTextBoxSelectedDateTime.DeselectAll();
-                    if ((this.m_logDisplayMode == PlaybackViewManager.LogDisplayMode.FIVE_MINS) || (this.m_logDisplayMode == PlaybackViewManager.LogDisplayMode.TEN_MINS))
+                    if ((this.m_logDisplayMode == PlaybackViewManager.LogDisplayMode.MIN) || (this.m_logDisplayMode == PlaybackViewManager.LogDisplayMode.TEN_MINS))
                     {
                         // These offsets follow the format "dd-MMM,yyyy HH:mm (ddd)". Offset 15 is
                         // the minutes, 12 the hour, 0 the day and 3 the month, so they assume a
@@ -407,15 +407,15 @@ namespace VV
                         // The selected index is absolute across sections: section multiplied by
                         // cameras per section, plus the camera within the section.
                         this.m_selectedCamIndex = (this.m_currentSelectedSection * this.GetMaxNumOfCamInPlaybackSecion()) + index;
-                        if (this.CameraSelectedChanged != null)
+                        if (this.OnCamSelectionChangedEvent != null)
                         {
                             // The camera-changed event is raised before the log refresh, so
                             // listeners see the new camera before the refresh request arrives.
-                            this.CameraSelectedChanged(this.m_selectedCamIndex);
+                            this.OnCamSelectionChangedEvent(this.m_selectedCamIndex);
                         }
-                        if (this.RefreshRecordingLogRequestedEvent != null)
+                        if (this.OnPlaybackSelectedDateTimeEvent != null)
                         {
-                            this.RefreshRecordingLogRequestedEvent(this.m_selectedDateTime, false, 0);
+                            this.OnPlaybackSelectedDateTimeEvent(this.m_selectedDateTime, false, 0);
                         }
                         Console.WriteLine("Hide..............8");
                         this.m_poperContainerForPlaybackThumbnail.Hide();
@@ -436,13 +436,13 @@ namespace VV
             {
                 int index = this.GetPreviewCamNum((PictureBox) sender);
                 this.m_selectedCamIndex = (this.m_currentSelectedSection * this.GetMaxNumOfCamInPlaybackSecion()) + index;
-                if (this.CameraSelectedChanged != null)
+                if (this.OnCamSelectionChangedEvent != null)
                 {
-                    this.CameraSelectedChanged(this.m_selectedCamIndex);
+                    this.OnCamSelectionChangedEvent(this.m_selectedCamIndex);
                 }
-                if (this.RefreshRecordingLogRequestedEvent != null)
+                if (this.OnPlaybackSelectedDateTimeEvent != null)
                 {
-                    this.RefreshRecordingLogRequestedEvent(this.m_selectedDateTime, false, 0);
+                    this.OnPlaybackSelectedDateTimeEvent(this.m_selectedDateTime, false, 0);
                 }
                 Console.WriteLine("Hide..............8");
                 this.m_poperContainerForPlaybackThumbnail.Hide();
@@ -457,9 +457,9 @@ namespace VV
             {
                 this.PlaybackMenuPageRefreshRequested(0);
             }
-            if (this.NavBarPrevPageRequestedEvent != null)
+            if (this.OnGoToLogPreviousEvent != null)
             {
-                this.NavBarPrevPageRequestedEvent();
+                this.OnGoToLogPreviousEvent();
             }
         }
 
@@ -569,9 +569,9 @@ namespace VV
                         {
                             this.PlaybackMenuPageRefreshRequested(0);
                         }
-                        if (this.NavBarPrevPageRequestedEvent != null)
+                        if (this.OnGoToLogPreviousEvent != null)
                         {
-                            this.NavBarPrevPageRequestedEvent();
+                            this.OnGoToLogPreviousEvent();
                         }
                         break;
 
@@ -602,9 +602,9 @@ namespace VV
                         {
                             this.PlaybackMenuPageRefreshRequested(0);
                         }
-                        if (this.NavBarNextPageRequestedEvent != null)
+                        if (this.OnGoToLogNextEvent != null)
                         {
-                            this.NavBarNextPageRequestedEvent();
+                            this.OnGoToLogNextEvent();
                         }
                         break;
 
@@ -659,9 +659,9 @@ namespace VV
 
         public void UpdateSelectedCamChanged()
         {
-            if (this.UpdateSelectedCamChangedRequestedEvent != null)
+            if (this.OnMultiCamSelectionChangedEvent != null)
             {
-                this.UpdateSelectedCamChangedRequestedEvent();
+                this.OnMultiCamSelectionChangedEvent();
             }
             this.recordingLogBarPanel.Invalidate();
             this.recordingLogDateTimePanel.Invalidate();
@@ -705,9 +705,9 @@ namespace VV
             // The preferred mode is stored before listeners are told, so handlers that read
             // GetPreferThumbnailMode see the new value.
             this.m_preferThumbnailModes = this.m_reqThumbnailModes;
-            if (this.RequestedThumbnailModeChanged != null)
+            if (this.OnThumnailModeChangedEvent != null)
             {
-                this.RequestedThumbnailModeChanged(this.m_reqThumbnailModes);
+                this.OnThumnailModeChangedEvent(this.m_reqThumbnailModes);
             }
             if ((this.m_reqThumbnailModes == ReqThumbnailModes.ThumbnailSearchMode) && this.GetIsMultiCamModeEnabled())
             {
@@ -727,13 +727,13 @@ namespace VV
             TimeSpan span = (TimeSpan) (this.m_searchedRecordingLogRange[1] - this.m_searchedRecordingLogRange[0]);
             decimal num = (decimal) span.TotalMinutes;
             DateTime time = this.m_searchedRecordingLogRange[0];
-            if (this.TriggerTnSearchModeZoomInEvent != null)
+            if (this.OnChangeThumbnailToMinEvent != null)
             {
                 this.m_isZoomedInMin = true;
                 this.comboBoxFixedTnSearchTime.SelectedIndex = 0;
                 // The new range starts a third of the blocks before the current first block,
                 // moving the window earlier. The step in minutes is passed as the new block size.
-                this.TriggerTnSearchModeZoomInEvent(time.AddMinutes((double) ((-(Global.MAX_NUM_OF_RECORDING_LOG / 3) * num))), (int) num);
+                this.OnChangeThumbnailToMinEvent(time.AddMinutes((double) ((-(Global.MAX_NUM_OF_RECORDING_LOG / 3) * num))), (int) num);
             }
         }
 
@@ -744,11 +744,11 @@ namespace VV
             // This begins one step after the last block. Moving back two thirds of the blocks from
             // there shifts the window later by about a third.
             DateTime time = this.m_searchedRecordingLogRange[Global.MAX_NUM_OF_RECORDING_LOG - 1].AddMinutes((double) num);
-            if (this.TriggerTnSearchModeZoomInEvent != null)
+            if (this.OnChangeThumbnailToMinEvent != null)
             {
                 this.m_isZoomedInMin = true;
                 this.comboBoxFixedTnSearchTime.SelectedIndex = 0;
-                this.TriggerTnSearchModeZoomInEvent(time.AddMinutes((double) ((-((Global.MAX_NUM_OF_RECORDING_LOG / 3) * 2) * num))), (int) num);
+                this.OnChangeThumbnailToMinEvent(time.AddMinutes((double) ((-((Global.MAX_NUM_OF_RECORDING_LOG / 3) * 2) * num))), (int) num);
             }
         }
 
@@ -788,9 +788,9 @@ namespace VV
                 this.previousLogBtn_Click(this, null);
             }
             this.m_isZoomedInMin = false;
-            if (this.DateTimeIdxBlockClicked != null)
+            if (this.OnChangeSelectedDateTimeEvent != null)
             {
-                this.DateTimeIdxBlockClicked(this.m_selectedDateTime);
+                this.OnChangeSelectedDateTimeEvent(this.m_selectedDateTime);
             }
             this.recordingLogBarPanel.Invalidate();
             this.recordingLogDateTimePanel.Invalidate();
@@ -814,9 +814,9 @@ namespace VV
                 this.nextLogBtn_Click(this, null);
             }
             this.m_isZoomedInMin = false;
-            if (this.DateTimeIdxBlockClicked != null)
+            if (this.OnChangeSelectedDateTimeEvent != null)
             {
-                this.DateTimeIdxBlockClicked(this.m_selectedDateTime);
+                this.OnChangeSelectedDateTimeEvent(this.m_selectedDateTime);
             }
             this.recordingLogBarPanel.Invalidate();
             this.recordingLogDateTimePanel.Invalidate();
@@ -879,9 +879,9 @@ namespace VV
             // The date comes from the calendar, while the hour and minute are kept from the
             // current selection. Seconds are set to 0.
             DateTime time2 = new DateTime(time.Year, this.monthCalendarDateSelection.SelectionStart.Month, this.monthCalendarDateSelection.SelectionStart.Day, this.m_selectedDateTime.Hour, this.m_selectedDateTime.Minute, 0);
-            if (this.PlaybackMonthCalendarDateSelected != null)
+            if (this.OnGoToLogDateTimeEvent != null)
             {
-                this.PlaybackMonthCalendarDateSelected(time2, true);
+                this.OnGoToLogDateTimeEvent(time2, true);
             }
         }
     }

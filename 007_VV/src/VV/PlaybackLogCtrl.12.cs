@@ -2,12 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using GarraRex.Debug;
 
-using GarraRex.GUILib;
-using VideoView.Event;
-using VideoView.Subject;
-using VideoView.Xml;
 using VV.Playback;
 
 namespace VV
@@ -44,9 +39,9 @@ namespace VV
                     this.btnHideShowSiteSelection.BackgroundImage = global::VV.Properties.Resources.Playback_normal;
                 }
             }
-            if (this.py != null)
+            if (this.OnHideShowSiteSelectionEvent != null)
             {
-                this.py(!this.m_isShowBar);
+                this.OnHideShowSiteSelectionEvent(!this.m_isShowBar);
             }
         }
 
@@ -185,9 +180,9 @@ namespace VV
         /// </summary>
         private void TriggerTnSearchModeRangeChangedEvent(int startIndex, int endIndex)
         {
-            if (this.pf != null)
+            if (this.OnTnSearchModeRangeChangedEvent != null)
             {
-                this.pf(startIndex, endIndex);
+                this.OnTnSearchModeRangeChangedEvent(startIndex, endIndex);
             }
 
             this.UpdateComBoxFixedToSearchTime(startIndex, endIndex);
@@ -276,9 +271,9 @@ namespace VV
 
         private void comboBoxNormalTnFixedTime_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.ov != null)
+            if (this.OnChangeSelectedDateTimeEvent != null)
             {
-                this.ov(this.m_selectedDateTime);
+                this.OnChangeSelectedDateTimeEvent(this.m_selectedDateTime);
             }
         }
 
@@ -303,14 +298,14 @@ namespace VV
 
             // The switch to day view comes before pd is called, so the date and time load in day
             // view.
-            if (this.ou != null)
+            if (this.OnChangeLogDisplayModeEvent != null)
             {
-                this.ou((int)(PlaybackViewManager.LogDisplayMode.DAY));
+                this.OnChangeLogDisplayModeEvent((int)(PlaybackViewManager.LogDisplayMode.DAY));
             }
 
-            if (this.pd != null)
+            if (this.OnGoToLogDateTimeEvent != null)
             {
-                this.pd(searchDateTime, true);
+                this.OnGoToLogDateTimeEvent(searchDateTime, true);
             }
         }
         #region Others GUI Handle
@@ -368,9 +363,9 @@ namespace VV
 
             // An empty tester name, from cancelling or leaving it blank, means no report is passed
             // to qa.
-            if (testerName != "" && this.qa != null)
+            if (testerName != "" && this.OnSaveProductionReportEvent != null)
             {
-                this.qa(this.m_selectedTnSearchCamIndex, testerName, remark, isPass);
+                this.OnSaveProductionReportEvent(this.m_selectedTnSearchCamIndex, testerName, remark, isPass);
             }
         }
 
@@ -379,14 +374,14 @@ namespace VV
         /// </summary>
         private void btnGoToBegin_Click(object sender, EventArgs e)
         {
-            if (this.ou != null)
+            if (this.OnChangeLogDisplayModeEvent != null)
             {
-                this.ou((int)(PlaybackViewManager.LogDisplayMode.DAY));
+                this.OnChangeLogDisplayModeEvent((int)(PlaybackViewManager.LogDisplayMode.DAY));
             }
 
-            if (this.ph != null)
+            if (this.OnGoToLogStartEvent != null)
             {
-                this.ph();
+                this.OnGoToLogStartEvent();
             }
         }
 
@@ -403,9 +398,9 @@ namespace VV
             {
                 if (comboBoxDuplicatedRecSelection.SelectedIndex >= 0)
                 {
-                    if (this.qb != null)
+                    if (this.OnDuplicatedRecSelectionChangedEvent != null)
                     {
-                        this.qb(this, comboBoxDuplicatedRecSelection.SelectedIndex);
+                        this.OnDuplicatedRecSelectionChangedEvent(this, comboBoxDuplicatedRecSelection.SelectedIndex);
                     }
 
                     // Reloads the current calendar date and time so the newly chosen duplicate is

@@ -8,36 +8,18 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using LanreTia.Modules.SuperContextMenu;
-using VV.Database;
-using VV.Forms;
-using VV.MultiPlayback;
-using VV.Playback.Search;
-using VV.ViewerLib;
 using System.Globalization;
-using static VV.MultiPlayback.MultiPlaybackPanel;
 using VV.Playback;
-using VV.VMS;
-using VV.Playback.MotionUIControl;
-using Vortex.Connector;
-using Vortex.Connector.AudioVideoElement;
-using VV.Playback.Connector;
-using Vortex.Connector.CommonClass.FaceDetection;
-using TNRecord = Vortex.Connector.TNRecord;
 using FaceDetectionUI = VV.Playback.PlaybackLogCtrl;
 
 namespace VV
 {
     public partial class PlaybackLogCtrl : UserControl
     {
-        public delegate void SelectedTnSearchCamIndexChangedEvent(int camIndex, ThumbnailIdx tnIdx);
         public event SelectedTnSearchCamIndexChangedEvent OnSelectedTnSearchCamIndexChangedEvent;
-        public delegate void HideShowSiteSelectionEvent(bool isHide);
         public event HideShowSiteSelectionEvent OnHideShowSiteSelectionEvent;
-        public delegate void ChangeThumbnailToMinEvent();
         public event ChangeThumbnailToMinEvent OnChangeThumbnailToMinEvent;
-        public delegate void SaveProductionReportEvent(ProductionReportCtrl.ProductionReportItem productionReportItem);
         public event SaveProductionReportEvent OnSaveProductionReportEvent;
-        public delegate void DuplicatedRecSelectionChangedEvent(bool isSelected);
         public event DuplicatedRecSelectionChangedEvent OnDuplicatedRecSelectionChangedEvent;
 
         private readonly object m_lockCachedImageDictionary = new object();

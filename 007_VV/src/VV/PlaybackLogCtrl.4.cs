@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GarraRexCtrlGlobal = GarraRexControlGlobal.Global;
-using L = CommonClass.Language;
 using System.Threading;
 using ProjectGlobal;
 using PlaybackCtrl;
-using SDKContainer;
+using static VV.SDKContainer;
 using VV.Playback;
 using VV.Playback.PlaybackLogCtrl;
 
@@ -18,15 +16,15 @@ namespace VV
     {
         private void faceDetectionRangeModeUI_OnSearchEvent(object sender, int idx, int camNum, DateTime dateTime, uint faceId)
         {
-            onRequestFaceDetectInfoRange?.Invoke(dateTime, camNum, faceId);
+            OnTnFaceDetectionImageSearchModeChangedEvent?.Invoke(dateTime, camNum, faceId);
         }
         private void faceDetectionFunctionBar_OnSelectedCamChanged(int camNum)
         {
-            onChangeToMainView?.Invoke(m_selectedDateTime);
+            OnChangeSelectedDateTimeEvent?.Invoke(m_selectedDateTime);
         }
         private void faceDetectionFunctionBar_OnFaceFilterChanged(string face_filter)
         {
-            onChangeToMainView?.Invoke(m_selectedDateTime);
+            OnChangeSelectedDateTimeEvent?.Invoke(m_selectedDateTime);
         }
         public bool[] GetFaceDetectionSingleModeSelectedCam()
         {
@@ -67,7 +65,7 @@ namespace VV
 
                 DateTime firstDate = m_searchedRecordingLogRange[0];
 
-                if (onTriggerZoomIn != null)
+                if (OnChangeThumbnailToMinEvent != null)
                 {
                     m_isZoomedInMin = true;
                     comboBoxFixedTnSearchTime.SelectedIndex = 0;
@@ -75,7 +73,7 @@ namespace VV
                     // current slot width, keeping the same width. The division is integer, so the
                     // shift is a whole number of slots; for example, with 48 slots and 10-minute
                     // slots the start moves 80 minutes earlier.
-                    onTriggerZoomIn((firstDate).AddMinutes((double)(-(Global.MAX_NUM_OF_RECORDING_LOG / 6) * dateTimeRangeInMin)), (int)dateTimeRangeInMin);
+                    OnChangeThumbnailToMinEvent((firstDate).AddMinutes((double)(-(Global.MAX_NUM_OF_RECORDING_LOG / 6) * dateTimeRangeInMin)), (int)dateTimeRangeInMin);
                 }
             }
             else
@@ -85,13 +83,13 @@ namespace VV
 
                 DateTime firstDate = m_searchedRecordingLogRange[0];
 
-                if (onTriggerZoomIn != null)
+                if (OnChangeThumbnailToMinEvent != null)
                 {
                     m_isZoomedInMin = true;
                     comboBoxFixedTnSearchTime.SelectedIndex = 0;
                     // Mirror of the up branch: the start moves forward by the same whole number of
                     // slots and the slot width stays the same.
-                    onTriggerZoomIn((firstDate).AddMinutes((double)((Global.MAX_NUM_OF_RECORDING_LOG / 6) * dateTimeRangeInMin)), (int)dateTimeRangeInMin);
+                    OnChangeThumbnailToMinEvent((firstDate).AddMinutes((double)((Global.MAX_NUM_OF_RECORDING_LOG / 6) * dateTimeRangeInMin)), (int)dateTimeRangeInMin);
                 }
             }
         }
@@ -118,12 +116,12 @@ namespace VV
                 if (dateTimeRangeInMin != (int)dateTimeRange.TotalMinutes)
                 {
 
-                    if (onTriggerZoomIn != null)
+                    if (OnChangeThumbnailToMinEvent != null)
                     {
                         m_isZoomedInMin = true;
                         comboBoxFixedTnSearchTime.SelectedIndex = 0;
                         // The clicked slot's time becomes the new window start.
-                        onTriggerZoomIn(m_searchedRecordingLogRange[idx], (int)dateTimeRangeInMin);
+                        OnChangeThumbnailToMinEvent(m_searchedRecordingLogRange[idx], (int)dateTimeRangeInMin);
                     }
                 }
             }
@@ -156,7 +154,7 @@ namespace VV
                 // Skips the request when the current width already equals the chosen level.
                 if (dateTimeRangeInMin != (int)dateTimeRange.TotalMinutes)
                 {
-                    if (onTriggerZoomIn != null)
+                    if (OnChangeThumbnailToMinEvent != null)
                     {
                         m_isZoomedInMin = true;
                         comboBoxFixedTnSearchTime.SelectedIndex = 0;
@@ -171,7 +169,7 @@ namespace VV
                         {
                             roundedDateTimeTmp = new DateTime(roundedDateTimeTmp.Year, roundedDateTimeTmp.Month, roundedDateTimeTmp.Day, roundedDateTimeTmp.Hour, 0, 0);
                         }
-                        onTriggerZoomIn(roundedDateTimeTmp, dateTimeRangeInMin);
+                        OnChangeThumbnailToMinEvent(roundedDateTimeTmp, dateTimeRangeInMin);
                     }
                 }
             }
@@ -185,15 +183,15 @@ namespace VV
             m_selectedCamIndexList.Clear();
             m_selectedCamIndexList.Add(m_selectedCamIndex);
 
-            if (onSelectedCamChange != null)
+            if (OnCamSelectionChangedEvent != null)
             {
-                onSelectedCamChange(m_selectedCamIndex);
+                OnCamSelectionChangedEvent(m_selectedCamIndex);
             }
-            if (onPlayback != null)
+            if (OnPlaybackSelectedDateTimeEvent != null)
             {
                 // Bit mask with only this camera's bit set; camera 1 maps to 1 and camera 3 maps
                 // to 4.
-                onPlayback(dateTime, true, 1 << (camNum - 1));
+                OnPlaybackSelectedDateTimeEvent(dateTime, true, 1 << (camNum - 1));
             }
 
             m_poperContainerForPlaybackThumbnail.Hide();
@@ -207,12 +205,12 @@ namespace VV
             faceDetectionFunctionBar.SetShowBackUI(true);
             // The list is read with idx - 1, so idx from the event is 1-based here.
             faceDetectionFunctionBar.SetSelectedImage(true, m_faceDetectionImageViewList[idx - 1].GetImage());
-            onRequestFaceDetectInfoRange?.Invoke(dateTime, camNum, faceId);
+            OnTnFaceDetectionImageSearchModeChangedEvent?.Invoke(dateTime, camNum, faceId);
         }
         private void faceDetectionFunctionBar_OnBackClicked()
         {
-            onChangeToExtraFunctionBar?.Invoke();
-            onChangeToMainView?.Invoke(m_selectedDateTime);
+            OnFaceDetectionFunctionBarBackClickedEvent?.Invoke();
+            OnChangeSelectedDateTimeEvent?.Invoke(m_selectedDateTime);
         }
         private void faceDetectionFunctionBar_OnFaceDetectionModeChanged(FaceDetectionFunctionBar.FaceDetectionMode mode)
         {
@@ -228,7 +226,7 @@ namespace VV
                     m_reqThumbnailModes = ReqThumbnailModes.FaceDetectionImageRangeMode;
                     break;
             }
-            onReqThumbnail?.Invoke(m_reqThumbnailModes);
+            OnThumnailModeChangedEvent?.Invoke(m_reqThumbnailModes);
         }
         public void SetFaceDetectionSearchTime(int idx, DateTime sDateTime, DateTime eDateTime)
         {
@@ -298,7 +296,7 @@ namespace VV
         {
             int idx = (int)((Button)sender).Tag;
             onShowWaitingImage?.Invoke(0);
-            onReqLogWithPlayback?.Invoke(m_searchedRecordingLogRange[idx], true);
+            OnGoToLogDateTimeEvent?.Invoke(m_searchedRecordingLogRange[idx], true);
         }
         public void SetDefaultImage(Dictionary<int, Image> defaultImageDictionary)
         {
@@ -320,16 +318,16 @@ namespace VV
                 {
                     SetSelectedDateTimeIndex(idx);
                     m_isZoomedInMin = false;
-                    if (onChangeToMainView != null)
+                    if (OnChangeSelectedDateTimeEvent != null)
                     {
-                        onChangeToMainView((DateTime)m_selectedDateTime);
+                        OnChangeSelectedDateTimeEvent((DateTime)m_selectedDateTime);
                     }
                     recordingLogBarPanel.Invalidate();
                     recordingLogDateTimePanel.Invalidate();
                 }
-                if (onPlayback != null)
+                if (OnPlaybackSelectedDateTimeEvent != null)
                 {
-                    onPlayback(m_selectedDateTime, false, 0);
+                    OnPlaybackSelectedDateTimeEvent(m_selectedDateTime, false, 0);
                 }
             }
             else
@@ -343,9 +341,9 @@ namespace VV
                 {
                     SetSelectedDateTimeIndex(idx);
                     m_isZoomedInMin = false;
-                    if (onChangeToMainView != null)
+                    if (OnChangeSelectedDateTimeEvent != null)
                     {
-                        onChangeToMainView((DateTime)m_selectedDateTime);
+                        OnChangeSelectedDateTimeEvent((DateTime)m_selectedDateTime);
                     }
                     recordingLogBarPanel.Invalidate();
                     recordingLogDateTimePanel.Invalidate();
@@ -425,7 +423,7 @@ namespace VV
             }
             if (dateTimeRangeInMin != (int)dateTimeRange.TotalMinutes)
             {
-                if (onTriggerZoomIn != null)
+                if (OnChangeThumbnailToMinEvent != null)
                 {
                     m_isZoomedInMin = true;
                     comboBoxFixedTnSearchTime.SelectedIndex = 0;
@@ -437,7 +435,7 @@ namespace VV
                     {
                         roundedDateTimeTmp = new DateTime(roundedDateTimeTmp.Year, roundedDateTimeTmp.Month, roundedDateTimeTmp.Day, roundedDateTimeTmp.Hour, 0, 0);
                     }
-                    onTriggerZoomIn(roundedDateTimeTmp, dateTimeRangeInMin);
+                    OnChangeThumbnailToMinEvent(roundedDateTimeTmp, dateTimeRangeInMin);
                 }
             }
             return;
@@ -464,12 +462,12 @@ namespace VV
         private void TriggerZoomIn()
         {
             SetLoading();
-            onTriggerZoomInStep?.Invoke();
+            OnLogZoomInEvent?.Invoke();
         }
         private void TriggerZoomOut()
         {
             SetLoading();
-            onTriggerZoomOut?.Invoke();
+            OnLogZoomOutEvent?.Invoke();
         }
         private void m_btnTNSearchZoomIn_Click(object sender, EventArgs e)
         {
@@ -486,13 +484,13 @@ namespace VV
 
             if (dateTimeRangeInMin != (int)dateTimeRange.TotalMinutes)
             {
-                if (onTriggerZoomIn != null)
+                if (OnChangeThumbnailToMinEvent != null)
                 {
                     m_isZoomedInMin = true;
                     comboBoxFixedTnSearchTime.SelectedIndex = 0;
                     // The start is moved back by idx of the new widths. For example, slot 3 with a
                     // 2-minute width gives a start 6 minutes before the clicked slot.
-                    onTriggerZoomIn((m_searchedRecordingLogRange[idx]).AddMinutes((double)((-idx) * dateTimeRangeInMin)), (int)dateTimeRangeInMin);
+                    OnChangeThumbnailToMinEvent((m_searchedRecordingLogRange[idx]).AddMinutes((double)((-idx) * dateTimeRangeInMin)), (int)dateTimeRangeInMin);
                 }
             }
         }
@@ -537,7 +535,6 @@ namespace VV
 
             return;
         }
-        public delegate Image[] GetPreviewImageDel();
         public Image[] GetPreviewImage()
         {
             // Marshals the call to the UI thread. The Created check avoids Invoke before the
@@ -614,13 +611,13 @@ namespace VV
                 int idx = GetPreviewCamNum(pbx);
                 // Section offset plus the camera's place within that section.
                 m_selectedCamIndex = m_currentSelectedSection * GetMaxNumOfCamInPlaybackSecion() + idx;
-                if (onSelectedCamChange != null)
+                if (OnCamSelectionChangedEvent != null)
                 {
-                    onSelectedCamChange(m_selectedCamIndex);
+                    OnCamSelectionChangedEvent(m_selectedCamIndex);
                 }
-                if (onPlayback != null)
+                if (OnPlaybackSelectedDateTimeEvent != null)
                 {
-                    onPlayback(m_selectedDateTime, false, 0);
+                    OnPlaybackSelectedDateTimeEvent(m_selectedDateTime, false, 0);
                 }
                 Console.WriteLine("Hide..............7");
                 m_poperContainerForPlaybackThumbnail.Hide();
@@ -736,32 +733,32 @@ namespace VV
         private void m_formAdvancedPlaybackSearch_OnLoadLogEvent(object sender, DateTime loadDateTime, bool isNeedToPlay)
         {
             onShowWaitingImage?.Invoke(0);
-            onReqLogWithPlayback?.Invoke(loadDateTime, true);
-            onPlayback?.Invoke(loadDateTime, false, 0);
+            OnGoToLogDateTimeEvent?.Invoke(loadDateTime, true);
+            OnPlaybackSelectedDateTimeEvent?.Invoke(loadDateTime, false, 0);
         }
         private void m_formAdvancedPlaybackSearch_OnSearchStartPlayBack(object sender, DateTime startDateTime, int camIndex)
         {
-            onPBPCamChangedByEventSearchStartPlaybackWithEvt?.Invoke(this, startDateTime, camIndex, m_isNXR);
+            OnSearchStartPlayBack?.Invoke(this, startDateTime, camIndex, m_isNXR);
         }
         private void m_formAdvancedPlaybackSearch_OnSearchStartEvent(object sender, SearchDataInfoTypes searchDataInfoType, DateTime startDateTime, DateTime stopDateTime, string keyword, ulong camNum, SearchComPortDataOptions searchFilterOption, string data, ref bool isSuccess)
         {
-            onPBPEventSearch?.Invoke(this, searchDataInfoType, startDateTime, stopDateTime, keyword, camNum, searchFilterOption, data, ref isSuccess);
+            OnSearchStartEvent?.Invoke(this, searchDataInfoType, startDateTime, stopDateTime, keyword, camNum, searchFilterOption, data, ref isSuccess);
         }
         private void m_formAdvancedPlaybackSearch_OnRecordingLogRangeEndClickedEvent(object sender)
         {
             onShowWaitingImage?.Invoke(0);
-            onSearchFirstLog?.Invoke();
+            OnGoToLogStartEvent?.Invoke();
         }
 
         private void m_formAdvancedPlaybackSearch_OnRecordingLogRangeBeginClickedEvent(object sender)
         {
             onShowWaitingImage?.Invoke(0);
-            onSearchLastLog?.Invoke();
+            OnGoToLogEndEvent?.Invoke();
 
         }
         private void remoteDataSearchCtrl_OnSearchStartPlayBack(object sender, DateTime startDateTime, int camIndex)
         {
-            onPBPCamChangedByEventSearchStartPlaybackWithEvt?.Invoke(this, startDateTime, camIndex, m_isNXR);
+            OnSearchStartPlayBack?.Invoke(this, startDateTime, camIndex, m_isNXR);
         }
         private void m_cameraIdxCheckBox_EnabledChanged(object sender, EventArgs e)
         {

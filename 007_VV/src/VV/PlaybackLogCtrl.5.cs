@@ -95,7 +95,7 @@ namespace VV
                         s = m_tnSearchModeDateTime[index].ToString("dd-MMM HH:mm", m_cultureInfo);
                     SizeF stringSize = e.Graphics.MeasureString(s, Font);
 
-                    EnvironmentManager.DrawOutlineText(e.Graphics, s, this.Font, new Point((int)(((PictureBox)sender).Width / 2 - stringSize.Width / 2), (int)(((PictureBox)sender).Height - stringSize.Height - 5)), Brushes.Black, Brushes.Yellow);
+                    CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, s, this.Font, new Point((int)(((PictureBox)sender).Width / 2 - stringSize.Width / 2), (int)(((PictureBox)sender).Height - stringSize.Height - 5)), Brushes.Black, Brushes.Yellow);
                 }
 
 
@@ -149,9 +149,9 @@ namespace VV
             recordingLogBarPanel.Invalidate();
             recordingLogDateTimePanel.Invalidate();
 
-            if (po != null)
+            if (OnCamSelectionChangedEvent != null)
             {
-                po(m_selectedCamIndex);
+                OnCamSelectionChangedEvent(m_selectedCamIndex);
             }
         }
 
@@ -177,9 +177,9 @@ namespace VV
                         m_reqThumbnailModes = ReqThumbnailModes.ThumbnailSearchMode;
                         btnSaveProductionReport.Visible = value;
 
-                        if (pw != null)
+                        if (OnThumnailModeChangedEvent != null)
                         {
-                            pw(m_reqThumbnailModes);
+                            OnThumnailModeChangedEvent(m_reqThumbnailModes);
                         }
                     }
                 }

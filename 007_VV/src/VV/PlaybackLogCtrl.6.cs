@@ -4,15 +4,11 @@ using System.Drawing.Drawing2D;
 using System.IO.Compression;
 using System.Windows.Forms;
 using CommonClass;
-using IC.DataExtraction.SLIK;
-using SGS_Software_To_Elmebex_Converter;
-using GarraRexControlGlobal;
 
 using RenroVex;
 using CalroZa;
 using QuanoVo;
 
-using InputChecking;
 using FenriNia;
 
 using LangTranslationLib;
@@ -470,9 +466,9 @@ namespace VV
                                     dateTimePickerLog.Value = m_recordingLog[m_selectedDateTimeIndex].startDateTime;
                                     m_formAdvancedPlaybackSearch.SetSelectedDateTime(m_recordingLog[m_selectedDateTimeIndex].startDateTime);
                                     m_isZoomedInMin = false;
-                                    if (SelectedDateTimeChanged != null)
+                                    if (OnChangeSelectedDateTimeEvent != null)
                                     {
-                                        SelectedDateTimeChanged(m_recordingLog[m_selectedDateTimeIndex].startDateTime);
+                                        OnChangeSelectedDateTimeEvent(m_recordingLog[m_selectedDateTimeIndex].startDateTime);
                                     }
                                 }
                             
@@ -488,9 +484,9 @@ namespace VV
                                     dateTimePickerLog.Value = nextDateTime;
                                     m_formAdvancedPlaybackSearch.SetSelectedDateTime(nextDateTime);
                                     m_isZoomedInMin = false;
-                                    if (SelectedDateTimeChanged != null)
+                                    if (OnChangeSelectedDateTimeEvent != null)
                                     {
-                                        SelectedDateTimeChanged(nextDateTime);
+                                        OnChangeSelectedDateTimeEvent(nextDateTime);
                                     }
                                 }
                             }
@@ -535,7 +531,7 @@ namespace VV
                     {
                         if (m_isSupportPreview)
                         {
-                            if (m_logDisplayMode != LOG_DISPLAY_MODES.STANDARD_MODE && m_isZoomedInMin == false)
+                            if (m_logDisplayMode != PlaybackViewManager.LogDisplayMode.MIN && m_isZoomedInMin == false)
                             {
                                 m_logLinePen.Color = Color.FromArgb(180, Color.Green);
                             }
@@ -612,7 +608,7 @@ namespace VV
                                     {
                                         m_recordingLogSearchModeDateTimePen.DashStyle = DashStyle.DashDot;
                                         g.DrawLine(m_recordingLogSearchModeDateTimePen, m_recordingLogTopPos, m_recordingLogButtomPos);
-                                        EnvironmentManager.DrawOutlineText(g, m_datetimeIdxLbl[i].Text, m_datetimeIdxLbl[i].Font, new Point(m_recordingLogButtomPos.X, m_recordingLogButtomPos.Y - m_datetimeIdxLbl[i].Height * 2 - 5), Brushes.White);
+                                        CalroZa.EnvironmentManager.DrawOutlineText(g, m_datetimeIdxLbl[i].Text, m_datetimeIdxLbl[i].Font, new Point(m_recordingLogButtomPos.X, m_recordingLogButtomPos.Y - m_datetimeIdxLbl[i].Height * 2 - 5), Brushes.White);
 
                                         // If the dragged start has passed the end, the start is
                                         // now the right-hand edge. The fill runs from the end
@@ -632,7 +628,7 @@ namespace VV
                                     if (m_tnSearchModeDateTimeEndIndex == i)
                                     {
                                         g.DrawLine(m_logLinePen, m_recordingLogTopPos, m_recordingLogButtomPos);
-                                        EnvironmentManager.DrawOutlineText(g, m_datetimeIdxLbl[i].Text, m_datetimeIdxLbl[i].Font, new Point(m_recordingLogButtomPos.X, m_recordingLogButtomPos.Y - m_datetimeIdxLbl[i].Height - 5), Brushes.White);
+                                        CalroZa.EnvironmentManager.DrawOutlineText(g, m_datetimeIdxLbl[i].Text, m_datetimeIdxLbl[i].Font, new Point(m_recordingLogButtomPos.X, m_recordingLogButtomPos.Y - m_datetimeIdxLbl[i].Height - 5), Brushes.White);
 
                                         if (m_tnSearchModeDateTimeStartIndex - m_panelMoveDifferent < m_tnSearchModeDateTimeEndIndex)
                                         {
@@ -652,7 +648,7 @@ namespace VV
                                         m_recordingLogButtomPosPen.DashStyle = DashStyle.DashDot;
                                         m_recordingLogButtomPosPen.Width = 9;
                                         g.DrawLine(m_recordingLogButtomPosPen, m_recordingLogTopPos, m_recordingLogButtomPos);
-                                        EnvironmentManager.DrawOutlineText(g, m_datetimeIdxLbl[i].Text, m_datetimeIdxLbl[i].Font, new Point(m_recordingLogButtomPos.X, m_recordingLogButtomPos.Y - m_datetimeIdxLbl[i].Height - 5), Brushes.White);
+                                        CalroZa.EnvironmentManager.DrawOutlineText(g, m_datetimeIdxLbl[i].Text, m_datetimeIdxLbl[i].Font, new Point(m_recordingLogButtomPos.X, m_recordingLogButtomPos.Y - m_datetimeIdxLbl[i].Height - 5), Brushes.White);
 
                                         if (m_tnSearchModeDateTimeEndIndex - m_panelMoveDifferent > m_tnSearchModeDateTimeStartIndex)
                                         {
@@ -669,7 +665,7 @@ namespace VV
                                     {
                                         recordingLogBarPanel.Cursor = Cursors.NoMoveHoriz;
                                         g.DrawLine(m_logLinePen, m_recordingLogTopPos, m_recordingLogButtomPos);
-                                        EnvironmentManager.DrawOutlineText(g, m_datetimeIdxLbl[i].Text, m_datetimeIdxLbl[i].Font, new Point(m_recordingLogButtomPos.X, m_recordingLogButtomPos.Y - m_datetimeIdxLbl[i].Height * 2 - 5), Brushes.White);
+                                        CalroZa.EnvironmentManager.DrawOutlineText(g, m_datetimeIdxLbl[i].Text, m_datetimeIdxLbl[i].Font, new Point(m_recordingLogButtomPos.X, m_recordingLogButtomPos.Y - m_datetimeIdxLbl[i].Height * 2 - 5), Brushes.White);
 
                                         if (m_tnSearchModeDateTimeEndIndex - m_panelMoveDifferent < m_tnSearchModeDateTimeStartIndex)
                                         {
@@ -687,13 +683,13 @@ namespace VV
                                     // A committed range is only drawn outside standard mode, and
                                     // it uses the orange-tinted brush to tell it apart from a
                                     // range being edited.
-                                    if (m_logDisplayMode != LOG_DISPLAY_MODES.STANDARD_MODE)
+                                    if (m_logDisplayMode != PlaybackViewManager.LogDisplayMode.MIN)
                                     {
 
                                         if (tempTnSearchModeDateTimeEndIndex == i)
                                         {
                                             g.DrawLine(m_logLinePen, m_recordingLogTopPos, m_recordingLogButtomPos);
-                                            EnvironmentManager.DrawOutlineText(g, m_datetimeIdxLbl[i].Text, m_datetimeIdxLbl[i].Font, new Point(m_recordingLogButtomPos.X, m_recordingLogButtomPos.Y - m_datetimeIdxLbl[i].Height - 5), Brushes.White);
+                                            CalroZa.EnvironmentManager.DrawOutlineText(g, m_datetimeIdxLbl[i].Text, m_datetimeIdxLbl[i].Font, new Point(m_recordingLogButtomPos.X, m_recordingLogButtomPos.Y - m_datetimeIdxLbl[i].Height - 5), Brushes.White);
 
                                             g.FillRectangle(m_recordingLogSearchModeDateTimeBrush2, new Rectangle(startButtomPos.X, startButtomPos.Y, m_recordingLogTopPos.X - startButtomPos.X, m_recordingLogButtomPos.Y));
 
@@ -704,7 +700,7 @@ namespace VV
                                             startButtomPos = m_recordingLogTopPos;
 
                                             g.DrawLine(m_logLinePen, m_recordingLogTopPos, m_recordingLogButtomPos);
-                                            EnvironmentManager.DrawOutlineText(g, m_datetimeIdxLbl[i].Text, m_datetimeIdxLbl[i].Font, new Point(m_recordingLogButtomPos.X, m_recordingLogButtomPos.Y - m_datetimeIdxLbl[i].Height * 2 - 5), Brushes.White);
+                                            CalroZa.EnvironmentManager.DrawOutlineText(g, m_datetimeIdxLbl[i].Text, m_datetimeIdxLbl[i].Font, new Point(m_recordingLogButtomPos.X, m_recordingLogButtomPos.Y - m_datetimeIdxLbl[i].Height * 2 - 5), Brushes.White);
                                             
                                         }
                                         
@@ -717,19 +713,19 @@ namespace VV
                                     startButtomPos = m_recordingLogTopPos;
 
                                     g.DrawLine(m_logLinePen, m_recordingLogTopPos, m_recordingLogButtomPos);
-                                    EnvironmentManager.DrawOutlineText(g, m_datetimeIdxLbl[i].Text, m_datetimeIdxLbl[i].Font, new Point(m_recordingLogButtomPos.X, m_recordingLogButtomPos.Y - m_datetimeIdxLbl[i].Height * 2 - 5), Brushes.White);
+                                    CalroZa.EnvironmentManager.DrawOutlineText(g, m_datetimeIdxLbl[i].Text, m_datetimeIdxLbl[i].Font, new Point(m_recordingLogButtomPos.X, m_recordingLogButtomPos.Y - m_datetimeIdxLbl[i].Height * 2 - 5), Brushes.White);
                                 }
                                 else if (m_tnSearchModeDateTimeEndIndex == i)
                                 {
                                     g.DrawLine(m_logLinePen, m_recordingLogTopPos, m_recordingLogButtomPos);
-                                    EnvironmentManager.DrawOutlineText(g, m_datetimeIdxLbl[i].Text, m_datetimeIdxLbl[i].Font, new Point(m_recordingLogButtomPos.X, m_recordingLogButtomPos.Y - m_datetimeIdxLbl[i].Height - 5), Brushes.White);
+                                    CalroZa.EnvironmentManager.DrawOutlineText(g, m_datetimeIdxLbl[i].Text, m_datetimeIdxLbl[i].Font, new Point(m_recordingLogButtomPos.X, m_recordingLogButtomPos.Y - m_datetimeIdxLbl[i].Height - 5), Brushes.White);
                                     m_recordingLogSearchModeDateTimeBrush.Color = Color.FromArgb(60, Color.Green);
                                     g.FillRectangle(m_recordingLogSearchModeDateTimeBrush, new Rectangle(startButtomPos.X, startButtomPos.Y, m_recordingLogTopPos.X - startButtomPos.X, m_recordingLogButtomPos.Y));
                                 }
 
                                 // Standard mode never shows the horizontal-move cursor that the
                                 // range-editing branches set.
-                                if (m_logDisplayMode == LOG_DISPLAY_MODES.STANDARD_MODE)
+                                if (m_logDisplayMode == PlaybackViewManager.LogDisplayMode.MIN)
                                 {
                                     recordingLogBarPanel.Cursor = Cursors.Default;
                                     

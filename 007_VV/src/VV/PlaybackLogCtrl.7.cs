@@ -94,7 +94,7 @@ namespace VV
             {
                 // The disabled look is a dimmed copy of the same icon rather than a separate
                 // resource.
-                upCamBtn.BackgroundImage = EnvironmentManager.ConvertToDim(global::VV.Properties.Resources.Misc_icon_up4_560);
+                upCamBtn.BackgroundImage = CalroZa.EnvironmentManager.ConvertToDim(global::VV.Properties.Resources.Misc_icon_up4_560);
             }
         }
 
@@ -106,7 +106,7 @@ namespace VV
             }
             else
             {
-                downCamBtn.BackgroundImage = EnvironmentManager.ConvertToDim(global::VV.Properties.Resources.Misc_icon_down3_544);
+                downCamBtn.BackgroundImage = CalroZa.EnvironmentManager.ConvertToDim(global::VV.Properties.Resources.Misc_icon_down3_544);
             }
         }
 
@@ -476,9 +476,9 @@ namespace VV
                 if (m_isMouseOnBookmark)
                 {
                     AsyncLogWriter.logMessage(this, "Clicked on bookmark ID=" + m_clickedBookmarkID);
-                    if (OnBookmarkClick != null)
+                    if (OnBookmarkClickedEvent != null)
                     {
-                        OnBookmarkClick(m_clickedBookmarkID);
+                        OnBookmarkClickedEvent(m_clickedBookmarkID);
                     }
                 }
                 else
@@ -569,9 +569,9 @@ namespace VV
                     if (oldSelectedDatetime != m_selectedDateTime)
                     {
                         m_isZoomedInMin = false;
-                        if (ChangeOneHourLogDisplayDateTime != null)
+                        if (OnChangeSelectedDateTimeEvent != null)
                         {
-                            ChangeOneHourLogDisplayDateTime(m_selectedDateTime);
+                            OnChangeSelectedDateTimeEvent(m_selectedDateTime);
                         }
                     }
 
@@ -673,9 +673,9 @@ namespace VV
                                 oldSelectedSearchCameraIndex = m_selectedTnSearchCamIndex;
                                 if (GetReqThumbnailMode() != ReqThumbnailModes.FaceDetectionImageRangeMode)
                                 {
-                                    if (OnCheckGrayOutClick != null)
+                                    if (OnSelectedTnSearchCamIndexChangedEvent != null)
                                     {
-                                        OnCheckGrayOutClick(m_selectedTnSearchCamIndex);
+                                        OnSelectedTnSearchCamIndexChangedEvent(m_selectedTnSearchCamIndex);
                                     }
 
                                     // m_cameraIdxTextBox must have an entry at
@@ -695,9 +695,9 @@ namespace VV
 
             else if (e.Button == MouseButtons.Right)
             {
-                if (OnShowRightClickMenu != null)
+                if (OnMouseRightClickEvent != null)
                 {
-                    OnShowRightClickMenu(e.X, e.Y);
+                    OnMouseRightClickEvent(e.X, e.Y);
                 }
             }
         }
@@ -768,9 +768,9 @@ namespace VV
         {
             m_selectedDateTime = searchDateTime;
             m_isZoomedInMin = false;
-            if (ChangeOneHourLogDisplayDateTime != null)
+            if (OnChangeSelectedDateTimeEvent != null)
             {
-                ChangeOneHourLogDisplayDateTime(m_selectedDateTime);
+                OnChangeSelectedDateTimeEvent(m_selectedDateTime);
             }
         }
 
@@ -810,14 +810,14 @@ namespace VV
                 }
 
                 //let form recieve double click before displaying search form
-                if (this.OnClickSelectedTimeInPlayback != null)
+                if (this.OnCamSelectionChangedEvent != null)
                 {
-                    OnClickSelectedTimeInPlayback(m_selectedCamIndex);
+                    OnCamSelectionChangedEvent(m_selectedCamIndex);
                 }
 
-                if (ShowSearchForm != null)
+                if (OnPlaybackSelectedDateTimeEvent != null)
                 {
-                    this.ShowSearchForm(m_selectedDateTime, false, 0);
+                    this.OnPlaybackSelectedDateTimeEvent(m_selectedDateTime, false, 0);
                 }
                 Console.WriteLine("Hide..............");
                 m_poperContainerForPlaybackThumbnail.Hide();
@@ -840,18 +840,18 @@ namespace VV
         private void previousLogBtn_Click(object sender, EventArgs e)
         {
             SetLoading();
-            if (this.OnGetPreviousRecordingLog != null)
+            if (this.OnGoToLogPreviousEvent != null)
             {
-                this.OnGetPreviousRecordingLog();
+                this.OnGoToLogPreviousEvent();
             }
         }
 
         private void nextLogBtn_Click(object sender, EventArgs e)
         {
             SetLoading();
-            if (this.OnGetNextRecordingLog != null)
+            if (this.OnGoToLogNextEvent != null)
             {
-                this.OnGetNextRecordingLog();
+                this.OnGoToLogNextEvent();
             }
         }
 

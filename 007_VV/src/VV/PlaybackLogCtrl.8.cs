@@ -52,7 +52,7 @@ namespace VV
 				}
 			}
 
-			if (GetReqThumbnailMode() == ReqThumbnailModes.Preview)
+			if (GetReqThumbnailMode() == ReqThumbnailModes.AllThumbnailModes)
 			{
 				if (tableLayoutPanelPreview.Width != tabPagePreview.Width)
 				{
@@ -700,9 +700,9 @@ namespace VV
             }
 
             // The section change is reported through pn with the zero-based section number.
-            if (pn != null)
+            if (OnSectionChangedEvent != null)
             {
-                pn(m_currentSelectedSection);
+                OnSectionChangedEvent(m_currentSelectedSection);
             }
 		}
         private void selectedCamComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -725,9 +725,9 @@ namespace VV
                 recordingLogDateTimePanel.Invalidate();
             }
 
-            if (po != null)
+            if (OnCamSelectionChangedEvent != null)
             {
-                po(m_selectedCamIndex);
+                OnCamSelectionChangedEvent(m_selectedCamIndex);
             }
         }
 		public void ChangeNXRCamIndex(int camIndex)
@@ -745,9 +745,9 @@ namespace VV
 				{
 					m_selectedCamIndex = camIndex;
 					m_selectedTnSearchCamIndex = camIndex;
-					if (px != null)
+					if (OnSelectedTnSearchCamIndexChangedEvent != null)
 					{
-						px(m_selectedTnSearchCamIndex);
+						OnSelectedTnSearchCamIndexChangedEvent(m_selectedTnSearchCamIndex);
 					}
 					this.tabPageTNSearchMode.Text = LangTranslator.Translate("Thumbnail search") + ":" + m_cameraIdxTextBox[m_selectedTnSearchCamIndex].Text;
 				}

@@ -8,13 +8,12 @@ namespace VV
     using System.Drawing;
     using System.Windows.Forms;
     using FootageExtractionCtrl;
-    using SDKContainer;
+    using static VV.SDKContainer;
     using LangTranslationLib;
     using ProjectGlobal;
     using System.ServiceProcess;
     using RemoteController;
     using System.Windows.Forms.VisualStyles;
-    using var = VideoViewXml.VideoViewXml;
     
     #endregion
     public partial class PlaybackLogCtrl : UserControl

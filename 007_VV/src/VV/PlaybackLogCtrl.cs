@@ -60,136 +60,63 @@ namespace VV
         private bool m_forceToMultiCamSupport = false;
 
         /// <summary>
-        /// The only public delegate type. Its event is the one outside code can subscribe to.
-        /// </summary>
-        public delegate void ChangeLogDisplayModeEvent(bool isCastleMode);
-
-        /// <summary>
-        /// The delegates and events that follow are private, so only this class and its nested
-        /// types can subscribe to or raise them. They route actions from the child controls back
-        /// into this control.
-        /// </summary>
-        private delegate void ChangeSelectedDateTimeEvent(string dateText);
-
-        private delegate void FaceDetectionFunctionBarBackClickedEvent();
-
-        private delegate void PlaybackSelectedDateTimeEvent(DateTime timeStamp);
-
-        private delegate void BackupSelectedDateTimeEvent(DateTime timeStamp);
-
-        private delegate void MouseRightClickEvent(Point mousePos, EventArgs e);
-
-        private delegate void BookmarkClickedEvent(Point mousePos, EventArgs e, string bookmark);
-
-        private delegate void GoToLogDateTimeEvent(DateTime dateTime);
-
-        private delegate void TnSearchModeRangeChangedEvent(int startIndex, int endIndex, DateTime[] dateRange);
-
-        private delegate void TnFaceDetectionImageSearchModeChangedEvent(int camIndex, int relativeImageNumberToPreviousImage, bool bForward);
-
-        private delegate void GoToLogStartEvent(object sender, EventArgs e);
-
-        private delegate void GoToLogEndEvent(object sender, EventArgs e);
-
-        private delegate void LogZoomOutEvent(object sender, EventArgs e);
-
-        private delegate void LogZoomInEvent(object sender, EventArgs e);
-
-        private delegate void GoToLogPreviousEvent(object sender, EventArgs e);
-
-        private delegate void GoToLogNextEvent(object sender, EventArgs e);
-
-        private delegate void SectionChangedEvent(int previousIndex, int orgSection);
-
-        private delegate void CamSelectionChangedEvent(int selectedCamIndex);
-
-        private delegate void CloseRecordingLogEvent(object sender, EventArgs e);
-
-        private delegate void BackupVideoEvent(object sender, EventArgs e);
-
-        private delegate void MultiCamSelectionChangedEvent(bool canBackup);
-
-        private delegate void MultiCamModeChangedEvent(bool isMultiCam);
-
-        private delegate void SearchStartEvent(DateTime fixedDateTime, bool isFixed);
-
-        private delegate void SearchStartPlayBack(DateTime fixedDateTime, bool isFixed);
-
-        private delegate void ThumnailModeChangedEvent(bool isThumnailMode);
-
-        private delegate void SelectedTnSearchCamIndexChangedEvent(int selectedTnSearchCamIndex);
-
-        private delegate void HideShowSiteSelectionEvent();
-
-        private delegate void ChangeThumbnailToMinEvent();
-
-        private delegate void SaveProductionReportEvent();
-
-        private delegate void DuplicatedRecSelectionChangedEvent(int selectedRecIndex);
-
-        /// <summary>
-        /// The only event here that code outside this class can subscribe to. Its argument tells
-        /// whether the log is to be shown in castle mode.
+        /// Events the host (PlaybackViewManager) subscribes to; their delegate types stand in
+        /// PlaybackLogCtrl.17.cs.
         /// </summary>
         public event ChangeLogDisplayModeEvent OnChangeLogDisplayModeEvent;
 
-        private event ChangeSelectedDateTimeEvent OnChangeSelectedDateTimeEvent;
+        public event ChangeSelectedDateTimeEvent OnChangeSelectedDateTimeEvent;
 
-        private event FaceDetectionFunctionBarBackClickedEvent OnFaceDetectionFunctionBarBackClickedEvent;
+        public event FaceDetectionFunctionBarBackClickedEvent OnFaceDetectionFunctionBarBackClickedEvent;
 
-        private event PlaybackSelectedDateTimeEvent OnPlaybackSelectedDateTimeEvent;
+        public event PlaybackSelectedDateTimeEvent OnPlaybackSelectedDateTimeEvent;
 
-        private event BackupSelectedDateTimeEvent OnBackupSelectedDateTimeEvent;
+        public event BackupSelectedDateTimeEvent OnBackupSelectedDateTimeEvent;
 
-        private event MouseRightClickEvent OnMouseRightClickEvent;
+        public event MouseRightClickEvent OnMouseRightClickEvent;
 
-        private event BookmarkClickedEvent OnBookmarkClickedEvent;
+        public event BookmarkClickedEvent OnBookmarkClickedEvent;
 
-        private event GoToLogDateTimeEvent OnGoToLogDateTimeEvent;
+        public event GoToLogDateTimeEvent OnGoToLogDateTimeEvent;
 
-        private event TnSearchModeRangeChangedEvent OnTnSearchModeRangeChangedEvent;
+        public event TnSearchModeRangeChangedEvent OnTnSearchModeRangeChangedEvent;
 
-        private event TnFaceDetectionImageSearchModeChangedEvent OnTnFaceDetectionImageSearchModeChanged;
+        public event TnFaceDetectionImageSearchModeChangedEvent OnTnFaceDetectionImageSearchModeChangedEvent;
 
-        private event GoToLogStartEvent OnGoToLogStartEvent;
+        public event GoToLogStartEvent OnGoToLogStartEvent;
 
-        private event GoToLogEndEvent OnGoToLogEndEvent;
+        public event GoToLogEndEvent OnGoToLogEndEvent;
 
-        private event LogZoomOutEvent OnLogZoomOutEvent;
+        public event LogZoomOutEvent OnLogZoomOutEvent;
 
-        private event LogZoomInEvent OnLogZoomInEvent;
+        public event LogZoomInEvent OnLogZoomInEvent;
 
-        private event GoToLogPreviousEvent OnGoToLogPreviousEvent;
+        public event GoToLogPreviousEvent OnGoToLogPreviousEvent;
 
-        private event GoToLogNextEvent OnGoToLogNextEvent;
+        public event GoToLogNextEvent OnGoToLogNextEvent;
 
-        private event SectionChangedEvent OnSectionChangedEvent;
+        public event SectionChangedEvent OnSectionChangedEvent;
 
-        private event CamSelectionChangedEvent OnCamSelectionChangedEvent;
+        public event CamSelectionChangedEvent OnCamSelectionChangedEvent;
 
-        private event CloseRecordingLogEvent OnCloseRecordingLogEvent;
+        public event CloseRecordingLogEvent OnCloseRecordingLogEvent;
 
-        private event BackupVideoEvent OnBackupVideoEvent;
+        public event BackupVideoEvent OnBackupVideoEvent;
 
-        private event MultiCamSelectionChangedEvent OnMultiCamSelectionChangedEvent;
+        public event MultiCamSelectionChangedEvent OnMultiCamSelectionChangedEvent;
 
-        private event MultiCamModeChangedEvent OnMultiCamModeChangedEvent;
+        public event MultiCamModeChangedEvent OnMultiCamModeChangedEvent;
 
-        private event SearchStartEvent OnSearchStartEvent;
+        public event SearchStartEvent OnSearchStartEvent;
 
-        private event SearchStartPlayBack OnSearchStartPlayBack;
+        public event SearchStartPlayBack OnSearchStartPlayBack;
 
-        private event ThumnailModeChangedEvent OnThumnailModeChangedEvent;
+        public event ThumnailModeChangedEvent OnThumnailModeChangedEvent;
 
-        private event SelectedTnSearchCamIndexChangedEvent OnSelectedTnSearchCamIndexChangedEvent;
 
-        private event HideShowSiteSelectionEvent OnHideShowSiteSelectionEvent;
 
-        private event ChangeThumbnailToMinEvent OnChangeThumbnailToMinEvent;
 
-        private event SaveProductionReportEvent OnSaveProductionReportEvent;
 
-        private event DuplicatedRecSelectionChangedEvent OnDuplicatedRecSelectionChangedEvent;
 
         private AxObneTro.AxGarraRex_VMS_PLAYBACK m_playbackAxGarraRex_VMS;
 
@@ -207,7 +134,6 @@ namespace VV
         /// </summary>
         private int m_selectedDateTimeIndex;
         private int m_currentSelectedSection;
-        private bool m_isNeedToDrawSelectedCam;
         private int m_selectedCamIndex;
         private int m_selectedTnSearchCamIndex;
         private string[] m_selectedCamNameList;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.IO;
 using GarraRex;
 using System.Threading;
-using FootageExtractionCtrl.FootageExtractionForTvtManager;
+using static FootageExtractionCtrl.FootageExtractionForTvtManager;
 using MelveTix;
 using System.Globalization;
 using WelvaTia;

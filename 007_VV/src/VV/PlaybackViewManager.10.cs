@@ -532,7 +532,7 @@ namespace VV
                         this.m_playbackViewListTreeView.Enabled = true;
                         this.m_currentState = State.None;
                         this.SetAllCamerasToBeSelected();
-                        this.m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.Layout1_2Part;
+                        this.m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1;
                         ScreenModeChangeToAutoScreenMode();
                         // 8708-family units with 8 cameras briefly start live video and wait
                         // before it is stopped. This blocks the UI thread for

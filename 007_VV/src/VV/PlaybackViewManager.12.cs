@@ -435,7 +435,7 @@ namespace VV
         private void UpdateCameraSelectionToGUI()
         {
             // 如果是 single screen mode, 则需要自动选择camera
-            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.Full)
+            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1)
             {
                 short selectedCamera = GetFirstSelectedCamera();
                 short camIndex = -1;
@@ -576,7 +576,7 @@ namespace VV
         private Size GetWindowsSize()
         {
             ViewSelectionCtrl.ViewSelectionCtrl.Views currScreenView;
-            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.Auto)
+            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.ViewAuto)
             {
                 currScreenView = m_calculatedScreenView;
             }
@@ -585,35 +585,35 @@ namespace VV
                 currScreenView = m_currScreenView;
             }
 
-            if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.Full)
+            if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1)
             {
                 return m_playbackSdkPanel.Size;
             }
-            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views._4Split)
+            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x2)
             {
                 return new Size(m_playbackSdkPanel.Width / 2, m_playbackSdkPanel.Height / 2);
             }
-            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views._6Split)
+            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x3)
             {
                 return new Size(m_playbackSdkPanel.Width / 3, m_playbackSdkPanel.Height / 2);
             }
-            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views._9Split)
+            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3)
             {
                 return new Size(m_playbackSdkPanel.Width / 3, m_playbackSdkPanel.Height / 3);
             }
-            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views._12Split)
+            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x4)
             {
                 return new Size(m_playbackSdkPanel.Width / 4, m_playbackSdkPanel.Height / 3);
             }
-            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views._16Split)
+            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View4x4)
             {
                 return new Size(m_playbackSdkPanel.Width / 4, m_playbackSdkPanel.Height / 4);
             }
-            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views._25Split)
+            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View5x5)
             {
                 return new Size(m_playbackSdkPanel.Width / 5, m_playbackSdkPanel.Height / 5);
             }
-            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views._36Split)
+            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View6x6)
             {
                 return new Size(m_playbackSdkPanel.Width / 6, m_playbackSdkPanel.Height / 6);
             }
@@ -629,7 +629,7 @@ namespace VV
         private Point GetWindowsLocation(int windowsIndex)
         {
             ViewSelectionCtrl.ViewSelectionCtrl.Views currScreenView;
-            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.Auto)
+            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.ViewAuto)
             {
                 currScreenView = m_calculatedScreenView;
             }
@@ -640,7 +640,7 @@ namespace VV
 
             Size windowsSize = GetWindowsSize();
 
-            if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views._4Split)
+            if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x2)
             {
                 if (windowsIndex < 2)
                 {
@@ -651,7 +651,7 @@ namespace VV
                     return new Point(windowsSize.Width * (windowsIndex % 2), windowsSize.Height);
                 }
             }
-            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views._6Split)
+            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x3)
             {
                 if (windowsIndex < 3)
                 {
@@ -662,26 +662,26 @@ namespace VV
                     return new Point(windowsSize.Width * (windowsIndex % 3), windowsSize.Height);
                 }
             }
-            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views._9Split)
+            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3)
             {
                 if (windowsIndex < 3) return new Point(windowsSize.Width * (windowsIndex % 3), 0);
                 else if (windowsIndex < 6) return new Point(windowsSize.Width * (windowsIndex % 3), windowsSize.Height);
                 else if (windowsIndex < 9) return new Point(windowsSize.Width * (windowsIndex % 3), windowsSize.Height * 2);
             }
-            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views._12Split)
+            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x4)
             {
                 if (windowsIndex < 4) return new Point(windowsSize.Width * (windowsIndex % 4), 0);
                 else if (windowsIndex < 8) return new Point(windowsSize.Width * (windowsIndex % 4), windowsSize.Height);
                 else if (windowsIndex < 12) return new Point(windowsSize.Width * (windowsIndex % 4), windowsSize.Height * 2);
             }
-            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views._16Split)
+            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View4x4)
             {
                 if (windowsIndex < 4) return new Point(windowsSize.Width * (windowsIndex % 4), 0);
                 else if (windowsIndex < 8) return new Point(windowsSize.Width * (windowsIndex % 4), windowsSize.Height);
                 else if (windowsIndex < 12) return new Point(windowsSize.Width * (windowsIndex % 4), windowsSize.Height * 2);
                 else if (windowsIndex < 16) return new Point(windowsSize.Width * (windowsIndex % 4), windowsSize.Height * 3);
             }
-            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views._25Split)
+            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View5x5)
             {
                 if (windowsIndex < 5) return new Point(windowsSize.Width * (windowsIndex % 5), 0);
                 else if (windowsIndex < 10) return new Point(windowsSize.Width * (windowsIndex % 5), windowsSize.Height);
@@ -689,7 +689,7 @@ namespace VV
                 else if (windowsIndex < 20) return new Point(windowsSize.Width * (windowsIndex % 5), windowsSize.Height * 3);
                 else if (windowsIndex < 25) return new Point(windowsSize.Width * (windowsIndex % 5), windowsSize.Height * 4);
             }
-            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views._36Split)
+            else if (currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View6x6)
             {
                 if (windowsIndex < 6) return new Point(windowsSize.Width * (windowsIndex % 6), 0);
                 else if (windowsIndex < 12) return new Point(windowsSize.Width * (windowsIndex % 6), windowsSize.Height);
@@ -705,7 +705,7 @@ namespace VV
         private int GetNumOfWindowsOfAScreenMode()
         {
             ViewSelectionCtrl.ViewSelectionCtrl.Views currScreenView;
-            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.Auto)
+            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.ViewAuto)
             {
                 currScreenView = m_calculatedScreenView;
             }
@@ -722,35 +722,35 @@ namespace VV
         /// </summary>
         private int GetNumOfWindowsOfAScreenMode(ViewSelectionCtrl.ViewSelectionCtrl.Views screenMode)
         {
-            if (screenMode == ViewSelectionCtrl.ViewSelectionCtrl.Views.Full)
+            if (screenMode == ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1)
             {
                 return 1;
             }
-            else if (screenMode == ViewSelectionCtrl.ViewSelectionCtrl.Views._4Split)
+            else if (screenMode == ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x2)
             {
                 return 4;
             }
-            else if (screenMode == ViewSelectionCtrl.ViewSelectionCtrl.Views._6Split)
+            else if (screenMode == ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x3)
             {
                 return 6;
             }
-            else if (screenMode == ViewSelectionCtrl.ViewSelectionCtrl.Views._9Split)
+            else if (screenMode == ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3)
             {
                 return 9;
             }
-            else if (screenMode == ViewSelectionCtrl.ViewSelectionCtrl.Views._12Split)
+            else if (screenMode == ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x4)
             {
                 return 12;
             }
-            else if (screenMode == ViewSelectionCtrl.ViewSelectionCtrl.Views._16Split)
+            else if (screenMode == ViewSelectionCtrl.ViewSelectionCtrl.Views.View4x4)
             {
                 return 16;
             }
-            else if (screenMode == ViewSelectionCtrl.ViewSelectionCtrl.Views._25Split)
+            else if (screenMode == ViewSelectionCtrl.ViewSelectionCtrl.Views.View5x5)
             {
                 return 25;
             }
-            else if (screenMode == ViewSelectionCtrl.ViewSelectionCtrl.Views._36Split)
+            else if (screenMode == ViewSelectionCtrl.ViewSelectionCtrl.Views.View6x6)
             {
                 return 36;
             }

@@ -143,8 +143,8 @@ namespace VV
         {
             int[] camList = new int[Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION];
             int camListSize = 0;
-            m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_FULL;
-            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_FULL)
+            m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1;
+            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1)
             {
                 this.GetCurrPageCamList(ref camList, ref camListSize);
                 // Full mode shows the first camera of the page, and camera numbers are 1-based, so
@@ -156,13 +156,13 @@ namespace VV
                 m_sdkContainer.SetScreenModeWindowsShow(showCamList);
                 m_sdkContainer.SetScreenModeWindowsHide(hideCamList);
             }
-            else if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_QUAD
-                    || m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_TWOXTHREE
-                    || m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_HEX
-                    || m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_THREEXFOUR
-                    || m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_NINE
-                    || m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_THIRTYSIX
-                    || m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_FORTYEIGHT)
+            else if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x2
+                    || m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x3
+                    || m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View4x4
+                    || m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x4
+                    || m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3
+                    || m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View5x5
+                    || m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View6x6)
             {
                 this.GetCurrPageCamList(ref camList, ref camListSize);
                 string showCamList = this.camListToString(camList, camListSize);
@@ -182,40 +182,40 @@ namespace VV
                 // above 32 fall back to the hex view.
                 if (camListSize == 1)
                 {
-                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_FULL;
+                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1;
                     m_currentSelectedCam = camList[0] - 1;
                 }
                 else if (camListSize > 1 && camListSize <= 4)
                 {
-                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_QUAD;
+                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x2;
                 }
                 else if (camListSize > 4 && camListSize <= 6)
                 {
-                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_TWOXTHREE;
+                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x3;
                 }
                 else if (camListSize > 6 && camListSize <= 8)
                 {
-                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_NINE;
+                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3;
                 }
                 else if (camListSize > 8 && camListSize <= 12)
                 {
-                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_NINE;
+                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3;
                 }
                 else if (camListSize > 12 && camListSize <= MAX_NUM_OF_CAM_PER_NXR_SET)
                 {
-                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_HEX;
+                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View4x4;
                 }
                 else if (camListSize > MAX_NUM_OF_CAM_PER_NXR_SET && camListSize <= 25)
                 {
-                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_THIRTYSIX;
+                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View5x5;
                 }
                 else if (camListSize > 25 && camListSize <= 32)
                 {
-                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_FORTYEIGHT;
+                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View6x6;
                 }
                 else
                 {
-                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_HEX;
+                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View4x4;
                 }
 
                 m_sdkContainer.SetScreenModeAutoArrange(showCamList, ConvertViewToSDKScreenMode(m_calculatedScreenView), m_viewable_x, m_viewable_y, m_videoWidth, ConvertViewToSDKScreenHeight(m_calculatedScreenView, m_videoHeight));
@@ -236,9 +236,9 @@ namespace VV
         {
             switch (view)
             {
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_TWOXTHREE:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x3:
                     return (int)(height * 1.5);
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_THREEXFOUR:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x4:
                     return (int)(height * 1.3333333);
                 default:
                     return height;
@@ -252,21 +252,21 @@ namespace VV
         {
             switch (view)
             {
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_FULL:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1:
                     return SM_1x1;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_QUAD:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x2:
                     return SM_2x2;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_TWOXTHREE:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x3:
                     return SM_3x3;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_NINE:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3:
                     return SM_3x3;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_THREEXFOUR:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x4:
                     return SM_4x4;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_HEX:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View4x4:
                     return SM_4x4;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_THIRTYSIX:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View5x5:
                     return SM_5x5;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_FORTYEIGHT:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View6x6:
                     return SM_6x6;
                 default:
                     return SM_2x2;
@@ -387,10 +387,10 @@ namespace VV
             m_maxNumOfCamInTxer = (short)Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION;
             lock (m_lockCamSelection)
             {
-                EnvironmentManager.SetboolArrayToSameValue(m_camIsInstalled, true);
-                EnvironmentManager.SetboolArrayToSameValue(m_camIsSelected, true);
+                CalroZa.EnvironmentManager.SetboolArrayToSameValue(m_camIsInstalled, true);
+                CalroZa.EnvironmentManager.SetboolArrayToSameValue(m_camIsSelected, true);
                 m_currScreenPage = 0;
-                m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_UNDEFINED;
+                m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.ViewAuto;
             }
             UpdateCamSelection(m_camIsSelected);
         }
@@ -406,7 +406,7 @@ namespace VV
                 m_currentSelectedCam = camNum;
             }
 
-            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_FULL)
+            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1)
             {
                 // single mode
                 lock (m_lockCamSelection)
@@ -420,7 +420,7 @@ namespace VV
                 CreateWindowsToGUI();
                 SetWindowsActiveState();
             }
-            else if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_UNDEFINED)
+            else if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.ViewAuto)
             {
                 // multiple mode 
                 m_camIsSelected[camNum] = isChecked;
@@ -459,12 +459,12 @@ namespace VV
 
         public void ScreenModeChangeToAutoScreenMode()
         {
-            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_UNDEFINED)
+            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.ViewAuto)
             {
                 return;
             }
             m_currScreenPage = 0;
-            m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_UNDEFINED;
+            m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.ViewAuto;
             UpdateCameraSelectionToGUI();
 
             // All SDK windows are hidden before rebuilding so windows from the old layout do not
@@ -478,12 +478,12 @@ namespace VV
 
         public void ScreenModeChangeToFullScreenMode()
         {
-            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_FULL)
+            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1)
             {
                 return;
             }
             m_currScreenPage = 0;
-            m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_FULL;
+            m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1;
             UpdateCameraSelectionToGUI();
 
             m_sdkContainer.SetScreenModeWindowsHide("ALL");
@@ -497,13 +497,13 @@ namespace VV
         {
             // Choosing the current grid again moves to the next page instead of rebuilding the
             // layout.
-            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_QUAD)
+            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x2)
             {
                 SeqChangeNextPage();
                 return;
             }
             m_currScreenPage = 0;
-            m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_QUAD;
+            m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x2;
             m_sdkContainer.SetScreenModeWindowsHide("ALL");
             CreateWindowsToGUI();
             SetWindowsActiveState();
@@ -513,13 +513,13 @@ namespace VV
 
         public void ScreenModeChangeTo2x3ScreenMode()
         {
-            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_TWOXTHREE)
+            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x3)
             {
                 SeqChangeNextPage();
                 return;
             }
             m_currScreenPage = 0;
-            m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_TWOXTHREE;
+            m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x3;
             m_sdkContainer.SetScreenModeWindowsHide("ALL");
             CreateWindowsToGUI();
             SetWindowsActiveState();
@@ -529,13 +529,13 @@ namespace VV
 
         public void ScreenModeChangeTo3x4ScreenMode()
         {
-            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_THREEXFOUR)
+            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x4)
             {
                 SeqChangeNextPage();
                 return;
             }
             m_currScreenPage = 0;
-            m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_THREEXFOUR;
+            m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x4;
             m_sdkContainer.SetScreenModeWindowsHide("ALL");
             CreateWindowsToGUI();
             SetWindowsActiveState();
@@ -545,13 +545,13 @@ namespace VV
 
         public void ScreenModeChangeToNineScreenMode()
         {
-            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_NINE)
+            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3)
             {
                 SeqChangeNextPage();
                 return;
             }
             m_currScreenPage = 0;
-            m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_NINE;
+            m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3;
             m_sdkContainer.SetScreenModeWindowsHide("ALL");
             CreateWindowsToGUI();
             SetWindowsActiveState();
@@ -561,13 +561,13 @@ namespace VV
 
         public void ScreenModeChangeToHexScreenMode()
         {
-            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_HEX)
+            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View4x4)
             {
                 SeqChangeNextPage();
                 return;
             }
             m_currScreenPage = 0;
-            m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_HEX;
+            m_currScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View4x4;
             m_sdkContainer.SetScreenModeWindowsHide("ALL");
             CreateWindowsToGUI();
             SetWindowsActiveState();
@@ -587,22 +587,22 @@ namespace VV
             // cntPerPage stays -1 when the mode has no paging or all cameras fit on one page, and
             // then the method does nothing.
             int cntPerPage = -1;
-            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_QUAD
+            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x2
                 && totalNumOfPages > 4)
             {
                 cntPerPage = 4;
             }
-            else if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_TWOXTHREE
+            else if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x3
                 && totalNumOfPages > 6)
             {
                 cntPerPage = 6;
             }
-            else if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_NINE
+            else if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3
                 && totalNumOfPages > 8)
             {
                 cntPerPage = 8;
             }
-            else if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_THREEXFOUR
+            else if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x4
                 && totalNumOfPages > 12)
             {
                 cntPerPage = 12;
@@ -646,10 +646,10 @@ namespace VV
         }
         public void SetAllCamerasToBeSelected()
         {       
-            EnvironmentManager.SetboolArrayToSameValue(m_camIsSelected, true);
+            CalroZa.EnvironmentManager.SetboolArrayToSameValue(m_camIsSelected, true);
 
             // Full mode holds one camera, so selecting all switches to automatic layout.
-            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_FULL)
+            if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1)
             {
                 ScreenModeChangeToAutoScreenMode();
             }
@@ -846,11 +846,11 @@ namespace VV
             ViewSelectionCtrl.ViewSelectionCtrl.Views currView = m_currScreenView;
             switch (currView)
             {
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_TWOXTHREE:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x3:
                     centerOfWindows_x = screenWindowsWidth / 6;
                     centerOfWindows_y = screenWindowsHeight / 4;
                     break;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_THREEXFOUR:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x4:
                     {
                         centerOfWindows_x = screenWindowsWidth / 8;
                         centerOfWindows_y = screenWindowsHeight / 6;
@@ -859,31 +859,31 @@ namespace VV
                 default:
                     {
                         int layoutS = 1;
-                        if (currView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_UNDEFINED)
+                        if (currView == ViewSelectionCtrl.ViewSelectionCtrl.Views.ViewAuto)
                         {
                             currView = m_calculatedScreenView;
                         }
-                        if (currView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_FULL)
+                        if (currView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1)
                         {
                             layoutS = 2;
                         }
-                        else if (currView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_QUAD)
+                        else if (currView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x2)
                         {
                             layoutS = 4;
                         }
-                        else if (currView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_NINE)
+                        else if (currView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3)
                         {
                             layoutS = 6;
                         }
-                        else if (currView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_HEX)
+                        else if (currView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View4x4)
                         {
                             layoutS = 8;
                         }
-                        else if (currView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_THIRTYSIX)
+                        else if (currView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View5x5)
                         {
                             layoutS = 10;
                         }
-                        else if (currView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SCREEN_MODE_FORTYEIGHT)
+                        else if (currView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View6x6)
                         {
                             layoutS = 12;
                         }

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.IO;
 
-using WinKeyboardInput;
+using static VV.WinKeyboardInput;
 using MelveTix;
 using VV.Face;
 using VV.ImageProcessing;

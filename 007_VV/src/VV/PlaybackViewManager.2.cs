@@ -15,16 +15,7 @@ using LanreTia;
 using SiteCheckReportCtrl;
 using QuariRo;
 
-using HardDiskDetectionItemListViewUidType = SDKContainer.HardDiskDetectionItemListViewUidType;
-using SchedulePlaybackListViewUidType = SDKContainer.SchedulePlaybackListViewUidType;
-using PlaybackScheduleSelectedDateRangeListViewUidType = SDKContainer.PlaybackScheduleSelectedDateRangeListViewUidType;
-using RealScheduleSelectedTimeRangeListViewUidType = SDKContainer.RealScheduleSelectedTimeRangeListViewUidType;
-using DiskSummaryPropertyStorageListView = SDKContainer.DiskSummaryPropertyStorageListView;
-using CamScheduleByStreamInSiteSummaryListViewUidType = SDKContainer.CamScheduleByStreamInSiteSummaryListViewUidType;
-using CamScheduleListViewUidType = SDKContainer.CamScheduleListViewUidType;
-using CamOnlineRecordingListViewUidType = SDKContainer.CamOnlineRecordingListViewUidType;
 
-using SDKRemoteFootageExtractionResumeWithSubDir = SDKContainer.SDKRemoteFootageExtractionResumeWithSubDir;
 using AudioCtrl;
 namespace VV
 {
@@ -110,7 +101,7 @@ namespace VV
         /// Medium is used until SetVideoQuality supplies another value.
         /// </summary>
         private SDKContainer.VideoQuality m_currentVideoQuality = SDKContainer.VideoQuality.Medium;
-        private RemoteSiteIdleTimeManager m_remoteSiteIdleTimeManager = new RemoteSiteIdleTimeManager();
+        private TORTEVIO.RemoteSiteIdleTimeManager m_remoteSiteIdleTimeManager = new TORTEVIO.RemoteSiteIdleTimeManager();
         private System.Drawing.Point m_lastPlaybackDisplayPanelMousePoint = new System.Drawing.Point(0, 0);
         private readonly object m_lockPlaybackThumbnailSearchMode = new object();
         private bool[] m_lastGetPlaybackThumbnailSearchModeCamList = new bool[Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION];

@@ -372,7 +372,7 @@ namespace VV
             m_playbackLogCtrl.SetDefaultImage(m_defaultImageDictionary);
 
 
-            m_remoteSiteIdleTimeManager.OnTimerElaspedEvent += new RemoteSiteIdleTimeManager.TimerElaspedEvent(m_remoteSiteIdleTimeManager_OnTimerElaspedEvent);
+            m_remoteSiteIdleTimeManager.OnTimerElaspedEvent += new TORTEVIO.RemoteSiteIdleTimeManager.TimerElaspedEvent(m_remoteSiteIdleTimeManager_OnTimerElaspedEvent);
         }
 
         void m_playbackLogCtrl_OnFaceDetectionFunctionBarBackClickedEvent()
@@ -383,7 +383,7 @@ namespace VV
             m_faceDetectionSearchCamNum = 0;
             // The result is assigned back, so the list becomes whatever array
             // SetboolArrayToSameValue returns, with every entry true.
-            m_lastGetPlaybackThumbnailCamList = EnvironmentManager.SetboolArrayToSameValue(m_lastGetPlaybackThumbnailCamList, true);
+            m_lastGetPlaybackThumbnailCamList = CalroZa.EnvironmentManager.SetboolArrayToSameValue(m_lastGetPlaybackThumbnailCamList, true);
         }
 
         void m_playbackLogCtrl_OnTnFaceDetectionImageSearchModeChangedEvent(DateTime selectedDateTime, int camNum, uint faceId)
@@ -392,14 +392,14 @@ namespace VV
             m_faceDetectionSearchCamNum = camNum;
             // Only the camera picked for the face search stays flagged for thumbnail fetching. The
             // next line sets that one entry back to true.
-            EnvironmentManager.SetboolArrayToSameValue(m_lastGetPlaybackThumbnailCamList, false);
+            CalroZa.EnvironmentManager.SetboolArrayToSameValue(m_lastGetPlaybackThumbnailCamList, false);
             // camNum is 1-based. A value of 0 would index -1 and throw before any thumbnail
             // request is made.
             m_lastGetPlaybackThumbnailCamList[camNum - 1] = true;
 
             // NON and single-image mode both use the one-shot thumbnail request. Range mode
             // fetches face images over a range. Any other mode starts no request.
-            if (m_playbackLogCtrl.GetReqThumbnailMode() == PlaybackLogCtrl.ReqThumbnailModes.NON
+            if (m_playbackLogCtrl.GetReqThumbnailMode() == PlaybackLogCtrl.ReqThumbnailModes.AllThumbnailModes
                 ||
                 m_playbackLogCtrl.GetReqThumbnailMode() == PlaybackLogCtrl.ReqThumbnailModes.FaceDetectionImageSingleMode)
             {
@@ -442,7 +442,7 @@ namespace VV
             {
                 // A double click toggles the view. If the screen is in single view and the saved
                 // layout was something else, it goes back to the saved layout and camera list.
-                if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.SINGLE_VIEW && m_lastScreenMode != ViewSelectionCtrl.ViewSelectionCtrl.Views.SINGLE_VIEW) // switch back to original screen mode
+                if (m_currScreenView == ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1 && m_lastScreenMode != ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1) // switch back to original screen mode
                 {
                     // Clones are passed so the view control cannot change the saved
                     // m_lastSelectedCamList. That keeps a later restore correct.
@@ -457,13 +457,13 @@ namespace VV
                     // below is the one the view control returns.
                     m_lastSelectedCamList = (bool[])m_viewSelectionCtrl.GetCamViewingList().Clone();
                     m_lastScreenMode = m_currScreenView;
-                    EnvironmentManager.SetboolArrayToSameValue(m_camIsSelected, false);
+                    CalroZa.EnvironmentManager.SetboolArrayToSameValue(m_camIsSelected, false);
                     m_camIsSelected[idx] = true;
                     // The array returned by GetCamViewingList is cleared and edited in place, so
                     // that only camera idx is flagged before switching to single view.
-                    EnvironmentManager.SetboolArrayToSameValue(m_viewSelectionCtrl.GetCamViewingList(), false);
+                    CalroZa.EnvironmentManager.SetboolArrayToSameValue(m_viewSelectionCtrl.GetCamViewingList(), false);
                     m_viewSelectionCtrl.GetCamViewingList()[idx] = true;
-                    m_viewSelectionCtrl.SetSelectedView(ViewSelectionCtrl.ViewSelectionCtrl.Views.SINGLE_VIEW, true);
+                    m_viewSelectionCtrl.SetSelectedView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1, true);
                 }
             }
             catch (Exception ex)

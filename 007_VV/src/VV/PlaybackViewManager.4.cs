@@ -499,7 +499,7 @@ namespace VV
 
         private void m_playbackLogCtrl_OnThumnailModeChangedEvent(PlaybackLogCtrl.ReqThumbnailModes mode)
         {
-            if (mode == PlaybackLogCtrl.ReqThumbnailModes.ThumbnailSingleMode ||
+            if (mode == PlaybackLogCtrl.ReqThumbnailModes.AllThumbnailModes ||
                 mode == PlaybackLogCtrl.ReqThumbnailModes.FaceDetectionImageSingleMode)
             {
                 int selectedIndex = m_playbackLogCtrl.GetSelectedDateTimeIndex();
@@ -530,16 +530,16 @@ namespace VV
                     m_lastGetPlaybackThumbnailDateTime = selectedDateTime;
                     StartGetPlaybackThumbnail();
                 }
-                else if(mode == PlaybackLogCtrl.ReqThumbnailModes.ThumbnailSingleMode)
+                else if(mode == PlaybackLogCtrl.ReqThumbnailModes.AllThumbnailModes)
                 {
                     if (m_lastGetPlaybackThumbnailCamList == null)
                     {
                         m_lastGetPlaybackThumbnailCamList =
-                            EnvironmentManager.GetAllTrueBoolArray(Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION);
+                            CalroZa.EnvironmentManager.GetAllTrueBoolArray(Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION);
                     }
 
                     m_lastGetPlaybackThumbnailCamList =
-                        EnvironmentManager.SetboolArrayToSameValue(m_lastGetPlaybackThumbnailCamList,true);
+                        CalroZa.EnvironmentManager.SetboolArrayToSameValue(m_lastGetPlaybackThumbnailCamList,true);
 
                     // Thumbnails are fetched again only when coming from face-image mode or when
                     // the time has changed. Otherwise the control is just repainted.
@@ -568,12 +568,12 @@ namespace VV
             else
             {
                 m_lastGetPlaybackThumbnailCamList =
-                        EnvironmentManager.SetboolArrayToSameValue(m_lastGetPlaybackThumbnailCamList, true);
+                        CalroZa.EnvironmentManager.SetboolArrayToSameValue(m_lastGetPlaybackThumbnailCamList, true);
 
                 // Search thumbnails are fetched again when the previous mode differs from
                 // ThumbnailSingleMode or when the range has moved. In all other cases the control
                 // is just repainted.
-                if (m_lastReqThumbnailModes != PlaybackLogCtrl.ReqThumbnailModes.ThumbnailSingleMode ||
+                if (m_lastReqThumbnailModes != PlaybackLogCtrl.ReqThumbnailModes.AllThumbnailModes ||
                     m_playbackLogCtrl.TnLastSearchModeDateTimeStartIndex !=
                     m_playbackLogCtrl.TnSearchModeDateTimeStartIndex || 
                      m_playbackLogCtrl.TnSearchModeDateTimeEndIndex !=
@@ -685,21 +685,21 @@ namespace VV
         {
             switch (view)
             {
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.ONE:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1:
                     return 1;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.FOUR:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x2:
                     return 2;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.SIX:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x3:
                     return 2;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.NINE:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3:
                     return 3;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.TWELVE:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x4:
                     return 3;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.SIXTEEN:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View4x4:
                     return 4;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.TWENTYFIVE:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View5x5:
                     return 5;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.THIRTYSIX:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View6x6:
                     return 6;                                        
                 // Views not listed here, including AUTO if it reaches this point, fall back to a
                 // 2x2 grid.
@@ -711,21 +711,21 @@ namespace VV
         {
             switch (view)
             {
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.ONE:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1:
                     return 1;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.FOUR:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x2:
                     return 2;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.SIX:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x3:
                     return 3;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.NINE:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3:
                     return 3;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.TWELVE:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x4:
                     return 4;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.SIXTEEN:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View4x4:
                     return 4;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.TWENTYFIVE:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View5x5:
                     return 5;
-                case ViewSelectionCtrl.ViewSelectionCtrl.Views.THIRTYSIX:
+                case ViewSelectionCtrl.ViewSelectionCtrl.Views.View6x6:
                     return 6;                                       
                 default: return 2;
             }
@@ -737,7 +737,7 @@ namespace VV
             ViewSelectionCtrl.ViewSelectionCtrl.Views view = m_currScreenView;
             // AUTO has no fixed grid of its own, so the layout that was worked out for it is used
             // instead.
-            if (view == ViewSelectionCtrl.ViewSelectionCtrl.Views.AUTO)
+            if (view == ViewSelectionCtrl.ViewSelectionCtrl.Views.ViewAuto)
             {
                 view = m_calculatedScreenView;
             }
@@ -781,7 +781,7 @@ namespace VV
         private int GetScreenCamIndexFromMousePosition(int x, int y)
         {
             ViewSelectionCtrl.ViewSelectionCtrl.Views view = m_currScreenView;
-            if (view == ViewSelectionCtrl.ViewSelectionCtrl.Views.AUTO)
+            if (view == ViewSelectionCtrl.ViewSelectionCtrl.Views.ViewAuto)
             {
                 view = m_calculatedScreenView;
             }

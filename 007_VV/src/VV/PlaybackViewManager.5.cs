@@ -230,7 +230,7 @@ namespace VV
                         }
                     }
                 }
-                if (m_playbackLogCtrl.GetReqThumbnailMode() == PlaybackLogCtrl.ReqThumbnailModes.CovidMode
+                if (m_playbackLogCtrl.GetReqThumbnailMode() == PlaybackLogCtrl.ReqThumbnailModes.AllThumbnailModes
                     || m_getPlaybackThumbnailInSearchMode
                     || m_playbackLogCtrl.GetReqThumbnailMode() == PlaybackLogCtrl.ReqThumbnailModes.FaceDetectionImageSingleMode)
                 {
@@ -250,7 +250,7 @@ namespace VV
                             {
                                 // In single face mode only the chosen camera is requested. The
                                 // camera number is one-based, so camera 1 sets index 0.
-                                m_lastGetPlaybackThumbnailCamList = EnvironmentManager.SetboolArrayToSameValue(m_lastGetPlaybackThumbnailCamList, false);
+                                m_lastGetPlaybackThumbnailCamList = CalroZa.EnvironmentManager.SetboolArrayToSameValue(m_lastGetPlaybackThumbnailCamList, false);
                                 m_lastGetPlaybackThumbnailCamList[m_faceDetectionSearchCamNum - 1] = true;
                                 m_sdkContainer.GetPlaybackThumbnail(m_lastGetPlaybackThumbnailCamList, m_lastGetPlaybackThumbnailDateTime, endDateTime,
                                     SDKContainer.ThumbnailType.FaceDetection, m_faceDetectionSearchFaceId, FaceDetectionImageViewManager.MAX_NUM_OF_FACE_DETECTION_IMAGES, faceFilter);

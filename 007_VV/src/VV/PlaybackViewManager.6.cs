@@ -26,7 +26,7 @@ namespace VV
 			try
 			{
 				m_isSentGetThumbnailForSearchMode = false;
-				if ((m_playbackLogCtrl.GetReqThumbnailMode() == PlaybackLogCtrl.ReqThumbnailModes.NormalMode)
+				if ((m_playbackLogCtrl.GetReqThumbnailMode() == PlaybackLogCtrl.ReqThumbnailModes.AllThumbnailModes)
 					|| m_getPlaybackThumbnailInSearchMode)
 				{
 					// A finish in normal mode also cancels any face range fetch that was in
@@ -476,7 +476,7 @@ namespace VV
 					}
 					#endregion
 					#region normal
-					else if ((m_playbackLogCtrl.GetReqThumbnailMode() == PlaybackLogCtrl.ReqThumbnailModes.NormalMode)
+					else if ((m_playbackLogCtrl.GetReqThumbnailMode() == PlaybackLogCtrl.ReqThumbnailModes.AllThumbnailModes)
 						|| m_getPlaybackThumbnailInSearchMode)
 					{
 						if (rtnCode >= 0)
@@ -564,7 +564,7 @@ namespace VV
 					m_playbackLogCtrl.BeginFaceDetectionImage();
 					Monitor.Enter(m_lockPlaybackThumbnailSearchMode);
 				}
-				else if ((m_playbackLogCtrl.GetReqThumbnailMode() == PlaybackLogCtrl.ReqThumbnailModes.NormalMode)
+				else if ((m_playbackLogCtrl.GetReqThumbnailMode() == PlaybackLogCtrl.ReqThumbnailModes.AllThumbnailModes)
 					|| m_getPlaybackThumbnailInSearchMode)
 				{
 					

@@ -12,7 +12,7 @@ using ProjectGlobal;
 using LangTranslationLib;
 using GarraRex.Objects;
 using System.Timers;
-using GarraRex.NetworkManager.ServerPacketManager;
+using static GarraRex.NetworkManager.ServerPacketManager;
 using System.Text;
 
 namespace VV
@@ -457,7 +457,7 @@ namespace VV
         }
         private void m_sdkContainer_OnOsdLinkClickedEvent(object sender, int sdkIndex, string type, string str)
         {
-            CalroZa.EnvironmentManager.OpenWithPredefinedApp(str);
+            VV.EnvironmentManager.OpenWithPredefinedApp(str);
         }
         private void GetPlaybackLogInSDKInMainThread(object state)
         {
@@ -521,10 +521,10 @@ namespace VV
                 }
             }
             this.GetPlaybackLogInSDK(dateTime, (short)this.m_logDisplayMode, PlaybackViewManager.m_recordingLogFilePath);
-            if (this.m_playbackLogCtrl.GetReqThumbnailMode() == PlaybackLogCtrl.ReqThumbnailMode.InSearchMode && this.m_isSupportPlaybackThumbnail)
+            if (this.m_playbackLogCtrl.GetReqThumbnailMode() == PlaybackLogCtrl.ReqThumbnailModes.ThumbnailSearchMode && this.m_isSupportPlaybackThumbnail)
             {
                 this.m_playbackLogCtrl.SetPlaybackThumbnailToLoading();
-                this.m_lastGetPlaybackThumbnailCamList = EnvironmentManager.GetAllTrueBoolArray(Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION);
+                this.m_lastGetPlaybackThumbnailCamList = CalroZa.EnvironmentManager.GetAllTrueBoolArray(Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION);
                 this.StartGetPlaybackThumbnail();
             }
         }

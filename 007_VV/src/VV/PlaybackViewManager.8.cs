@@ -187,7 +187,7 @@ namespace VV
                                         // allowed, the mask is 0xFF.
                                         if ((bitMask == 0) && (m_maxNumOfCamAllowedToSelected == m_maxNumOfCamInTxer))
                                         {
-                                            bitMask = (uint)EnvironmentManager.GetBitMaskWithAllOne(m_maxNumOfCamAllowedToSelected);
+                                            bitMask = (uint)CalroZa.EnvironmentManager.GetBitMaskWithAllOne(m_maxNumOfCamAllowedToSelected);
                                         }
                                         cam.SetSelectedCamMask(bitMask);
                                     }
@@ -293,7 +293,7 @@ namespace VV
                         {
                             m_playbackLogCtrl.ClearSelectedCamMask();
                             bool[] flagArray2 = new bool[Global.MAX_NUM_OF_CAMERA];
-                            EnvironmentManager.SetboolArrayToSameValue(flagArray2, false);
+                            CalroZa.EnvironmentManager.SetboolArrayToSameValue(flagArray2, false);
                             for (num2 = 0; num2 < flagArray2.Length; num2++)
                             {
                                 // When noSelection is set, the current mask is turned into a
@@ -389,7 +389,7 @@ namespace VV
                                             // own selection.
                                             if ((bitMask == 0) && (m_maxNumOfCamAllowedToSelected == m_maxNumOfCamInTxer))
                                             {
-                                                bitMask = (uint)EnvironmentManager.GetBitMaskWithAllOne(m_maxNumOfCamAllowedToSelected);
+                                                bitMask = (uint)CalroZa.EnvironmentManager.GetBitMaskWithAllOne(m_maxNumOfCamAllowedToSelected);
                                             }
                                             cam.SetSelectedCamMask(bitMask);
                                         }
@@ -520,7 +520,7 @@ namespace VV
                     {
                         if (m_isSupportPlaybackThumbnail)
                         {
-                            m_lastGetPlaybackThumbnailCamList = EnvironmentManager.GetAllTrueBoolArray(Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION);
+                            m_lastGetPlaybackThumbnailCamList = CalroZa.EnvironmentManager.GetAllTrueBoolArray(Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION);
                             if (m_playbackLogCtrl.GetReqThumbnailMode() == PlaybackLogCtrl.ReqThumbnailModes.FaceDetectionImageSingleMode)
                             {
                                 m_lastGetPlaybackThumbnailCamList = m_playbackLogCtrl.GetFaceDetectionSingleModeSelectedCam();

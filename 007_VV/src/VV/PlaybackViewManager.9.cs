@@ -6,12 +6,8 @@ using System.Net.NetworkInformation;
 using System.Threading;
 using System.Windows.Forms;
 using ProjectGlobal;
-using TDL = GarraRex.Def.Logger;
-using TDO = GarraRexDisplayObject;
 using TO = GarraRex.Objects;
-using DL = MelveTix.DataCollectionModule.Logger;
 using VV.Playback;
-using AD = VV.AdminForm;
 
 namespace VV
 {
