@@ -422,6 +422,15 @@ namespace VV
             SupportMaintenanceLog = 100009,						//Support maintenance log
             SupportFootageExtractionResume = 100010,						//Support footage extraction resume
             SupportQuickModeOption = 100011,						//Support quick mode option
+            SprtedRemoteFootageExtractionCtrlMultiPlaybackCam = 100012,	//Support remote extraction of several playback cameras
+        }
+
+        /// <summary>
+        /// Account codes, in an area of their own after the backup codes.
+        /// </summary>
+        public enum Accounts
+        {
+            SupportAccountPreview = 110001,						//Support camera rights of the site account
         }
 
         /// <summary>
@@ -575,6 +584,11 @@ namespace VV
         /// Same conversion for the backup block, for example SupportNetworkBackup gives 100001.
         /// </summary>
         public static int GetFeatureCode(BackUp feature)
+        {
+            return Convert.ToInt32(feature);
+        }
+
+        public static int GetFeatureCode(Accounts feature)
         {
             return Convert.ToInt32(feature);
         }

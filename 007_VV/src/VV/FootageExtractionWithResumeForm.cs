@@ -148,16 +148,16 @@ namespace VV
             {
                 if (m_isSupportSiteSelection)
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_REMOVE_SCHEDULE_FROM_SURESIGHT, string.Empty, siteID);
+                    m_ic.LogUserOperation(UserOperation.RemoveCMSFootageExtraction, string.Empty, siteID);
                 }
                 else
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_REMOVE_SCHEDULE_FROM_SUREGUARD, string.Empty, siteID);
+                    m_ic.LogUserOperation(UserOperation.RemoveRemoteFootageExtraction, string.Empty, siteID);
                 }
             }
             else
             {
-                m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_REMOVE_SCHEDULE_FROM_SUREGUARD, footageExtractionCtrl.GetCurrentSiteObj().Name);
+                m_ic.LogUserOperation(UserOperation.RemoveRemoteFootageExtraction, footageExtractionCtrl.GetCurrentSiteObj().Name);
             }
         }
 
@@ -167,62 +167,62 @@ namespace VV
             // are just shown to the user.
             if (siteID != SITE_ID_FOR_COMMON_EXTRACTION)
             {
-                if (error == FootageExtractionManager.Error.ERROR_DISK_NOT_FOUND)
+                if (error == FootageExtractionManager.Error.HDDNotFound)
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_DISK_NOT_FOUND, string.Empty, siteID);
+                    m_ic.LogUserOperation(UserOperation.ERROR_FOOTAGE_HARD_DISK_NOT_FOUND, string.Empty, siteID);
                 }
-                else if (error == FootageExtractionManager.Error.ERROR_VIDEO_SERVER_BUSY)
+                else if (error == FootageExtractionManager.Error.TxerBusy)
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_VIDEO_SERVER_BUSY, string.Empty, siteID);
+                    m_ic.LogUserOperation(UserOperation.ERROR_FOOTAGE_TX_BUSY, string.Empty, siteID);
                 }
-                else if (error == FootageExtractionManager.Error.ERROR_VIDEO_NOT_FOUND)
+                else if (error == FootageExtractionManager.Error.VideoNotFound)
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_VIDEO_NOT_FOUND, string.Empty, siteID);
+                    m_ic.LogUserOperation(UserOperation.ERROR_FOOTAGE_VIDEO_NOT_FOUND, string.Empty, siteID);
                 }
             }
             else
             {
-                if (error == FootageExtractionManager.Error.ERROR_DISK_NOT_FOUND)
+                if (error == FootageExtractionManager.Error.HDDNotFound)
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_DISK_NOT_FOUND, footageExtractionCtrl.GetCurrentSiteObj().Name);
+                    m_ic.LogUserOperation(UserOperation.ERROR_FOOTAGE_HARD_DISK_NOT_FOUND, footageExtractionCtrl.GetCurrentSiteObj().Name);
                 }
-                else if (error == FootageExtractionManager.Error.ERROR_VIDEO_SERVER_BUSY)
+                else if (error == FootageExtractionManager.Error.TxerBusy)
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_VIDEO_SERVER_BUSY, footageExtractionCtrl.GetCurrentSiteObj().Name);
+                    m_ic.LogUserOperation(UserOperation.ERROR_FOOTAGE_TX_BUSY, footageExtractionCtrl.GetCurrentSiteObj().Name);
                 }
-                else if (error == FootageExtractionManager.Error.ERROR_VIDEO_NOT_FOUND)
+                else if (error == FootageExtractionManager.Error.VideoNotFound)
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_VIDEO_NOT_FOUND, footageExtractionCtrl.GetCurrentSiteObj().Name);
+                    m_ic.LogUserOperation(UserOperation.ERROR_FOOTAGE_VIDEO_NOT_FOUND, footageExtractionCtrl.GetCurrentSiteObj().Name);
                 }
-                else if (error == FootageExtractionManager.Error.ERROR_TIME_OUT)
+                else if (error == FootageExtractionManager.Error.TimeOut)
                 {
-                    SetFootageExtractionFormStatus(FootageExtractionCtrl.FootageExtractionCtrl.FootageExtractionFormStatus.INITIAL);
+                    SetFootageExtractionFormStatus(FootageExtractionCtrl.FootageExtractionCtrl.FootageExtractionFormStatus.NotReady);
                     SetEnableSiteSelection(true);
                 }
             }
 
             string errorMsg = "";
-            if (error == FootageExtractionManager.Error.ERROR_UNKNOWN)
+            if (error == FootageExtractionManager.Error.Unknown)
             {
                 errorMsg = LangTranslator.Translate("Unknown error") + "!";
             }
-            else if (error == FootageExtractionManager.Error.ERROR_DISK_NOT_FOUND)
+            else if (error == FootageExtractionManager.Error.HDDNotFound)
             {
                 errorMsg = LangTranslator.Translate("Disk not found!");
             }
-            else if (error == FootageExtractionManager.Error.ERROR_TIME_OUT)
+            else if (error == FootageExtractionManager.Error.TimeOut)
             {
                 errorMsg = LangTranslator.Translate("Time out!");
             }
-            else if (error == FootageExtractionManager.Error.ERROR_VIDEO_NOT_FOUND)
+            else if (error == FootageExtractionManager.Error.VideoNotFound)
             {
                 errorMsg = LangTranslator.Translate("Video not found! Please choose another start date/time.");
             }
-            else if (error == FootageExtractionManager.Error.ERROR_VIDEO_SERVER_BUSY)
+            else if (error == FootageExtractionManager.Error.TxerBusy)
             {
                 errorMsg = LangTranslator.Translate("Video server busy! Please try later.");
             }
-            else if (error == FootageExtractionManager.Error.ERROR_VIDEO_SERVER_FORCE_TERMINATE)
+            else if (error == FootageExtractionManager.Error.ForceTerminate)
             {
                 errorMsg = LangTranslator.Translate("Video server forces terminate! Please try later.");
             }
@@ -245,16 +245,16 @@ namespace VV
             {
                 if (m_isSupportSiteSelection)
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_CANCEL_FROM_SURESIGHT, string.Empty, siteID);
+                    m_ic.LogUserOperation(UserOperation.CancelCMSFootageExtraction, string.Empty, siteID);
                 }
                 else
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_CANCEL_FROM_SUREGUARD, string.Empty, siteID);
+                    m_ic.LogUserOperation(UserOperation.CancelRemoteFootageExtraction, string.Empty, siteID);
                 }
             }
             else
             {
-                m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_CANCEL_FROM_SUREGUARD, footageExtractionCtrl.GetCurrentSiteObj().Name);
+                m_ic.LogUserOperation(UserOperation.CancelRemoteFootageExtraction, footageExtractionCtrl.GetCurrentSiteObj().Name);
             }
         }
 
@@ -264,16 +264,16 @@ namespace VV
             {
                 if (m_isSupportSiteSelection)
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_RESUMED_TO_SURESIGHT, string.Empty, siteID);
+                    m_ic.LogUserOperation(UserOperation.ResumeCMSFootageExtraction, string.Empty, siteID);
                 }
                 else
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_RESUMED_TO_SUREGUARD, string.Empty, siteID);
+                    m_ic.LogUserOperation(UserOperation.ResumeRemoteFootageExtraction, string.Empty, siteID);
                 }
             }
             else
             {
-                m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_RESUMED_TO_SUREGUARD, footageExtractionCtrl.GetCurrentSiteObj().Name);
+                m_ic.LogUserOperation(UserOperation.ResumeRemoteFootageExtraction, footageExtractionCtrl.GetCurrentSiteObj().Name);
             }
         }
 
@@ -283,16 +283,16 @@ namespace VV
             {
                 if (m_isSupportSiteSelection)
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_PAUSED_FROM_SURESIGHT, string.Empty, siteID);
+                    m_ic.LogUserOperation(UserOperation.PauseCMSFootageExtraction, string.Empty, siteID);
                 }
                 else
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_PAUSED_FROM_SUREGUARD, string.Empty, siteID);
+                    m_ic.LogUserOperation(UserOperation.PauseRemoteFootageExtractionPause, string.Empty, siteID);
                 }
             }
             else
             {
-                m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_PAUSED_FROM_SUREGUARD, footageExtractionCtrl.GetCurrentSiteObj().Name);
+                m_ic.LogUserOperation(UserOperation.PauseRemoteFootageExtractionPause, footageExtractionCtrl.GetCurrentSiteObj().Name);
             }
         }
 
@@ -302,16 +302,16 @@ namespace VV
             {
                 if (m_isSupportSiteSelection)
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_STARTED_TO_SURESIGHT, string.Empty, siteID);
+                    m_ic.LogUserOperation(UserOperation.StartCMSFootageExtraction, string.Empty, siteID);
                 }
                 else
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_STARTED_TO_SUREGUARD, string.Empty, siteID);
+                    m_ic.LogUserOperation(UserOperation.StartRemoteFootageExtraction, string.Empty, siteID);
                 }
             }
             else
             {
-                m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_STARTED_TO_SUREGUARD, footageExtractionCtrl.GetCurrentSiteObj().Name);
+                m_ic.LogUserOperation(UserOperation.StartRemoteFootageExtraction, footageExtractionCtrl.GetCurrentSiteObj().Name);
             }
         }
 
@@ -440,7 +440,7 @@ namespace VV
 
             // The form is marked NORMAL and reported ready only after the tree and the stored site
             // list are in place.
-            footageExtractionCtrl.CurrentFootageExtractionFormStatus = FootageExtractionCtrl.FootageExtractionCtrl.FootageExtractionFormStatus.NORMAL;
+            footageExtractionCtrl.CurrentFootageExtractionFormStatus = FootageExtractionCtrl.FootageExtractionCtrl.FootageExtractionFormStatus.WaitingForExtraction;
 
             if (OnCmsFootageExtractionFormReady != null)
             {
@@ -515,16 +515,16 @@ namespace VV
             {
                 if (m_isSupportSiteSelection)
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_FINISHED_SURESIGHT, "", siteID);
+                    m_ic.LogUserOperation(UserOperation.FinishCMSFootageExtraction, "", siteID);
                 }
                 else
                 {
-                    m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_FINISHED_SUREGUARD, "", siteID);
+                    m_ic.LogUserOperation(UserOperation.FinishRemoteFootageExtraction, "", siteID);
                 }
             }
             else
             {
-                m_ic.LogUserOperation(UserOperation.COMIC_MSG_GUI_FOOTAGE_EXTRACTION_FINISHED_SUREGUARD, footageExtractionCtrl.GetCurrentSiteObj().Name);
+                m_ic.LogUserOperation(UserOperation.FinishRemoteFootageExtraction, footageExtractionCtrl.GetCurrentSiteObj().Name);
             }     
         }
 

@@ -165,6 +165,11 @@ namespace VV
         public const int MAX_NUM_OF_HDD_EXIST_EVENT = 8;
         public const int DEFAULT_CUSTOMER_ID = 1;
         public const int SITE_MAP_SMALLEST_ICON_SIZE = 32;
+        /// <summary>
+        /// Height in pixels of the indicator icons along the top of a video window (the icon size
+        /// FramePanelCtrl draws).
+        /// </summary>
+        public const int HEIGHT_INDICATOR_ICON = 20;
         public const string DEFAULT_DATABASE_FILE_NAME_WITH_OUT_EXTENSION = "VMS";
         /// <summary>
         /// Must stay equal to DEFAULT_DATABASE_FILE_NAME_WITH_OUT_EXTENSION plus

@@ -857,11 +857,11 @@ namespace VV
 
                 float ratio = 1.0f;
                 // Any ratio other than 4:3, including unset, falls back to 16:9.
-                if (m_displayVideoRatio == GarraRex.Objects.DisplayVideoRatio.SIXTEEN_NINE)
+                if (m_displayVideoRatio == GarraRex.Objects.DisplayVideoRatio.R16To9)
                 {
                     ratio = (float)(16.0 / 9.0);
                 }
-                else if (m_displayVideoRatio == GarraRex.Objects.DisplayVideoRatio.FOUR_THREE)
+                else if (m_displayVideoRatio == GarraRex.Objects.DisplayVideoRatio.R4To3)
                 {
                     ratio = (float)(4.0 / 3.0);
                 }
@@ -1262,7 +1262,7 @@ namespace VV
                     {
                         AsyncLogWriter.logMessage(this, "m_extractTvtRecLogThread_DoWork-GetFileByTime = true");
 
-                        m_currentTvtFootageExtraciontStatus = TvtFootageExtractionInfo.TvtFootageExtractionStates.extracting;
+                        m_currentTvtFootageExtraciontStatus = TvtFootageExtractionInfo.TvtFootageExtractionStates.Downloading;
 
                         // Progress is polled every 3 seconds until it reaches 100, a stop is
                         // requested, or the SDK is released.
@@ -1273,7 +1273,7 @@ namespace VV
                             // show "Completed" when progress reaches 100
                             if (progress >= 100)
                             {
-                                m_currentTvtFootageExtraciontStatus = TvtFootageExtractionInfo.TvtFootageExtractionStates.completed;
+                                m_currentTvtFootageExtraciontStatus = TvtFootageExtractionInfo.TvtFootageExtractionStates.Finished;
                                 m_tvtDvrSdk.GetFileByTime(false, 0, "", "", "", "", "");
                                 _stopExtractTvtRecLog = true;
                             }
@@ -1288,7 +1288,7 @@ namespace VV
                     else
                     {
                         AsyncLogWriter.logMessage(this, "m_extractTvtRecLogThread_DoWork-GetFileByTime = false");
-                        m_currentTvtFootageExtraciontStatus = TvtFootageExtractionInfo.TvtFootageExtractionStates.failed;
+                        m_currentTvtFootageExtraciontStatus = TvtFootageExtractionInfo.TvtFootageExtractionStates.Error;
                         m_tvtDvrSdk.GetFileByTime(false, 0, "", "", "", "", "");
                         _stopExtractTvtRecLog = true;
                     }
@@ -1303,7 +1303,7 @@ namespace VV
                     m_tvtDvrSdk.GetFileByTime(false, 0, "", "", "", "", "");
                     progress = 0;
                     // show "Waiting" when stopped (for resuming feature)
-                    m_currentTvtFootageExtraciontStatus = TvtFootageExtractionInfo.TvtFootageExtractionStates.waiting;
+                    m_currentTvtFootageExtraciontStatus = TvtFootageExtractionInfo.TvtFootageExtractionStates.Waiting;
                     return;
                 }
             }
@@ -1312,7 +1312,7 @@ namespace VV
                 AsyncLogWriter.logCatch(this, ex);
                 // Any exception marks the extraction as failed and closes the download, if the SDK
                 // still exists.
-                m_currentTvtFootageExtraciontStatus = TvtFootageExtractionInfo.TvtFootageExtractionStates.failed;
+                m_currentTvtFootageExtraciontStatus = TvtFootageExtractionInfo.TvtFootageExtractionStates.Error;
                 if (m_tvtDvrSdk != null)
                     m_tvtDvrSdk.GetFileByTime(false, 0, "", "", "", "", "");
                 
@@ -1353,7 +1353,7 @@ namespace VV
             {
                 // Only the completed state reports 100. Failed, waiting and extracting all report
                 // 0.
-                if (m_currentTvtFootageExtraciontStatus == TvtFootageExtractionInfo.TvtFootageExtractionStates.completed)
+                if (m_currentTvtFootageExtraciontStatus == TvtFootageExtractionInfo.TvtFootageExtractionStates.Finished)
                 {
                     OnBackupStatus(m_currentTvtFootageExtraciontStatus, 100);
                 }

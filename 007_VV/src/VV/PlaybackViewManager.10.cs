@@ -232,7 +232,7 @@ namespace VV
                 // selection is then narrowed to the cameras the user picked manually, if there are
                 // any.
                 if (m_maxNumOfCamInTxer == m_maxNumOfCamAllowedToSelected &&
-                    m_siteTreeViewManager.GetTxerTypeBySiteID(m_siteObj.SiteID) != TxerTypes.TvtComponaniesSurveillanceServer)
+                    m_siteTreeViewManager.GetTxerTypeBySiteID(m_siteObj.SiteID) != TxerTypes.Tvt)
                 {
                     // A null camMask is treated as unrestricted; no per-account filter is applied
                     // in that case.
@@ -493,13 +493,13 @@ namespace VV
                             }
                             else
                             {
-                                // With no HDD, the state is reset, the owner is told through kc,
+                                // With no HDD, the state is reset, the owner is told through OnPlaybackErrorEvent,
                                 // and the disconnect is flagged as manual so it is not treated as
                                 // an unexpected drop.
                                 this.m_currentState = State.None;
-                                if (this.kc != null)
+                                if (this.OnPlaybackErrorEvent != null)
                                 {
-                                    kc.Invoke(sdkIndex, PlaybackError.HDDNotFound);
+                                    OnPlaybackErrorEvent.Invoke(sdkIndex, PlaybackError.HDDNotFound);
                                 }
                                 m_isManualDisconnect = true;
                                 this.m_sdkContainer.Disconnect();
@@ -549,13 +549,13 @@ namespace VV
                         this.m_keepAliveTimer.Start();
                         this.m_eventManager.ResetAllPlaybackEventStatus();
                         this.m_playbackEventIndicatorExCtrl.ResetEventStatus();
-                        if (kg != null)
+                        if (OnPlaybackEvent != null)
                         {
-                            kg.Invoke(false);
+                            OnPlaybackEvent.Invoke(false);
                         }
-                        if (kh != null)
+                        if (OnAudioEnabledEvent != null)
                         {
-                            kh.Invoke(false);
+                            OnAudioEnabledEvent.Invoke(false);
                         }
                         // A clone is passed, so the view control cannot change the saved
                         // selection.
@@ -565,18 +565,18 @@ namespace VV
                         this.UpdateScreenMode();
                     }
                     break;
-                // Playback ended on the device side. The end-of-playback notice through kb appears
+                // Playback ended on the device side. The end-of-playback notice (OnShowEndOfPlaybackEvent) appears
                 // only when the user did not stop playback. The log is then reloaded from the
                 // search start time.
-                case State.Playback:
+                case State.DoPlayback:
                     {
                         m_playbackLogCtrl.Enabled = true;
                         if (!m_isStoppedPlaybackByUser)
                         {
                             MelveTix.AsyncLogWriter.logMessage(this, "Show end of playback");
-                            if (kb != null)
+                            if (OnShowEndOfPlaybackEvent != null)
                             {
-                                kb.Invoke(sdkIndex);
+                                OnShowEndOfPlaybackEvent.Invoke(sdkIndex);
                             }
                         }
                         
@@ -585,21 +585,21 @@ namespace VV
                         this.m_searchPlaybackTimeManager.ShowTimeSelectionGUI(false);
                         this.m_eventManager.ResetAllPlaybackEventStatus();
                         this.m_playbackEventIndicatorExCtrl.ResetEventStatus();
-                        if (kg != null)
+                        if (OnPlaybackEvent != null)
                         {
-                            kg.Invoke(false);
+                            OnPlaybackEvent.Invoke(false);
                         }
                         this.m_playbackViewListTreeView.Enabled = true;
 
                         this.GetRemotePlaybackLog(
                             this.m_connectedUnitID, this.m_searchStartDateTime, this.m_isNeedToShowRecordLogInMiddle);
-                        if (kh != null)
+                        if (OnAudioEnabledEvent != null)
                         {
-                            kh.Invoke(false);
+                            OnAudioEnabledEvent.Invoke(false);
                         }
                     }
                     break;
-                case State.SearchPlayback:
+                case State.DoSearchPlayback:
                     {
                         // SearchingPlayback is set before the camera check. If no camera is
                         // selected, the method returns early and the state stays at
@@ -633,13 +633,13 @@ namespace VV
                                 }
                                 m_playbackLogCtrl.Enabled = false;
                                 this.m_searchPlaybackTimeManager.EnableControl(false);
-                                this.m_ic.LogUserOperation(UserOperation.PlaybackMultipleCamerasOnNXR, m_nxrObj.name, "");
+                                this.m_ic.LogUserOperation(UserOperation.PlaybackNXRVideo, m_nxrObj.name, "");
                                 this.m_sdkContainer.StartPlayback(
                                     m_searchPlaybackStartDateTime, camMask, SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
                             }
                             else
                             {
-                                this.m_ic.LogUserOperation(UserOperation.PlaybackMultipleCamerasOnNXR, m_nxrObj.name, "");
+                                this.m_ic.LogUserOperation(UserOperation.PlaybackNXRVideo, m_nxrObj.name, "");
                                 // The single-camera index is reduced modulo the NXR section size,
                                 // so a camera in a later section maps to its bit within the
                                 // current section. Example: with a section size of 16, camera 18
@@ -672,7 +672,7 @@ namespace VV
                                 m_playbackLogCtrl.Enabled = false;
                                 this.m_searchPlaybackTimeManager.EnableControl(false);
                                 this.m_ic.LogUserOperation(
-                                    UserOperation.PlayBack,
+                                    UserOperation.PlaybackVideo,
                                     this.m_searchPlaybackStartDateTime.ToString("dd/MM/yyyy HH:mm:ss"),
                                     this.m_siteIDGoingToConnect);
                                 this.m_sdkContainer.StartPlayback(
@@ -689,7 +689,7 @@ namespace VV
                                     if (camRight[m_actualCamIndexForSingleCamPlayback])
                                     {
                                         this.m_ic.LogUserOperation(
-                                            UserOperation.PlayBack,
+                                            UserOperation.PlaybackVideo,
                                             this.m_searchPlaybackStartDateTime.ToString("dd/MM/yyyy HH:mm:ss"),
                                             this.m_siteIDGoingToConnect);
                                         this.m_sdkContainer.StartPlayback(
@@ -700,7 +700,7 @@ namespace VV
                                 else
                                 {
                                     this.m_ic.LogUserOperation(
-                                            UserOperation.PlayBack,
+                                            UserOperation.PlaybackVideo,
                                             this.m_searchPlaybackStartDateTime.ToString("dd/MM/yyyy HH:mm:ss"),
                                             this.m_siteIDGoingToConnect);
                                     // In other modes the mask covers every camera the site rights

@@ -423,8 +423,8 @@ namespace VV{
 
             // Listeners are told the new full-screen state and screen. ShowMainScreen reports
             // false with no screen.
-            if (jw != null) {
-                jw(this, show, screen);
+            if (OnFullScreenStatusChangedEvent != null) {
+                OnFullScreenStatusChangedEvent(this, show, screen);
             }
         }
 
@@ -456,8 +456,8 @@ namespace VV{
             AlwaysShowTimeChart(true);
             m_popUpPanelEx.ShowMainScreen();
 
-            if (jw != null) {
-                jw(this, false, null);
+            if (OnFullScreenStatusChangedEvent != null) {
+                OnFullScreenStatusChangedEvent(this, false, null);
             }
         }
 

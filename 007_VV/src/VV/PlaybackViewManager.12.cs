@@ -253,12 +253,12 @@ namespace VV
             {
                 switch (option)
                 {
-                    case FootageExtractionCtrl.FootageExtractionResumeForm.ResumeOptions.Resume:
+                    case FootageExtractionCtrl.FootageExtractionResumeForm.ResumeOptions.ResumeNow:
                         {
                             m_footageExtracionForTvtForm.ResumeNow();
                             break;
                         }
-                    case FootageExtractionCtrl.FootageExtractionResumeForm.ResumeOptions.Clear:
+                    case FootageExtractionCtrl.FootageExtractionResumeForm.ResumeOptions.ClearResume:
                         {
                             m_footageExtracionForTvtForm.ClearResume();
                             break;
@@ -292,11 +292,11 @@ namespace VV
                 // sent.
                 if (start)
                 {
-                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.TelEye_PlayBack_Backup_Extraction, "Start:" + info.Path + info.FileName);
+                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.ExtractFootage, "Start:" + info.Path + info.FileName);
                 }
                 else
                 {
-                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.TelEye_PlayBack_Backup_Extraction, "Stop");
+                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.ExtractFootage, "Stop");
                 }
             }
             catch { }
@@ -316,7 +316,7 @@ namespace VV
         {
             if (GetIsConnectedTvt())
             {
-                BackupTVTVideo(false, FootageExtractionCtrl.FootageExtractionResumeForm.ResumeOptions.Resume);
+                BackupTVTVideo(false, FootageExtractionCtrl.FootageExtractionResumeForm.ResumeOptions.ResumeNow);
             }
             else
             {
@@ -342,7 +342,7 @@ namespace VV
                     m_playbackLogCtrl.Enabled = false;
                     m_searchPlaybackTimeManager.EnableControl(false);
                     UpdateSiteName();
-                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.TelEye_PlayBack_GetModuleVideo, m_nxrObj.name, string.Empty);
+                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.PlaybackNXRVideo, m_nxrObj.name, string.Empty);
                     // Precedence: % binds tighter than <<, so this is 1 << (index %
                     // MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR); e.g. if the section size were 16,
                     // index 18 gives 1 << 2 = 4, the third camera of its section.
@@ -374,7 +374,7 @@ namespace VV
                     {
                         m_playbackLogCtrl.Enabled = false;
                         m_searchPlaybackTimeManager.EnableControl(false);
-                        m_ic.LogUserOperation(GarraRex.Objects.UserOperation.TelEye_PlayBack_CamConnect, m_searchStartDateTime.ToString("dd/MM/yyyy HH:mm:ss"), m_siteIDGoingToConnect);
+                        m_ic.LogUserOperation(GarraRex.Objects.UserOperation.PlaybackVideo, m_searchStartDateTime.ToString("dd/MM/yyyy HH:mm:ss"), m_siteIDGoingToConnect);
                         m_sdkContainer.StartPlayback(m_searchStartDateTime, (uint)camMask, SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
                     }
                 }
@@ -391,13 +391,13 @@ namespace VV
                         bool[] camAccessRight = m_siteTreeViewManager.GetCameraAccessRight(m_siteIDGoingToConnect);
                         if ((camAccessRight[m_actualCamIndexForSingleCamPlayback]))
                         {
-                            m_ic.LogUserOperation(GarraRex.Objects.UserOperation.TelEye_PlayBack_CamConnect, m_searchStartDateTime.ToString("dd/MM/yyyy HH:mm:ss"), m_siteIDGoingToConnect);
+                            m_ic.LogUserOperation(GarraRex.Objects.UserOperation.PlaybackVideo, m_searchStartDateTime.ToString("dd/MM/yyyy HH:mm:ss"), m_siteIDGoingToConnect);
                             m_sdkContainer.StartPlayback(m_searchStartDateTime, (uint)(1 << m_actualCamIndexForSingleCamPlayback), SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
                         }
                     }
                     else
                     {
-                        m_ic.LogUserOperation(GarraRex.Objects.UserOperation.TelEye_PlayBack_CamConnect, m_searchStartDateTime.ToString("dd/MM/yyyy HH:mm:ss"), m_siteIDGoingToConnect);
+                        m_ic.LogUserOperation(GarraRex.Objects.UserOperation.PlaybackVideo, m_searchStartDateTime.ToString("dd/MM/yyyy HH:mm:ss"), m_siteIDGoingToConnect);
                         // Older recorders play every camera the site grants, sent as one bit mask.
                         m_sdkContainer.StartPlayback(m_searchStartDateTime, ConvertCamAccessRightListToMask(m_siteTreeViewManager.GetCameraAccessRight(m_siteIDGoingToConnect)), SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
                     }

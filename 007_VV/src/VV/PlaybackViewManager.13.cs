@@ -734,7 +734,7 @@ namespace VV
 
         public bool GetIsAnySiteConnected()
         {
-            if (m_sdkContainer.GetState() == SDKContainer.ConnectionState.Disconnected)
+            if (m_sdkContainer.GetState() == SDKContainer.SDKState.Idle)
             {
                 return false;
             }

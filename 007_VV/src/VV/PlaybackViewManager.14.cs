@@ -169,9 +169,9 @@ namespace VV
         private void m_sdkContainer_OnComPortRunTimeDataRecievedEvent(int sdkIndex, SDKContainer.SearchDataInfoTypes dataType, short camNum, string camName, bool isLiveData, DateTime startDateTime, string data)
         {
             // The event is only forwarded when there is a subscriber.
-            if (kj != null)
+            if (OnComPortRunTimeDataRecievedEvent != null)
             {
-                kj(this, sdkIndex, dataType, camNum, camName, isLiveData, startDateTime, data);
+                OnComPortRunTimeDataRecievedEvent(this, sdkIndex, dataType, camNum, camName, isLiveData, startDateTime, data);
             }
         }
 
@@ -203,8 +203,8 @@ namespace VV
 
         private void m_playbackLogCtrl_OnBackupSelectedDateTimeEvent(DateTime playbackStartDateTime)
         {
-            if (jx != null)
-                jx(playbackStartDateTime);
+            if (OnBackupSelectedDateTimeEvent != null)
+                OnBackupSelectedDateTimeEvent(playbackStartDateTime);
         }
 
         public void SetTopMost(bool topMost)
@@ -416,17 +416,17 @@ namespace VV
         #region Implement Playback_Ctrl control interface
         public void ClickBackward()
         {
-            this.m_playbackCtrl.SetPlaybackCtrlState(PlaybackCtrl2.PlaybackCtrl2.PlaybackCtrlState.Rewind);//Backward
+            this.m_playbackCtrl.SetPlaybackCtrlState(PlaybackCtrl2.PlaybackCtrl2.PlaybackCtrlState.Backwarding);//Backward
         }
 
         public void ClickPause()
         {
-            this.m_playbackCtrl.SetPlaybackCtrlState(PlaybackCtrl2.PlaybackCtrl2.PlaybackCtrlState.Pause);//Pause
+            this.m_playbackCtrl.SetPlaybackCtrlState(PlaybackCtrl2.PlaybackCtrl2.PlaybackCtrlState.Paused);//Pause
         }
 
         public void ClickForward()
         {
-            this.m_playbackCtrl.SetPlaybackCtrlState(PlaybackCtrl2.PlaybackCtrl2.PlaybackCtrlState.FastForward);//Forward
+            this.m_playbackCtrl.SetPlaybackCtrlState(PlaybackCtrl2.PlaybackCtrl2.PlaybackCtrlState.FastForwarding1);//Forward
         }
 
         public void ClickStop()
@@ -481,7 +481,7 @@ namespace VV
                 // lookup exception also gives false.
                 if (m_isConnectedNXR || m_siteObj == null)
                     return false;
-                return (m_siteTreeViewManager.GetTxerTypeBySiteID(m_siteObj.SiteID) == TxerTypes.TVT) ? true : false;
+                return (m_siteTreeViewManager.GetTxerTypeBySiteID(m_siteObj.SiteID) == TxerTypes.Tvt) ? true : false;
             }
             catch
             {
@@ -579,7 +579,7 @@ namespace VV
             {
                 m_playbackExtraInfoTimer = new System.Windows.Forms.Timer();
                 m_playbackExtraInfoTimer.Interval = 2000;
-                m_playbackExtraInfoTimer.Tick += new EventHandler(m_playbackExtraInfoTimer_Tick);
+                m_playbackExtraInfoTimer.Tick += new System.EventHandler(m_playbackExtraInfoTimer_Tick);
             }
 
             // Each call toggles the logging on or off. The timer is created once, on the first
@@ -621,12 +621,12 @@ namespace VV
                     SiteObj siteObj = m_siteTreeViewManager.GetSiteObjectBySiteID(m_siteIDGoingToConnect);                    
                     // The figures are queried for a zero-length range at the current frame time,
                     // keyed by the site serial number and the camera index.
-                    List<CountStatCollection> listCountStat = m_videoAnalyticsManager.ReportGetCountStat(new VideoAnalyticsManager.VideoAnalysticReportKey(siteObj.Serial_Num, tmpCamIdx), currentPlaybackDateTime, currentPlaybackDateTime, CountStatType.Immediate, true);
+                    List<CountStatCollection> listCountStat = m_videoAnalyticsManager.ReportGetCountStat(new VideoAnalyticsManager.VideoAnalysticReportKey(siteObj.Serial_Num, tmpCamIdx), currentPlaybackDateTime, currentPlaybackDateTime, CountStatType.k1Sec, true);
                     for (int i = 0; i < listCountStat.Count; ++i)
                     {
                         for (int j = 0; j < listCountStat[i].mItems.Count; ++j)
                         {
-                            AsyncLogWriter.logPeopleCounting(this, "B.Datetime=" + listCountStat[i].mBeginTime.ToString("dd/MM/yyyy HH:mm:ss") + ",In=" + listCountStat[i].mItems[j].mCountIn + ",Out=" + listCountStat[i].mItems[j].mCountOut + ",State=" + listCountStat[i].mItems[j].mState, AsyncLogWriter.DebugFilterTypes.Video, AsyncLogWriter.DebugFilterLevels.Error);
+                            AsyncLogWriter.logPeopleCounting(this, "B.Datetime=" + listCountStat[i].mBeginTime.ToString("dd/MM/yyyy HH:mm:ss") + ",In=" + listCountStat[i].mItems[j].mCountIn + ",Out=" + listCountStat[i].mItems[j].mCountOut + ",State=" + listCountStat[i].mItems[j].mState, AsyncLogWriter.DebugFilterTypes.PeopleCounting, AsyncLogWriter.DebugFilterLevels.ERROR);
                         }
                     }
                 }
@@ -704,13 +704,13 @@ namespace VV
                         {
                             // For NXR sites, camera index 0 is used in the report key. The serial
                             // number resolved above identifies the camera.
-                            List<CountStatCollection> listCountStat = m_videoAnalyticsManager.ReportGetCountStat(new VideoAnalyticsManager.VideoAnalysticReportKey(serialNo, 0), currentPlaybackDateTime, currentPlaybackDateTime, CountStatType.Immediate, true);
+                            List<CountStatCollection> listCountStat = m_videoAnalyticsManager.ReportGetCountStat(new VideoAnalyticsManager.VideoAnalysticReportKey(serialNo, 0), currentPlaybackDateTime, currentPlaybackDateTime, CountStatType.k1Sec, true);
 
                             for (int i = 0; i < listCountStat.Count; ++i)
                             {
                                 for (int j = 0; j < listCountStat[i].mItems.Count; ++j)
                                 {
-                                    AsyncLogWriter.logPeopleCounting(this, "B.Datetime=" + listCountStat[i].mBeginTime.ToString("dd/MM/yyyy HH:mm:ss") + ",In=" + listCountStat[i].mItems[j].mCountIn + ",Out=" + listCountStat[i].mItems[j].mCountOut + ",State=" + listCountStat[i].mItems[j].mState, AsyncLogWriter.DebugFilterTypes.Video, AsyncLogWriter.DebugFilterLevels.Error);
+                                    AsyncLogWriter.logPeopleCounting(this, "B.Datetime=" + listCountStat[i].mBeginTime.ToString("dd/MM/yyyy HH:mm:ss") + ",In=" + listCountStat[i].mItems[j].mCountIn + ",Out=" + listCountStat[i].mItems[j].mCountOut + ",State=" + listCountStat[i].mItems[j].mState, AsyncLogWriter.DebugFilterTypes.PeopleCounting, AsyncLogWriter.DebugFilterLevels.ERROR);
                                 }
                             }
                         }

@@ -207,6 +207,10 @@ namespace VV
         /// The add and remove accessors forward to the kn backing delegate, so raising the event
         /// means invoking kn.
         /// </summary>
+        private CaptureClickedEvent kn;
+        private PlaybackThumbnailReceivedEvent ko;
+        private AddBookMarkEvent kp;
+
         public event CaptureClickedEvent OnCaptureClickedEvent
         {
             add { this.kn += value; }

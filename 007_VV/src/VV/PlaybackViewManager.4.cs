@@ -70,9 +70,9 @@ namespace VV
         private void m_playbackLogCtrl_OnSaveProductionReportEvent(int camIndex, string testerName, string remark,
             bool isPass)
         {
-            if (ProjectGlobal.ProjectGlobal.IS_PRODUCTION_VER && IsLoadProductionReport && m_ProductionReport_OnSaveReportEvent != null)
+            if (ProjectGlobal.ProjectGlobal.IS_PRODUCTION_VER && IsLoadProductionReport && OnSaveProductionReportEvent != null)
             {
-                m_ProductionReport_OnSaveReportEvent(m_siteTreeViewManager.GetSiteObjectBySiteID(m_siteIDGoingToConnect).Serial_Num, testerName, remark, isPass);
+                OnSaveProductionReportEvent(m_siteTreeViewManager.GetSiteObjectBySiteID(m_siteIDGoingToConnect).Serial_Num, testerName, remark, isPass);
             }
         }
 
@@ -363,9 +363,9 @@ namespace VV
 
         private void m_playbackLogCtrl_OnHideShowSiteSelectionEvent(bool isHide)
         {
-            if (m_UpdateSiteSelectionState_OnSendEvent != null)
+            if (OnHideShowSiteSelectionEvent != null)
             {
-                m_UpdateSiteSelectionState_OnSendEvent(isHide);
+                OnHideShowSiteSelectionEvent(isHide);
             }
         }
 
@@ -957,7 +957,7 @@ namespace VV
         private void m_btnCapture_Click(object sender, EventArgs e)
         {
             int idx = (int)(((Button)sender).Tag);
-            if (m_CaptureImage_OnSendEvent != null) m_CaptureImage_OnSendEvent(this, idx);
+            if (kn != null) kn(this, idx);
         }      
     }    
 }

@@ -422,7 +422,7 @@ namespace VV
 		/// </summary>
 		private void m_sdkContainer_OnPlaybackThumbnailReceivedEvent(object sender, UInt16 camIdx, Image image, short rtnCode, DateTime camDateTime, string camName, ulong camImageSize, SDKContainer.PlaybackThumbnailImageTypes camImageType, SDKContainer.PlaybackThumbnailImageResolutions camResolution, SDKContainer.ThumbnailType type, UInt32 faceId, VV.Face.NetFrameFooterInfo footer, int state)
 		{
-			int playbackCtrlState = m_playbackCtrl.GetPlaybackCtrlState();
+			int playbackCtrlState = (int)m_playbackCtrl.GetPlaybackCtrlState();
 			if (state == 2)
 			{
 				#region face detection video play
@@ -723,7 +723,7 @@ namespace VV
 		private void LogAddFootageExtration(FootageExtractionCtrl.FootageExtractionManager.FootageExtractionInfo info)
 		{
 			string remark = GetRemarkStringForFootageExtractionLog(info);
-			m_ic.LogUserOperation(GarraRex.Objects.UserOperation.UO_CREATE_OVERLAP_EXPORT_BACKUP_TO_DVD,
+			m_ic.LogUserOperation(GarraRex.Objects.UserOperation.AddRemoteFootageExtraction,
 				remark, info.SiteID);
 		}
 		
@@ -772,7 +772,7 @@ namespace VV
 				errMsg = LangTranslationLib.LangTranslator.Translate("Disconnected");
 				MessageBox.Show(LangTranslationLib.LangTranslator.Translate("Extraction error") + ":" + errMsg + " (" + extractionResult.ToString() + ")");
 
-				((FootageExtractionWithResumeForm)sender).SetFootageExtractionFormStatus(FootageExtractionCtrl.FootageExtractionCtrl.FootageExtractionFormStatus.Error);
+				((FootageExtractionWithResumeForm)sender).SetFootageExtractionFormStatus(FootageExtractionCtrl.FootageExtractionCtrl.FootageExtractionFormStatus.WaitingForExtraction);
                 ((FootageExtractionWithResumeForm)sender).SetEnableSiteSelection(true);
             }
             else
@@ -797,7 +797,7 @@ namespace VV
 
 		private void LogStartFootageExtration()
 		{
-			m_ic.LogUserOperation(GarraRex.Objects.UserOperation.UO_START_EXPORT_RECORDING_BACKUP_TO_DVD,
+			m_ic.LogUserOperation(GarraRex.Objects.UserOperation.StartRemoteFootageExtraction,
 				GetLogRemarkInfo());
 		}
 		

@@ -10,6 +10,7 @@ using MelveTix;
 using FenriNia;
 using ProjectGlobal;
 using LangTranslationLib;
+using LangTranslator = LangTranslationLib.LangTranslator;
 using GarraRex.Objects;
 using System.Timers;
 using static GarraRex.NetworkManager.ServerPacketManager;
@@ -63,7 +64,7 @@ namespace VV
         }
         private void ResumePausedPlayback()
         {
-            this.m_playbackCtrl.SetPlaybackCtrlState(PlaybackCtrl2.PlaybackCtrl2.PlaybackCtrlState.Playing);
+            this.m_playbackCtrl.SetPlaybackCtrlState(PlaybackCtrl2.PlaybackCtrl2.PlaybackCtrlState.Playbacking);
         }
         private void PausePlayback()
         {
@@ -155,9 +156,9 @@ namespace VV
         }
         private void m_popUpPanelEx_OnFullScreenEvent(bool show, Screen screen)
         {
-            if (this.jw != null)
+            if (this.OnFullScreenStatusChangedEvent != null)
             {
-                this.jw(this, show, screen);
+                this.OnFullScreenStatusChangedEvent(this, show, screen);
             }
         }
         private void m_sdkContainer_OnFootagePasswordProtectionEnableSettingEvent(object sender, int sdkIndex, bool enable)
@@ -278,9 +279,9 @@ namespace VV
         }
         private void m_playbackLogCtrl_OnBookmarkClickedEvent(string bookmarkListString)
         {
-            if (this.ki != null)
+            if (this.OnBookmarkClickedEvent != null)
             {
-                this.ki(bookmarkListString, this.m_logDisplayMode == PlaybackViewManager.LogDisplayMode.MIN);
+                this.OnBookmarkClickedEvent(bookmarkListString, this.m_logDisplayMode == PlaybackViewManager.LogDisplayMode.MIN);
             }
         }
         private void m_playbackInfoCtrl_OnCancelLoadingEvent()
@@ -316,9 +317,9 @@ namespace VV
         }
         private void m_searchPlaybackTimeManager_OnAudioEnabledEvent(object sender, string unitID, bool isAudioEnabled)
         {
-            if (this.kh != null)
+            if (this.OnAudioEnabledEvent != null)
             {
-                this.kh(isAudioEnabled);
+                this.OnAudioEnabledEvent(isAudioEnabled);
             }
             this.m_sdkContainer.SetAudioReceptionStart(isAudioEnabled);
             if (!isAudioEnabled)
@@ -552,9 +553,9 @@ namespace VV
             this.m_garraRexAccountRight = accountRights;
             if (!this.m_garraRexAccountRight.groupRight[Convert.ToInt32(SDKContainer.GroupRights.Playback)] && !this.m_garraRexAccountRight.groupRight[Convert.ToInt32(SDKContainer.GroupRights.VideoBackup)])
             {
-                if (this.kc != null)
+                if (this.OnPlaybackErrorEvent != null)
                 {
-                    this.kc(sdkIndex, PlaybackViewManager.PlaybackError.NoUserRight);
+                    this.OnPlaybackErrorEvent(sdkIndex, PlaybackViewManager.PlaybackError.NoUserRight);
                 }
                 MelveTix.AsyncLogWriter.logMessage(this, "Playback disconnect4-m_sdkContainer_OnAccountInfoReceivedEvent");
                 this.m_isManualDisconnect = true;

@@ -262,7 +262,7 @@ namespace VV
                             // The site name is refreshed before the playback start is logged and
                             // StartPlayback is called, so the playback view shows the right label.
                             UpdateSiteName();
-                            m_ic.LogUserOperation(UserOperation.StartNXRPlayback, m_nxrObj.name, string.Empty);
+                            m_ic.LogUserOperation(UserOperation.PlaybackNXRVideo, m_nxrObj.name, string.Empty);
                             m_sdkContainer.StartPlayback(playbackStartDateTime, bitMask, SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
                         }
                         return;
@@ -270,7 +270,7 @@ namespace VV
                     m_playbackLogCtrl.Enabled = false;
                     m_searchPlaybackTimeManager.EnableControl(false);
                     UpdateSiteName();
-                    m_ic.LogUserOperation(UserOperation.StartNXRPlayback, m_nxrObj.name, string.Empty);
+                    m_ic.LogUserOperation(UserOperation.PlaybackNXRVideo, m_nxrObj.name, string.Empty);
                     // In single-cam NXR mode, only one bit is set: the camera's index within its
                     // section.
                     m_sdkContainer.StartPlayback(playbackStartDateTime, 1u << (m_actualCamIndexForSingleCamPlayback % Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR), SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
@@ -445,7 +445,7 @@ namespace VV
                         m_searchPlaybackTimeManager.EnableControl(false);
                         // The log entry records the start time as "dd/MM/yyyy HH:mm:ss" along with
                         // the site ID.
-                        m_ic.LogUserOperation(UserOperation.StartRemotePlayback, playbackStartDateTime.ToString("dd/MM/yyyy HH:mm:ss"), m_siteIDGoingToConnect);
+                        m_ic.LogUserOperation(UserOperation.PlaybackVideo, playbackStartDateTime.ToString("dd/MM/yyyy HH:mm:ss"), m_siteIDGoingToConnect);
                         m_sdkContainer.StartPlayback(playbackStartDateTime, bitMask, SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
                     }
                 }
@@ -458,7 +458,7 @@ namespace VV
                     {
                         m_playbackLogCtrl.Enabled = false;
                         m_searchPlaybackTimeManager.EnableControl(false);
-                        m_ic.LogUserOperation(UserOperation.StartRemotePlayback, playbackStartDateTime.ToString("dd/MM/yyyy HH:mm:ss"), m_siteIDGoingToConnect);
+                        m_ic.LogUserOperation(UserOperation.PlaybackVideo, playbackStartDateTime.ToString("dd/MM/yyyy HH:mm:ss"), m_siteIDGoingToConnect);
                         m_sdkContainer.StartPlayback(playbackStartDateTime, 1u << m_actualCamIndexForSingleCamPlayback, SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
                     }
                 }
@@ -510,9 +510,9 @@ namespace VV
                 {
                     m_searchPlaybackTimeManager.SetSearchDateTime(newDateTime);
                     m_searchStartDateTime = newDateTime;
-                    if (kf != null)
+                    if (OnSwitchToPlaybackViewRequiredEvent != null)
                     {
-                        kf();
+                        OnSwitchToPlaybackViewRequiredEvent();
                     }
                     // Thumbnails are refreshed only in the default mode or the single-image face
                     // mode. The face mode narrows the camera list to the face-selected cameras.
@@ -554,7 +554,7 @@ namespace VV
             if ((selectedNode != null) && (selectedNode.Tag != null))
             {
                 Type tag = selectedNode.Tag.GetType();
-                if (tag == typeof(Global.TreeNodeType))
+                if (!m_siteTreeViewManager.GetIsSureRECSiteOrGroup(selectedNode.Tag))
                 {
                     // Level 2 is a site node. Serials from sureREC, ONVIF, MQ or MP go through an
                     // asynchronous NXR ID lookup. Other sites load their log directly from now.
@@ -631,7 +631,7 @@ namespace VV
                         }
                     }
                 }
-                else if (tag == typeof(Global.SureRecTreeNodeType))
+                else if (m_siteTreeViewManager.GetIsSureRECSiteOrGroup(selectedNode.Tag))
                 {
                     if (selectedNode.Level == 1)
                     {
@@ -668,11 +668,11 @@ namespace VV
                         }
                         else
                         {
-                            int num;
+                            int num = 0;
                             string str3 = "";
                             // A sureREC camera node gives the recorder ID and section. The section
                             // is kept so the log opens on that section.
-                            m_siteTreeViewManager.GetSureRecIDAndSectionInCam(selectedNode.Tag, out str3, out num);
+                            m_siteTreeViewManager.GetSureRecIDAndSectionInCam(selectedNode.Tag, ref str3, ref num);
                             if (str3 != "")
                             {
                                 m_siteIDGoingToConnect = str3;

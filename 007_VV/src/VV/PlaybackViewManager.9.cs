@@ -356,7 +356,7 @@ namespace VV
 
                                     UpdateSiteName();
 
-                                    m_ic.LogUserOperation(TO.UserOperation.RemoteNXRPlayback, m_nxrObj.name, string.Empty);
+                                    m_ic.LogUserOperation(TO.UserOperation.PlaybackNXRVideo, m_nxrObj.name, string.Empty);
                                     // The NXR mask bit is the camera's position inside its
                                     // section. For example, camID 20 gives bit 4.
                                     m_sdkContainer.StartPlayback(m_currentSelectedBookmark.startTime, (uint)(1 << ((int)m_currentSelectedBookmark.camID % Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR)), SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
@@ -517,7 +517,7 @@ namespace VV
                                             m_playbackLogCtrl.Enabled = false;
                                             m_searchPlaybackTimeManager.EnableControl(false);
 
-                                            m_ic.LogUserOperation(TO.UserOperation.StartPlayback, m_currentSelectedBookmark.startTime.ToString(Global.SEARCH_PLAYBACK_TIME_FORMAT), m_siteIDGoingToConnect);
+                                            m_ic.LogUserOperation(TO.UserOperation.PlaybackVideo, m_currentSelectedBookmark.startTime.ToString(Global.SDK_DATE_TIME_FORMAT), m_siteIDGoingToConnect);
                                             m_sdkContainer.StartPlayback(m_currentSelectedBookmark.startTime, (uint)iCamMask, SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
                                         }
 
@@ -535,13 +535,13 @@ namespace VV
                                             bool[] arrCamAccessRight = m_siteTreeViewManager.GetCameraAccessRight(m_siteIDGoingToConnect);
                                             if (arrCamAccessRight[m_actualCamIndexForSingleCamPlayback] == true)
                                             {
-                                                m_ic.LogUserOperation(TO.UserOperation.StartPlayback, m_currentSelectedBookmark.startTime.ToString(Global.SEARCH_PLAYBACK_TIME_FORMAT), m_siteIDGoingToConnect);
+                                                m_ic.LogUserOperation(TO.UserOperation.PlaybackVideo, m_currentSelectedBookmark.startTime.ToString(Global.SDK_DATE_TIME_FORMAT), m_siteIDGoingToConnect);
                                                 m_sdkContainer.StartPlayback(m_currentSelectedBookmark.startTime, (uint)(1 << m_actualCamIndexForSingleCamPlayback), SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
                                             }
                                         }
                                         else
                                         {
-                                            m_ic.LogUserOperation(TO.UserOperation.StartPlayback, m_currentSelectedBookmark.startTime.ToString(Global.SEARCH_PLAYBACK_TIME_FORMAT), m_siteIDGoingToConnect);
+                                            m_ic.LogUserOperation(TO.UserOperation.PlaybackVideo, m_currentSelectedBookmark.startTime.ToString(Global.SDK_DATE_TIME_FORMAT), m_siteIDGoingToConnect);
                                             // Without multi-camera mode, every camera the site
                                             // allows is played.
                                             m_sdkContainer.StartPlayback(m_currentSelectedBookmark.startTime, ConvertCamAccessRightListToMask(m_siteTreeViewManager.GetCameraAccessRight(m_siteIDGoingToConnect)), SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
@@ -596,7 +596,7 @@ namespace VV
                             {
                                 m_playbackLogCtrl.Enabled = false;
                                 m_searchPlaybackTimeManager.EnableControl(false);
-                                m_ic.LogUserOperation(TO.UserOperation.StartPlayback, m_searchDateTimeByOutside.ToString(Global.SEARCH_PLAYBACK_TIME_FORMAT), m_siteIDGoingToConnect);
+                                m_ic.LogUserOperation(TO.UserOperation.PlaybackVideo, m_searchDateTimeByOutside.ToString(Global.SDK_DATE_TIME_FORMAT), m_siteIDGoingToConnect);
                                 // Both branches wait one second on this thread before starting
                                 // playback. The only difference is the flag passed with the mask.
                                 Thread.Sleep(1000);
@@ -606,7 +606,7 @@ namespace VV
                             {
                                 m_playbackLogCtrl.Enabled = false;
                                 m_searchPlaybackTimeManager.EnableControl(false);
-                                m_ic.LogUserOperation(TO.UserOperation.StartPlayback, m_searchDateTimeByOutside.ToString(Global.SEARCH_PLAYBACK_TIME_FORMAT), m_siteIDGoingToConnect);
+                                m_ic.LogUserOperation(TO.UserOperation.PlaybackVideo, m_searchDateTimeByOutside.ToString(Global.SDK_DATE_TIME_FORMAT), m_siteIDGoingToConnect);
                                 Thread.Sleep(1000);
                                 m_playbackLogCtrl_OnPlaybackSelectedDateTimeEvent(m_searchDateTimeByOutside, true, iCamMask);
                             }
@@ -626,12 +626,12 @@ namespace VV
                                     // from the nearest recording.
                                     if (m_isPlaybackToExactSecond == true)
                                     {
-                                        m_ic.LogUserOperation(TO.UserOperation.StartPlayback, m_searchDateTimeByOutside.ToString(Global.SEARCH_PLAYBACK_TIME_FORMAT), m_siteIDGoingToConnect);
+                                        m_ic.LogUserOperation(TO.UserOperation.PlaybackVideo, m_searchDateTimeByOutside.ToString(Global.SDK_DATE_TIME_FORMAT), m_siteIDGoingToConnect);
                                         m_sdkContainer.StartPlayback(m_searchDateTimeByOutside, ConvertCamAccessRightListToMask(m_siteTreeViewManager.GetCameraAccessRight(m_siteIDGoingToConnect)), SDKContainer.PlaybackModes.PLAYBACK_MODE_2_SECOND); // PlaybackModes.PLAYBACK_MODE_2_SECOND for FF to that exact timing
                                     }
                                     else
                                     {
-                                        m_ic.LogUserOperation(TO.UserOperation.StartPlayback, m_searchDateTimeByOutside.ToString(Global.SEARCH_PLAYBACK_TIME_FORMAT), m_siteIDGoingToConnect);
+                                        m_ic.LogUserOperation(TO.UserOperation.PlaybackVideo, m_searchDateTimeByOutside.ToString(Global.SDK_DATE_TIME_FORMAT), m_siteIDGoingToConnect);
                                         m_sdkContainer.StartPlayback(m_searchDateTimeByOutside, ConvertCamAccessRightListToMask(m_siteTreeViewManager.GetCameraAccessRight(m_siteIDGoingToConnect)), SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
                                     }
                                 }
@@ -659,12 +659,12 @@ namespace VV
 
                                         if (m_isPlaybackToExactSecond == true)
                                         {
-                                            m_ic.LogUserOperation(TO.UserOperation.StartPlayback, m_searchDateTimeByOutside.ToString(Global.SEARCH_PLAYBACK_TIME_FORMAT), m_siteIDGoingToConnect);
+                                            m_ic.LogUserOperation(TO.UserOperation.PlaybackVideo, m_searchDateTimeByOutside.ToString(Global.SDK_DATE_TIME_FORMAT), m_siteIDGoingToConnect);
                                             m_sdkContainer.StartPlayback(m_searchDateTimeByOutside, (uint)(1 << m_actualCamIndexForSingleCamPlayback), SDKContainer.PlaybackModes.PLAYBACK_MODE_2_SECOND); // PlaybackModes.PLAYBACK_MODE_2_SECOND for FF to that exact timing
                                         }
                                         else
                                         {
-                                            m_ic.LogUserOperation(TO.UserOperation.StartPlayback, m_searchDateTimeByOutside.ToString(Global.SEARCH_PLAYBACK_TIME_FORMAT), m_siteIDGoingToConnect);
+                                            m_ic.LogUserOperation(TO.UserOperation.PlaybackVideo, m_searchDateTimeByOutside.ToString(Global.SDK_DATE_TIME_FORMAT), m_siteIDGoingToConnect);
                                             m_sdkContainer.StartPlayback(m_searchDateTimeByOutside, (uint)(1 << m_actualCamIndexForSingleCamPlayback), SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
                                         }
                                     }
@@ -695,12 +695,12 @@ namespace VV
                                         // The exact-second flag is cleared only on this NXR path.
                                         // The site path leaves it set.
                                         m_isPlaybackToExactSecond = false;
-                                        m_ic.LogUserOperation(TO.UserOperation.RemoteNXRPlayback, m_nxrObj.name, string.Empty);
+                                        m_ic.LogUserOperation(TO.UserOperation.PlaybackNXRVideo, m_nxrObj.name, string.Empty);
                                         m_sdkContainer.StartPlayback(m_searchDateTimeByOutside, (uint)(1 << ((int)m_actualCamIndexForSingleCamPlayback % Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR)), SDKContainer.PlaybackModes.PLAYBACK_MODE_2_SECOND); // PlaybackModes.PLAYBACK_MODE_2_SECOND for FF to that exact timing
                                     }
                                     else
                                     {
-                                        m_ic.LogUserOperation(TO.UserOperation.RemoteNXRPlayback, m_nxrObj.name, string.Empty);
+                                        m_ic.LogUserOperation(TO.UserOperation.PlaybackNXRVideo, m_nxrObj.name, string.Empty);
                                         m_sdkContainer.StartPlayback(m_searchDateTimeByOutside, (uint)(1 << ((int)m_actualCamIndexForSingleCamPlayback % Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR)), SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
                                     }
                                 }
@@ -849,7 +849,7 @@ namespace VV
         {
             try
             {
-                if (currentResumeOption == FootageExtractionCtrl.FootageExtractionResumeForm.ResumeOptions.Reset)
+                if (currentResumeOption == FootageExtractionCtrl.FootageExtractionResumeForm.ResumeOptions.ResumeNow)
                 {
                     if (GetIsConnectedTvt() == true)
                     {
@@ -864,7 +864,7 @@ namespace VV
                         m_remoteFootageExtractionWithResumeForm.ResumeSchecule();
                     }
                 }
-                else if (currentResumeOption == FootageExtractionCtrl.FootageExtractionResumeForm.ResumeOptions.Cancel)
+                else if (currentResumeOption == FootageExtractionCtrl.FootageExtractionResumeForm.ResumeOptions.ClearResume)
                 {
                     if (GetIsConnectedTvt() == true)
                     {

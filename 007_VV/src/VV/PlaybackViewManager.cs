@@ -125,68 +125,38 @@ namespace VV
 
 
 
-        public enum State
-        {
-            /// <summary>
-            /// The values are set explicitly, and 3 is not assigned. Reordering or inserting
-            /// members leaves the existing numbers unchanged. Any code that compares or stores
-            /// these as integers depends on keeping them as they are.
-            /// </summary>
-            PlaybackStopped     = 0,
-            PlaybackPaused      = 1,
-            PlaybackPlaying     = 2,
-            PlaybackSearchPlaying = 4,
-        }
-
-        public delegate void FullScreenStatusChangedEvent(bool bFullScreen);
         public event FullScreenStatusChangedEvent OnFullScreenStatusChangedEvent;
 
-        public delegate void BackupSelectedDateTimeEvent(DateTime dtBackupStartTime, DateTime dtBackupEndTime, bool isShowVideoCommentWhenBackup);
         public event BackupSelectedDateTimeEvent OnBackupSelectedDateTimeEvent;
 
-        public delegate void PopUpFormExCloseEvent();
         public event PopUpFormExCloseEvent OnPopUpFormExCloseEvent;
 
-        public delegate void SwitchToPlaybackViewRequiredEvent(GarraRex.Objects.SiteObj siteObj);
         public event SwitchToPlaybackViewRequiredEvent OnSwitchToPlaybackViewRequiredEvent;
 
-        public delegate void StopPlaybackEvent();
         public event StopPlaybackEvent OnStopPlaybackEvent;
 
-        public delegate void ShowEndOfPlaybackEvent();
         public event ShowEndOfPlaybackEvent OnShowEndOfPlaybackEvent;
 
-        public delegate void PlaybackErrorEvent(GarraRex.Objects.SiteObj siteObj);
         public event PlaybackErrorEvent OnPlaybackErrorEvent;
 
-        public delegate void DisconnectedEvent(GarraRex.Objects.SiteObj siteObj);
         public event DisconnectedEvent OnDisconnectedEvent;
 
-        public delegate void MouseRightClickEvent(System.Windows.Forms.MouseEventArgs mouseEventArgs, bool isBookmarkListSelected);
         public event MouseRightClickEvent OnMouseRightClickEvent;
 
-        public delegate void MouseLeftClickEvent(System.Windows.Forms.MouseEventArgs mouseEventArgs);
         public event MouseLeftClickEvent OnMouseLeftClickEvent;
 
-        public delegate void PlaybackEvent();
         public event PlaybackEvent OnPlaybackEvent;
 
-        public delegate void AudioEnabledEvent(bool isAudioEnabled);
         public event AudioEnabledEvent OnAudioEnabledEvent;
 
-        public delegate void BookmarkClickedEvent(object sender, EventArgs e);
         public event BookmarkClickedEvent OnBookmarkClickedEvent;
 
-        public delegate void ComPortRunTimeDataRecievedEvent();
         public event ComPortRunTimeDataRecievedEvent OnComPortRunTimeDataRecievedEvent;
 
-        public delegate void HideShowSiteSelectionEvent();
         public event HideShowSiteSelectionEvent OnHideShowSiteSelectionEvent;
 
-        public delegate void SaveProductionReportEvent(DateTime startingTime);
         public event SaveProductionReportEvent OnSaveProductionReportEvent;
 
-        public delegate void BackupTVTEvent(string strList, string strBackupStartTime, string strBackupEndTime);
         public event BackupTVTEvent OnBackupTVTEvent;
 
 

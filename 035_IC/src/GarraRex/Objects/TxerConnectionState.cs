@@ -8,7 +8,10 @@ namespace GarraRex.Objects
     /// </summary>
     public enum TxerTypes
     {
-        RX, NX, MX, CX, GX, Others, ONVIF, Tvt, MXC, RXS, MP , MQ, MP4, MP8
+        RX, NX, MX, CX, GX, Others, ONVIF, Tvt, MXC, RXS, MP , MQ, MP4, MP8,
+        // named by VV's playback view
+        GarraRexServer8704FamilyWith8Cams, GarraRexServer8708FamilyWith8Cams, Old_Txer,
+        NVR_XRAY, NVR_XRAY_Mini, NVR_Pro, NVR_PR_Pro, NVR_Mini, NVR_Premier, NVR_Standard
     }
 
     // For Center Site Connection 
