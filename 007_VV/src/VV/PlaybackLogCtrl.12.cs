@@ -362,7 +362,7 @@ namespace VV
             }
 
             // An empty tester name, from cancelling or leaving it blank, means no report is passed
-            // to qa.
+            // on.
             if (testerName != "" && this.OnSaveProductionReportEvent != null)
             {
                 this.OnSaveProductionReportEvent(this.m_selectedTnSearchCamIndex, testerName, remark, isPass);
@@ -370,7 +370,7 @@ namespace VV
         }
 
         /// <summary>
-        /// As with loading a chosen date, the view switches to day before ph is called.
+        /// As with loading a chosen date, the view switches to day before the log start is asked for.
         /// </summary>
         private void btnGoToBegin_Click(object sender, EventArgs e)
         {

@@ -64,6 +64,16 @@ namespace VV
 
         public delegate void SectionChangedEvent(int sectionIndex);
 
+        /// <summary>
+        /// Raised before a log page is asked for again (page keys and the reload button), and
+        /// before a log load the host may show a waiting image for; the argument is the page or
+        /// image index, 0 here.
+        /// </summary>
+        public delegate void PlaybackMenuPageRefreshRequestedEvent(int pageIndex);
+        public event PlaybackMenuPageRefreshRequestedEvent PlaybackMenuPageRefreshRequested;
+        public delegate void ShowWaitingImageEvent(int imageIndex);
+        public event ShowWaitingImageEvent onShowWaitingImage;
+
         // 02065 - BEGIN
         public delegate void ThumnailModeChangedEvent(ReqThumbnailModes mode);
         // 02065 - END

@@ -515,9 +515,9 @@ namespace VV
 
         private void closeRecordingLogToolStripButton_Click(object sender, EventArgs e)
         {
-            if (ArtCloseLogCtrlBtnEvent != null)
+            if (OnCloseRecordingLogEvent != null)
             {
-                ArtCloseLogCtrlBtnEvent();
+                OnCloseRecordingLogEvent();
             }
         }
 
@@ -600,9 +600,9 @@ namespace VV
         
         private void playbackVideoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ArtPlaybackSpecificTimeEvent != null)
+            if (OnPlaybackSelectedDateTimeEvent != null)
             {
-                ArtPlaybackSpecificTimeEvent(m_selectedDateTime, false, 0);
+                OnPlaybackSelectedDateTimeEvent(m_selectedDateTime, false, 0);
             }
             System.Console.WriteLine("Hide..............2");
             m_poperContainerForPlaybackThumbnail.Hide();
@@ -613,9 +613,9 @@ namespace VV
             // The duplicated recording selection is refreshed before the backup event is raised,
             // so handlers see the current selection.
             UpdateDuplicatedRecSelection();
-            if (ArtBackupTimeEvent != null)
+            if (OnBackupSelectedDateTimeEvent != null)
             {
-                ArtBackupTimeEvent(m_selectedDateTime);
+                OnBackupSelectedDateTimeEvent(m_selectedDateTime);
             }
         }
 
@@ -703,9 +703,9 @@ namespace VV
             recordingLogDateTimePanel.Invalidate();
             recordingLogBarPanel.Focus();
 
-            if (ArtEnableMultiCamPlaybackEvent != null)
+            if (OnMultiCamModeChangedEvent != null)
             {
-                ArtEnableMultiCamPlaybackEvent(
+                OnMultiCamModeChangedEvent(
                     toolStripButtonEnableMultiCamPlayback.Checked);
             }
         }
@@ -793,9 +793,9 @@ namespace VV
             String data,
             ref bool isSuccess)
         {
-            if (ArtRemoteDataSearchCtrlSearchStartEvent != null)
+            if (OnSearchStartEvent != null)
             {
-                ArtRemoteDataSearchCtrlSearchStartEvent(this, searchDataInfoType, startDateTime,
+                OnSearchStartEvent(this, searchDataInfoType, startDateTime,
                     stopDateTime, keyword, camNum, searchFilterOption, data,
                     ref isSuccess);
             }
