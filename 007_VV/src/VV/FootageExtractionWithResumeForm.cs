@@ -828,7 +828,7 @@ namespace VV
         /// </summary>
         public DialogResult ShowPasswordForm(ref string password)
         {
-            using (FootageExtractionCtrl.FootageExtractionPasswordForm form = new FootageExtractionCtrl.FootageExtractionPasswordForm())
+            using (FootageExtractionPasswordForm form = new FootageExtractionPasswordForm())
             {
                 DialogResult rst = form.ShowDialog();
                 if (rst == DialogResult.OK)

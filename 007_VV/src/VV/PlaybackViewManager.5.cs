@@ -1,4 +1,5 @@
 using System;
+using VV.Playback.PlaybackLogCtrl;
 using System.Collections.Generic;
 using VV.Playback;
 using System.Windows.Forms;
