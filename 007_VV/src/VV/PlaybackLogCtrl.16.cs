@@ -425,7 +425,7 @@ public partial class PlaybackLogCtrl
 
         this.mainTableLayoutPanel.ResumeLayout(false);
         this.displayPanel.ResumeLayout(false);
-        this.c.ResumeLayout(false);
+        this.tableLayoutPanelFaceDetection.ResumeLayout(false);
         this.buttonTableLayoutPanel.ResumeLayout(false);
         this.buttonTableLayoutPanel.PerformLayout();
         this.recordingLogTableLayoutPanel.ResumeLayout(false);

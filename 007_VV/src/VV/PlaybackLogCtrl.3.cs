@@ -199,7 +199,7 @@ namespace VV
         private DateTime m_recordingLogRangeStartDateTime = DateTime.Now;
         private DateTime m_recordingLogRangeEndDateTime = DateTime.Now;
 
-        private PlaybackThumbnailCtrl m_playbackThumbnailCtrl = new PlaybackThumbnailCtrl();
+        private TORTEVIO.PlaybackThumbnailCtrl m_playbackThumbnailCtrl = new TORTEVIO.PlaybackThumbnailCtrl();
 
         private System.Windows.Forms.Timer[] m_delayTNSearchZoomTimer = new System.Windows.Forms.Timer[
             Global.MAX_NUM_OF_RECORDING_LOG];

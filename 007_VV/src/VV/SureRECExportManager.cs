@@ -423,10 +423,10 @@ namespace VV
                                         // server type with default rates.
                                         if (items[++temp].Equals("***end***"))
                                         {
-                                            checkNXR.throughputType = NXR.ThroughputType.SERVER;
-                                            checkNXR.lanThroughput = NXR.ThroughputList.THROUGHPUT_384M;
-                                            checkNXR.broadbandThroughput = NXR.ThroughputList.THROUGHPUT_3M;
-                                            checkNXR.narrowbandThroughput = NXR.ThroughputList.THROUGHPUT_256K;
+                                            checkNXR.throughputType = NXR.ThroughputType.LAN;
+                                            checkNXR.lanThroughput = NXR.ThroughputList._100Mbps;
+                                            checkNXR.broadbandThroughput = NXR.ThroughputList._3Mbps;
+                                            checkNXR.narrowbandThroughput = NXR.ThroughputList._256Kbps;
                                         }
                                         else
                                         {
