@@ -86,7 +86,19 @@ namespace FenriNia
             //the transmitter event matrix statuses of GarraRex.NetworkManager's alarm packets, sent
             //as one byte; canceled takes 5, which triggering and triggered never make together
             TE_EVENT_STATUS_IDLE = 0,
-            TE_EVENT_STATUS_CANCELED = 5
+            TE_EVENT_STATUS_CANCELED = 5,
+
+            //the names VV's event manager (007) reads: a source that is not there, an alarm
+            //still waiting for its acknowledgement and one that has cleared but waits too
+            NotAvailable = Uninstalled,
+            Pending = Triggering,
+            PendingWithFault = TriggeringAndTampered,
+            CleanPending = Triggered,
+            CleanWithFault = TriggeredAndTampered,
+            PendingWithDisk = 4096,
+            PendingWithDiskStorageReminder = 8192,
+            PendingWithSitePollingFail = 16384,
+            ACKAlarm = 32768
         }
 
         //rule action enumerator
@@ -209,7 +221,27 @@ namespace FenriNia
             TE_EVENT_MATRIX_UVSS_FAN_ROI = 28,
             TE_EVENT_MATRIX_UVSS_OPER_ROI = 29,
             TE_EVENT_MATRIX_NSA = 30,
-            MAX_NUM_OF_EVENTS = 31
+            MAX_NUM_OF_EVENTS = 31,
+
+            //the names VV's event manager (007) reads, by the rows of its 16-row matrix: the
+            //alarm sensors (Burglar is the Alarm row), the other sensor rows 3 and 4, four
+            //relays in row 5, two enclosures in row 6, eight line-outs in row 11, one source
+            //in each of the others
+            Burglar = Alarm,
+            Panic = 3,
+            FireSensor = 4,
+            SmartRelay = 5,
+            TamperProofEnclosure = 6,
+            LineOut = 11,
+            Disk = 1,
+            DoorIsOpened = 7,
+            CentralStaffAssistanceAlarm = 8,
+            AdminGlsOpened = 9,
+            ClientGlsClosed = 10,
+            CentralDoorContactProblem = 12,
+            CentralCoverTamper = 13,
+            CentralPlugIn = 14,
+            GlobalEventIndicator = 15
         }
 
         //zone type

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using FenriNia.FenriNia;
+using static FenriNia.FenriNia;
 using com.garrarex.AnalyticMod;
 using GarraRex.Objects;
 
@@ -219,10 +219,6 @@ namespace VV
         {
             switch (type)
             {
-                case EventTypes.Alarm:
-                    m_currentEventMatrixInPlayback[sdkIndex][System.Convert.ToInt16(EventTypes.Alarm)][0].status = state;
-                    m_currentEventMatrixInPlayback[sdkIndex][System.Convert.ToInt16(EventTypes.Alarm)][0].eventDateTime = eventDateTime;
-                    break;
                 case EventTypes.Disk:
                     m_currentEventMatrixInPlayback[sdkIndex][System.Convert.ToInt16(EventTypes.Disk)][0].status = state;
                     m_currentEventMatrixInPlayback[sdkIndex][System.Convert.ToInt16(EventTypes.Disk)][0].eventDateTime = eventDateTime;
@@ -559,7 +555,7 @@ namespace VV
             // becomes event type 1002, and GetEventMatrixAnalytic maps 1002 back to 2 with % 1000.
             int eventType = anaTypeId + 1000;
             EventTypes type = (EventTypes)eventType;
-            m_currentEventMatrixAnalytic[engId][anaTypeId][0].status = state;
+            m_currentEventMatrixAnalytic[engId][anaTypeId][0].status = (EventStatus)state;
             m_currentEventMatrixAnalytic[engId][anaTypeId][0].eventDateTime = time;
             if (m_currentEventMatrixAnalytic[engId][anaTypeId][0].status != m_previousEventMatrixAnalytic[engId][anaTypeId][0].status)
             {
@@ -606,10 +602,6 @@ namespace VV
         {
             switch (type)
             {
-                case EventTypes.Alarm:
-                    m_currentEventMatrix[sdkIndex][System.Convert.ToInt16(EventTypes.Alarm)][0].status = state;
-                    m_currentEventMatrix[sdkIndex][System.Convert.ToInt16(EventTypes.Alarm)][0].eventDateTime = eventDateTime;
-                    break;
                 case EventTypes.Disk:
                     m_currentEventMatrix[sdkIndex][System.Convert.ToInt16(EventTypes.Disk)][0].status = state;
                     m_currentEventMatrix[sdkIndex][System.Convert.ToInt16(EventTypes.Disk)][0].eventDateTime = eventDateTime;

@@ -1,4 +1,4 @@
-using TvtSdkPackList;
+using static VV.TvtSdkPackList;
 using GarraRex.Objects;
 
 namespace VV

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using EventLogCtrl;
 using LangTranslationLib;
 using ProjectGlobal;
-using SDKContainer;
+using static VV.SDKContainer;
 using MelveTix;
 
 #endregion

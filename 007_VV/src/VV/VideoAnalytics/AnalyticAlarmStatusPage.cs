@@ -7,7 +7,7 @@ using com.garrarex.AnalyticMod;
 using CommonClass;
 using GarraRex.Objects;
 using FenriNia;
-using LanreTia.Modules.EXListView;
+using EXControls;
 
 namespace VV.VideoAnalytics
 {

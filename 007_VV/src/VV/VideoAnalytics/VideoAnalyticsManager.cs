@@ -6,7 +6,7 @@ using com.garrarex.AnalyticMod;
 using MelveTix;
 using LangTranslationLib;
 using IC;
-using SDKContainer;
+using static VV.SDKContainer;
 
 
 namespace VV.VideoAnalytics

@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 using GarraRex.NetworkManager;
-using GarraRex.NetworkManager.ServerPacketManager;
+using static GarraRex.NetworkManager.ServerPacketManager;
 using GarraRex.Objects;
 
 namespace VV.VideoComment
