@@ -98,7 +98,17 @@ namespace FenriNia
             PendingWithDisk = 4096,
             PendingWithDiskStorageReminder = 8192,
             PendingWithSitePollingFail = 16384,
-            ACKAlarm = 32768
+            ACKAlarm = 32768,
+
+            //the names the event suspension screen (007) reads: the test statuses of a sensor and
+            //a suspended alarm, and the names of the analytic alarm list, where an alarm that
+            //has ended is reset
+            TESTBEGIN = 65536,
+            TESTFINISH = 131072,
+            TESTCONFIRMED = 262144,
+            ALARMSUSPENDED = 524288,
+            EVENT_TRIGGERED = Triggering,
+            EVENT_RESET = Triggered
         }
 
         //rule action enumerator
@@ -241,7 +251,15 @@ namespace FenriNia
             CentralDoorContactProblem = 12,
             CentralCoverTamper = 13,
             CentralPlugIn = 14,
-            GlobalEventIndicator = 15
+            GlobalEventIndicator = 15,
+
+            //the names the event status window and the analytic alarm list (007) read
+            SENSOR = Alarm,
+            TYPE_FLOW = Counting,
+            TYPE_INTRUSION = Intrusion,
+            TYPE_LOITER = Loitering,
+            TYPE_MISSING = UnattendedObj,
+            TYPE_TAMPER = Tamper
         }
 
         //zone type

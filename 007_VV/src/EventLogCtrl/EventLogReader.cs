@@ -4,7 +4,6 @@ namespace EventLogCtrl
     using System.IO;
     using System.Text;
     using MelveTix;
-    using ProjectGlobal;
 
     /// <summary>
     /// Reads one event log file line by line. OpenEventLog must succeed before any other read
@@ -27,7 +26,9 @@ namespace EventLogCtrl
             ERR_CANNOT_DECODE_DATA,
             ERR_CANNOT_DECODE_DATETIME,
             ERR_RECORDING_LOG_FILE_IS_INCORRECT,
-            ERR_END_OF_STREAM // EOF
+            ERR_END_OF_STREAM, // EOF
+            // the name the remote log screen compares with
+            ERR_SUCCESS = ERR_NONE
         }
 
         public class EventLog

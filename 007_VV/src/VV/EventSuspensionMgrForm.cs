@@ -175,12 +175,12 @@ namespace VV
                         string eventName = EnvironmentManager.ConvertEventTypeToString(obj.SensorType);
                         // Source IDs index straight into the name arrays, so SetSensorList and
                         // SetCameraNameList must be called before this.
-                        if (obj.SensorType == SensorType.SENSOR)
+                        if (obj.SensorType == SensorType.Alarm)
                         {
                             obj.SensorName = eventName + " - " + m_sensorNameList[obj.ID];
                         }
-                        else if (obj.SensorType == SensorType.MOTION ||
-                                    obj.SensorType == SensorType.LOSSVIDEO ||
+                        else if (obj.SensorType == SensorType.Motion ||
+                                    obj.SensorType == SensorType.VideoLoss ||
                                     obj.SensorType == SensorType.CAMSENSOR)
                         {
                             obj.SensorName = eventName + " - " + m_camNameList[obj.ID];
@@ -378,7 +378,7 @@ namespace VV
                 sb.Append(" : suspense ");
                 // SuspensionTimeID must be a valid index into m_timeList, from 0 to 7.
                 sb.Append(m_timeList[m_insertSensorList[i].SuspensionTimeID]);
-                m_ic.LogUserOperation(UserOperation.UPDATE_EVENT_SUSPENSION_SETTING, sb.ToString(), m_connectedSiteID.ToString());
+                m_ic.LogUserOperation(UserOperation.AddEventSuspensionTimeSettings, sb.ToString(), m_connectedSiteID.ToString());
             }
             if (OnUpdateEventSuspensionSettingEvent != null)
             {
@@ -407,7 +407,7 @@ namespace VV
                 StringBuilder sb = new StringBuilder();
                 sb.Append(m_removeSensorList[i].SensorName);
                 sb.Append(" : remove suspension time");
-                m_ic.LogUserOperation(UserOperation.DELETE_EVENT_SUSPENSION_SETTING, sb.ToString(), m_connectedSiteID.ToString());
+                m_ic.LogUserOperation(UserOperation.DeleteEventSuspensionTimeSettings, sb.ToString(), m_connectedSiteID.ToString());
             }
             if (OnUpdateEventSuspensionSettingEvent != null)
             {
@@ -857,12 +857,12 @@ namespace VV
             {
                 for (int j = 0; j < eventMatrix[i].Length; j++)
                 {
-                    if (eventMatrix[i][j].status != FenriNia.FenriNia.EventStatus.NA)
+                    if (eventMatrix[i][j].status != FenriNia.FenriNia.EventStatus.Uninstalled)
                     {
                         // Camera-based types appear only for installed cameras, so SetInstalledCam
                         // must be called first with an entry for every column j.
-                        if ((i != (int)SensorType.MOTION &&
-                            i != (int)SensorType.LOSSVIDEO &&
+                        if ((i != (int)SensorType.Motion &&
+                            i != (int)SensorType.VideoLoss &&
                             i != (int)SensorType.CAMSENSOR) || m_installedCamList[j] == true)
                         {
                             EventSuspensionSensorObj obj = new EventSuspensionSensorObj();
@@ -871,12 +871,12 @@ namespace VV
                             obj.SiteID = siteID;
                             obj.Enable = false;
                             string eventName = EnvironmentManager.ConvertEventTypeToString(obj.SensorType);
-                            if (obj.SensorType == SensorType.SENSOR)
+                            if (obj.SensorType == SensorType.Alarm)
                             {
                                 obj.SensorName = eventName + " - " + m_sensorNameList[obj.ID];
                             }
-                            else if (obj.SensorType == SensorType.MOTION ||
-                                        obj.SensorType == SensorType.LOSSVIDEO)
+                            else if (obj.SensorType == SensorType.Motion ||
+                                        obj.SensorType == SensorType.VideoLoss)
                             {
                                 // Use the camera alias name when one is set
                                 if (GetCameraNameList(obj.ID) == string.Empty)
@@ -890,7 +890,7 @@ namespace VV
                                     obj.SensorName = eventName + " - " + GetCameraNameList(obj.ID);
                                 }
                             }
-                            else if (obj.SensorType == SensorType.DISK)
+                            else if (obj.SensorType == SensorType.HardDisk)
                             {
                                 // For DISK the ID is a DiskFullStatus value. NA leaves SensorName
                                 // unset.
@@ -919,8 +919,8 @@ namespace VV
                                 obj.SensorName = eventName;
                             }
 
-                            if (eventMatrix[i][j].status == FenriNia.FenriNia.EventStatus.ALARM
-                                || eventMatrix[i][j].status == FenriNia.FenriNia.EventStatus.ALARMCONFIRMED
+                            if (eventMatrix[i][j].status == FenriNia.FenriNia.EventStatus.Triggering
+                                || eventMatrix[i][j].status == FenriNia.FenriNia.EventStatus.Triggered
                                 || eventMatrix[i][j].status == FenriNia.FenriNia.EventStatus.TESTBEGIN
                                 || eventMatrix[i][j].status == FenriNia.FenriNia.EventStatus.TESTFINISH
                                 || eventMatrix[i][j].status == FenriNia.FenriNia.EventStatus.TESTCONFIRMED

@@ -101,11 +101,11 @@ namespace VV.Face
                 {
                     string drawingText = m_dateTime.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
                     SizeF size = e.Graphics.MeasureString(drawingText, m_panel.Font);
-                    EnvironmentManager.DrawOutlineText(e.Graphics, drawingText, m_panel.Font, new Point(1, (int)(m_panel.Height - size.Height - 5)), Brushes.Black, Brushes.Yellow);
+                    CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, drawingText, m_panel.Font, new Point(1, (int)(m_panel.Height - size.Height - 5)), Brushes.Black, Brushes.Yellow);
 
                     drawingText = m_siteName + "-C" + m_camNum;
                     size = e.Graphics.MeasureString(drawingText, m_panel.Font);
-                    EnvironmentManager.DrawOutlineText(e.Graphics, drawingText, m_panel.Font, new Point(1, 1), Brushes.Black, Brushes.Yellow);
+                    CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, drawingText, m_panel.Font, new Point(1, 1), Brushes.Black, Brushes.Yellow);
 
                     drawingText = "";
                     if (m_extraInfo != null)
@@ -115,7 +115,7 @@ namespace VV.Face
                             FaceData faceData = (FaceData)m_extraInfo;
                             drawingText = faceData.name;
                             size = e.Graphics.MeasureString(drawingText, m_panel.Font);
-                            EnvironmentManager.DrawOutlineText(e.Graphics, drawingText, m_panel.Font, new Point(1, (int)(size.Height * 1 + 5)), Brushes.Black, Brushes.Yellow);
+                            CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, drawingText, m_panel.Font, new Point(1, (int)(size.Height * 1 + 5)), Brushes.Black, Brushes.Yellow);
                         }
                         else if (m_type == Types.LPR)
                         {
@@ -131,7 +131,7 @@ namespace VV.Face
                             if (drawingText != "")
                             {
                                 size = e.Graphics.MeasureString(drawingText, m_panel.Font);
-                                EnvironmentManager.DrawOutlineText(e.Graphics, drawingText, m_panel.Font, new Point(1, (int)(size.Height * 1 + 5)), Brushes.Black, Brushes.Yellow);
+                                CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, drawingText, m_panel.Font, new Point(1, (int)(size.Height * 1 + 5)), Brushes.Black, Brushes.Yellow);
                             }
 
                             drawingText = "";
@@ -139,7 +139,7 @@ namespace VV.Face
                             {
                                 drawingText += lprData.alias.Replace("\n","");
                                 size = e.Graphics.MeasureString(drawingText, m_panel.Font);
-                                EnvironmentManager.DrawOutlineText(e.Graphics, drawingText, m_panel.Font, new Point(1, (int)(size.Height * 2 + 5)), Brushes.Black, Brushes.Yellow);
+                                CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, drawingText, m_panel.Font, new Point(1, (int)(size.Height * 2 + 5)), Brushes.Black, Brushes.Yellow);
                             }
                         }
                     }

@@ -102,14 +102,14 @@ namespace VV.Face
                     //write date time
                     s = m_dateTime.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
                     size = e.Graphics.MeasureString(s, m_panel.Font);
-                    EnvironmentManager.DrawOutlineText(e.Graphics, s, m_panel.Font,
+                    CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, s, m_panel.Font,
                                                     new Point(1, (int)(m_panel.Height - size.Height - 5)),
                                                     Brushes.Black, Brushes.Yellow);
 
                     //write site name and cam num
                     s = m_siteName + "-C" + m_camNum;
                     size = e.Graphics.MeasureString(s, m_panel.Font);
-                    EnvironmentManager.DrawOutlineText(e.Graphics, s, m_panel.Font,
+                    CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, s, m_panel.Font,
                                                     new Point(1, 1),
                                                     Brushes.Black, Brushes.Yellow);
 
@@ -124,7 +124,7 @@ namespace VV.Face
                             FaceData faceData = (FaceData)m_extraInfo;
                             s = faceData.name;
                             size = e.Graphics.MeasureString(s, m_panel.Font);
-                            EnvironmentManager.DrawOutlineText(e.Graphics, s, m_panel.Font,
+                            CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, s, m_panel.Font,
                                                             new Point(1, (int)(size.Height * 1 + 5)),
                                                             Brushes.Black, Brushes.Yellow);
                         }
@@ -143,7 +143,7 @@ namespace VV.Face
                             if (s != "")
                             {
                                 size = e.Graphics.MeasureString(s, m_panel.Font);
-                                EnvironmentManager.DrawOutlineText(e.Graphics, s, m_panel.Font,
+                                CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, s, m_panel.Font,
                                                                 new Point(1, (int)(size.Height * 1 + 5)),
                                                                 Brushes.Black, Brushes.Yellow);
                             }
@@ -154,7 +154,7 @@ namespace VV.Face
                             {
                                 s += lprData.alias.Replace("\n", "");
                                 size = e.Graphics.MeasureString(s, m_panel.Font);
-                                EnvironmentManager.DrawOutlineText(e.Graphics, s, m_panel.Font,
+                                CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, s, m_panel.Font,
                                                                 new Point(1, (int)(size.Height * 2 + 5)),
                                                                 Brushes.Black, Brushes.Yellow);
                             }

@@ -1225,7 +1225,7 @@ namespace VV.PTZ
             else
             {
                 // The ring is dimmed rather than grayed when the direction panel is disabled.
-                panelCircle.BackgroundImage = EnvironmentManager.ConvertToDim(VV.Properties.Resources.ptz_gb7);
+                panelCircle.BackgroundImage = CalroZa.EnvironmentManager.ConvertToDim(VV.Properties.Resources.ptz_gb7);
             }
 
             if (checkBoxAuto.Enabled == true)

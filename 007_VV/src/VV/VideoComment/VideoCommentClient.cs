@@ -146,7 +146,7 @@ namespace VV.VideoComment
         private void SecurityModeFlow()
         {
             m_status = Status.SEND_LOGIN_INFO;
-            m_networkManager.SendConnectionType(ConnectionType.NORMAL);
+            m_networkManager.SendConnectionType(ConnectionType.LAN);
 
             // With an empty password nothing more is sent here, and the state stays at
             // SEND_LOGIN_INFO waiting for a 'P' ack.

@@ -437,7 +437,9 @@ namespace GarraRex.Objects
     /// NetworkLoss.
     /// </summary>
     NetworkLoss = 15,
-    MaxTxerEvent = 16
+    MaxTxerEvent = 16,
+    // the camera's own sensor input, named by VV's event suspension screen
+    CAMSENSOR = 17
   }
   public enum SiteCheckResult
   {
