@@ -356,12 +356,12 @@ namespace VV
 
             // Starting and started both read as not ready. Every state other than these and init
             // failure reads as ready and shows the setup count.
-            if (m_systemState == SystemState.kStateStarting || m_systemState == SystemState.kStateStarted)
+            if (m_systemState == SystemState.kIdle || m_systemState == SystemState.kInitialing)
             {
                 pictureBoxSystemState.Image = imageListGlobalStatus.Images[(int)StatusImageIcons.Warning];
                 lblSystemState.Text = LangTranslator.Translate("Not ready, please wait.");
             }
-            else if (m_systemState == SystemState.kStateInitFailure)
+            else if (m_systemState == SystemState.kNoValidLicense)
             {
                 pictureBoxSystemState.Image = imageListGlobalStatus.Images[(int)StatusImageIcons.Stop];
                 lblSystemState.Text = LangTranslator.Translate("No valid license.");
@@ -495,17 +495,17 @@ namespace VV
             // even when the raw SDK state is 0, and a state that matches no branch keeps the Stop
             // icon.
             int stateImageIndex = (int)StatusImageIcons.Stop;
-            if (item.CamState.mAnalyticState == AnalyticState.kStateMotionStarted)
+            if (item.CamState.mAnalyticState == AnalyticState.kIdle)
             {
                 stateImageIndex = (int)StatusImageIcons.Stop;
             }
-            else if (item.CamState.mAnalyticState == AnalyticState.kStateStarted || item.CamState.mSdkCamState == 0)
+            else if (item.CamState.mAnalyticState == AnalyticState.kNotInited || item.CamState.mSdkCamState == 0)
             {
                 stateImageIndex = (int)StatusImageIcons.Error;
             }
-            else if (item.CamState.mAnalyticState == AnalyticState.kStateWorking || item.CamState.mSdkCamState == 5)
+            else if (item.CamState.mAnalyticState == AnalyticState.kProcessing || item.CamState.mSdkCamState == 5)
             {
-                if (item.ErrorCode == ErrorCode.kIncorrectFrameRateError)
+                if (item.ErrorCode == ErrorCode.kLowFrameRate)
                 {
                     stateImageIndex = (int)StatusImageIcons.Warning;
                 }
@@ -535,7 +535,7 @@ namespace VV
             }
             else if (sdkState == SDKState.Disconnected)
             {
-                if (errorCode == ErrorCode.kInvalidNameOrPW)
+                if (errorCode == ErrorCode.kSiteInvalidPwd)
                 {
                     text = LangTranslator.Translate("Invalid username or password");
                 }
@@ -546,7 +546,7 @@ namespace VV
             }
             else if (sdkState == SDKState.Live)
             {
-                if (errorCode == ErrorCode.kIncorrectFrameRateError)
+                if (errorCode == ErrorCode.kLowFrameRate)
                 {
                     text = LangTranslator.Translate("Low frame rate");
                 }
@@ -565,11 +565,11 @@ namespace VV
         private string GetAnalyticsStateText(AnalyticState analysticState)
         {
             string text = "";
-            if (analysticState == AnalyticState.kStateMotionStarted)
+            if (analysticState == AnalyticState.kIdle)
             {
                 text = LangTranslator.Translate("Stopped");
             }
-            else if (analysticState == AnalyticState.kStateStarted)
+            else if (analysticState == AnalyticState.kNotInited)
             {
                 text = LangTranslator.Translate("Waiting for initialization");
             }

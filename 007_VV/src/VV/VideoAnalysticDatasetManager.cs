@@ -189,7 +189,7 @@ namespace VV
                                     // Only LEGAL slots add to the counts, but every state still
                                     // feeds the error level, so a bucket can show zero counts
                                     // along with a non-zero error.
-                                    if (countStatCollectionReport[j].mItems[k].mState == CountState.LEGAL)
+                                    if (countStatCollectionReport[j].mItems[k].mState == CountState.kNormal)
                                     {
                                         // These totals are uint and wrap around without an error
                                         // if the summed counts overflow.
@@ -224,7 +224,7 @@ namespace VV
                             dt = ChangeDateTime(dt, reportDisplayTypes);
                             if (dateTimeList[i] == dt)
                             {
-                                if (countStatCollectionReport[j].mItems[k].mState == CountState.LEGAL)
+                                if (countStatCollectionReport[j].mItems[k].mState == CountState.kNormal)
                                 {
                                     countIn = countIn + countStatCollectionReport[j].mItems[k].mCountIn;
                                     countOut = countOut + countStatCollectionReport[j].mItems[k].mCountOut;
@@ -250,11 +250,11 @@ namespace VV
         string ConvertToTimeString(DateTime dateTime, CountStatType countStatType, DateTime endDateTime)
         {
             string timeStr = string.Empty;
-            if (countStatType == CountStatType.ONE_MIN)
+            if (countStatType == CountStatType.k1Min)
             {
                 timeStr = dateTime.ToString(TIME_FORMAT_WITH_MIN, m_cultureInfo);
             }
-            else if (countStatType == CountStatType.ONE_DAY)
+            else if (countStatType == CountStatType.k1Day)
             {
                 timeStr = dateTime.ToString(TIME_FORMAT, m_cultureInfo);
             }
@@ -322,7 +322,7 @@ namespace VV
             {
                 // With no lines, the time format falls back to ONE_DAY and the table holds only
                 // the Time column.
-                CountStatType countStatType = CountStatType.ONE_DAY;
+                CountStatType countStatType = CountStatType.k1Day;
                 if (countStatCollectionReport.Count > 0)
                 {
                     countStatType = countStatCollectionReport[0].mType;
@@ -348,7 +348,7 @@ namespace VV
                         // This indexes mItems[i] directly, so every line must have at least as
                         // many items as the first line, which sets dateTimeList; a shorter line
                         // throws, the catch logs it, and the rows filled so far are returned.
-                        if (countStatCollectionReport[j].mItems[i].mState == CountState.LEGAL)
+                        if (countStatCollectionReport[j].mItems[i].mState == CountState.kNormal)
                         {
                             countIn = countStatCollectionReport[j].mItems[i].mCountIn;
                             countOut = countStatCollectionReport[j].mItems[i].mCountOut;
@@ -379,15 +379,15 @@ namespace VV
             // will not match a fixed bucket.
             DateTime dateTime = DateTime.Now;
 
-            if (type == CountStatType.ONE_MIN)
+            if (type == CountStatType.k1Min)
             {
                 dateTime = beginTime + (new TimeSpan(0, id, 0));
             }
-            else if (type == CountStatType.ONE_DAY)
+            else if (type == CountStatType.k1Day)
             {
                 dateTime = beginTime + (new TimeSpan(id, 0, 0, 0, 0));
             }
-            else if (type == CountStatType.ONE_WEEK)
+            else if (type == CountStatType.k1Week)
             {
                 // Slot k of a weekly collection begins 7 * k days after the begin time; with k = 3
                 // that is 21 days later.
@@ -626,7 +626,7 @@ namespace VV
                     for (int k = 0; k < countStatCollectionmCurrent[i].mItems.Count; k++)
                     {
                         CountStatItem item = new CountStatItem();
-                        item.mState = CountState.LEGAL;
+                        item.mState = CountState.kNormal;
                         item.mCountIn = 0;
                         item.mCountOut = 0;
                         newItem.mItems.Add(item);
@@ -649,19 +649,19 @@ namespace VV
         uint ChangeToErrorCodeToErrorLevel(CountState countState) 
         {
             uint error = ERROR_LEVEL_NORMAL;
-            if (countState == CountState.LEGAL)
+            if (countState == CountState.kNormal)
             {
                 error = ERROR_LEVEL_NORMAL;
             }
-            else if (countState == CountState.LOW_FRAME_RATE)
+            else if (countState == CountState.kLowFrameRate)
             {
                 error = ERROR_LEVEL_LOW_FRAME_WAY;
             }
-            else if (countState == CountState.NULL)
+            else if (countState == CountState.kNotInited)
             {
                 error = ERROR_LEVEL_NOT_INIT;
             }
-            else if (countState == CountState.TRAINNING)
+            else if (countState == CountState.kTraining)
             {
                 error = ERROR_LEVEL_TRAINING;
             }

@@ -8,6 +8,7 @@ using CommonClass;
 using GarraRex.Objects;
 using FenriNia;
 using EXControls;
+using EventHandler = System.EventHandler;
 
 namespace VV.VideoAnalytics
 {
@@ -480,19 +481,19 @@ namespace VV.VideoAnalytics
             string statusStr = LangTranslationLib.LangTranslator.Translate("No Error");
             switch (info.mErrorCode)
             {
-                case ErrorCode.FRAME_RATE_TOO_LOW:
+                case ErrorCode.kLowFrameRate:
                     statusStr = LangTranslationLib.LangTranslator.Translate("Low frame rate");
                     break;
-                case ErrorCode.INVALID_USERNAME_OR_PASSWORD:
+                case ErrorCode.kSiteInvalidPwd:
                     statusStr = LangTranslationLib.LangTranslator.Translate("Invalid username or password");
                     break;
-                case ErrorCode.SITE_NOT_FOUND:
+                case ErrorCode.kSiteNotFound:
                     statusStr = LangTranslationLib.LangTranslator.Translate("Site not found");
                     break;
-                case ErrorCode.NO_ERROR:
+                case ErrorCode.kNoError:
                     break;
                 default:
-                    if (info.mErrorCode > ErrorCode.NO_ERROR)
+                    if (info.mErrorCode > ErrorCode.kNoError)
                     {
                         statusStr = LangTranslationLib.LangTranslator.Translate(string.Format("Error ({0})", (int)info.mErrorCode));
                     }
@@ -510,7 +511,7 @@ namespace VV.VideoAnalytics
 
             // This relies on the enum's numeric order. NO_ERROR and anything above it get icon 0
             // (ok.png); anything below gets icon 1 (error.png).
-            int statusIdx = (info.mErrorCode >= ErrorCode.NO_ERROR ? 0 : 1);
+            int statusIdx = (info.mErrorCode >= ErrorCode.kNoError ? 0 : 1);
             System.Collections.ArrayList icons_col2 = new System.Collections.ArrayList();
             icons_col2.Add(mEngineStatusImgList.Images[statusIdx]);
             EXMultipleImagesListViewSubItem subitem_col2 = new EXMultipleImagesListViewSubItem(icons_col2, statusIdx.ToString());

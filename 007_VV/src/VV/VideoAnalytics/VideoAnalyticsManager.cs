@@ -6,6 +6,7 @@ using com.garrarex.AnalyticMod;
 using MelveTix;
 using LangTranslationLib;
 using IC;
+using ErrorCode = com.garrarex.AnalyticMod.ErrorCode;
 using static VV.SDKContainer;
 
 
@@ -192,7 +193,7 @@ namespace VV.VideoAnalytics
             public CamState CamState = new CamState();
             public SiteInfoExItem()
             {
-                CamState.mAnalyticState = AnalyticState.kAnalyticStateStarting;
+                CamState.mAnalyticState = AnalyticState.kNotInited;
                 CamState.mSdkCamState = 0;
             }
         }
@@ -364,8 +365,8 @@ namespace VV.VideoAnalytics
         /// </summary>
         public bool GetIsVideoAnalyticsManagerReady()
         {
-            if (m_systemState == SystemState.kSystemStateStopped ||
-                m_systemState == SystemState.kSystemStateStarted)
+            if (m_systemState == SystemState.kIdle ||
+                m_systemState == SystemState.kReady)
             {
                 return true;
             }
@@ -383,7 +384,7 @@ namespace VV.VideoAnalytics
             {
                 System.Console.WriteLine("SystemState=" + sysState);
                 m_systemState = sysState;
-                if (sysState == com.garrarex.AnalyticMod.SystemState.kSystemStateStarted)
+                if (sysState == com.garrarex.AnalyticMod.SystemState.kReady)
                 {
                     // A new Started state replaces the engine count, so engines beyond the old
                     // count are picked up from here on.
@@ -452,7 +453,7 @@ namespace VV.VideoAnalytics
             while (list.MoveNext())
             {
                 SiteInfoExItem site = list.Current.Value;
-                site.ErrorCode = com.garrarex.AnalyticMod.ErrorCode.kErrorNone;
+                site.ErrorCode = com.garrarex.AnalyticMod.ErrorCode.kNoError;
             }
         }
         /// <summary>
@@ -493,7 +494,7 @@ namespace VV.VideoAnalytics
                 if (Esc != null)
                 {
                     CamState camSerState = new CamState();
-                    camSerState.mAnalyticState = AnalyticState.kAnalyticStateStarting;
+                    camSerState.mAnalyticState = AnalyticState.kNotInited;
                     camSerState.mSdkCamState = 0;
                     Esc(engId, camSerState);
                 }
@@ -642,7 +643,7 @@ namespace VV.VideoAnalytics
 
         /// <summary>
         /// Loads today's counts the first time a key is requested. The DateTime.MaxValue bounds
-        /// come with the kCountToday type. A null report is not cached, so the next call tries to
+        /// come with the k1Min type. A null report is not cached, so the next call tries to
         /// load again.
         /// </summary>
         public void LoadRealTimeCachedResultList(VideoAnalysticReportKey key)
@@ -651,7 +652,7 @@ namespace VV.VideoAnalytics
             {
                 if (this.GetRealTimeCachedResult(key) == null)
                 {
-                    List<CountStatCollection> cachedList = ReportGetCountStat(key, DateTime.MaxValue, DateTime.MaxValue, CountStatType.kCountToday, false);
+                    List<CountStatCollection> cachedList = ReportGetCountStat(key, DateTime.MaxValue, DateTime.MaxValue, CountStatType.k1Min, false);
                     if (cachedList != null)
                     {
                         m_realTimeCountingResultList.Add(key, cachedList);
@@ -723,7 +724,7 @@ namespace VV.VideoAnalytics
                                     countStateItem = existingCountStatCollection[i].mItems[existingCountStatCollection[i].mItems.Count - 1];
                                     countStateItem.mCountIn = 0;
                                     countStateItem.mCountOut = 0;
-                                    countStateItem.mState = CountState.kCountNone;
+                                    countStateItem.mState = CountState.kNotInited;
                                     existingCountStatCollection[i].mItems[existingCountStatCollection[i].mItems.Count - 1] = countStateItem;
 
                                     CountStatCollection countStateCollection = existingCountStatCollection[i];
