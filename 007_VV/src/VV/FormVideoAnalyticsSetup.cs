@@ -13,7 +13,6 @@ using com.garrarex.AnalyticMod;
 using CommonClass;
 using MelveTix;
 using LangTranslationLib;
-using ExpandablePanel;
 using GarraRex.Objects;
 
 namespace VV
@@ -533,7 +532,7 @@ namespace VV
             {
                 text = LangTranslator.Translate("Connected");
             }
-            else if (sdkState == SDKState.Disconnected)
+            else if (sdkState == SDKState.Idle)
             {
                 if (errorCode == ErrorCode.kSiteInvalidPwd)
                 {
@@ -1021,7 +1020,7 @@ namespace VV
         private void pictureBoxTitle_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Middle) {
-                using (AskDebugPasswordForm frm = new AskDebugPasswordForm())
+                using (SS.AskDebugPasswordForm frm = new SS.AskDebugPasswordForm())
                 {
                     if (frm.ShowDialog() == DialogResult.OK)
                     {

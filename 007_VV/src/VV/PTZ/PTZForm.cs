@@ -866,7 +866,7 @@ namespace VV.PTZ
                     // unsupported controls.
                     ResetGUIToDefaultValue(true);
                    
-                    if (siteType == SiteType.MASS_SITE)
+                    if (siteType == SiteType.GarraRex)
                     {
                         //Basic Function list
                         btnBasicLeft.Enabled = GetIsFeatureSupport(PTZFunctionList.PTZFunctionType.PanTilt, 0, 0);

@@ -8,7 +8,9 @@ namespace GarraRex.Objects
     /// </summary>
     public enum TxerTypes
     {
-        RX, NX, MX, CX, GX, Others, ONVIF, Tvt, MXC, RXS, MP , MQ, MP4, MP8
+        RX, NX, MX, CX, GX, Others, ONVIF, Tvt, MXC, RXS, MP , MQ, MP4, MP8,
+        // the PTZ panel's TVT speed dome, whose first aux output is its on-screen menu
+        TxerType_VTT_0940SIJN
     }
 
     // For Center Site Connection 
