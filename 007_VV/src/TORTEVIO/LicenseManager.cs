@@ -10,7 +10,7 @@ using System.Text;
 using System.Diagnostics;
 
 
-namespace TORTEVIO
+namespace VV
 {
     public class LicenseManager
     {

@@ -5,7 +5,7 @@ using System.Data;
 using System.Threading;
 
 using IC;
-using PatrolScheduleExportManager;
+using static VV.PatrolScheduleExportManager;
 using GarraRex.Objects;
 using MelveTix;
 

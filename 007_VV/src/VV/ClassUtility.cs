@@ -3,8 +3,6 @@ using System.Xml.Serialization;
 using System.Collections;
 using System.Windows.Forms;
 using EventMatrix = FenriNia.FenriNia;
-using STEnvironment = CalroZa.GarraRexEnvironmentManager;
-using TutorialCtrl = LanreTia.TutorialCtrl;
 
 namespace VV
 {

@@ -105,7 +105,7 @@ namespace VV
                     // Marquee is used because the worker reports no progress.
                     toolStripProgressBar.Style = ProgressBarStyle.Marquee;
                     //Export Database
-                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.FullDBBackupBegin);
+                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.ExportFullDatabase);
 
                     // Exceptions thrown in DoWork do not reach the catch below. BackgroundWorker
                     // passes them to RunWorkerCompleted in e.Error.

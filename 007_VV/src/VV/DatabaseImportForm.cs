@@ -99,7 +99,7 @@ namespace VV
                     return;
                 }
 
-                if (Global.SoftwareModel == Global.SOFTWARE_MODEL.Original || Global.SoftwareModel == Global.SOFTWARE_MODEL.Business)
+                if (Global.SoftwareModel == Global.SOFTWARE_MODEL.Lite || Global.SoftwareModel == Global.SOFTWARE_MODEL.Business)
                 {
                     // The copy source is the live database, not the selected backup.
                     backUpFileName = EnvironmentManager.GetCommonDocumentsPath() + Path.DirectorySeparatorChar + "sureSIGHTVV";

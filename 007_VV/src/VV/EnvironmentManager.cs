@@ -15,6 +15,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Security.AccessControl;
 using System.Security.Principal;
+using Version = System.Version;
 
 namespace VV
 {
@@ -630,13 +631,13 @@ namespace VV
       case SensorType.ArmDisarmTamper:
       value = LangTranslator.Translate("Arm Disarm Tamper");
       break;
-      case SensorType.GuardExpire:
+      case SensorType.GuardExpired:
       value = LangTranslator.Translate("Guard Expired");
       break;
-    case SensorType.HDD:
+    case SensorType.HardDisk:
       value = LangTranslator.Translate("Disk");
       break;
-    case SensorType.HDDFault:
+    case SensorType.HardDiskExist:
       value = LangTranslator.Translate("Disk Fault");
       break;
     case SensorType.Motion:
@@ -663,7 +664,7 @@ namespace VV
     case SensorType.VideoLoss:
       value = LangTranslator.Translate("Video Loss");
       break;
-    case SensorType.VMSNetworkLossSensorID:
+    case SensorType.NetworkLoss:
       value = LangTranslator.Translate("Network Loss");
       break;
     default:

@@ -89,7 +89,7 @@ namespace VV
                     }
                 }
                 
-                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.uoChangeActiveCamera, strCamerIndex);
+                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.UpdatedActiveCam, strCamerIndex);
 
                 m_ic.UpdateCameraActiveList(m_siteID, camera_active_list);
                 // Setting DialogResult closes the modal dialog. On "No" the dialog stays open.

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using LangTranslationLib;
 using MelveTix;
-using VV.Global;
+using static VV.Global;
 using com.garrarex.AnalyticMod;
 
 namespace VV
@@ -415,9 +415,9 @@ namespace VV
             if (m_licenseManager.Register(LicenseManager.RemoveCharFromString(serialNoMaskedTextBox.Text), strRegCode))
             {
                 if (m_licenseType == LicenseManager.LicenseType.SureSightLite
-                    || m_licenseType == LicenseManager.LicenseType.SureSight)
+                    || m_licenseType == LicenseManager.LicenseType.SureSightBusiness)
                 {
-                    MessageBox.Show(LangTranslator.Translate("Congratulations! ") + "sureSIGHT " + global::Global.SOFTWARE_SUB_NAME + LangTranslator.Translate(" is registered"), LangTranslator.Translate("License"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(LangTranslator.Translate("Congratulations! ") + "sureSIGHT " + Global.SOFTWARE_SUB_NAME + LangTranslator.Translate(" is registered"), LangTranslator.Translate("License"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else if (m_licenseType == LicenseManager.LicenseType.SiteMap)
                 {
@@ -673,12 +673,12 @@ namespace VV
             // SureSightPro shares the title of Lite and standard here. Types with no branch keep
             // the designer text.
             if (m_licenseType == LicenseManager.LicenseType.SureSightLite
-                || m_licenseType == LicenseManager.LicenseType.SureSight
+                || m_licenseType == LicenseManager.LicenseType.SureSightBusiness
                 || m_licenseType == LicenseManager.LicenseType.SureSightPro)
             {
                 // Only the fixed words are translated; the product name and sub name are appended
                 // as they are.
-                titleLbl.Text = LangTranslator.Translate("Register ") + "sureSIGHT " + global::Global.SOFTWARE_SUB_NAME;
+                titleLbl.Text = LangTranslator.Translate("Register ") + "sureSIGHT " + Global.SOFTWARE_SUB_NAME;
             }
             else if (m_licenseType == LicenseManager.LicenseType.SureSightOnvif4Site)
             {

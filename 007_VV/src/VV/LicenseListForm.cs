@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using LangTranslationLib;
 using GarraRexControlGlobal;
+using AxLanveLix;
 using Microsoft.Win32;
 
 
@@ -952,16 +953,16 @@ namespace VV
 		{
 			try
 			{
-				if (Global.SoftwareModel == Global.SOFTWARE_MODEL.None ||
+				if (Global.SoftwareModel == Global.SOFTWARE_MODEL.Lite ||
 					Global.SoftwareModel == Global.SOFTWARE_MODEL.Business)
 				{
 					// The help topic depends on the software model. Other models open no help, and
 					// help errors are ignored.
-					Help.ShowHelp(this, Global.HelpFilePath, HelpNavigator.TopicId, ((int)(Global.HelpIndexTopicId.HelpTopicId.Setting_License)).ToString());             
+					Help.ShowHelp(this, Global.HelpFilePath, HelpNavigator.TopicId, ((int)HelpIdDefines.HID_License).ToString());             
 				}
 				else if (Global.SoftwareModel == Global.SOFTWARE_MODEL.Professional)
 				{
-					Help.ShowHelp(this, Global.HelpFilePath, HelpNavigator.TopicId, ((int)(Global.HelpIndexTopicId.HelpTopicId.Setting_main_License_Lite)).ToString());
+					Help.ShowHelp(this, Global.HelpFilePath, HelpNavigator.TopicId, ((int)HelpIdDefinesPro.HID_License).ToString());
 				}
 			}
 			catch { }

@@ -579,7 +579,7 @@ namespace VV
                 exportBTN.Enabled = false;
                 CancelBTN.Enabled = true;
                 //---------User Log--------------//
-                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.OT_VV_SYSTEM_EXPORT, string.Empty);
+                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.SystemExport, string.Empty);
                 StartExportProcess();                
             }
         }

@@ -365,7 +365,7 @@ namespace VV
             m_wX30ImportManager = new WX30ImportManager(m_ic, m_garraRexSDK, m_clientType, m_slinkManager);
             m_wX30ImportManager.OnWX30ImportFinishedEvent += new WX30ImportManager.WX30ImportFinishedEvent(m_wX30ImportManager_OnWX30ImportFinishedEvent);
             m_wX30ImportManager.OnWX30ImportEvent += new WX30ImportManager.WX30ImportEvent(m_wX30ImportManager_OnWX30ImportEvent);
-            m_ic.LogUserOperation(UserOperation.IMPORT_SYSTEM_SITEINFO_FROM_WX30, string.Empty);
+            m_ic.LogUserOperation(UserOperation.ImportWX30Sites, string.Empty);
             m_wX30ImportManager.Import(folderName);
         }
 
@@ -856,12 +856,12 @@ namespace VV
                         }
                         else if (radioButtonImportFromSG.Checked)
                         {
-                            m_ic.LogUserOperation(UserOperation.IMPORT_SYSTEM_SITEINFO_FROM_FILE, "sureGUARD");
+                            m_ic.LogUserOperation(UserOperation.SystemImport, "sureGUARD");
                             StartImportProcess();
                         }
                         else
                         {
-                            m_ic.LogUserOperation(UserOperation.IMPORT_SYSTEM_SITEINFO_FROM_FILE, string.Empty);
+                            m_ic.LogUserOperation(UserOperation.SystemImport, string.Empty);
                             StartImportProcess();
                         }
                     }

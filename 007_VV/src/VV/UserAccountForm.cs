@@ -505,7 +505,7 @@ namespace VV
             }
             m_addAccountStatus = AddAccountStatus.ADS_GROUP;
             m_lastLoadedGroup = newGroupName;
-            m_ic.LogUserOperation(UserOperation.ADD_GROUP);
+            m_ic.LogUserOperation(UserOperation.AddGroup);
             m_ic.AddGroup(newGroupName);
             Init();
         }
@@ -540,7 +540,7 @@ namespace VV
             }
             m_addAccountStatus = AddAccountStatus.ADS_USER;
             m_lastLoadedUser = newUserName;
-            m_ic.LogUserOperation(UserOperation.ADD_USER);
+            m_ic.LogUserOperation(UserOperation.AddUser);
             m_ic.AddUser(newUserName, "000000", grpID);
             nameTXB.Focus();
             Init();
@@ -555,7 +555,7 @@ namespace VV
             DialogResult result = MessageBox.Show(LangTranslator.Translate("Do you want to delete") + " '" + selectednode.Text + "' ?", LangTranslator.Translate("Delete group"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (result == System.Windows.Forms.DialogResult.Yes)
             {
-                m_ic.LogUserOperation(UserOperation.DELETE_GROUP);
+                m_ic.LogUserOperation(UserOperation.DeleteGroup);
                 m_ic.DeleteGroup(grpID);
                 Init();
             }
@@ -571,7 +571,7 @@ namespace VV
             DialogResult result = MessageBox.Show(LangTranslator.Translate("Do you want to delete") + " '" + selectednode.Text + "' ?", LangTranslator.Translate("Delete user"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (result == DialogResult.Yes)
             {
-                m_ic.LogUserOperation(UserOperation.DELETE_USER);
+                m_ic.LogUserOperation(UserOperation.DeleteUser);
                 m_ic.DeleteUser(usrID);
                 Init();
             }
@@ -600,7 +600,7 @@ namespace VV
                         }
                         //update group name
                         this.m_ic.UpdateGroup(selectednode.Name, grpnameTXB.Text);
-                        this.m_ic.LogUserOperation(UserOperation.UPDATE_GROUP, grpnameTXB.Text);
+                        this.m_ic.LogUserOperation(UserOperation.UpdatedGroupName, grpnameTXB.Text);
 
                         //update group right
                         List<int> temp = new List<int>();
@@ -628,7 +628,7 @@ namespace VV
                         {
                             this.m_ic.DeleteRight_Ctrl(selectednode.Name, (int)convertToUserRight(uncheck[i]));
                         }
-                        this.m_ic.LogUserOperation(UserOperation.UPDATE_GROUP_RIGHT);
+                        this.m_ic.LogUserOperation(UserOperation.UpdatedGroupAccessRight);
                         Init();
                     }
                     else
@@ -689,7 +689,7 @@ namespace VV
                             }
                         }
                     }
-                    this.m_ic.LogUserOperation(UserOperation.UPDATE_USER);
+                    this.m_ic.LogUserOperation(UserOperation.UpdatedUser);
                     this.m_ic.UpdateUser(selectednode.Name, nameTXB.Text, passwordTXB.Text, selectednode.Parent.Name);
                     Init();
                 }
@@ -714,28 +714,28 @@ namespace VV
             switch (index)
             {
                 case 0:
-                    userRight = UserRight.RIGHT_CONNECT;
+                    userRight = UserRight.VideoView;
                     break;
                 case 1:
-                    userRight = UserRight.RIGHT_AUDIO;
+                    userRight = UserRight.AudioMonitoring;
                     break;
                 case 2:
-                    userRight = UserRight.RIGHT_PLAYBACK;
+                    userRight = UserRight.Playback;
                     break;
                 case 3:
-                    userRight = UserRight.RIGHT_PTZ;
+                    userRight = UserRight.PTZ;
                     break;
                 case 4:
-                    userRight = UserRight.RIGHT_EXPORT;
+                    userRight = UserRight.VideoBackup;
                     break;
                 case 5:
-                    userRight = UserRight.RIGHT_SERVER;
+                    userRight = UserRight.Recording;
                     break;
                 case 6:
-                    userRight = UserRight.RIGHT_SYSTEM;
+                    userRight = UserRight.SystemSetting;
                     break;
                 case 7:
-                    userRight = UserRight.RIGHT_SWITCH;
+                    userRight = UserRight.SwitchControl;
                     break;
             }
             return userRight;
@@ -1166,7 +1166,7 @@ namespace VV
                 }
 
                 //update log
-                m_ic.LogUserOperation(UserOperation.UPDATE_ACCESS_RIGHT);
+                m_ic.LogUserOperation(UserOperation.UpdatedSiteMonRight);
 
                 //reload access right
                 m_ic.GetCameraAccess_CtrlByGroup(m_currentGroupID);
@@ -1490,11 +1490,11 @@ namespace VV
                 m_isRestartRequired = true;
                 if (this.checkBoxSupportUserAccount.Checked)
                 {
-                    this.m_ic.LogUserOperation(UserOperation.DISABLE_USER_ACCOUNT);
+                    this.m_ic.LogUserOperation(UserOperation.DisableUserAccountSupport);
                 }
                 else
                 {
-                    this.m_ic.LogUserOperation(UserOperation.ENABLE_USER_ACCOUNT);
+                    this.m_ic.LogUserOperation(UserOperation.EnableUserAccountSupport);
                 }
                 Encryption encryption = new Encryption();
                 this.m_ic.UpdateSystemSettings("Auth", "AutoLoginUserID", encryption.Encrypt("0"));
@@ -1537,11 +1537,11 @@ namespace VV
                     m_isRestartRequired = true;
                     if (this.checkBoxEnabledAutoLogin.Checked)
                     {
-                        this.m_ic.LogUserOperation(UserOperation.ENABLED_AUTO_LOGIN);
+                        this.m_ic.LogUserOperation(UserOperation.EnableAutoLogin);
                     }
                     else
                     {
-                        this.m_ic.LogUserOperation(UserOperation.DISABLED_AUTO_LOGIN);
+                        this.m_ic.LogUserOperation(UserOperation.DisablAutoLogin);
                     }
                     Encryption encryption = new Encryption();
                     if (this.checkBoxEnabledAutoLogin.Checked)
@@ -1649,7 +1649,7 @@ namespace VV
                             {
                                 m_siteSwitchDictionaryNew[this.siteSwitchMaskChanged[h]] = updatedSwitchAllowed;
                             }
-                            this.m_ic.LogUserOperation(UserOperation.UPDATE_USER_GROUP_INDIVIDUAL_SWITCH_MONITORING_RIGHTS, this.listViewSwitchMonitoringRightGroup.SelectedItems[0].Text + ":" + this.m_siteTreeViewManager.GetSiteName( siteSwitchMaskChanged[h].ToString() ) + "->" + log);
+                            this.m_ic.LogUserOperation(UserOperation.UpdatedSwitchMask, this.listViewSwitchMonitoringRightGroup.SelectedItems[0].Text + ":" + this.m_siteTreeViewManager.GetSiteName( siteSwitchMaskChanged[h].ToString() ) + "->" + log);
                         }
                     }
                     if (m_siteSwitchDictionaryNew.Count > 0)

@@ -166,7 +166,7 @@ namespace VV
                 // Log user login operation
 
                 m_ic.LogUserOperation(
-                    GarraRex.Objects.UserOperation.USER_OP_LOGIN_SERVER
+                    GarraRex.Objects.UserOperation.Login
                     );
 
                 AsyncLogWriter.logMessage(this, "User logged in"); 

@@ -563,7 +563,7 @@ namespace VV
         private void DeleteOldSettings()
         {
             #region 2. Delete old settings
-            if (Global.SoftwareModel == Global.SOFTWARE_MODEL.SiteSurfer || Global.SoftwareModel == Global.SOFTWARE_MODEL.Business)
+            if (Global.SoftwareModel == Global.SOFTWARE_MODEL.Lite || Global.SoftwareModel == Global.SOFTWARE_MODEL.Business)
             {
                 
 
