@@ -8,6 +8,7 @@ using Microsoft.Win32;
 using MelveTix;
 using System.Text;
 using System.Diagnostics;
+using Encryption = CommonClass.Encryption;
 
 
 namespace VV

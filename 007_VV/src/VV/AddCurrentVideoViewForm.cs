@@ -28,7 +28,7 @@ namespace VV
                 return cp;
             }
         }
-        private VideoViewStyles.Style m_currrentStyle = VideoViewStyles.Style.Style_1x1;
+        private VideoViewStyles.Style m_currrentStyle = VideoViewStyles.Style.view1x1;
         public AddCurrentVideoViewForm()
         {
             InitializeComponent();
@@ -69,7 +69,7 @@ namespace VV
             viewNameTextBox.Text = VideoViewCollections.GetDefaultVideoViewName(m_currrentStyle);
             viewNameTextBox.SelectAll();
             // Add folders
-            m_siteTreeViewManager.BuildTreeViewWithFolderNodesOnly(m_siteTreeViewManager.GetGroupVideoViewNodes(), liveViewListTreeView.Nodes[Convert.ToInt32(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.Group)], CommonClass.SiteTreeViewManager.RootViewListTreeViewType.Group);
+            m_siteTreeViewManager.BuildTreeViewWithFolderNodesOnly(m_siteTreeViewManager.GetGroupVideoViewNodes(), liveViewListTreeView.Nodes[Convert.ToInt32(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews)], CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews);
             liveViewListTreeView.SelectedImageIndex = Convert.ToInt32(VideoViewCollections.GetNumOfViewStyles());
             liveViewListTreeView.Sort();
             liveViewListTreeView.ExpandAll();
@@ -165,7 +165,7 @@ namespace VV
         {
             AddVideoViewFolderForm form = new AddVideoViewFolderForm();
             CommonClass.SiteTreeViewManager.RootViewListTreeViewType rootViewListTreeViewType = m_siteTreeViewManager.GetTreeViewNodeViewType(liveViewListTreeView.SelectedNode.Tag);
-            if (rootViewListTreeViewType == CommonClass.SiteTreeViewManager.RootViewListTreeViewType.Group)
+            if (rootViewListTreeViewType == CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews)
             {
                 // Only the Group root type passes its existing nodes to the folder form.
                 form.SetVideoViewNodeList(m_siteTreeViewManager.GetGroupVideoViewNodes());
@@ -202,7 +202,7 @@ namespace VV
         public void UpdateGroupFolder()
         {
             liveViewListTreeView.BeginUpdate();
-            m_siteTreeViewManager.BuildTreeViewWithFolderNodesOnly(m_siteTreeViewManager.GetGroupVideoViewNodes(), liveViewListTreeView.Nodes[Convert.ToInt32(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.Group)], CommonClass.SiteTreeViewManager.RootViewListTreeViewType.Group);
+            m_siteTreeViewManager.BuildTreeViewWithFolderNodesOnly(m_siteTreeViewManager.GetGroupVideoViewNodes(), liveViewListTreeView.Nodes[Convert.ToInt32(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews)], CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews);
             liveViewListTreeView.SelectedImageIndex = Convert.ToInt32(VideoViewCollections.GetNumOfViewStyles());
             liveViewListTreeView.Sort();
             liveViewListTreeView.ExpandAll();

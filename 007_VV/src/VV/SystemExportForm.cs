@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GarraRex.Global;
 using GarraRex.Objects;
 using System.IO;
 using SiteObj = GarraRex.Objects.SiteObj;
 using System.Globalization;
-using GarraRex.Global.GarrarexEMDefName;
 using IC;
 using MelveTix;
 

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GarraRex.Objects;
-using GarraRex.Audio;
-using GarraRex.PTZ;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Text.RegularExpressions;
@@ -14,10 +12,21 @@ using LangTranslationLib;
 using MelveTix;
 using CalroZa;
 using CommonClass;
+using Encryption = CommonClass.Encryption;
 namespace VV
 {
     internal partial class UserAccountForm : System.Windows.Forms.Form
     {
+
+        /// <summary>
+        /// The images of userImageList that the group and user nodes of grpTRV show.
+        /// </summary>
+        private enum ImageIndex { Group, User }
+
+        /// <summary>
+        /// SiteMapObj.type: the one default map is 1, the others 0.
+        /// </summary>
+        private enum e_siteMap_Type { NORMAL_MAP, DEFAULT_MAP }
 
         private const string ADMINISTRATOR_GROUP = "Administrator";
         private const string ADMINISTRATOR_USER = "administrator";

@@ -6,7 +6,7 @@ using System.Text;
 using IC;
 
 using GarraRex.Objects;
-using SiteAccountExportManager;
+using static VV.SiteAccountExportManager;
 
 using MelveTix;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using MelveTix;
+using Encryption = CommonClass.Encryption;
 
 namespace VV
 {

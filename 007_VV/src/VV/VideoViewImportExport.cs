@@ -728,9 +728,9 @@ namespace VV
                                 {
                                     videoViewNode.videoViewStyle = VideoViewStyles.Style.view7x7;
                                 }
-                                else if (oldStyle == "view7x7" && videoViewNode.videoViewStyle != VideoViewStyles.Style.view8x8_display16)
+                                else if (oldStyle == "view7x7" && videoViewNode.videoViewStyle != VideoViewStyles.Style.view8x8)
                                 {
-                                    videoViewNode.videoViewStyle = VideoViewStyles.Style.view8x8_display16;
+                                    videoViewNode.videoViewStyle = VideoViewStyles.Style.view8x8;
                                 }
                                 else if (oldStyle == "view1b12m")
                                 {

@@ -566,16 +566,16 @@ namespace VV
             string returnString = string.Empty;
             switch (siteInfoError)
             {
-                case SiteInfoRequestManager.SiteInfoError.CANNOT_CONNECT:
+                case SiteInfoRequestManager.SiteInfoError.CannotConnect:
                     returnString = LangTranslator.Translate("Cannot connect");
                     break;
-                case SiteInfoRequestManager.SiteInfoError.INVALID_PASSWORD:
+                case SiteInfoRequestManager.SiteInfoError.IncorrectUsernameOrPassword:
                     returnString = LangTranslator.Translate("Incorrect username or password");
                     break;
-                case SiteInfoRequestManager.SiteInfoError.INVALID_REGCODE:
+                case SiteInfoRequestManager.SiteInfoError.InvalidRegistrationCode:
                     returnString = LangTranslator.Translate("Invalid reg code");
                     break;
-                case SiteInfoRequestManager.SiteInfoError.WRONG_SECURITY_MODE:
+                case SiteInfoRequestManager.SiteInfoError.WrongAccessMode:
                     returnString = LangTranslator.Translate("Wrong security mode");
                     break; 
                 default:
