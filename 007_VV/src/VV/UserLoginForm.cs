@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using MelveTix;
+using Encryption = CommonClass.Encryption;
 
 namespace VV
 {
@@ -166,7 +167,7 @@ namespace VV
                 // Log user login operation
 
                 m_ic.LogUserOperation(
-                    GarraRex.Objects.UserOperation.USER_OP_LOGIN_SERVER
+                    GarraRex.Objects.UserOperation.Login
                     );
 
                 AsyncLogWriter.logMessage(this, "User logged in"); 
