@@ -47,7 +47,7 @@ namespace VV
             this.label18 = new System.Windows.Forms.Label();
             this.m_onMotionSettingSchBtn = new System.Windows.Forms.Button();
             this.m_onEventSettingSchBtn = new System.Windows.Forms.Button();
-            this.nxrSchRecordingTemplateCtrl = new VV.NXRSchRecordingTemplateCtrl();
+            this.nxrSchRecordingTemplateCtrl = new CommonClass.NXRSchRecordingTemplateCtrl();
             this.tableLayoutPanelSchFn = new System.Windows.Forms.TableLayoutPanel();
             this.btnEditSch = new System.Windows.Forms.Button();
             this.btnClrSch = new System.Windows.Forms.Button();
@@ -621,7 +621,7 @@ namespace VV
         private System.Windows.Forms.Button btnStepNext;
         private System.Windows.Forms.Button btnStepBack;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelSch;
-        private NXRSchRecordingTemplateCtrl nxrSchRecordingTemplateCtrl;
+        private CommonClass.NXRSchRecordingTemplateCtrl nxrSchRecordingTemplateCtrl;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelSchFn;
         private System.Windows.Forms.Button btnClrSch;
         private System.Windows.Forms.Button btnDeleteSch;

@@ -40,7 +40,7 @@ namespace VV
         public NXRSiteRecordingTemplateInfo m_templEditedInfo;   // Only VALID while m_isEdit == true
         private NXRSiteRecordingTemplateInfo m_backupNXRSiteRecordingTemplateInfo = null; // Only valid while m_isEdit == true
 
-        private TxerTypes m_svrType = TxerTypes.kTxerTypeNX; // Default to sureREC NX when add a new one.
+        private TxerTypes m_svrType = TxerTypes.NX; // Default to sureREC NX when add a new one.
 
         private string m_oldNXRName = string.Empty;
 
@@ -284,30 +284,30 @@ namespace VV
                 // radio is checked, RecResolution keeps its default value.
                 if (radioButtonForMP4.Checked)
                 {
-                    newSetting.RecResolution = NXRRecordingResolution.kMP4;
+                    newSetting.RecResolution = NXRRecordingResolution.WQHD;
                 }
                 else if (radioButtonForMP8.Checked)
                 {
-                    newSetting.RecResolution = NXRRecordingResolution.kMP8;
+                    newSetting.RecResolution = NXRRecordingResolution.D4K;
                 }
                 else if (radioButtonForMX.Checked || radioButtonForMP.Checked)
                 {
-                    newSetting.RecResolution = NXRRecordingResolution.kMXCIF;
+                    newSetting.RecResolution = NXRRecordingResolution.HD;
                 }
                 else if (radioButtonForNX.Checked)
                 {
-                    newSetting.RecResolution = NXRRecordingResolution.kNXCIF;
+                    newSetting.RecResolution = NXRRecordingResolution.Full;
                 }
                 else if (radioButtonForOnvif.Checked)
                 {
-                    newSetting.RecResolution = NXRRecordingResolution.kMXCIF;
+                    newSetting.RecResolution = NXRRecordingResolution.HD;
                 }
                 else if (radioButtonForMQ.Checked)
                 {
-                    newSetting.RecResolution = NXRRecordingResolution.kMXCIF;
+                    newSetting.RecResolution = NXRRecordingResolution.HD;
                 }
                 
-                newSetting.RecFrameRate = NXRRecordingFrameRate.kAutoAdjust_25fps;
+                newSetting.RecFrameRate = NXRRecordingFrameRate.auto25;
 
                 addNXRSchRecordingTemplateRecordForm.SetSettings(newSetting);
 
@@ -628,18 +628,18 @@ namespace VV
                 // The operation log records a rename as "old to new" and otherwise just the name.
                 if (m_oldNXRName == info1.Name)
                 {
-                    m_ic.LogUserOperation(UserOperation.kAdminModifyNXRRecordingTemplate, info1.Name);
+                    m_ic.LogUserOperation(UserOperation.UpdateSureRECTemplate, info1.Name);
                 }
                 else
                 {
-                    m_ic.LogUserOperation(UserOperation.kAdminModifyNXRRecordingTemplate, m_oldNXRName + " " + LangTranslator.Translate("to") + " " + info1.Name);
+                    m_ic.LogUserOperation(UserOperation.UpdateSureRECTemplate, m_oldNXRName + " " + LangTranslator.Translate("to") + " " + info1.Name);
                 }
                 
             }
             else
             {
                 m_ic.InsertNXRRecordingTemplateInfo(info1, m_insertNXRRecordingTemplateReceivedDel);
-                m_ic.LogUserOperation(UserOperation.kAdminAddNXRRecordingTemplate, info1.Name);
+                m_ic.LogUserOperation(UserOperation.AddSureRECTemplate, info1.Name);
             }
         }
 
@@ -693,14 +693,14 @@ namespace VV
             {
                 for (int i = 0; i < m_allNXRSiteRecordingTemplateInfo.Count; i++)
                 {
-                    NXRSiteRecordingTemplateInfo info = m_allNXRSiteRecordingTemplateInfo[i];
+                    NXRSiteRecordingTemplateInfo usedInfo = m_allNXRSiteRecordingTemplateInfo[i];
 
                     // Unlike Save, the template's own original name is rejected here too, since a
                     // second template with that name would be created.
                     if (m_isEditMode == true)    // From 'edit' to 'save as'
                     {
                         // Check if the new name has been used, otherwise the template could not be created successfully on the server side.
-                        if (info.Name == textBoxName.Text)
+                        if (usedInfo.Name == textBoxName.Text)
                         {
                             MessageBox.Show(LangTranslator.Translate("The template name has been used."), LangTranslator.Translate("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
@@ -708,7 +708,7 @@ namespace VV
                     }
                     else
                     {
-                        if (info.Name == textBoxName.Text)
+                        if (usedInfo.Name == textBoxName.Text)
                         {
                             MessageBox.Show(LangTranslator.Translate("The template name has been used."), LangTranslator.Translate("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
@@ -773,69 +773,69 @@ namespace VV
             // First, the server type
             if (radioButtonForMX.Checked)
             {
-                m_svrType = TxerTypes.kTxerTypeMX;
+                m_svrType = TxerTypes.MX;
                 // The advanced recording group is enabled only for MX and NX; every other type
                 // disables it.
                 groupBoxSettings.Enabled = true;
             }
             else if (radioButtonForNX.Checked)
             {
-                m_svrType = TxerTypes.kTxerTypeNX;
+                m_svrType = TxerTypes.NX;
                 groupBoxSettings.Enabled = true;
             }
             else if (radioButtonForOnvif.Checked)
             {
-                m_svrType = TxerTypes.kTxerTypeOnvif;
+                m_svrType = TxerTypes.ONVIF;
                 groupBoxSettings.Enabled = false;
             }
             else if (radioButtonForMP.Checked)
             {
-                m_svrType = TxerTypes.kTxerTypeMP;
+                m_svrType = TxerTypes.MP;
                 groupBoxSettings.Enabled = false;
             }
             else if (radioButtonForMP4.Checked)
             {
-                m_svrType = TxerTypes.kTxerTypeMP4;
+                m_svrType = TxerTypes.MP4;
                 groupBoxSettings.Enabled = false;
             }
             else if (radioButtonForMP8.Checked)
             {
-                m_svrType = TxerTypes.kTxerTypeMP8;
+                m_svrType = TxerTypes.MP8;
                 groupBoxSettings.Enabled = false;
             }
             else if (radioButtonForMQ.Checked)
             {
-                m_svrType = TxerTypes.kTxerTypeMQ;
+                m_svrType = TxerTypes.MQ;
                 groupBoxSettings.Enabled = false;
             }
 
             // Then, the settings
-            m_onEventFRate = NXRRecordingFrameRate.kAutoAdjust_25fps;
-            m_onMotionFRate = NXRRecordingFrameRate.kAutoAdjust_25fps;
-            if (m_svrType == TxerTypes.kTxerTypeMP4)
+            m_onEventFRate = NXRRecordingFrameRate.auto25;
+            m_onMotionFRate = NXRRecordingFrameRate.auto25;
+            if (m_svrType == TxerTypes.MP4)
             {
-                m_onEventFSize = NXRRecordingResolution.kMP4;
-                m_onMotionFSize = NXRRecordingResolution.kMP4;
+                m_onEventFSize = NXRRecordingResolution.WQHD;
+                m_onMotionFSize = NXRRecordingResolution.WQHD;
             }
-            else if (m_svrType == TxerTypes.kTxerTypeMP8)
+            else if (m_svrType == TxerTypes.MP8)
             {
-                m_onEventFSize = NXRRecordingResolution.kMP8;
-                m_onMotionFSize = NXRRecordingResolution.kMP8;
+                m_onEventFSize = NXRRecordingResolution.D4K;
+                m_onMotionFSize = NXRRecordingResolution.D4K;
             }
-            else if (m_svrType == TxerTypes.kTxerTypeMX || m_svrType == TxerTypes.kTxerTypeAT || m_svrType == TxerTypes.kTxerTypeMP)
+            else if (m_svrType == TxerTypes.MX || m_svrType == TxerTypes.MXC || m_svrType == TxerTypes.MP)
             {
-                m_onEventFSize = NXRRecordingResolution.kMXCIF;
-                m_onMotionFSize = NXRRecordingResolution.kMXCIF;
+                m_onEventFSize = NXRRecordingResolution.HD;
+                m_onMotionFSize = NXRRecordingResolution.HD;
             }
-            else if (m_svrType == TxerTypes.kTxerTypeNX)
+            else if (m_svrType == TxerTypes.NX)
             {
-                m_onEventFSize = NXRRecordingResolution.kNXCIF;
-                m_onMotionFSize = NXRRecordingResolution.kNXCIF;
+                m_onEventFSize = NXRRecordingResolution.Full;
+                m_onMotionFSize = NXRRecordingResolution.Full;
             }
-            else if (m_svrType == TxerTypes.kTxerTypeOnvif || m_svrType == TxerTypes.kTxerTypeMQ)
+            else if (m_svrType == TxerTypes.ONVIF || m_svrType == TxerTypes.MQ)
             {
-                m_onEventFSize = NXRRecordingResolution.kMXCIF;
-                m_onMotionFSize = NXRRecordingResolution.kMXCIF;
+                m_onEventFSize = NXRRecordingResolution.HD;
+                m_onMotionFSize = NXRRecordingResolution.HD;
             }
             // The recording extensions always restart at 0.
             m_onEventRecExt = 0;
@@ -918,39 +918,39 @@ namespace VV
         /// </summary>
         private TxerTypes GetTxerType()
         {
-            TxerTypes svrType = TxerTypes.kTxerTypeMX;            // Default to MX.
+            TxerTypes svrType = TxerTypes.MX;            // Default to MX.
 
             if (radioButtonForMX.Checked)
             {
-                svrType = TxerTypes.kTxerTypeMX;
+                svrType = TxerTypes.MX;
             }
             else if (radioButtonForNX.Checked)
             {
-                svrType = TxerTypes.kTxerTypeNX;
+                svrType = TxerTypes.NX;
             }
             else if (radioButtonForMP.Checked)
             {
-                svrType = TxerTypes.kTxerTypeMP;
+                svrType = TxerTypes.MP;
             }
             else if (radioButtonForMP4.Checked)
             {
-                svrType = TxerTypes.kTxerTypeMP4;
+                svrType = TxerTypes.MP4;
             }
             else if (radioButtonForMP8.Checked)
             {
-                svrType = TxerTypes.kTxerTypeMP8;
+                svrType = TxerTypes.MP8;
             }
             else if (radioButtonForOnvif.Checked)
             {
-                svrType = TxerTypes.kTxerTypeOnvif;
+                svrType = TxerTypes.ONVIF;
             }
             else if (radioButtonForMQ.Checked)
             {
-                svrType = TxerTypes.kTxerTypeMQ;
+                svrType = TxerTypes.MQ;
             }
             else
             {
-                svrType = TxerTypes.kTxerTypeMX;
+                svrType = TxerTypes.MX;
             }
 
             return svrType;
@@ -961,31 +961,31 @@ namespace VV
         /// </summary>
         private void SetTxerType(TxerTypes txerType)
         {
-            if (txerType == TxerTypes.kTxerTypeMX || txerType == TxerTypes.kTxerTypeAT)
+            if (txerType == TxerTypes.MX || txerType == TxerTypes.MXC)
             {
                 radioButtonForMX.Checked = true;
             }
-            else if (txerType == TxerTypes.kTxerTypeMP)
+            else if (txerType == TxerTypes.MP)
             {
                 radioButtonForMP.Checked = true;
             }
-            else if (txerType == TxerTypes.kTxerTypeMP4)
+            else if (txerType == TxerTypes.MP4)
             {
                 radioButtonForMP4.Checked = true;
             }
-            else if (txerType == TxerTypes.kTxerTypeMP8)
+            else if (txerType == TxerTypes.MP8)
             {
                 radioButtonForMP8.Checked = true;
             }
-            else if (txerType == TxerTypes.kTxerTypeNX)
+            else if (txerType == TxerTypes.NX)
             {
                 radioButtonForNX.Checked = true;
             }
-            else if (txerType == TxerTypes.kTxerTypeOnvif)
+            else if (txerType == TxerTypes.ONVIF)
             {
                 radioButtonForOnvif.Checked = true;
             }
-            else if (txerType == TxerTypes.kTxerTypeMQ)
+            else if (txerType == TxerTypes.MQ)
             {
                 radioButtonForMQ.Checked = true;
             }

@@ -19,9 +19,9 @@ namespace VV
         private string m_url = string.Empty;
         private int DEFAULT_PORT = 8010;
         private AutoResetEvent m_autoResetEvent = new AutoResetEvent(false);
-        public NXR.ThroughputList m_lanThroughput = NXR.ThroughputList.LAN_HD;
-        public NXR.ThroughputList m_broadbandThroughput = NXR.ThroughputList.BROADBAND_HD;
-        public NXR.ThroughputList m_narrowbandThroughput = NXR.ThroughputList.NARROWBAND_HD;
+        public NXR.ThroughputList m_lanThroughput = NXR.ThroughputList._100Mbps;
+        public NXR.ThroughputList m_broadbandThroughput = NXR.ThroughputList._40Mbps;
+        public NXR.ThroughputList m_narrowbandThroughput = NXR.ThroughputList._1Mbps;
         private NXR m_originalNXR;
         private NXR m_newNXR;
         private bool m_isUpdateMode;
@@ -56,7 +56,7 @@ namespace VV
             // is set again below if a second request starts.
             m_isRequestingNXRSettingsManager = false;
             AsyncLogWriter.logMessage(this, "OnPostSettingFileReceivedEvent");
-            if (loginResultObj.LoginResultType == LoginResultObj.LoginResultTypes.PASSWORD_CORRECT)
+            if (loginResultObj.LoginResultType == LoginResultObj.LoginResultTypes.Success)
             {
                 AsyncLogWriter.logMessage(this, "isAuthorizedLogin = true");
                 m_newNXR.MXFrameRateLimit = nXRSettingObj.MXFrameRateLimit;
@@ -79,7 +79,7 @@ namespace VV
                     AsyncLogWriter.logMessage(this, "Start getting nxr camera info fileurl = " + m_newNXR.IP);
                     // Set before posting so that Cancel can abort the camera-list request too.
                     m_isRequestingNXRSettingsManager = true;
-                    m_nxrSettingManager._processingType = NXRSettingsManager.ProcessingTypes.POST_NXR_SETTINGS_FILES;
+                    m_nxrSettingManager._processingType = NXRSettingsManager.ProcessingTypes.None;
                     m_nxrSettingManager.PostNXRRecordingFiles(m_newNXR);
                 }
                 else
@@ -94,15 +94,15 @@ namespace VV
                 AsyncLogWriter.logMessage(this, "isAuthorizedLogin = false");
                 // Login results other than these three show no message, but the form is still
                 // re-enabled.
-                if (loginResultObj.LoginResultType == LoginResultObj.LoginResultTypes.SECURITY_MODE_NOT_MATCH)
+                if (loginResultObj.LoginResultType == LoginResultObj.LoginResultTypes.WrongSecurityMode)
                 {
                     MessageBox.Show(LangTranslator.Translate("Please use the correct security mode for the sureREC to login."), LangTranslator.Translate("Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
-                else if (loginResultObj.LoginResultType == LoginResultObj.LoginResultTypes.USERNAME_PASSWORD_INVALID)
+                else if (loginResultObj.LoginResultType == LoginResultObj.LoginResultTypes.WrongUsernamePassword)
                 {
                     MessageBox.Show(LangTranslator.Translate("Please use the correct admin/user password for the sureREC to login."), LangTranslator.Translate("Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
-                else if (loginResultObj.LoginResultType == LoginResultObj.LoginResultTypes.FAIL_CONNECT_NXR)
+                else if (loginResultObj.LoginResultType == LoginResultObj.LoginResultTypes.CannotConnect)
                 {
                     MessageBox.Show(LangTranslator.Translate("Cannot connect to the sureREC.") + "\r\n" + LangTranslator.Translate("You can check:") + "\r\n" + LangTranslator.Translate("1. The IP and Port of the sureREC.") + "\r\n" + LangTranslator.Translate("2. Is sureREC running.") + "\r\n" + LangTranslator.Translate("3. Connection to the sureREC is accessible. (Firewall and the network settings)"), LangTranslator.Translate("Error"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
@@ -432,16 +432,16 @@ namespace VV
                     newSiteObj.Serial_Num = nXRSiteRecordingInfoList2[i].NXRSerialNum;
                     newSiteObj.userName = m_newNXR.username;
                     newSiteObj.Password = m_newNXR.password;
-                    newSiteObj.siteType = SiteType.SITE_TEYPE_NXR;
+                    newSiteObj.siteType = SiteType.sureREC;
                     // Read from the radio button. During processing the button is disabled, so it
                     // matches isAdvancedSecurityMode on m_newNXR.
                     if (radioButtonBasic.Checked)
                     {
-                        newSiteObj.Security_mode = (int)SiteObj.SiteSecurityMode.SECURITY_MODE_BASIC;
+                        newSiteObj.Security_mode = (int)SiteManagementCtrl.GarraRexCamSecurityMode.Basic;
                     }
                     else
                     {
-                        newSiteObj.Security_mode = (int)SiteObj.SiteSecurityMode.SECURITY_MODE_ADVANCED;
+                        newSiteObj.Security_mode = (int)SiteManagementCtrl.GarraRexCamSecurityMode.Advance;
                     }
                     newSiteObj.CustomerID = m_newNXR.ID;
                     // Stores the numeric ThroughputType as text, for example "0" for whatever
@@ -491,7 +491,7 @@ namespace VV
 
                 Uri url = new Uri(ipAndPort);
 
-                if (!EnvironmentManager.IsSureLinkAddr(url.Host))
+                if (!CalroZa.EnvironmentManager.IsSureLinkAddr(url.Host))
                 {
                     if (!url.IsDefaultPort || ipAndPort.Contains(":80"))
                         return url.Port;
@@ -538,7 +538,7 @@ namespace VV
         {
             // SureLink addresses are shown without a port, which matches GetPortFromUrl ignoring
             // the port for them.
-            if (EnvironmentManager.IsSureLinkAddr(ip))
+            if (CalroZa.EnvironmentManager.IsSureLinkAddr(ip))
             {
                 return ip;
             }

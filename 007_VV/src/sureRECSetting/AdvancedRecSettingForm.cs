@@ -14,7 +14,7 @@ namespace sureRECSetting
         /// <summary>
         /// Stays SIMPLEX unless OF_setEditInfo is called before the form is shown.
         /// </summary>
-        TxerTypes m_svrType = TxerTypes.SIMPLEX;
+        TxerTypes m_svrType = TxerTypes.Others;
         public AdvancedRecSettingForm() {
             InitializeComponent();
             this.Text = LangTranslator.Translate(this.Text);
@@ -123,13 +123,13 @@ namespace sureRECSetting
         void OF_loadSetting() {
             //frame rate.
             NXRRecordingFrameRate defFRate;
-            defFRate = NXRRecordingFrameRate.FPS_25;
+            defFRate = NXRRecordingFrameRate.x25;
 
             
             // These recorder types get 12 fps instead of 25 as the value passed when filling the
             // frame-rate list.
-            if (m_svrType == TxerTypes.NSL_DUPLEX || m_svrType == TxerTypes.MATRIX_NSL) {
-                defFRate = NXRRecordingFrameRate.FPS_12;
+            if (m_svrType == TxerTypes.MX || m_svrType == TxerTypes.MXC) {
+                defFRate = NXRRecordingFrameRate.x12;
             }
 
             // Lists must be filled before the stored values are selected below, since selection

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GarraRex.Controls;
 using GarraRex.Objects;
 using CommonClass;
 using IC;
@@ -86,7 +85,7 @@ namespace sureRECSetting {
             for(int i=0;i<m_hdResGroup.Length;i++)
             {
                 // A count of 0 means no baseline has been seen yet for that camera.
-                m_hdResGroup[i].m_hdResolution = NXRRecordingHDRes.NXR_HD_SD_SIZE;
+                m_hdResGroup[i].m_hdResolution = NXRRecordingHDRes.Unknown;
                 m_hdResGroup[i].m_lastUpdateCount = 0;
             }
         }
@@ -346,12 +345,14 @@ namespace sureRECSetting {
                 TxerTypes serverType = SureRecTools.SC_serial2ServerType(site.siteType, site.Serial_Num, site.Model);
                 // Only these server types can be recorded, and all other sites are left out of the
                 // list.
-                if (serverType != TxerTypes.LNS &&
+                if (serverType != TxerTypes.MX &&
                     serverType != TxerTypes.ONVIF &&
-                    serverType != TxerTypes.MX1 &&
-                    serverType != TxerTypes.RTS &&
-                    serverType != TxerTypes.CommonH264Streaming &&
-                    serverType != TxerTypes.HDCCTV_CPLUS)
+                    serverType != TxerTypes.MXC &&
+                    serverType != TxerTypes.NX &&
+                    serverType != TxerTypes.MP &&
+                    serverType != TxerTypes.MP4 &&
+                    serverType != TxerTypes.MP8 &&
+                    serverType != TxerTypes.MQ)
                 {
                     continue;
                 }
@@ -600,7 +601,7 @@ namespace sureRECSetting {
                             string userName = "";
                             string password = "";
                             string serialNum = "";
-                            TxerTypes serverType = TxerTypes.LNS;
+                            TxerTypes serverType = TxerTypes.Others;
                             // An entry linked to a site takes its connection details from the site
                             // tree. An entry with no site ID uses the address and credentials
                             // stored with the recording entry itself, and its display name is
@@ -624,7 +625,7 @@ namespace sureRECSetting {
                                 userName = nxrSiteRec.NXRUserName;
                                 serialNum = nxrSiteRec.NXRSerialNum;
                                 //Decrypt password
-                                VV.Encryption enc = new VV.Encryption();
+                                CommonClass.Encryption enc = new CommonClass.Encryption();
                                 password = enc.Decrypt(password);
                             }
                             if (srins.SC_isUrlExist(url) == true || this.DC_isUrlExist(url) == true)
@@ -668,7 +669,7 @@ namespace sureRECSetting {
                             string userName = "";
                             string password = "";
                             string serialNum = "";
-                            TxerTypes serverType = TxerTypes.LNS;
+                            TxerTypes serverType = TxerTypes.Others;
                             if (nxrSiteRec.IsSiteIDNull == false)
                             {
                                 SiteObj site = m_p_siteTreeViewManager.GetSiteObjectBySiteID(nxrSiteRec.SiteID + "");

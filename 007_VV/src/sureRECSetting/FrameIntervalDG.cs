@@ -85,9 +85,9 @@ namespace sureRECSetting
     {
         public int m_onEventRecExt = 0;
         public int m_onMotionRecExt = 0;
-        public NXRRecordingFrameRate m_onEventFRate = NXRRecordingFrameRate.FrameRate_100;
-        public NXRRecordingResolution m_onEventFSize = NXRRecordingResolution.Full_SIZE;
-        public NXRRecordingFrameRate m_onMotionFRate = NXRRecordingFrameRate.FrameRate_100;
-        public NXRRecordingResolution m_onMotionFSize = NXRRecordingResolution.Full_SIZE;
+        public NXRRecordingFrameRate m_onEventFRate = NXRRecordingFrameRate.Auto;
+        public NXRRecordingResolution m_onEventFSize = NXRRecordingResolution.Full;
+        public NXRRecordingFrameRate m_onMotionFRate = NXRRecordingFrameRate.Auto;
+        public NXRRecordingResolution m_onMotionFSize = NXRRecordingResolution.Full;
     }
 }

@@ -40,7 +40,7 @@ namespace sureRECSetting
             {
                 if (errorInfo != null)
                 {
-                    if (errorInfo.MyOnvifError == OnvifError.NotAuthorized)
+                    if (errorInfo.MyOnvifError == OnvifKeyword.OnvifError.kErrorHTTPError)
                     {
                         labelStatus.Text = LangTranslationLib.LangTranslator.Translate("Wrong username or password");
                     }

@@ -221,7 +221,7 @@ namespace sureRECSetting
       {
         HandleForFixedOnvifVideoSettings(siteInfo.Manufacturer, siteInfo.Model);
 
-        m_talneRo.GetVideoConfig(m_identifier, OnvifOperationModes.LIVE);
+        m_talneRo.GetVideoConfig(m_identifier, OnvifOperationModes.Advanced);
       }
       else
       {
@@ -241,7 +241,7 @@ namespace sureRECSetting
         // Must run before the detail request, because it may replace the stored configuration name
         // with the camera's first one.
         UpdateGUIVideoConfig();
-        m_talneRo.GetVideoConfigDetail(m_identifier, m_selectedVideoConfiguration, OnvifOperationModes.LIVE);
+        m_talneRo.GetVideoConfigDetail(m_identifier, m_selectedVideoConfiguration, OnvifOperationModes.Advanced);
       }
       else
       {
@@ -696,8 +696,8 @@ namespace sureRECSetting
       int frameRateLimit = 25;
 
       // The stored frame rate number is cast straight to the frame rate enum.
-      int oriSiteUsed = SureRecTools.SC_calcResource(NXRRecordingResolution.high2, (NXRRecordingFrameRate)m_ori_FrameRate, m_resolutionResourceRatios);
-      int oneFrameResource = SureRecTools.SC_calcResource(NXRRecordingResolution.high2, NXRRecordingFrameRate.minimum, m_resolutionResourceRatios);
+      int oriSiteUsed = SureRecTools.SC_calcResource(NXRRecordingResolution.HD, (NXRRecordingFrameRate)m_ori_FrameRate, m_resolutionResourceRatios);
+      int oneFrameResource = SureRecTools.SC_calcResource(NXRRecordingResolution.HD, NXRRecordingFrameRate.x1, m_resolutionResourceRatios);
       int resourceLeft = m_totalResource - m_oriUsedResource + oriSiteUsed;
       int frameRateForResource = resourceLeft / oneFrameResource;
 
@@ -796,7 +796,7 @@ namespace sureRECSetting
         m_selectedVideoConfiguration = comboBoxVideoConfig.Text;
         // Goes straight to the detail request, whose reply refreshes the lists and ends in
         // FinishLoading.
-        m_talneRo.GetVideoConfigDetail(m_identifier, m_selectedVideoConfiguration, OnvifOperationModes.LIVE);
+        m_talneRo.GetVideoConfigDetail(m_identifier, m_selectedVideoConfiguration, OnvifOperationModes.Advanced);
       }
     }
   }

@@ -29,7 +29,7 @@ namespace sureRECSetting
         private void InitializeComponent()
         {
             this.tableLayoutPanelSch = new System.Windows.Forms.TableLayoutPanel();
-            this.m_nxrSchRecordingTemplateCtrl = new VV.NXRSchRecordingTemplateCtrl();
+            this.m_nxrSchRecordingTemplateCtrl = new CommonClass.NXRSchRecordingTemplateCtrl();
             this.tableLayoutPanelSchFn = new System.Windows.Forms.TableLayoutPanel();
             this.m_btnEditSch = new System.Windows.Forms.Button();
             this.m_btnClrSch = new System.Windows.Forms.Button();
@@ -67,8 +67,8 @@ namespace sureRECSetting
             this.m_nxrSchRecordingTemplateCtrl.Name = "m_nxrSchRecordingTemplateCtrl";
             this.m_nxrSchRecordingTemplateCtrl.Size = new System.Drawing.Size(477, 428);
             this.m_nxrSchRecordingTemplateCtrl.TabIndex = 0;
-            this.m_nxrSchRecordingTemplateCtrl.OnMouseDropOnWeekDayEvent += new VV.NXRSchRecordingTemplateCtrl.MouseDropOnWeekDayEvent(this.m_nxrSchRecordingTemplateCtrl_OnMouseDropOnWeekDayEvent);
-            this.m_nxrSchRecordingTemplateCtrl.OnScheduleIsSelectedEvent += new VV.NXRSchRecordingTemplateCtrl.ScheduleIsSelectedEvent(this.m_nxrSchRecordingTemplateCtrl_OnScheduleIsSelectedEvent);
+            this.m_nxrSchRecordingTemplateCtrl.OnMouseDropOnWeekDayEvent += new CommonClass.NXRSchRecordingTemplateCtrl.MouseDropOnWeekDayEvent(this.m_nxrSchRecordingTemplateCtrl_OnMouseDropOnWeekDayEvent);
+            this.m_nxrSchRecordingTemplateCtrl.OnScheduleIsSelectedEvent += new CommonClass.NXRSchRecordingTemplateCtrl.ScheduleIsSelectedEvent(this.m_nxrSchRecordingTemplateCtrl_OnScheduleIsSelectedEvent);
             // 
             // tableLayoutPanelSchFn
             // 
@@ -189,7 +189,7 @@ namespace sureRECSetting
         #endregion
 
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelSch;
-        private VV.NXRSchRecordingTemplateCtrl m_nxrSchRecordingTemplateCtrl;
+        private CommonClass.NXRSchRecordingTemplateCtrl m_nxrSchRecordingTemplateCtrl;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelSchFn;
         private System.Windows.Forms.Button m_btnEditSch;
         private System.Windows.Forms.Button m_btnClrSch;

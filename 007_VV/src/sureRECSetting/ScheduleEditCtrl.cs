@@ -40,7 +40,7 @@ namespace sureRECSetting
         /// </summary>
         private object m_lockNXRSchSettingsListReadWrite = new object();
 
-        public TxerTypes m_currentTxerType = TxerTypes.NXR;
+        public TxerTypes m_currentTxerType = TxerTypes.NX;
         /// <summary>
         /// ScheduleStr's setter replaces this list with a new instance. A reference taken earlier
         /// then no longer sees the control's edits.
@@ -152,22 +152,22 @@ namespace sureRECSetting
                 tempSchSettings.WeekdayList = weekDayList;
                 tempSchSettings.ScheduleType = new NXRSettingsManager.ScheduleTypes(NXRSettingsManager.ScheduleTypes.kNormalOnly);
                 //
-                if ((m_currentTxerType == TxerTypes.NXR)||(m_currentTxerType == TxerTypes.SPEED_DOME)|(m_currentTxerType == TxerTypes.PAN_TILT))
+                if ((m_currentTxerType == TxerTypes.NX)||(m_currentTxerType == TxerTypes.Others)|(m_currentTxerType == TxerTypes.Others))
                 {
                     // This txer can NEVER support higher resolution recording (currently)
-                    tempSchSettings.RecResolution = NXRRecordingResolution.Standard;
+                    tempSchSettings.RecResolution = NXRRecordingResolution.Full;
                 }
-                else if (m_currentTxerType == TxerTypes.CMNXR_MODERNDAY_NO_VIDEO)
+                else if (m_currentTxerType == TxerTypes.Others)
                 {
                     // CM-NXR will NEVER go to any schedule dialog box because it supports no recording at all
-                    tempSchSettings.RecResolution = NXRRecordingResolution.HDR;
+                    tempSchSettings.RecResolution = NXRRecordingResolution.Unknown;
                 }
-                else if ( m_currentTxerType == TxerTypes.CMNXR_MODERNDAY_HDR || m_currentTxerType == TxerTypes.NXR_O )
+                else if ( m_currentTxerType == TxerTypes.Others || m_currentTxerType == TxerTypes.Others )
                 {
-                    tempSchSettings.RecResolution = NXRRecordingResolution.Standard;
+                    tempSchSettings.RecResolution = NXRRecordingResolution.Full;
                 }
                 // A new dropped slot always starts at the highest allowed frame rate.
-                tempSchSettings.RecFrameRate = NXRRecordingFrameRate.UptoMaximum;
+                tempSchSettings.RecFrameRate = NXRRecordingFrameRate.Auto;
                 //
                 addNXRSchRecordingTemplateRecordForm.SetCustomMaxFrameRate(m_maxHDRate, m_maxStandardRate, m_maxQuadRate);
                 addNXRSchRecordingTemplateRecordForm.SetSettings(tempSchSettings);

@@ -150,7 +150,7 @@ namespace sureRECSetting
                 GarraRex.Objects.TxerTypes svrType = SureRecTools.SC_name2ServerType((string)row[m_tarDataSet.TableRecording.ColServerColumn]);
                 // The branches differ only in which frame limit is used. Both show the advanced
                 // group and hide the ONVIF group.
-                if (svrType == GarraRex.Objects.TxerTypes.NXR)
+                if (svrType == GarraRex.Objects.TxerTypes.NX)
                 {
                     this.m_maxAllowableFRate = (GarraRex.Objects.NXRRecordingFrameRate)nxr.NXFrameRateLimit;
                     groupBoxAdvancedSettings.Enabled = true;
@@ -288,15 +288,15 @@ namespace sureRECSetting
                 int remain_resource = m_totalResource - m_oriUsedResource + m_oriCamResource;
                 int r1080_frame =
                     SureRecTools.SC_calcMaxFrameRate(remain_resource, 
-                        NXRRecordingResolution.Full_HD,
+                        NXRRecordingResolution.HD,
                         m_resolutionResourceRatios);
                 int dvd_frame =
                     SureRecTools.SC_calcMaxFrameRate(remain_resource,
-                        NXRRecordingResolution.Standard_D1,
+                        NXRRecordingResolution.Full,
                         m_resolutionResourceRatios);
                 int qcif_frame =
                     SureRecTools.SC_calcMaxFrameRate(remain_resource,
-                        NXRRecordingResolution.Standard_CIF,
+                        NXRRecordingResolution.Quad,
                         m_resolutionResourceRatios);
 
                 // The control is given the new per-resolution maxima on every schedule change.
@@ -454,8 +454,8 @@ namespace sureRECSetting
                         onMotionFrameRate,
                         onMotionFrameSize,
                         onMotionRecExt,
-                        m_svrType2FrameLimit[GarraRex.Objects.TxerTypes.MXR],
-                        m_svrType2FrameLimit[GarraRex.Objects.TxerTypes.NXR],
+                        m_svrType2FrameLimit[GarraRex.Objects.TxerTypes.MX],
+                        m_svrType2FrameLimit[GarraRex.Objects.TxerTypes.NX],
                         mode);
                     DialogResult dr = frm.ShowDialog();
                     if (dr == DialogResult.OK)
@@ -502,25 +502,25 @@ namespace sureRECSetting
                 string message = "";
                 // Only a wrong password gets its own message. Every other error shows the same
                 // network advice.
-                if (errorInfo.MyOnvifError == OnvifKeyword.OnvifError.Invalid_Password)
+                if (errorInfo.MyOnvifError == OnvifKeyword.OnvifError.kErrorHTTPError)
                 {
                     message += LangTranslationLib.LangTranslator.Translate("Please check the username or password in the camera management.");
                     message += "\n";
                     message += LangTranslationLib.LangTranslator.Translate("[System]->[Camera management...]");
                 }
-                else if (errorInfo.MyOnvifError == OnvifKeyword.OnvifError.Failed_to_connect)
+                else if (errorInfo.MyOnvifError == OnvifKeyword.OnvifError.kErrorCodeDeviceManagementConnectionFail)
                 {
                     message += LangTranslationLib.LangTranslator.Translate("It may be the network problem.");
                     message += "\n";
                     message += LangTranslationLib.LangTranslator.Translate("Please check the IP/sureLINK") + " " + LangTranslationLib.LangTranslator.Translate("in the camera management.");
                 }
-                else if (errorInfo.MyOnvifError == OnvifKeyword.OnvifError.Error_never_arrive)
+                else if (errorInfo.MyOnvifError == OnvifKeyword.OnvifError.kErrorStreamTimeOut)
                 {
                     message += LangTranslationLib.LangTranslator.Translate("It may be the network problem.");
                     message += "\n";
                     message += LangTranslationLib.LangTranslator.Translate("Please check the IP/sureLINK") + " " + LangTranslationLib.LangTranslator.Translate("in the camera management.");
                 }
-                else if (errorInfo.MyOnvifError == OnvifKeyword.OnvifError.ONVIF_port_error)
+                else if (errorInfo.MyOnvifError == OnvifKeyword.OnvifError.kErrorSoapClientError)
                 {
                     message += LangTranslationLib.LangTranslator.Translate("It may be the network problem.");
                     message += "\n";
@@ -655,7 +655,7 @@ namespace sureRECSetting
             // falls back to the first entry.
             m_videoConfig = videoConfig;
             UpdateGUIVideoConfig();
-            m_talneRo.GetVideoConfigDetail(m_identifier, m_selectedVideoConfiguration, OnvifOperationModes.Show);
+            m_talneRo.GetVideoConfigDetail(m_identifier, m_selectedVideoConfiguration, OnvifOperationModes.Advanced);
         }
         private void UpdateGUIVideoConfig()
         {
@@ -691,7 +691,7 @@ namespace sureRECSetting
         {
             if (isSuccess)
             {
-                m_talneRo.GetVideoConfig(m_identifier, OnvifOperationModes.Show);
+                m_talneRo.GetVideoConfig(m_identifier, OnvifOperationModes.Advanced);
             }
             else
             {
@@ -725,7 +725,7 @@ namespace sureRECSetting
                 // so a stale configuration cannot be saved.
                 m_save.Enabled = false;
                 groupBoxONVIF.Enabled = false;
-                m_talneRo.GetVideoConfigDetail(m_identifier, m_selectedVideoConfiguration, OnvifOperationModes.Show);
+                m_talneRo.GetVideoConfigDetail(m_identifier, m_selectedVideoConfiguration, OnvifOperationModes.Advanced);
             }
         }
 #endregion

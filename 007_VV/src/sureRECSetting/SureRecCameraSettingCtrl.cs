@@ -738,14 +738,14 @@ namespace sureRECSetting
             m_p_dataContainer = dataContainer;
             // init View FrameLimitContainer
             m_svrType2FrameLimit = new Dictionary<TxerTypes, int>();
-            m_svrType2FrameLimit.Add(TxerTypes.GarraRex_MX, m_p_dataContainer.m_nxrs[m_id].MXFrameRateLimit);
-            m_svrType2FrameLimit.Add(TxerTypes.GarraRex_NX, m_p_dataContainer.m_nxrs[m_id].NXFrameRateLimit);
+            m_svrType2FrameLimit.Add(TxerTypes.MX, m_p_dataContainer.m_nxrs[m_id].MXFrameRateLimit);
+            m_svrType2FrameLimit.Add(TxerTypes.NX, m_p_dataContainer.m_nxrs[m_id].NXFrameRateLimit);
             m_svrType2FrameLimit.Add(TxerTypes.ONVIF, m_p_dataContainer.m_nxrs[m_id].ONVIFFrameRateLimit);
-            m_svrType2FrameLimit.Add(TxerTypes.GarraRex_MXC, m_p_dataContainer.m_nxrs[m_id].MXFrameRateLimit);
-            m_svrType2FrameLimit.Add(TxerTypes.SRCHIKVISION, m_p_dataContainer.m_nxrs[m_id].MXFrameRateLimit);
-            m_svrType2FrameLimit.Add(TxerTypes.SRCONVIF, m_p_dataContainer.m_nxrs[m_id].ONVIFFrameRateLimit);
-            m_svrType2FrameLimit.Add(TxerTypes.SRCONVIF_EXTERNAL, m_p_dataContainer.m_nxrs[m_id].ONVIFFrameRateLimit);
-            m_svrType2FrameLimit.Add(TxerTypes.SRCONVIF_EXTERNAL_HTTPS, m_p_dataContainer.m_nxrs[m_id].ONVIFFrameRateLimit);
+            m_svrType2FrameLimit.Add(TxerTypes.MXC, m_p_dataContainer.m_nxrs[m_id].MXFrameRateLimit);
+            m_svrType2FrameLimit.Add(TxerTypes.MP, m_p_dataContainer.m_nxrs[m_id].MXFrameRateLimit);
+            m_svrType2FrameLimit.Add(TxerTypes.MQ, m_p_dataContainer.m_nxrs[m_id].ONVIFFrameRateLimit);
+            m_svrType2FrameLimit.Add(TxerTypes.MP4, m_p_dataContainer.m_nxrs[m_id].ONVIFFrameRateLimit);
+            m_svrType2FrameLimit.Add(TxerTypes.MP8, m_p_dataContainer.m_nxrs[m_id].ONVIFFrameRateLimit);
 
             SC_refreshTitle();
 
@@ -1150,7 +1150,7 @@ namespace sureRECSetting
                 SC_logObj tempObj = (SC_logObj)removeDRList[i];
 
                 m_p_dataContainer.m_p_ic.LogUserOperation(
-                    UserOperation.SUREREC_SETTING_RECORDING_PARA_CHANGE,
+                    UserOperation.UpdateSureRECRecordingSetting,
                     tempObj.name + "," + LangTranslator.Translate("Manual") + "," + tempObj.frameSize + "," + tempObj.frameRate);
             }
             // log schedule list changes
@@ -1161,7 +1161,7 @@ namespace sureRECSetting
                 SC_logObj tempObj = (SC_logObj)removeDRList[i];
 
                 m_p_dataContainer.m_p_ic.LogUserOperation(
-                    UserOperation.SUREREC_SETTING_RECORDING_PARA_CHANGE,
+                    UserOperation.UpdateSureRECRecordingSetting,
                     tempObj.name + "," + LangTranslator.Translate("Schedule") + "," + tempObj.frameSize + "," + tempObj.frameRate);
             }
         }
@@ -1574,13 +1574,13 @@ namespace sureRECSetting
             {
                 switch (txerType)
                 {
-                    case TxerTypes.GarraRex_MX:
-                    case TxerTypes.GarraRex_MXC:
-                    case TxerTypes.SRCHIKVISION:
+                    case TxerTypes.MX:
+                    case TxerTypes.MXC:
+                    case TxerTypes.MP:
                             tarRow[dataTable.ColFrameRateColumn] = SureRecTools.kDefaultFrameRate;
                             tarRow[dataTable.ColFrameSizeColumn] = SureRecTools.kDefaultResMX;
                             break;
-                    case TxerTypes.GarraRex_NX:
+                    case TxerTypes.NX:
                             tarRow[dataTable.ColFrameRateColumn] = SureRecTools.kDefaultFrameRate;
                             tarRow[dataTable.ColFrameSizeColumn] = SureRecTools.kDefaultResNX;
                             break;
@@ -1615,15 +1615,15 @@ namespace sureRECSetting
 
                 switch (txerType)
                 {
-                    case TxerTypes.GarraRex_MX:
-                    case TxerTypes.GarraRex_MXC:
-                    case TxerTypes.SRCHIKVISION:
+                    case TxerTypes.MX:
+                    case TxerTypes.MXC:
+                    case TxerTypes.MP:
                         {
                             tarRow[dataTable.ColOnEventFrameSizeColumn] = SureRecTools.kDefaultResMX;
                             tarRow[dataTable.ColOnMotionFrameSizeColumn] = SureRecTools.kDefaultResMX;
                         }
                         break;
-                    case TxerTypes.GarraRex_NX:
+                    case TxerTypes.NX:
                         {
                             tarRow[dataTable.ColOnEventFrameSizeColumn] = SureRecTools.kDefaultResNX;
                             tarRow[dataTable.ColOnMotionFrameSizeColumn] = SureRecTools.kDefaultResNX;
@@ -2005,7 +2005,7 @@ namespace sureRECSetting
             }
             else
             {
-                return TxerTypes.GarraRex_MX;
+                return TxerTypes.MX;
             }
         }
 
@@ -2121,7 +2121,7 @@ namespace sureRECSetting
         {
             // ONE is kept if the sender is not in the list. All frame rate items share this
             // handler.
-            NXRRecordingFrameRate framerate = NXRRecordingFrameRate.ONE;
+            NXRRecordingFrameRate framerate = NXRRecordingFrameRate.x1;
             
             for (int i = 0; i < m_setAllFrameRateList.Length; i++)
             {
@@ -2129,31 +2129,31 @@ namespace sureRECSetting
                 {
                     if (m_setAllFrameRateList[i] == toolStripMenuItemSetAllFrameRateAuto)
                     {
-                        framerate = NXRRecordingFrameRate.AUTO;
+                        framerate = NXRRecordingFrameRate.Auto;
                     }
                     else if (m_setAllFrameRateList[i] == toolStripMenuItemSetAllFrameRate1)
                     {
-                        framerate = NXRRecordingFrameRate.ONE;
+                        framerate = NXRRecordingFrameRate.x1;
                     }
                     else if (m_setAllFrameRateList[i] == toolStripMenuItemSetAllFrameRate2)
                     {
-                        framerate = NXRRecordingFrameRate.TWO;
+                        framerate = NXRRecordingFrameRate.x2;
                     }
                     else if (m_setAllFrameRateList[i] == toolStripMenuItemSetAllFrameRate3)
                     {
-                        framerate = NXRRecordingFrameRate.THREE;
+                        framerate = NXRRecordingFrameRate.x3;
                     }
                     else if (m_setAllFrameRateList[i] == toolStripMenuItemSetAllFrameRate4)
                     {
-                        framerate = NXRRecordingFrameRate.FOUR;
+                        framerate = NXRRecordingFrameRate.x4;
                     }
                     else if (m_setAllFrameRateList[i] == toolStripMenuItemSetAllFrameRate5)
                     {
-                        framerate = NXRRecordingFrameRate.FIVE;
+                        framerate = NXRRecordingFrameRate.x5;
                     }
                     else if (m_setAllFrameRateList[i] == toolStripMenuItemSetAllFrameRate12)
                     {
-                        framerate = NXRRecordingFrameRate.TWELVE;
+                        framerate = NXRRecordingFrameRate.x12;
                     }
                     break;
                 }
@@ -2175,7 +2175,7 @@ namespace sureRECSetting
         ////set all framesize setting
         private void toolStripMenuItemSetAllFrameSizeHigh_Click(object sender, EventArgs e)
         {
-            NXRRecordingResolution rs = NXRRecordingResolution.SXGA;
+            NXRRecordingResolution rs = NXRRecordingResolution.HD;
             bool isHigh = true;
             for (int i = 0; i < m_setAllFrameSizeList.Length; i++)
             {
@@ -2192,7 +2192,7 @@ namespace sureRECSetting
                     break;
                 }
             }
-            TxerTypes type = TxerTypes.GarraRex_MX;
+            TxerTypes type = TxerTypes.MX;
             ManualRecEventType rectype = new ManualRecEventType();
             rectype.SetManualEventTypeMask(true, false, false);
             // Every manual row is written, including ones whose server type the switch does not
@@ -2206,21 +2206,21 @@ namespace sureRECSetting
                 {
                     switch (type)
                     {
-                        case TxerTypes.SRCONVIF_EXTERNAL:
-                            rs = NXRRecordingResolution.HD720P;
+                        case TxerTypes.MP4:
+                            rs = NXRRecordingResolution.Full;
                             break;
-                        case TxerTypes.SRCONVIF_EXTERNAL_HTTPS:
-                            rs = NXRRecordingResolution.HD1080P;
+                        case TxerTypes.MP8:
+                            rs = NXRRecordingResolution.HD;
                             break;
-                        case TxerTypes.GarraRex_MX:
-                        case TxerTypes.GarraRex_MXC:
+                        case TxerTypes.MX:
+                        case TxerTypes.MXC:
                         case TxerTypes.ONVIF:
-                        case TxerTypes.SRCHIKVISION:
-                        case TxerTypes.SRCONVIF:
-                            rs = NXRRecordingResolution.SXGA;
+                        case TxerTypes.MP:
+                        case TxerTypes.MQ:
+                            rs = NXRRecordingResolution.HD;
                             break;
-                        case TxerTypes.GarraRex_NX:
-                            rs = NXRRecordingResolution.CIF;
+                        case TxerTypes.NX:
+                            rs = NXRRecordingResolution.Full;
                             break;
                     }
                 }
@@ -2228,17 +2228,17 @@ namespace sureRECSetting
                 {
                     switch (type)
                     {
-                        case TxerTypes.GarraRex_MX:
-                        case TxerTypes.GarraRex_MXC:
+                        case TxerTypes.MX:
+                        case TxerTypes.MXC:
                         case TxerTypes.ONVIF:
-                        case TxerTypes.SRCHIKVISION:
-                        case TxerTypes.SRCONVIF:
-                        case TxerTypes.SRCONVIF_EXTERNAL:
-                        case TxerTypes.SRCONVIF_EXTERNAL_HTTPS:
-                            rs = NXRRecordingResolution.CIF;
+                        case TxerTypes.MP:
+                        case TxerTypes.MQ:
+                        case TxerTypes.MP4:
+                        case TxerTypes.MP8:
+                            rs = NXRRecordingResolution.Full;
                             break;
-                        case TxerTypes.GarraRex_NX:
-                            rs = NXRRecordingResolution.QCIF;
+                        case TxerTypes.NX:
+                            rs = NXRRecordingResolution.Quad;
                             break;
                     }
                 }

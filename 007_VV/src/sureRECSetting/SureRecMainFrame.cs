@@ -7,7 +7,6 @@ using CommonClass;
 using MelveTix;
 using System.Threading;
 using LangTranslationLib;
-using ProjectGlobal.Ext;
 using TalneRo;
 
 namespace sureRECSetting

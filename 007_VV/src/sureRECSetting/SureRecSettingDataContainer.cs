@@ -88,10 +88,10 @@ namespace sureRECSetting
                 {
                     m_resolutionResourceRatios = new Dictionary<NXRRecordingResolution, int>();
                     m_resolutionResourceRatios.Add(NXRRecordingResolution.Quad, m_frameResourceRatioQuad);
-                    m_resolutionResourceRatios.Add(NXRRecordingResolution.Standard, m_frameResourceRatioStandard);
+                    m_resolutionResourceRatios.Add(NXRRecordingResolution.Full, m_frameResourceRatioStandard);
                     m_resolutionResourceRatios.Add(NXRRecordingResolution.HD, m_frameResourceRatioHD);
-                    m_resolutionResourceRatios.Add(NXRRecordingResolution.HDMedium, m_frameResourceRatioHD);
-                    m_resolutionResourceRatios.Add(NXRRecordingResolution.HDHigh, m_frameResourceRatioHD);
+                    m_resolutionResourceRatios.Add(NXRRecordingResolution.WQHD, m_frameResourceRatioHD);
+                    m_resolutionResourceRatios.Add(NXRRecordingResolution.D4K, m_frameResourceRatioHD);
                 }
 
                 return m_resolutionResourceRatios;
@@ -162,21 +162,21 @@ namespace sureRECSetting
                 NXRRecordingFrameRate maxAllowableFRate = default(NXRRecordingFrameRate);
                 // Each transmitter family uses its own frame rate ceiling. Transmitter types not
                 // listed below keep default(NXRRecordingFrameRate) as their ceiling.
-                if ((recInfo.TransmitterType == TxerTypes.MX_V4)
-                    || (recInfo.TransmitterType == TxerTypes.MX_N3_Domestic)
-                    || (recInfo.TransmitterType == TxerTypes.MX_N3_Foreign)
-                    || (recInfo.TransmitterType == TxerTypes.MX_VA)
-                    || (recInfo.TransmitterType == TxerTypes.MX_X1)
+                if ((recInfo.TransmitterType == TxerTypes.MX)
+                    || (recInfo.TransmitterType == TxerTypes.MXC)
+                    || (recInfo.TransmitterType == TxerTypes.MP)
+                    || (recInfo.TransmitterType == TxerTypes.MP4)
+                    || (recInfo.TransmitterType == TxerTypes.MP8)
                     )
                 {
                     maxAllowableFRate = maxAllowableFRateMX;
                 }
-                else if (recInfo.TransmitterType == TxerTypes.NX_V3)
+                else if (recInfo.TransmitterType == TxerTypes.NX)
                 {
                     maxAllowableFRate = maxAllowableFRateNX;
                 }
-                else if ((recInfo.TransmitterType == TxerTypes.Custom_Axis)
-                    || (recInfo.TransmitterType == TxerTypes.Custom_Arecont))
+                else if ((recInfo.TransmitterType == TxerTypes.ONVIF)
+                    || (recInfo.TransmitterType == TxerTypes.MQ))
 
                 {
                     maxAllowableFRate = maxAllowableFRateONVIF;
@@ -195,7 +195,7 @@ namespace sureRECSetting
 
                     // A LowestPriority camera adds nothing to the minimum. Its maximum is priced
                     // at the highest rate allowed for its transmitter type.
-                    if (rec == NXRRecordingFrameRate.LowestPriority)
+                    if (rec == NXRRecordingFrameRate.Auto)
                     {
                         maxRes = SureRecTools.SC_calcResource(recInfo.RecResolution, maxAllowableFRate, resolutionResourceRatios);
                     }
@@ -212,7 +212,7 @@ namespace sureRECSetting
                     maxTotalRes = maxTotalRes + maxRes;
 
                 }
-                else if (recInfo.RecordingType == NXRRecordingType.Scheduled)
+                else if (recInfo.RecordingType == NXRRecordingType.Schedule)
                 {
                     int minRes = 0;
                     int maxRes = 0;
@@ -368,7 +368,7 @@ namespace sureRECSetting
                 recEntry.ManualRecordingType.SetManualEventTypeMask((string)row[m_sRecManualDataSet.TableRecording.ColManualRecSubTypeColumn]);
 
                 // Always recording.
-                recEntry.RecEnable = NXRRecordingEnableType.Enable_24_7;
+                recEntry.RecEnable = NXRRecordingEnableType.ManualRecording;
 
                 // The id column holds text. Convert.ToInt16 throws on non-numeric text or on
                 // values above 32767, and that exception stops the whole list build.
@@ -446,7 +446,7 @@ namespace sureRECSetting
 
                 recEntry.RecFrameRate = SureRecTools.SC_name2FrameRate((string)row[m_sRecScheduleDataSet.TableRecording.ColFrameRateColumn]);
                 recEntry.RecResolution = SureRecTools.SC_name2FrameSize((string)row[m_sRecScheduleDataSet.TableRecording.ColFrameSizeColumn]);
-                recEntry.RecordingType = NXRRecordingType.Scheduled;
+                recEntry.RecordingType = NXRRecordingType.Schedule;
 
                 if (recEntry.ManualRecordingType == null)
                 {
@@ -457,7 +457,7 @@ namespace sureRECSetting
 
                 // Schedule table entries record only during their schedule, unlike manual entries,
                 // which use Enable_24_7.
-                recEntry.RecEnable = NXRRecordingEnableType.Enable_Schedule;
+                recEntry.RecEnable = NXRRecordingEnableType.ScheduleRecording;
 
                 recEntry.NXRCamIndex = Convert.ToInt16(
                     (string)row[m_sRecScheduleDataSet.TableRecording.ColIdColumn]);
@@ -547,10 +547,10 @@ namespace sureRECSetting
                 emptyInfo.NXRIP = "";
                 emptyInfo.NXRPassword = "";
                 emptyInfo.NXRUserName = "";
-                emptyInfo.TransmitterType = TxerTypes.NX_V3;
+                emptyInfo.TransmitterType = TxerTypes.NX;
                 emptyInfo.NXRSerialNum = "";
                 emptyInfo.IsSiteIDNull = true;
-                emptyInfo.RecFrameRate = NXRRecordingFrameRate.FPS_25;
+                emptyInfo.RecFrameRate = NXRRecordingFrameRate.x25;
                 emptyInfo.RecResolution = NXRRecordingResolution.Quad;
                 emptyInfo.RecordingType = NXRRecordingType.Manual;
 

@@ -4,7 +4,7 @@ using System.Linq;
 using GarraRex;
 using GarraRex.Objects;
 using System.Windows.Forms;
-using CommonClass.NXRSettingsManager;
+using static CommonClass.NXRSettingsManager;
 using ProjectGlobal;
 
 namespace sureRECSetting
@@ -16,26 +16,26 @@ namespace sureRECSetting
         /// </summary>
         public static readonly int kMaxSchNum = 32;
 
-        public static readonly GarraRex.Objects.NXRRecordingResolution kDefaultResMX = GarraRex.Objects.NXRRecordingResolution.RESOLUTION_HD;
-        public static readonly GarraRex.Objects.NXRRecordingResolution kDefaultResNX = GarraRex.Objects.NXRRecordingResolution.RESOLUTION_720P;
-        public static readonly GarraRex.Objects.NXRRecordingResolution kDefaultResONVIF = GarraRex.Objects.NXRRecordingResolution.RESOLUTION_HD;
+        public static readonly GarraRex.Objects.NXRRecordingResolution kDefaultResMX = GarraRex.Objects.NXRRecordingResolution.HD;
+        public static readonly GarraRex.Objects.NXRRecordingResolution kDefaultResNX = GarraRex.Objects.NXRRecordingResolution.Full;
+        public static readonly GarraRex.Objects.NXRRecordingResolution kDefaultResONVIF = GarraRex.Objects.NXRRecordingResolution.HD;
 
-        public static readonly GarraRex.Objects.NXRRecordingResolution kDefaultResMP = GarraRex.Objects.NXRRecordingResolution.RESOLUTION_HD;
-        public static readonly GarraRex.Objects.NXRRecordingResolution kDefaultResMP4 = GarraRex.Objects.NXRRecordingResolution.RESOLUTION_WQHD;
-        public static readonly GarraRex.Objects.NXRRecordingResolution kDefaultResMP8 = GarraRex.Objects.NXRRecordingResolution.RESOLUTION_4K;
+        public static readonly GarraRex.Objects.NXRRecordingResolution kDefaultResMP = GarraRex.Objects.NXRRecordingResolution.HD;
+        public static readonly GarraRex.Objects.NXRRecordingResolution kDefaultResMP4 = GarraRex.Objects.NXRRecordingResolution.WQHD;
+        public static readonly GarraRex.Objects.NXRRecordingResolution kDefaultResMP8 = GarraRex.Objects.NXRRecordingResolution.D4K;
 
         private static GarraRex.Objects.NXRRecordingFrameRate[] kFrameRateList = {
-            GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_1,
-            GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_2,
-            GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_3,
-            GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_4,
-            GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_5,
-            GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_12,
-            GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_25,
-            GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_30,
+            GarraRex.Objects.NXRRecordingFrameRate.x1,
+            GarraRex.Objects.NXRRecordingFrameRate.x2,
+            GarraRex.Objects.NXRRecordingFrameRate.x3,
+            GarraRex.Objects.NXRRecordingFrameRate.x4,
+            GarraRex.Objects.NXRRecordingFrameRate.x5,
+            GarraRex.Objects.NXRRecordingFrameRate.x12,
+            GarraRex.Objects.NXRRecordingFrameRate.x25,
+            GarraRex.Objects.NXRRecordingFrameRate.x30,
         };
 
-        public static readonly GarraRex.Objects.NXRRecordingFrameRate kDefaultFrameRate = GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_AUTO;
+        public static readonly GarraRex.Objects.NXRRecordingFrameRate kDefaultFrameRate = GarraRex.Objects.NXRRecordingFrameRate.Auto;
 
         public static Dictionary<GarraRex.Objects.NXRRecordingResolution, int> sResolution2SizeOrder = null;
 
@@ -43,14 +43,14 @@ namespace sureRECSetting
 
         public static TxerTypes SC_name2ServerType(string str)
         {
-            if (str.Equals("MX")) return TxerTypes.TXER_MX;
-            else if (str.Equals("MXC")) return TxerTypes.TXER_MXC;
-            else if (str.Equals("NX")) return TxerTypes.TXER_NX;
-            else if (str.Equals("MP4")) return TxerTypes.TXER_MP4;
-            else if (str.Equals("MP8")) return TxerTypes.TXER_MP8;
-            else if (str.Equals("MP")) return TxerTypes.TXER_MP_SERIES;
-            else if (str.Equals("MQ")) return TxerTypes.TXER_MQ_SERIES;
-            else return TxerTypes.TXER_ONVIF;
+            if (str.Equals("MX")) return TxerTypes.MX;
+            else if (str.Equals("MXC")) return TxerTypes.MXC;
+            else if (str.Equals("NX")) return TxerTypes.NX;
+            else if (str.Equals("MP4")) return TxerTypes.MP4;
+            else if (str.Equals("MP8")) return TxerTypes.MP8;
+            else if (str.Equals("MP")) return TxerTypes.MP;
+            else if (str.Equals("MQ")) return TxerTypes.MQ;
+            else return TxerTypes.ONVIF;
         }
 
         public static int SC_name2VideoQuality(string value)
@@ -97,24 +97,24 @@ namespace sureRECSetting
         {
             switch (hdRes)
             {
-                case GarraRex.Objects.NXRRecordingHDRes.HD_RES_960X540: return "960x540";
-                case GarraRex.Objects.NXRRecordingHDRes.HD_RES_1280X720: return "1280x720";
-                case GarraRex.Objects.NXRRecordingHDRes.HD_RES_1600X900: return "1600x900";
-                case GarraRex.Objects.NXRRecordingHDRes.HD_RES_1920X1080: return "1920x1080";
-                case GarraRex.Objects.NXRRecordingHDRes.HD_RES_2560x1440: return "2560x1440";
-                case GarraRex.Objects.NXRRecordingHDRes.HD_RES_3840x2160: return "3840x2160";
+                case GarraRex.Objects.NXRRecordingHDRes.Res960x540: return "960x540";
+                case GarraRex.Objects.NXRRecordingHDRes.Res1280x720: return "1280x720";
+                case GarraRex.Objects.NXRRecordingHDRes.Res1600x900: return "1600x900";
+                case GarraRex.Objects.NXRRecordingHDRes.Res1920x1080: return "1920x1080";
+                case GarraRex.Objects.NXRRecordingHDRes.Res2560x1440: return "2560x1440";
+                case GarraRex.Objects.NXRRecordingHDRes.Res3840x2160: return "3840x2160";
             }
             return "";
         }
 
         public static GarraRex.Objects.NXRRecordingResolution SC_name2FrameSize(string sizeName)
         {
-            if (sizeName.Equals("WQHD")) return GarraRex.Objects.NXRRecordingResolution.RESOLUTION_WQHD;
-            else if (sizeName.Equals("4K")) return GarraRex.Objects.NXRRecordingResolution.RESOLUTION_4K;
-            else if (sizeName.Equals("HD") || sizeName.Equals("1080p") || sizeName.Equals("-")) return GarraRex.Objects.NXRRecordingResolution.RESOLUTION_HD;
-            else if (sizeName.Equals("QHD") || sizeName.Equals("Full") || sizeName.Equals("720p") || sizeName.Equals("SD")) return GarraRex.Objects.NXRRecordingResolution.RESOLUTION_720P;
-            else if (sizeName.Equals("Quad")) return GarraRex.Objects.NXRRecordingResolution.RESOLUTION_QUAD;
-            else return GarraRex.Objects.NXRRecordingResolution.RESOLUTION_INVALID;
+            if (sizeName.Equals("WQHD")) return GarraRex.Objects.NXRRecordingResolution.WQHD;
+            else if (sizeName.Equals("4K")) return GarraRex.Objects.NXRRecordingResolution.D4K;
+            else if (sizeName.Equals("HD") || sizeName.Equals("1080p") || sizeName.Equals("-")) return GarraRex.Objects.NXRRecordingResolution.HD;
+            else if (sizeName.Equals("QHD") || sizeName.Equals("Full") || sizeName.Equals("720p") || sizeName.Equals("SD")) return GarraRex.Objects.NXRRecordingResolution.Full;
+            else if (sizeName.Equals("Quad")) return GarraRex.Objects.NXRRecordingResolution.Quad;
+            else return GarraRex.Objects.NXRRecordingResolution.Unknown;
         }
 
         /// <summary>
@@ -126,16 +126,16 @@ namespace sureRECSetting
             string ret = "Unknown";
             switch (fSize)
             {
-                case GarraRex.Objects.NXRRecordingResolution.RESOLUTION_WQHD:
+                case GarraRex.Objects.NXRRecordingResolution.WQHD:
                     ret = "WQHD";
                     break;
-                case GarraRex.Objects.NXRRecordingResolution.RESOLUTION_4K:
+                case GarraRex.Objects.NXRRecordingResolution.D4K:
                     ret = "4K";
                     break;
-                case GarraRex.Objects.NXRRecordingResolution.RESOLUTION_HD:
-                    if ((svrType == TxerTypes.TXER_MP_SERIES)
-                        || (svrType == TxerTypes.TXER_MP4)
-                        || (svrType == TxerTypes.TXER_MP8))
+                case GarraRex.Objects.NXRRecordingResolution.HD:
+                    if ((svrType == TxerTypes.MP)
+                        || (svrType == TxerTypes.MP4)
+                        || (svrType == TxerTypes.MP8))
                     {
                         ret = "1080p";
                     }
@@ -144,27 +144,27 @@ namespace sureRECSetting
                         ret = "HD";
                     }
                     break;
-                case GarraRex.Objects.NXRRecordingResolution.RESOLUTION_720P:
-                    if (svrType == TxerTypes.TXER_MX || svrType == TxerTypes.TXER_MXC)
+                case GarraRex.Objects.NXRRecordingResolution.Full:
+                    if (svrType == TxerTypes.MX || svrType == TxerTypes.MXC)
                     {
                         ret = "QHD";
                     }
-                    else if ((svrType == TxerTypes.TXER_MP_SERIES)
-                             || (svrType == TxerTypes.TXER_MP4)
-                             || (svrType == TxerTypes.TXER_MP8))
+                    else if ((svrType == TxerTypes.MP)
+                             || (svrType == TxerTypes.MP4)
+                             || (svrType == TxerTypes.MP8))
                     {
                         ret = "720p";
                     }
-                    else if (svrType == TxerTypes.TXER_MQ_SERIES || svrType == TxerTypes.TXER_ONVIF)
+                    else if (svrType == TxerTypes.MQ || svrType == TxerTypes.ONVIF)
                     {
                         ret = "SD";
                     }
-                    else if (svrType == TxerTypes.TXER_NX)
+                    else if (svrType == TxerTypes.NX)
                     {
                         ret = "Full";
                     }
                     break;
-                case GarraRex.Objects.NXRRecordingResolution.RESOLUTION_QUAD:
+                case GarraRex.Objects.NXRRecordingResolution.Quad:
                     ret = "Quad";
                     break;
             }
@@ -179,7 +179,7 @@ namespace sureRECSetting
         public static string SC_frameRate2name(GarraRex.Objects.NXRRecordingFrameRate fRate)
         {
             string ret = "Unknown";
-            if (fRate == GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_AUTO)
+            if (fRate == GarraRex.Objects.NXRRecordingFrameRate.Auto)
             {
                 ret = "Auto";
             }
@@ -202,7 +202,7 @@ namespace sureRECSetting
             string fRateName = string.Empty;
             try
             {
-                if (fRate == (int)GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_AUTO)
+                if (fRate == (int)GarraRex.Objects.NXRRecordingFrameRate.Auto)
                 {
                     fRateName = AUTO; 
                 }
@@ -229,7 +229,7 @@ namespace sureRECSetting
                 {
                     case "Auto":
                     {
-                        retVal = (int)GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_AUTO;
+                        retVal = (int)GarraRex.Objects.NXRRecordingFrameRate.Auto;
                         break;
                     }
                     default:
@@ -248,13 +248,13 @@ namespace sureRECSetting
         {
             // Rates above 25 and up to 30 are charged as 25. Example: 30 fps at a ratio of 4 costs
             // 25 * 4 = 100.
-            if (fRate > GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_25 && fRate <= GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_30)
+            if (fRate > GarraRex.Objects.NXRRecordingFrameRate.x25 && fRate <= GarraRex.Objects.NXRRecordingFrameRate.x30)
             {
-                fRate = GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_25;
+                fRate = GarraRex.Objects.NXRRecordingFrameRate.x25;
             }
             int ret = 0;
             // Auto has no fixed rate, so -1 is returned to mean "maximum" instead of a cost.
-            if (fRate == GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_AUTO)
+            if (fRate == GarraRex.Objects.NXRRecordingFrameRate.Auto)
                 return -1;  //max
 
             ret = (int)fRate;
@@ -279,12 +279,12 @@ namespace sureRECSetting
             if (sResolution2SizeOrder == null)
             {
                 sResolution2SizeOrder = new Dictionary<GarraRex.Objects.NXRRecordingResolution, int>();
-                sResolution2SizeOrder.Add(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_INVALID, -1);
-                sResolution2SizeOrder.Add(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_QUAD, 0);
-                sResolution2SizeOrder.Add(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_720P, 1);
-                sResolution2SizeOrder.Add(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_HD, 2);
-                sResolution2SizeOrder.Add(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_WQHD, 3);
-                sResolution2SizeOrder.Add(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_4K, 4);
+                sResolution2SizeOrder.Add(GarraRex.Objects.NXRRecordingResolution.Unknown, -1);
+                sResolution2SizeOrder.Add(GarraRex.Objects.NXRRecordingResolution.Quad, 0);
+                sResolution2SizeOrder.Add(GarraRex.Objects.NXRRecordingResolution.Full, 1);
+                sResolution2SizeOrder.Add(GarraRex.Objects.NXRRecordingResolution.HD, 2);
+                sResolution2SizeOrder.Add(GarraRex.Objects.NXRRecordingResolution.WQHD, 3);
+                sResolution2SizeOrder.Add(GarraRex.Objects.NXRRecordingResolution.D4K, 4);
             }
             int order1 = sResolution2SizeOrder[res1];
             int order2 = sResolution2SizeOrder[res2];
@@ -296,48 +296,48 @@ namespace sureRECSetting
             // Divides by the cost of one frame at this size. If the ratio table maps the size to
             // 0, this throws DivideByZeroException. Example: resource 100 at ratio 4 gives 100 / 4
             // = 25.
-            int estimateOne = SC_calcResource(fSize, GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_1, resolutionResourceRatio);
+            int estimateOne = SC_calcResource(fSize, GarraRex.Objects.NXRRecordingFrameRate.x1, resolutionResourceRatio);
             return resource / estimateOne;
         }
 
         public static GarraRex.Objects.NXRRecordingFrameRate SC_getAutoFrameRate(GarraRex.Objects.NXRRecordingResolution res)
         {
             // Always returns 15 fps. The resolution argument is not used.
-            return GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_15;
+            return GarraRex.Objects.NXRRecordingFrameRate.x15;
         }
 
         public static GarraRex.Objects.TxerTypes SC_serial2ServerType(GarraRex.Objects.SiteType siteType, string serial, string model)
         {
             // ONVIF sites are decided by site type alone, before the serial is looked at.
-            if (siteType == GarraRex.Objects.SiteType.DEVICE_TYPE_ONVIF)
-                return GarraRex.Objects.TxerTypes.TXER_ONVIF;
+            if (siteType == GarraRex.Objects.SiteType.Onvif)
+                return GarraRex.Objects.TxerTypes.ONVIF;
 
             // The serial prefix is matched without regard to case, and the order of checks
             // matters. "mxs" and "mxc" must come before the shorter "mp" test and the
             // ProjectGlobal prefixes. A null serial throws.
             if (serial.ToLowerInvariant().IndexOf("mxs") == 0)
-                return GarraRex.Objects.TxerTypes.TXER_MX;
+                return GarraRex.Objects.TxerTypes.MX;
             else if (serial.ToLowerInvariant().IndexOf("mxc") == 0)
-                return GarraRex.Objects.TxerTypes.TXER_MXC;
+                return GarraRex.Objects.TxerTypes.MXC;
             else if (serial.ToLowerInvariant().IndexOf("nxs") == 0)
-                return GarraRex.Objects.TxerTypes.TXER_NX;
+                return GarraRex.Objects.TxerTypes.NX;
             else if (serial.ToLowerInvariant().IndexOf("mp") == 0)
             {
                 // Serials that start with "mp" are narrowed by Helper to MP4 or MP8. Any other
                 // "mp" serial falls back to the MP series.
                 if (GarraRex.Helper.IsMP4SerialNo(serial, model))
-                    return GarraRex.Objects.TxerTypes.TXER_MP4;
+                    return GarraRex.Objects.TxerTypes.MP4;
                 else if (GarraRex.Helper.IsMP8SerialNo(serial, model))
-                    return GarraRex.Objects.TxerTypes.TXER_MP8;
+                    return GarraRex.Objects.TxerTypes.MP8;
                 else
-                    return GarraRex.Objects.TxerTypes.TXER_MP_SERIES;
+                    return GarraRex.Objects.TxerTypes.MP;
             }
             else if (serial.ToLowerInvariant().IndexOf(ProjectGlobal.ProjectGlobal.MQ_SERIAL_NUM_PREFIX.ToLowerInvariant()) == 0)
-                return GarraRex.Objects.TxerTypes.TXER_MQ_SERIES;
+                return GarraRex.Objects.TxerTypes.MQ;
             else if (serial.ToLowerInvariant().IndexOf(ProjectGlobal.ProjectGlobal.ONVIF_SERIAL_NUM_PREFIX.ToLowerInvariant()) == 0)
-                return GarraRex.Objects.TxerTypes.TXER_ONVIF;
+                return GarraRex.Objects.TxerTypes.ONVIF;
             else
-                return GarraRex.Objects.TxerTypes.TXER_UNKNOWN;
+                return GarraRex.Objects.TxerTypes.Others;
         }
 
         public static void SC_comboBoxSetFrameRate(System.Windows.Forms.ComboBox comboBox, int maxFrameRate)
@@ -375,7 +375,7 @@ namespace sureRECSetting
             }
             catch
             {
-                framrate = GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_AUTO;
+                framrate = GarraRex.Objects.NXRRecordingFrameRate.Auto;
             }
 
             for (int i = 0; i < kFrameRateList.Length; ++i)
@@ -405,7 +405,7 @@ namespace sureRECSetting
             string selected = comboBox.SelectedItem.ToString();
             if (selected.Equals("Auto"))
             {
-                return GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_AUTO;
+                return GarraRex.Objects.NXRRecordingFrameRate.Auto;
             }
             for (int i = 0; i < kFrameRateList.Length; ++i)
             {
@@ -415,7 +415,7 @@ namespace sureRECSetting
                     return fRate;
                 }
             }
-            return GarraRex.Objects.NXRRecordingFrameRate.RECORDINGRATE_INVALID;
+            return GarraRex.Objects.NXRRecordingFrameRate.Unknown;
         }
 
         public static void SC_comboBoxSetFrameSize(System.Windows.Forms.ComboBox comboBox, GarraRex.Objects.TxerTypes svrType)
@@ -423,30 +423,30 @@ namespace sureRECSetting
             comboBox.Items.Clear();
             // The choices depend on the server type. MP4 adds WQHD and MP8 adds 4K on top of HD
             // and 720P. NX and unknown types get 720P and Quad.
-            if ((svrType == TxerTypes.TXER_MX)
-                || (svrType == TxerTypes.TXER_MXC)
-                || (svrType == TxerTypes.TXER_MP_SERIES)
-                || (svrType == TxerTypes.TXER_MQ_SERIES || svrType == TxerTypes.TXER_ONVIF))
+            if ((svrType == TxerTypes.MX)
+                || (svrType == TxerTypes.MXC)
+                || (svrType == TxerTypes.MP)
+                || (svrType == TxerTypes.MQ || svrType == TxerTypes.ONVIF))
             {
-                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_HD, svrType));
-                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_720P, svrType));
+                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.HD, svrType));
+                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.Full, svrType));
             }
-            else if (svrType == TxerTypes.TXER_MP4)
+            else if (svrType == TxerTypes.MP4)
             {
-                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_WQHD, svrType));
-                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_HD, svrType));
-                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_720P, svrType));
+                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.WQHD, svrType));
+                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.HD, svrType));
+                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.Full, svrType));
             }
-            else if (svrType == TxerTypes.TXER_MP8)
+            else if (svrType == TxerTypes.MP8)
             {
-                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_4K, svrType));
-                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_HD, svrType));
-                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_720P, svrType));
+                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.D4K, svrType));
+                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.HD, svrType));
+                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.Full, svrType));
             }
             else
             {
-                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_720P, svrType));
-                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_QUAD, svrType));
+                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.Full, svrType));
+                comboBox.Items.Add(SC_frameSize2name(GarraRex.Objects.NXRRecordingResolution.Quad, svrType));
             }
         }
 
@@ -460,27 +460,27 @@ namespace sureRECSetting
             string selected = comboBox.SelectedItem.ToString();
             // Labels are compared with the enum member names, and "4K" is compared directly. Any
             // other label, such as "1080p" or "QHD", falls through to HD.
-            if (selected.Equals(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_HD.ToString()))
+            if (selected.Equals(GarraRex.Objects.NXRRecordingResolution.HD.ToString()))
             {
-                return GarraRex.Objects.NXRRecordingResolution.RESOLUTION_HD;
+                return GarraRex.Objects.NXRRecordingResolution.HD;
             }
-            if (selected.Equals(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_720P.ToString()))
+            if (selected.Equals(GarraRex.Objects.NXRRecordingResolution.Full.ToString()))
             {
-                return GarraRex.Objects.NXRRecordingResolution.RESOLUTION_720P;
+                return GarraRex.Objects.NXRRecordingResolution.Full;
             }
-            if (selected.Equals(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_QUAD.ToString()))
+            if (selected.Equals(GarraRex.Objects.NXRRecordingResolution.Quad.ToString()))
             {
-                return GarraRex.Objects.NXRRecordingResolution.RESOLUTION_QUAD;
+                return GarraRex.Objects.NXRRecordingResolution.Quad;
             }
-            if (selected.Equals(GarraRex.Objects.NXRRecordingResolution.RESOLUTION_WQHD.ToString()))
+            if (selected.Equals(GarraRex.Objects.NXRRecordingResolution.WQHD.ToString()))
             {
-                return GarraRex.Objects.NXRRecordingResolution.RESOLUTION_WQHD;
+                return GarraRex.Objects.NXRRecordingResolution.WQHD;
             }
             if (selected.Equals("4K"))
             {
-                return GarraRex.Objects.NXRRecordingResolution.RESOLUTION_4K;
+                return GarraRex.Objects.NXRRecordingResolution.D4K;
             }
-            return GarraRex.Objects.NXRRecordingResolution.RESOLUTION_HD;
+            return GarraRex.Objects.NXRRecordingResolution.HD;
         }
 
         public static string SC_convertRawUrlToUrl(object rawDataFromDataSet)

@@ -669,19 +669,19 @@ namespace VV.Recording
                 // polls writes one entry.
                 if (errorStatus.IsNXRConnectionError && errorStatus.IsNewNXRConnectionError)
                 {
-                    m_ic.LogUserOperation(UserOperation.sureREC_Status_Monitor_Error, siteName + ":" + LangTranslationLib.LangTranslator.Translate("Cannot connect sureREC V3"));
+                    m_ic.LogUserOperation(UserOperation.SureRECError, siteName + ":" + LangTranslationLib.LangTranslator.Translate("Cannot connect sureREC V3"));
                 }
                 if (errorStatus.IsPartitionError && errorStatus.IsNewPartitionError)
                 {
-                    m_ic.LogUserOperation(UserOperation.sureREC_Status_Monitor_Error, siteName + ":" + LangTranslationLib.LangTranslator.Translate("No recording partition"));
+                    m_ic.LogUserOperation(UserOperation.SureRECError, siteName + ":" + LangTranslationLib.LangTranslator.Translate("No recording partition"));
                 }
                 if (errorStatus.IsRaidError && errorStatus.IsNewRaidError)
                 {
-                    m_ic.LogUserOperation(UserOperation.sureREC_Status_Monitor_Error, siteName + ":" + LangTranslationLib.LangTranslator.Translate("RAID Broken/Disabled"));
+                    m_ic.LogUserOperation(UserOperation.SureRECError, siteName + ":" + LangTranslationLib.LangTranslator.Translate("RAID Broken/Disabled"));
                 }
                 if (errorStatus.IsNXRUnauthorizedError)
                 {
-                    m_ic.LogUserOperation(UserOperation.sureREC_Status_Monitor_Error, siteName + ":" + LangTranslationLib.LangTranslator.Translate("Unauthorized login"));
+                    m_ic.LogUserOperation(UserOperation.SureRECError, siteName + ":" + LangTranslationLib.LangTranslator.Translate("Unauthorized login"));
                 }
                 // A camera is logged only when it was absent from the previous pass's
                 // low-frame-rate dictionary.
@@ -689,7 +689,7 @@ namespace VV.Recording
                 {
                     if (!errorStatus.SiteLowFrameRateDictionaryPrevious.ContainsKey(cameraName))
                     {
-                        m_ic.LogUserOperation(UserOperation.sureREC_Status_Monitor_Error, siteName + ":" + LangTranslationLib.LangTranslator.Translate("Low frame rate") + ":" + cameraName);
+                        m_ic.LogUserOperation(UserOperation.SureRECError, siteName + ":" + LangTranslationLib.LangTranslator.Translate("Low frame rate") + ":" + cameraName);
                     }
                 }
 
@@ -1180,7 +1180,7 @@ namespace VV.Recording
                                     this.BeginInvoke(disableUnitDel);
                                     m_errorSatus[Convert.ToInt32(nxr.ID)] = NXRStatusMonitorUnit.NXRStatusMonitorStatus.SystemError;
 
-                                    m_ic.LogUserOperation(UserOperation.sureREC_Status_Monitor_Error, LangTranslationLib.LangTranslator.Translate("Cannot connect sureREC V3") + ":" + nxr.name);
+                                    m_ic.LogUserOperation(UserOperation.SureRECError, LangTranslationLib.LangTranslator.Translate("Cannot connect sureREC V3") + ":" + nxr.name);
                                 }
                             }
                         }
@@ -1351,7 +1351,7 @@ namespace VV.Recording
                     for (int i = 0; i < m_nxrObjs.Length; i++)
                     {
                         m_enabledMonitorUnitList[Convert.ToInt32(m_nxrObjs[i].ID)] = true;
-                        m_ic.LogUserOperation(UserOperation.sureREC_Status_Monitor, m_siteTreeViewManager.GetSiteName(m_nxrObjs[i].ID) + "-" + LangTranslationLib.LangTranslator.Translate("Enabled"));
+                        m_ic.LogUserOperation(UserOperation.ChangeNXRMonitorSettings, m_siteTreeViewManager.GetSiteName(m_nxrObjs[i].ID) + "-" + LangTranslationLib.LangTranslator.Translate("Enabled"));
                     }
                 }
                 finally
@@ -1377,7 +1377,7 @@ namespace VV.Recording
                     for (int i = 0; i < m_nxrObjs.Length; i++)
                     {
                         m_enabledMonitorUnitList[Convert.ToInt32(m_nxrObjs[i].ID)] = false;
-                        m_ic.LogUserOperation(UserOperation.sureREC_Status_Monitor, m_siteTreeViewManager.GetSiteName(m_nxrObjs[i].ID) + "-" + LangTranslationLib.LangTranslator.Translate("Disabled"));
+                        m_ic.LogUserOperation(UserOperation.ChangeNXRMonitorSettings, m_siteTreeViewManager.GetSiteName(m_nxrObjs[i].ID) + "-" + LangTranslationLib.LangTranslator.Translate("Disabled"));
                         int nxrID = Convert.ToInt32(m_nxrObjs[i].ID);
                         m_errorSatus[nxrID] = NXRStatusMonitorUnit.NXRStatusMonitorStatus.Normal;
                     }
@@ -1477,7 +1477,7 @@ namespace VV.Recording
                         {
                             if (nxrStatusMonitorUnit != null && nxrStatusMonitorUnit.m_nxr != null)
                             {
-                                m_ic.LogUserOperation(UserOperation.sureREC_Status_Monitor_Bring_To_Front, nxrStatusMonitorUnit.m_nxr.name + "(" + nxrStatusMonitorUnit.m_nxr.IP + ")");
+                                m_ic.LogUserOperation(UserOperation.ViewSureRecStatus, nxrStatusMonitorUnit.m_nxr.name + "(" + nxrStatusMonitorUnit.m_nxr.IP + ")");
                             }
                         }
                         catch
@@ -1589,7 +1589,7 @@ namespace VV.Recording
                     m_autoResetEvent[Convert.ToInt32(e.Node.Tag.ToString())].Set();
                     nxrStatusMonitorUnit.UpdateGlobalStatus(NXRStatusMonitorUnit.NXRStatusMonitorStatus.Loading);
                     SetNXRTreeViewStatus(Convert.ToInt32(e.Node.Tag.ToString()), NXRStatusMonitorUnit.NXRStatusMonitorStatus.Loading);
-                    m_ic.LogUserOperation(UserOperation.sureREC_Status_Monitor, m_siteTreeViewManager.GetSiteName(e.Node.Tag.ToString()) + "-" + LangTranslationLib.LangTranslator.Translate("Enabled"));
+                    m_ic.LogUserOperation(UserOperation.ChangeNXRMonitorSettings, m_siteTreeViewManager.GetSiteName(e.Node.Tag.ToString()) + "-" + LangTranslationLib.LangTranslator.Translate("Enabled"));
                     if (!enableAllCheckBox.Checked)
                     {
                         enableAllCheckBox.Checked = true;
@@ -1598,7 +1598,7 @@ namespace VV.Recording
                 else
                 {
                     m_enabledMonitorUnitList[Convert.ToInt32(e.Node.Tag.ToString())] = false;
-                    m_ic.LogUserOperation(UserOperation.sureREC_Status_Monitor, m_siteTreeViewManager.GetSiteName(e.Node.Tag.ToString()) + "-" + LangTranslationLib.LangTranslator.Translate("Disabled"));
+                    m_ic.LogUserOperation(UserOperation.ChangeNXRMonitorSettings, m_siteTreeViewManager.GetSiteName(e.Node.Tag.ToString()) + "-" + LangTranslationLib.LangTranslator.Translate("Disabled"));
                     for (int i = 0; i < m_nxrObjs.Length; i++)
                     {
                         if (Convert.ToInt32(m_nxrObjs[i].ID) == Convert.ToInt32(e.Node.Tag.ToString()))
@@ -1638,7 +1638,7 @@ namespace VV.Recording
 
                         if (u.ClearEvent())
                         {
-                            m_ic.LogUserOperation(UserOperation.sureREC_Status_Monitor_Clear_Event, m_nxrObjs[i].name);
+                            m_ic.LogUserOperation(UserOperation.ClearSureRecEvent, m_nxrObjs[i].name);
                         }
 
                     }
