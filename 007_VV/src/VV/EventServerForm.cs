@@ -361,7 +361,7 @@ namespace VV
         HttpListener serverListener;
         private bool ConfigFirewall(int port)
         {
-            if (port <= 80)
+            if (port <= 80 || port > 65535)
             {
                 MessageBox.Show("Invalid port number!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
