@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LangTranslationLib;
-using SiteMapEditor;
+using static VV.SiteMapCtrl.SiteMapEditor;
 using MelveTix;
 
 namespace VV.SiteMapCtrl

@@ -509,7 +509,7 @@ namespace VV.SiteMapCtrl
                     // The dashed selection box uses m_rectangle, which is set by the preview in
                     // the Paint handler or elsewhere. It is not shown while adding, where the
                     // preview already draws its own box.
-                    if ((m_componentType != ObjectIndex.NULL) && (m_editMode != EditMode.Add))
+                    if ((m_componentType != ObjectIndex.NONE) && (m_editMode != EditMode.Add))
                     {
                         Pen p2 = new Pen(System.Drawing.Color.Black);
                         p2.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;

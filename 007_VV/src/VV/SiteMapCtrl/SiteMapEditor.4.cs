@@ -2,45 +2,6 @@
     {
         public partial class SiteMapEditor : System.Windows.Forms.Form
         {
-                  
-            private bool m_isMouseDown;
-            private bool m_isNew;
-            private bool m_isRightClick;
-            private SiteMapEditor.ObjectIndex m_componentType;
-            private SiteMapEditor.EditMode m_editMode;
-            private System.Drawing.Graphics m_graphics;
-            private System.Windows.Forms.PictureBox siteMapPictureBox;
-            private System.Windows.Forms.ToolStrip toolStrip_type1;
-            private System.Windows.Forms.ToolStripButton editModeToolStripButton;
-            private System.Windows.Forms.ToolStripButton deleteModeToolStripButton;
-
-            private System.Collections.ArrayList m_lineObj;
-            private XMLCameraObj m_currentCameraObj;
-            private LineObj m_currentRect;
-            private LineObj m_currentLine;
-            private SwitchObj m_currentSwitchObj;
-            private SensorObj m_currentSensorObj;
-            private AudioObj m_currentAudioObj;   
-            private GoToObj m_currentGoToObj;
-            private System.Windows.Forms.Label m_currentText;
-            private SensorObj m_currentGlobalS;
-            private PresetPointObj m_currentPresetP;
-            private SensorObj m_currentGlobalIndicatorObj;
-            private SensorObj m_currentTransmitterObj;
-            private SensorObj m_currentMotionObj;
-            private XMLVideoViewObj m_currentXMLVideoViewObj;
-            private SensorObj m_currentCustomImageObj;
-
-            private System.Drawing.Point m_MouseEndPoint;
-            private System.Drawing.Point m_MouseIniPoion;
-            private System.Drawing.Point m_adjustPoint;
-            private System.Drawing.Point m_objectSize;
-
-            private int m_nameSpace;
-
-            private System.Drawing.Rectangle m_rectangle;
-            private System.Drawing.Image[] m_customImageList;
-
             private void siteMapPictureBox_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
             {
                 try

@@ -182,12 +182,50 @@ namespace VV.SiteMapCtrl
 			return startPoint;
 		}
 
-		enum ObjectIndex
+		public enum ObjectIndex
 		{
 			LINE,
 			VIDEO_VIEW,
 			CUSTOM_IMAGE,
 			RECT,
+			NONE,
+			CAMERA,
+			SENSOR,
+			SWITCH,
+			GLOBAL_SENSOR,
+			GO_TO,
+			PA,
+			SPEAKER,
+			TEXT,
+			PRESET_POINT,
+			GLOBAL_INDICATOR,
+			TRANSMITTER,
+			MOTION,
+		}
+		/// <summary>
+		/// The colour set of lines, rectangles and text: each value is the index of its image in
+		/// imageList_color and the index stored in the map's XML.
+		/// </summary>
+		public enum LineColor
+		{
+			BLACK,
+			GREEN,
+			YELLOW,
+			BLUE,
+			RED
+		}
+		/// <summary>
+		/// A site placed on the map: its ID, the short form shown beside its parts ("S7"), and the
+		/// free camera, switch, sensor and motion numbers left for it.
+		/// </summary>
+		public struct SiteShortForm
+		{
+			public int site_ID;
+			public string shortForm;
+			public System.Collections.ArrayList camIndexes;
+			public System.Collections.ArrayList switchIndexes;
+			public System.Collections.ArrayList sensorIndexes;
+			public System.Collections.ArrayList motionIndexes;
 		}
 		enum EditMode
 		{
