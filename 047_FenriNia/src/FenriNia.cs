@@ -86,7 +86,26 @@ namespace FenriNia
             //the transmitter event matrix statuses of GarraRex.NetworkManager's alarm packets, sent
             //as one byte; canceled takes 5, which triggering and triggered never make together
             TE_EVENT_STATUS_IDLE = 0,
-            TE_EVENT_STATUS_CANCELED = 5
+            TE_EVENT_STATUS_CANCELED = 5,
+
+            //the further sensor and panel statuses the site map viewer (007) tells apart, each a
+            //value of its own
+            DISABLED = 0x100001,
+            TRIGGERING_NO_ALARM = 0x100002,
+            TRIGGERING_NO_CONNECTION = 0x100003,
+            TRIGGERING_UNSUPPORTED = 0x100004,
+            TRIGGERING_DISABLED = 0x100005,
+            TRIGGERING_NOT_NORMAL = 0x100006,
+            INACTIVE_TRIGGERING = 0x100007,
+            INACTIVE_TRIGGERED = 0x100008,
+            ACTIVE_RELEASE_START = 0x100009,
+            ACTIVE_RELEASE_PROCESS = 0x10000A,
+            ACTIVE_ARMED = 0x10000B,
+            ACTIVE_DISENGAGED = 0x10000C,
+            ACTIVE_ALARM_MODE = 0x10000D,
+            INACTIVE_ARMED = 0x10000E,
+            INACTIVE_DISARMED = 0x10000F,
+            INACTIVE_DISENGAGED = 0x100010
         }
 
         //rule action enumerator

@@ -170,7 +170,7 @@ namespace VV
 
                 if (m_ic != null && m_ic.IsConnected())
                 {
-                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.PatrolScheduleStop);
+                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.StopPatrol);
                 }
             }
         }
@@ -211,7 +211,7 @@ namespace VV
 
                     if (m_ic != null && m_ic.IsConnected())
                     {
-                        m_ic.LogUserOperation(GarraRex.Objects.UserOperation.PatrolScheduleStart);
+                        m_ic.LogUserOperation(GarraRex.Objects.UserOperation.StartPatrol);
                     }
 
                     m_patrolThread.Start();
@@ -295,7 +295,7 @@ namespace VV
                                 // after a site playback, even if it is the same view as before.
                                 if (strLastViewNodeID != tempPatrolList[i].patrolViewList[intViewIDIndex].NodeID || isLastSiteID) //prevent re-setting a same patrol view, will cause cell runs playback video twice (NVR problem)
                                 {
-                                    tempSiteTreeViewManager.RequestVideoView(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.Search, tempPatrolList[i].patrolViewList[intViewIDIndex].NodeID);
+                                    tempSiteTreeViewManager.RequestVideoView(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews, tempPatrolList[i].patrolViewList[intViewIDIndex].NodeID);
                                     strLastViewNodeID = tempPatrolList[i].patrolViewList[intViewIDIndex].NodeID;
                                 }
                                 isLastSiteID = false;

@@ -963,7 +963,7 @@ namespace VV
         {
             if (!this.patrolSchDelBtn.Enabled)
             {
-                patrolSchDelBtn.BackgroundImage = EnvironmentManager.ConvertToDim(global::VV.Properties.Resources._1251432114_minus_white);
+                patrolSchDelBtn.BackgroundImage = CalroZa.EnvironmentManager.ConvertToDim(global::VV.Properties.Resources._1251432114_minus_white);
             }
             else
             {
@@ -975,7 +975,7 @@ namespace VV
         {
             if (!this.patrolScheduleEditBtn.Enabled)
             {
-                patrolScheduleEditBtn.BackgroundImage = EnvironmentManager.ConvertToDim(global::VV.Properties.Resources._1253261550_edit);
+                patrolScheduleEditBtn.BackgroundImage = CalroZa.EnvironmentManager.ConvertToDim(global::VV.Properties.Resources._1253261550_edit);
             }
             else
             {
@@ -987,7 +987,7 @@ namespace VV
         {
             if (!this.patrolScheduleAddBtn.Enabled)
             {
-                patrolScheduleAddBtn.BackgroundImage = EnvironmentManager.ConvertToDim(global::VV.Properties.Resources._1251432094_plus);
+                patrolScheduleAddBtn.BackgroundImage = CalroZa.EnvironmentManager.ConvertToDim(global::VV.Properties.Resources._1251432094_plus);
             }
             else
             {

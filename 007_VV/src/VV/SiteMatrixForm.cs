@@ -7,6 +7,7 @@ using System.Drawing.Imaging;
 using System.Xml.Serialization;
 
 using GarraRex.Objects;
+using ModelSync = IC.ModelSync;
 using IC;
 using CommonClass;
 using FenriNia;
@@ -257,7 +258,7 @@ namespace VV
                                         VideoPanel vp = vv.VideoPanels[k];
                                         if (m_siteMatrixModel.TableSiteMatrix[i].HighestEventStatusListRetrieveStatus.IsRetrieved() &&
                                             m_siteMatrixModel.TableSiteMatrix[i].HighestEventStatusList.ContainsKey(vp.SiteID) &&
-                                            m_siteMatrixModel.TableSiteMatrix[i].HighestEventStatusList[vp.SiteID] != FenriNia.FenriNia.EventStatus.NO_EVENT)
+                                            m_siteMatrixModel.TableSiteMatrix[i].HighestEventStatusList[vp.SiteID] != FenriNia.FenriNia.EventStatus.Normal)
                                         {
                                             m_ic.ClearASiteEventInASiteMatrix(m_siteMatrixModel.TableSiteMatrix[i].ID, vp.SiteID);
                                             isUserLog = true;
@@ -268,7 +269,7 @@ namespace VV
 
                                 if (isUserLog)
                                 {
-                                    m_ic.LogUserOperation(UserOperation.CLEAR_ALL_EVENTS_IN_A_SITEMATRIX);
+                                    m_ic.LogUserOperation(UserOperation.ClearSiteMatrixEvent);
                                 }
                             }
                         }
@@ -319,7 +320,7 @@ namespace VV
 
                                 if (isUserLog)
                                 {
-                                    m_ic.LogUserOperation(UserOperation.CLEAR_ALL_CONNECTION_ERRORS_IN_A_SITEMATRIX);
+                                    m_ic.LogUserOperation(UserOperation.ClearSiteMatrixConnectionError);
                                 }
                             }
                         }
@@ -716,11 +717,11 @@ namespace VV
                 // That value must match the position of this node.
                 videoViewTreeView.Nodes.Add("All connection profiles");
 
-                m_siteTreeViewManager.BuildTreeViewNodes(m_siteTreeViewManager.GetGroupVideoViewNodes(), videoViewTreeView.Nodes[Convert.ToInt32(SiteTreeViewManager.RootViewListTreeViewType.VIEWS_IN_THE_SYSTEM)], SiteTreeViewManager.RootViewListTreeViewType.VIEWS_IN_THE_SYSTEM);
+                m_siteTreeViewManager.BuildTreeViewNodes(m_siteTreeViewManager.GetGroupVideoViewNodes(), videoViewTreeView.Nodes[Convert.ToInt32(SiteTreeViewManager.RootViewListTreeViewType.GroupViews)], SiteTreeViewManager.RootViewListTreeViewType.GroupViews);
                 videoViewTreeView.Sort();
                 videoViewTreeView.EndUpdate();
 
-                videoViewTreeView.Nodes[Convert.ToInt32(SiteTreeViewManager.RootViewListTreeViewType.VIEWS_IN_THE_SYSTEM)].ExpandAll();
+                videoViewTreeView.Nodes[Convert.ToInt32(SiteTreeViewManager.RootViewListTreeViewType.GroupViews)].ExpandAll();
 
                 siteTreeView.BeginUpdate();
                 siteTreeView.Nodes.Clear();

@@ -646,12 +646,12 @@ namespace VV
                     // Everything else depends on the table. While it is not retrieved or is still
                     // retrieving, no other state is requested in this pass.
                     RetrieveStatus.Status tableSiteMatrixRetrieveStatus = m_tableSiteMatrixRetrieveStatus.TrySynchronize(RETRIEVE_TIMEOUT);
-                    if (tableSiteMatrixRetrieveStatus == RetrieveStatus.Status.NOT_RETRIEVED)
+                    if (tableSiteMatrixRetrieveStatus == RetrieveStatus.Status.NotRetrieved)
                     {
                         isModelUnsynced = true;
                         m_ic.GetAllOnlineSiteMatrix();
                     }
-                    else if (tableSiteMatrixRetrieveStatus == RetrieveStatus.Status.RETRIEVING)
+                    else if (tableSiteMatrixRetrieveStatus == RetrieveStatus.Status.Retrieving)
                     {
                         isModelUnsynced = true;
                     }
@@ -665,11 +665,11 @@ namespace VV
                         for (int pc = 0; pc < m_siteMatrixModel.TableSiteMatrix.Length; pc++)
                         {
                             RetrieveStatus.Status highestEventStatusRetrieveStatus = m_siteMatrixModel.TableSiteMatrix[pc].ConnectionErrorStatusRetrieveStatus.TrySynchronize(RETRIEVE_TIMEOUT);
-                            if (highestEventStatusRetrieveStatus == RetrieveStatus.Status.NOT_RETRIEVED)
+                            if (highestEventStatusRetrieveStatus == RetrieveStatus.Status.NotRetrieved)
                             {
                                 hasNotRetrieved = true;
                             }
-                            else if (highestEventStatusRetrieveStatus == RetrieveStatus.Status.RETRIEVING)
+                            else if (highestEventStatusRetrieveStatus == RetrieveStatus.Status.Retrieving)
                             {
                                 isModelUnsynced = true;
                             }
@@ -685,11 +685,11 @@ namespace VV
                         for (int pc = 0; pc < m_siteMatrixModel.TableSiteMatrix.Length; pc++)
                         {
                             RetrieveStatus.Status highestEventStatusRetrieveStatus = m_siteMatrixModel.TableSiteMatrix[pc].HighestEventStatusListRetrieveStatus.TrySynchronize(RETRIEVE_TIMEOUT);
-                            if (highestEventStatusRetrieveStatus == RetrieveStatus.Status.NOT_RETRIEVED)
+                            if (highestEventStatusRetrieveStatus == RetrieveStatus.Status.NotRetrieved)
                             {
                                 hasNotRetrieved = true;
                             }
-                            else if (highestEventStatusRetrieveStatus == RetrieveStatus.Status.RETRIEVING)
+                            else if (highestEventStatusRetrieveStatus == RetrieveStatus.Status.Retrieving)
                             {
                                 isModelUnsynced = true;
                             }
@@ -702,12 +702,12 @@ namespace VV
                         #endregion Request HighestEvent
                         #region Request Spot status
                         RetrieveStatus.Status spotSettingRetrieveStatus = m_siteMatrixModel.SiteMatrixSpotSettingInfoRetrieveStatus.TrySynchronize(RETRIEVE_TIMEOUT);
-                        if (spotSettingRetrieveStatus == RetrieveStatus.Status.NOT_RETRIEVED)
+                        if (spotSettingRetrieveStatus == RetrieveStatus.Status.NotRetrieved)
                         {
                             isModelUnsynced = true;
                             m_ic.GetSiteMatrixSpotSetting();
                         }
-                        else if (spotSettingRetrieveStatus == RetrieveStatus.Status.RETRIEVING)
+                        else if (spotSettingRetrieveStatus == RetrieveStatus.Status.Retrieving)
                         {
                             isModelUnsynced = true;
                         }
@@ -716,7 +716,7 @@ namespace VV
                         for (int pc = 0; pc < m_siteMatrixModel.TableSiteMatrix.Length; pc++)
                         {
                             RetrieveStatus.Status schedulerRunningRetrieveStatus = m_siteMatrixModel.TableSiteMatrix[pc].PatrolScheduleRunningRetrieveStatus.TrySynchronize(RETRIEVE_TIMEOUT);
-                            if (schedulerRunningRetrieveStatus == RetrieveStatus.Status.NOT_RETRIEVED)
+                            if (schedulerRunningRetrieveStatus == RetrieveStatus.Status.NotRetrieved)
                             {
                                 // This check comes after the element has already been dereferenced
                                 // above, so it does not protect that access.
@@ -726,7 +726,7 @@ namespace VV
                                     m_ic.GetSiteMatrixPatrolScheduleRunningStatus(m_siteMatrixModel.TableSiteMatrix[pc].ID);
                                 }
                             }
-                            else if (schedulerRunningRetrieveStatus == RetrieveStatus.Status.RETRIEVING)
+                            else if (schedulerRunningRetrieveStatus == RetrieveStatus.Status.Retrieving)
                             {
                                 isModelUnsynced = true;
                             }
@@ -742,12 +742,12 @@ namespace VV
                                 if (tableSiteMatrix.MEnabled[mon])
                                 {
                                     RetrieveStatus.Status fullScreenIndexRetrieveStatus = tableMatrixVideoView.FullScreenIndexRetrieveStatus.TrySynchronize(RETRIEVE_TIMEOUT);
-                                    if (fullScreenIndexRetrieveStatus == RetrieveStatus.Status.NOT_RETRIEVED)
+                                    if (fullScreenIndexRetrieveStatus == RetrieveStatus.Status.NotRetrieved)
                                     {
                                         isModelUnsynced = true;
                                         m_ic.GetFullScreenModeStatus(tableSiteMatrix.ID, mon + 1);
                                     }
-                                    else if (fullScreenIndexRetrieveStatus == RetrieveStatus.Status.RETRIEVING)
+                                    else if (fullScreenIndexRetrieveStatus == RetrieveStatus.Status.Retrieving)
                                     {
                                         isModelUnsynced = true;
                                     }
@@ -776,13 +776,13 @@ namespace VV
                                     // A PRIOR_NOT_RETRIEVED view is requested even while another
                                     // request is in flight. This lets a view changed by a server
                                     // broadcast jump ahead of the bulk refresh.
-                                    if (retrieveStatus == RetrieveStatus.Status.PRIOR_NOT_RETRIEVED)
+                                    if (retrieveStatus == RetrieveStatus.Status.NotRetrievedPrior)
                                     {
                                         isModelUnsynced = true;
                                         isUpdatingVideoView = true;
                                         m_ic.RequestMatrixVideoViewFile(tableMatrixVideoView.Node_ID.ToString(), matrixVideoViewRecvDel);
                                     }
-                                    else if (retrieveStatus == RetrieveStatus.Status.NOT_RETRIEVED)
+                                    else if (retrieveStatus == RetrieveStatus.Status.NotRetrieved)
                                     {
                                         if (!isUpdatingVideoView)
                                         {
@@ -791,7 +791,7 @@ namespace VV
                                             m_ic.RequestMatrixVideoViewFile(tableMatrixVideoView.Node_ID.ToString(), matrixVideoViewRecvDel);
                                         }
                                     }
-                                    else if (retrieveStatus == RetrieveStatus.Status.RETRIEVING)
+                                    else if (retrieveStatus == RetrieveStatus.Status.Retrieving)
                                     {
                                         isModelUnsynced = true;
                                         isUpdatingVideoView = true;
@@ -804,16 +804,16 @@ namespace VV
                                         // global, so it is checked again for every retrieved
                                         // monitor in the same pass.
                                         RetrieveStatus.Status camObjPoolRetrieveStatus = m_siteMatrixModel.CamObjPoolRetrieveStatus.TrySynchronize(RETRIEVE_TIMEOUT);
-                                        if (camObjPoolRetrieveStatus == RetrieveStatus.Status.NOT_RETRIEVED)
+                                        if (camObjPoolRetrieveStatus == RetrieveStatus.Status.NotRetrieved)
                                         {
                                             isModelUnsynced = true;
                                             m_ic.GetAllCameraList();
                                         }
-                                        else if (camObjPoolRetrieveStatus == RetrieveStatus.Status.RETRIEVING)
+                                        else if (camObjPoolRetrieveStatus == RetrieveStatus.Status.Retrieving)
                                         {
                                             isModelUnsynced = true;
                                         }
-                                        else if (camObjPoolRetrieveStatus == RetrieveStatus.Status.RETRIEVED)
+                                        else if (camObjPoolRetrieveStatus == RetrieveStatus.Status.Retrieved)
                                         {
                                             // The lock order is the camera object pool first, then
                                             // the image pool. m_ic_OnCameraObjLogReceivedEvent and
@@ -836,7 +836,7 @@ namespace VV
                                                             m_siteMatrixModel.TryInsertCamInPool(image.SiteID, (int)image.ChannelID);
 
                                                             RetrieveStatus.Status camImageRetrieveStatus = m_siteMatrixModel.CamImagePoolRetrieveStatus[image.SiteID][(int)image.ChannelID].TrySynchronize(RETRIEVE_TIMEOUT);
-                                                            if (camImageRetrieveStatus == RetrieveStatus.Status.NOT_RETRIEVED)
+                                                            if (camImageRetrieveStatus == RetrieveStatus.Status.NotRetrieved)
                                                             {
                                                                 isModelUnsynced = true;
                                                                 string destFileName = EnvironmentManager.GetReferencePicPath(Convert.ToInt32(image.SiteID), Convert.ToInt32(image.ChannelID));
@@ -869,7 +869,7 @@ namespace VV
                                                                     m_parent.BeginInvoke(new MethodInvoker(m_siteMatrixViewable.OnUpdateView));
                                                                 }
                                                             }
-                                                            else if (camImageRetrieveStatus == RetrieveStatus.Status.RETRIEVING)
+                                                            else if (camImageRetrieveStatus == RetrieveStatus.Status.Retrieving)
                                                             {
                                                                 isModelUnsynced = true;
                                                             }
@@ -1291,7 +1291,7 @@ namespace VV
                 m_siteMatrixModel.SiteMatrixSpotAssociationGroupId[i] = new List<int>[monCount];
                 for (int j = 0; j < monCount; j++)
                 {
-                    m_siteMatrixModel.SiteMatrixSpotAssociationStatus[i][j] = SiteMatrixModel.SpotAssociationStatus.NO_ASSOCIATION;
+                    m_siteMatrixModel.SiteMatrixSpotAssociationStatus[i][j] = SiteMatrixModel.SpotAssociationStatus.None;
                     m_siteMatrixModel.SiteMatrixSpotAssociationGroupId[i][j] = new List<int>();
                 }
             }
@@ -1323,11 +1323,11 @@ namespace VV
                                 // association yet, so the order of the settings does not matter.
                                 if (spotSettingInfo.GroupID == m_groupId)
                                 {
-                                    m_siteMatrixModel.SiteMatrixSpotAssociationStatus[pc][mon] = SiteMatrixModel.SpotAssociationStatus.CURRENT_GROUP_ASSOCIATED;
+                                    m_siteMatrixModel.SiteMatrixSpotAssociationStatus[pc][mon] = SiteMatrixModel.SpotAssociationStatus.ThisGroup;
                                 }
-                                else if (m_siteMatrixModel.SiteMatrixSpotAssociationStatus[pc][mon] == SiteMatrixModel.SpotAssociationStatus.NO_ASSOCIATION)
+                                else if (m_siteMatrixModel.SiteMatrixSpotAssociationStatus[pc][mon] == SiteMatrixModel.SpotAssociationStatus.None)
                                 {
-                                    m_siteMatrixModel.SiteMatrixSpotAssociationStatus[pc][mon] = SiteMatrixModel.SpotAssociationStatus.OTHER_GROUP_ASSOCIATED;
+                                    m_siteMatrixModel.SiteMatrixSpotAssociationStatus[pc][mon] = SiteMatrixModel.SpotAssociationStatus.OtherGroup;
                                 }
 
                                 m_siteMatrixModel.SiteMatrixSpotAssociationGroupId[pc][mon].Add(spotSettingInfo.GroupID);

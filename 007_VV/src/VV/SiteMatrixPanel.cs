@@ -176,7 +176,7 @@ namespace VV
         private bool m_isAdminGroupUser = false;
         private IC.VVInfoClient m_ic;
         private Size m_videoViewPanelPreSize = new Size(0, 0);
-        private VideoViewStyles.Style m_videoViewPanelPreStyle = VideoViewStyles.Style.NIL;
+        private VideoViewStyles.Style m_videoViewPanelPreStyle = VideoViewStyles.Style.NONE;
         private List<Image> m_autoViewImageList;
         private System.Windows.Forms.Timer m_updateSyncToViewTimer = new System.Windows.Forms.Timer();
         private readonly object m_lockUpdateTable = new object();
@@ -1632,7 +1632,7 @@ namespace VV
                         monSelector.Visible = tableSiteMatrix1.MEnabled[mon];
                         monSelector.MonName = tableSiteMatrix1.MName[mon];
 
-                        if (tableSiteMatrix1.MView[mon] == null || tableSiteMatrix1.MView[mon].Style == VideoViewStyles.Style.NIL || !tableSiteMatrix1.MEnabled[mon])
+                        if (tableSiteMatrix1.MView[mon] == null || tableSiteMatrix1.MView[mon].Style == VideoViewStyles.Style.NONE || !tableSiteMatrix1.MEnabled[mon])
                         {
                             monSelector.Enabled = false;
                             monSelector.VideoViewImage = m_autoViewImageList[0];
@@ -1648,10 +1648,10 @@ namespace VV
                             // Spot flags stay false until the spot settings have been retrieved.
                             if (m_siteMatrixModel.SiteMatrixSpotSettingInfoRetrieveStatus.IsRetrieved())
                             {
-                                isSpot = m_siteMatrixModel.SiteMatrixSpotAssociationStatus[pc][mon] != SiteMatrixModel.SpotAssociationStatus.NotAssociated;
+                                isSpot = m_siteMatrixModel.SiteMatrixSpotAssociationStatus[pc][mon] != SiteMatrixModel.SpotAssociationStatus.None;
                             }
                             bool isSpotInGroup = (m_siteMatrixModel.SiteMatrixSpotSettingInfoRetrieveStatus.IsRetrieved()
-                                && m_siteMatrixModel.SiteMatrixSpotAssociationStatus[pc][mon] == SiteMatrixModel.SpotAssociationStatus.AssociatedInGroup);
+                                && m_siteMatrixModel.SiteMatrixSpotAssociationStatus[pc][mon] == SiteMatrixModel.SpotAssociationStatus.ThisGroup);
 
                             MonStatus monStatus = GetMonStatus(pc, mon);
                             // The layout button is enabled only in Normal state and once the
@@ -1766,7 +1766,7 @@ namespace VV
                             return;
                         }
 
-                        if (selectedVideoView.Style == VideoViewStyles.Style.NIL)
+                        if (selectedVideoView.Style == VideoViewStyles.Style.NONE)
                         {
                             // Load dummy video view
                             VideoView emptyVideoView = VideoViewCollections.GetVideoView((VideoViewStyles.Style)0);
@@ -1851,7 +1851,7 @@ namespace VV
                                     {
                                         string camName = m_siteTreeViewManager.GetCameraName(selectedVideoView.VideoPanels[i].SiteID, selectedVideoView.VideoPanels[i].CamIndex);
                                         // update text
-                                        if (config.siteType == SiteType.NXR)
+                                        if (config.siteType == SiteType.sureREC)
                                         {
                                             NXR nxr = m_siteTreeViewManager.GetNXRObjectByNXRID(config.CustomerID);
                                             if (nxr != null)
@@ -1901,7 +1901,7 @@ namespace VV
                                             && m_tableSiteMatrix[m_selectedPc].ConnectionErrorStatusList[config.SiteID];
                                         m_videoViewCtrlList[i].IsTriggered = m_tableSiteMatrix[m_selectedPc].HighestEventStatusListRetrieveStatus.IsRetrieved()
                                             && m_tableSiteMatrix[m_selectedPc].HighestEventStatusList.ContainsKey(config.SiteID)
-                                            && m_tableSiteMatrix[m_selectedPc].HighestEventStatusList[config.SiteID] != FenriNia.FenriNia.EventStatus.NORMAL;
+                                            && m_tableSiteMatrix[m_selectedPc].HighestEventStatusList[config.SiteID] != FenriNia.FenriNia.EventStatus.Normal;
 
                                         // update cam image
                                         Image camImage = null;
@@ -2095,7 +2095,7 @@ namespace VV
                                                         // connection error or a non-NORMAL highest event.
                                                         // Each list counts only once it has been retrieved.
                                                         if ((mS.ConnectionErrorStatusRetrieveStatus.IsRetrieved() && mS.ConnectionErrorStatusList.ContainsKey(vsInstance.SiteID) && mS.ConnectionErrorStatusList[vsInstance.SiteID])
-                                                            || (mS.HighestEventStatusListRetrieveStatus.IsRetrieved() && mS.HighestEventStatusList.ContainsKey(vsInstance.SiteID) && mS.HighestEventStatusList[vsInstance.SiteID] != FenriNia.FenriNia.EventStatus.NORMAL))
+                                                            || (mS.HighestEventStatusListRetrieveStatus.IsRetrieved() && mS.HighestEventStatusList.ContainsKey(vsInstance.SiteID) && mS.HighestEventStatusList[vsInstance.SiteID] != FenriNia.FenriNia.EventStatus.Normal))
                                                         {
                                                             monAlarmCounter++;
                                                         }
@@ -2291,7 +2291,7 @@ namespace VV
                     {
                         bool pcIsPatrol = m_tableSiteMatrix[pc].IsPatrolScheduleRunning;
                         bool isSpot = !m_siteMatrixModel.SiteMatrixSpotSettingInfoRetrieveStatus.IsRetrieved()
-                            || m_siteMatrixModel.SiteMatrixSpotAssociationStatus[pc][mon] != SiteMatrixModel.SpotAssociationStatus.NotAssociated;
+                            || m_siteMatrixModel.SiteMatrixSpotAssociationStatus[pc][mon] != SiteMatrixModel.SpotAssociationStatus.None;
                         bool monIsPatrol = m_tableSiteMatrix[pc].MView[mon].IsPatrolRunning;
                         // Precedence is Loading while patrol data has not arrived, then
                         // SpotRunning, then PatrolRunning, otherwise Normal. Before spot settings
@@ -3184,7 +3184,7 @@ namespace VV
 
                 string siteId = tempVideoView.VideoPanels[camIndex].SiteID;
                 if (m_tableSiteMatrix[m_selectedPc].HighestEventStatusList.ContainsKey(siteId)
-                    && m_tableSiteMatrix[m_selectedPc].HighestEventStatusList[siteId] != FenriNia.FenriNia.EventStatus.NORMAL)
+                    && m_tableSiteMatrix[m_selectedPc].HighestEventStatusList[siteId] != FenriNia.FenriNia.EventStatus.Normal)
                 {
                     clearEventToolStripMenuItem.Enabled = true;
                 }
@@ -3295,7 +3295,7 @@ namespace VV
                     {
                         SiteTreeViewManager.SiteNodes draggedNode = m_siteTreeViewManager.GetDraggedSiteNode(str);
                         // camera
-                        if (draggedNode.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Camera)
+                        if (draggedNode.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Cameras)
                         {
                             if (videoPanel.SiteID == "" && m_pcConnectionNo[m_selectedPc] >= MAX_NO_OF_CONNECTED_CAM_PER_PC)
                             {
@@ -3351,7 +3351,7 @@ namespace VV
                             }
                             e.Effect = DragDropEffects.Move;
                         }
-                        else if (draggedNode.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Site)
+                        else if (draggedNode.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Sites)
                         {
                             if (videoPanel.SiteID.Equals("") && m_pcConnectionNo[m_selectedPc] >= MAX_NO_OF_CONNECTED_CAM_PER_PC)
                             {
@@ -3363,7 +3363,7 @@ namespace VV
                             targetCtrl.BackColor = Color.Yellow;
                             e.Effect = DragDropEffects.Move;
                         }
-                        else if (draggedNode.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Group)
+                        else if (draggedNode.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Customers)
                         {
                             if (videoPanel.SiteID == "" && m_pcConnectionNo[m_selectedPc] >= MAX_NO_OF_CONNECTED_CAM_PER_PC)
                             {
@@ -3566,7 +3566,7 @@ namespace VV
                     int numOfCameraForSpecifiedGroup = 0;
                     SiteTreeViewManager.SiteNodes draggedNode = m_siteTreeViewManager.GetDraggedSiteNode(data);
                     int myIndex = i;
-                    if (draggedNode.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Camera)
+                    if (draggedNode.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Cameras)
                     {
                         string siteId = string.Format("{0:D8}", draggedNode.id);
                         numOfCameraForSpecifiedGroup = m_siteTreeViewManager.GetNumOfCameraForSiteNode(siteId);
@@ -3588,14 +3588,14 @@ namespace VV
                             }
                         }
                     }
-                    else if (draggedNode.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Site)
+                    else if (draggedNode.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Sites)
                     {
                         VideoPanel videoPanel = videoView.VideoPanels[i];
                         videoPanel.SiteID = string.Format("{0:D8}", draggedNode.id);
                         // A site node places one camera, its own cameraIndex, in the target slot.
                         videoPanel.CamIndex = draggedNode.cameraIndex;
                     }
-                    else if (draggedNode.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Group)
+                    else if (draggedNode.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Customers)
                     {
                         List<string> sites = null;
                         if (draggedNode.isSureRecGroup)

@@ -91,6 +91,15 @@ namespace VV
         public static string REMOVED_STRING_1 = LangTranslator.Translate("You have no monitoring right");
         public static string REMOVED_STRING_2 = LangTranslator.Translate("or site/camera has been removed.");
 
+        /// <summary>
+        /// The event button's icons, in the order of eventStatusImageList.
+        /// </summary>
+        private enum EventStatus
+        {
+            Triggered,
+            ConnectionError
+        }
+
         public enum State
         {
             Empty,

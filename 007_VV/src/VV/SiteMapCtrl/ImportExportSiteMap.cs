@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using MelveTix;
 using GarraRex.Objects;
+using sureSight.VideoView;
 
 namespace VV.SiteMapCtrl
 {
@@ -374,7 +375,7 @@ namespace VV.SiteMapCtrl
                     m_ic.reqSiteMap();
 
                     m_fileName = saveFileDialog1.FileName;
-                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.EXPORTSITEMAP);
+                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.ExportSiteMap);
 
                     
                 }
@@ -844,7 +845,7 @@ namespace VV.SiteMapCtrl
                 m_importThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(m_importThread_RunWorkerCompleted);
                 if (!m_importThread.IsBusy)
                 {
-                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.IMPORTSITEMAP);
+                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.ImportSiteMap);
                     m_importThread.RunWorkerAsync();
                 }
                 else
@@ -1237,7 +1238,7 @@ namespace VV.SiteMapCtrl
 
                 try
                 {
-                    foreach (GarraRex.Objects.XMLCameraObj cameraInfobuffer in dataobj.cameras)
+                    foreach (XMLCameraObj cameraInfobuffer in dataobj.cameras)
                     {
                         try
                         {
@@ -1397,7 +1398,7 @@ namespace VV.SiteMapCtrl
             {
                 DataFileObj dataobj = ObjectXMLSerializer<DataFileObj>.Load(filename, new Type[] { typeof(DataFileObj), typeof(SensorObj) });
 
-                foreach (GarraRex.Objects.XMLCameraObj cameraInfobuffer in dataobj.cameras)
+                foreach (XMLCameraObj cameraInfobuffer in dataobj.cameras)
                 {
                     // Captures the camera's old site ID before it is overwritten. Preset points
                     // are matched on that old ID together with the camera ID.

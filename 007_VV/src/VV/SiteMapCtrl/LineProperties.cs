@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using SS;
 using System.Drawing.Drawing2D;
 using LangTranslationLib;
 

@@ -80,7 +80,7 @@ namespace VV.SiteMapCtrl
             {
                 for (int j = 0; j < customerNodeList.Count; j++)
                 {
-                    if (siteObj[i].siteType == SiteType.SITE_MATRIX_NXRSITE)
+                    if (siteObj[i].siteType == SiteType.sureREC)
                     {
                         // NXR sites are placed only under NXR nodes, matched by comparing the NXR
                         // ID with the site's CustomerID as integers.

@@ -240,7 +240,7 @@ namespace VV.SiteMapCtrl
                                             // they carry no pool ID.
                                             if (this.m_currentSensorObj.specialType == SensorObj.SpecialType.NONE)
                                                 delete = delete + this.m_currentSensorObj.name + "(" + this.m_currentSensorObj.siteShortFont + "-" + this.m_currentSensorObj.sensorID.ToString() + ")?";
-                                            else if (this.m_currentSensorObj.specialType == SensorObj.SpecialType.AUX_CTRL_BOX)
+                                            else if (this.m_currentSensorObj.specialType == SensorObj.SpecialType.ARM_DISARM)
                                                 delete = delete + this.m_currentSensorObj.name + "(" + this.m_currentSensorObj.siteShortFont + "-AD) ?";
                                             else if (this.m_currentSensorObj.specialType == SensorObj.SpecialType.POWER_FAILURE)
                                                 delete = delete + this.m_currentSensorObj.name + "(" + this.m_currentSensorObj.siteShortFont + "-PF)?";

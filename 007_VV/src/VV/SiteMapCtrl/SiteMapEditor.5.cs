@@ -8,6 +8,7 @@ using System.Xml.Serialization;
 using GarraRex.Objects;
 using MelveTix;
 using LangTranslationLib;
+using sureSight.VideoView;
 
 
 namespace VV.SiteMapCtrl

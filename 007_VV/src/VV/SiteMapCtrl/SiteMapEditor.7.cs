@@ -10,6 +10,7 @@ using MelveTix;
 using ProjectGlobal;
 using CalroZa;
 using LangTranslationLib;
+using sureSight.VideoView;
 
 namespace VV.SiteMapCtrl
 {

@@ -971,7 +971,7 @@ namespace VV.SiteMapCtrl
             {
                 TreeNode rootNode = new TreeNode(GROUP_VIEW);
                 m_siteMapManager.GetGroupVideoViewList();
-                m_siteMapManager.BuildTreeViewNodes(rootNode, SiteTreeViewManager.RootViewListTreeViewType.GROUP_VIEW);
+                m_siteMapManager.BuildTreeViewNodes(rootNode, SiteTreeViewManager.RootViewListTreeViewType.GroupViews);
                 videoViewTreeView.Nodes.Add(rootNode);
             }
             videoViewTreeView.Sort();
@@ -992,7 +992,7 @@ namespace VV.SiteMapCtrl
                 m_currentXMLVideoViewObj.shortForm = "G";
                 // The node has to map to a real group view before its name, ID and style are
                 // copied into the drag object; otherwise no drag starts.
-                if(m_siteMapManager.IsVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType.GROUP_VIEW, m_siteMapManager.GetVideoViewID(node.Tag)))
+                if(m_siteMapManager.IsVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType.GroupViews, m_siteMapManager.GetVideoViewID(node.Tag)))
                 {
                     m_currentXMLVideoViewObj.name = node.Text;
                     m_currentXMLVideoViewObj.viewID = Convert.ToInt32(m_siteMapManager.GetVideoViewID(node.Tag));

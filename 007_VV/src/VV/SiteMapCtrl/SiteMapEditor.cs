@@ -3,18 +3,14 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GarraRexControl;
 using System.IO;
 using CommonClass;
 using System.Collections.Generic;
 using VideoViewXml;
 using RenroVex;
-using VV.Actions;
 using System.Security.Cryptography;
 using FenriNia;
 using LanreTia;
-using GarraRexToolTipCtrl;
-using VV.PopUpPanelCtrl;
 
 namespace VV.SiteMapCtrl
 {
@@ -33,7 +29,7 @@ namespace VV.SiteMapCtrl
         /// This is the cap on m_componentCount across all part types combined. When it is reached,
         /// m_componentFull is shown.
         /// </summary>
-        const int MAX_COMPONENT_NO = 100;
+        const int MAX_COMPONENTS_NO = 100;
         const int SENSOR_TYPE = 5;
         const string SEPERATOR_CHAR = "-";
         string m_title = "siteMAP editor";

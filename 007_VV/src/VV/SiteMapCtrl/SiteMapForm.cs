@@ -270,7 +270,7 @@ namespace VV.SiteMapCtrl
 
                 if (newSiteMapForm.ShowDialog() == DialogResult.OK)
                 {
-                    m_siteMapManger.m_ic.LogUserOperation(UserOperation.New_SiteMAP);
+                    m_siteMapManger.m_ic.LogUserOperation(UserOperation.AddSiteMap);
                     LoadObjectButton_Click(this, null);
                 }
             }
@@ -526,7 +526,7 @@ namespace VV.SiteMapCtrl
                         // Re-requests the list without clearing it. The grid is rebuilt when the
                         // reply arrives.
                         m_siteMapManger.GetSiteMap();
-                        m_siteMapManger.m_ic.LogUserOperation(UserOperation.Del_SiteMAP);
+                        m_siteMapManger.m_ic.LogUserOperation(UserOperation.DelSiteMap);
                     }
             }
         }

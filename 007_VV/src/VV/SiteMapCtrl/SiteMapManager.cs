@@ -276,7 +276,7 @@ namespace VV.SiteMapCtrl
 				{
 					// Only ROOT_GLOBAL_MASTER nodes are kept, so name/ID lookups and
 					// GetVideoViewStyle see only those group views.
-					if (node.type == VideoViewNodeType.ROOT_GLOBAL_MASTER)
+					if (node.type == VideoViewNodeType.VideoView)
 					{				
 						m_GlobalVideoViews.Add(node);
 					}
@@ -318,7 +318,7 @@ namespace VV.SiteMapCtrl
 		/// </summary>
 		public bool IsVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType viewType, string videoViewID)
 		{
-			if (viewType == SiteTreeViewManager.RootViewListTreeViewType.GLOBALVIEWLIST)
+			if (viewType == SiteTreeViewManager.RootViewListTreeViewType.GroupViews)
 				return m_siteTreeViewManager.IsVideoViewNode(viewType, videoViewID);
 
 			return false;
@@ -326,7 +326,7 @@ namespace VV.SiteMapCtrl
 
 		public void BuildTreeViewNodes(TreeNode treeViewNode, SiteTreeViewManager.RootViewListTreeViewType treeType)
 		{
-			if (treeType == SiteTreeViewManager.RootViewListTreeViewType.GLOBALVIEWLIST)
+			if (treeType == SiteTreeViewManager.RootViewListTreeViewType.GroupViews)
 				m_siteTreeViewManager.BuildTreeViewNodes(m_siteTreeViewManager.GetGroupVideoViewNodes(), treeViewNode, treeType);
 		}
 
@@ -679,7 +679,7 @@ namespace VV.SiteMapCtrl
 			{
 				foreach(VideoViewNode node in videoViewNodeList)
 				{
-					if (node.type == VideoViewNodeType.ROOT_GLOBAL_MASTER)
+					if (node.type == VideoViewNodeType.VideoView)
 					{				
 						m_GlobalVideoViews.Add(node);
 					}

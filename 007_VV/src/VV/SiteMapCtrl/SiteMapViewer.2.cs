@@ -7,7 +7,6 @@ using System.Drawing;
 using LangTranslationLib;
 using System.Threading;
 using System.Media;
-using GarraRex.Server.OperateCtrl;
 using System.IO;
 using GarraRex.Objects;
 using MelveTix;
@@ -27,7 +26,36 @@ namespace VV.SiteMapCtrl
         { 
             NONE,
             ALL,
-            PLAYBACK
+            PLAYBACK,
+            DEFAULT_MAP,
+            ASSOCIATED_SITE_MAP,
+            ASSOCITATD_VIDEOVIEW_MAP,
+            VIEWER_ONLY,
+            RELOAD,
+            WHEN_CLOSE
+        }
+
+        /// <summary>
+        /// A camera of a site that is connected now: the site ID as the connection reports it, the
+        /// 1-based camera number and the connection state.
+        /// </summary>
+        public struct ConnectedCamera
+        {
+            public string siteID;
+            public int camIdx;
+            public SDKConnection.ConnectionState state;
+        }
+
+        /// <summary>
+        /// An event status change that arrived while the initial statuses were loading, kept to be
+        /// applied in arrival order once loading ends.
+        /// </summary>
+        private class BufferEventStatus
+        {
+            public string siteID;
+            public int sourceID;
+            public FenriNia.FenriNia.EventTypes eventType;
+            public FenriNia.FenriNia.EventMatrix eventMatrix;
         }
 
         ArrayList m_connectedCameras = new ArrayList();
@@ -175,7 +203,7 @@ namespace VV.SiteMapCtrl
             // DAY and DAY_NIGHT go to the day slot, and every other type goes to the night slot.
             // An image is stored only if that slot was asked for, so late replies after the
             // tooltip changed are dropped.
-            if (siteCameraImageInfo.MyCameraImageTypes == CameraImageTypes.DAY || siteCameraImageInfo.MyCameraImageTypes == CameraImageTypes.DAY_NIGHT)
+            if (siteCameraImageInfo.MyCameraImageTypes == CameraImageTypes.CamDay || siteCameraImageInfo.MyCameraImageTypes == CameraImageTypes.PresetDay)
             {
                 if (m_dayAndNightImageToolTip.IsDayImageNeeded)
                 {
@@ -273,8 +301,8 @@ namespace VV.SiteMapCtrl
             // Every state except PASSBY, INTERRUPTED and DISCOVERING counts as connected. A new
             // TxerConnectionState value would show as connected unless it is added here.
             if ((txconnobj.status != Convert.ToInt32(TxerConnectionState.PASSBY)) &&
-               (txconnobj.status != Convert.ToInt32(TxerConnectionState.INTERRUPTED)) &&
-                (txconnobj.status != Convert.ToInt32(TxerConnectionState.DISCOVERING)))
+               (txconnobj.status != Convert.ToInt32(TxerConnectionState.Disconnected)) &&
+                (txconnobj.status != Convert.ToInt32(TxerConnectionState.Connecting)))
             {
                 connected = true;
             }
@@ -293,12 +321,12 @@ namespace VV.SiteMapCtrl
                             sensorObj.sensorID = 0;
 
                         }
-                        else if (txconnobj.light == LightStatus.NORMAL)
+                        else if (txconnobj.light == LightStatus.Green)
                         {
                             sensorObj.imageID = sensorObj.imageID % 1 + 4;
                             sensorObj.sensorID = 4;
                         }
-                        else if (txconnobj.light == LightStatus.ALARM)
+                        else if (txconnobj.light == LightStatus.Red)
                         {
                             sensorObj.imageID = sensorObj.imageID % 1 + 2;
                             sensorObj.sensorID = 2;
@@ -308,7 +336,7 @@ namespace VV.SiteMapCtrl
                             // entries.
                             sensorObj.alarmList.Add("2");
                         }
-                        else if (txconnobj.light == LightStatus.WARNING)
+                        else if (txconnobj.light == LightStatus.Yellow)
                         {
                             sensorObj.imageID = sensorObj.imageID % 1 + 3;
                             sensorObj.sensorID = 3;
@@ -353,11 +381,11 @@ namespace VV.SiteMapCtrl
                     {
                         //右边正绿色灯与左边灰的叠加，左边灰色灯代表所有的site都pass by或者断线的状态
 
-                        if (connObj.light == LightStatus.ALARM)
+                        if (connObj.light == LightStatus.Red)
                         {
                             globalSensor.sensorID = 2;//右边有报警，左边显示橙色
                         }
-                        else if (connObj.light == LightStatus.WARNING)
+                        else if (connObj.light == LightStatus.Yellow)
                         {
                             // A warning never overrides an alarm that was already found for an
                             // earlier site.
@@ -366,7 +394,7 @@ namespace VV.SiteMapCtrl
                                 globalSensor.sensorID = 3;//右边有警告，左边显示紫色
                             }
                         }
-                        else if (connObj.light == LightStatus.NORMAL)
+                        else if (connObj.light == LightStatus.Green)
                         {
                             // The check "< 2" lets NORMAL replace grey (1) or DISARM (0), but
                             // never alarm or warning. Between NORMAL and DISARM, whichever site
@@ -520,12 +548,12 @@ namespace VV.SiteMapCtrl
 
                 if (camImageTypeList.Count > 0)
                 {
-                    if (firstInfo.MyCameraImageTypes == CameraImageTypes.DAY || firstInfo.MyCameraImageTypes == CameraImageTypes.DAY_NIGHT)
+                    if (firstInfo.MyCameraImageTypes == CameraImageTypes.CamDay || firstInfo.MyCameraImageTypes == CameraImageTypes.PresetDay)
                     {
                         m_dayAndNightImageToolTip.IsDayImageNeeded = true;
                         m_ic.GetSiteACameraImageData(m_getSiteACameraImageDataDel, firstInfo);
                     }
-                    else if (firstInfo.MyCameraImageTypes == CameraImageTypes.NIGHT || firstInfo.MyCameraImageTypes == CameraImageTypes.NIGHT_DAY)
+                    else if (firstInfo.MyCameraImageTypes == CameraImageTypes.CamNight || firstInfo.MyCameraImageTypes == CameraImageTypes.PresetNight)
                     {
                         m_dayAndNightImageToolTip.IsNightImageNeeded = true;
                         m_ic.GetSiteACameraImageData(m_getSiteACameraImageDataDel, firstInfo);
@@ -542,12 +570,12 @@ namespace VV.SiteMapCtrl
                         firstInfo.CameraImageTypeIndex == secondInfo.CameraImageTypeIndex &&
                         firstInfo.MyCameraImageTypes != secondInfo.MyCameraImageTypes)
                     {
-                        if (secondInfo.MyCameraImageTypes == CameraImageTypes.DAY || secondInfo.MyCameraImageTypes == CameraImageTypes.DAY_NIGHT)
+                        if (secondInfo.MyCameraImageTypes == CameraImageTypes.CamDay || secondInfo.MyCameraImageTypes == CameraImageTypes.PresetDay)
                         {
                             m_dayAndNightImageToolTip.IsDayImageNeeded = true;
                             m_ic.GetSiteACameraImageData(m_getSiteACameraImageDataDel, secondInfo);
                         }
-                        if (secondInfo.MyCameraImageTypes == CameraImageTypes.NIGHT || secondInfo.MyCameraImageTypes == CameraImageTypes.NIGHT_DAY)
+                        if (secondInfo.MyCameraImageTypes == CameraImageTypes.CamNight || secondInfo.MyCameraImageTypes == CameraImageTypes.PresetNight)
                         {
                             m_dayAndNightImageToolTip.IsNightImageNeeded = true;
                             m_ic.GetSiteACameraImageData(m_getSiteACameraImageDataDel, secondInfo);
@@ -567,12 +595,12 @@ namespace VV.SiteMapCtrl
                         camImageTypeList.Contains(info.MyCameraImageTypes) &&
                         info.CameraImageTypeIndex == cameraImageTypeIndex)
                     {
-                        if (info.MyCameraImageTypes == CameraImageTypes.DAY || info.MyCameraImageTypes == CameraImageTypes.DAY_NIGHT)
+                        if (info.MyCameraImageTypes == CameraImageTypes.CamDay || info.MyCameraImageTypes == CameraImageTypes.PresetDay)
                         {
                             m_dayAndNightImageToolTip.IsDayImageNeeded = true;
                             m_ic.GetSiteACameraImageData(m_getSiteACameraImageDataDel, info);
                         }
-                        if (info.MyCameraImageTypes == CameraImageTypes.NIGHT || info.MyCameraImageTypes == CameraImageTypes.NIGHT_DAY)
+                        if (info.MyCameraImageTypes == CameraImageTypes.CamNight || info.MyCameraImageTypes == CameraImageTypes.PresetNight)
                         {
                             m_dayAndNightImageToolTip.IsNightImageNeeded = true;
                             m_ic.GetSiteACameraImageData(m_getSiteACameraImageDataDel, info);

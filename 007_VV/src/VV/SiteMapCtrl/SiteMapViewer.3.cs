@@ -53,8 +53,8 @@ namespace VV.SiteMapCtrl
                                     // The shared image type list is cleared and refilled on every
                                     // request, so the order is always day first, then night.
                                     m_cameraImageTypesList.Clear();
-                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.IMAGE_DAY_CAM);
-                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.IMAGE_NIGHT_CAM);
+                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.CamDay);
+                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.CamNight);
 
                                     // The last argument is the preset number; 0 is passed for
                                     // plain cameras, site indicators and video servers, which have
@@ -82,8 +82,8 @@ namespace VV.SiteMapCtrl
                                 if (m_isShowPreviewImage)
                                 {
                                     m_cameraImageTypesList.Clear();
-                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.IMAGE_DAY_CAM);
-                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.IMAGE_NIGHT_CAM);
+                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.CamDay);
+                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.CamNight);
 
                                     GetDataForDayAndNightToolTip(siteID, 0, m_cameraImageTypesList, 0);
                                 }
@@ -99,8 +99,8 @@ namespace VV.SiteMapCtrl
                                 if (m_isShowPreviewImage)
                                 {
                                     m_cameraImageTypesList.Clear();
-                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.IMAGE_DAY_CAM);
-                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.IMAGE_NIGHT_CAM);
+                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.CamDay);
+                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.CamNight);
 
                                     // The sensor number is passed where other branches pass a
                                     // camera number.
@@ -120,8 +120,8 @@ namespace VV.SiteMapCtrl
                                     m_cameraImageTypesList.Clear();
                                     // Presets ask for the PTZ preset day and night images instead
                                     // of the plain camera images.
-                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.IMAGE_DAY_PTZ_PRESET);
-                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.IMAGE_NIGHT_PTZ_PRESET);
+                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.PresetDay);
+                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.PresetNight);
 
                                     GetDataForDayAndNightToolTip(siteID, m_currentPresetObj.cameraID, m_cameraImageTypesList, m_currentPresetObj.id);
                                 }
@@ -175,8 +175,8 @@ namespace VV.SiteMapCtrl
                                 if (m_isShowPreviewImage)
                                 {
                                     m_cameraImageTypesList.Clear();
-                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.IMAGE_DAY_CAM);
-                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.IMAGE_NIGHT_CAM);
+                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.CamDay);
+                                    m_cameraImageTypesList.Add(GarraRex.Objects.CameraImageTypes.CamNight);
 
                                     GetDataForDayAndNightToolTip(siteID, 0, m_cameraImageTypesList, 0);
                                 }
@@ -406,23 +406,23 @@ namespace VV.SiteMapCtrl
                                     {
                                         if (MessageBox.Show(LangTranslationLib.LangTranslator.Translate("Are you sure to clear event?"), m_title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                         {
-                                            if (OnClearEvent != null)
+                                            if (OnClearAlarmEvent != null)
                                             {
-                                                OnClearEvent(this, m_currentCameraObj.siteID);
+                                                OnClearAlarmEvent(this, m_currentCameraObj.siteID);
                                             }
                                         }
                                     }
                                     else
                                     {
-                                        if (OnConnectCameraSiteMap != null)
+                                        if (OnCameraButtonClick != null)
                                         {
-                                            OnConnectCameraSiteMap(this, m_currentCameraObj.siteID, (short)m_currentCameraObj.cameraID);
+                                            OnCameraButtonClick(this, m_currentCameraObj.siteID, (short)m_currentCameraObj.cameraID);
                                         }
                                     }
                                 }
                                 else
                                 {
-                                    if (OnConnectCameraSiteMap != null)
+                                    if (OnCameraButtonClick != null)
                                     {
                                         // The site ID is padded to 8 digits, e.g. 123 becomes
                                         // "00000123", but the padded string is not passed on; the
@@ -435,9 +435,9 @@ namespace VV.SiteMapCtrl
                                                 tempSiteID = "0" + tempSiteID;
                                             }
 
-                                            if (OnConnectCameraSiteMap != null)
+                                            if (OnCameraButtonClick != null)
                                             {
-                                                OnConnectCameraSiteMap(this, m_currentCameraObj.siteID, (short)m_currentCameraObj.cameraID);
+                                                OnCameraButtonClick(this, m_currentCameraObj.siteID, (short)m_currentCameraObj.cameraID);
                                             }
                                         }
                                     }
@@ -471,9 +471,9 @@ namespace VV.SiteMapCtrl
                             {
                                 if (MessageBox.Show(LangTranslationLib.LangTranslator.Translate("Are you sure to clear event?"), m_title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                 {
-                                    if (OnClearEvent != null)
+                                    if (OnClearAlarmEvent != null)
                                     {
-                                        OnClearEvent(this, m_currentSensorObj.siteID);
+                                        OnClearAlarmEvent(this, m_currentSensorObj.siteID);
                                     }
                                 }
                             }
@@ -493,7 +493,7 @@ namespace VV.SiteMapCtrl
                             {
                                 if (ConvertSiteIDToSiteName(m_currentGlobalS.siteID) != "")
                                 {
-                                    if (OnConnectCameraSiteMap != null)
+                                    if (OnCameraButtonClick != null)
                                     {
                                         // sensorID 5 marks a site-check indicator; clicking it
                                         // offers to clear the site check event instead of
@@ -510,7 +510,7 @@ namespace VV.SiteMapCtrl
                                         {
                                             if (!CheckIsConnectedSite(m_currentGlobalS.siteID))
                                             {
-                                                if (OnConnectSiteMap != null)
+                                                if (OnSiteConnectEvent != null)
                                                 {
                                                     // Sites are connected by their 8-digit zero-padded
                                                     // ID string, e.g. 42 becomes "00000042".
@@ -522,7 +522,7 @@ namespace VV.SiteMapCtrl
                                                             tempSiteID = "0" + tempSiteID;
                                                         }
 
-                                                        OnConnectSiteMap(this, tempSiteID);
+                                                        OnSiteConnectEvent(this, tempSiteID);
                                                     }
                                                 }
 
@@ -543,9 +543,9 @@ namespace VV.SiteMapCtrl
                                                 {
                                                     if (MessageBox.Show(LangTranslationLib.LangTranslator.Translate("Are you sure to clear event?"), m_title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                                     {
-                                                        if (OnClearEvent != null)
+                                                        if (OnClearAlarmEvent != null)
                                                         {
-                                                            OnClearEvent(this, m_currentGlobalS.siteID);
+                                                            OnClearAlarmEvent(this, m_currentGlobalS.siteID);
                                                         }
                                                     }
                                                 }
@@ -581,9 +581,9 @@ namespace VV.SiteMapCtrl
                                         tempSiteID = "0" + tempSiteID;
                                     }
 
-                                    if (OnConnectSiteMap != null)
+                                    if (OnSiteConnectEvent != null)
                                     {
-                                        OnConnectSiteMap(this, tempSiteID);
+                                        OnSiteConnectEvent(this, tempSiteID);
                                     }
                                 }
                             }
@@ -608,9 +608,9 @@ namespace VV.SiteMapCtrl
                             {
                                 if (MessageBox.Show(LangTranslationLib.LangTranslator.Translate("Are you sure to clear event?"), m_title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                 {
-                                    if (OnClearEvent != null)
+                                    if (OnClearAlarmEvent != null)
                                     {
-                                        OnClearEvent(this, m_currentSensorObj.siteID);
+                                        OnClearAlarmEvent(this, m_currentSensorObj.siteID);
                                     }
                                 }
                             }
@@ -619,9 +619,9 @@ namespace VV.SiteMapCtrl
                             {
                                 if (m_currentXMLVideoViewObj != null)
                                 {
-                                    if (OnVideoViewClick != null)
+                                    if (OnVideoViewClickEvent != null)
                                     {
-                                        OnVideoViewClick(this, (int)m_currentXMLVideoViewObj.viewType, m_currentXMLVideoViewObj.viewID);
+                                        OnVideoViewClickEvent(this, (int)m_currentXMLVideoViewObj.viewType, m_currentXMLVideoViewObj.viewID);
                                     }
                                 }
                             }

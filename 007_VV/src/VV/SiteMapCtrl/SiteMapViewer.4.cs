@@ -9,10 +9,8 @@ using System.Timers;
 using System.Security;
 
 using System.Runtime.Serialization.Formatters.Binary;
-using SiteMapCtrlV2;
 using System.Drawing;
 using System.Timers;
-using SiteMapCtrl.SiteMapNeighbourView;
 using System.Xml.Serialization;
 
 using WelroNo;
@@ -409,7 +407,7 @@ namespace VV.SiteMapCtrl
             m_xmlVideoView.Clear();
             m_disarmSiteList.Clear();            
 
-            m_componentType = SiteMapNeighbourView.SiteMapEditor.ObjectIndex.NONE;
+            m_componentType = SiteMapEditor.ObjectIndex.NONE;
 
             siteShortFormToolStripComboBox.Items.Clear();
 

@@ -10,6 +10,7 @@ using LangTranslationLib;
 using System.Collections.Generic;
 using GarraRex.Objects;
 using System.Security.Cryptography;
+using sureSight.VideoView;
 
 
 namespace VV.SiteMapCtrl
@@ -435,18 +436,18 @@ namespace VV.SiteMapCtrl
                 bool isPTZ = false;
                 if (CheckIsConnectedCamera(presetObj.siteID, presetObj.cameraID))
                 {
-                    if (rp != null)
+                    if (OnGetIsAllowPTZControl != null)
                     {
                         bool isAllowPTZControl = false;
-                        rp(this, ref isAllowPTZControl, presetObj.siteID.ToString());
+                        OnGetIsAllowPTZControl(this, ref isAllowPTZControl, presetObj.siteID.ToString());
                         if (isAllowPTZControl)
                         {
                             // The map is redrawn whenever any site allows control, even if no
                             // point was lit.
                             refreshPictureBox = true;
-                            if (rd != null)
+                            if (OnGetIsPTZCamera != null)
                             {
-                                rd(this, presetObj.siteID, presetObj.cameraID, ref isPTZ);
+                                OnGetIsPTZCamera(this, presetObj.siteID, presetObj.cameraID, ref isPTZ);
                                 if (isPTZ)
                                 {
                                     presetObj.active = true;
@@ -473,14 +474,14 @@ namespace VV.SiteMapCtrl
                 // The flag is set while the initial event matrices are applied, and cleared even
                 // after an exception.
                 m_isInitializeStatus = true;
-                foreach (SiteShortForm shortFormObj in this.m_siteShortFormList)
+                foreach (SiteMapEditor.SiteShortForm shortFormObj in this.m_siteShortFormList)
                 {
                     string tempSiteID = shortFormObj.site_ID.ToString().Trim();
                     
                     FenriNia.FenriNia.EventMatrix[][] eventMatrix = null; 
-                    if (this.qw != null)
+                    if (this.OnGetSiteEventMatrix != null)
                     {
-                        this.qw(this, tempSiteID, ref eventMatrix);
+                        this.OnGetSiteEventMatrix(this, tempSiteID, out eventMatrix);
                         SetSiteEventMatrix(eventMatrix, tempSiteID);
                     }
                 }
@@ -502,13 +503,13 @@ namespace VV.SiteMapCtrl
             {
                 if (CheckIsConnectedSite(oSwitch.siteID))
                 {
-                    if (this.rl != null)
+                    if (this.OnGetSwitchStatusEvent != null)
                     {
                         // Four fault and four interlock slots are passed by reference for the
                         // callback to fill.
                         var fault_status_list = new bool[4];
                         var interlock_status_list = new bool[4]; 
-                        this.rl(this, oSwitch.siteID.ToString(), ref fault_status_list, ref interlock_status_list);
+                        this.OnGetSwitchStatusEvent(this, oSwitch.siteID.ToString(), ref fault_status_list, ref interlock_status_list);
                     }
                 }
             }
@@ -516,7 +517,7 @@ namespace VV.SiteMapCtrl
 
         private void GetInitializeSiteCheckStatus()
         {
-            foreach (SiteShortForm shortFormObj in this.m_siteShortFormList)
+            foreach (SiteMapEditor.SiteShortForm shortFormObj in this.m_siteShortFormList)
             {
 
                 string tempSiteID = shortFormObj.site_ID.ToString().Trim();

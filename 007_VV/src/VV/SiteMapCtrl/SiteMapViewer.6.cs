@@ -4,12 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
 using System.Linq;
-using GarraRexCommonCtrl;
 using System.Drawing.Drawing2D;
 using MelveTix;
-using WS.Logger;
 using GarraRex.Objects;
-using SiteDataDB = GarraRexSite.Data.SiteData;
 
 namespace VV.SiteMapCtrl
 {
@@ -884,9 +881,9 @@ namespace VV.SiteMapCtrl
             if (pp.active)
             {
                 isMouseUpOnPP = true;
-                if (CheckIsConnectedCamera(pp.siteID, pp.cameraID) && MultiItemPresetPointClickEvent != null)
+                if (CheckIsConnectedCamera(pp.siteID, pp.cameraID) && OnPresetPointClickEvent != null)
                 {
-                    MultiItemPresetPointClickEvent(this, pp.siteID, pp.cameraID, pp.id);
+                    OnPresetPointClickEvent(this, pp.siteID, pp.cameraID, pp.id);
                 }
 
                 foreach (PresetPointObj tempPP in m_presetObj)
@@ -1079,16 +1076,16 @@ namespace VV.SiteMapCtrl
                 // (false).
                 if (m_currentSwitchObj.imageID == m_currentSwitchObj.imageID % 1)              //image mod;
                 {
-                    if (SwitchClickEvent != null)
+                    if (OnSwitchClickEvent != null)
                     {
-                        SwitchClickEvent(this, m_currentSwitchObj.siteID, (short)m_currentSwitchObj.switchID, true);
+                        OnSwitchClickEvent(this, m_currentSwitchObj.siteID, (short)m_currentSwitchObj.switchID, true);
                     }
                 }
                 else
                 {
-                    if (SwitchClickEvent != null)
+                    if (OnSwitchClickEvent != null)
                     {
-                        SwitchClickEvent(this, m_currentSwitchObj.siteID, (short)m_currentSwitchObj.switchID, false);
+                        OnSwitchClickEvent(this, m_currentSwitchObj.siteID, (short)m_currentSwitchObj.switchID, false);
                     }
                 }
                 if (isMouseUpOnSwitch)

@@ -284,7 +284,7 @@ namespace VV.SiteMapCtrl
                     FenriNia.FenriNia.EventMatrix recEvent = new FenriNia.FenriNia.EventMatrix();
                     // Map sensor IDs are 1-based and the event matrix is 0-based, hence the minus
                     // one.
-                    m_OnGetEventMatrixBySiteIDEvent(this, out recEvent, FenriNia.FenriNia.EventTypes.MOTION, motion.sensorID - 1);
+                    OnGetEventStatus(this, out recEvent, FenriNia.FenriNia.EventTypes.Motion, motion.sensorID - 1);
 
                     FenriNia.FenriNia.EventStatus EventStatus = recEvent.status;
                     if (EventStatus == FenriNia.FenriNia.EventStatus.DISABLED)
@@ -292,7 +292,7 @@ namespace VV.SiteMapCtrl
                         motion.active = false;
                         motion.imageID = 1;
                     }
-                    else if (EventStatus == FenriNia.FenriNia.EventStatus.NORMAL)
+                    else if (EventStatus == FenriNia.FenriNia.EventStatus.Normal)
                     {
                         motion.active = true;
                         motion.imageID = 0;
@@ -373,7 +373,7 @@ namespace VV.SiteMapCtrl
             {
                 return;
             }
-            int intSiteID = siteCheckObj.siteID;
+            int intSiteID = Convert.ToInt32(siteCheckObj.siteID);
             UpdateAlarmEventStatusForSiteCheck(siteCheckObj);
             UpdateSiteIndicatorForSiteCheck();
             UpdateGlobalIndicatorForSiteCheck();
@@ -553,7 +553,7 @@ namespace VV.SiteMapCtrl
         /// </summary>
         private void AlarmEventTrigger(string siteID, FenriNia.FenriNia.EventTypes eventTypes, FenriNia.FenriNia.EventStatus eventStatus, ushort eventSource)
         {
-            if (eventTypes == FenriNia.FenriNia.EventTypes.SENSOR)
+            if (eventTypes == FenriNia.FenriNia.EventTypes.Alarm)
             {
                 foreach (SensorObj sensor in m_sensorObj)
                 {
@@ -584,7 +584,7 @@ namespace VV.SiteMapCtrl
                                     sensor.active = false;
                                     sensor.imageID = sensor.imageID % 10 + 10;
                                     break;
-                                case FenriNia.FenriNia.EventStatus.NORMAL:
+                                case FenriNia.FenriNia.EventStatus.Normal:
                                     {
                                         sensor.imageID = sensor.imageID % 10;
                                         if (sensor.specialType == SensorObj.SpecialType.NONE && GetIsDisarmStatus(sensor.siteID))

@@ -12,7 +12,7 @@ namespace VV.SiteMapCtrl
     {
         /// <summary>
         /// PA is offered only for an active audio point on a site with at least one connected
-        /// camera. Without ri, the streaming flag defaults to false.
+        /// camera. Without OnGetPAStatusEvent, the streaming flag defaults to false.
         /// </summary>
         private void OnPA_Click()
         {
@@ -21,9 +21,9 @@ namespace VV.SiteMapCtrl
                 m_paForm = new PAForm();
                 bool isPlaying = false;
                 bool isStremaing = false;
-                if (ri != null)
+                if (OnGetPAStatusEvent != null)
                 {
-                    ri(this, out isPlaying, out m_waveFileSelectedIndex, out isStremaing, m_currentAudioObj.siteID);
+                    OnGetPAStatusEvent(this, out isPlaying, out m_waveFileSelectedIndex, out isStremaing, m_currentAudioObj.siteID);
                 }
                 m_paForm.Location = this.CalculatePAFormPosition(Control.MousePosition, m_paForm.Width, m_paForm.Height);
                 m_paForm.SetSelectedIndex(m_waveFileSelectedIndex);
@@ -39,9 +39,9 @@ namespace VV.SiteMapCtrl
 
         private void m_paForm_OnPAClickEvent(object sender, int selectIndex, bool isPlaying)
         {
-            if (rj != null)
+            if (OnPAClickEvent != null)
             {
-                rj(this, selectIndex, m_currentAudioObj.siteID, isPlaying, m_currentAudioObj.channel);
+                OnPAClickEvent(this, selectIndex, m_currentAudioObj.siteID, isPlaying, m_currentAudioObj.channel);
             }
         }
 
@@ -279,7 +279,7 @@ namespace VV.SiteMapCtrl
                     hasFound = true;
                     switch (eventStatus)
                     {
-                        case FenriNia.FenriNia.EventStatus.ACTIVE_RELEASE_END:
+                        case FenriNia.FenriNia.EventStatus.Normal:
                             // imageID % CAMERA_TYPE recovers the base icon k (0..CAMERA_TYPE-1) of
                             // a non-negative imageID. k + CAMERA_TYPE picks the icon in the next
                             // band, so repeated events never stack offsets.
@@ -292,7 +292,7 @@ namespace VV.SiteMapCtrl
 
                         // The triggered band applies only while the camera reports connected. A
                         // disconnected camera falls back to its base icon.
-                        case FenriNia.FenriNia.EventStatus.ACTIVE_TRIGGERED:
+                        case FenriNia.FenriNia.EventStatus.Triggered:
                         case FenriNia.FenriNia.EventStatus.INACTIVE_TRIGGERED:
                         case FenriNia.FenriNia.EventStatus.ACTIVE_RELEASE_PROCESS:
                             if (CheckIsConnectedCamera(tempCamObj.siteID, tempCamObj.cameraID))
@@ -309,7 +309,7 @@ namespace VV.SiteMapCtrl
                             }
                             break;
 
-                        case FenriNia.FenriNia.EventStatus.ACTIVE_TRIGGERING:
+                        case FenriNia.FenriNia.EventStatus.Triggering:
                         case FenriNia.FenriNia.EventStatus.INACTIVE_TRIGGERING:
                         case FenriNia.FenriNia.EventStatus.ACTIVE_ARMED:
                         case FenriNia.FenriNia.EventStatus.ACTIVE_DISENGAGED:
@@ -354,14 +354,14 @@ namespace VV.SiteMapCtrl
                     {
                         // EMPTY also marks the sensor inactive. ACTIVE_RELEASE_END marks it active
                         // again.
-                        case FenriNia.FenriNia.EventStatus.EMPTY:
+                        case FenriNia.FenriNia.EventStatus.Uninstalled:
                             tempMontionObj.active = false;
                             // Any value % 1 is 0, so the motion icon is always set to exactly 0
                             // (released), 1 (empty), 2 (triggering) or 3 (triggered), whatever it
                             // was before.
                             tempMontionObj.imageID = (tempMontionObj.imageID % 1) + 1;// Release
                             break;
-                        case FenriNia.FenriNia.EventStatus.ACTIVE_RELEASE_END:
+                        case FenriNia.FenriNia.EventStatus.Normal:
                             tempMontionObj.imageID = (tempMontionObj.imageID % 1);
                             tempMontionObj.active = true;
                             if (m_triggeringMotion.Contains(tempMontionObj))
@@ -369,7 +369,7 @@ namespace VV.SiteMapCtrl
                                 m_triggeringMotion.Remove(tempMontionObj);
                             }
                             break;
-                        case FenriNia.FenriNia.EventStatus.ACTIVE_TRIGGERED:
+                        case FenriNia.FenriNia.EventStatus.Triggered:
                         case FenriNia.FenriNia.EventStatus.INACTIVE_TRIGGERED:
                         case FenriNia.FenriNia.EventStatus.ACTIVE_RELEASE_PROCESS:
                             tempMontionObj.imageID = (tempMontionObj.imageID % 1) + 3;
@@ -378,7 +378,7 @@ namespace VV.SiteMapCtrl
                                 m_triggeringMotion.Remove(tempMontionObj);
                             }
                             break;
-                        case FenriNia.FenriNia.EventStatus.ACTIVE_TRIGGERING:
+                        case FenriNia.FenriNia.EventStatus.Triggering:
                         case FenriNia.FenriNia.EventStatus.INACTIVE_TRIGGERING:
                         case FenriNia.FenriNia.EventStatus.ACTIVE_ARMED:
                         case FenriNia.FenriNia.EventStatus.ACTIVE_DISENGAGED:
@@ -428,33 +428,33 @@ namespace VV.SiteMapCtrl
                         FenriNia.FenriNia.EventMatrix[] tempMatrix = eventMatrix[i];
                         switch (i)
                         {
-                            case (int)FenriNia.FenriNia.EventTypes.CONNECTION:// alarm event
+                            case (int)FenriNia.FenriNia.EventTypes.Alarm:// alarm event
                                 for (int j = 0; j < tempMatrix.Length; j++)
                                 {
                                     FenriNia.FenriNia.EventMatrix em = tempMatrix[j];
-                                    if (em.status != FenriNia.FenriNia.EventStatus.EMPTY)
+                                    if (em.status != FenriNia.FenriNia.EventStatus.Uninstalled)
                                     {
-                                        this.AlarmEventTrigger(siteID, FenriNia.FenriNia.EventTypes.CONNECTION, em.status, (UInt16)j);
+                                        this.AlarmEventTrigger(siteID, FenriNia.FenriNia.EventTypes.Alarm, em.status, (UInt16)j);
                                     }
                                 }
                                 break;
-                            case (int)FenriNia.FenriNia.EventTypes.MOTION:// motion event
+                            case (int)FenriNia.FenriNia.EventTypes.Motion:// motion event
                                 for (int k = 0; k < tempMatrix.Length; k++)
                                 {
                                     FenriNia.FenriNia.EventMatrix em = tempMatrix[k];
-                                    if (em.status != FenriNia.FenriNia.EventStatus.EMPTY)
+                                    if (em.status != FenriNia.FenriNia.EventStatus.Uninstalled)
                                     {
-                                        this.MotionEventTrigger(siteID, FenriNia.FenriNia.EventTypes.MOTION, em.status, (UInt16)k);
+                                        this.MotionEventTrigger(siteID, FenriNia.FenriNia.EventTypes.Motion, em.status, (UInt16)k);
                                     }
                                 }
                                 break;
-                            case (int)FenriNia.FenriNia.EventTypes.VIDEO_LOSS:// videoloss event
+                            case (int)FenriNia.FenriNia.EventTypes.VideoLoss:// videoloss event
                                 for (int k = 0; k < tempMatrix.Length; k++)
                                 {
                                     FenriNia.FenriNia.EventMatrix em = tempMatrix[k];
-                                    if (em.status != FenriNia.FenriNia.EventStatus.EMPTY)
+                                    if (em.status != FenriNia.FenriNia.EventStatus.Uninstalled)
                                     {
-                                        this.VideoLossEventTrigger(siteID, FenriNia.FenriNia.EventTypes.VIDEO_LOSS, em.status, (UInt16)k);
+                                        this.VideoLossEventTrigger(siteID, FenriNia.FenriNia.EventTypes.VideoLoss, em.status, (UInt16)k);
                                     }
                                 }
                                 break;
@@ -462,7 +462,7 @@ namespace VV.SiteMapCtrl
                                 for (int k = 0; k < tempMatrix.Length; k++)
                                 {
                                     FenriNia.FenriNia.EventMatrix em = tempMatrix[k];
-                                    if (em.status != FenriNia.FenriNia.EventStatus.EMPTY)
+                                    if (em.status != FenriNia.FenriNia.EventStatus.Uninstalled)
                                     {
                                         // Source 0 is passed because OtherEventTrigger maps each
                                         // event type to a fixed source and ignores this argument.
@@ -483,7 +483,7 @@ namespace VV.SiteMapCtrl
         public void EventStatusChangedFromMainForm(string siteID, int camIndex, int eventSource, FenriNia.FenriNia.EventTypes eventType, FenriNia.FenriNia.EventMatrix eventMatrix)
         {
             // While the initial status is loading, events are buffered in arrival order instead of
-            // changing icons, and qv is not called for them.
+            // changing icons, and OnGetHighestEventStatus is not called for them.
             if (m_isInitializeStatus)
             {
                 BufferEventStatus bes = new BufferEventStatus();
@@ -499,22 +499,22 @@ namespace VV.SiteMapCtrl
                 // of failing.
                 switch (eventType)
                 {
-                    case FenriNia.FenriNia.EventTypes.CONNECTION:
+                    case FenriNia.FenriNia.EventTypes.Alarm:
                         this.AlarmEventTrigger(siteID, eventType, eventMatrix.status, (UInt16)eventSource);
                         break;
-                    case FenriNia.FenriNia.EventTypes.MOTION:
+                    case FenriNia.FenriNia.EventTypes.Motion:
                         this.MotionEventTrigger(siteID, eventType, eventMatrix.status, (UInt16)eventSource);
                         break;
-                    case FenriNia.FenriNia.EventTypes.VIDEO_LOSS:
+                    case FenriNia.FenriNia.EventTypes.VideoLoss:
                         this.VideoLossEventTrigger(siteID, eventType, eventMatrix.status, (UInt16)eventSource);
                         break;
                     default:
                         this.OtherEventTrigger(siteID, eventType, eventMatrix.status, (UInt16)eventSource);
                         break;
                 }
-                if (qv != null)
+                if (OnGetHighestEventStatus != null)
                 {
-                    this.qv(siteID);
+                    this.OnGetHighestEventStatus(siteID);
                 }
             }
         }
@@ -527,8 +527,8 @@ namespace VV.SiteMapCtrl
             {
                 // Only clearing redraws the map, and only when the site was actually listed.
                 // Entering a triggering or triggered state waits for the next refresh.
-                case FenriNia.FenriNia.EventStatus.ACTIVE_RELEASE_END:
-                case FenriNia.FenriNia.EventStatus.EMPTY:
+                case FenriNia.FenriNia.EventStatus.Normal:
+                case FenriNia.FenriNia.EventStatus.Uninstalled:
                     if (m_triggeringSiteList.Contains(siteID) || m_triggeredSiteList.Contains(siteID))
                     {
                         m_triggeringSiteList.Remove(siteID);
@@ -537,7 +537,7 @@ namespace VV.SiteMapCtrl
                     }
                     break;
 
-                case FenriNia.FenriNia.EventStatus.ACTIVE_TRIGGERING:
+                case FenriNia.FenriNia.EventStatus.Triggering:
                 case FenriNia.FenriNia.EventStatus.INACTIVE_TRIGGERING:
                 case FenriNia.FenriNia.EventStatus.ACTIVE_ARMED:
                 case FenriNia.FenriNia.EventStatus.ACTIVE_DISENGAGED:
@@ -549,7 +549,7 @@ namespace VV.SiteMapCtrl
                     }
                     break;
 
-                case FenriNia.FenriNia.EventStatus.ACTIVE_TRIGGERED:
+                case FenriNia.FenriNia.EventStatus.Triggered:
                 case FenriNia.FenriNia.EventStatus.INACTIVE_TRIGGERED:
                 case FenriNia.FenriNia.EventStatus.ACTIVE_RELEASE_PROCESS:
                     if (!m_triggeredSiteList.Contains(siteID))
@@ -570,20 +570,20 @@ namespace VV.SiteMapCtrl
         {
             switch (eventType)
             {
-                case FenriNia.FenriNia.EventTypes.SERVER_OFFLINE:
-                    this.AlarmEventTrigger(siteID, FenriNia.FenriNia.EventTypes.CONNECTION, status, 16);
+                case FenriNia.FenriNia.EventTypes.NetworkLoss:
+                    this.AlarmEventTrigger(siteID, FenriNia.FenriNia.EventTypes.Alarm, status, 16);
                     break;
-                case FenriNia.FenriNia.EventTypes.ALARM_IN:
-                    this.AlarmEventTrigger(siteID, FenriNia.FenriNia.EventTypes.CONNECTION, status, 17);
+                case FenriNia.FenriNia.EventTypes.Alarm:
+                    this.AlarmEventTrigger(siteID, FenriNia.FenriNia.EventTypes.Alarm, status, 17);
                     break;
-                case FenriNia.FenriNia.EventTypes.SWITCH:
-                    this.AlarmEventTrigger(siteID, FenriNia.FenriNia.EventTypes.CONNECTION, status, 18);
+                case FenriNia.FenriNia.EventTypes.EVENT_SWITCH:
+                    this.AlarmEventTrigger(siteID, FenriNia.FenriNia.EventTypes.Alarm, status, 18);
                     break;
-                case FenriNia.FenriNia.EventTypes.TAMPER:
-                    this.AlarmEventTrigger(siteID, FenriNia.FenriNia.EventTypes.CONNECTION, status, 19);
+                case FenriNia.FenriNia.EventTypes.SystemTamper:
+                    this.AlarmEventTrigger(siteID, FenriNia.FenriNia.EventTypes.Alarm, status, 19);
                     break;
-                case FenriNia.FenriNia.EventTypes.HDD_ERRO:
-                    this.AlarmEventTrigger(siteID, FenriNia.FenriNia.EventTypes.CONNECTION, status, MAX_NUM_OF_SITE_TO_SHOW_IN_GROUP_INDICATOR_TIPS);
+                case FenriNia.FenriNia.EventTypes.HardDisk:
+                    this.AlarmEventTrigger(siteID, FenriNia.FenriNia.EventTypes.Alarm, status, MAX_NUM_OF_SITE_TO_SHOW_IN_GROUP_INDICATOR_TIPS);
                     break;
             }
         }
@@ -591,23 +591,23 @@ namespace VV.SiteMapCtrl
 
         /// <summary>
         /// Returns true at the first status that is neither EMPTY nor ACTIVE_RELEASE_END. It
-        /// returns false when qw is unset or leaves the matrix null.
+        /// returns false when OnGetSiteEventMatrix is unset or leaves the matrix null.
         /// </summary>
         private bool CheckEventStatusForSite(string siteID)
         {
             FenriNia.FenriNia.EventMatrix[][] em = null;
             bool hasEvents = false;
 
-            if (qw != null)
+            if (OnGetSiteEventMatrix != null)
             {
-                qw(this, siteID, out em);
+                OnGetSiteEventMatrix(this, siteID, out em);
                 if (em != null)
                 {
                     foreach (FenriNia.FenriNia.EventMatrix[] tempMatrix in em)
                     {
                         foreach (FenriNia.FenriNia.EventMatrix tempEm in tempMatrix)
                         {
-                            if (tempEm.status != FenriNia.FenriNia.EventStatus.EMPTY && tempEm.status != FenriNia.FenriNia.EventStatus.ACTIVE_RELEASE_END)
+                            if (tempEm.status != FenriNia.FenriNia.EventStatus.Uninstalled && tempEm.status != FenriNia.FenriNia.EventStatus.Normal)
                             {
                                 hasEvents = true;
                                 return hasEvents;
@@ -627,20 +627,20 @@ namespace VV.SiteMapCtrl
         private void SiteConnectedEvent(string siteID, int camID)
         {
             FenriNia.FenriNia.EventMatrix[][] em = null;
-            if (qw != null)
+            if (OnGetSiteEventMatrix != null)
             {
-                qw(this, siteID, out em);
+                OnGetSiteEventMatrix(this, siteID, out em);
                 this.SetSiteEventMatrix(em, siteID);
                 bool[] switchStatus = new bool[4];
                 bool[] fireHeatSwitchStatus = new bool[4];
-                if (rl != null)
+                if (OnGetSwitchStatusEvent != null)
                 {
-                    rl(this, siteID, out switchStatus, out fireHeatSwitchStatus);
+                    OnGetSwitchStatusEvent(this, siteID, ref switchStatus, ref fireHeatSwitchStatus);
                 }
                 bool armStatus = false;
-                if (rm != null)
+                if (OnGetArmDisarmStatus != null)
                 {
-                    rm(this, siteID, out armStatus);
+                    OnGetArmDisarmStatus(this, siteID, ref armStatus);
                     this.SetArmEnableDisable(siteID, true, armStatus);
                 }
 
@@ -688,12 +688,12 @@ namespace VV.SiteMapCtrl
                 if (state == SDKConnection.ConnectionState.Disconnected)
                 {
                     FenriNia.FenriNia.EventMatrix[][] em = null;
-                    if (qw != null)
+                    if (OnGetSiteEventMatrix != null)
                     {
-                        qw(this, siteID, out em);
+                        OnGetSiteEventMatrix(this, siteID, out em);
                     }
                     // With no event matrix for the site, the camera is dropped and the site leaves
-                    // the triggering list. Otherwise it is dropped only when rn yields false for
+                    // the triggering list. Otherwise it is dropped only when OnGetIsCameraConnected yields false for
                     // the 0-based index.
                     if (em == null)
                     {
@@ -703,10 +703,10 @@ namespace VV.SiteMapCtrl
                     }
                     else
                     {
-                        if (rn != null)
+                        if (OnGetIsCameraConnected != null)
                         {
                             bool isConnected = false; 
-                            rn(this, siteID, camID - 1, out isConnected);
+                            OnGetIsCameraConnected(this, siteID, camID - 1, ref isConnected);
                             if (!isConnected)
                             {
                                 m_connectedCameras.RemoveAt(i);
@@ -823,14 +823,14 @@ namespace VV.SiteMapCtrl
         }
 
         /// <summary>
-        /// camId is 1-based and converted to 0-based for rn. The result is false when rn is unset.
+        /// camId is 1-based and converted to 0-based for OnGetIsCameraConnected. The result is false when OnGetIsCameraConnected is unset.
         /// </summary>
         private bool CheckIsConnectedCamera(int siteID, int camId)
         {
             bool b = false;
-            if (rn != null)
+            if (OnGetIsCameraConnected != null)
             {
-                rn(this, siteID.ToString(), camId - 1, out b);
+                OnGetIsCameraConnected(this, siteID.ToString(), camId - 1, ref b);
             }
             return b;
         }
@@ -899,9 +899,9 @@ namespace VV.SiteMapCtrl
             foreach (ConnectedCamera cam in m_connectedCameras)
             {
                 status = false;
-                if (rm != null)
+                if (OnGetArmDisarmStatus != null)
                 {
-                    rm(this, cam.siteID, out status);
+                    OnGetArmDisarmStatus(this, cam.siteID, ref status);
                     this.SetArmEnableDisable(cam.siteID, true, status);
                 }
             }
@@ -967,7 +967,7 @@ namespace VV.SiteMapCtrl
         }
 
         /// <summary>
-        /// Every audio icon is first reset to 1. It becomes 0 only for a connected site where ro
+        /// Every audio icon is first reset to 1. It becomes 0 only for a connected site where OnGetIsAllowAudioControl
         /// yields true.
         /// </summary>
         private void GetAudioControlStatus()
@@ -976,10 +976,10 @@ namespace VV.SiteMapCtrl
             {
                 AudioObj tempAo = (AudioObj)m_audioObj[i];
                 tempAo.imageID = 1;
-                if (CheckIsConnectedSite(tempAo.siteID) && ro != null)
+                if (CheckIsConnectedSite(tempAo.siteID) && OnGetIsAllowAudioControl != null)
                 {
                     bool b = false;
-                    ro(this, out b, tempAo.siteID.ToString());
+                    OnGetIsAllowAudioControl(this, ref b, tempAo.siteID.ToString());
                     SetAudioEnable(tempAo.siteID.ToString(), b);
                     SetPAOn(tempAo.siteID.ToString(), b);
                     if (b)

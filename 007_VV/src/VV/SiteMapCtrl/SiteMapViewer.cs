@@ -91,65 +91,65 @@ namespace VV.SiteMapCtrl
         /// Event handlers run synchronously on whichever thread raises the event. If that is not
         /// the UI thread, handlers must marshal before touching controls.
         /// </summary>
-        public delegate void GetHighestEventStatus(int associatedID, int[] values);
+        public delegate void GetHighestEventStatus(string siteID);
         public event GetHighestEventStatus OnGetHighestEventStatus;
 
-        public delegate void GetSiteEventMatrix(int siteInfoID, int[] values);
+        public delegate void GetSiteEventMatrix(object sender, string siteID, out FenriNia.FenriNia.EventMatrix[][] eventMatrix);
         public event GetSiteEventMatrix OnGetSiteEventMatrix;
 
-        public delegate void GetEventStatus(int associatedID, int[] siteIDArray, int[] values);
+        public delegate void GetEventStatus(object sender, out FenriNia.FenriNia.EventMatrix eventMatrix, FenriNia.FenriNia.EventTypes eventType, int eventSource);
         public event GetEventStatus OnGetEventStatus;
 
-        public delegate void CameraButtonClick(int siteID, int associatedID, int type);
+        public delegate void CameraButtonClick(object sender, int siteID, short camNum);
         public event CameraButtonClick OnCameraButtonClick;
 
-        public delegate void SiteConnectEvent(int siteID);
+        public delegate void SiteConnectEvent(object sender, string siteID);
         public event SiteConnectEvent OnSiteConnectEvent;
 
-        public delegate void SwitchClickEvent(int siteID, int associatedID, int type, int switchStatus);
+        public delegate void SwitchClickEvent(object sender, int siteID, short switchID, bool isChecked);
         public event SwitchClickEvent OnSwitchClickEvent;
 
-        public delegate void PresetPointClickEvent(int siteID, int associatedID, int type, int presetPointID);
+        public delegate void PresetPointClickEvent(object sender, int siteID, int cameraID, int presetPointID);
         public event PresetPointClickEvent OnPresetPointClickEvent;
 
         /// <summary>
-        /// Handlers return data through out parameters. If several handlers are attached, the value
+        /// Handlers return data through ref and out parameters. If several handlers are attached, the value
         /// from the last one to run is the one the caller sees. If no handler is attached, raising
         /// the event without a null check throws NullReferenceException.
         /// </summary>
-        public delegate void GetIsPTZCameraList(int siteInfoID, out int[] cameraList);
+        public delegate void GetIsPTZCameraList(object sender, int siteID, int cameraID, ref bool isPTZ);
         public event GetIsPTZCameraList OnGetIsPTZCamera;
 
-        public delegate void ClearAlarmEvent(int associatedID);
+        public delegate void ClearAlarmEvent(object sender, int siteID);
         public event ClearAlarmEvent OnClearAlarmEvent;
 
-        public delegate void ClearSiteCheckEvent(int associatedID);
+        public delegate void ClearSiteCheckEvent(object sender, string siteID);
         public event ClearSiteCheckEvent OnClearSiteCheckEvent;
 
-        public delegate void ClearAllSiteCheckEvent(int associatedID);
+        public delegate void ClearAllSiteCheckEvent(object sender);
         public event ClearAllSiteCheckEvent OnClearAllSiteCheckEvent;
 
         #endregion
 
         #region PA
 
-        public delegate void AudioReceptionClickEvent(int siteInfoID, int associatedID, int status);
+        public delegate void AudioReceptionClickEvent(object sender, Point mousePoint, int siteID, int channelIdx);
         public event AudioReceptionClickEvent OnAudioReceptionClickEvent;
 
         /// <summary>
         /// Same out-parameter rule applies: only the last handler's status survives.
         /// </summary>
-        public delegate void GetPAStatusEvent(int siteID, int associatedID, out int status);
+        public delegate void GetPAStatusEvent(object sender, out bool isPlaying, out int selectedIndex, out bool isStreaming, int siteID);
         public event GetPAStatusEvent OnGetPAStatusEvent;
 
-        public delegate void PAClickEvent(int siteID, int associatedID, int status, int[] deviceList);
+        public delegate void PAClickEvent(object sender, int selectIndex, int siteID, bool isPlaying, int pa_channel);
         public event PAClickEvent OnPAClickEvent;
         #endregion
 
         #region video view
 
 
-        public delegate void VideoViewClickEvent(int siteID, int associatedID);
+        public delegate void VideoViewClickEvent(object sender, int viewType, int viewID);
         public event VideoViewClickEvent OnVideoViewClickEvent;
 
         #endregion
@@ -159,13 +159,13 @@ namespace VV.SiteMapCtrl
         /// <summary>
         /// Same out-parameter rule applies to the switch status.
         /// </summary>
-        public delegate void GetSwitchStatusEvent(int siteInfoID, int deviceID, out int switchStatus); // get switch status
+        public delegate void GetSwitchStatusEvent(object sender, string siteID, ref bool[] isEnable, ref bool[] isChecked); // get switch status
         public event GetSwitchStatusEvent OnGetSwitchStatusEvent;
 
         /// <summary>
         /// Same out-parameter rule applies to the arm state.
         /// </summary>
-        public delegate void GetArmDisarmStatus(int siteInfoID, int deviceID, out int arm);
+        public delegate void GetArmDisarmStatus(object sender, string siteID, ref bool isArmed);
         public event GetArmDisarmStatus OnGetArmDisarmStatus;
 
 
@@ -173,7 +173,7 @@ namespace VV.SiteMapCtrl
         /// <summary>
         /// Same out-parameter rule applies: only the last handler's connection flag survives.
         /// </summary>
-        public delegate void GetIsCameraConnected(int siteID, int associatedID, out bool isConnected);
+        public delegate void GetIsCameraConnected(object sender, string siteID, int camId, ref bool isConnected);
         public event GetIsCameraConnected OnGetIsCameraConnected;
 
 
@@ -181,13 +181,13 @@ namespace VV.SiteMapCtrl
         /// <summary>
         /// Same out-parameter rule applies to the audio permission flag.
         /// </summary>
-        public delegate void GetIsAllowAudioControl(int siteID, int associatedID, out bool isEnable);
+        public delegate void GetIsAllowAudioControl(object sender, ref bool isEnable, string siteID);
         public event GetIsAllowAudioControl OnGetIsAllowAudioControl;
 
         /// <summary>
         /// Same out-parameter rule applies to the PTZ permission flag.
         /// </summary>
-        public delegate void GetIsAllowPTZControl(int siteID, int associatedID, out bool isEnable);
+        public delegate void GetIsAllowPTZControl(object sender, ref bool isEnable, string siteID);
         public event GetIsAllowPTZControl OnGetIsAllowPTZControl;
         #endregion
 

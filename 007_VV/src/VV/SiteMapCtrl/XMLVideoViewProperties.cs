@@ -93,7 +93,7 @@ namespace VV.SiteMapCtrl
             // copy above must come first.
             defaultNameCheckBox.Checked = view.showReference;
 
-            if (view.viewType == VideoViewType.Group)
+            if (view.viewType == XMLVideoViewObj.ViewType.GROUP_VIEW)
             {
                 // Setting Text on this DropDownList selects a matching item; if the name is not
                 // listed, SelectedIndex stays -1 and SaveBeforeClose refuses.

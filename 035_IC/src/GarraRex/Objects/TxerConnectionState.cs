@@ -72,7 +72,10 @@ namespace GarraRex.Objects
         StopRecvEventImage14,
         StopRecvEventImage15,
         StopRecvEventImage16,
-        ReceivingEventImageError
+        ReceivingEventImageError,
+        // a site that the centre passes by without connecting, which the site map viewer (007)
+        // counts as not connected
+        PASSBY
     }
 
     // For Connection Operation

@@ -258,7 +258,9 @@ namespace GarraRex.Objects
     Red,
     Green,
     Yellow,
-    No
+    No,
+    // the light of a connected site that is disarmed, as the site map viewer (007) shows it
+    DISARM
   }
   public enum NXRRecordingEnableType
   {
@@ -528,7 +530,12 @@ namespace GarraRex.Objects
     NotDefined,
     sureREC,
     GarraRexMPOnvif,
-    GarraRexMQOnvif
+    GarraRexMQOnvif,
+    // the tree's entries that are no site of their own: play lists, site matrices and camera
+    // views, which the site matrix (007) sends no reference picture for
+    PLAY_LIST,
+    SITE_MATRIX,
+    CAM_VIEW
   }
   public enum SoftwareOperation
   {
