@@ -7,6 +7,7 @@ using System.IO;
 using GarraRex.Objects;
 using LangTranslationLib;
 using MelveTix;
+using Encryption = CommonClass.Encryption;
 
 namespace VV
 {

@@ -50,6 +50,25 @@ namespace VV.SiteMapCtrl
         /// An event status change that arrived while the initial statuses were loading, kept to be
         /// applied in arrival order once loading ends.
         /// </summary>
+        /// <summary>
+        /// A site and camera the map shows; a value type, so List.Contains finds a pair already
+        /// listed. Camera 0 stands for the whole site.
+        /// </summary>
+        private struct SiteCamInfo
+        {
+            public int SiteID;
+            public int CamIndex;
+        }
+
+        /// <summary>
+        /// One camera image info request for a site: bit n-1 of CamMask asks for camera n.
+        /// </summary>
+        private struct SiteCamInfoRequest
+        {
+            public int SiteID;
+            public ushort CamMask;
+        }
+
         private class BufferEventStatus
         {
             public string siteID;

@@ -215,7 +215,7 @@ namespace VV.SiteMapCtrl
         }
 
         // a delegate use to getSiteCameraInfoList 
-        public delegate void GetSiteCameraImageInfoDel(int siteID);
+        public delegate void GetSiteCameraImageInfoDel(System.Collections.Generic.List<GarraRex.Objects.SiteCameraImageInfo> siteCameraImageInfoList);
         /// <summary>
         /// Kept as a field so the same delegate instance can be reused for each site's camera image
         /// info request.
@@ -223,9 +223,9 @@ namespace VV.SiteMapCtrl
         GetSiteCameraImageInfoDel m_getSiteCameraImageInfoDel;
 
         // a delegate use to get the image data of a camera
-        public delegate void GetSiteACameraImageDataDel(int siteID, int cameraIndex);
+        public delegate void GetSiteACameraImageDataDel(GarraRex.Objects.SiteCameraImageInfo siteCameraImageInfo, Image image);
         /// <summary>
-        /// Takes a site ID and a camera index, so one delegate instance serves every camera of a
+        /// Takes the image info and the image, so one delegate instance serves every camera of a
         /// site.
         /// </summary>
         GetSiteACameraImageDataDel m_getSiteACameraImageDataDel;
