@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using LangTranslationLib;
 using ProjectGlobal;
 
-using InputChecking;
 
 namespace VV.SiteMapCtrl
 {
