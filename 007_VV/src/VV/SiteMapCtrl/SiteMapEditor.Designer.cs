@@ -3,10 +3,8 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using LangTranslationLib;
-using SiteSurveyTool;
 using ProjectGlobal;
 
-using InputChecking;
 
 namespace VV.SiteMapCtrl
 {
