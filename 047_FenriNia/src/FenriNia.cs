@@ -86,7 +86,48 @@ namespace FenriNia
             //the transmitter event matrix statuses of GarraRex.NetworkManager's alarm packets, sent
             //as one byte; canceled takes 5, which triggering and triggered never make together
             TE_EVENT_STATUS_IDLE = 0,
-            TE_EVENT_STATUS_CANCELED = 5
+            TE_EVENT_STATUS_CANCELED = 5,
+
+            //the names VV's event manager (007) reads: a source that is not there, an alarm
+            //still waiting for its acknowledgement and one that has cleared but waits too
+            NotAvailable = Uninstalled,
+            Pending = Triggering,
+            PendingWithFault = TriggeringAndTampered,
+            CleanPending = Triggered,
+            CleanWithFault = TriggeredAndTampered,
+            PendingWithDisk = 4096,
+            PendingWithDiskStorageReminder = 8192,
+            PendingWithSitePollingFail = 16384,
+            ACKAlarm = 32768,
+
+            //the names the event suspension screen (007) reads: the test statuses of a sensor and
+            //a suspended alarm, and the names of the analytic alarm list, where an alarm that
+            //has ended is reset
+            TESTBEGIN = 65536,
+            TESTFINISH = 131072,
+            TESTCONFIRMED = 262144,
+            ALARMSUSPENDED = 524288,
+            EVENT_TRIGGERED = Triggering,
+            EVENT_RESET = Triggered,
+
+            //the further sensor and panel statuses the site map viewer (007) tells apart, each a
+            //value of its own
+            DISABLED = 0x100001,
+            TRIGGERING_NO_ALARM = 0x100002,
+            TRIGGERING_NO_CONNECTION = 0x100003,
+            TRIGGERING_UNSUPPORTED = 0x100004,
+            TRIGGERING_DISABLED = 0x100005,
+            TRIGGERING_NOT_NORMAL = 0x100006,
+            INACTIVE_TRIGGERING = 0x100007,
+            INACTIVE_TRIGGERED = 0x100008,
+            ACTIVE_RELEASE_START = 0x100009,
+            ACTIVE_RELEASE_PROCESS = 0x10000A,
+            ACTIVE_ARMED = 0x10000B,
+            ACTIVE_DISENGAGED = 0x10000C,
+            ACTIVE_ALARM_MODE = 0x10000D,
+            INACTIVE_ARMED = 0x10000E,
+            INACTIVE_DISARMED = 0x10000F,
+            INACTIVE_DISENGAGED = 0x100010
         }
 
         //rule action enumerator
@@ -209,7 +250,35 @@ namespace FenriNia
             TE_EVENT_MATRIX_UVSS_FAN_ROI = 28,
             TE_EVENT_MATRIX_UVSS_OPER_ROI = 29,
             TE_EVENT_MATRIX_NSA = 30,
-            MAX_NUM_OF_EVENTS = 31
+            MAX_NUM_OF_EVENTS = 31,
+
+            //the names VV's event manager (007) reads, by the rows of its 16-row matrix: the
+            //alarm sensors (Burglar is the Alarm row), the other sensor rows 3 and 4, four
+            //relays in row 5, two enclosures in row 6, eight line-outs in row 11, one source
+            //in each of the others
+            Burglar = Alarm,
+            Panic = 3,
+            FireSensor = 4,
+            SmartRelay = 5,
+            TamperProofEnclosure = 6,
+            LineOut = 11,
+            Disk = 1,
+            DoorIsOpened = 7,
+            CentralStaffAssistanceAlarm = 8,
+            AdminGlsOpened = 9,
+            ClientGlsClosed = 10,
+            CentralDoorContactProblem = 12,
+            CentralCoverTamper = 13,
+            CentralPlugIn = 14,
+            GlobalEventIndicator = 15,
+
+            //the names the event status window and the analytic alarm list (007) read
+            SENSOR = Alarm,
+            TYPE_FLOW = Counting,
+            TYPE_INTRUSION = Intrusion,
+            TYPE_LOITER = Loitering,
+            TYPE_MISSING = UnattendedObj,
+            TYPE_TAMPER = Tamper
         }
 
         //zone type

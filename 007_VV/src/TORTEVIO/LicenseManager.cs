@@ -8,9 +8,10 @@ using Microsoft.Win32;
 using MelveTix;
 using System.Text;
 using System.Diagnostics;
+using Encryption = CommonClass.Encryption;
 
 
-namespace TORTEVIO
+namespace VV
 {
     public class LicenseManager
     {

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GarraRex.Global;
 using GarraRex.Objects;
 using System.IO;
 using SiteObj = GarraRex.Objects.SiteObj;
 using System.Globalization;
-using GarraRex.Global.GarrarexEMDefName;
 using IC;
 using MelveTix;
 
@@ -579,7 +577,7 @@ namespace VV
                 exportBTN.Enabled = false;
                 CancelBTN.Enabled = true;
                 //---------User Log--------------//
-                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.OT_VV_SYSTEM_EXPORT, string.Empty);
+                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.SystemExport, string.Empty);
                 StartExportProcess();                
             }
         }

@@ -866,7 +866,7 @@ namespace VV.PTZ
                     // unsupported controls.
                     ResetGUIToDefaultValue(true);
                    
-                    if (siteType == SiteType.MASS_SITE)
+                    if (siteType == SiteType.GarraRex)
                     {
                         //Basic Function list
                         btnBasicLeft.Enabled = GetIsFeatureSupport(PTZFunctionList.PTZFunctionType.PanTilt, 0, 0);
@@ -1225,7 +1225,7 @@ namespace VV.PTZ
             else
             {
                 // The ring is dimmed rather than grayed when the direction panel is disabled.
-                panelCircle.BackgroundImage = EnvironmentManager.ConvertToDim(VV.Properties.Resources.ptz_gb7);
+                panelCircle.BackgroundImage = CalroZa.EnvironmentManager.ConvertToDim(VV.Properties.Resources.ptz_gb7);
             }
 
             if (checkBoxAuto.Enabled == true)

@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 using GarraRex.NetworkManager;
-using GarraRex.NetworkManager.ServerPacketManager;
+using static GarraRex.NetworkManager.ServerPacketManager;
 using GarraRex.Objects;
 
 namespace VV.VideoComment
@@ -146,7 +146,7 @@ namespace VV.VideoComment
         private void SecurityModeFlow()
         {
             m_status = Status.SEND_LOGIN_INFO;
-            m_networkManager.SendConnectionType(ConnectionType.NORMAL);
+            m_networkManager.SendConnectionType(ConnectionType.LAN);
 
             // With an empty password nothing more is sent here, and the state stays at
             // SEND_LOGIN_INFO waiting for a 'P' ack.

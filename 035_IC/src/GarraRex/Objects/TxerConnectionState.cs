@@ -9,6 +9,8 @@ namespace GarraRex.Objects
     public enum TxerTypes
     {
         RX, NX, MX, CX, GX, Others, ONVIF, Tvt, MXC, RXS, MP , MQ, MP4, MP8,
+        // the PTZ panel's TVT speed dome, whose first aux output is its on-screen menu
+        TxerType_VTT_0940SIJN,
         // named by VV's playback view
         GarraRexServer8704FamilyWith8Cams, GarraRexServer8708FamilyWith8Cams, Old_Txer,
         NVR_XRAY, NVR_XRAY_Mini, NVR_Pro, NVR_PR_Pro, NVR_Mini, NVR_Premier, NVR_Standard
@@ -75,7 +77,10 @@ namespace GarraRex.Objects
         StopRecvEventImage14,
         StopRecvEventImage15,
         StopRecvEventImage16,
-        ReceivingEventImageError
+        ReceivingEventImageError,
+        // a site that the centre passes by without connecting, which the site map viewer (007)
+        // counts as not connected
+        PASSBY
     }
 
     // For Connection Operation

@@ -258,7 +258,9 @@ namespace GarraRex.Objects
     Red,
     Green,
     Yellow,
-    No
+    No,
+    // the light of a connected site that is disarmed, as the site map viewer (007) shows it
+    DISARM
   }
   public enum NXRRecordingEnableType
   {
@@ -437,7 +439,9 @@ namespace GarraRex.Objects
     /// NetworkLoss.
     /// </summary>
     NetworkLoss = 15,
-    MaxTxerEvent = 16
+    MaxTxerEvent = 16,
+    // the camera's own sensor input, named by VV's event suspension screen
+    CAMSENSOR = 17
   }
   public enum SiteCheckResult
   {
@@ -528,7 +532,12 @@ namespace GarraRex.Objects
     NotDefined,
     sureREC,
     GarraRexMPOnvif,
-    GarraRexMQOnvif
+    GarraRexMQOnvif,
+    // the tree's entries that are no site of their own: play lists, site matrices and camera
+    // views, which the site matrix (007) sends no reference picture for
+    PLAY_LIST,
+    SITE_MATRIX,
+    CAM_VIEW
   }
   public enum SoftwareOperation
   {
