@@ -24,7 +24,7 @@ namespace VV
         #region GUI Handle
         private void btnHideShowSiteSelection_Click(object sender, EventArgs e)
         {
-            // The toggle happens first, so the image and py both see the new state. py receives
+            // The toggle happens first, so the image and the hide-or-show listeners both see the new state. They receive
             // the inverse of m_isShowBar.
             m_isShowBar = !m_isShowBar;
             // Image swaps share m_lockImages with any other code that locks it.
@@ -175,7 +175,7 @@ namespace VV
         }
 
         /// <summary>
-        /// pf is told about the range before the combo box is synced. Syncing may set the skip flag
+        /// OnTnSearchModeRangeChangedEvent is told about the range before the combo box is synced. Syncing may set the skip flag
         /// but never raises a second range event.
         /// </summary>
         private void TriggerTnSearchModeRangeChangedEvent(int startIndex, int endIndex)
@@ -296,7 +296,7 @@ namespace VV
                                                                   , (int)numericUpDownSearchMin.Value
                                                                   , 0);
 
-            // The switch to day view comes before pd is called, so the date and time load in day
+            // The switch to day view comes before OnGoToLogDateTimeEvent is raised, so the date and time load in day
             // view.
             if (this.OnChangeLogDisplayModeEvent != null)
             {

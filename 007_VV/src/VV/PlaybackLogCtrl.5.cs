@@ -135,7 +135,7 @@ namespace VV
             {
                 // Maps the clicked box to an absolute camera index, e.g. box 2 in section 1 with
                 // 16 cameras per section gives 18. If nothing matches, the earlier index is kept,
-                // but the panels still repaint and po is still notified.
+                // but the panels still repaint and OnCamSelectionChangedEvent is still raised.
                 for (short i = 0; i < GetMaxNumOfCamInPlaybackSecion(); i++)
                 {
                     if (sender is TextBox && (TextBox)sender == m_cameraIdxTextBox[i])
