@@ -75,7 +75,10 @@ namespace VideoViewXml
             Style5x5_IR,
             Style6x6,
             Style8x6,
-            Style7x7_IR
+            Style7x7_IR,
+            //layouts whose group views CommonClass.SiteTreeViewManager moves to view4x4 when their file stands only in an older folder
+            view1b10m,
+            view1b12m
         };
     }
 }

@@ -139,10 +139,10 @@ namespace SS
         private bool m_isManualRecEnabled;
         
         /// <summary>
-        /// Bit flags from SiteCheckResultCode, joined with OR during the check and cleared by
+        /// Bit flags from SiteCheckResult, joined with OR during the check and cleared by
         /// Reset.
         /// </summary>
-        private int m_siteCheckWarningCode = (int)SiteCheckResultCode.Code.SITE_CHECK_OK;
+        private int m_siteCheckWarningCode = (int)SiteCheckResult.Successfully;
 
         //TVT SDK
         private TELREVEX.TvtDvrSdk m_tvtSdk;
@@ -151,7 +151,7 @@ namespace SS
         private string m_tvtUrl;
         private string m_tvtUsername;
         private string m_tvtPassword;
-        private GarraRex.Objects.SiteObj.ConnectionTypes m_connectionType = GarraRex.Objects.SiteObj.ConnectionTypes.Unknow;
+        private GarraRex.Objects.SiteObj.ConnectionTypes m_connectionType = GarraRex.Objects.SiteObj.ConnectionTypes.TCP;
         private SynchronizationContext m_TvtUiContext;
 
         private OnvifInterface m_onvifInterface;
@@ -548,7 +548,7 @@ namespace SS
                     {
                         // The TVT path cannot use the recording-status packet, so that flag is
                         // always raised on it.
-                        m_siteCheckWarningCode |= (int)SiteCheckResultCode.Code.REQ_REC_STATUS_PACKET_NOT_SUPPORTED;
+                        m_siteCheckWarningCode |= (int)SiteCheckResult.SupportRecording;
                         m_tvtCachedTotalNumOfCam = m_tvtSdk.getTotalCamSize();
                         bool isAnyTxerRecording = false;
                         for (int i = 0; i < m_tvtCachedTotalNumOfCam; i++)
@@ -581,11 +581,11 @@ namespace SS
                         // not-active warning is raised only when that check is enabled.
                         if (isAnyTxerRecording)
                         {
-                            m_siteCheckWarningCode |= (int)SiteCheckResultCode.Code.TVT_CAM_RECORDING_NOW;
+                            m_siteCheckWarningCode |= (int)SiteCheckResult.StatusRecordingEnabled;
                         }
                         else if (m_checkingOption.EnableNotRecordingChecking)
                         { 
-                            m_siteCheckWarningCode |= (int)SiteCheckResultCode.Code.SITE_NOT_ACTIVITY_WARNING;
+                            m_siteCheckWarningCode |= (int)SiteCheckResult.WarningDueToRecordingNotEnabled;
                         }
                     }
                     FinishCheckingHandle();
@@ -656,8 +656,8 @@ namespace SS
         {
             IsActive = false;
             m_networkManager.Reset();
-            m_siteType = SiteType.Txer;
-            m_siteCheckWarningCode = (int)SiteCheckResultCode.Code.SITE_CHECK_OK;
+            m_siteType = SiteType.GarraRex;
+            m_siteCheckWarningCode = (int)SiteCheckResult.Successfully;
             m_numOfVSConnected = 1;
             m_prevDataReceivedTime = DateTime.Now;
             m_isLocked = false;
@@ -775,14 +775,14 @@ namespace SS
                         if (recordingCamStatus[idx])
                         {
                             foundRecording = true;
-                            m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResultCode.Code.TVT_CAM_RECORDING_NOW;
+                            m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResult.StatusRecordingEnabled;
                             break;
                         }
                     }
                 }
                 if (!foundRecording && m_checkingOption.EnableNotRecordingChecking)
                 {
-                    m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResultCode.Code.NO_RECORDING;
+                    m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResult.WarningDueToEnabledManualRecordingButNoRecording;
                 }
                 ArmDisarmCheckingHandle();
             }
@@ -799,23 +799,23 @@ namespace SS
             {
                 if (m_armDisarmEnabled)
                 {
-                    m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResultCode.Code.ARM_DISARM_ENABLED;
+                    m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResult.StatusArmDisarmEnabled;
 
                     if (!m_isDisarm)
                     {
-                        m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResultCode.Code.ARM_DISARM_STATUS_IS_NOT_DISARM;
+                        m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResult.StatusArmed;
                     }
 
                     // Schedule type raises "not by manual"; schedule type with scheduling turned
                     // on also raises "by scheduled mode on".
                     if (armDisarmType == ArmDisarmType.Schedule)
                     {
-                        m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResultCode.Code.ARM_DISARM_IS_NOT_BY_MANUAL;
+                        m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResult.StatusSelectedArmDisarmType;
                     }
 
                     if (armDisarmType == ArmDisarmType.Schedule && m_isArmDisarmScheduleEnabled)
                     {
-                        m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResultCode.Code.ARM_DISARM_BY_SCHEDULED_MODE_ON;
+                        m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResult.StatusScheduleArmDisarmStarted;
                     }
                 }
                 DialBackSettingCheckingHandle();
@@ -840,7 +840,7 @@ namespace SS
                         int enabledDBEntry = 0;
                         for (int idx = 0; idx < interDialBackInfo.Entry.Length; idx++)
                         {
-                            if (interDialBackInfo.Entry[idx].Type != DialBackInfo.EntryType.DisabledType)
+                            if (interDialBackInfo.Entry[idx].Type != DialBackEntryTypes.Disabled)
                             {
                                 enabledDBEntry++;
                             }
@@ -855,14 +855,14 @@ namespace SS
                             {
                                 if (enabledDBEntry <= 0)
                                 {
-                                    m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResultCode.Code.DIAL_BACK_ENTRY_NOT_ENOUGH;
+                                    m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResult.WarningDueToLessDialBackEntry;
                                 }
                             }
                             else
                             {
                                 if (enabledDBEntry < (int)m_numOfVSConnected)
                                 {
-                                    m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResultCode.Code.DIAL_BACK_ENTRY_NOT_ENOUGH;
+                                    m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResult.WarningDueToLessDialBackEntry;
                                 }
                             }
                         }
@@ -870,9 +870,9 @@ namespace SS
                         if (m_checkingOption.EnableNotEnoughDialBackRetryCountChecking)
                         {
                             // A retry count of 1 or 2 warns; 0 is left unchecked.
-                            if (interDialBackInfo.RetryCount < 3 && interDialBackInfo.RetryCount != 0) //Do not check if retry count = 0
+                            if ((int)interDialBackInfo.RetryCount < 3 && interDialBackInfo.RetryCount != 0) //Do not check if retry count = 0
                             {
-                                m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResultCode.Code.DIAL_BACK_RETRY_COUNT_NOT_ENOUGH;
+                                m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResult.WarningDueToLessDialBackRetryCount;
                             }
                         }
                         FinishCheckingHandle();
@@ -1033,7 +1033,7 @@ namespace SS
                         m_recordingStatusRetryCount = 0;
                         if (m_checkingOption.EnableNotRecordingChecking)
                         {
-                            m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResultCode.Code.SITE_NOT_ACTIVITY_WARNING;
+                            m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResult.WarningDueToRecordingNotEnabled;
                         }
                     }
                     else
@@ -1052,7 +1052,7 @@ namespace SS
                 {
                     if (enabled)
                     {
-                        m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResultCode.Code.SCHEDULED_RECORDING_ENABLED;
+                        m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResult.StatusSelectedRecordingType;
                     }
 
                     // With manual recording on, the per-camera recording status decides the
@@ -1083,7 +1083,7 @@ namespace SS
             if (m_checkingOption.EnableRecordingStatusChecking &&
                 m_networkManager.IsSupportFeature(FeatureList.TVT_FEATURE_PPB_TX_REC_STATUS))
             {
-                m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResultCode.Code.REQ_REC_STATUS_PACKET_NOT_SUPPORTED;
+                m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResult.SupportRecording;
             }
 
             if ((m_checkingOption.EnableNotRecordingChecking || m_checkingOption.EnableRecordingStatusChecking) 
@@ -1104,7 +1104,7 @@ namespace SS
             {
                 m_status = Status.REQ_ARM_DISARM_STATUS;
                 m_networkManager.SendReqArmDisarmStatus();
-                m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResultCode.Code.ARM_DISARM_INPUT_NOT_SUPPORTED;
+                m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResult.SupportArmDisarm;
             }
             else
             {
@@ -1210,7 +1210,7 @@ namespace SS
                 AsyncLogWriter.logError(this, "Cannot decode SureLink message");
                 if (m_ic.IsConnected() && m_isAutoRedial == false)
                 {
-                    int returnCode = m_ic.LogError(m_siteID, m_userID, (short)ErrorList.ERR_5);
+                    int returnCode = m_ic.LogError(m_siteID, m_userID, (short)ProjectGlobal.ProjectGlobal.TRANSMITTER_NOT_FOUND);
                     if (returnCode < 0)
                     {
                         AsyncLogWriter.logMessage(this, "Return code=" + returnCode);
@@ -1584,7 +1584,7 @@ namespace SS
        
             // Only Txer sites are disconnected here; IP camera sites end when their background
             // worker completes.
-            if(m_networkManager != null && m_siteType == SiteType.Txer)     
+            if(m_networkManager != null && m_siteType == SiteType.GarraRex)     
             {
                 m_status = Status.SOCKET_DISCONNECTING;
                 if (!IsTVT())
@@ -1812,7 +1812,7 @@ namespace SS
                                 m_siteSerialNo = siteobj[0].Serial_Num;
                                 m_siteRefCode = siteobj[0].Ref_Code;
                                 m_siteName = siteobj[0].Name;
-                                m_siteIsADVInDB = siteobj[0].Security_mode == (int)SiteObj.SecurityMode.ADVANCED_SECURITY_MODE;
+                                m_siteIsADVInDB = siteobj[0].Security_mode == (int)SiteManagementCtrl.GarraRexCamSecurityMode.Advance;
 
                                 if (m_connectionStr != string.Empty)
                                 {
@@ -1829,7 +1829,7 @@ namespace SS
                                         m_autoNatUrl = siteobj[0].AutoNATUrl;
 									}
 									
-                                    if (m_slinkManager != null && m_connectionStr.Substring(0, 4).ToUpper() == "WWW." && ((m_connectionStr.Split('.').Length == 5 && siteobj[0].siteType == SiteType.Txer)))
+                                    if (m_slinkManager != null && m_connectionStr.Substring(0, 4).ToUpper() == "WWW." && ((m_connectionStr.Split('.').Length == 5 && siteobj[0].siteType == SiteType.GarraRex)))
                                     {
                                         AsyncLogWriter.logMessage(this, "Try to resolve sureLINK addr = " + m_connectionStr);
                                         //Resolve Slink server
@@ -1869,7 +1869,7 @@ namespace SS
 
                                         if (txerIpAddress != string.Empty && txerConnectionPort > 0)
                                         {
-                                            if (siteobj[0].siteType == SiteType.Txer)
+                                            if (siteobj[0].siteType == SiteType.GarraRex)
                                             {
                                                 if (IsTVT())
                                                 {
@@ -1886,7 +1886,7 @@ namespace SS
                                                     m_networkManager.Connect(txerIpAddress, txerConnectionPort);
                                                 }
                                             }
-                                            else if (siteobj[0].siteType == SiteType.IpCam || siteobj[0].siteType == SiteType.CameraB200 || siteobj[0].siteType == SiteType.CameraS6000)
+                                            else if (siteobj[0].siteType == SiteType.Onvif || siteobj[0].siteType == SiteType.GarraRexMPOnvif || siteobj[0].siteType == SiteType.GarraRexMQOnvif)
                                             {   
                                                 m_siteObj = siteobj[0];
                                                 if (m_onvifInterface == null)
@@ -1932,7 +1932,7 @@ namespace SS
                         {
                             if (m_ic.IsConnected() && m_isAutoRedial == false)
                             {
-                                m_ic.LogError(m_siteID, m_userID, (short)ErrorList.ERR_6);
+                                m_ic.LogError(m_siteID, m_userID, (short)ProjectGlobal.ProjectGlobal.SERVER_NOT_FOUND);
                             }
                             DisconnectTxer();
                             HandleError();
@@ -1945,7 +1945,7 @@ namespace SS
                             m_siteSerialNo = siteobj[0].Serial_Num;
                             m_siteRefCode = siteobj[0].Ref_Code;
                             m_siteName = siteobj[0].Name;
-                            m_siteIsADVInDB = siteobj[0].Security_mode == (int)SiteObj.SecurityMode.ADVANCED_SECURITY_MODE;
+                            m_siteIsADVInDB = siteobj[0].Security_mode == (int)SiteManagementCtrl.GarraRexCamSecurityMode.Advance;
 
                             // This path goes straight to version info without a Txer ID check,
                             // since the site was found from the serial number.
@@ -2043,7 +2043,7 @@ namespace SS
                 // minutes.
                 if (DateTime.Now.CompareTo(m_prevDataReceivedTime.AddMinutes(TXER_TIMEOUT_TIME_IN_MIN)) >= 0)
                 {
-                    if (m_siteType == SiteType.Txer)
+                    if (m_siteType == SiteType.GarraRex)
                     {
                         AsyncLogWriter.logMessage(this, "Txer[" + m_idx + "] with SiteID[" + m_siteID + "] is time out, cuz no data have been sent for " + TXER_TIMEOUT_TIME_IN_MIN + " min(s)");
                         DisconnectTxer();

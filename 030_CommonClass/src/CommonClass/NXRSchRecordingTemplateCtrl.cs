@@ -243,9 +243,9 @@ namespace CommonClass
                     }
                     toolTipInfo += "\n";
 
-                    // QHD_Full is written out as "QHD/Full". Every other resolution shows its enum
+                    // Full is written out as "QHD/Full". Every other resolution shows its enum
                     // name.
-                    if (nXRSchSettings.RecResolution == NXRRecordingResolution.QHD_Full)
+                    if (nXRSchSettings.RecResolution == NXRRecordingResolution.Full)
                     {
                         toolTipInfo += LangTranslator.Translate("Recording size:") + " QHD/Full";
                     }
@@ -372,21 +372,21 @@ namespace CommonClass
             switch (weekday)
             {
                 case 0:
-                    return WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.SATURDAY;
+                    return WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.SAT;
                 case 1:
-                    return WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.SUNDAY;
+                    return WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.SUN;
                 case 2:
-                    return WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.MONDAY;
+                    return WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.MON;
                 case 3:
-                    return WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.TUESDAY;
+                    return WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.TUE;
                 case 4:
-                    return WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.WEDNESDAY;
+                    return WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.WED;
                 case 5:
-                    return WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.THURSDAY;
+                    return WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.THU;
                 case 6:
-                    return WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.FRIDAY;
+                    return WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.FRI;
             }
-            return WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.SUNDAY;
+            return WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.SUN;
         }
 
 
@@ -399,19 +399,19 @@ namespace CommonClass
         {
             switch (weekday)
             {
-                case WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.SATURDAY:
+                case WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.SAT:
                     return 0;
-                case WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.SUNDAY:
+                case WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.SUN:
                     return 1;
-                case WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.MONDAY:
+                case WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.MON:
                     return 2;
-                case WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.TUESDAY:
+                case WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.TUE:
                     return 3;
-                case WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.WEDNESDAY:
+                case WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.WED:
                     return 4;
-                case WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.THURSDAY:
+                case WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.THU:
                     return 5;
-                case WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.FRIDAY:
+                case WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY.FRI:
                     return 6;
             }
             return 1;

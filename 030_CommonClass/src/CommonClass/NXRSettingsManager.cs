@@ -13,6 +13,7 @@ using CalroZa;
 using EnvironmentManager = CalroZa.EnvironmentManager;
 using WeeklyScheduleGraphCtrl;
 using BelteRia;
+using IniFileNameSpace;
 
 namespace CommonClass
 {
@@ -685,11 +686,11 @@ namespace CommonClass
                         }
                         if (_processingReturn)
                         {
-                            m_ic.LogUserOperation(GarraRex.Objects.UserOperation.USER_OPERATION_NXR_CAM_SETTING, LangTranslator.Translate("Success"));
+                            m_ic.LogUserOperation(GarraRex.Objects.UserOperation.UpdatedNXRRecordingSettings, LangTranslator.Translate("Success"));
                         }
                         else
                         {
-                            m_ic.LogUserOperation(GarraRex.Objects.UserOperation.USER_OPERATION_NXR_CAM_SETTING, LangTranslator.Translate("Failed"));
+                            m_ic.LogUserOperation(GarraRex.Objects.UserOperation.UpdatedNXRRecordingSettings, LangTranslator.Translate("Failed"));
                         }
                         break;
                     case ReportProgressTypes.PostUpdateAllRecordingInfoFromSureRecToDB:
@@ -948,7 +949,7 @@ namespace CommonClass
                                             {
                                                 if (tempLoginResultObj.IsAdvancedSecurityMode)
                                                 {
-                                                    if (tempLoginResultObj.UserRightList.Contains(UserRight.UserRightsNXRSecSettings) == false)
+                                                    if (tempLoginResultObj.UserRightList.Contains(UserRight.SystemSetting) == false)
                                                     {
                                                         _nxrNotAuthorizedList.Add(Convert.ToInt32(m_tempNxrList[i].ID));
                                                     }
@@ -1148,7 +1149,7 @@ namespace CommonClass
                                 {
                                     if (tempLoginResultObj.IsAdvancedSecurityMode)
                                     {
-                                        if (tempLoginResultObj.UserRightList.Contains(UserRight.UserRightsNXRSecSettings) == false)
+                                        if (tempLoginResultObj.UserRightList.Contains(UserRight.SystemSetting) == false)
                                         {
                                             ReportPostRecordingCamSettings(false, false);
                                             break;
@@ -1216,9 +1217,9 @@ namespace CommonClass
                                         tempStr += INI_CAMERAS_KEY_CAM_RECORDING_ENABLED + "=" + Convert.ToString(Convert.ToInt32(nXRSiteRecordingInfo.RecEnable)) + ";";
                                         tempStr += INI_CAMERAS_KEY_CAM_MANUAL_RECORDING_SUBTYPE + "=" + nXRSiteRecordingInfo.ManualRecordingType.ManualEventTypeMask + ";";
                                         tempStr += INI_CAMERAS_KEY_CAM_NUMBER_OF_SCH + "=" + Convert.ToString(nXRSiteRecordingInfo.SiteCamSchedule.NXRScheduleList.Count) + ";";
-                                        if (nXRSiteRecordingInfo.mySiteType == SiteType.SITE_ONVIF ||
-                                             nXRSiteRecordingInfo.mySiteType == SiteType.SITE_GER ||
-                                             nXRSiteRecordingInfo.mySiteType == SiteType.SITE_MQ)
+                                        if (nXRSiteRecordingInfo.mySiteType == SiteType.Onvif ||
+                                             nXRSiteRecordingInfo.mySiteType == SiteType.GarraRexMPOnvif ||
+                                             nXRSiteRecordingInfo.mySiteType == SiteType.GarraRexMQOnvif)
                                         {
                                             tempStr += INI_CAMERAS_KEY_CAM_VIDEO_CONFIG_NAME + "=" + nXRSiteRecordingInfo.ConfigurationName + ";";
                                             tempStr += INI_CAMERAS_KEY_CAM_CONNECTION_MODE_PORT + "=" + nXRSiteRecordingInfo.ConnectionPort + ";";
@@ -1411,13 +1412,13 @@ namespace CommonClass
             {
                 switch (nxrRecordingResolution)
                 {
-                    case NXRRecordingResolution.NXRRESOLUTION_HD:
-                    case NXRRecordingResolution.NXRRESOLUTION_HD2:
-                    case NXRRecordingResolution.NXRRESOLUTION_HD3:
+                    case NXRRecordingResolution.HD:
+                    case NXRRecordingResolution.WQHD:
+                    case NXRRecordingResolution.D4K:
                         return nxr.HDFrameRateRatio;
-                    case NXRRecordingResolution.NXRRESOLUTION_FULL: 
+                    case NXRRecordingResolution.Full: 
                         return nxr.FullFrameRateRatio;
-                    case NXRRecordingResolution.NXRRESOLUTION_QUAD: 
+                    case NXRRecordingResolution.Quad: 
                         return nxr.QuadFrameRateRatio;
                     default:
                         return nxr.QuadFrameRateRatio;
@@ -1432,10 +1433,10 @@ namespace CommonClass
             {
                 case TxerTypes.TXERTYPES_MC2000_CH2: return 1;
                 case TxerTypes.TXERTYPES_MC2000_CH4: return 0;
-                case TxerTypes.TXERTYPES_DNV: return 2;
+                case TxerTypes.ONVIF: return 2;
                 case TxerTypes.TXERTYPES_GER: return 3;
                 case TxerTypes.TXERTYPES_GER_SD: return 4;
-                case TxerTypes.TXERTYPES_MQ: return 5;
+                case TxerTypes.MQ: return 5;
                 case TxerTypes.TXERTYPES_X100: return 6;
                 case TxerTypes.TXERTYPES_DNR: return 7;
                 default: return 0;
@@ -1449,7 +1450,7 @@ namespace CommonClass
             {
                 case 1: return NXRRecordingType.RECORDING_NORMAL;
                 case 5: return NXRRecordingType.RECORDING_MOTION_ONLY;
-                default: return NXRRecordingType.UNKNOW;
+                default: return NXRRecordingType.Unknown;
             }
         }
 
@@ -1459,10 +1460,10 @@ namespace CommonClass
             {
                 case 1: return TxerTypes.TXERTYPES_MC2000_CH2;
                 case 0: return TxerTypes.TXERTYPES_MC2000_CH4;
-                case 2: return TxerTypes.TXERTYPES_DNV;
+                case 2: return TxerTypes.ONVIF;
                 case 3: return TxerTypes.TXERTYPES_GER;
                 case 4: return TxerTypes.TXERTYPES_GER_SD;
-                case 5: return TxerTypes.TXERTYPES_MQ;
+                case 5: return TxerTypes.MQ;
                 case 6: return TxerTypes.TXERTYPES_X100;
                 case 7: return TxerTypes.TXERTYPES_DNR;
                     
@@ -1474,11 +1475,11 @@ namespace CommonClass
         {
             switch (value)
             {
-                case NXRRecordingResolution.NXRRESOLUTION_FULL: return 0;
-                case NXRRecordingResolution.NXRRESOLUTION_HD: return 14;
-                case NXRRecordingResolution.NXRRESOLUTION_QUAD: return 1;
-                case NXRRecordingResolution.NXRRESOLUTION_HD2: return 29; 
-                case NXRRecordingResolution.NXRRESOLUTION_HD3: return 32;
+                case NXRRecordingResolution.Full: return 0;
+                case NXRRecordingResolution.HD: return 14;
+                case NXRRecordingResolution.Quad: return 1;
+                case NXRRecordingResolution.WQHD: return 29; 
+                case NXRRecordingResolution.D4K: return 32;
                 default: return 1;
             }
         }
@@ -1487,12 +1488,12 @@ namespace CommonClass
         {
             switch (value)
             {
-                case 1: return NXRRecordingResolution.NXRRESOLUTION_QUAD;
-                case 14: return NXRRecordingResolution.NXRRESOLUTION_HD;
-                case 29: return NXRRecordingResolution.NXRRESOLUTION_HD2;
-                case 32: return NXRRecordingResolution.NXRRESOLUTION_HD3;
-                case 0: return NXRRecordingResolution.NXRRESOLUTION_FULL;
-                default: return NXRRecordingResolution.NXRRESOLUTION_QUAD;
+                case 1: return NXRRecordingResolution.Quad;
+                case 14: return NXRRecordingResolution.HD;
+                case 29: return NXRRecordingResolution.WQHD;
+                case 32: return NXRRecordingResolution.D4K;
+                case 0: return NXRRecordingResolution.Full;
+                default: return NXRRecordingResolution.Quad;
             }
         }
 
@@ -2233,49 +2234,49 @@ namespace CommonClass
                     {
                         if (resultAllLines[i][resultAllLines[i].Length - 1] == '1')
                         {
-                            loginResultObj.UserRightList.Add(UserRight.UserRightsNXRLive);
+                            loginResultObj.UserRightList.Add(UserRight.VideoView);
                         }
                     }
                     else if (resultAllLines[i].IndexOf("Audio=") != -1)//Audio
                     {
                         if (resultAllLines[i][resultAllLines[i].Length - 1] == '1')
                         {
-                            loginResultObj.UserRightList.Add(UserRight.UserRightsNXRLiveAudio);
+                            loginResultObj.UserRightList.Add(UserRight.AudioMonitoring);
                         }
                     }
                     else if (resultAllLines[i].IndexOf("PlaybackAndLog=") != -1)//PlaybackAndLog
                     {
                         if (resultAllLines[i][resultAllLines[i].Length - 1] == '1')
                         {
-                            loginResultObj.UserRightList.Add(UserRight.UserRightsNXRPlaybackLog);
+                            loginResultObj.UserRightList.Add(UserRight.Playback);
                         }
                     }
                     else if (resultAllLines[i].IndexOf("PTZ=") != -1)//PTZ
                     {
                         if (resultAllLines[i][resultAllLines[i].Length - 1] == '1')
                         {
-                            loginResultObj.UserRightList.Add(UserRight.UserRightsNXRPTZ);
+                            loginResultObj.UserRightList.Add(UserRight.PTZ);
                         }
                     }
                     else if (resultAllLines[i].IndexOf("VideoBackup=") != -1)//VideoBackup
                     {
                         if (resultAllLines[i][resultAllLines[i].Length - 1] == '1')
                         {
-                            loginResultObj.UserRightList.Add(UserRight.UserRightsNXRVideoBackup);
+                            loginResultObj.UserRightList.Add(UserRight.VideoBackup);
                         }
                     }
                     else if (resultAllLines[i].IndexOf("Switches=") != -1)//Switches
                     {
                         if (resultAllLines[i][resultAllLines[i].Length - 1] == '1')
                         {
-                            loginResultObj.UserRightList.Add(UserRight.UserRightsNXRSwitch);
+                            loginResultObj.UserRightList.Add(UserRight.SwitchControl);
                         }
                     }
                     else if (resultAllLines[i].IndexOf("Settings=") != -1)//Settings
                     {
                         if (resultAllLines[i][resultAllLines[i].Length - 1] == '1')
                         {
-                            loginResultObj.UserRightList.Add(UserRight.UserRightsNXRSecSettings);
+                            loginResultObj.UserRightList.Add(UserRight.SystemSetting);
                         }
                     }
                 }
@@ -2543,7 +2544,7 @@ namespace CommonClass
                             {
                                 string temp = "";
                                 NXRSiteStatus nxrState = new NXRSiteStatus();
-                                SiteType siteType = SiteType.SITE_CAMERA;
+                                SiteType siteType = SiteType.GarraRex;
                                 nxrState.NxrID = Convert.ToInt32(nxr.ID);
                                 nxrState.NxrCamIndex = i;
                                 temp = iniStatus.IniReadValue(INI_STATUS_SECTION_GENERAL, INI_STATUS_KEY_LICENSE_STATUS);
@@ -2742,9 +2743,9 @@ namespace CommonClass
 
                                     switch (siteType)
                                     {
-                                        case SiteType.SITE_ONVIF:
-                                        case SiteType.SITE_GER:
-                                        case SiteType.SITE_MQ:
+                                        case SiteType.Onvif:
+                                        case SiteType.GarraRexMPOnvif:
+                                        case SiteType.GarraRexMQOnvif:
                                             if (nxrState.RecordingType == NXRRecordingType.RECORDING_MOTION_ONLY && nxrState.RecordingStatus == NXRSiteStatusRecordingStatus.NotRecording)
                                             {
                                                 nxrState.ConnectionStatus = NXRSiteStatusConnectionStatus.Connected;
@@ -2784,7 +2785,7 @@ namespace CommonClass
         {
             NXRSiteMainSystemInfo nXRSiteMainSystemInfo;
             nXRSiteMainSystemInfo.NumOfRaid = 0;
-            nXRSiteMainSystemInfo.RaidStatus = RaidControlGlobal.RaidStatusType.HEALTHY;
+            nXRSiteMainSystemInfo.RaidStatus = RaidControlGlobal.RaidStatusType.Normal;
             try
             {
                 string iniCameraFile = GetIniMainSystemInfoFileFromNXR(nxr, skipCheckLogin, ref loginResultObj);
@@ -2844,13 +2845,13 @@ namespace CommonClass
                             {
                                 nXRSiteRecordingInfo.TransmitterType = TxerTypes.TXERTYPES_MC2000_CH4;
                             }
-                            if (nXRSiteRecordingInfo.TransmitterType == TxerTypes.TXERTYPES_DNV)
+                            if (nXRSiteRecordingInfo.TransmitterType == TxerTypes.ONVIF)
                             {
-                                nXRSiteRecordingInfo.mySiteType = SiteType.SITE_ONVIF;
+                                nXRSiteRecordingInfo.mySiteType = SiteType.Onvif;
                             }
                             else
                             {
-                                nXRSiteRecordingInfo.mySiteType = SiteType.SITE_CAMERA;
+                                nXRSiteRecordingInfo.mySiteType = SiteType.GarraRex;
                             }
                             temp = ini.IniReadValue(INI_CAMERAS_SECTION_CAM + (i + 1).ToString(), INI_CAMERAS_KEY_CAM_ID);
                             temp = temp.Replace("[", "");
@@ -2927,17 +2928,17 @@ namespace CommonClass
                             {
                                 nXRSiteRecordingInfo.TransmitterType = TxerTypes.TXERTYPES_MC2000_CH4;
                             }
-                            if (nXRSiteRecordingInfo.TransmitterType == TxerTypes.TXERTYPES_DNV)
+                            if (nXRSiteRecordingInfo.TransmitterType == TxerTypes.ONVIF)
                             {
-                                nXRSiteRecordingInfo.mySiteType = SiteType.SITE_ONVIF;
+                                nXRSiteRecordingInfo.mySiteType = SiteType.Onvif;
                             }
-                            else if (nXRSiteRecordingInfo.TransmitterType == TxerTypes.TXERTYPES_MQ)
+                            else if (nXRSiteRecordingInfo.TransmitterType == TxerTypes.MQ)
                             {
-                                nXRSiteRecordingInfo.mySiteType = SiteType.SITE_MQ;
+                                nXRSiteRecordingInfo.mySiteType = SiteType.GarraRexMQOnvif;
                             }
                             else
                             {
-                                nXRSiteRecordingInfo.mySiteType = SiteType.SITE_CAMERA;
+                                nXRSiteRecordingInfo.mySiteType = SiteType.GarraRex;
                             }
                             temp = ini.IniReadValue(INI_CAMERAS_SECTION_CAM + (i + 1).ToString(), INI_CAMERAS_KEY_CAM_VIDEO_CONFIG_NAME);
                             if (temp != string.Empty)
@@ -2948,20 +2949,20 @@ namespace CommonClass
                             temp = ini.IniReadValue(INI_CAMERAS_SECTION_CAM + (i + 1).ToString(), INI_CAMERAS_KEY_CAM_RESOLUTION_MODE);
                             if (temp == "0")
                             {
-                                nXRSiteRecordingInfo.ResolutionMode = ResolutionModes.ResolutionModesFixedSize;
+                                nXRSiteRecordingInfo.ResolutionMode = ResolutionModes.Fixed;
                             }
                             else
                             {
-                                nXRSiteRecordingInfo.ResolutionMode = ResolutionModes.ResolutionModesVariable;
+                                nXRSiteRecordingInfo.ResolutionMode = ResolutionModes.Auto;
                             }
                             temp = ini.IniReadValue(INI_CAMERAS_SECTION_CAM + (i + 1).ToString(), INI_CAMERAS_KEY_CAM_CONNECTION_MODE);
                             if (temp == "0")
                             {
-                                nXRSiteRecordingInfo.ConnectionMode = ConnectionModes.ConnectionModesRTP;
+                                nXRSiteRecordingInfo.ConnectionMode = ConnectionModes.UDP;
                             }
                             else
                             {
-                                nXRSiteRecordingInfo.ConnectionMode = ConnectionModes.ConnectionModesRTSP;
+                                nXRSiteRecordingInfo.ConnectionMode = ConnectionModes.TCP;
                             }
 
                             temp = ini.IniReadValue(INI_CAMERAS_SECTION_CAM + (i + 1).ToString(), INI_CAMERAS_KEY_CAM_CONNECTION_MODE_PORT);
@@ -3074,7 +3075,7 @@ namespace CommonClass
                             }
                             if (GarraRex.Helper.IsMQSerialNo(nXRSiteRecordingInfo.NXRSerialNum))
                             {
-                                nXRSiteRecordingInfo.mySiteType = SiteType.SITE_MQ;
+                                nXRSiteRecordingInfo.mySiteType = SiteType.GarraRexMQOnvif;
                             }
                             temp = ini.IniReadValue(INI_CAMERAS_SECTION_CAM + (i + 1).ToString(), INI_CAMERAS_KEY_CAM_RESOLUTION);
                             if (temp != "")
@@ -3157,7 +3158,7 @@ namespace CommonClass
                                 }
 
                             }
-                            if (nXRSiteRecordingInfo.mySiteType == SiteType.SITE_ONVIF)
+                            if (nXRSiteRecordingInfo.mySiteType == SiteType.Onvif)
                             {
                                 onvifCount++;
                                 if (m_maxNumOfOnvifSiteAllowed == -1 || onvifCount <= m_maxNumOfOnvifSiteAllowed)

@@ -8,6 +8,7 @@ using GarraRex.Objects;
 using MelveTix;
 using VideoViewXml;
 using LangTranslationLib;
+using EnvironmentManager = CalroZa.EnvironmentManager;
 
 namespace CommonClass
 {
@@ -270,7 +271,7 @@ namespace CommonClass
                 }
             }
             catch { }
-            return DisplayVideoRatio.SiteDisplayVRatio;
+            return DisplayVideoRatio.Auto;
         }
 
         /// <summary>
@@ -730,7 +731,7 @@ namespace CommonClass
                         TreeNode node = new TreeNode(childNodes[j].name);
                         node.Tag = BuildViewNodeTag(childNodes[j].ID, treeType);
 
-                        if (childNodes[j].type == VideoViewNodeType.None)
+                        if (childNodes[j].type == VideoViewNodeType.Folder)
                         {
                             node.ImageIndex = Convert.ToInt32(VideoViewCollections.GetNumOfViewStyles());
                             node.SelectedImageIndex = Convert.ToInt32(VideoViewCollections.GetNumOfViewStyles());
@@ -770,8 +771,8 @@ namespace CommonClass
             {
                 try
                 {
-                    // Auto "last view" nodes (SiteMaps) are kept off the tree completely.
-                    if (videoViewNodes[i].type != VideoViewNodeType.SiteMaps)
+                    // Auto "last view" nodes (LastVideoView) are kept off the tree completely.
+                    if (videoViewNodes[i].type != VideoViewNodeType.LastVideoView)
                     {
                         int parentID = Convert.ToInt32(videoViewNodes[i].parentID);
                         if (!parentIDs.Contains(parentID))
@@ -784,7 +785,7 @@ namespace CommonClass
             }
             count = parentIDs.Count;
 
-            // An empty or all-SiteMaps list makes count 0; the do-while still runs its body once
+            // An empty or all-LastVideoView list makes count 0; the do-while still runs its body once
             // and then stops.
             Debug.Assert(parentIDs.Count > 0, "View tree operational error!");
 
@@ -823,13 +824,13 @@ namespace CommonClass
                             TreeNode node = new TreeNode(childNodes[j].name);
                             node.Tag = BuildViewNodeTag(childNodes[j].ID, treeType);
                             bool bShowByMaximumCamInLicense = false;
-                            if (childNodes[j].type == VideoViewNodeType.None)
+                            if (childNodes[j].type == VideoViewNodeType.Folder)
                             {
                                 // Folders use the image right after the last layout-style image.
                                 node.ImageIndex = VideoViewCollections.GetNumOfViewStyles();
                                 node.SelectedImageIndex = VideoViewCollections.GetNumOfViewStyles();
                             }
-                            else if (childNodes[j].type != VideoViewNodeType.SiteMaps)
+                            else if (childNodes[j].type != VideoViewNodeType.LastVideoView)
                             {
                                 // The layout's image index equals its style enum value, so the
                                 // image list must follow the enum order.
@@ -854,7 +855,7 @@ namespace CommonClass
                                 }
                             }
 
-                            if (childNodes[j].type != VideoViewNodeType.SiteMaps)
+                            if (childNodes[j].type != VideoViewNodeType.LastVideoView)
                             {
                                 if (findNode == null)
                                 {
@@ -994,11 +995,11 @@ namespace CommonClass
             {
                 case RootViewListTreeViewType.GroupViews:
                     m_addComponentState = AddComponentState.ReqAddGroupVideoViewFolder;
-                    m_ic.AddGroupTreeNode(folderName, VideoViewNodeType.None, videoViewID, m_groupID);
+                    m_ic.AddGroupTreeNode(folderName, VideoViewNodeType.Folder, videoViewID, m_groupID);
                     break;
                 case RootViewListTreeViewType.MyViews:
                     m_addComponentState = AddComponentState.ReqAddGroupVideoView;
-                    m_ic.AddMyTreeNode(folderName, VideoViewNodeType.None, videoViewID, m_groupID);
+                    m_ic.AddMyTreeNode(folderName, VideoViewNodeType.Folder, videoViewID, m_groupID);
                     break;
             }
         }
@@ -1013,7 +1014,7 @@ namespace CommonClass
                 case RootViewListTreeViewType.GroupViews:
                     m_newVideoView = newVideoView;
                     m_addComponentState = AddComponentState.ReqAddLastGroupVideoView;
-                    int result = m_ic.AddGroupTreeNode(newVideoView.Name, VideoViewNodeType.SiteMaps, "1", m_groupID);
+                    int result = m_ic.AddGroupTreeNode(newVideoView.Name, VideoViewNodeType.LastVideoView, "1", m_groupID);
                     if (result < 0)
                     {
                         AsyncLogWriter.logError(this, "Cannot add video view of video view ID");
@@ -1033,7 +1034,7 @@ namespace CommonClass
                 case RootViewListTreeViewType.GroupViews:
                     m_newVideoView = newVideoView;
                     m_addComponentState = AddComponentState.ReqAddGroupVideoView;
-                    int result = m_ic.AddGroupTreeNode(newVideoView.Name, VideoViewNodeType.Normal, videoViewID, m_groupID);
+                    int result = m_ic.AddGroupTreeNode(newVideoView.Name, VideoViewNodeType.VideoView, videoViewID, m_groupID);
                     if (result < 0)
                     {
                         AsyncLogWriter.logError(this, "Cannot add video view of video view ID");
@@ -1095,7 +1096,7 @@ namespace CommonClass
         }
 
         /// <summary>
-        /// True only for a Normal layout node. An unknown id, or a tree type other than GroupViews,
+        /// True only for a VideoView layout node. An unknown id, or a tree type other than GroupViews,
         /// gives false.
         /// </summary>
         public bool IsVideoViewNode(RootViewListTreeViewType viewType, string videoViewID)
@@ -1108,7 +1109,7 @@ namespace CommonClass
                     {
                         if (Convert.ToInt32(m_groupVideoViewNodes[i].ID) == Convert.ToInt32(videoViewID))
                         {
-                            if (m_groupVideoViewNodes[i].type == VideoViewNodeType.Normal)
+                            if (m_groupVideoViewNodes[i].type == VideoViewNodeType.VideoView)
                             {
                                 return true;
                             }
@@ -1124,7 +1125,7 @@ namespace CommonClass
         }
 
         /// <summary>
-        /// True only for an auto "last view" node, stored with type SiteMaps.
+        /// True only for an auto "last view" node, stored with type LastVideoView.
         /// </summary>
         public bool IsLastVideoViewNode(RootViewListTreeViewType viewType, string videoViewID)
         {
@@ -1135,7 +1136,7 @@ namespace CommonClass
                     {
                         if (Convert.ToInt32(m_groupVideoViewNodes[i].ID) == Convert.ToInt32(videoViewID))
                         {
-                            if (m_groupVideoViewNodes[i].type == VideoViewNodeType.SiteMaps)
+                            if (m_groupVideoViewNodes[i].type == VideoViewNodeType.LastVideoView)
                             {
                                 return true;
                             }
@@ -1191,7 +1192,7 @@ namespace CommonClass
         }
 
         /// <summary>
-        /// A node with type None is a folder.
+        /// A node with type Folder is a folder.
         /// </summary>
         public bool IsVideoViewGroupNode(RootViewListTreeViewType viewType, string videoViewID)
         {
@@ -1202,7 +1203,7 @@ namespace CommonClass
                     {
                         if (Convert.ToInt32(m_groupVideoViewNodes[i].ID) == Convert.ToInt32(videoViewID))
                         {
-                            if (m_groupVideoViewNodes[i].type == VideoViewNodeType.None)
+                            if (m_groupVideoViewNodes[i].type == VideoViewNodeType.Folder)
                             {
                                 return true;
                             }
@@ -1239,7 +1240,7 @@ namespace CommonClass
                 treeNode.Nodes.Add(node);
                 for (int j = 0; j < m_siteObj.Length; j++)
                 {
-                    if (m_siteObj[j].siteType != SiteType.SiteSREC)
+                    if (m_siteObj[j].siteType != SiteType.sureREC)
                     {
                         if (m_customerDetail[i].customerID == m_siteObj[j].CustomerID)
                         {
@@ -1286,7 +1287,7 @@ namespace CommonClass
         }
 
         /// <summary>
-        /// Lists customer sites of type SiteNXracer1_0 with exactly one camera, and then recorders
+        /// Lists customer sites of type GarraRex with exactly one camera, and then recorders
         /// that support live streaming together with their sureREC sites.
         /// </summary>
         public void BuildNXSiteOnlyListNodes(TreeView treeView)
@@ -1302,7 +1303,7 @@ namespace CommonClass
                 treeView.Nodes.Add(node);
                 for (int j = 0; j < m_siteObj.Length; j++)
                 {
-                    if (m_siteObj[j].siteType != SiteType.SiteSREC)
+                    if (m_siteObj[j].siteType != SiteType.sureREC)
                     {
                         int imageIndex = GetSelectionCamImage(1, m_siteObj[j].siteType);
                         if (m_customerDetail[i].customerID == m_siteObj[j].CustomerID)
@@ -1317,7 +1318,7 @@ namespace CommonClass
                             m_nodeTipBuilder.Append('\n');
                             // P2P sites show their P2P code instead of the two addresses.
                             if (m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.AutoNAT ||
-                                m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.NoPort)
+                                m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.AutoNAT2)
                             {
                                 m_nodeTipBuilder.Append(AutoNat + ' ');
                                 m_nodeTipBuilder.Append(m_siteObj[j].AutoNATCode);
@@ -1354,7 +1355,7 @@ namespace CommonClass
                             {
                                 if (Convert.ToInt32(m_cameraNameList[k].siteID) == Convert.ToInt32(m_siteObj[j].SiteID))
                                 {
-                                    if (m_cameraNameList[k].installedCam == 1 && m_siteObj[j].siteType == SiteType.SiteNXracer1_0)
+                                    if (m_cameraNameList[k].installedCam == 1 && m_siteObj[j].siteType == SiteType.GarraRex)
                                     {
                                         siteNode.ImageIndex = imageIndex;
                                         siteNode.SelectedImageIndex = imageIndex;
@@ -1387,7 +1388,7 @@ namespace CommonClass
 
                         for (int j = 0; j < m_siteObj.Length; j++)
                         {
-                            if (m_siteObj[j].siteType == SiteType.SiteSREC)
+                            if (m_siteObj[j].siteType == SiteType.sureREC)
                             {
                                 if (Convert.ToInt32(m_nxrList[k].ID) == Convert.ToInt32(m_siteObj[j].CustomerID))
                                 {
@@ -1425,7 +1426,7 @@ namespace CommonClass
                 treeNode.Nodes.Add(node);
                 for (int j = 0; j < m_siteObj.Length; j++)
                 {
-                    if (m_siteObj[j].siteType != SiteType.SiteSREC)
+                    if (m_siteObj[j].siteType != SiteType.sureREC)
                     {
                         if (m_customerDetail[i].customerID == m_siteObj[j].CustomerID)
                         {
@@ -1438,7 +1439,7 @@ namespace CommonClass
                             m_nodeTipBuilder.Append(m_siteObj[j].Name);
                             m_nodeTipBuilder.Append('\n');
                             if (m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.AutoNAT ||
-                                m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.NoPort)
+                                m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.AutoNAT2)
                             {
                                 m_nodeTipBuilder.Append(AutoNat + ' ');
                                 m_nodeTipBuilder.Append(m_siteObj[j].AutoNATCode);
@@ -1473,7 +1474,7 @@ namespace CommonClass
                             {
                                 if (Convert.ToInt32(m_cameraNameList[k].siteID) == Convert.ToInt32(m_siteObj[j].SiteID))
                                 {
-                                    if (m_cameraNameList[k].installedCam == 1 && m_siteObj[j].siteType == SiteType.SiteNXracer1_0)
+                                    if (m_cameraNameList[k].installedCam == 1 && m_siteObj[j].siteType == SiteType.GarraRex)
                                     {
                                         siteNode.ImageIndex = 1;
                                         siteNode.SelectedImageIndex = 1;
@@ -1503,7 +1504,7 @@ namespace CommonClass
                 treeView.Nodes.Add(node);
                 for (int j = 0; j < m_siteObj.Length; j++)
                 {
-                    if (m_siteObj[j].siteType != SiteType.SiteSREC)
+                    if (m_siteObj[j].siteType != SiteType.sureREC)
                     {
                         if (m_customerDetail[i].customerID == m_siteObj[j].CustomerID)
                         {
@@ -1517,7 +1518,7 @@ namespace CommonClass
                             m_nodeTipBuilder.Append(m_siteObj[j].Name);
                             m_nodeTipBuilder.Append('\n');
                             if (m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.AutoNAT ||
-                                m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.NoPort)
+                                m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.AutoNAT2)
                             {
                                 m_nodeTipBuilder.Append(AutoNat + ' ');
                                 m_nodeTipBuilder.Append(m_siteObj[j].AutoNATCode);
@@ -1573,7 +1574,7 @@ namespace CommonClass
 
                         for (int j = 0; j < m_siteObj.Length; j++)
                         {
-                            if (m_siteObj[j].siteType == SiteType.SiteSREC)
+                            if (m_siteObj[j].siteType == SiteType.sureREC)
                             {
                                 if (Convert.ToInt32(m_nxrList[k].ID) == Convert.ToInt32(m_siteObj[j].CustomerID))
                                 {
@@ -1610,7 +1611,7 @@ namespace CommonClass
                 treeNode.Nodes.Add(node);
                 for (int j = 0; j < m_siteObj.Length; j++)
                 {
-                    if (m_siteObj[j].siteType != SiteType.SiteSREC)
+                    if (m_siteObj[j].siteType != SiteType.sureREC)
                     {
                         if (m_customerDetail[i].customerID == m_siteObj[j].CustomerID)
                         {
@@ -1624,7 +1625,7 @@ namespace CommonClass
                             m_nodeTipBuilder.Append(m_siteObj[j].Name);
                             m_nodeTipBuilder.Append('\n');
                             if (m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.AutoNAT ||
-                                m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.NoPort)
+                                m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.AutoNAT2)
                             {
                                 m_nodeTipBuilder.Append(AutoNat + ' ');
                                 m_nodeTipBuilder.Append(m_siteObj[j].AutoNATCode);
@@ -1680,7 +1681,7 @@ namespace CommonClass
 
                         for (int j = 0; j < m_siteObj.Length; j++)
                         {
-                            if (m_siteObj[j].siteType == SiteType.SiteSREC)
+                            if (m_siteObj[j].siteType == SiteType.sureREC)
                             {
                                 if (Convert.ToInt32(m_nxrList[k].ID) == Convert.ToInt32(m_siteObj[j].CustomerID))
                                 {
@@ -1893,7 +1894,7 @@ namespace CommonClass
 
             for (int i = 0; i < m_siteObj.Length; i++)
             {
-                if (m_siteObj[i].siteType != SiteType.SiteSREC)
+                if (m_siteObj[i].siteType != SiteType.sureREC)
                 {
                     for (int j = 0; j < m_customerDetail.Length; j++)
                     {
@@ -1912,7 +1913,7 @@ namespace CommonClass
                             m_nodeTipBuilder.Append(m_siteObj[i].Name);
                             m_nodeTipBuilder.Append('\n');
                             if (m_siteObj[i].ConnectionType == SiteObj.ConnectionTypes.AutoNAT ||
-                                m_siteObj[i].ConnectionType == SiteObj.ConnectionTypes.NoPort)
+                                m_siteObj[i].ConnectionType == SiteObj.ConnectionTypes.AutoNAT2)
                             {
                                 m_nodeTipBuilder.Append(AutoNat + ' ');
                                 m_nodeTipBuilder.Append(m_siteObj[i].AutoNATCode);
@@ -2033,7 +2034,7 @@ namespace CommonClass
                         List<TreeNode> nxrSiteNodes = new List<TreeNode>();
                         for (int j = 0; j < m_siteObj.Length; j++)
                         {
-                            if (m_siteObj[j].siteType == SiteType.SiteSREC)
+                            if (m_siteObj[j].siteType == SiteType.sureREC)
                             {
                                 if (Convert.ToInt32(m_nxrList[i].ID) == Convert.ToInt32(m_siteObj[j].CustomerID))
                                 {
@@ -2128,7 +2129,7 @@ namespace CommonClass
                 treeView.Nodes.Add(node);
                 for (int j = 0; j < m_siteObj.Length; j++)
                 {
-                    if (m_siteObj[j].siteType != SiteType.SiteSREC)
+                    if (m_siteObj[j].siteType != SiteType.sureREC)
                     {
                         if (m_customerDetail[i].customerID == m_siteObj[j].CustomerID)
                         {
@@ -2142,7 +2143,7 @@ namespace CommonClass
                             m_nodeTipBuilder.Append(m_siteObj[j].Name);
                             m_nodeTipBuilder.Append('\n');
                             if (m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.AutoNAT ||
-                                m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.NoPort)
+                                m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.AutoNAT2)
                             {
                                 m_nodeTipBuilder.Append(AutoNat + ' ');
                                 m_nodeTipBuilder.Append(m_siteObj[j].AutoNATCode);
@@ -2253,7 +2254,7 @@ namespace CommonClass
 
                         for (int j = 0; j < m_siteObj.Length; j++)
                         {
-                            if (m_siteObj[j].siteType == SiteType.SiteSREC)
+                            if (m_siteObj[j].siteType == SiteType.sureREC)
                             {
                                 if (Convert.ToInt32(m_nxrList[i].ID) == Convert.ToInt32(m_siteObj[j].CustomerID))
                                 {
@@ -2348,7 +2349,7 @@ namespace CommonClass
                 treeNode.Nodes.Add(node);
                 for (int j = 0; j < m_siteObj.Length; j++)
                 {
-                    if (m_siteObj[j].siteType != SiteType.SiteSREC)
+                    if (m_siteObj[j].siteType != SiteType.sureREC)
                     {
                         if (m_customerDetail[i].customerID == m_siteObj[j].CustomerID)
                         {
@@ -2362,7 +2363,7 @@ namespace CommonClass
                             m_nodeTipBuilder.Append(m_siteObj[j].Name);
                             m_nodeTipBuilder.Append('\n');
                             if (m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.AutoNAT ||
-                                m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.NoPort)
+                                m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.AutoNAT2)
                             {
                                 m_nodeTipBuilder.Append(AutoNat + ' ');
                                 m_nodeTipBuilder.Append(m_siteObj[j].AutoNATCode);
@@ -2429,7 +2430,7 @@ namespace CommonClass
                 treeNode.Nodes.Add(node);
                 for (int j = 0; j < m_siteObj.Length; j++)
                 {
-                    if (m_siteObj[j].siteType != SiteType.SiteSREC)
+                    if (m_siteObj[j].siteType != SiteType.sureREC)
                     {
                         if (m_customerDetail[i].customerID == m_siteObj[j].CustomerID)
                         {
@@ -2443,7 +2444,7 @@ namespace CommonClass
                             m_nodeTipBuilder.Append(m_siteObj[j].Name);
                             m_nodeTipBuilder.Append('\n');
                             if (m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.AutoNAT ||
-                                m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.NoPort)
+                                m_siteObj[j].ConnectionType == SiteObj.ConnectionTypes.AutoNAT2)
                             {
                                 m_nodeTipBuilder.Append(AutoNat + ' ');
                                 m_nodeTipBuilder.Append(m_siteObj[j].AutoNATCode);
@@ -2555,7 +2556,7 @@ namespace CommonClass
 
                         for (int j = 0; j < m_siteObj.Length; j++)
                         {
-                            if (m_siteObj[j].siteType == SiteType.SiteSREC)
+                            if (m_siteObj[j].siteType == SiteType.sureREC)
                             {
                                 if (Convert.ToInt32(m_nxrList[i].ID) == Convert.ToInt32(m_siteObj[j].CustomerID))
                                 {
@@ -2633,7 +2634,7 @@ namespace CommonClass
         }
 
         /// <summary>
-        /// Unknown sites count as SiteNXracer1_0. The parameter is a site id despite its name.
+        /// Unknown sites count as GarraRex. The parameter is a site id despite its name.
         /// </summary>
         public SiteType GetSiteTypeBySiteID(string serialNo)
         {
@@ -2642,7 +2643,7 @@ namespace CommonClass
             {
                 return siteObj.siteType;
             }
-            return SiteType.SiteNXracer1_0;
+            return SiteType.GarraRex;
         }
 
         /// <summary>
@@ -2650,7 +2651,7 @@ namespace CommonClass
         /// </summary>
         public int GetSelectionCamImage(int orignalIndex, SiteType siteType)
         {
-            if (siteType == SiteType.SiteONVIF ||
+            if (siteType == SiteType.Onvif ||
                 siteType == SiteType.SitePana)
             {
                 return orignalIndex + 6;
@@ -2726,7 +2727,7 @@ namespace CommonClass
                 {
                     if (isFilterSureRecV3Type)
                     {
-                        if (m_siteObj[i].SiteID != "" && m_siteObj[i].Serial_Num == serialNum && m_siteObj[i].siteType != SiteType.SiteSREC)
+                        if (m_siteObj[i].SiteID != "" && m_siteObj[i].Serial_Num == serialNum && m_siteObj[i].siteType != SiteType.sureREC)
                         {
                             return m_siteObj[i];
                         }
@@ -2776,7 +2777,7 @@ namespace CommonClass
                     }
                     else
                     {
-                        if (m_siteObj[i] != null && m_siteObj[i].Phone != "" && m_siteObj[i].Phone == ip && m_siteObj[i].siteType != SiteType.SiteSREC)
+                        if (m_siteObj[i] != null && m_siteObj[i].Phone != "" && m_siteObj[i].Phone == ip && m_siteObj[i].siteType != SiteType.sureREC)
                         {
                             return m_siteObj[i];
                         }
@@ -2871,9 +2872,9 @@ namespace CommonClass
             {
                 if (Convert.ToInt32(m_siteObj[i].CustomerID) == groupID)
                 {
-                    if (!isFilterSureRecV3Type || m_siteObj[i].siteType != SiteType.SiteSREC)
+                    if (!isFilterSureRecV3Type || m_siteObj[i].siteType != SiteType.sureREC)
                     {
-                        if (!isFilterNonSureRECV3Type || m_siteObj[i].siteType == SiteType.SiteSREC)
+                        if (!isFilterNonSureRECV3Type || m_siteObj[i].siteType == SiteType.sureREC)
                         {
                             siteIDList.Add(m_siteObj[i].SiteID);
                         }
@@ -2927,7 +2928,7 @@ namespace CommonClass
                 {
                     if (Convert.ToInt32(m_siteObj[i].SiteID) == Convert.ToInt32(siteID))
                     {
-                        return m_siteObj[i].siteType == SiteType.SiteONVIF;
+                        return m_siteObj[i].siteType == SiteType.Onvif;
                     }
                 }
             }
@@ -3201,9 +3202,9 @@ namespace CommonClass
 
             for (int i = 0; i < m_siteObj.Length; i++)
             {
-                if (m_siteObj[i].siteType != SiteType.SiteONVIF)
+                if (m_siteObj[i].siteType != SiteType.Onvif)
                 {
-                    if (m_siteObj[i].siteType != SiteType.SiteSREC)
+                    if (m_siteObj[i].siteType != SiteType.sureREC)
                     {
                         if (m_siteObj[i].siteType != SiteType.SitePana)
                         {
@@ -3219,7 +3220,7 @@ namespace CommonClass
                                         m_nodeTipBuilder.Append(m_siteObj[i].Name);
                                         m_nodeTipBuilder.Append('\n');
                                         if (m_siteObj[i].ConnectionType == SiteObj.ConnectionTypes.AutoNAT ||
-                                            m_siteObj[i].ConnectionType == SiteObj.ConnectionTypes.NoPort)
+                                            m_siteObj[i].ConnectionType == SiteObj.ConnectionTypes.AutoNAT2)
                                         {
                                             m_nodeTipBuilder.Append(AutoNat + ' ');
                                             m_nodeTipBuilder.Append(m_siteObj[i].AutoNATCode);
@@ -3571,7 +3572,7 @@ namespace CommonClass
             List<SiteObj> sList = new List<SiteObj>();
             for (int i = 0; i < sites.Length; i++)
             {
-                if (sites[i].siteType != SiteType.SiteSREC)
+                if (sites[i].siteType != SiteType.sureREC)
                 {
                     sList.Add(sites[i]);
                 }
@@ -3860,8 +3861,8 @@ namespace CommonClass
         }
 
         /// <summary>
-        /// For SiteNXracer1_0 sites, the kind of device is taken from the serial number prefix.
-        /// Unknown sites give TxerGeneric, sureREC gives TxerCloud, and other types give TxerOnvif.
+        /// For GarraRex sites, the kind of device is taken from the serial number prefix.
+        /// Unknown sites give Others, sureREC gives TxerCloud, and other types give ONVIF.
         /// </summary>
         public TxerTypes GetTxerTypeBySiteID(string siteID)
         {
@@ -3870,7 +3871,7 @@ namespace CommonClass
             if (site != null)
             {
                 string serialNum = site.Serial_Num;
-                if (site.siteType == SiteType.SiteNXracer1_0)
+                if (site.siteType == SiteType.GarraRex)
                 {
                     // Throws if the serial number is shorter than three characters or null.
                     if (serialNum.Substring(0, 3).Equals("VTC"))
@@ -3879,52 +3880,52 @@ namespace CommonClass
                     }
                     else if (serialNum.Substring(0, 3).Equals("CXS"))
                     {
-                        type = TxerTypes.TxerCXS;
+                        type = TxerTypes.CX;
                     }
                     else if (serialNum.Substring(0, 3).Equals("NXS"))
                     {
-                        type = TxerTypes.TxerNXS;
+                        type = TxerTypes.NX;
                     }
                     else if (serialNum.Substring(0, 3).Equals("MXS"))
                     {
-                        type = TxerTypes.TxerMXS;
+                        type = TxerTypes.MX;
                     }
                     else if (serialNum.Substring(0, 3).Equals("GXS"))
                     {
-                        type = TxerTypes.TxerGXS;
+                        type = TxerTypes.GX;
                     }
                     else if (serialNum.Substring(0, 3).Equals("RXS"))
                     {
-                        type = TxerTypes.TxerRXS;
+                        type = TxerTypes.RXS;
                     }
                     else if (serialNum.Substring(0, 3).Equals("MXC"))
                     {
-                        type = TxerTypes.TxerMXC;
+                        type = TxerTypes.MXC;
                     }
                     else if (serialNum.Contains(Global.TVT_SERIAL_KEYWORDS_JN) ||
                         serialNum.Contains(Global.TVT_SERIAL_KEYWORDS_KN) ||
                         serialNum.Contains(Global.TVT_SERIAL_KEYWORDS_MP) ||
                         serialNum.Contains(Global.TVT_SERIAL_KEYWORDS_VN))
                     {
-                        type = TxerTypes.TxerTVT;
+                        type = TxerTypes.Tvt;
                     }
                     else
                     {
-                        type = TxerTypes.TxerGeneric;
+                        type = TxerTypes.Others;
                     }
                 }
-                else if (site.siteType == SiteType.SiteSREC)
+                else if (site.siteType == SiteType.sureREC)
                 {
                     type = TxerTypes.TxerCloud;
                 }
                 else
                 {
-                    type = TxerTypes.TxerOnvif;
+                    type = TxerTypes.ONVIF;
                 }
             }
             else
             {
-                type = TxerTypes.TxerGeneric;
+                type = TxerTypes.Others;
             }
             return type;
         }
@@ -3936,7 +3937,7 @@ namespace CommonClass
         public static TxerTypes GetTxerTypeBySerialNum(GarraRex.Objects.SiteType siteType, string serialNo)
         {
             TxerTypes type = TxerTypes.TxerCloud;
-            if (siteType == SiteType.SiteNXracer1_0)
+            if (siteType == SiteType.GarraRex)
             {
                 if (serialNo.Substring(0, 3) == "VTC")
                 {
@@ -3944,28 +3945,28 @@ namespace CommonClass
                 }
                 else if (serialNo.Substring(0, 3) == "CXS")
                 {
-                    type = TxerTypes.TxerCXS;
+                    type = TxerTypes.CX;
                 }
                 else if (serialNo.Substring(0, 3) == "NXS")
                 {
-                    type = TxerTypes.TxerNXS;
+                    type = TxerTypes.NX;
                 }
                 else if (serialNo.Substring(0, 3) == "MXS")
                 {
-                    type = TxerTypes.TxerMXS;
+                    type = TxerTypes.MX;
                 }
                 else if (serialNo.Substring(0, 3) == "GXS")
                 {
-                    type = TxerTypes.TxerGXS;
+                    type = TxerTypes.GX;
                 }
                 else
                 {
-                    type = TxerTypes.TxerGeneric;
+                    type = TxerTypes.Others;
                 }
             }
-            else if (siteType == SiteType.SiteONVIF)
+            else if (siteType == SiteType.Onvif)
             {
-                type = TxerTypes.TxerOnvif;
+                type = TxerTypes.ONVIF;
             }
             else if (siteType == SiteType.SitePana)
             {
@@ -3973,7 +3974,7 @@ namespace CommonClass
             }
             else if (siteType == SiteType.SiteSurevision)
             {
-                type = TxerTypes.TxerOnvif;
+                type = TxerTypes.ONVIF;
             }
             return type;
         }
@@ -3990,31 +3991,31 @@ namespace CommonClass
             }
             else if (serialNo.Substring(0, 3) == "CXS")
             {
-                type = TxerTypes.TxerCXS;
+                type = TxerTypes.CX;
             }
             else if (serialNo.Substring(0, 3) == "NXS")
             {
-                type = TxerTypes.TxerNXS;
+                type = TxerTypes.NX;
             }
             else if (serialNo.Substring(0, 3) == "MXS")
             {
-                type = TxerTypes.TxerMXS;
+                type = TxerTypes.MX;
             }
             else if (serialNo.Substring(0, 3) == "GXS")
             {
-                type = TxerTypes.TxerGXS;
+                type = TxerTypes.GX;
             }
             else if (serialNo.Substring(0, 3) == "RXS")
             {
-                type = TxerTypes.TxerRXS;
+                type = TxerTypes.RXS;
             }
             else if (serialNo.Substring(0, 3) == "MXC")
             {
-                type = TxerTypes.TxerMXC;
+                type = TxerTypes.MXC;
             }
             else
             {
-                type = TxerTypes.TxerGeneric;
+                type = TxerTypes.Others;
             }
             return type;
         }
@@ -4091,15 +4092,15 @@ namespace CommonClass
                 {
                     if (Convert.ToInt32(nxrID) == Convert.ToInt32(m_nxrList[i].ID))
                     {
-                        if (m_nxrList[i].throughputType == GarraRex.Objects.NXR.ThroughputType.TPByBroadband)
+                        if (m_nxrList[i].throughputType == GarraRex.Objects.NXR.ThroughputType.Broadband)
                         {
                             return m_nxrList[i].broadbandThroughput;
                         }
-                        else if (m_nxrList[i].throughputType == GarraRex.Objects.NXR.ThroughputType.TPByNarrowband)
+                        else if (m_nxrList[i].throughputType == GarraRex.Objects.NXR.ThroughputType.Narrow)
                         {
                             return m_nxrList[i].narrowbandThroughput;
                         }
-                        else if (m_nxrList[i].throughputType == GarraRex.Objects.NXR.ThroughputType.TPByLAN)
+                        else if (m_nxrList[i].throughputType == GarraRex.Objects.NXR.ThroughputType.LAN)
                         {
                             return m_nxrList[i].lanThroughput;
                         }

@@ -83,7 +83,7 @@ namespace SiteManagementCtrl
         AutoResetEvent m_videoConfigAutoResetEvent = new AutoResetEvent(false);
         List<OnvifVideoConfigurationDetailObj> m_onvifVideoConfigurationDetailObjList = new List<OnvifVideoConfigurationDetailObj>();
         List<List<bool>> m_protocolSupportListList = new List<List<bool>>();
-        SiteType m_siteType = SiteType.OnvifMediaGateway;
+        SiteType m_siteType = SiteType.Onvif;
         bool m_isRequestingProfile1 = true;
 
         #endregion
@@ -142,7 +142,7 @@ namespace SiteManagementCtrl
                 comboBoxVideoConfig2.Enabled = false;
                 progressBarProfile1.Visible = true;
 
-                m_talneRo.GetVideoConfigDetail(m_identifier, m_selectedVideoConfiguration, radioButtonBasicOperationMode.Checked == true ? OnvifOperationModes.BASIC : OnvifOperationModes.EXPERT);
+                m_talneRo.GetVideoConfigDetail(m_identifier, m_selectedVideoConfiguration, radioButtonBasicOperationMode.Checked == true ? OnvifOperationModes.Basic : OnvifOperationModes.Advanced);
             }
         }
 
@@ -157,7 +157,7 @@ namespace SiteManagementCtrl
                 // detail and protocol support are fetched one at a time; whatever handles the
                 // reply must set it, or this worker blocks forever.
                 m_videoConfigAutoResetEvent.Reset();
-                m_talneRo.GetVideoConfigDetail(m_identifier, m_videoConfig[i], OnvifOperationModes.BASIC);
+                m_talneRo.GetVideoConfigDetail(m_identifier, m_videoConfig[i], OnvifOperationModes.Basic);
                 m_videoConfigAutoResetEvent.WaitOne();
 
                 m_videoConfigAutoResetEvent.Reset();
@@ -218,7 +218,7 @@ namespace SiteManagementCtrl
         /// </summary>
         public void InitOnvifSiteInfoCtrl(TalneRo.TalneRo talneRo, Mode editMode, List<SiteObj> siteObjList, string regPath, bool isAdmin)
         {
-            AsyncLogWriter.logMessage(this, "Init Onvif site info control, edit mode = " + editMode.ToString(), AsyncLogWriter.DebugFilterTypes.Method, AsyncLogWriter.DebugFilterLevels.High);
+            AsyncLogWriter.logMessage(this, "Init Onvif site info control, edit mode = " + editMode.ToString(), AsyncLogWriter.DebugFilterTypes.SiteManagement, AsyncLogWriter.DebugFilterLevels.Level2_Notifications);
 
             m_talneRo = talneRo;
             AddEventCallback();
@@ -247,7 +247,7 @@ namespace SiteManagementCtrl
         /// </summary>
         public void InitOnvifSiteInfoCtrl(TalneRo.TalneRo talneRo, OnvifSiteItem onvifSiteItem, Mode editMode, List<SiteObj> siteObjList, string regPath)
         {
-            AsyncLogWriter.logMessage(this, "Init Onvif site info control, edit mode = " + editMode.ToString(), AsyncLogWriter.DebugFilterTypes.Method, AsyncLogWriter.DebugFilterLevels.High);
+            AsyncLogWriter.logMessage(this, "Init Onvif site info control, edit mode = " + editMode.ToString(), AsyncLogWriter.DebugFilterTypes.SiteManagement, AsyncLogWriter.DebugFilterLevels.Level2_Notifications);
 
             m_talneRo = talneRo;
             AddEventCallback();
@@ -275,12 +275,12 @@ namespace SiteManagementCtrl
         /// </summary>
         public void InitOnvifSiteInfoCtrl(TalneRo.TalneRo talneRo, SiteObj siteObj, Mode editMode, List<SiteObj> siteObjList, string regPath)
         {
-            AsyncLogWriter.logMessage(this, "Init Onvif site info control, edit mode = " + editMode.ToString(), AsyncLogWriter.DebugFilterTypes.Method, AsyncLogWriter.DebugFilterLevels.High);
+            AsyncLogWriter.logMessage(this, "Init Onvif site info control, edit mode = " + editMode.ToString(), AsyncLogWriter.DebugFilterTypes.SiteManagement, AsyncLogWriter.DebugFilterLevels.Level2_Notifications);
 
             m_talneRo = talneRo;
             AddEventCallback();
             m_siteObjList = siteObjList;
-            m_siteType = SiteType.OnvifMediaGateway;
+            m_siteType = SiteType.Onvif;
             m_editMode = editMode;
             m_regPath = regPath;
             // Here m_onvifSiteItem is created afterwards, so only the site list entries have "0"
@@ -451,7 +451,7 @@ namespace SiteManagementCtrl
             }
 
             //update the connection resolution
-            if (onvifSiteItem.SiteObj.OnvifConfig.ResolutionMode == ResolutionModes.AUTO)
+            if (onvifSiteItem.SiteObj.OnvifConfig.ResolutionMode == ResolutionModes.Auto)
             {
                 radioButtonAuto.Checked = true;
                 radioButtonFixed.Checked = false;

@@ -44,7 +44,7 @@ namespace SiteManagementCtrl
                     // A nonzero slinkLastError is the case checked for an expired or
                     // soon-to-expire alert. key holds the message text to translate, and value
                     // holds the renewal target.
-                    SureLinkDecoder.DecodeSureLinkResponseEx(slinkEng.getExpiryDay(), out key, out value);
+                    SureLinkDecoder.DecodeSureLinkResponseEx(slinkEng.getExpiryDay(), ref key, ref value);
                 }
 
                 // The link is treated as resolved only when the error code is not negative and
@@ -141,11 +141,11 @@ namespace SiteManagementCtrl
 
                     // Any stored connection mode other than Http or Tcp falls back to the UDP
                     // button.
-                    if (m_siteObjList[i].OnvifConfig.ConnectionMode == ConnectionModes.Http)
+                    if (m_siteObjList[i].OnvifConfig.ConnectionMode == ConnectionModes.HTTP)
                     {
                         rbtnHttp.Checked = true;
                     }
-                    else if (m_siteObjList[i].OnvifConfig.ConnectionMode == ConnectionModes.Tcp)
+                    else if (m_siteObjList[i].OnvifConfig.ConnectionMode == ConnectionModes.TCP)
                     {
                         rbtnTcp.Checked = true;
                     }
@@ -204,7 +204,7 @@ namespace SiteManagementCtrl
                 // A failure code that still reads as create-success is taken to mean the device
                 // was reached but rejected the login. The hint mentions clock skew because
                 // password digest authentication depends on matching times.
-                if (errorInfo.MyOnvifError == TalneRo.ONVIF_ERROR.ONVIF_ERROR_OPERATION_CREATE_DEVICE_SUCCESS)
+                if (errorInfo.MyOnvifError == TalneRo.OnvifKeyword.OnvifError.kErrorOK)
                 {
                     errorProvider.SetError(textBoxUserName, LangTranslator.Translate("*Time synchronization between PC and camera is needed for password authentication.") + "/" + LangTranslator.Translate("Wrong username or password"));
                 }
@@ -237,17 +237,17 @@ namespace SiteManagementCtrl
                 // else is treated as a generic ONVIF camera.
                 if (siteInfo.Manufacturer == "GarraRex" && siteInfo.Model.Substring(0, 2) == "MP")
                 {
-                    m_siteType = SiteType.IPCAM_TEP;
+                    m_siteType = SiteType.GarraRexMPOnvif;
 
                 }
                 else if (siteInfo.Manufacturer == "GarraRex" && siteInfo.Model.Substring(0, 2) == "MQ")
                 {
-                    m_siteType = SiteType.IPCAM_MS2;
+                    m_siteType = SiteType.GarraRexMQOnvif;
 
                 }
                 else
                 {
-                    m_siteType = SiteType.IPCAM_ONVIF;
+                    m_siteType = SiteType.Onvif;
                 }
 
                 // Admin rights are required only to add a site. A user without admin rights can
@@ -279,7 +279,7 @@ namespace SiteManagementCtrl
                 m_isOKbuttonClicked = false;
                 GUIChangeGUIByConnectStatus(OnvifSiteConnectStatus.Disconnected);
 
-                if (errorInfo.MyOnvifError == TalneRo.ONVIF_ERROR.ONVIF_ERROR_OPERATION_CREATE_DEVICE_SUCCESS)
+                if (errorInfo.MyOnvifError == TalneRo.OnvifKeyword.OnvifError.kErrorOK)
                 {
                     errorProvider.SetError(textBoxUserName, LangTranslator.Translate("Wrong username or password"));
                 }
@@ -429,13 +429,13 @@ namespace SiteManagementCtrl
                 if (this.m_onvifSettingFileSettings != null)
                 {
                     protocolSupportList.Clear();
-                    if (m_onvifSettingFileSettings.ConnectionMode == ConnectionModes.Http)
+                    if (m_onvifSettingFileSettings.ConnectionMode == ConnectionModes.HTTP)
                     {
                         protocolSupportList.Add(false);
                         protocolSupportList.Add(true);
                         protocolSupportList.Add(false);
                     }
-                    else if (m_onvifSettingFileSettings.ConnectionMode == ConnectionModes.Udp)
+                    else if (m_onvifSettingFileSettings.ConnectionMode == ConnectionModes.UDP)
                     {
                         protocolSupportList.Add(false);
                         protocolSupportList.Add(false);

@@ -283,7 +283,7 @@ namespace SiteManagementCtrl
                             m_onvifProfileSelector.OnErrorEvent += new OnvifProfileSelector.ErrorEvent(m_onvifProfileSelector_OnErrorEvent);
                             m_onvifProfileSelector.OnOnvifConfigReceivedEvent += new OnvifProfileSelector.OnvifConfigReceivedEvent(m_onvifProfileSelector_OnOnvifConfigReceivedEvent);
                         }
-                        m_onvifProfileSelector.Connect(m_resolvedIP, m_requestSiteInfoParameter.Username, m_requestSiteInfoParameter.Password, GarraRex.Objects.SiteType.ONVIF);
+                        m_onvifProfileSelector.Connect(m_resolvedIP, m_requestSiteInfoParameter.Username, m_requestSiteInfoParameter.Password, GarraRex.Objects.SiteType.Onvif);
                     }
                     else
                     {

@@ -65,7 +65,7 @@ namespace SiteManagementCtrl
         public OnvifSiteItem()
         {
             m_siteObj = new GarraRex.Objects.SiteObj();
-            m_siteObj.siteType = GarraRex.Objects.SiteType.ONVIF;
+            m_siteObj.siteType = GarraRex.Objects.SiteType.Onvif;
             m_onvifConfigStreamCodec = new VideoConfigurationStreamCodec();
             m_onvifConfigRangeDetails = new TalneRo.OnvifVideoConfigurationRangeDetailsObj();
             m_siteInfoState = SiteInfoState.Idle;
@@ -323,21 +323,21 @@ namespace SiteManagementCtrl
             profileNameList.Add(onvifVideoConfigurationDetailObjList[nearestPresetHDtokenIndex].Name);
 
             // HD
-            if (IsOnvifCamProfileSupportAConnectionMode(protocolSupportListList[nearestPresetHDtokenIndex], GarraRex.Objects.ConnectionModes.MULTITHREAD_TCP))
+            if (IsOnvifCamProfileSupportAConnectionMode(protocolSupportListList[nearestPresetHDtokenIndex], GarraRex.Objects.ConnectionModes.TCP))
             {
-                profileConnectionModeList.Add(GarraRex.Objects.ConnectionModes.MULTITHREAD_TCP);
+                profileConnectionModeList.Add(GarraRex.Objects.ConnectionModes.TCP);
             }
-            else if (IsOnvifCamProfileSupportAConnectionMode(protocolSupportListList[nearestPresetHDtokenIndex], GarraRex.Objects.ConnectionModes.MULTITHREAD_UDP))
+            else if (IsOnvifCamProfileSupportAConnectionMode(protocolSupportListList[nearestPresetHDtokenIndex], GarraRex.Objects.ConnectionModes.UDP))
             {
-                profileConnectionModeList.Add(GarraRex.Objects.ConnectionModes.MULTITHREAD_UDP);
+                profileConnectionModeList.Add(GarraRex.Objects.ConnectionModes.UDP);
             }
-            else if (IsOnvifCamProfileSupportAConnectionMode(protocolSupportListList[nearestPresetHDtokenIndex], GarraRex.Objects.ConnectionModes.EXCLUSIVE_MPEG4UDP))
+            else if (IsOnvifCamProfileSupportAConnectionMode(protocolSupportListList[nearestPresetHDtokenIndex], GarraRex.Objects.ConnectionModes.HTTP))
             {
-                profileConnectionModeList.Add(GarraRex.Objects.ConnectionModes.EXCLUSIVE_MPEG4UDP);
+                profileConnectionModeList.Add(GarraRex.Objects.ConnectionModes.HTTP);
             }
             else
             {
-                profileConnectionModeList.Add(GarraRex.Objects.ConnectionModes.MULTITHREAD_TCP);
+                profileConnectionModeList.Add(GarraRex.Objects.ConnectionModes.TCP);
             }
 
             if (onvifVideoConfigurationDetailObjList.Count > 1)
@@ -363,21 +363,21 @@ namespace SiteManagementCtrl
                 profileNameList.Add(onvifVideoConfigurationDetailObjList[nearestPresetSDtokenIndex].Name);
 
                 // SD
-                if (IsOnvifCamProfileSupportAConnectionMode(protocolSupportListList[nearestPresetSDtokenIndex], GarraRex.Objects.ConnectionModes.MULTITHREAD_TCP))
+                if (IsOnvifCamProfileSupportAConnectionMode(protocolSupportListList[nearestPresetSDtokenIndex], GarraRex.Objects.ConnectionModes.TCP))
                 {
-                    profileConnectionModeList.Add(GarraRex.Objects.ConnectionModes.MULTITHREAD_TCP);
+                    profileConnectionModeList.Add(GarraRex.Objects.ConnectionModes.TCP);
                 }
-                else if (IsOnvifCamProfileSupportAConnectionMode(protocolSupportListList[nearestPresetSDtokenIndex], GarraRex.Objects.ConnectionModes.MULTITHREAD_UDP))
+                else if (IsOnvifCamProfileSupportAConnectionMode(protocolSupportListList[nearestPresetSDtokenIndex], GarraRex.Objects.ConnectionModes.UDP))
                 {
-                    profileConnectionModeList.Add(GarraRex.Objects.ConnectionModes.MULTITHREAD_UDP);
+                    profileConnectionModeList.Add(GarraRex.Objects.ConnectionModes.UDP);
                 }
-                else if (IsOnvifCamProfileSupportAConnectionMode(protocolSupportListList[nearestPresetSDtokenIndex], GarraRex.Objects.ConnectionModes.EXCLUSIVE_MPEG4UDP))
+                else if (IsOnvifCamProfileSupportAConnectionMode(protocolSupportListList[nearestPresetSDtokenIndex], GarraRex.Objects.ConnectionModes.HTTP))
                 {
-                    profileConnectionModeList.Add(GarraRex.Objects.ConnectionModes.EXCLUSIVE_MPEG4UDP);
+                    profileConnectionModeList.Add(GarraRex.Objects.ConnectionModes.HTTP);
                 }
                 else
                 {
-                    profileConnectionModeList.Add(GarraRex.Objects.ConnectionModes.MULTITHREAD_TCP);
+                    profileConnectionModeList.Add(GarraRex.Objects.ConnectionModes.TCP);
                 }
             }
             else

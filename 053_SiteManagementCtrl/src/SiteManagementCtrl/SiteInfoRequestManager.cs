@@ -239,7 +239,7 @@ namespace SiteManagementCtrl
         private void DisconnectEventTriggerInMainThread(object state)
         {
             object[] objs = (object[])state;
-            CommonClass.SureLinkDecoder.Errors error = CommonClass.SureLinkDecoder.Errors.Success;
+            CommonClass.SureLinkDecoder.Errors error = CommonClass.SureLinkDecoder.Errors.None;
             string expiredInfo = "";
             string expiredLink = "";
 
@@ -293,12 +293,12 @@ namespace SiteManagementCtrl
 			string expiredLink = "";
             // Expiry details are decoded only when resolving did not return Success, using the
             // expiry day taken from the link engine.
-            if (slinkLastError != (int)CommonClass.SureLinkDecoder.Errors.Success)
-				CommonClass.SureLinkDecoder.DecodeSureLinkResponseEx (slinkEng.getExpiryDay (), out expiredInfo, out expiredLink);
+            if (slinkLastError != (int)CommonClass.SureLinkDecoder.Errors.None)
+				CommonClass.SureLinkDecoder.DecodeSureLinkResponseEx (slinkEng.getExpiryDay (), ref expiredInfo, ref expiredLink);
 
             // Any result at or above Success connects, as long as an IP address and a positive
             // port came back. Expiry info is still passed on before connecting.
-            if (slinkLastError >= (int)CommonClass.SureLinkDecoder.Errors.Success
+            if (slinkLastError >= (int)CommonClass.SureLinkDecoder.Errors.None
                 && !String.IsNullOrEmpty(ip)
                 && port > 0) 
 		    {
@@ -337,22 +337,22 @@ namespace SiteManagementCtrl
 		    else
 		    {
 			    // must be a unknown error, CANT CONNECT
-			    CommonClass.SureLinkDecoder.Errors error = CommonClass.SureLinkDecoder.Errors.Success;
+			    CommonClass.SureLinkDecoder.Errors error = CommonClass.SureLinkDecoder.Errors.None;
 
-                // Both "token not found" and "HTTP not found" map to the same decoder error. Every
-                // code that is not listed here becomes InvalidSurelink.
-                if (slinkLastError == (int)CommonClass.GarraRexSureLink.Error.SLINK_ERR_TOKEN_NOT_FOUND
-                                || slinkLastError == (int)CommonClass.GarraRexSureLink.Error.SLINK_ERR_HTTP_CODE_NT_FOUND)
+                // Both "sureLINK not found" and "host cannot be resolved" map to the same decoder
+                // error. Every code that is not listed here becomes CannotConnect.
+                if (slinkLastError == CommonClass.GarraRexSureLink.kSlinkLastErrorSlinkNotFound
+                                || slinkLastError == CommonClass.GarraRexSureLink.kSlinkLastErrorCannotResolveHost)
                 {
-                    error = CommonClass.SureLinkDecoder.Errors.SlinkPayloadOnlyFoundInDB;
+                    error = CommonClass.SureLinkDecoder.Errors.SureLinkNotExist;
                 }
-                else if (slinkLastError == (int)CommonClass.GarraRexSureLink.Error.SLINK_ERR_ACC_BLOCKED)
+                else if (slinkLastError == CommonClass.GarraRexSureLink.kSlinkLastErrorSlinkExpired)
                 {
-                    // account blocked case
-                    error = CommonClass.SureLinkDecoder.Errors.AccountBlocked;
+                    // expired sureLINK case
+                    error = CommonClass.SureLinkDecoder.Errors.SureLinkExpired;
                 }
                 else
-                    error = CommonClass.SureLinkDecoder.Errors.InvalidSurelink;
+                    error = CommonClass.SureLinkDecoder.Errors.CannotConnect;
 
                 // The error is posted through the context captured in the constructor, so
                 // listeners are notified on that thread. If there was no context, no error event
@@ -502,7 +502,7 @@ namespace SiteManagementCtrl
                             short isSupportSD = 0;
                             // Any non-zero value from the feature query counts as supported. The
                             // same rule applies to the HDD storage query below.
-                            m_garraRexSDK.TS_get_is_support_feature((short)AxObneTro.TS_SupportedFeatureIDs.SF_SD_CARD_STORAGE, ref isSupportSD);
+                            m_garraRexSDK.TS_get_is_support_feature(VV.FeatureList.GetFeatureCode(VV.FeatureList.RecordingFeature.Support_SD_CARD_REC), ref isSupportSD);
 
                             if (isSupportSD != 0)
                             {
@@ -516,7 +516,7 @@ namespace SiteManagementCtrl
 
                             #region isSupportHDD
                             short isSupportHDD = 0;
-                            m_garraRexSDK.TS_get_is_support_feature((short)AxObneTro.TS_SupportedFeatureIDs.SF_GARRAREX_VMS1000_SERVER_STORAGE, ref isSupportHDD);
+                            m_garraRexSDK.TS_get_is_support_feature(VV.FeatureList.GetFeatureCode(VV.FeatureList.System.SupportStorageExtension), ref isSupportHDD);
 
                             if (isSupportHDD != 0)
                             {

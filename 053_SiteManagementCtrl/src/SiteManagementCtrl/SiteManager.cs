@@ -277,16 +277,16 @@ namespace SiteManagementCtrl
             String strConnectionType = String.Empty;
             switch (connectionType)
             {
-                case SiteDev_Type.SITEDEV_LAN:
+                case SiteDev_Type.TCP_LAN:
                     strConnectionType = "LAN";
                     break;
-                case SiteDev_Type.SITEDEV_BROADBAND:
+                case SiteDev_Type.TCP_Broadband:
                     strConnectionType = "Broadband";
                     break;
-                case SiteDev_Type.SITEDEV_NARROWBAND:
+                case SiteDev_Type.TCP_NarrowBand:
                     strConnectionType = "Narrowband";
                     break;
-                case SiteDev_Type.SITEDEV_HD:
+                case SiteDev_Type.TCP_HD:
                     strConnectionType = "HD";
                     break;
             }
@@ -299,15 +299,15 @@ namespace SiteManagementCtrl
         public SiteDev_Type ConvertToConnectionType(string connectionTypeName)
         {
             if (connectionTypeName.Equals("LAN"))
-                return SiteDev_Type.SITEDEV_LAN;
+                return SiteDev_Type.TCP_LAN;
             else if (connectionTypeName.Equals("Broadband"))
-                return SiteDev_Type.SITEDEV_BROADBAND;
+                return SiteDev_Type.TCP_Broadband;
             else if (connectionTypeName.Equals("Narrowband"))
-                return SiteDev_Type.SITEDEV_NARROWBAND;
+                return SiteDev_Type.TCP_NarrowBand;
             else if (connectionTypeName.Equals("HD"))
-                return SiteDev_Type.SITEDEV_HD;
+                return SiteDev_Type.TCP_HD;
             else
-                return SiteDev_Type.SITEDEV_BROADBAND; //default             
+                return SiteDev_Type.TCP_Broadband; //default             
         }
 
         /// <summary>
@@ -421,7 +421,7 @@ namespace SiteManagementCtrl
         }
         int AddSiteToDB(SiteObj siteObj)
         {
-            m_ic.LogUserOperation(UserOperation.UserOper_Add_Site, siteObj.Name);
+            m_ic.LogUserOperation(UserOperation.AddSite, siteObj.Name);
             return m_ic.AddSite(siteObj);
           
         }
@@ -432,7 +432,7 @@ namespace SiteManagementCtrl
         /// </summary>
         int UpdateSiteToDB(SiteObj siteObj)
         {
-            m_ic.LogUserOperation(UserOperation.UserOper_Modify_Site, siteObj.Name);
+            m_ic.LogUserOperation(UserOperation.UpdateSite, siteObj.Name);
             if (m_updatingGarraRexSiteItem != null)
             {
                 m_ic.UpdateCameraNameList(siteObj.SiteID, m_updatingGarraRexSiteItem.CameraNameList, m_updatingGarraRexSiteItem.NumOfInstalledCam, m_updatingGarraRexSiteItem.CameraInstalled);

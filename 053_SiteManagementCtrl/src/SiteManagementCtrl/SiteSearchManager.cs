@@ -57,7 +57,7 @@ namespace SiteManagementCtrl
         private TvtDvrSdk m_tvtSdk;
 
         //==============
-        private SiteType m_searchSiteType = SiteType.ALL;
+        private SiteType m_searchSiteType = SiteType.NotDefined;
         //==============
         //===GarraRexSite===//
         private AxLorreVex.AxGarraRex_UPnP_SDK m_garraRexSDK;
@@ -82,7 +82,7 @@ namespace SiteManagementCtrl
 
         private void m_tvt_onDeviceDiscoveryReady(string deviceIp, string deviceNetIp, long pUser)
         {
-            if (m_searchSiteType == SiteType.ONVIF)
+            if (m_searchSiteType == SiteType.Onvif)
                 return;
 
             // Both addresses empty is the SDK's end-of-discovery signal. Nothing is reported for
@@ -139,7 +139,7 @@ namespace SiteManagementCtrl
                 simpleSiteObject.SiteName = "JN/KN ";
                 simpleSiteObject.IsInSameSubnetOfThisPC = isInSameSubnetOfThisPC;
                 simpleSiteObject.isNewSite = isNewSite;
-                simpleSiteObject.SiteType = SiteType.GARRAREX;
+                simpleSiteObject.SiteType = SiteType.GarraRex;
 
                 // This callback arrives off the UI thread. Without a captured context nothing is
                 // reported, because the result is only posted, never raised directly.
@@ -242,7 +242,7 @@ namespace SiteManagementCtrl
                             // "MQ", or anything else as generic ONVIF.
                             if (!string.IsNullOrEmpty(hwList[i]) && hwList[i].Length >= 2 && hwList[i].Substring(0, 2) == "MP")
                             {
-                                simpleSiteInfo.SiteType = SiteType.MP;
+                                simpleSiteInfo.SiteType = SiteType.GarraRexMPOnvif;
                                 try
                                 {
                                     if (EnvironmentManager.IsSureLinkAddr(simpleSiteInfo.IP) == false)
@@ -270,7 +270,7 @@ namespace SiteManagementCtrl
                             else if (!string.IsNullOrEmpty(hwList[i]) && hwList[i].Length >= 2 && hwList[i].Substring(0, 2) == "MQ")
                             {
 
-                                simpleSiteInfo.SiteType = SiteType.MQ;
+                                simpleSiteInfo.SiteType = SiteType.GarraRexMQOnvif;
 
                                 try
                                 {
@@ -314,7 +314,7 @@ namespace SiteManagementCtrl
                                 }
                                 simpleSiteInfo.SerialNum = EnvironmentManager.GetUnitSerialNum(ProjectGlobal.ProjectGlobal.ONVIF_SERIAL_NUM_PREFIX, serials);
                                 simpleSiteInfo.SiteName = hwList[i] + " [" + simpleSiteInfo.IP + "]";
-                                simpleSiteInfo.SiteType = SiteType.ONVIF;
+                                simpleSiteInfo.SiteType = SiteType.Onvif;
                             }
 
                             bool isFound = false;
@@ -362,7 +362,7 @@ namespace SiteManagementCtrl
         private void axGarraRex_UPnP_SDK_TEUPNP_on_device_found(object sender, AxLorreVex._DGarraRex_UPnP_SDKEvents_TEUPNP_on_device_foundEvent e)
         {
             MelveTix.AsyncLogWriter.logMessage(this, "axGarraRex_UPnP_SDK_TEUPNP_on_device_found:" + e.serial_num);
-            if (m_searchSiteType == SiteType.ONVIF || string.IsNullOrEmpty(e.serial_num))
+            if (m_searchSiteType == SiteType.Onvif || string.IsNullOrEmpty(e.serial_num))
                 return;
 
             bool isFound = false;
@@ -516,7 +516,7 @@ namespace SiteManagementCtrl
         }
         public bool SearchSites(SiteType siteType)
         {
-            MelveTix.AsyncLogWriter.logMessage(this, "SearchSites,siteType=" + siteType, AsyncLogWriter.DebugFilterTypes.NORMAL_MESSAGE, AsyncLogWriter.DebugFilterLevels.HARMLESS_LEVEL);
+            MelveTix.AsyncLogWriter.logMessage(this, "SearchSites,siteType=" + siteType, AsyncLogWriter.DebugFilterTypes.SiteManagement, AsyncLogWriter.DebugFilterLevels.Level3_Informational);
 
             // Clearing these lists resets departure tracking, so units from a previous search are
             // never reported as removed.
@@ -525,7 +525,7 @@ namespace SiteManagementCtrl
             this.m_searchSiteType = siteType;
             // For GARRAREX, UPnP search runs first because it stops the ONVIF timer, and
             // SearchOnvifSite restarts it. In debug builds only UPnP runs.
-            if (siteType == SiteType.GARRAREX)
+            if (siteType == SiteType.GarraRex)
             {
                 SearchGarraRexSite();
                 if (!ProjectGlobal.ProjectGlobal.DEBUG_VERSION)
@@ -534,9 +534,9 @@ namespace SiteManagementCtrl
                     SearchOnvifSite();
                 }
             }
-            else if (siteType == SiteType.ONVIF)
+            else if (siteType == SiteType.Onvif)
             {
-                MelveTix.AsyncLogWriter.logMessage(this,"Start Search GarraRex Site", AsyncLogWriter.DebugFilterTypes.NORMAL_MESSAGE, AsyncLogWriter.DebugFilterLevels.HARMLESS_LEVEL);
+                MelveTix.AsyncLogWriter.logMessage(this,"Start Search GarraRex Site", AsyncLogWriter.DebugFilterTypes.SiteManagement, AsyncLogWriter.DebugFilterLevels.Level3_Informational);
                 if (!ProjectGlobal.ProjectGlobal.DEBUG_VERSION)
                 {
                     SearchOnvifSite();
@@ -544,7 +544,7 @@ namespace SiteManagementCtrl
             }
             else
             {
-				MelveTix.AsyncLogWriter.logMessage(this,"Start Search GarraRex and Onvif Site", AsyncLogWriter.DebugFilterTypes.NORMAL_MESSAGE, AsyncLogWriter.DebugFilterLevels.HARMLESS_LEVEL);
+				MelveTix.AsyncLogWriter.logMessage(this,"Start Search GarraRex and Onvif Site", AsyncLogWriter.DebugFilterTypes.SiteManagement, AsyncLogWriter.DebugFilterLevels.Level3_Informational);
                 SearchGarraRexSite();
                 if (!ProjectGlobal.ProjectGlobal.DEBUG_VERSION)
                 {
@@ -557,7 +557,7 @@ namespace SiteManagementCtrl
 
         public void StopSearch()
         {
-            MelveTix.AsyncLogWriter.logMessage(this, "StopSearch", AsyncLogWriter.DebugFilterTypes.NORMAL_MESSAGE, AsyncLogWriter.DebugFilterLevels.HARMLESS_LEVEL);
+            MelveTix.AsyncLogWriter.logMessage(this, "StopSearch", AsyncLogWriter.DebugFilterTypes.SiteManagement, AsyncLogWriter.DebugFilterLevels.Level3_Informational);
 
             m_onvifUUIDList.Clear();
             m_onvifSerialNoList.Clear();

@@ -9,7 +9,9 @@ namespace GarraRex.Objects
         NONE = -1,
         Folder,
         VideoView,
-        Last
+        Last,
+        // the automatic "last view" node that keeps the layout shown at closing
+        LastVideoView
     }
     public enum VideoQuality
     {

@@ -8,7 +8,11 @@ namespace GarraRex.Objects
     /// </summary>
     public enum TxerTypes
     {
-        RX, NX, MX, CX, GX, Others, ONVIF, Tvt, MXC, RXS, MP , MQ, MP4, MP8
+        RX, NX, MX, CX, GX, Others, ONVIF, Tvt, MXC, RXS, MP , MQ, MP4, MP8,
+        // the kinds CommonClass.SiteTreeViewManager tells from a site's type and serial prefix
+        TxerVTC, TxerCloud, TxerPanasonic,
+        // the server types of a recorder's cameras that CommonClass.NXRSettingsManager reads and writes as numbers
+        TXERTYPES_MC2000_CH2, TXERTYPES_MC2000_CH4, TXERTYPES_GER, TXERTYPES_GER_SD, TXERTYPES_X100, TXERTYPES_DNR
     }
 
     // For Center Site Connection 

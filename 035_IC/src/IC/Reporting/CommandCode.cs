@@ -369,7 +369,10 @@ namespace GarraRex.Objects
   {
     Unknown = -1,
     Manual,
-    Schedule
+    Schedule,
+    // the recording modes a recorder's camera file gives (its "rec" value 1 and 5), read by CommonClass.NXRSettingsManager
+    RECORDING_NORMAL,
+    RECORDING_MOTION_ONLY
   }
   [Serializable]
   public struct OnvifConfiguration
@@ -528,7 +531,10 @@ namespace GarraRex.Objects
     NotDefined,
     sureREC,
     GarraRexMPOnvif,
-    GarraRexMQOnvif
+    GarraRexMQOnvif,
+    // the Panasonic and Surevision sites, which the site tree lists apart (CommonClass.SiteTreeViewManager)
+    SitePana,
+    SiteSurevision
   }
   public enum SoftwareOperation
   {
