@@ -98,7 +98,7 @@ namespace SiteManagementCtrl
             this.garraRexSiteInfoCtrl.OnGarraRexEditFinishedEvent += new GarraRexSiteInfoCtrl.GarraRexEditFinishedEvent(garraRexSiteInfoCtrl_OnGarraRexEditFinishedEvent);
             this.garraRexSiteInfoCtrl.OnGarraRexStatusChangedEvent += new GarraRexSiteInfoCtrl.GarraRexStatusChangedEvent(garraRexSiteInfoCtrl_OnGarraRexStatusChangedEvent);
             this.garraRexSiteInfoCtrl.OnGarraRexEditFinishedForSureRECEvent += new GarraRexSiteInfoCtrl.GarraRexEditFinishedForSureRECEvent(garraRexSiteInfoCtrl_OnGarraRexEditFinishedForSureRECEvent);
-            this.garraRexSiteInfoCtrl.SetSiteType(siteObj.siteType);
+            this.garraRexSiteInfoCtrl.SetSiteType(siteObj != null ? siteObj.siteType : SiteType.sureREC);
             this.Text = LangTranslationLib.LangTranslator.Translate(this.Text);
             LangTranslationLib.LangTranslator.TranslateAllControls(this.Controls);
         }

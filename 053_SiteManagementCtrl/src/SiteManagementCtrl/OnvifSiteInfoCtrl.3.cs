@@ -23,20 +23,20 @@ namespace SiteManagementCtrl
         public delegate void OnvifEditFinishedEvent();
         public event OnvifEditFinishedEvent OnOnvifEditFinishedEvent
         {
-            add { u += value; }
-            remove { u -= value; }
+            add { m_onvifEditFinishedEvent += value; }
+            remove { m_onvifEditFinishedEvent -= value; }
         }
         public delegate void OnvifStatusChangedEvent(OnvifSiteInfoCtrl.OnvifSiteConnectStatus status);
         public event OnvifStatusChangedEvent OnOnvifStatusChangedEvent
         {
-            add { v += value; }
-            remove { v -= value; }
+            add { m_onvifStatusChangedEvent += value; }
+            remove { m_onvifStatusChangedEvent -= value; }
         }
         public delegate void OnvifGroupChangedEvent();
         public event OnvifGroupChangedEvent OnOnvifGroupChangedEvent
         {
-            add { w += value; }
-            remove { w -= value; }
+            add { m_onvifGroupChangedEvent += value; }
+            remove { m_onvifGroupChangedEvent -= value; }
         }
 
         public int CustomerID
@@ -691,9 +691,9 @@ namespace SiteManagementCtrl
         /// </summary>
         private void ChangeOnvifEditSiteStatus(OnvifSiteInfoCtrl.OnvifSiteConnectStatus status)
         {
-            if (v != null)
+            if (m_onvifStatusChangedEvent != null)
             {
-                v(status);
+                m_onvifStatusChangedEvent(status);
             }
         }
 
