@@ -399,11 +399,11 @@ namespace WelroNo
                 TabPage tabPage = null;
                 // Day and night pictures of the camera share the Camera tab. Preset pictures go to
                 // the tab matching their CameraImageTypeIndex.
-                if (siteCameraImageInfo.MyCameraImageTypes == CameraImageTypes.DayImage || siteCameraImageInfo.MyCameraImageTypes == CameraImageTypes.NigntImage)
+                if (siteCameraImageInfo.MyCameraImageTypes == CameraImageTypes.CamDay || siteCameraImageInfo.MyCameraImageTypes == CameraImageTypes.CamNight)
                 {
                     tabPage = GetTabPage(TabPageTypes.Camera);
                 }
-                else if (siteCameraImageInfo.MyCameraImageTypes == CameraImageTypes.PresetDayImage || siteCameraImageInfo.MyCameraImageTypes == CameraImageTypes.PresetNightImage)
+                else if (siteCameraImageInfo.MyCameraImageTypes == CameraImageTypes.PresetDay || siteCameraImageInfo.MyCameraImageTypes == CameraImageTypes.PresetNight)
                 {
                     tabPage = GetTabPage((TabPageTypes)siteCameraImageInfo.CameraImageTypeIndex);
                 }
@@ -413,9 +413,9 @@ namespace WelroNo
                     // CreateATabPage puts exactly one control, the CameraImageView, on each page,
                     // so Controls[0] is that view.
                     CameraImageView cameraImageView = (CameraImageView)tabPage.Controls[0];
-                    // Within a tab, the day slot takes DayImage and PresetDayImage; every other
+                    // Within a tab, the day slot takes CamDay and PresetDay; every other
                     // type goes to the night slot.
-                    if (siteCameraImageInfo.MyCameraImageTypes == CameraImageTypes.DayImage || siteCameraImageInfo.MyCameraImageTypes == CameraImageTypes.PresetDayImage)
+                    if (siteCameraImageInfo.MyCameraImageTypes == CameraImageTypes.CamDay || siteCameraImageInfo.MyCameraImageTypes == CameraImageTypes.PresetDay)
                     {
                         cameraImageView.SetInfo(CameraImageView.ImageTypes.Day, image, siteCameraImageInfo);
                     }
@@ -477,14 +477,14 @@ namespace WelroNo
             {
                 for (int index = 0; index < siteCameraImageInfoList.Count; index++)
                 {
-                    if (siteCameraImageInfoList[index].MyCameraImageTypes == CameraImageTypes.DayImage || siteCameraImageInfoList[index].MyCameraImageTypes == CameraImageTypes.NigntImage)
+                    if (siteCameraImageInfoList[index].MyCameraImageTypes == CameraImageTypes.CamDay || siteCameraImageInfoList[index].MyCameraImageTypes == CameraImageTypes.CamNight)
                     {
                         if (!IsATabPageCreated(TabPageTypes.Camera))
                         {
                             m_tabControlMain.TabPages.Add(CreateATabPage(TabPageTypes.Camera));
                         }
                     }
-                    else if (siteCameraImageInfoList[index].MyCameraImageTypes == CameraImageTypes.PresetDayImage || siteCameraImageInfoList[index].MyCameraImageTypes == CameraImageTypes.PresetNightImage)
+                    else if (siteCameraImageInfoList[index].MyCameraImageTypes == CameraImageTypes.PresetDay || siteCameraImageInfoList[index].MyCameraImageTypes == CameraImageTypes.PresetNight)
                     {
                         TabPageTypes tabPageType;
                         // CameraImageTypeIndex maps straight onto the enum. Index 3 selects
@@ -571,7 +571,7 @@ namespace WelroNo
                     {
                         for (int index = 0; index < m_siteCameraImageInfoList.Count; index++)
                         {
-                            if (m_siteCameraImageInfoList[index].MyCameraImageTypes == CameraImageTypes.DayImage || m_siteCameraImageInfoList[index].MyCameraImageTypes == CameraImageTypes.NigntImage)
+                            if (m_siteCameraImageInfoList[index].MyCameraImageTypes == CameraImageTypes.CamDay || m_siteCameraImageInfoList[index].MyCameraImageTypes == CameraImageTypes.CamNight)
                             {
                                 m_requestedSiteCameraImageInfoIndexList.Add(index);
                             }
@@ -582,7 +582,7 @@ namespace WelroNo
                     {
                         for (int index = 0; index < m_siteCameraImageInfoList.Count; index++)
                         {
-                            if (m_siteCameraImageInfoList[index].MyCameraImageTypes == CameraImageTypes.PresetDayImage || m_siteCameraImageInfoList[index].MyCameraImageTypes == CameraImageTypes.PresetNightImage)
+                            if (m_siteCameraImageInfoList[index].MyCameraImageTypes == CameraImageTypes.PresetDay || m_siteCameraImageInfoList[index].MyCameraImageTypes == CameraImageTypes.PresetNight)
                             {
                                 if (m_siteCameraImageInfoList[index].CameraImageTypeIndex == (int)tabPageType)
                                 {

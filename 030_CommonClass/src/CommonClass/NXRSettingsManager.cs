@@ -3227,6 +3227,39 @@ namespace CommonClass
             return tempList;
         }
 
+        /// <summary>
+        /// The inverse of ConvertSureRecSchRecSettingStringToNXRSchRecSettings: one "start,end,frame
+        /// rate,resolution,schedule types" string for each day of each setting, start and end
+        /// counted in MINUTE_PER_UNIT units from the start of the recorder's week (day 0), an end at
+        /// midnight being the day's last unit.
+        /// </summary>
+        public static string[] ConvertNXRSchRecSettingsToSureRecSchRecSettingString(List<NXRSchSettings> nxrSchSettingsList)
+        {
+            List<string> schedules = new List<string>();
+            int unitsPerDay = MINUTE_PER_DAY / MINUTE_PER_UNIT;
+            foreach (NXRSchSettings nxrSchSettings in nxrSchSettingsList)
+            {
+                int startUnit = (nxrSchSettings.StartDateTime.Hour * 60 + nxrSchSettings.StartDateTime.Minute) / MINUTE_PER_UNIT;
+                int endUnit = (nxrSchSettings.EndDateTime.Hour * 60 + nxrSchSettings.EndDateTime.Minute) / MINUTE_PER_UNIT;
+                if (endUnit == 0)
+                {
+                    endUnit = unitsPerDay;
+                }
+                int scheduleTypeMask = nxrSchSettings.ScheduleType != null ? nxrSchSettings.ScheduleType.Mask : ScheduleTypes.kNormalOnly;
+                if (nxrSchSettings.WeekdayList == null)
+                {
+                    continue;
+                }
+                foreach (WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY weekday in nxrSchSettings.WeekdayList)
+                {
+                    int dayStartUnit = NXRSchRecordingTemplateCtrl.ConvertWeeklyScheduleWeekDayToNXRScheduleWeekDay(weekday) * unitsPerDay;
+                    schedules.Add((dayStartUnit + startUnit) + "," + (dayStartUnit + endUnit - 1) + "," + (int)nxrSchSettings.RecFrameRate + ","
+                        + ConvertNXRRecordingResolutionToNXRValue(nxrSchSettings.RecResolution) + "," + scheduleTypeMask);
+                }
+            }
+            return schedules.ToArray();
+        }
+
         public void Close()
         {
             _isStoppingProcessingThread = true;
