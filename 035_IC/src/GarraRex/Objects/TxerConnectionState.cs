@@ -13,7 +13,11 @@ namespace GarraRex.Objects
         TxerType_VTT_0940SIJN,
         // named by VV's playback view
         GarraRexServer8704FamilyWith8Cams, GarraRexServer8708FamilyWith8Cams, Old_Txer,
-        NVR_XRAY, NVR_XRAY_Mini, NVR_Pro, NVR_PR_Pro, NVR_Mini, NVR_Premier, NVR_Standard
+        NVR_XRAY, NVR_XRAY_Mini, NVR_Pro, NVR_PR_Pro, NVR_Mini, NVR_Premier, NVR_Standard,
+        // the kinds CommonClass.SiteTreeViewManager tells from a site's type and serial prefix
+        TxerVTC, TxerCloud, TxerPanasonic,
+        // the server types of a recorder's cameras that CommonClass.NXRSettingsManager reads and writes as numbers
+        TXERTYPES_MC2000_CH2, TXERTYPES_MC2000_CH4, TXERTYPES_GER, TXERTYPES_GER_SD, TXERTYPES_X100, TXERTYPES_DNR
     }
 
     // For Center Site Connection 

@@ -371,7 +371,10 @@ namespace GarraRex.Objects
   {
     Unknown = -1,
     Manual,
-    Schedule
+    Schedule,
+    // the recording modes a recorder's camera file gives (its "rec" value 1 and 5), read by CommonClass.NXRSettingsManager
+    RECORDING_NORMAL,
+    RECORDING_MOTION_ONLY
   }
   [Serializable]
   public struct OnvifConfiguration
@@ -537,7 +540,10 @@ namespace GarraRex.Objects
     // views, which the site matrix (007) sends no reference picture for
     PLAY_LIST,
     SITE_MATRIX,
-    CAM_VIEW
+    CAM_VIEW,
+    // the Panasonic and Surevision sites, which the site tree lists apart (CommonClass.SiteTreeViewManager)
+    SitePana,
+    SiteSurevision
   }
   public enum SoftwareOperation
   {
