@@ -17,7 +17,7 @@ using AxMeldeLin;
 using QuanoVo;
 
 
-namespace TORTEVIO
+namespace VV
 {
     public partial class SDKContainer
     {
@@ -226,9 +226,9 @@ namespace TORTEVIO
 
         void m_playbackTvtManager_OnMouseDoubleClickedEvent(object sender, int camIdx)
         {
-            if (hn != null)
+            if (OnTvtMouseDoubleClickedEvent != null)
             {
-                hn(this, camIdx);
+                OnTvtMouseDoubleClickedEvent(this, camIdx);
             }
 
         }
@@ -242,14 +242,14 @@ namespace TORTEVIO
 
         void m_playbackTvtManager_OnPlaybackEvent()
         {
-            if (hm != null)
+            if (OnPlaybackEvent != null)
             {
-                hm(this, m_sdkIndex);
+                OnPlaybackEvent(this, m_sdkIndex);
             }
         }
 
         /// <summary>
-        /// Maps playback manager error codes onto the alarm codes passed to ho. Only -2002 gets its
+        /// Maps playback manager error codes onto the alarm codes passed to OnErrorEvent. Only -2002 gets its
         /// own alarm, -2001. Every other code, including unknown ones, becomes -2103.
         /// </summary>
         void m_playbackTvtManager_OnErrorEvent(int errCode)
@@ -265,39 +265,39 @@ namespace TORTEVIO
                 default: alarmType = -2103; break;
             }
 
-            if (ho != null)
+            if (OnErrorEvent != null)
             {
-                ho(this, m_sdkIndex, alarmType, 0);
+                OnErrorEvent(this, m_sdkIndex, alarmType, 0);
             }
 
         }
 
         void m_playbackTvtManager_OnRecordingLogReadyEvent()
         {
-            if (hc != null)
+            if (OnRecordingLogFileGeneratedEvent != null)
             {
-                hc(this);
+                OnRecordingLogFileGeneratedEvent(this);
             }
         }
 
         /// <summary>
-        /// Playback system states: 0 goes to hf, 1 goes to hh, and 4 reapplies text and ratio
-        /// settings before raising hg. States 2 and 3, and any others, are ignored.
+        /// Playback system states: 0 goes to OnDisconnectedEvent, 1 goes to OnConnectingEvent, and 4 reapplies text and ratio
+        /// settings before raising OnConnectedEvent. States 2 and 3, and any others, are ignored.
         /// </summary>
         void m_playbackTvtManager_OnSystemStateChangedEvent(int sysState)
         {
             switch (sysState)
             {
                 case 0:
-                    if (hf != null)
+                    if (OnDisconnectedEvent != null)
                     {
-                        hf(this, m_sdkIndex);
+                        OnDisconnectedEvent(this, m_sdkIndex);
                     }
                     break;
                 case 1:
-                    if (hh != null)
+                    if (OnConnectingEvent != null)
                     {
-                        hh(this, m_sdkIndex);
+                        OnConnectingEvent(this, m_sdkIndex);
                     }
                     break;
                 case 4:
@@ -313,9 +313,9 @@ namespace TORTEVIO
                     {
                         m_playbackTvtManager.SetDisplayVideoRatio(m_displayVideoRatio);
                     }
-                    if (hg != null)
+                    if (OnConnectedEvent != null)
                     {
-                        hg(this, m_sdkIndex);
+                        OnConnectedEvent(this, m_sdkIndex);
                     }
                     break;
                 case 2:
@@ -380,9 +380,9 @@ namespace TORTEVIO
             // Call tvt connect, since tvt connect within an UI control, it has to handle it at UI thread
             if (connectionType == GarraRex.Objects.SiteObj.ConnectionTypes.AutoNAT)
             {
-                if (hh != null)
+                if (OnConnectingEvent != null)
                 {
-                    hh(this, m_sdkIndex);
+                    OnConnectingEvent(this, m_sdkIndex);
                 }
 
                 if (m_uiContext != null)
@@ -415,7 +415,7 @@ namespace TORTEVIO
         /// <summary>
         /// Removes this slot's callbacks from the pack's event group for its camera, frees textures
         /// and the shared display module, drops the URL entry, then clears the frame message and
-        /// raises hf before resetting fields. mUrl and mCurrentCamIndex are read before
+        /// raises OnDisconnectedEvent before resetting fields. mUrl and mCurrentCamIndex are read before
         /// ResetVariables runs, because it may change them.
         /// </summary>
         private void tvtDisconnectProcess()
@@ -457,9 +457,9 @@ namespace TORTEVIO
 
             DisplayMessageInFramePanelCtrl(false, "");
 
-            if (hf != null)
+            if (OnDisconnectedEvent != null)
             {
-                hf(this, m_sdkIndex);
+                OnDisconnectedEvent(this, m_sdkIndex);
             }
             ResetVariables();
         }
@@ -689,13 +689,13 @@ namespace TORTEVIO
                             }
 
 
-                            if (hg != null)
+                            if (OnConnectedEvent != null)
                             {
-                                hg(this, m_sdkIndex);
+                                OnConnectedEvent(this, m_sdkIndex);
                             }
-                            if (hj != null)
+                            if (OnLiveEvent != null)
                             {
-                                hj(this, m_sdkIndex);
+                                OnLiveEvent(this, m_sdkIndex);
                             }
                             if (totalAudioSize > 0)
                             {

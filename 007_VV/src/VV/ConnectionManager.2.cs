@@ -3,24 +3,13 @@ using System;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using GarraRexGUI;
 using CommonClass;
-using SECURITY;
 using MelveTix;
 using LorreVex;
-using TEConfigParser;
-using TEConfigGenerator;
-using PLAYINTERFACE;
-using TEUartParser;
-using ProtocolHandler;
 using LanreTia;
 using ObneTro;
-using GarraRexSDK.HTTPConfig;
 using VV;
-using VV.MultiplexConnection;
 using QuanoVo;
-using VVComponent;
-using VV.ClockController;
 
 #endregion
 
@@ -28,113 +17,8 @@ namespace VV
 {
     public partial class ConnectionManager : IDisposable
     {
-        #region Delegates
-
-        public delegate void EventSuspensionReceivedEvent(EventSuspensionMsg in_msg);
-
-        public delegate void SiteSettingSavedEvent(SiteInfoMsg in_msg);
-
-        public delegate void HDDStateChangedEvent(HDDMsg in_msg);
-
-        public delegate void FootagePasswordProtectionEnableSettingEvent(int in_siteId, bool in_isEnabled);
-        /// <summary>
-        /// These global queries are events that return a value, so with several handlers attached
-        /// the caller only gets the value from the last one.
-        /// </summary>
-        public delegate int GetGlobalIsASiteConnectedEvent(int in_driveBaseSiteId);
-        public delegate int GetGlobalIsASiteConnectingEvent(int in_driveBaseSiteId);
-
-        /// <summary>
-        /// The caller passes the array for the count of each connection type to be written into,
-        /// and the int return is a separate result.
-        /// </summary>
-        public delegate int GetGlobalNumOfConnectionTypeEvent(int in_driveBaseSiteId, int[] ref_numOfConnectionType);
-
-        public delegate int GetGlobalNumOfConnectionEvent(int in_driveBaseSiteId);
-
-
-        public delegate void RequestExternalCamPropertiesReceivedEvent(CamAckTypeEnum in_camAckType, int in_siteID, int in_camID);
-
-
-        public delegate void SetPASettingAck(bool in_ack, int in_siteID, bool in_isPaEnabled, int in_paID);
-
-
-        public delegate void PAChannelReceivedEvent(int in_siteID, int in_itemID);
-
-        public delegate void PresetPointEvent(string in_cameraGUID);
-
-        public delegate void PAStateChangedEvent(bool in_ack, int in_siteID, int in_isPAenabled, int in_paID);
-
-        public delegate void SureLinkExtraInfoEvent(int in_siteId, SureLinkExtraInfoMsg in_sureLinkInfo);
-
-        public delegate void DownloadedPTZDriverEvent(int in_siteID, int in_camID);
-
-        public delegate void AssociatedCamChangedEvent(int in_siteID, int in_camID);
-
-        public delegate void LiveThumbnailReceivedEvent(int in_siteId, byte[] in_liveThumbnail);
-
-        #endregion
-
-        #region Enums
-
-        public enum UnitTypes
-        {
-            SC = 0,
-        }
-
-        public enum DigitalZoomMode
-        {
-            Normal,
-            Smooth,
-        }
-
-        #endregion
-
-
-        #region Fields
-
-        public event EventSuspensionReceivedEvent OnEventSuspensionReceivedEvent;
-
-        public event SiteSettingSavedEvent OnSiteSettingSavedEvent;
-
-        public event HDDStateChangedEvent OnHDDStateChangedEvent;
-
-        public event FootagePasswordProtectionEnableSettingEvent OnFootagePasswordProtectionEnableSettingEvent;
-
-        public event GetGlobalIsASiteConnectedEvent OnGetGlobalIsASiteConnectedEvent;
-        public event GetGlobalIsASiteConnectingEvent OnGetGlobalIsASiteConnectingEvent;
-
-        public event GetGlobalNumOfConnectionTypeEvent OnGetGlobalNumOfConnectionTypeEvent;
-
-        public event GetGlobalNumOfConnectionEvent OnGetGlobalNumOfConnectionEvent;
-
-
-        public event RequestExternalCamPropertiesReceivedEvent OnRequestExternalCamPropertiesReceivedEvent;
-
-
-        public event SetPASettingAck OnSetPASettingAck;
-
-        public event PAChannelReceivedEvent OnPAChannelReceivedEvent;
-
-        public event PresetPointEvent OnPresetPointEvent;
-
-        public event PAStateChangedEvent OnPAStateChangedEvent;
-
-        public event SureLinkExtraInfoEvent OnSureLinkExtraInfoEvent;
-
-        public event DownloadedPTZDriverEvent OnDownloadedPTZDriverEvent;
-
-        public event AssociatedCamChangedEvent OnAssociatedCamChangedEvent;
-
-        public event LiveThumbnailReceivedEvent OnLiveThumbnailReceivedEvent;
-
-        #endregion
-
         #region Properties
 
-        /// <summary>
-        /// The setter keeps any value, and SC is the only value defined.
-        /// </summary>
         public UnitTypes UnitType
         {
             get { return m_unitType; }

@@ -580,9 +580,9 @@ namespace VV
                                                     // slot cleanup still runs.
                                                     try
                                                     {
-                                                        if (fr != null)
+                                                        if (OnConnectionStatusChangedEvent != null)
                                                         {
-                                                            fr(this,
+                                                            OnConnectionStatusChangedEvent(this,
                                                                 sdkConnectionInfo.CurrentSiteID,
                                                                 sdkConnectionInfo.CurrentCamIndex,
                                                                 SDKConnection.ConnectionState.Disconnected, sdkIndex);
@@ -667,9 +667,9 @@ namespace VV
                                                     // around the whole loop.
                                                     Monitor.Exit(m_lockMappingTableReadWrite);
 
-                                                    if (fr != null)
+                                                    if (OnConnectionStatusChangedEvent != null)
                                                     {
-                                                        fr(this,
+                                                        OnConnectionStatusChangedEvent(this,
                                                             sdkConnectionInfo.CurrentSiteID,
                                                             sdkConnectionInfo.CurrentCamIndex,
                                                             SDKConnection.ConnectionState.Disconnected, sdkIndex);
@@ -744,8 +744,8 @@ namespace VV
                                                     Monitor.Exit(m_lockMappingTableReadWrite);
                                                     try
                                                     {
-                                                        if (fr != null)
-                                                            fr(this,
+                                                        if (OnConnectionStatusChangedEvent != null)
+                                                            OnConnectionStatusChangedEvent(this,
                                                                 sdkConnectionInfo.CurrentSiteID,
                                                                 sdkConnectionInfo.CurrentCamIndex,
                                                                 SDKConnection.ConnectionState.Disconnected, sdkIndex);
@@ -851,8 +851,8 @@ namespace VV
                             // the event arrived.
                             Monitor.Exit(m_lockMappingTableReadWrite);
 
-                            if (fr != null)
-                                fr(this, siteID, camID, SDKConnection.ConnectionState.Connecting, sdkIndex);
+                            if (OnConnectionStatusChangedEvent != null)
+                                OnConnectionStatusChangedEvent(this, siteID, camID, SDKConnection.ConnectionState.Connecting, sdkIndex);
 
                             Monitor.Enter(m_lockMappingTableReadWrite);
 
@@ -888,8 +888,8 @@ namespace VV
                         string siteID = sdkConnectionInfo.CurrentSiteID;
                         int camID = sdkConnectionInfo.CurrentCamIndex;
                         Monitor.Exit(m_lockMappingTableReadWrite);
-                        if (fr != null)
-                            fr(this, siteID, camID, SDKConnection.ConnectionState.Live, sdkIndex);
+                        if (OnConnectionStatusChangedEvent != null)
+                            OnConnectionStatusChangedEvent(this, siteID, camID, SDKConnection.ConnectionState.Live, sdkIndex);
                         Monitor.Enter(m_lockMappingTableReadWrite);
                         break;
                     }
@@ -921,8 +921,8 @@ namespace VV
 
                         Monitor.Exit(m_lockMappingTableReadWrite);
 
-                        if (fr != null)
-                            fr(this, siteID,
+                        if (OnConnectionStatusChangedEvent != null)
+                            OnConnectionStatusChangedEvent(this, siteID,
                                 camID,
                                 SDKConnection.ConnectionState.Connected, sdkIndex);
 

@@ -61,19 +61,19 @@ namespace VV
                                 #region None
                                 case SDKConnection.RequestConnectionState.None:
                                     {
-                                        // The lock is released around fr so a subscriber can call
+                                        // The lock is released around OnConnectionStatusChangedEvent so a subscriber can call
                                         // back into this manager without deadlocking. It must be
                                         // taken again before the entry is touched, because the
                                         // finally always calls Monitor.Exit once.
                                         Monitor.Exit(m_lockMappingTableReadWrite);
-                                        if (fr != null)
+                                        if (OnConnectionStatusChangedEvent != null)
                                         {
-                                            fr(this, currentSiteID, currentCamIndex, SDKConnection.ConnectionState.Disconnected, sdkIndex);
+                                            OnConnectionStatusChangedEvent(this, currentSiteID, currentCamIndex, SDKConnection.ConnectionState.Disconnected, sdkIndex);
                                         }
                                         Monitor.Enter(m_lockMappingTableReadWrite);
                                         m_sdkConnectionInfoList[i].CurrentConnectionState = SDKConnection.ConnectionState.Disconnected;
                                         // Read again after the lock is retaken, because the entry
-                                        // may have changed while fr ran.
+                                        // may have changed while OnConnectionStatusChangedEvent ran.
                                         string redialSiteID = m_sdkConnectionInfoList[i].CurrentSiteID;
                                         int redialCamIndex = m_sdkConnectionInfoList[i].CurrentCamIndex;
                                         // With no pending request, the slot is freed completely
@@ -132,9 +132,9 @@ namespace VV
                                 // to dial it.
                                 case SDKConnection.RequestConnectionState.DisconnectingAndWaitForConnect:
                                     Monitor.Exit(m_lockMappingTableReadWrite);
-                                    if (fr != null)
+                                    if (OnConnectionStatusChangedEvent != null)
                                     {
-                                        fr(this, currentSiteID, currentCamIndex, SDKConnection.ConnectionState.Disconnected, sdkIndex);
+                                        OnConnectionStatusChangedEvent(this, currentSiteID, currentCamIndex, SDKConnection.ConnectionState.Disconnected, sdkIndex);
                                     }
                                     Monitor.Enter(m_lockMappingTableReadWrite);
                                     m_sdkConnectionInfoList[i].CurrentConnectionState = SDKConnection.ConnectionState.Disconnected;
@@ -156,9 +156,9 @@ namespace VV
                                 case SDKConnection.RequestConnectionState.WaitForDisconnectAndConnectOther:
                                     m_sdkConnectionInfoList[i].CurrentRequestConnectionState = SDKConnection.RequestConnectionState.WaitForConnect;
                                     Monitor.Exit(m_lockMappingTableReadWrite);
-                                    if (fr != null)
+                                    if (OnConnectionStatusChangedEvent != null)
                                     {
-                                        fr(this, currentSiteID, currentCamIndex, SDKConnection.ConnectionState.Disconnected, sdkIndex);
+                                        OnConnectionStatusChangedEvent(this, currentSiteID, currentCamIndex, SDKConnection.ConnectionState.Disconnected, sdkIndex);
                                     }
                                     Monitor.Enter(m_lockMappingTableReadWrite);
                                     m_sdkConnectionInfoList[i].CurrentConnectionState = SDKConnection.ConnectionState.Disconnected;
@@ -180,9 +180,9 @@ namespace VV
                                     m_sdkConnectionInfoList[i].CurrentRequestConnectionState = SDKConnection.RequestConnectionState.None;
                                     AsyncLogWriter.logMessage(this, "SDK[" + m_sdkConnectionInfoList[i].SDKIndex + "] Wait for disconnect=" + m_sdkConnectionInfoList[i].CurrentRequestConnectionState);
                                     Monitor.Exit(m_lockMappingTableReadWrite);
-                                    if (fr != null)
+                                    if (OnConnectionStatusChangedEvent != null)
                                     {
-                                        fr(this, currentSiteID, currentCamIndex, SDKConnection.ConnectionState.Disconnected, sdkIndex);
+                                        OnConnectionStatusChangedEvent(this, currentSiteID, currentCamIndex, SDKConnection.ConnectionState.Disconnected, sdkIndex);
                                     }
                                     Monitor.Enter(m_lockMappingTableReadWrite);
                                     m_sdkConnectionInfoList[i].CurrentConnectionState = SDKConnection.ConnectionState.Disconnected;
@@ -217,12 +217,12 @@ namespace VV
                             // Warning message when no site is connected
                             //
                             if (m_unitType == UnitTypes.Event &&
-                                gg != null &&
+                                OnNoSiteIsConnectedOrTryToConnectEvent != null &&
                                 !GetIsAnySiteConnectedOrTryToConnect())
                             {
                                 // Event units warn once the last site has gone and nothing is
                                 // trying to connect any more.
-                                gg(this);
+                                OnNoSiteIsConnectedOrTryToConnectEvent(this);
                             }
                             break;
                         }
@@ -241,11 +241,11 @@ namespace VV
                                 // Send cross process command to close cross process connection
                                 //
                                 Monitor.Exit(m_lockMappingTableReadWrite);
-                                // gi is called without the lock for the same reentrancy reason as
-                                // fr.
-                                if (gi != null)
+                                // OnDialbackAuthenticationRequestDisconnectedEvent is called without the lock for the same reentrancy reason as
+                                // OnConnectionStatusChangedEvent.
+                                if (OnDialbackAuthenticationRequestDisconnectedEvent != null)
                                 {
-                                    gi(this, sdkIndex);
+                                    OnDialbackAuthenticationRequestDisconnectedEvent(this, sdkIndex);
                                 }
                                 Monitor.Enter(m_lockMappingTableReadWrite);
                             }
@@ -279,7 +279,7 @@ namespace VV
 
         /// <summary>
         /// Maps an error code from the slot's SDK control to a ConnectionError and reports it
-        /// through fq. Only the first error per site ID is reported until that site's entry leaves
+        /// through OnConnectionError. Only the first error per site ID is reported until that site's entry leaves
         /// m_sdkConnectionErrorInfoList.
         /// </summary>
         private void ConnectionManager_OnErrorEvent(object sender, int sdkIndex, short errorCode, short blackout_period)
@@ -376,9 +376,9 @@ namespace VV
                                         if (m_sdkConnectionInfoList[i].IsNeedToShowErrorMessage)
                                         {
                                             Monitor.Exit(m_lockMappingTableReadWrite);
-                                            if (fq != null)
+                                            if (OnConnectionError != null)
                                             {
-                                                fq(this, siteID, camIndex, sdkIndex, ConnectionError.CannotConnect);
+                                                OnConnectionError(this, siteID, camIndex, sdkIndex, ConnectionError.CannotConnect);
                                             }
                                             Monitor.Enter(m_lockMappingTableReadWrite);
                                         }
@@ -390,9 +390,9 @@ namespace VV
                                     {
                                         m_sdkConnectionInfoList[i].IsNeedToShowErrorMessage = true;
                                         Monitor.Exit(m_lockMappingTableReadWrite);
-                                        if (fq != null)
+                                        if (OnConnectionError != null)
                                         {
-                                            fq(this, siteID, camIndex, sdkIndex, ConnectionError.DuplicatedLogin);
+                                            OnConnectionError(this, siteID, camIndex, sdkIndex, ConnectionError.DuplicatedLogin);
                                         }
                                         Monitor.Enter(m_lockMappingTableReadWrite);
                                         break;
@@ -401,9 +401,9 @@ namespace VV
                                     {
                                         m_sdkConnectionInfoList[i].IsNeedToShowErrorMessage = true;
                                         Monitor.Exit(m_lockMappingTableReadWrite);
-                                        if (fq != null)
+                                        if (OnConnectionError != null)
                                         {
-                                            fq(this, siteID, camIndex, sdkIndex, ConnectionError.NoAccessToday);
+                                            OnConnectionError(this, siteID, camIndex, sdkIndex, ConnectionError.NoAccessToday);
                                         }
                                         Monitor.Enter(m_lockMappingTableReadWrite);
                                         break;
@@ -412,9 +412,9 @@ namespace VV
                                     {
                                         m_sdkConnectionInfoList[i].IsNeedToShowErrorMessage = true;
                                         Monitor.Exit(m_lockMappingTableReadWrite);
-                                        if (fq != null)
+                                        if (OnConnectionError != null)
                                         {
-                                            fq(this, siteID, camIndex, sdkIndex, ConnectionError.InvalidTransmitterRegCheck);
+                                            OnConnectionError(this, siteID, camIndex, sdkIndex, ConnectionError.InvalidTransmitterRegCheck);
                                         }
                                         Monitor.Enter(m_lockMappingTableReadWrite);
                                         break;
@@ -423,9 +423,9 @@ namespace VV
                                     {
                                         m_sdkConnectionInfoList[i].IsNeedToShowErrorMessage = true;
                                         Monitor.Exit(m_lockMappingTableReadWrite);
-                                        if (fq != null)
+                                        if (OnConnectionError != null)
                                         {
-                                            fq(this, siteID, camIndex, sdkIndex, ConnectionError.UnsupportedTransmitter);
+                                            OnConnectionError(this, siteID, camIndex, sdkIndex, ConnectionError.UnsupportedTransmitter);
                                         }
                                         Monitor.Enter(m_lockMappingTableReadWrite);
                                         break;
@@ -434,9 +434,9 @@ namespace VV
                                     {
                                         m_sdkConnectionInfoList[i].IsNeedToShowErrorMessage = true;
                                         Monitor.Exit(m_lockMappingTableReadWrite);
-                                        if (fq != null)
+                                        if (OnConnectionError != null)
                                         {
-                                            fq(this, siteID, camIndex, sdkIndex, ConnectionError.WrongAccessMode);
+                                            OnConnectionError(this, siteID, camIndex, sdkIndex, ConnectionError.WrongAccessMode);
                                         }
                                         Monitor.Enter(m_lockMappingTableReadWrite);
                                         break;
@@ -447,9 +447,9 @@ namespace VV
                                     {
                                         m_sdkConnectionInfoList[i].IsNeedToShowErrorMessage = true;
                                         Monitor.Exit(m_lockMappingTableReadWrite);
-                                        if (fq != null)
+                                        if (OnConnectionError != null)
                                         {
-                                            fq(this, siteID, camIndex, sdkIndex, ConnectionError.IncorrectUsernameOrPassword);
+                                            OnConnectionError(this, siteID, camIndex, sdkIndex, ConnectionError.IncorrectUsernameOrPassword);
                                         }
                                         Monitor.Enter(m_lockMappingTableReadWrite);
                                         break;
@@ -461,9 +461,9 @@ namespace VV
                                         m_sdkConnectionInfoList[i].IsNeedToRedial = false;
                                         m_sdkConnectionInfoList[i].IsNeedToShowErrorMessage = true;
                                         Monitor.Exit(m_lockMappingTableReadWrite);
-                                        if (fq != null)
+                                        if (OnConnectionError != null)
                                         {
-                                            fq(this, siteID, camIndex, sdkIndex, ConnectionError.SerialNoNotMatch);
+                                            OnConnectionError(this, siteID, camIndex, sdkIndex, ConnectionError.SerialNoNotMatch);
                                         }
                                         Monitor.Enter(m_lockMappingTableReadWrite);
                                         break;
@@ -472,9 +472,9 @@ namespace VV
                                     {
                                         m_sdkConnectionInfoList[i].IsNeedToShowErrorMessage = true;
                                         Monitor.Exit(m_lockMappingTableReadWrite);
-                                        if (fq != null)
+                                        if (OnConnectionError != null)
                                         {
-                                            fq(this, siteID, camIndex, sdkIndex, ConnectionError.SureLinkExpired);
+                                            OnConnectionError(this, siteID, camIndex, sdkIndex, ConnectionError.SureLinkExpired);
                                         }
                                         Monitor.Enter(m_lockMappingTableReadWrite);
                                         break;
@@ -498,9 +498,9 @@ namespace VV
                                 case ConnectionError.InvalidVideoConfiguration:
                                     m_sdkConnectionInfoList[i].IsNeedToShowErrorMessage = true;
                                     Monitor.Exit(m_lockMappingTableReadWrite);
-                                    if (fq != null)
+                                    if (OnConnectionError != null)
                                     {
-                                        fq(this, siteID, camIndex, sdkIndex, ConnectionError.InvalidVideoConfiguration);
+                                        OnConnectionError(this, siteID, camIndex, sdkIndex, ConnectionError.InvalidVideoConfiguration);
                                     }
                                     Monitor.Enter(m_lockMappingTableReadWrite);
                                     break;
@@ -508,9 +508,9 @@ namespace VV
                                 case ConnectionError.RtspError:
                                     m_sdkConnectionInfoList[i].IsNeedToShowErrorMessage = true;
                                     Monitor.Exit(m_lockMappingTableReadWrite);
-                                    if (fq != null)
+                                    if (OnConnectionError != null)
                                     {
-                                        fq(this, siteID, camIndex, sdkIndex, ConnectionError.RtspError);
+                                        OnConnectionError(this, siteID, camIndex, sdkIndex, ConnectionError.RtspError);
                                     }
                                     Monitor.Enter(m_lockMappingTableReadWrite);
                                     break;
@@ -518,9 +518,9 @@ namespace VV
                                 case ConnectionError.DecoderError:
                                     m_sdkConnectionInfoList[i].IsNeedToShowErrorMessage = true;
                                     Monitor.Exit(m_lockMappingTableReadWrite);
-                                    if (fq != null)
+                                    if (OnConnectionError != null)
                                     {
-                                        fq(this, siteID, camIndex, sdkIndex, ConnectionError.DecoderError);
+                                        OnConnectionError(this, siteID, camIndex, sdkIndex, ConnectionError.DecoderError);
                                     }
                                     Monitor.Enter(m_lockMappingTableReadWrite);
                                     break;
@@ -528,9 +528,9 @@ namespace VV
                                 case ConnectionError.StreamTimeOut:
                                     m_sdkConnectionInfoList[i].IsNeedToShowErrorMessage = true;
                                     Monitor.Exit(m_lockMappingTableReadWrite);
-                                    if (fq != null)
+                                    if (OnConnectionError != null)
                                     {
-                                        fq(this, siteID, camIndex, sdkIndex, ConnectionError.StreamTimeOut);
+                                        OnConnectionError(this, siteID, camIndex, sdkIndex, ConnectionError.StreamTimeOut);
                                     }
                                     Monitor.Enter(m_lockMappingTableReadWrite);
                                     break;
@@ -538,9 +538,9 @@ namespace VV
                                 case ConnectionError.CannotConnect:
                                     m_sdkConnectionInfoList[i].IsNeedToShowErrorMessage = true;
                                     Monitor.Exit(m_lockMappingTableReadWrite);
-                                    if (fq != null)
+                                    if (OnConnectionError != null)
                                     {
-                                        fq(this, siteID, camIndex, sdkIndex, ConnectionError.CannotConnect);
+                                        OnConnectionError(this, siteID, camIndex, sdkIndex, ConnectionError.CannotConnect);
                                     }
                                     Monitor.Enter(m_lockMappingTableReadWrite);
                                     break;
@@ -548,9 +548,9 @@ namespace VV
                                 case ConnectionError.IncorrectUsernameOrPassword:
                                     m_sdkConnectionInfoList[i].IsNeedToShowErrorMessage = true;
                                     Monitor.Exit(m_lockMappingTableReadWrite);
-                                    if (fq != null)
+                                    if (OnConnectionError != null)
                                     {
-                                        fq(this, siteID, camIndex, sdkIndex, ConnectionError.IncorrectUsernameOrPassword);
+                                        OnConnectionError(this, siteID, camIndex, sdkIndex, ConnectionError.IncorrectUsernameOrPassword);
                                     }
                                     Monitor.Enter(m_lockMappingTableReadWrite);
                                     break;
@@ -558,9 +558,9 @@ namespace VV
                                 case ConnectionError.Unknown:
                                     m_sdkConnectionInfoList[i].IsNeedToShowErrorMessage = true;
                                     Monitor.Exit(m_lockMappingTableReadWrite);
-                                    if (fq != null)
+                                    if (OnConnectionError != null)
                                     {
-                                        fq(this, siteID, camIndex, sdkIndex, ConnectionError.Unknown);
+                                        OnConnectionError(this, siteID, camIndex, sdkIndex, ConnectionError.Unknown);
                                     }
                                     Monitor.Enter(m_lockMappingTableReadWrite);
                                     break;
@@ -869,7 +869,7 @@ namespace VV
                     }
                 }
             }
-            // Called outside the lock, because it signals the worker thread and raises fo.
+            // Called outside the lock, because it signals the worker thread and raises OnUpdateConnectionEvent.
             UpdateConnection();
         }
         #endregion
@@ -925,11 +925,11 @@ namespace VV
             //
             // Call the notification event
             //
-            if (fo != null)
+            if (OnUpdateConnectionEvent != null)
             {
                 // Raised after the worker has been signalled, whether the update later succeeds or
                 // not.
-                fo(this);
+                OnUpdateConnectionEvent(this);
             }
             #endregion
         }

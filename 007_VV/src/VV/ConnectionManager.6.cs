@@ -357,12 +357,12 @@ namespace VV
                         siteID = errorInfo.siteID;
                         m_sdkConnectionErrorInfoList.Remove(errorInfo);
                         // Resetting index to -1 after Remove restarts from the head, which empties
-                        // the whole list one entry at a time. gj is raised once for each removed
+                        // the whole list one entry at a time. OnConnectionErrorUpdatedEvent is raised once for each removed
                         // site with false.
                         index = -1;
-                        if (gj != null)
+                        if (OnConnectionErrorUpdatedEvent != null)
                         {
-                            gj(this, siteID, false);
+                            OnConnectionErrorUpdatedEvent(this, siteID, false);
                         }
                     }
                 }

@@ -71,7 +71,7 @@ namespace VV
                                     if (Convert.ToInt32(sdkConnErrInfo.siteID) == Convert.ToInt32(sdkConn.CurrentSiteID))
                                     {
                                         m_sdkConnectionErrorInfoList.Remove(sdkConnErrInfo);
-                                        if (gj != null) gj(this, sdkConn.CurrentSiteID, false);
+                                        if (OnConnectionErrorUpdatedEvent != null) OnConnectionErrorUpdatedEvent(this, sdkConn.CurrentSiteID, false);
                                         // Only the first error entry for the site is removed here,
                                         // unlike in DisconnectCamByCamID and
                                         // DisconnectSiteBySiteID.
@@ -201,9 +201,9 @@ namespace VV
                         if (Convert.ToInt32(sdkConnErrInfo.siteID) == Convert.ToInt32(siteID))
                         {
                             m_sdkConnectionErrorInfoList.Remove(sdkConnErrInfo);
-                            if (gj != null) gj(this, siteID, false);
+                            if (OnConnectionErrorUpdatedEvent != null) OnConnectionErrorUpdatedEvent(this, siteID, false);
                             // Restarting at index 0 means one call clears every error entry for
-                            // the site, and the gj callback runs once for each entry removed.
+                            // the site, and the OnConnectionErrorUpdatedEvent callback runs once for each entry removed.
                             i = -1; // start check again, must be -1, since i++, 0++ is 1 already
                         }
                     }
@@ -296,11 +296,11 @@ namespace VV
                         if (Convert.ToInt32(sdkConnErrInfo.siteID) == Convert.ToInt32(siteID))
                         {
                             m_sdkConnectionErrorInfoList.Remove(sdkConnErrInfo);
-                            // Same restart: all error entries for the site are removed and gj is
+                            // Same restart: all error entries for the site are removed and OnConnectionErrorUpdatedEvent is
                             // raised for each one. The order of the two lines does not matter
                             // because i is only read after the loop's i++.
                             i = -1;// start check again, must be -1, since i++, 0++ is 1 already
-                            if (gj != null) gj(this, siteID, false);
+                            if (OnConnectionErrorUpdatedEvent != null) OnConnectionErrorUpdatedEvent(this, siteID, false);
                         }
                     }
                 }
@@ -409,7 +409,7 @@ namespace VV
                                     if (Convert.ToInt32(sdkConnErrInfo.siteID) == Convert.ToInt32(sdkConn.CurrentSiteID))
                                     {
                                         m_sdkConnectionErrorInfoList.Remove(sdkConnErrInfo);
-                                        if (gj != null) gj(this, sdkConn.CurrentSiteID, false);
+                                        if (OnConnectionErrorUpdatedEvent != null) OnConnectionErrorUpdatedEvent(this, sdkConn.CurrentSiteID, false);
                                         break;
                                     }
                                 }
@@ -663,30 +663,30 @@ namespace VV
             return false;
         }
         /// <summary>
-        /// The answer comes from the go handler. It is false when no handler is attached.
+        /// The answer comes from the OnGetGlobalIsASiteConnectedEvent handler. It is false when no handler is attached.
         /// </summary>
         public bool GetGlobalIsASiteConnected(string siteID)
         {
             bool isConnected = false;
-            if (go != null) go(this, siteID, ref isConnected);
+            if (OnGetGlobalIsASiteConnectedEvent != null) OnGetGlobalIsASiteConnectedEvent(this, siteID, ref isConnected);
             return isConnected;
         }
         /// <summary>
-        /// The answer comes from the gp handler. It defaults to false when none is attached.
+        /// The answer comes from the OnGetGlobalIsASiteConnectingEvent handler. It defaults to false when none is attached.
         /// </summary>
         public bool GetGlobalIsASiteConnecting(string siteID)
         {
             bool isConnecting = false;
-            if (gp != null) gp(this, siteID, ref isConnecting);
+            if (OnGetGlobalIsASiteConnectingEvent != null) OnGetGlobalIsASiteConnectingEvent(this, siteID, ref isConnecting);
             return isConnecting;
         }
         /// <summary>
-        /// The count comes from the gq handler. It is 0 when no handler is attached.
+        /// The count comes from the OnGetGlobalNumOfConnectionTypeEvent handler. It is 0 when no handler is attached.
         /// </summary>
         public int GetGlobalNumOfConnectionType(SiteType siteType) 
         {
             int numOfConnection = 0;
-            if (gq != null) gq(this, siteType, ref numOfConnection);
+            if (OnGetGlobalNumOfConnectionTypeEvent != null) OnGetGlobalNumOfConnectionTypeEvent(this, siteType, ref numOfConnection);
             return numOfConnection;
         }
         public bool GetIsASiteConnected(string siteID)

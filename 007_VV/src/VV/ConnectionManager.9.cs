@@ -281,13 +281,13 @@ namespace VV {
         }
 
         /// <summary>
-        /// The count is filled in through the ref argument and stays 0 when gr is null.
+        /// The count is filled in through the ref argument and stays 0 when OnGetGlobalNumOfConnectionEvent is null.
         /// </summary>
         private int GetGlobalNumOfConnection(string siteID) {
             int gsum = 0;
 
-            if (gr != null) {
-                gr(this, siteID, ref gsum);
+            if (OnGetGlobalNumOfConnectionEvent != null) {
+                OnGetGlobalNumOfConnectionEvent(this, siteID, ref gsum);
 
             }
 

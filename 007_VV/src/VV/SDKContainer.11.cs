@@ -187,13 +187,13 @@ namespace VV
                     // A negative result is logged whether the failed call was a recall or a set.
                     if (resultCode < 0)
                         MelveTix.AsyncLogWriter.logError(this, "reset ptz preset point fail", MelveTix.AsyncLogWriter.DebugFilterTypes.PTZ, MelveTix.AsyncLogWriter.DebugFilterLevels.Error);
-                    // Only Set reports completion through hq. Recall gives the caller no result.
+                    // Only Set reports completion through OnPresetPointEvent. Recall gives the caller no result.
                     if (presetControlType == PresetControlTypes.Set)
-                        if (hq != null)
-                            hq(this, this.m_sdkIndex, (resultCode < 0 ? false : true), PresetControlTypes.Set);
+                        if (OnPresetPointEvent != null)
+                            OnPresetPointEvent(this, this.m_sdkIndex, (resultCode < 0 ? false : true), PresetControlTypes.Set);
                     break;
                 case Type.GarraRexOnvif:
-                    // These calls return nothing, so resultCode stays 0 and hq always reports
+                    // These calls return nothing, so resultCode stays 0 and OnPresetPointEvent always reports
                     // success.
                     resultCode = 0;
                     // Recall is routed to SetPTZPresetSet and Set to SetPTZPresetRecall, with the
@@ -203,8 +203,8 @@ namespace VV
                     else if (presetControlType == PresetControlTypes.Set)//Program PTZ
                         m_onvifInterfaceManagerEx.SetPTZPresetRecall(presetID - 1);
                     if (presetControlType == PresetControlTypes.Set)
-                        if (hq != null)
-                            hq(this, this.m_sdkIndex, (resultCode < 0 ? false : true), PresetControlTypes.Set);
+                        if (OnPresetPointEvent != null)
+                            OnPresetPointEvent(this, this.m_sdkIndex, (resultCode < 0 ? false : true), PresetControlTypes.Set);
                     break;
                 case Type.MPClient:
                     resultCode = 0;
@@ -214,12 +214,12 @@ namespace VV
                     else if (presetControlType == PresetControlTypes.Set)//Program PTZ
                         m_mpClientManager.SetPTZPresetRecall(presetID - 1);
                     if (presetControlType == PresetControlTypes.Set)
-                        if (hq != null)
-                            hq(this, this.m_sdkIndex, (resultCode < 0 ? false : true), PresetControlTypes.Set);
+                        if (OnPresetPointEvent != null)
+                            OnPresetPointEvent(this, this.m_sdkIndex, (resultCode < 0 ? false : true), PresetControlTypes.Set);
                     break;
                 // The camera is converted to 0-based (camId 1 becomes 0). The preset stays 1-based
                 // when GetIsMPUsingTvtSdk() is true and becomes 0-based otherwise. Set does not
-                // notify hq in this branch.
+                // notify OnPresetPointEvent in this branch.
                 case Type.TvtSdk:
                     TvtSdkPackList.TvtPack tvtp = this.GetTvtPack(this.m_tvtSdkPackList);
                     if (tvtp != null)

@@ -285,7 +285,7 @@ namespace VV
 
             // The decoded message and extra info are collected for any non-zero error, including
             // positive ones. A positive error can still take the connect path, where the VMS case
-            // hands these texts to the hp handler.
+            // hands these texts to the OnSureLinkExtraInfoEvent handler.
             if (slinkLastError != 0)
             {
                 CommonClass.SureLinkDecoder.DecodeSureLinkResponseEx(slinkEng.getExpiryDay(), ref message, ref extraInfo);
@@ -304,13 +304,13 @@ namespace VV
                     case Type.GarraRexVMS:
                         {
                             // The texts are non-empty only when the resolver reported a non-zero
-                            // error. They are passed to the hp handler before connecting, and the
+                            // error. They are passed to the OnSureLinkExtraInfoEvent handler before connecting, and the
                             // connection is still attempted.
                             if (message != "" || extraInfo != "")
                             {
-                                if (hp != null)
+                                if (OnSureLinkExtraInfoEvent != null)
                                 {
-                                    hp(this, m_sdkIndex, message, extraInfo);
+                                    OnSureLinkExtraInfoEvent(this, m_sdkIndex, message, extraInfo);
                                 }
                             }
 
@@ -371,11 +371,11 @@ namespace VV
                         break;
                     case Type.TvtSdk:
                         {
-                            // The hh handler is raised before the connect is posted, so listeners
+                            // The OnConnectingEvent handler is raised before the connect is posted, so listeners
                             // see it ahead of the TVT connection attempt.
-                            if (hh != null)
+                            if (OnConnectingEvent != null)
                             {
-                                hh(this, m_sdkIndex);
+                                OnConnectingEvent(this, m_sdkIndex);
                             }
 
                             string url2 = ip + ":" + port;

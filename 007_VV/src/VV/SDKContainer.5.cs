@@ -721,9 +721,9 @@ namespace VV
 
         private void SDKContainer_TS_on_100_fps_recording_received(object sender, _DGarraRex_VMSEvents_TS_on_100_fps_recording_receivedEvent e)
         {
-            if (this.he != null)
+            if (this.OnRequested100FrameModeEvent != null)
             {
-                this.he(sender, Convert.ToBoolean(e.is_100_fps_recording));
+                this.OnRequested100FrameModeEvent(sender, Convert.ToBoolean(e.is_100_fps_recording));
             }
         }
         /// <summary>

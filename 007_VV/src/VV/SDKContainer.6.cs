@@ -28,16 +28,16 @@ namespace VV
             int iStartMonth = int.Parse(e.start_date_time.Substring(16, 2));
             int iStartYear = int.Parse(e.start_date_time.Substring(19, 4));
             DateTime startDateTime = new DateTime(iStartYear, iStartMonth, iStartDay, iStartHour, iStartMinute, iStartSecond, iStartMilliSecond); 
-            if (this.ComPortRunTimeDataRecieved != null)
+            if (this.iz != null)
             {
                 if (((e.cam_num >= 0) && (e.cam_num < Global.MAX_NUM_OF_CAMERA)) && (m_camNameList != null))
                 {
-                    this.ComPortRunTimeDataRecieved(m_sdkIndex, (SearchDataInfoTypes)e.type, e.cam_num, m_camNameList[e.cam_num], (e.source_type == 0 ? true : false), startDateTime, e.data);
+                    this.iz(m_sdkIndex, (SearchDataInfoTypes)e.type, e.cam_num, m_camNameList[e.cam_num], (e.source_type == 0 ? true : false), startDateTime, e.data);
                 }
                 else
                 {
                     this.GetCamName();
-                    this.ComPortRunTimeDataRecieved(m_sdkIndex, (SearchDataInfoTypes)e.type, 0, "", (e.source_type == 0 ? true : false), startDateTime, e.data);
+                    this.iz(m_sdkIndex, (SearchDataInfoTypes)e.type, 0, "", (e.source_type == 0 ? true : false), startDateTime, e.data);
                 }
             }
             if (m_comPortRunTimeDataHistory.Length >= MAX_COM_PORT_DATA)
@@ -61,9 +61,9 @@ namespace VV
             int iStartYear = int.Parse(e.datetime.Substring(15, 4));
             DateTime eventTime = new DateTime(iStartYear, iStartMonth, iStartDay, iStartHour, iStartMinute, iStartSecond);
 
-            if (this.GarraRexEventSeeked != null)
+            if (this.OnPlaybackEventStateChangedEvent != null)
             {
-                this.GarraRexEventSeeked(this, (FenriNia.FenriNia.EventTypes)e.eventid, e.srcID, (FenriNia.FenriNia.EventStatus)(int)e.state, eventTime, this.SDKIndex);
+                this.OnPlaybackEventStateChangedEvent(this, (FenriNia.FenriNia.EventTypes)e.eventid, e.srcID, (FenriNia.FenriNia.EventStatus)(int)e.state, eventTime, this.SDKIndex);
             }
         }
 
@@ -73,9 +73,9 @@ namespace VV
             {
                 this.m_camNameList = e.cam_name_list.Split('\n');
             }
-            if (this.CamNameReceived != null)
+            if (this.iy != null)
             {
-                this.CamNameReceived(this, this.m_sdkIndex, m_camNameList);
+                this.iy(this, this.m_sdkIndex, m_camNameList);
             }
         }
 
@@ -83,9 +83,9 @@ namespace VV
         {
             AsyncLogWriter.logMessage((Object)this, "Log finished, traceLogType="+e.req_log_type);
             Console.WriteLine("Log finished, traceLogType="+e.req_log_type);
-            if (this.TraceLogReceived != null)
+            if (this.iu != null)
             {
-                this.TraceLogReceived(this, this.m_sdkIndex, (TraceLogType)e.req_log_type);
+                this.iu(this, this.m_sdkIndex, (TraceLogType)e.req_log_type);
             }
         }
 
@@ -127,9 +127,9 @@ namespace VV
                 }
             }
 
-            if (this.GarraRexAccountRightReceived != null)
+            if (this.ir != null)
             {
-                this.GarraRexAccountRightReceived(this, this.m_sdkIndex, this.m_garraRexAccountRight);
+                this.ir(this, this.m_sdkIndex, this.m_garraRexAccountRight);
             }
         }
 
@@ -180,9 +180,9 @@ namespace VV
                 }
             }
 
-            if (this.GarraRexAccountRightReceived != null)
+            if (this.ir != null)
             {
-                this.GarraRexAccountRightReceived(this, this.m_sdkIndex, this.m_garraRexAccountRight);
+                this.ir(this, this.m_sdkIndex, this.m_garraRexAccountRight);
             }
         }
 
@@ -286,26 +286,26 @@ namespace VV
                     saturationDefaultValue = e.saturationDefaultValue;
                 }
 
-                if (this.GarraRexCameraBcsReceived != null)
+                if (this.iq != null)
                 {
-                    this.GarraRexCameraBcsReceived(this, m_sdkIndex, brightness, brightnessMaxValue, brightnessMinValue, brightnessDefaultValue, constrast, constrastMaxValue, constrastMinValue, constrastDefaultValue, saturation, saturationMaxValue, saturationMinValue, saturationDefaultValue);
+                    this.iq(this, m_sdkIndex, brightness, brightnessMaxValue, brightnessMinValue, brightnessDefaultValue, constrast, constrastMaxValue, constrastMinValue, constrastDefaultValue, saturation, saturationMaxValue, saturationMinValue, saturationDefaultValue);
                 }
             }
         }
 
         private void SDKContainer_TS_on_footage_extraction_confirm(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_footage_extraction_confirmEvent e)
         {
-            if (this.FootageExtractionConfirmed != null)
+            if (this.io != null)
             {
-                this.FootageExtractionConfirmed(this, ref e.accept, e.begin_date_time, e.end_date_time, e.size);
+                this.io(this, ref e.accept, e.begin_date_time, e.end_date_time, e.size);
             }
         }
 
         private void SDKContainer_TS_on_footage_progress_info(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_footage_progress_infoEvent e)
         {
-            if (this.ProgressInfoReceived != null)
+            if (this.im != null)
             {
-                this.ProgressInfoReceived(this, e.progress_type, e.progress_percentage, e.downloading_file_name, e.downloading_file_percentage);
+                this.im(this, e.progress_type, e.progress_percentage, e.downloading_file_name, e.downloading_file_percentage);
             }
         }
 
@@ -377,25 +377,25 @@ namespace VV
             }
             if ((m_lastSDKState == SDKState.Connected) || (m_lastSDKState == SDKState.Live))
             {
-                if (CamAssList != null)
+                if (ju != null)
                 {
-                    this.CamAssList(this);
+                    this.ju(this);
                 }
             }
         }
 
         void SDKContainer_nxm_on_mouse_leave(object sender, EventArgs e)
         {
-            if (this.MouseOutSide != null)
+            if (this.ie != null)
             {
-                this.MouseOutSide(this, this.m_sdkIndex);
+                this.ie(this, this.m_sdkIndex);
             }
 
             if (this.GetIsPTZControlEnabled() && m_isPTZStarted)
             {
-                if (this.LeftUp != null)
+                if (this.ib != null)
                 {
-                    this.LeftUp(sender, 0, 0, this.m_sdkIndex);
+                    this.ib(sender, 0, 0, this.m_sdkIndex);
                 }
             }
             
@@ -417,9 +417,9 @@ namespace VV
             }
             if (!bHandle)
             {
-                if (LeftUp != null)
+                if (ib != null)
                 {
-                    LeftUp(this, e.x, e.y, m_sdkIndex);
+                    ib(this, e.x, e.y, m_sdkIndex);
                 }
             }
         }
@@ -438,7 +438,7 @@ namespace VV
         {
             Boolean bHandle = false;
 
-            if (this.OSDIconMouseOver != null)
+            if (this.ig != null)
             {
                 for (short i = 0; i < MAX_NO_OF_ICON; i++)
                 {
@@ -448,7 +448,7 @@ namespace VV
                         {
                             bHandle = true;
                             m_isMouseInsideOSDIcon = true;
-                            this.OSDIconMouseOver(sender, m_sdkIndex, (short)m_camIndex, i);
+                            this.ig(sender, m_sdkIndex, (short)m_camIndex, i);
                         }
                     }
                 }
@@ -456,17 +456,17 @@ namespace VV
             if (m_isMouseInsideOSDIcon && (!bHandle))
             {
                 m_isMouseInsideOSDIcon = false;
-                if (this.OSDIconMouseLeave != null)
+                if (this.ih != null)
                 {
-                    this.OSDIconMouseLeave(sender, m_sdkIndex);
+                    this.ih(sender, m_sdkIndex);
                 }
             }
 
             if (!bHandle)
             {
-                if (this.MouseMove != null)
+                if (this.ia != null)
                 {
-                    this.MouseMove(this, (short)x, (short)y, m_sdkIndex);
+                    this.ia(this, (short)x, (short)y, m_sdkIndex);
                 }
             }
         }
@@ -475,9 +475,9 @@ namespace VV
         {
             m_serverSecuritySwitchStatusSettings.isLocked = !Convert.ToBoolean(e.type);
             m_serverSecuritySwitchStatusSettings.isEnabled = Convert.ToBoolean(e.is_enabled);
-            if (this.SecuritySwitchStateChanged != null)
+            if (this.il != null)
             {
-                this.SecuritySwitchStateChanged(this, this.SDKIndex, m_serverSecuritySwitchStatusSettings.isLocked, m_serverSecuritySwitchStatusSettings.isEnabled);
+                this.il(this, this.SDKIndex, m_serverSecuritySwitchStatusSettings.isLocked, m_serverSecuritySwitchStatusSettings.isEnabled);
             }
         }
 
@@ -485,9 +485,9 @@ namespace VV
         {
             m_serverArmDisarmStatusSettings.isArmed = Convert.ToBoolean(e.is_armed);
             m_serverArmDisarmStatusSettings.isEnabled = Convert.ToBoolean(e.is_enabled);
-            if (this.ArmedStateChanged != null)
+            if (this.ik != null)
             {
-                this.ArmedStateChanged(this, this.SDKIndex, m_serverArmDisarmStatusSettings.isArmed, m_serverArmDisarmStatusSettings.isEnabled);
+                this.ik(this, this.SDKIndex, m_serverArmDisarmStatusSettings.isArmed, m_serverArmDisarmStatusSettings.isEnabled);
             }
         }
 
@@ -535,9 +535,9 @@ namespace VV
                 bIsEnabled = true;
                 bIsSwitchOn = true;
             }
-            if (this.SingleSwitchChanged != null)
+            if (this.ij != null)
             {
-                this.SingleSwitchChanged(this, this.SDKIndex, e.sw_id, bIsEnabled, bIsSwitchOn, this.m_maxNumOfSwitches);
+                this.ij(this, this.SDKIndex, e.sw_id, bIsEnabled, bIsSwitchOn, this.m_maxNumOfSwitches);
             }
         }
 
@@ -551,9 +551,9 @@ namespace VV
                 {
                     if (e.x >= m_osdIconRect[i].Left && e.x <= m_osdIconRect[i].Right && e.y >= m_osdIconRect[i].Top && e.y <= m_osdIconRect[i].Bottom)
                     {
-                        if (this.OSDIconMouseClick != null)
+                        if (this.ii != null)
                         {
-                            this.OSDIconMouseClick(sender, m_sdkIndex, (short)m_camIndex, i);
+                            this.ii(sender, m_sdkIndex, (short)m_camIndex, i);
                         }
                         bHandle = true;
                         break;
@@ -562,9 +562,9 @@ namespace VV
             }
             if (!bHandle)
             {
-                if (LeftDown != null)
+                if (hy != null)
                 {
-                    LeftDown(this, e.x, e.y, m_sdkIndex, e.id);
+                    hy(this, e.x, e.y, m_sdkIndex, e.id);
                 }
             }
         }
@@ -585,9 +585,9 @@ namespace VV
             }
             if (!bHandle)
             {
-                if (RightDown != null)
+                if (hz != null)
                 {
-                    RightDown(this, e.x, e.y, m_sdkIndex, e.id);
+                    hz(this, e.x, e.y, m_sdkIndex, e.id);
                 }
             }
         }
@@ -608,9 +608,9 @@ namespace VV
             }
             if (!bHandle)
             {
-                if (LeftDoubleClick != null)
+                if (OnMouseLeftDoubleClickEvent != null)
                 {
-                    LeftDoubleClick(this, e.x, e.y, m_sdkIndex, e.id);
+                    OnMouseLeftDoubleClickEvent(this, e.x, e.y, m_sdkIndex, e.id);
                 }
             }
         }
@@ -623,18 +623,18 @@ namespace VV
             {
                 AsyncLogWriter.logMessage((Object)this, m_unitType.ToString() + "->SDK[" + SDKIndex
                                     + "]'s Error=" + e.error_code);
-                if (this.GarraRexFatalErrorDetected != null)
+                if (this.OnErrorEvent != null)
                 {
-                    this.GarraRexFatalErrorDetected(this, m_sdkIndex, (int)e.error_code, 0);
+                    this.OnErrorEvent(this, m_sdkIndex, (int)e.error_code, 0);
                 }
             }
         }
 
         void SDKContainer_TS_on_100_fps_recording_received(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_100_fps_recording_receivedEvent e)
         {
-            if (this.Frame100FpsRecordingStatusReceived != null)
+            if (this.OnRequested100FrameModeEvent != null)
             {
-                this.Frame100FpsRecordingStatusReceived(sender, Convert.ToBoolean(e.is_100_fps_recording));
+                this.OnRequested100FrameModeEvent(sender, Convert.ToBoolean(e.is_100_fps_recording));
             }
         }
 
@@ -771,9 +771,9 @@ namespace VV
                     this.m_framePanelCtrl.Reset();
                     this.m_framePanelCtrl.ClearOverLayBitMapTable();
                 }
-                if (this.Disconnected != null)
+                if (this.OnDisconnectedEvent != null)
                 {
-                    this.Disconnected(this, this.m_sdkIndex);
+                    this.OnDisconnectedEvent(this, this.m_sdkIndex);
                 }
 
                 this.ResetVariables();
@@ -789,13 +789,13 @@ namespace VV
                     this.m_garraRexAccountRight.groupRight[Convert.ToInt32(GroupRights.VideoBackup)] = false;
                     this.m_garraRexAccountRight.groupRight[Convert.ToInt32(GroupRights.SystemSetting)] = false;
                 }
-                if (this.GarraRexAccountRightReceived != null)
+                if (this.ir != null)
                 {
-                    this.GarraRexAccountRightReceived(this, this.m_sdkIndex, this.m_garraRexAccountRight);
+                    this.ir(this, this.m_sdkIndex, this.m_garraRexAccountRight);
                 }
-                if (this.Connected != null)
+                if (this.OnConnectedEvent != null)
                 {
-                    this.Connected(this, this.m_sdkIndex);
+                    this.OnConnectedEvent(this, this.m_sdkIndex);
                 }
                 if (this.m_framePanelCtrl != null)
                 {
@@ -812,25 +812,25 @@ namespace VV
             }
             else if (e.state == (int)SDKState.Live)//When switching between sites or changing camList the State will be set
             {
-                if (this.Live != null)
+                if (this.OnLiveEvent != null)
                 {
-                    this.Live(this, this.m_sdkIndex);
+                    this.OnLiveEvent(this, this.m_sdkIndex);
                 }
             }
             else if (e.state == (int)SDKState.Playback)
             {
-                if (this.Playback != null)
+                if (this.OnPlaybackEvent != null)
                 {
-                    this.Playback(this, this.m_sdkIndex);
+                    this.OnPlaybackEvent(this, this.m_sdkIndex);
                 }
             }
         }
 
         void SDKContainer_TS_on_recording_log_file_generated(object sender, EventArgs e)
         {
-            if (this.EventRecordingLogFileGenerated != null)
+            if (this.OnRecordingLogFileGeneratedEvent != null)
             {
-                this.EventRecordingLogFileGenerated(this);
+                this.OnRecordingLogFileGeneratedEvent(this);
             }
         }
 
@@ -874,25 +874,25 @@ namespace VV
                 isNullEndTime = true;
             }
 
-            if (EventLogRangeReceived != null)
+            if (OnRecordingLogRangeReadyEvent != null)
             {
                 if (isNullStartTime == true)
                 {
                     if (isNullEndTime == true)
                     {
-                        EventLogRangeReceived(this, startLogTime, endLogTime, e.start_date_time, e.end_date_time, false);
+                        OnRecordingLogRangeReadyEvent(this, startLogTime, endLogTime, e.start_date_time, e.end_date_time, false);
                         return;
                     }
                 }
-                EventLogRangeReceived(this, startLogTime, endLogTime, e.start_date_time, e.end_date_time, true);
+                OnRecordingLogRangeReadyEvent(this, startLogTime, endLogTime, e.start_date_time, e.end_date_time, true);
             }            
         }
 
         void SDKContainer_nxm_on_right_down(object sender, _DGarraRex_VMSEvents_nxm_on_right_downEvent e)
         {
-            if (RightDown != null)
+            if (hz != null)
             {
-                RightDown(this, e.x, e.y, m_sdkIndex, 0);
+                hz(this, e.x, e.y, m_sdkIndex, 0);
             }
         }
 
@@ -908,9 +908,9 @@ namespace VV
                     {
                         if (i != (short)OSD_ICON_TYPE.LINK_BUTTON)
                         {
-                            if (this.OSDIconMouseClick != null)
+                            if (this.ii != null)
                             {
-                                this.OSDIconMouseClick(sender, m_sdkIndex, (short)m_camIndex, i);
+                                this.ii(sender, m_sdkIndex, (short)m_camIndex, i);
                             }
                         }
                         bHandle = true;
@@ -920,9 +920,9 @@ namespace VV
             }
             if (!bHandle)
             {
-                if (LeftDown != null)
+                if (hy != null)
                 {
-                    LeftDown(this, e.x, e.y, m_sdkIndex, 0);
+                    hy(this, e.x, e.y, m_sdkIndex, 0);
                 }
             }
         }
@@ -945,9 +945,9 @@ namespace VV
                 }
                 if (!bHandle)
                 {
-                    if (LeftDoubleClick != null)
+                    if (OnMouseLeftDoubleClickEvent != null)
                     {
-                        LeftDoubleClick(this, e.x, e.y, m_sdkIndex, 0);
+                        OnMouseLeftDoubleClickEvent(this, e.x, e.y, m_sdkIndex, 0);
                     }
                 }
             }
@@ -955,25 +955,25 @@ namespace VV
 
         void SDKContainer_nxm_on_drag_enter(object sender, _DGarraRex_VMSEvents_nxm_on_drag_enterEvent e)
         {
-            if (this.GarraRexDragEnter != null)
+            if (this.OnMouseDragEnterEvent != null)
             {
-                this.GarraRexDragEnter(this, e.message, e.x, e.y, m_sdkIndex);
+                this.OnMouseDragEnterEvent(this, e.message, e.x, e.y, m_sdkIndex);
             }
         }
 
         void SDKContainer_nxm_on_drag_leave(object sender, EventArgs e)
         {
-            if (this.GarraRexDragLeave != null)
+            if (this.OnMouseDragLeaveEvent != null)
             {
-                this.GarraRexDragLeave(this, m_sdkIndex);
+                this.OnMouseDragLeaveEvent(this, m_sdkIndex);
             }
         }
 
         void SDKContainer_nxm_on_drag_drop(object sender, _DGarraRex_VMSEvents_nxm_on_drag_dropEvent e)
         {
-            if (this.GarraRexDragDrop != null)
+            if (this.OnMouseDragDropEvent != null)
             {
-                this.GarraRexDragDrop(this, e.message, e.x, e.y, this.m_sdkIndex);
+                this.OnMouseDragDropEvent(this, e.message, e.x, e.y, this.m_sdkIndex);
             }
         }
     }

@@ -78,20 +78,20 @@ namespace VV
             // out-of-range field, such as month 13, throws ArgumentOutOfRangeException.
             System.DateTime eventDateTime = new System.DateTime(year, month, day, hour, minute, second);
             // Event id 3 is video analytics. It gets its own notification before the general one,
-            // which means a VA event reaches both hr and hs.
+            // which means a VA event reaches both OnVAEventStatusChanged and OnEventStateChangedEvent.
             if (e.eventID == 3)
             {
                 MelveTix.AsyncLogWriter.logMessage(this, "Va type=" + e.vaType + ",status=" + e.triggeringStatus + ",cam number=" + (e.srcID));
-                // srcID is 1-based in this event, and the hr listener receives a 0-based camera
-                // index (srcID 1 becomes 0). The hs call below passes srcID unchanged.
-                if (hr != null)
-                    hr(this, SiteID, e.srcID - 1, e.vaType, e.triggeringStatus);
+                // srcID is 1-based in this event, and the OnVAEventStatusChanged listener receives a 0-based camera
+                // index (srcID 1 becomes 0). The OnEventStateChangedEvent call below passes srcID unchanged.
+                if (OnVAEventStatusChanged != null)
+                    OnVAEventStatusChanged(this, SiteID, e.srcID - 1, e.vaType, e.triggeringStatus);
             }
 
             // eventID and state are cast straight onto the event-matrix enums, so the numbering of
             // those enums has to stay in line with the ids the VMS control reports.
-            if (hs != null)
-                hs(this, (FenriNia.FenriNia.EventTypes)e.eventID, e.srcID, (FenriNia.FenriNia.EventStatus)e.state, eventDateTime, SDKIndex);
+            if (OnEventStateChangedEvent != null)
+                OnEventStateChangedEvent(this, (FenriNia.FenriNia.EventTypes)e.eventID, e.srcID, (FenriNia.FenriNia.EventStatus)e.state, eventDateTime, SDKIndex);
         }
         #endregion
 
@@ -99,7 +99,7 @@ namespace VV
         private void SDKContainer_nx_on_error(object sender, AxMeldeLin._DGarraRex_VMSEvents_nx_on_errorEvent e)
         {
             // Connecting and connection-closed codes are progress signals rather than failures.
-            // They return before logging, so listeners never see them through ho.
+            // They return before logging, so listeners never see them through OnErrorEvent.
             switch (e.error_code)
             {
                 case -8: //connecting
@@ -114,8 +114,8 @@ namespace VV
             if (e.error_code == -2001)
                 pwdblackoutperiod = GarraRexVMSSDK().TS_get_pwd_blackout_period();
 
-            if (ho != null)
-                ho(this, m_sdkIndex, e.error_code, pwdblackoutperiod);
+            if (OnErrorEvent != null)
+                OnErrorEvent(this, m_sdkIndex, e.error_code, pwdblackoutperiod);
         }
         #endregion
 
@@ -148,9 +148,9 @@ namespace VV
             // start out listening or broadcasting.
             GarraRexVMSSDK().nxa_pa = false;
             DisplayMessageInFramePanelCtrl(false, "");
-            if (hf != null)
-                hf(this, m_sdkIndex);
-            // ResetVariables runs last, after hf has been raised, so listeners still see this
+            if (OnDisconnectedEvent != null)
+                OnDisconnectedEvent(this, m_sdkIndex);
+            // ResetVariables runs last, after OnDisconnectedEvent has been raised, so listeners still see this
             // slot's values while they handle the disconnect.
             ResetVariables();
         }
@@ -224,8 +224,8 @@ namespace VV
                     // GetMaxNumOfSwitches() with no arguments only returns this cached value.
                     m_maxNumOfSwitches = GetMaxNumOfSwitches(GarraRexVMSSDK());
 
-                    if (hg != null)
-                        hg(this, (int)m_sdkIndex);
+                    if (OnConnectedEvent != null)
+                        OnConnectedEvent(this, (int)m_sdkIndex);
 
                     if (m_framePanelCtrl != null)
                     {
@@ -278,8 +278,8 @@ namespace VV
                     }
                     break;
                 case ((int)SDKState.Connecting):
-                    if (hh != null)
-                        hh(this, m_sdkIndex);
+                    if (OnConnectingEvent != null)
+                        OnConnectingEvent(this, m_sdkIndex);
 
                     if (m_framePanelCtrl != null)
                         m_framePanelCtrl.SetShowLogo(false);
@@ -289,8 +289,8 @@ namespace VV
                     DisplayMessageInFramePanelCtrl(true, LangTranslator.Translate("Connecting") + " " + m_siteName);
                     break;
                 case ((int)SDKState.Live):
-                    if (hj != null)
-                        hj(this, m_sdkIndex);
+                    if (OnLiveEvent != null)
+                        OnLiveEvent(this, m_sdkIndex);
                     break;
             }// switch
         }
@@ -518,13 +518,13 @@ namespace VV
         }
 
         /// <summary>
-        /// The incoming srcID is 0-based. It is raised by one so that hs receives the same 1-based
+        /// The incoming srcID is 0-based. It is raised by one so that OnEventStateChangedEvent receives the same 1-based
         /// source numbering the VMS event path uses.
         /// </summary>
         private void OnOnvifEventStatusChangedEvent(FenriNia.FenriNia.EventTypes type, short srcID, FenriNia.FenriNia.EventStatus state, System.DateTime eventDateTime, int globalSdkIndex)
         {
-            if (hs != null)
-                hs(this, type, (short)(srcID + 1), state, eventDateTime, SDKIndex);
+            if (OnEventStateChangedEvent != null)
+                OnEventStateChangedEvent(this, type, (short)(srcID + 1), state, eventDateTime, SDKIndex);
         }
 
         private void OnOnvifSysStateChangedEvent(long sdkIdx, int camIdx, int state)
@@ -534,8 +534,8 @@ namespace VV
             {
                 case OnvifInterfaceManagerEx.States.CONNECTING:
                     DisplayMessageInFramePanelCtrl(true, LangTranslator.Translate("Connecting") + " " + m_siteObj.Name);
-                    if (hh != null)
-                        hh(this, SDKIndex);
+                    if (OnConnectingEvent != null)
+                        OnConnectingEvent(this, SDKIndex);
 
                     if (m_framePanelCtrl != null)
                         m_framePanelCtrl.SetShowLogo(false);
@@ -570,8 +570,8 @@ namespace VV
                             break;
                     }
 
-                    if (hg != null)
-                        hg(this, SDKIndex);
+                    if (OnConnectedEvent != null)
+                        OnConnectedEvent(this, SDKIndex);
 
                     //BUG 3174
                     if (ir != null)
@@ -579,10 +579,10 @@ namespace VV
 
                     //BG 5875/5889 Onvif Connection: using this event was first step to display a blue border around to show the Onvif cam/site was connected.
 
-                    if (hs != null)
-                        hs(this, FenriNia.FenriNia.EventTypes.IO, 1, FenriNia.FenriNia.EventStatus.IO_INPUT_NORMAL, DateTime.Now, SDKIndex);
-                    if (hs != null)
-                        hs(this, FenriNia.FenriNia.EventTypes.Audio, 1, FenriNia.FenriNia.EventStatus.INSTALLED, DateTime.Now, SDKIndex);
+                    if (OnEventStateChangedEvent != null)
+                        OnEventStateChangedEvent(this, FenriNia.FenriNia.EventTypes.IO, 1, FenriNia.FenriNia.EventStatus.IO_INPUT_NORMAL, DateTime.Now, SDKIndex);
+                    if (OnEventStateChangedEvent != null)
+                        OnEventStateChangedEvent(this, FenriNia.FenriNia.EventTypes.Audio, 1, FenriNia.FenriNia.EventStatus.INSTALLED, DateTime.Now, SDKIndex);
 
                     break;
                 case OnvifInterfaceManagerEx.States.AUDIO_TALK_BACK_CONNECTED:
@@ -630,8 +630,8 @@ namespace VV
                             m_currentAudioSetting.audioReceptionEnable = false;
                         }
 
-                        if (hj != null)
-                            hj(this, SDKIndex);
+                        if (OnLiveEvent != null)
+                            OnLiveEvent(this, SDKIndex);
                     }
                     break;
                 // The ONVIF disconnect repeats the VMS display reset without posting. The logo is
@@ -653,8 +653,8 @@ namespace VV
                         m_framePanelCtrl.Reset();
                     }
 
-                    if (hf != null)
-                        hf(this, m_sdkIndex);
+                    if (OnDisconnectedEvent != null)
+                        OnDisconnectedEvent(this, m_sdkIndex);
                     ResetVariables();
                     break;
             }

@@ -298,11 +298,11 @@ namespace VV
             {
                 case Type.GarraRexVMS:
                     resultCode = GarraRexVMSSDK().TS_request_is_100fps_recording();
-                    // Handlers learn of a failed request through he(this, false); a successful
+                    // Handlers learn of a failed request through OnRequested100FrameModeEvent(this, false); a successful
                     // request does not raise the event here.
-                    if (resultCode < 0 && he != null)
+                    if (resultCode < 0 && OnRequested100FrameModeEvent != null)
                     {
-                        he(this, false);
+                        OnRequested100FrameModeEvent(this, false);
                     }
                     break;
                 case Type.GarraRexVMSPlayback:
@@ -310,17 +310,17 @@ namespace VV
                     // false.
                     if (m_isPlaybackTvt && m_playbackTvtManager != null)
                     {
-                        if (he != null)
+                        if (OnRequested100FrameModeEvent != null)
                         {
-                            he(this, false);
+                            OnRequested100FrameModeEvent(this, false);
                         }
                     }
                     else
                     {
                         resultCode = GarraRexVMSPlaybackSDK().TS_request_is_100fps_recording();
-                        if (resultCode < 0 && he != null)
+                        if (resultCode < 0 && OnRequested100FrameModeEvent != null)
                         {
-                            he(this, false);
+                            OnRequested100FrameModeEvent(this, false);
                         }
                     }
                     break;

@@ -141,6 +141,51 @@ namespace VV
         private VideoMode m_currentVideoMode;
         private int m_lastStartPlaybackCamIndex;
         private bool m_isStandby;
+        // Backing fields of the events with explicit add/remove accessors
+        private MouseLeftClickEvent hy;
+        private MouseRightClickEvent hz;
+        private MouseMoveEvent ia;
+        private MouseLeftUpEvent ib;
+        private MouseLeaveEvent ie;
+        private OsdIconMouseMoveEvent ig;
+        private OsdIconMouseLeaveEvent ih;
+        private OsdIconLeftClickEvent ii;
+        private SwitchStatusChangedEvent ij;
+        private ArmedStatusChangedEvent ik;
+        private SecuritySwtichStatusChangedEvent il;
+        private FootageProgressInfoEvent im;
+        private FootageExtractionConfirmEvent io;
+        private VideoBCSReceivedEvent iq;
+        private AccountInfoReceivedEvent ir;
+        private PAWavFinishedEvent it;
+        private RemoteLogFinishedEvent iu;
+        private RemoteLogDataReceivedEvent iv;
+        private RecordingInfoEvent iw;
+        private RecordingInfoChangedEvent ix;
+        private CamNameReceivedEvent iy;
+        private ComPortRunTimeDataRecievedEvent iz;
+        private SearchComPortDataReceivedEvent ja;
+        private OsdLinkClickedEvent jb;
+        private DialbackAuthenticationRequestEvent jc;
+        private EventSuspensionReceivedEvent jd;
+        private SiteSettingSavedEvent je;
+        private HDDStateChangedEvent jf;
+        private PAStateChangedEvent jg;
+        private FootagePasswordProtectionEnableSettingEvent jh;
+        private RequestExternalCamPropertiesReceivedEvent ji;
+        private SetPASettingAck jj;
+        private PAChannelReceivedEvent jk;
+        private RequestPlaybackThumbnailEvent jl;
+        private PlaybackThumbnailReceivedEvent jm;
+        private LiveThumbnailReceivedEvent jn;
+        private RequestPlaybackThumbnailEndedEvent jo;
+        private DisplayModuleMouseEvent jp;
+        private DownloadedPTZDriverEvent jq;
+        private RequestCurrentDuplicatedRecDiskEvent jr;
+        private TvtSearchStatus js;
+        private TvtBackupStatus jt;
+        private AssociatedCamChangedEvent ju;
+        private AssociatedFishEyeEvent jv;
         #endregion
 
     }
