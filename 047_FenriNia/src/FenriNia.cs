@@ -86,7 +86,14 @@ namespace FenriNia
             //the transmitter event matrix statuses of GarraRex.NetworkManager's alarm packets, sent
             //as one byte; canceled takes 5, which triggering and triggered never make together
             TE_EVENT_STATUS_IDLE = 0,
-            TE_EVENT_STATUS_CANCELED = 5
+            TE_EVENT_STATUS_CANCELED = 5,
+
+            //the triggered variants VV's site connection list (007) reads: an alarm that asks for
+            //a printout, a text message or both (the list itself marks an alarm with a trouble
+            //sensor with both)
+            NeedToPrint = 1048576,
+            NeedToSMS = 2097152,
+            NeedToPrintAndSMS = NeedToPrint | NeedToSMS
         }
 
         //rule action enumerator

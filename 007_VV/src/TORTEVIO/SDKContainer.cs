@@ -10,7 +10,6 @@ using LangTranslationLib;
 using FootageExtractionCtrl;
 using GarraRex.Objects;
 using MelveTix;
-using InputChecking;
 using ProjectGlobal;
 using CommonClass;
 using AxMeldeLin;

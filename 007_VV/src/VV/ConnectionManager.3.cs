@@ -74,11 +74,11 @@ namespace VV
             m_ic.OnSiteReceivedEvent += new IC.VVInfoClient.SiteReceivedEvent(m_ic_OnSiteReceivedEvent);
             m_unitType = type;
             bool isNeedBlueTimeMatrix = false;
-            if (m_unitType == UnitTypes.Viewer)
+            if (m_unitType == UnitTypes.Live)
             {
                 isNeedBlueTimeMatrix = true;
             }
-            // Only the Viewer unit type asks the event manager for the BlueTime matrix.
+            // Only the Live unit type asks the event manager for the BlueTime matrix.
             m_eventManager = new EventManager(m_sdkContainer, siteTreeViewManager, videoAnalyticsManager, true, false, isNeedBlueTimeMatrix);
 
             m_sdkConnectionInfo = new SDKConnection[m_sdkContainer.Length];
@@ -178,9 +178,9 @@ namespace VV
             SDKContainer.PlaybackThumbnailImageTypes camImageType, SDKContainer.PlaybackThumbnailImageResolutions camResolution,
             SDKContainer.ThumbnailType type, uint faceId, VV.Face.NetFrameFooterInfo footerInfo, int state)
         {
-            if (ThumbnailReceivedEvent != null)
+            if (OnLiveThumbnailReceivedEvent != null)
             {
-                ThumbnailReceivedEvent(this, siteID, camNum, image, rtnCode, camDateTime, camName,
+                OnLiveThumbnailReceivedEvent(this, siteID, camNum, image, rtnCode, camDateTime, camName,
                                        camImageSize, camImageType, camResolution, type, faceId, footerInfo, state);
             }
         }
@@ -207,9 +207,9 @@ namespace VV
             {
                 string siteID = "";
                 int camIndex = 0;
-                if (GetIsFirstSDKIndex(sdkIndex, ref siteID, ref camIndex) && SureLinkExtraInfoEvent != null)
+                if (GetIsFirstSDKIndex(sdkIndex, ref siteID, ref camIndex) && OnSureLinkExtraInfoEvent != null)
                 {
-                    SureLinkExtraInfoEvent(this, siteID, camIndex, expiredInfo, expiredLink);
+                    OnSureLinkExtraInfoEvent(this, siteID, camIndex, expiredInfo, expiredLink);
                 }
             }
             catch (Exception ex)
@@ -308,9 +308,9 @@ namespace VV
 
         private void ConnectionManager_OnRequested100FrameModeEvent(object sender, bool is100fps)
         {
-            if (Requested100FrameModeEvent != null)
+            if (OnRequested100FrameModeEvent != null)
             {
-                Requested100FrameModeEvent(this, is100fps);
+                OnRequested100FrameModeEvent(this, is100fps);
             }
         }
         #region redial site manager methods
@@ -334,14 +334,14 @@ namespace VV
             // them.
             if ((m_unitType == UnitTypes.Dialback) && m_sdkContainer[sdkIndex] != null)
             {
-                if (DialbackAuthenticationRequestEvent != null)
+                if (OnDialbackAuthenticationRequestEvent != null)
                 {
                     string siteID = "";
                     int camIndex = 0;
                     // The subscriber chooses the site and camera for the incoming device by
                     // filling siteID and camIndex; an empty siteID means no site was assigned, and
                     // the error list cleanup below is skipped.
-                    DialbackAuthenticationRequestEvent(this, sdkIndex, serialNumber, ref siteID, ref camIndex, ref isAccept, ref isAdvancedSecurityMode, 
+                    OnDialbackAuthenticationRequestEvent(this, sdkIndex, serialNumber, ref siteID, ref camIndex, ref isAccept, ref isAdvancedSecurityMode, 
                                                 ref regCode, ref username, ref password, ref connectionType);
                     AsyncLogWriter.logMessage(this, "Assign dial back siteID =" + siteID + ",camIndex=" + camIndex);
                     m_sdkContainer[sdkIndex].SiteID = siteID;
@@ -364,9 +364,9 @@ namespace VV
                             // class.
                             m_sdkConnectionInfoList[sdkIndex] = con;
                             VV.DialbackConnectionManager.SetDialbackSite(sdkIndex, m_sdkContainer[sdkIndex].SiteID);
-                            if (ConnectionStateUpdatedEvent != null)
+                            if (OnConnectionStatusChangedEvent != null)
                             {
-                                ConnectionStateUpdatedEvent(this, m_sdkContainer[sdkIndex].SiteID, m_sdkContainer[sdkIndex].CamIndex,
+                                OnConnectionStatusChangedEvent(this, m_sdkContainer[sdkIndex].SiteID, m_sdkContainer[sdkIndex].CamIndex,
                                  SDKConnection.ConnectionState.Connecting, sdkIndex);
                             }
                         }
@@ -751,10 +751,10 @@ namespace VV
         {
             string siteID = "";
             int camIndex = 0;
-            // Plain device events come below AnalyticOffset, analytic alarms lie between
-            // AnalyticOffset and GoToPresetOffset, and anything at or above GoToPresetOffset is
-            // ignored here.
-            if (eventType < FenriNia.FenriNia.EventTypes.AnalyticOffset)
+            // Plain device events come below Counting, the first analytic event, analytic alarms
+            // lie between Counting and MaxAnalyticEvent, and anything at or above
+            // MaxAnalyticEvent is ignored here.
+            if (eventType < FenriNia.FenriNia.EventTypes.Counting)
             {
                 if (isInstalledStatus == true)
                 {
@@ -763,9 +763,9 @@ namespace VV
                         if (siteID != "")
                         {
                             FenriNia.FenriNia.EventMatrix eventMatrix = m_eventManager.GetEventMatrix(sdkIndex, eventType, eventSource);
-                            if (OnInstalledEventStatusPacketDataReceiveEvent != null)
+                            if (OnEventInstalledStatusChangedEvent != null)
                             {
-                                OnInstalledEventStatusPacketDataReceiveEvent(this, sdkIndex, siteID, camIndex, eventType, eventSource, eventMatrix);
+                                OnEventInstalledStatusChangedEvent(this, sdkIndex, siteID, camIndex, eventType, eventSource, eventMatrix);
                             }
                             // SetEvent gets the matrix for the whole event type, while the UI gets
                             // the matrix for this single source.
@@ -794,9 +794,9 @@ namespace VV
                         if (siteID != "")
                         {
                             FenriNia.FenriNia.EventMatrix eventMatrix = m_eventManager.GetEventMatrix(sdkIndex, eventType, eventSource);
-                            if (OnEventStatusPacketDataReceiveEvent != null)
+                            if (OnEventStatusChangedEvent != null)
                             {
-                                OnEventStatusPacketDataReceiveEvent(this, sdkIndex, siteID, camIndex, eventType, eventSource, eventMatrix);
+                                OnEventStatusChangedEvent(this, sdkIndex, siteID, camIndex, eventType, eventSource, eventMatrix);
                             }
                             m_sdkContainer[sdkIndex].SetEvent(eventType, eventSource, m_eventManager.GetEventMatrix(sdkIndex, eventType), isInstalledStatus, isPlayback);
                         }
@@ -814,7 +814,7 @@ namespace VV
                     }
                 }
             }
-            else if (eventType >= FenriNia.FenriNia.EventTypes.AnalyticOffset && eventType < FenriNia.FenriNia.EventTypes.GoToPresetOffset)
+            else if (eventType >= FenriNia.FenriNia.EventTypes.Counting && eventType < FenriNia.FenriNia.EventTypes.MaxAnalyticEvent)
             {
                 // The analytic engine is the one that raised the last analytic alarm, as recorded
                 // by the event manager, not one found from sdkIndex.
@@ -835,9 +835,9 @@ namespace VV
                 // site ID outside the Int16 range throws.
                 siteID = Convert.ToInt16(siteObject.SiteID).ToString();
                 FenriNia.FenriNia.EventMatrix eventMatrix = m_eventManager.GetEventMatrixAnalytic(engId, eventType);
-                if (OnEventStatusPacketDataReceiveEvent != null)
+                if (OnEventStatusChangedEvent != null)
                 {
-                    OnEventStatusPacketDataReceiveEvent(this, sdkIndex, siteID, camIndex, eventType, eventSource, eventMatrix);
+                    OnEventStatusChangedEvent(this, sdkIndex, siteID, camIndex, eventType, eventSource, eventMatrix);
                 }
             }
         }

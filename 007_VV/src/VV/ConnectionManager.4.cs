@@ -32,7 +32,7 @@ namespace VV
             if (sdkIndex != -1)
                 return m_eventManager.GetHighestEventStatus(sdkIndex);
             else
-                return FenriNia.FenriNia.EventStatus.Idle;
+                return FenriNia.FenriNia.EventStatus.Normal;
         }
 
         public bool GetIsAnyEventTriggeringOrTriggeredFromAllSites()
@@ -47,7 +47,7 @@ namespace VV
                     // Only connected slots count, so alarm states left over on disconnected slots
                     // are ignored.
                     if (sdkConnectionInfo.CurrentConnectionState == SDKConnection.ConnectionState.Connected &&
-                        m_eventManager.GetHighestEventStatus(sdkConnectionInfo.SDKIndex) != FenriNia.FenriNia.EventStatus.Idle)
+                        m_eventManager.GetHighestEventStatus(sdkConnectionInfo.SDKIndex) != FenriNia.FenriNia.EventStatus.Normal)
                         return true;
                 }
 
@@ -297,7 +297,7 @@ namespace VV
                                                         // Connecting
                                                         string phone = m_currentSiteObjList[j].Phone;
 
-                                                        if (m_currentSiteObjList[j].ConnectionType == SiteObj.ConnectionTypes.Intranet)
+                                                        if (m_currentSiteObjList[j].ConnectionType == SiteObj.ConnectionTypes.TCP)
                                                         {
                                                             // For intranet sites, the stored phone is replaced
                                                             // by the one the tree view manager picks for this
@@ -345,9 +345,9 @@ namespace VV
 
                                                             // ONVIF-type sites always go through the ONVIF
                                                             // interface, whatever their serial number.
-                                                            if (m_currentSiteObjList[j].siteType == SiteType.GARRAREX_ONVIF ||
-                                                                m_currentSiteObjList[j].siteType == SiteType.GARRAREX_BLUEBOX_1_ONVIF ||
-                                                                m_currentSiteObjList[j].siteType == SiteType.GARRAREX_NVR_ONVIF) //<< Onvif Site
+                                                            if (m_currentSiteObjList[j].siteType == SiteType.Onvif ||
+                                                                m_currentSiteObjList[j].siteType == SiteType.GarraRexMPOnvif ||
+                                                                m_currentSiteObjList[j].siteType == SiteType.GarraRexMQOnvif) //<< Onvif Site
                                                             {
                                                                 m_sdkContainer[sdkConnectionInfo.SDKIndex].SDKOriType = SDKContainer.Type.GarraRexOnvif;
                                                                 m_sdkContainer[sdkConnectionInfo.SDKIndex].SetDisplayVideoRatio(m_currentSiteObjList[j].DisplayVRatio);
@@ -536,9 +536,9 @@ namespace VV
                                                     // because this path does not have the site list
                                                     // entry.
                                                     SiteType ST = m_siteTreeViewManager.GetSiteTypeBySiteID(sdkConnectionInfo.CurrentSiteID);
-                                                    if (ST == SiteType.GARRAREX_ONVIF ||
-                                                        ST == SiteType.GARRAREX_BLUEBOX_1_ONVIF ||
-                                                        ST == SiteType.GARRAREX_NVR_ONVIF)
+                                                    if (ST == SiteType.Onvif ||
+                                                        ST == SiteType.GarraRexMPOnvif ||
+                                                        ST == SiteType.GarraRexMQOnvif)
                                                     {
                                                         disconnectResult = m_sdkContainer[sdkIndex].OnvifDisconnectUsingOnvifInterface();
 
@@ -624,9 +624,9 @@ namespace VV
                                                 {
                                                     disconnectResult = false;
                                                     SiteType ST = m_siteTreeViewManager.GetSiteTypeBySiteID(sdkConnectionInfo.CurrentSiteID);
-                                                    if (ST == SiteType.GARRAREX_ONVIF ||
-                                                        ST == SiteType.GARRAREX_BLUEBOX_1_ONVIF ||
-                                                        ST == SiteType.GARRAREX_NVR_ONVIF)
+                                                    if (ST == SiteType.Onvif ||
+                                                        ST == SiteType.GarraRexMPOnvif ||
+                                                        ST == SiteType.GarraRexMQOnvif)
                                                     {
                                                         disconnectResult = m_sdkContainer[sdkIndex].OnvifDisconnectUsingOnvifInterface();
                                                     }
@@ -702,9 +702,9 @@ namespace VV
                                                 {
                                                     disconnectResult = false;
                                                     SiteType ST = m_siteTreeViewManager.GetSiteTypeBySiteID(sdkConnectionInfo.CurrentSiteID);
-                                                    if (ST == SiteType.GARRAREX_ONVIF ||
-                                                        ST == SiteType.GARRAREX_BLUEBOX_1_ONVIF ||
-                                                        ST == SiteType.GARRAREX_NVR_ONVIF)
+                                                    if (ST == SiteType.Onvif ||
+                                                        ST == SiteType.GarraRexMPOnvif ||
+                                                        ST == SiteType.GarraRexMQOnvif)
                                                     {
                                                         // ONVIF and TVT links are treated as already
                                                         // disconnected here, so this branch does nothing

@@ -352,7 +352,7 @@ namespace VV
                         // An empty site ID skips the repeat check and is passed straight to the
                         // site-type lookup.
                         SiteType siteType = m_siteTreeViewManager.GetSiteTypeBySiteID(siteID);
-                        if (siteType == SiteType.Normal || siteType == SiteType.SingleChannel)
+                        if (siteType == SiteType.GarraRex || siteType == SiteType.sureREC)
                         {
                             #region Normal site
                             // Normal and single-channel sites use raw SDK error codes. Unlisted
@@ -487,7 +487,7 @@ namespace VV
                             }
                             #endregion
                         }
-                        else if (siteType == SiteType.Generic || siteType == SiteType.RTSP || siteType == SiteType.Onvif)
+                        else if (siteType == SiteType.GarraRexMPOnvif || siteType == SiteType.GarraRexMQOnvif || siteType == SiteType.Onvif)
                         {
                             #region Generic Site
                             // Generic, RTSP and ONVIF sites send codes whose values match

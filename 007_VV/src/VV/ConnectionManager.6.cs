@@ -162,9 +162,9 @@ namespace VV
                                                   ref bool isFull,
                                                   bool useSuitableVideoView)
         {
-            // A default nxn_1 view is returned if an exception occurs before resultView is
+            // A default 1x1 view is returned if an exception occurs before resultView is
             // replaced.
-            VideoViewXml.VideoView resultView = VideoViewXml.VideoViewCollections.GetVideoView(VideoViewXml.VideoViewStyles.Style.nxn_1);
+            VideoViewXml.VideoView resultView = VideoViewXml.VideoViewCollections.GetVideoView(VideoViewXml.VideoViewStyles.Style.view1x1);
             try
             {
                 lock (m_lockMappingTableReadWrite)

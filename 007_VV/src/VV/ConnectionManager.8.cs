@@ -17,13 +17,13 @@ namespace VV
         //This function clears the event from the specified site.
         public void ClearEvent(int sdkIndex)
         {
-            // Only sites whose highest event status is above None are cleared. This keeps a
+            // Only sites whose highest event status is above Normal are cleared. This keeps a
             // clear-alarm operation from being logged when no alarm is active.
-            if (sdkIndex != Global.SDK_INDEX_NOT_FOUND && m_eventManager.GetHighestEventStatus(sdkIndex) != FenriNia.FenriNia.EventStatus.None) //Cant clear if there is no alarm
+            if (sdkIndex != Global.SDK_INDEX_NOT_FOUND && m_eventManager.GetHighestEventStatus(sdkIndex) != FenriNia.FenriNia.EventStatus.Normal) //Cant clear if there is no alarm
             {
                 // The user operation is logged before the clear is sent to the container, so the
                 // audit entry exists even if the clear fails.
-                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.ClearAlarmButton, m_siteTreeViewManager.GetSiteName(m_sdkContainer[sdkIndex].SiteID));
+                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.ClearAlarm, m_siteTreeViewManager.GetSiteName(m_sdkContainer[sdkIndex].SiteID));
                 AsyncLogWriter.logMessage(this, Convert.ToString(m_unitType) + "->SDK[" + sdkIndex.ToString() + "]" + " Clear event");
                 m_sdkContainer[sdkIndex].ClearEvent();
             }
@@ -310,20 +310,20 @@ namespace VV
 
         /// <summary>
         /// This function sets the frame rate.
-        /// If UnitType is Normal, the frame rate must be set to all sdk.
-        /// If UnitType is VV, it should not be set to all sdk.
+        /// If UnitType is Live, the frame rate must be set to all sdk.
+        /// For the other unit types, it should not be set to all sdk.
         /// </summary>
         /// <param name="frameRate">Specified the frame rate value.</param>
         public void setFrameRate(int frameRate)
         {
-            // Under the VV unit type the frame rate is left untouched, because it must not be
+            // Under the other unit types the frame rate is left untouched, because it must not be
             // pushed to every container.
-            if (m_unitType == UnitTypes.Normal)
+            if (m_unitType == UnitTypes.Live)
             {
                 for (int i = 0; i < m_sdkContainer.Length; i++)
                 {
                     // Here every slot of the container array is dereferenced, so all slots must be
-                    // populated when the unit type is Normal.
+                    // populated when the unit type is Live.
                     m_sdkContainer[i].SetFrameRate((short)frameRate);
                 }
             }
@@ -1603,12 +1603,12 @@ namespace VV
                 {
                     SDKConnection sdkConnection = m_sdkConnectionInfoList[i];
 
-                    // A match needs the connection to be both connected and accepted, which is
+                    // A match needs the connection to be connected with no request pending, which is
                     // stricter than GetIsACamInSiteConnected.
                     if (sdkConnection.CurrentSiteID != "" 
                         && Convert.ToInt32(sdkConnection.CurrentSiteID) == Convert.ToInt32(siteID) && sdkConnection.CurrentCamIndex == camIndex
                         && sdkConnection.CurrentConnectionState == SDKConnection.ConnectionState.Connected
-                        && sdkConnection.CurrentRequestConnectionState == SDKConnection.RequestConnectionState.Accepted)
+                        && sdkConnection.CurrentRequestConnectionState == SDKConnection.RequestConnectionState.None)
                     {
                         return sdkConnection.SDKIndex;
                     }

@@ -102,8 +102,8 @@ namespace VV {
         }
 
         /// <summary>
-        /// Applies the quality only to slots bound to this site whose state and requested state are
-        /// both Connected. Site IDs are compared as integers, so "007" and "7" match. The siteID
+        /// Applies the quality only to slots bound to this site that are Connected with no request
+        /// pending. Site IDs are compared as integers, so "007" and "7" match. The siteID
         /// must be numeric, or Convert.ToInt32 throws.
         /// </summary>
         public void SetVideoQuality(String siteID, SDKContainer.VideoQuality videoQuality) {
@@ -116,7 +116,7 @@ namespace VV {
                     // connected but has been asked to change state is left alone.
                     if (sdkConnectionInfo.CurrentSiteID != "" && Convert.ToInt32(siteID) == Convert.ToInt32(sdkConnectionInfo.CurrentSiteID)
                         && sdkConnectionInfo.CurrentConnectionState == VV.SDKConnection.ConnectionState.Connected
-                        && sdkConnectionInfo.CurrentRequestConnectionState == VV.SDKConnection.ConnectionState.Connected) {                   
+                        && sdkConnectionInfo.CurrentRequestConnectionState == VV.SDKConnection.RequestConnectionState.None) {                   
                         m_sdkContainer[i].SetVideoQuality(videoQuality);
                     }
                 }
@@ -135,7 +135,7 @@ namespace VV {
                     sdkConnectionInfo = m_sdkConnectionInfoList[i];
                     if (sdkConnectionInfo.CurrentSiteID != ""
                         && sdkConnectionInfo.CurrentConnectionState == VV.SDKConnection.ConnectionState.Connected 
-                        && sdkConnectionInfo.CurrentRequestConnectionState == VV.SDKConnection.ConnectionState.Connected) {
+                        && sdkConnectionInfo.CurrentRequestConnectionState == VV.SDKConnection.RequestConnectionState.None) {
                         m_sdkContainer[sdkConnectionInfo.SDKIndex].SetVideoQuality(videoQuality);
                     }
                 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using LangTranslationLib;
-using SDKConnection;
+using static VV.SDKConnection;
 
 namespace VV
 {
@@ -145,9 +145,9 @@ namespace VV
                                     m_connectionListView.BeginUpdate();
                                     switch (siteObj.globalEventType)
                                     {
-                                        case FenriNia.FenriNia.EventTypes.SystemTamper:
+                                        case FenriNia.FenriNia.EventTypes.ArmDisarmTamper:
                                         case FenriNia.FenriNia.EventTypes.SecuritySwitchTamper:
-                                        case FenriNia.FenriNia.EventTypes.SystemTamper2:
+                                        case FenriNia.FenriNia.EventTypes.SystemTamper:
                                             if (siteObj.globalEventStatus == FenriNia.FenriNia.EventStatus.Triggered)
                                             {
                                                 if (m_toggleFlashingIcon == false)
@@ -210,8 +210,8 @@ namespace VV
                                                 }
                                             }
                                             break;
-                                        case FenriNia.FenriNia.EventTypes.HardDiskEvent:
-                                        case FenriNia.FenriNia.EventTypes.HardDiskAvailable:
+                                        case FenriNia.FenriNia.EventTypes.HardDisk:
+                                        case FenriNia.FenriNia.EventTypes.HardDiskExist:
                                             if (siteObj.globalEventStatus == FenriNia.FenriNia.EventStatus.Triggered)
                                             {
                                                 if (m_toggleFlashingIcon == false)
@@ -422,8 +422,8 @@ namespace VV
                                         bool tamperPowerFailureFound = false;
                                         string allNormalTriggeredEvent = "";
                                         string allNormalTamperedEvent = "";
-                                        FenriNia.FenriNia.EventTypes eventTypeTriggerDetected = FenriNia.FenriNia.EventTypes.NumOfEventType;
-                                        FenriNia.FenriNia.EventTypes eventTypeTamperDetected = FenriNia.FenriNia.EventTypes.NumOfEventType;
+                                        FenriNia.FenriNia.EventTypes eventTypeTriggerDetected = FenriNia.FenriNia.EventTypes.MaxTxerEvent;
+                                        FenriNia.FenriNia.EventTypes eventTypeTamperDetected = FenriNia.FenriNia.EventTypes.MaxTxerEvent;
                                         //Update event if needed
                                         if (siteObj.needToUpdateEvent == true)
                                         {
@@ -439,7 +439,7 @@ namespace VV
                                                     for (int kkk = 0; kkk < siteObj.eventMatrix[jjj].Length; ++kkk)
                                                     {
                                                         if ((siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.Triggered)
-                                                            || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.TriggeredAndTroubleTicket)
+                                                            || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.TriggeredFaulty)
                                                             || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.NeedToPrint)
                                                             || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.NeedToSMS)
                                                             || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.NeedToPrintAndSMS))
@@ -447,7 +447,7 @@ namespace VV
                                                             //Check the exceptional triggering states of the alarm events.
                                                             if (jjj == (int)FenriNia.FenriNia.EventTypes.Alarm)
                                                             {
-                                                                if ((siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.TriggeredAndTroubleTicket)
+                                                                if ((siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.TriggeredFaulty)
                                                                 || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.NeedToSMS)
                                                                 || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.NeedToPrintAndSMS))
                                                                 {
@@ -500,11 +500,11 @@ namespace VV
                                                             eventTriggeredFound = true;
                                                         }
                                                         else if ((siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.Tampered)
-                                                            || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.TamperedAndTroubleTicket)
-                                                            || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.Disarmed))
+                                                            || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.TamperingFaulty)
+                                                            || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.TamperingDeactivated))
                                                         {
                                                             if ((siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.Tampered)
-                                                                || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.TamperedAndTroubleTicket))
+                                                                || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.TamperingFaulty))
                                                             {
                                                                 tamperPowerFailureFound = true;
                                                             }
@@ -562,7 +562,7 @@ namespace VV
                                                     }
                                                     else
                                                     {
-                                                        globalEventStatus = FenriNia.FenriNia.EventStatus.Disarmed;
+                                                        globalEventStatus = FenriNia.FenriNia.EventStatus.TamperingDeactivated;
                                                     }
                                                     globalFlashingTriggeringEvent = allNormalTamperedEvent.Substring(0, allNormalTamperedEvent.Length - 1);
                                                 }
@@ -594,17 +594,17 @@ namespace VV
                                             }
                                             else
                                             {
-                                                // Disarmed shows the steady "Triggered" icon, and
+                                                // TamperingDeactivated shows the steady "Triggered" icon, and
                                                 // Triggered shows the flashing-phase "Triggering"
                                                 // icon. HardDisk and GuardExpired have no case here
                                                 // and fall to the connection icon, though the
                                                 // flashing timer still animates them.
                                                 switch (globalEventType)
                                                 {
-                                                    case FenriNia.FenriNia.EventTypes.SystemTamper:
+                                                    case FenriNia.FenriNia.EventTypes.ArmDisarmTamper:
                                                     case FenriNia.FenriNia.EventTypes.SecuritySwitchTamper:
-                                                    case FenriNia.FenriNia.EventTypes.SystemTamper2:
-                                                        if (globalEventStatus == FenriNia.FenriNia.EventStatus.Disarmed)
+                                                    case FenriNia.FenriNia.EventTypes.SystemTamper:
+                                                        if (globalEventStatus == FenriNia.FenriNia.EventStatus.TamperingDeactivated)
                                                         {
                                                             item.ImageIndex = (int)GlobalEventStatusIcon.systemTamperEventTriggered;
                                                         }
@@ -614,7 +614,7 @@ namespace VV
                                                         }
                                                         break;
                                                     case FenriNia.FenriNia.EventTypes.Alarm:
-                                                        if (globalEventStatus == FenriNia.FenriNia.EventStatus.Disarmed)
+                                                        if (globalEventStatus == FenriNia.FenriNia.EventStatus.TamperingDeactivated)
                                                         {
                                                             item.ImageIndex = (int)GlobalEventStatusIcon.alarmTriggered;
                                                         }
@@ -632,7 +632,7 @@ namespace VV
                                                         }
                                                         break;
                                                     case FenriNia.FenriNia.EventTypes.Motion:
-                                                        if (globalEventStatus == FenriNia.FenriNia.EventStatus.Disarmed)
+                                                        if (globalEventStatus == FenriNia.FenriNia.EventStatus.TamperingDeactivated)
                                                         {
                                                             item.ImageIndex = (int)GlobalEventStatusIcon.motionTriggered;
                                                         }
@@ -642,7 +642,7 @@ namespace VV
                                                         }
                                                         break;
                                                     case FenriNia.FenriNia.EventTypes.VideoLoss:
-                                                        if (globalEventStatus == FenriNia.FenriNia.EventStatus.Disarmed)
+                                                        if (globalEventStatus == FenriNia.FenriNia.EventStatus.TamperingDeactivated)
                                                         {
                                                             item.ImageIndex = (int)GlobalEventStatusIcon.videoLossTriggered;
                                                         }
@@ -652,7 +652,7 @@ namespace VV
                                                         }
                                                         break;
                                                     case FenriNia.FenriNia.EventTypes.PowerFailure:
-                                                        if (globalEventStatus == FenriNia.FenriNia.EventStatus.Disarmed)
+                                                        if (globalEventStatus == FenriNia.FenriNia.EventStatus.TamperingDeactivated)
                                                         {
                                                             item.ImageIndex = (int)GlobalEventStatusIcon.powerFailureTriggered;
                                                         }
@@ -747,8 +747,8 @@ namespace VV
                                     string allNormalTriggeredEvent = "";
                                     string allNormalTamperedEvent = "";
                                     string globalFlashingTriggeringEvent = "";
-                                    FenriNia.FenriNia.EventTypes eventTypeTriggerDetected = FenriNia.FenriNia.EventTypes.NumOfEventType;
-                                    FenriNia.FenriNia.EventTypes eventTypeTamperDetected = FenriNia.FenriNia.EventTypes.NumOfEventType;
+                                    FenriNia.FenriNia.EventTypes eventTypeTriggerDetected = FenriNia.FenriNia.EventTypes.MaxTxerEvent;
+                                    FenriNia.FenriNia.EventTypes eventTypeTamperDetected = FenriNia.FenriNia.EventTypes.MaxTxerEvent;
                                     if (siteObj.needToUpdateEvent == true)
                                     {
                                         if (siteObj.eventMatrix != null)
@@ -760,7 +760,7 @@ namespace VV
                                                 for (int kkk = 0; kkk < siteObj.eventMatrix[jjj].Length; ++kkk)
                                                 {
                                                     if ((siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.Triggered)
-                                                        || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.TriggeredAndTroubleTicket)
+                                                        || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.TriggeredFaulty)
                                                         || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.NeedToPrint)
                                                         || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.NeedToSMS)
                                                         || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.NeedToPrintAndSMS))
@@ -777,8 +777,8 @@ namespace VV
                                                         eventTriggeredFound = true;
                                                     }
                                                     else if ((siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.Tampered)
-                                                        || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.TamperedAndTroubleTicket)
-                                                        || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.Disarmed))
+                                                        || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.TamperingFaulty)
+                                                        || (siteObj.eventMatrix[jjj][kkk].status == FenriNia.FenriNia.EventStatus.TamperingDeactivated))
                                                     {
                                                         if (siteObj.eventMatrix[jjj].Length != Global.MAX_NUM_OF_SENSOR)
                                                         {
@@ -812,7 +812,7 @@ namespace VV
                                             }
                                             else if (allNormalTamperedEvent != "")
                                             {
-                                                globalEventStatus = FenriNia.FenriNia.EventStatus.Disarmed;
+                                                globalEventStatus = FenriNia.FenriNia.EventStatus.TamperingDeactivated;
                                                 globalEventType = eventTypeTamperDetected;
                                                 globalFlashingTriggeringEvent = allNormalTamperedEvent.Substring(0, allNormalTamperedEvent.Length - 1);
                                             }
@@ -839,10 +839,10 @@ namespace VV
                                         {
                                             switch (globalEventType)
                                             {
-                                                case FenriNia.FenriNia.EventTypes.SystemTamper:
+                                                case FenriNia.FenriNia.EventTypes.ArmDisarmTamper:
                                                 case FenriNia.FenriNia.EventTypes.SecuritySwitchTamper:
-                                                case FenriNia.FenriNia.EventTypes.SystemTamper2:
-                                                    if (globalEventStatus == FenriNia.FenriNia.EventStatus.Disarmed)
+                                                case FenriNia.FenriNia.EventTypes.SystemTamper:
+                                                    if (globalEventStatus == FenriNia.FenriNia.EventStatus.TamperingDeactivated)
                                                     {
                                                         item.ImageIndex = (int)GlobalEventStatusIcon.systemTamperEventTriggered;
                                                     }
@@ -852,7 +852,7 @@ namespace VV
                                                     }
                                                     break;
                                                 case FenriNia.FenriNia.EventTypes.Alarm:
-                                                    if (globalEventStatus == FenriNia.FenriNia.EventStatus.Disarmed)
+                                                    if (globalEventStatus == FenriNia.FenriNia.EventStatus.TamperingDeactivated)
                                                     {
                                                         item.ImageIndex = (int)GlobalEventStatusIcon.alarmTriggered;
                                                     }
@@ -870,7 +870,7 @@ namespace VV
                                                     }
                                                     break;
                                                 case FenriNia.FenriNia.EventTypes.Motion:
-                                                    if (globalEventStatus == FenriNia.FenriNia.EventStatus.Disarmed)
+                                                    if (globalEventStatus == FenriNia.FenriNia.EventStatus.TamperingDeactivated)
                                                     {
                                                         item.ImageIndex = (int)GlobalEventStatusIcon.motionTriggered;
                                                     }
@@ -880,7 +880,7 @@ namespace VV
                                                     }
                                                     break;
                                                 case FenriNia.FenriNia.EventTypes.VideoLoss:
-                                                    if (globalEventStatus == FenriNia.FenriNia.EventStatus.Disarmed)
+                                                    if (globalEventStatus == FenriNia.FenriNia.EventStatus.TamperingDeactivated)
                                                     {
                                                         item.ImageIndex = (int)GlobalEventStatusIcon.videoLossTriggered;
                                                     }
@@ -890,7 +890,7 @@ namespace VV
                                                     }
                                                     break;
                                                 case FenriNia.FenriNia.EventTypes.PowerFailure:
-                                                    if (globalEventStatus == FenriNia.FenriNia.EventStatus.Disarmed)
+                                                    if (globalEventStatus == FenriNia.FenriNia.EventStatus.TamperingDeactivated)
                                                     {
                                                         item.ImageIndex = (int)GlobalEventStatusIcon.powerFailureTriggered;
                                                     }
@@ -1119,17 +1119,17 @@ namespace VV
                     retVal = "A";
                     break;
 
-                case FenriNia.FenriNia.EventTypes.SystemTamper:
+                case FenriNia.FenriNia.EventTypes.ArmDisarmTamper:
                     retVal = "ADT";
                     break;
 
                 // HardDisk related event
-                case FenriNia.FenriNia.EventTypes.HardDiskEvent:
+                case FenriNia.FenriNia.EventTypes.HardDisk:
                     retVal = "HardDisk event";
                     break;
 
                 // HardDisk related event
-                case FenriNia.FenriNia.EventTypes.HardDiskAvailable:
+                case FenriNia.FenriNia.EventTypes.HardDiskExist:
                     retVal = "HardDisk available";
                     break;
 
@@ -1149,7 +1149,7 @@ namespace VV
                     retVal = "SystemFailure";
                     break;
 
-                case FenriNia.FenriNia.EventTypes.SystemTamper2:
+                case FenriNia.FenriNia.EventTypes.SystemTamper:
                     retVal = "SystemTamper";
                     break;
 
@@ -1366,15 +1366,15 @@ namespace VV
         }
 
         /// <summary>
-        /// Smaller means more urgent. Types not listed, including NumOfEventType, return
-        /// NumOfEventType as a sentinel that ranks below every listed type.
+        /// Smaller means more urgent. Types not listed, including MaxTxerEvent, return
+        /// MaxTxerEvent as a sentinel that ranks below every listed type.
         /// </summary>
         public int GetEventPriorityIndex(FenriNia.FenriNia.EventTypes eventType)
         {
-            int retVal = Convert.ToInt32(FenriNia.FenriNia.EventTypes.NumOfEventType);
+            int retVal = Convert.ToInt32(FenriNia.FenriNia.EventTypes.MaxTxerEvent);
             switch (eventType)
             {
-                case FenriNia.FenriNia.EventTypes.SystemTamper:
+                case FenriNia.FenriNia.EventTypes.ArmDisarmTamper:
                     retVal = 0;
                     break;
                 case FenriNia.FenriNia.EventTypes.SecuritySwitchTamper:
@@ -1389,13 +1389,13 @@ namespace VV
                 case FenriNia.FenriNia.EventTypes.VideoLoss:
                     retVal = 4;
                     break;
-                case FenriNia.FenriNia.EventTypes.HardDiskEvent:
+                case FenriNia.FenriNia.EventTypes.HardDisk:
                     retVal = 5;
                     break;
                 case FenriNia.FenriNia.EventTypes.SystemFailure:
                     retVal = 6;
                     break;
-                case FenriNia.FenriNia.EventTypes.SystemTamper2:
+                case FenriNia.FenriNia.EventTypes.SystemTamper:
                     retVal = 7;
                     break;
                 case FenriNia.FenriNia.EventTypes.PowerFailure:
@@ -1404,10 +1404,10 @@ namespace VV
                 case FenriNia.FenriNia.EventTypes.Restart:
                     retVal = 9;
                     break;
-                case FenriNia.FenriNia.EventTypes.HardDiskAvailable2:
+                case FenriNia.FenriNia.EventTypes.Schedule:
                     retVal = 10;
                     break;
-                case FenriNia.FenriNia.EventTypes.HardDiskAvailable:
+                case FenriNia.FenriNia.EventTypes.HardDiskExist:
                     retVal = 11;
                     break;
                 case FenriNia.FenriNia.EventTypes.GuardExpired:
@@ -1492,7 +1492,7 @@ namespace VV
                     if (siteObj.globalEventType == ConvertGlobalEventTypeToEventTypes(globalEventType))
                     {
                         if ((siteObj.globalEventStatus == FenriNia.FenriNia.EventStatus.NeedToPrintAndSMS)
-                            || (siteObj.globalEventStatus == FenriNia.FenriNia.EventStatus.TriggeredAndTroubleTicket)
+                            || (siteObj.globalEventStatus == FenriNia.FenriNia.EventStatus.TriggeredFaulty)
                             || (siteObj.globalEventStatus == FenriNia.FenriNia.EventStatus.Triggered)
                             || (siteObj.globalEventStatus == FenriNia.FenriNia.EventStatus.NeedToPrint)
                             || (siteObj.globalEventStatus == FenriNia.FenriNia.EventStatus.NeedToSMS))

@@ -278,7 +278,7 @@ namespace VV
 
         /// <summary>
         /// Gives back the lowest SDK index not yet used by a slot. Indexes 0 to 3 are tried, or
-        /// only 0 for SURESIGHT; with slots on 0 and 2, the result is 1.
+        /// only 0 for Lite; with slots on 0 and 2, the result is 1.
         /// </summary>
         public static bool GetFreeSDKIndex(ref int sdkIndex)
         {
@@ -287,7 +287,7 @@ namespace VV
                 bool foundFreeSDKIndex = false;
                 int numOfCamToLoop = 4;
 
-                if (Global.SoftwareModel == SOFTWARE_MODEL.SURESIGHT)
+                if (Global.SoftwareModel == Global.SOFTWARE_MODEL.Lite)
                 {
                     numOfCamToLoop = 1;
                 }

@@ -137,18 +137,18 @@ namespace VV
                     if (Convert.ToInt32(eventSettings[k].siteID) == Convert.ToInt32(m_siteID))
                     {
                         // For Motion Detection
-                        if ((eventSettings[k].eventID == Convert.ToInt32(FenriNia.FenriNia.EventTypes.eMotion) && m_fullEventMatrix[Convert.ToInt32(FenriNia.FenriNia.EventTypes.eMotion)][0].status != FenriNia.FenriNia.EventStatus.Disabled
-                            && m_fullEventMatrix[Convert.ToInt32(FenriNia.FenriNia.EventTypes.eMotion)][0].status != FenriNia.FenriNia.EventStatus.Unavailable)
+                        if ((eventSettings[k].eventID == Convert.ToInt32(FenriNia.FenriNia.EventTypes.Motion) && m_fullEventMatrix[Convert.ToInt32(FenriNia.FenriNia.EventTypes.Motion)][0].status != FenriNia.FenriNia.EventStatus.TamperingDeactivated
+                            && m_fullEventMatrix[Convert.ToInt32(FenriNia.FenriNia.EventTypes.Motion)][0].status != FenriNia.FenriNia.EventStatus.Uninstalled)
                             ||
 
                             // For Video Loss
-                            (eventSettings[k].eventID == Convert.ToInt32(FenriNia.FenriNia.EventTypes.eVideoLoss) && m_fullEventMatrix[Convert.ToInt32(FenriNia.FenriNia.EventTypes.eVideoLoss)][0].status != FenriNia.FenriNia.EventStatus.Disabled
-                            && m_fullEventMatrix[Convert.ToInt32(FenriNia.FenriNia.EventTypes.eVideoLoss)][0].status != FenriNia.FenriNia.EventStatus.Unavailable)
+                            (eventSettings[k].eventID == Convert.ToInt32(FenriNia.FenriNia.EventTypes.VideoLoss) && m_fullEventMatrix[Convert.ToInt32(FenriNia.FenriNia.EventTypes.VideoLoss)][0].status != FenriNia.FenriNia.EventStatus.TamperingDeactivated
+                            && m_fullEventMatrix[Convert.ToInt32(FenriNia.FenriNia.EventTypes.VideoLoss)][0].status != FenriNia.FenriNia.EventStatus.Uninstalled)
                             ||
 
                             // For Alarm In
-                            (eventSettings[k].eventID == Convert.ToInt32(FenriNia.FenriNia.EventTypes.eAlarmIn) && m_fullEventMatrix[Convert.ToInt32(FenriNia.FenriNia.EventTypes.eAlarmIn)][0].status != FenriNia.FenriNia.EventStatus.Disabled
-                            && m_fullEventMatrix[Convert.ToInt32(FenriNia.FenriNia.EventTypes.eAlarmIn)][0].status != FenriNia.FenriNia.EventStatus.Unavailable)
+                            (eventSettings[k].eventID == Convert.ToInt32(FenriNia.FenriNia.EventTypes.Alarm) && m_fullEventMatrix[Convert.ToInt32(FenriNia.FenriNia.EventTypes.Alarm)][0].status != FenriNia.FenriNia.EventStatus.TamperingDeactivated
+                            && m_fullEventMatrix[Convert.ToInt32(FenriNia.FenriNia.EventTypes.Alarm)][0].status != FenriNia.FenriNia.EventStatus.Uninstalled)
                             )
                         {
                             // A viewID of "-1" means "no saved view". Its camera is queued for

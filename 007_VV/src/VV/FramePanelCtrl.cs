@@ -19,6 +19,7 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using System.Timers;
+using EventHandler = System.EventHandler;
 
 namespace VV
 {
@@ -817,7 +818,7 @@ namespace VV
             sendData.CamIndex = m_currentNXRCamIndex;
             sendData.Data = comment;
             sendData.SiteDateTime = m_lastSiteDateTime;
-            sendData.SearchDataInfoType = GarraRex.NetworkManager.ServerPacketManager.SearchDataInfoTypes.TimeBookmark;
+            sendData.SearchDataInfoType = GarraRex.NetworkManager.ServerPacketManager.SearchDataInfoTypes.Comment;
 
             if (m_currentNXR != null)
             {
@@ -1072,7 +1073,7 @@ namespace VV
 
             m_sdkContainer.OnAssociatedFishEyeEvent += m_sdkContainer_OnAssociatedFishEyeEvent;
 
-            if (sdkContainer.SDKType == SDKContainer.Type.Tvt)
+            if (sdkContainer.SDKType == SDKContainer.Type.TvtSdk)
             {
                 ((AxGarraRex_VMS)sdkContainer.Handle).Dock = DockStyle.Fill;
                 m_sdkPanel.Controls.Add((AxGarraRex_VMS)sdkContainer.Handle);
@@ -1501,7 +1502,7 @@ namespace VV
             }
 
             if (!m_isDPtzEnabled
-                && m_sdkContainer.SDKType == SDKContainer.Type.Tvt && !m_isZoomInRect
+                && m_sdkContainer.SDKType == SDKContainer.Type.TvtSdk && !m_isZoomInRect
                 && GetNumOfZoomRectRatio() < MAX_NUM_OF_ROI_PER_CAM)
             {
                 int videoXToScreen = 0;
@@ -2999,7 +3000,7 @@ namespace VV
             m_currentNXRCamIndex = nxrCamIndex;
             if (display)
             {
-                if (m_sdkContainer.GetState() == SDKContainer.StateOfSDKContainer.None)
+                if (m_sdkContainer.GetState() == SDKContainer.SDKState.Idle)
                 {
                     return;
                 }

@@ -102,6 +102,7 @@ namespace VV
         public const int MAX_NUM_OF_REC_FRAME_RATE_PER_NX_RES_SITE_IN_A_NXR = 25;
         public const int MAX_NUM_OF_REC_FRAME_RATE_PER_ONVIF_RES_SITE_IN_A_NXR = 25;
         public const int MAX_NUM_OF_ROI_PER_CAM = 3;
+        public const int SDK_INDEX_NOT_FOUND = -1;
         /// <summary>
         /// Ratios are expressed in quad units, with quad as 1, and compared against
         /// MAX_NUM_OF_REC_FRAME_RATE_PER_NXR_IN_QUAD. Example: one HD stream at 25 fps counts as 25

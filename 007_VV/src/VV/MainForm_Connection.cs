@@ -20,6 +20,9 @@ namespace VV
 {
     public partial class MainForm : RemoteControllerForm
     {
+        private delegate void UpdateConnectionStatusChangedDelegate(Int32 inType, String siteID, int camIndex, SDKConnection.ConnectionState connectionState, Int32 sdkIndex);
+        private delegate void UpdateConnectionErrorDelegate(object sender, GlobalConnectionManager.UnitTypes type, string siteID, int camIndex, int sdkIdx, ConnectionManager.ConnectionError connectionError);
+
 // Manage Sites *********************************************************************
 
         #region Manage Sites
@@ -90,7 +93,7 @@ namespace VV
                     
                     if (isConnected)
                     {
-                        audioCtrl.SetAudioSDKInfo(siteID, type2, sdkIdx);
+                        audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrlEx.UnitType)type2, sdkIdx);
                         m_audioControlManager.SetAudioReceptionStart(siteID, true);
                         m_audioControlManager.SetAudioReceptionChannel(siteID, siteAudioSettings.selectedAudioChannelIndex);
                         m_audioControlManager.SetAudioReceptionMuted(siteID, siteAudioSettings.isAudioReceptionMuted);
@@ -106,7 +109,7 @@ namespace VV
 
                     if (isConnected)
                     {
-                        audioCtrl.SetAudioSDKInfo(siteID, type2, sdkIdx);
+                        audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrlEx.UnitType)type2, sdkIdx);
                         m_audioControlManager.SetPAStart(siteID, true, (short)siteAudioSettings.selectedPAChannelIndex);
                         m_audioControlManager.SetPASettings(siteID, siteAudioSettings.selectedPAChannelIndex);
                         // Set audio reception settable in PA mode
@@ -124,7 +127,7 @@ namespace VV
 
                     if (isConnected)
                     {
-                        audioCtrl.SetAudioSDKInfo(siteID, type2, sdkIdx);
+                        audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrlEx.UnitType)type2, sdkIdx);
                         m_audioControlManager.SetAudioReceptionChannel(siteID, siteAudioSettings.selectedAudioChannelIndex);
                         m_audioControlManager.SetAudioReceptionMuted(siteID, siteAudioSettings.isAudioReceptionMuted);
                         m_audioControlManager.SetAudioReceptionVol(siteID, siteAudioSettings.audioReceptionVol);
@@ -162,7 +165,7 @@ namespace VV
                 if (type == GlobalConnectionManager.UnitTypes.Live)
                 {
                     // Get input.
-                    VideoView inputVideoView = m_liveConnectionManager.UpdateVideoViewBasedOnConnection(m_liveVideoViewManager.GetCurrentVideoView());
+                    VideoViewXml.VideoView inputVideoView = m_liveConnectionManager.UpdateVideoViewBasedOnConnection(m_liveVideoViewManager.GetCurrentVideoView());
 
                     // Get remaining ROI camera list.
                     List<ROIManager.ROIInfo> remainingROIInfoList = m_roiManager.GetRoiInfo(siteID, camIndex, sdkIndexZoomed);
@@ -521,7 +524,7 @@ namespace VV
                             //--- Log user operation
                             if (onvifSiteEditForm.ShowDialog() == DialogResult.OK)
                             {
-                                m_ic.LogUserOperation(UserOperation.Edit_Site, onvifSiteEditForm.OnvifSiteItem.SiteObj.Name);
+                                m_ic.LogUserOperation(UserOperation.UpdateSite, onvifSiteEditForm.OnvifSiteItem.SiteObj.Name);
                                 m_ic.UpdateSite(onvifSiteEditForm.OnvifSiteItem.SiteObj);
                                 GetLiveTreeViewFromDatabase();
 

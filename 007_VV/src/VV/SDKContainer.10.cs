@@ -28,7 +28,7 @@ namespace VV
                 }
                 m_stateForCameraPropertiesForPTZ = PTZCameraPropertiesState.Obtained;
                 m_framePanelCtrl.setIsFinishCamPropertiesEventReceived();
-                if (m_stateForCameraPropertiesForSpotControl == CameraPropertiesStateSpotControl.NotRequest)
+                if (m_stateForCameraPropertiesForSpotControl == CameraPropertiesStateSpotControl.NoRequest)
                 {
                     m_stateForCameraPropertiesForSpotControl = CameraPropertiesStateSpotControl.Requesting;
                     GarraRexVMSSDK().TS_req_external_camera_properties_with_cam_id_feature_id((ushort)m_camIndex, (ushort)57);
@@ -159,7 +159,7 @@ namespace VV
                         if (ret < 0)
                         {
                             MelveTix.AsyncLogWriter.logMessage(this, "Cannot patrol="+ret,
-                                MelveTix.AsyncLogWriter.DebugFilterTypes.EXTERNAL_ERROR, MelveTix.AsyncLogWriter.DebugFilterLevels.UNREFINED);
+                                MelveTix.AsyncLogWriter.DebugFilterTypes.PTZ, MelveTix.AsyncLogWriter.DebugFilterLevels.ERROR);
                         }
                     }
                     else
@@ -348,7 +348,7 @@ namespace VV
                         if (ret < 0)
                         {
                             MelveTix.AsyncLogWriter.logError(this, "Cannot set ptz to zoomin or out=" + ret,
-                                MelveTix.AsyncLogWriter.DebugFilterTypes.EXTERNAL_ERROR, MelveTix.AsyncLogWriter.DebugFilterLevels.UNREFINED);
+                                MelveTix.AsyncLogWriter.DebugFilterTypes.PTZ, MelveTix.AsyncLogWriter.DebugFilterLevels.ERROR);
                             return;
                         }
                     }
@@ -358,10 +358,10 @@ namespace VV
                     }
                     break;
                 case Type.GarraRexOnvif:
-                    m_onvifInterfaceManagerEx.SetPTZToZoomInOrOut(start, isZoomIn, CommonClass.DllInterface.PTZSpeed.Three);
+                    m_onvifInterfaceManagerEx.SetPTZToZoomInOrOut(start, isZoomIn, CommonClass.DllInterface.PTZSpeed.Fast);
                     break;
                 case Type.MPClient:
-                    m_mpClientManager.SetPTZToZoomInOrOut(start, isZoomIn, CommonClass.DllInterface.PTZSpeed.Three);
+                    m_mpClientManager.SetPTZToZoomInOrOut(start, isZoomIn, CommonClass.DllInterface.PTZSpeed.Fast);
                     break;
                 case Type.TvtSdk:
                     TvtSdkPackList.TvtPack tvtPack = GetTvtPack(m_tvtSdkPackList);
@@ -379,7 +379,7 @@ namespace VV
                         if (ret < 0)
                         {
                             MelveTix.AsyncLogWriter.logError(this, "Cannot set TVT ptz to zoomin or out=" + ret,
-                                MelveTix.AsyncLogWriter.DebugFilterTypes.EXTERNAL_ERROR, MelveTix.AsyncLogWriter.DebugFilterLevels.UNREFINED);
+                                MelveTix.AsyncLogWriter.DebugFilterTypes.PTZ, MelveTix.AsyncLogWriter.DebugFilterLevels.ERROR);
                         }
                     }
                     break;
@@ -423,7 +423,7 @@ namespace VV
                 case Type.GarraRexVMSPlayback:
                     break;
                 case Type.GarraRexOnvif:
-                    m_onvifInterfaceManagerEx.SetPTZToADirection(type, speed);
+                    m_onvifInterfaceManagerEx.SetPTZToADirection((CommonClass.DllInterface.PTZPanTiltType)type, (CommonClass.DllInterface.PTZSpeed)speed);
                     break;
                 case Type.TvtSdk:
                     TvtSdkPackList.TvtPack tvtPack = GetTvtPack(m_tvtSdkPackList);
@@ -467,12 +467,12 @@ namespace VV
                         if (returnCode < 0)
                         {
                             MelveTix.AsyncLogWriter.logError(this, "setPTZContol PTZ, error=" + returnCode,
-                MelveTix.AsyncLogWriter.DebugFilterTypes.EXTERNAL_ERROR, MelveTix.AsyncLogWriter.DebugFilterLevels.UNREFINED);
+                MelveTix.AsyncLogWriter.DebugFilterTypes.PTZ, MelveTix.AsyncLogWriter.DebugFilterLevels.ERROR);
                         }
                     }
                     break;
                 case Type.MPClient:
-                    m_mpClientManager.SetPTZToADirection(type, speed);
+                    m_mpClientManager.SetPTZToADirection((CommonClass.DllInterface.PTZPanTiltType)type, (CommonClass.DllInterface.PTZSpeed)speed);
                     break;
             }
         }
@@ -501,7 +501,7 @@ namespace VV
                         if (returnCode < 0)
                         {
                             MelveTix.AsyncLogWriter.logError(this, "setPTZContol kPtzStop, error="+returnCode,
-                MelveTix.AsyncLogWriter.DebugFilterTypes.EXTERNAL_ERROR, MelveTix.AsyncLogWriter.DebugFilterLevels.UNREFINED);
+                MelveTix.AsyncLogWriter.DebugFilterTypes.PTZ, MelveTix.AsyncLogWriter.DebugFilterLevels.ERROR);
                         }
                     }
                     break;

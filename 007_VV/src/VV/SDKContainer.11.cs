@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GarraRexControlGlobal;
 using MelveTix;
 using ProjectGlobal;
+using TELREVEX;
 
 namespace VV
 {
@@ -186,7 +186,7 @@ namespace VV
                     }
                     // A negative result is logged whether the failed call was a recall or a set.
                     if (resultCode < 0)
-                        MelveTix.AsyncLogWriter.logError(this, "reset ptz preset point fail", MelveTix.AsyncLogWriter.DebugFilterTypes.PTZ, MelveTix.AsyncLogWriter.DebugFilterLevels.Error);
+                        MelveTix.AsyncLogWriter.logError(this, "reset ptz preset point fail", MelveTix.AsyncLogWriter.DebugFilterTypes.PTZ, MelveTix.AsyncLogWriter.DebugFilterLevels.ERROR);
                     // Only Set reports completion through OnPresetPointEvent. Recall gives the caller no result.
                     if (presetControlType == PresetControlTypes.Set)
                         if (OnPresetPointEvent != null)
@@ -557,7 +557,7 @@ namespace VV
         /// visible=true records in an m_has*Icon flag which icon groups were ever shown.
         /// visible=false then sends a disable to the SDK only for groups that have been shown.
         /// </summary>
-        public void SetDisplayOSDIcon(bool visible, GarraRexOnScreenIcon iconType, int camIndex, int x, int y, bool isTriggering)
+        public void SetDisplayOSDIcon(bool visible, GarraRexOnScreenIcon iconType, int camIndex, int x, int y, bool isTriggering = false)
         {
             if (m_sdkType == Type.GarraRexVMS || m_sdkType == Type.GarraRexVMSPlayback || m_sdkType==Type.TvtSdk)
             {

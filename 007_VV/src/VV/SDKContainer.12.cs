@@ -25,8 +25,8 @@ namespace VV
                         {
                             // Both entries, index 0 and index 1, of the pack list get the same
                             // enabled flag.
-                            m_tvtSdkPackList.setIsEnableText(this.m_lastVideoDisplayTextEnabled, 0);
-                            m_tvtSdkPackList.setIsEnableText(this.m_lastVideoDisplayTextEnabled, 1);
+                            m_tvtSdkPackList.setIsEnableText(this.m_lastVideoDisplayTextEnabled, 0, "");
+                            m_tvtSdkPackList.setIsEnableText(this.m_lastVideoDisplayTextEnabled, 1, "");
                         }
                     }
                     else if (m_lastSelectedVideoDisplayTextColor != color || m_lastVideoDisplayTextEnabled != enabled)
@@ -75,10 +75,10 @@ namespace VV
                     }
                     break;
                 case SDKContainer.Type.GarraRexOnvif:
-                    m_onvifInterfaceManagerEx.SetOSDDisplayProperties(enabled, color);
+                    m_onvifInterfaceManagerEx.SetOSDDisplayProperties(enabled, (CommonClass.OnvifOverlayDisplayManager.VideoDisplayTextColor)color);
                     break;
                 case SDKContainer.Type.MPClient:
-                    m_mpClientManager.SetOSDDisplayProperties(enabled, color);
+                    m_mpClientManager.SetOSDDisplayProperties(enabled, (CommonClass.OnvifOverlayDisplayManager.VideoDisplayTextColor)color);
                     break;
             }
         }
@@ -507,7 +507,7 @@ namespace VV
                                 if (mTvtPack.mCurrentAudioVol < 0)
                                 {
                                     mTvtPack.mCurrentAudioVol = 50;
-                                    TvtSdkPackList.mAudioPlayer.SetVolumn(mTvtPack.mCurrentAudioVol);
+                                    TvtSdkPackList.mAudioPlayer.SetVolumn((short)mTvtPack.mCurrentAudioVol);
                                 }
                             }
                         }

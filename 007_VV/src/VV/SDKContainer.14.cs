@@ -581,7 +581,7 @@ namespace VV
             {
                 return m_playbackTvtManager.GetCamRight();
             }
-            return EnvironmentManager.GetAllTrueBoolArray(Global.MAX_NUM_OF_CAMERA);
+            return CalroZa.EnvironmentManager.GetAllTrueBoolArray(Global.MAX_NUM_OF_CAMERA);
         }
 
         /// <summary>

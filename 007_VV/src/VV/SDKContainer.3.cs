@@ -122,21 +122,19 @@ namespace VV
         }
 
         /// <summary>
-        /// Maps a performance mode to the frame value passed to live video. HighPerformance gives
-        /// 0; Mid, ResourceSaving and any unlisted mode all give 6; only Balance gives 12. A new
-        /// enum member falls into the default and silently gets 6.
+        /// Maps a performance mode to the frame value passed to live video. Full gives 0; Low and
+        /// any unlisted mode give 6; only Balance gives 12. A new enum member falls into the
+        /// default and silently gets 6.
         /// </summary>
         public static short GetFrameBasedOnPerformanceMode(SDKContainer.PerformanceModeSettings setting)
         {
             switch (setting)
             {
-                case SDKContainer.PerformanceModeSettings.HighPerformance:
+                case SDKContainer.PerformanceModeSettings.Full:
                     return 0;
-                case SDKContainer.PerformanceModeSettings.Mid:
-                    return 6;
                 case SDKContainer.PerformanceModeSettings.Balance:
                     return 12;
-                case SDKContainer.PerformanceModeSettings.ResourceSaving:
+                case SDKContainer.PerformanceModeSettings.Low:
                     return 6;
                 default:
                     return 6;
@@ -410,20 +408,20 @@ namespace VV
             {
                 // Only -21 and -20 have their own errors. Every other failure, including a
                 // non-negative error with an empty ip or a port of 0 or less, is reported as
-                // SOU_INVALID.
+                // CannotConnect.
                 CommonClass.SureLinkDecoder.Errors error = 0;
                 if (slinkLastError == -21) //The specified SureLink is not found at server. 
                 {
-                    error = CommonClass.SureLinkDecoder.Errors.SOU_NOT_FOUND;
+                    error = CommonClass.SureLinkDecoder.Errors.SureLinkNotExist;
 
                 }
                 else if (slinkLastError == -20) //All the paramters of the SureLink are valid but the url SureLink is expired. 
                 {
-                    error = CommonClass.SureLinkDecoder.Errors.SOU_EXPIRED;
+                    error = CommonClass.SureLinkDecoder.Errors.SureLinkExpired;
                 }
                 else
                 {
-                    error = CommonClass.SureLinkDecoder.Errors.SOU_INVALID;
+                    error = CommonClass.SureLinkDecoder.Errors.CannotConnect;
                 }
 
                 if (m_uiContext != null)

@@ -27,8 +27,8 @@ namespace VV
         {
             TvtSdkPackList.printDebugMessage(this, "SDK["+this.SDKIndex+"] DisconnectEventTriggerInMainThread");
             Object[] para = (Object[])state;
-            // Zero matches neither ERROR_UNSUPPORTED_DEVICE nor ERROR_CONNECTION_FAIL unless one
-            // of them is zero, so a missing error code skips both error branches.
+            // Zero is None, which matches neither SureLinkExpired nor CannotConnect, so a missing
+            // error code skips both error branches.
             CommonClass.SureLinkDecoder.Errors err = 0;
             string msgStr = "";
             string reason = "";
@@ -54,9 +54,9 @@ namespace VV
             // reason skip it, but the disconnect still goes on to the per-type handling.
             if (msgStr != "" || reason != "")
             {
-                if (PrintMsgBox != null)
+                if (OnSureLinkExtraInfoEvent != null)
                 {
-                    PrintMsgBox(this, m_sdkIndex, msgStr, reason);
+                    OnSureLinkExtraInfoEvent(this, m_sdkIndex, msgStr, reason);
                 }
             }
 
@@ -68,16 +68,16 @@ namespace VV
                     // reset.
                     if (state != null)
                     {
-                        if (err == SureLinkDecoder.Errors.ERROR_UNSUPPORTED_DEVICE)
+                        if (err == SureLinkDecoder.Errors.SureLinkExpired)
                         {
                             if(OpenMessageBoxThread!=null)
                                 OpenMessageBoxThread(this, m_sdkIndex);
-                            // Sends the unsupported-device error into the same handler the
+                            // Sends the expired-link error into the same handler the
                             // control's own nx_on_error uses, so the existing error display logic
                             // handles it.
                             SDKContainer_nx_on_error(this, new _DGarraRex_VMSEvents_nx_on_errorEvent((short)-2129));
                         }
-                        else if (err == SureLinkDecoder.Errors.ERROR_CONNECTION_FAIL )
+                        else if (err == SureLinkDecoder.Errors.CannotConnect )
                         {
                             if (OpenMessageBoxThread != null)
                                 OpenMessageBoxThread(this, m_sdkIndex);
@@ -91,7 +91,7 @@ namespace VV
                 case Type.GarraRexVMSPlayback:
                     if (state != null)
                     {
-                        if (err == SureLinkDecoder.Errors.ERROR_UNSUPPORTED_DEVICE)
+                        if (err == SureLinkDecoder.Errors.SureLinkExpired)
                         {
                             if (OpenMessageBoxThread != null)
                                 OpenMessageBoxThread(this, m_sdkIndex);
@@ -99,7 +99,7 @@ namespace VV
                             // same error reporting is repeated here with playback event objects.
                             SDKContainer_TS_on_error(this, new _DGarraRex_VMS_PLAYBACKEvents_TS_on_errorEvent((short)-2129));
                         }
-                        else if (err == SureLinkDecoder.Errors.ERROR_CONNECTION_FAIL)
+                        else if (err == SureLinkDecoder.Errors.CannotConnect)
                         {
                             if (OpenMessageBoxThread != null)
                                 OpenMessageBoxThread(this, m_sdkIndex);
@@ -136,9 +136,9 @@ namespace VV
         private void m_delayRecordingInfoChangeTimer_Tick(object sender, EventArgs e)
         {
             m_delayRecordingInfoChangeTimer.Stop();
-            if (m_delayRecordingInfoChangeTimerCallBack != null)
+            if (ix != null)
             {
-                m_delayRecordingInfoChangeTimerCallBack(this, m_sdkIndex);
+                ix(this, m_sdkIndex);
             }
         }
 
@@ -149,9 +149,9 @@ namespace VV
         private void m_delayRecordingInfoTimer_Tick(object sender, EventArgs e)
         {
             m_delayRecordingInfoTimer.Stop();
-            if (m_delayRecordingInfoTimerCallBack != null)
+            if (iw != null)
             {
-                m_delayRecordingInfoTimerCallBack(this, m_sdkIndex, m_serverRecordingSettings, false);
+                iw(this, m_sdkIndex, m_serverRecordingSettings, false);
             }
         }
         #endregion
@@ -523,9 +523,9 @@ namespace VV
             // The log payload comes in as a boxed byte array and is decoded as UTF-8.
             byte[] log_data = (byte[])e.data;
             string data = Encoding.UTF8.GetString(log_data);
-            if (m_traceLogEvent != null)
+            if (iv != null)
             {
-                m_traceLogEvent(this, SDKIndex, (TraceLogType)e.log_type, data);
+                iv(this, SDKIndex, (TraceLogType)e.log_type, data);
             }
         }
 

@@ -9,11 +9,8 @@ namespace VV
     using AxMeldeLin;
     using System.Windows.Forms;
     using System.Diagnostics.CodeAnalysis;
-    using ExtendedControlGlobal;
     using Microsoft.Win32;
-	using CommonClass.CategoryManager;
 	using System.Drawing;
-    using VV.CategoryManager;
     using VV.Face;
     public partial class SDKContainer
     {
@@ -173,7 +170,7 @@ namespace VV
                 missingObjArea.setCamId(e.cam_id);
                 missingObjArea.setAreaId(e.area_id);
                 missingObjArea.setNumOfPoints(e.number_of_points);
-                missingObjArea.setEnabled(m_framePanelCtrl.GetVAManager().getVAEnabled((int)VideoView.AnalyticType.MissingObject));
+                missingObjArea.setEnabled(m_framePanelCtrl.GetVAManager().getVAEnabled((byte)VAManager.AnalyticTypes.MissingObject));
 
                 double[] allPoints = { e.point1_x, e.point1_y, e.point2_x, e.point2_y, e.point3_x, e.point3_y, e.point4_x, e.point4_y, e.point5_x,
                     e.point5_y, e.point6_x, e.point6_y, e.point7_x, e.point7_y, e.point8_x, e.point8_y, e.point9_x, e.point9_y, e.point10_x, e.point10_y,
@@ -197,7 +194,7 @@ namespace VV
                 intrusionArea.setCamId(e.cam_id);
                 intrusionArea.setAreaId(e.area_id);
                 intrusionArea.setNumOfPoints(e.number_of_points);
-                intrusionArea.setEnabled(m_framePanelCtrl.GetVAManager().getVAEnabled((int)VideoView.AnalyticType.IntrusionInArea));
+                intrusionArea.setEnabled(m_framePanelCtrl.GetVAManager().getVAEnabled((byte)VAManager.AnalyticTypes.Intrusion));
                 // A zero or negative point count yields an empty area, which is still added so the
                 // stored area for this id is replaced.
                 if (e.number_of_points > 0)
@@ -231,7 +228,7 @@ namespace VV
                 line.setLineId(e.line_id);
                 line.setTotalNumOfPoints(e.total_number_of_points);
                 line.setDirection(e.direction);
-                line.setEnabled(m_framePanelCtrl.GetVAManager().getVAEnabled((int)VideoView.AnalyticType.LineCrossing));
+                line.setEnabled(m_framePanelCtrl.GetVAManager().getVAEnabled((byte)VAManager.AnalyticTypes.LineCrossing));
 
                 double[] allPoints = {e.point1_x, e.point1_y, e.point2_x, e.point2_y 	};
 
@@ -306,7 +303,7 @@ namespace VV
             {
                 MelveTix.AsyncLogWriter.logMessage(this, "Downloaded PTZ driver=" + e.errorCode);
 
-                if (e.errorCode == (short)PTZDriverManager.DownloadPTZError.NoError)
+                if (e.errorCode == (short)SDKConstDefine.sdkRes_noError)
                 {
                     //go to temp folder to check if the driver file is valid
                     string downloadedDriverPath = m_lastDownloadedPTZDriverName + Path.DirectorySeparatorChar + "web_temp.ptz";
@@ -738,7 +735,7 @@ namespace VV
             }
             else
             {
-                m_garraRexAccountRight.remoteIdleTimeInSec = (int)Global.RemoteIdleTimeOff.Off;
+                m_garraRexAccountRight.remoteIdleTimeInSec = 0;
             }
             
 

@@ -1,14 +1,9 @@
 using System;
 using AxMeldeLin;
-using Interop_VMSLib;
 using AxObneTro;
-using Interop_VMS_PLAYBACKLib;
 using System.Windows.Forms;
 using MelveTix;
 using SS;
-using GarraRexSLINK_SDKLib;
-using Interop_QuanoVo;
-using GarraRexTvtLib;
 
 namespace VV
 {
@@ -625,7 +620,7 @@ namespace VV
                                     + "]'s Error=" + e.error_code);
                 if (this.OnErrorEvent != null)
                 {
-                    this.OnErrorEvent(this, m_sdkIndex, (int)e.error_code, 0);
+                    this.OnErrorEvent(this, m_sdkIndex, (short)e.error_code, 0);
                 }
             }
         }
@@ -754,7 +749,7 @@ namespace VV
                 AsyncLogWriter.logMessage((Object)this, m_unitType.ToString() + "->SDK[" + SDKIndex
                                + "]'s Status=" + (SDKState)e.state);
             }
-            if (e.state == (int)SDKState.Disconnected)
+            if (e.state == (int)SDKState.Idle)
             {   
                 //Disconnect
                 this.m_isGarraRexSiteConnected = false;

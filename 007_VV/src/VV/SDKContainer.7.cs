@@ -254,7 +254,7 @@ namespace VV
 
                     // The PTZ property requests are sent once per state cycle. Moving to
                     // Requesting here stops a reconnect from sending them again.
-                    if (m_stateForCameraPropertiesForPTZ == PTZCameraPropertiesState.NotRequested)
+                    if (m_stateForCameraPropertiesForPTZ == PTZCameraPropertiesState.NoRequest)
                     {
                         m_stateForCameraPropertiesForPTZ = PTZCameraPropertiesState.Requesting;
                         GarraRexVMSSDK().TS_req_external_camera_properties_with_cam_id_feature_id((ushort)(m_camIndex), (ushort)61);// DWELL_ASSOCIATED_WITH_PATROLLING,                           
@@ -285,7 +285,7 @@ namespace VV
                         m_framePanelCtrl.SetShowLogo(false);
                     break;
 
-                case (int)(SDKState.sstWaitAck):
+                case (int)(SDKState.Authenticating):
                     DisplayMessageInFramePanelCtrl(true, LangTranslator.Translate("Connecting") + " " + m_siteName);
                     break;
                 case ((int)SDKState.Live):
@@ -532,7 +532,7 @@ namespace VV
             MelveTix.AsyncLogWriter.logMessage(this, "OnOnvifSysStateChangedEvent=" + state);
             switch ((CommonClass.OnvifInterfaceManagerEx.States)state)
             {
-                case OnvifInterfaceManagerEx.States.CONNECTING:
+                case OnvifInterfaceManagerEx.States.Connecting:
                     DisplayMessageInFramePanelCtrl(true, LangTranslator.Translate("Connecting") + " " + m_siteObj.Name);
                     if (OnConnectingEvent != null)
                         OnConnectingEvent(this, SDKIndex);
@@ -540,7 +540,7 @@ namespace VV
                     if (m_framePanelCtrl != null)
                         m_framePanelCtrl.SetShowLogo(false);
                     break;
-                case OnvifInterfaceManagerEx.States.CONNECTED:
+                case OnvifInterfaceManagerEx.States.Connected:
                     //Got to live
                     DisplayMessageInFramePanelCtrl(false, "");
 
@@ -580,12 +580,12 @@ namespace VV
                     //BG 5875/5889 Onvif Connection: using this event was first step to display a blue border around to show the Onvif cam/site was connected.
 
                     if (OnEventStateChangedEvent != null)
-                        OnEventStateChangedEvent(this, FenriNia.FenriNia.EventTypes.IO, 1, FenriNia.FenriNia.EventStatus.IO_INPUT_NORMAL, DateTime.Now, SDKIndex);
+                        OnEventStateChangedEvent(this, FenriNia.FenriNia.EventTypes.Alarm, 1, FenriNia.FenriNia.EventStatus.Normal, DateTime.Now, SDKIndex);
                     if (OnEventStateChangedEvent != null)
-                        OnEventStateChangedEvent(this, FenriNia.FenriNia.EventTypes.Audio, 1, FenriNia.FenriNia.EventStatus.INSTALLED, DateTime.Now, SDKIndex);
+                        OnEventStateChangedEvent(this, FenriNia.FenriNia.EventTypes.EVENT_AUDIO, 1, FenriNia.FenriNia.EventStatus.Normal, DateTime.Now, SDKIndex);
 
                     break;
-                case OnvifInterfaceManagerEx.States.AUDIO_TALK_BACK_CONNECTED:
+                case OnvifInterfaceManagerEx.States.Live:
                     {
                         // The channel count is fixed at one, so the else branch below never runs.
                         // Only the first reception slot, plus any below iOfPA from
@@ -636,7 +636,7 @@ namespace VV
                     break;
                 // The ONVIF disconnect repeats the VMS display reset without posting. The logo is
                 // shown before the overlays are cleared.
-                case OnvifInterfaceManagerEx.States.DISCONNECTED:
+                case OnvifInterfaceManagerEx.States.Disconnected:
                     if (m_framePanelCtrl != null)
                     {
                         m_framePanelCtrl.SetShowLogo(true);

@@ -1,5 +1,4 @@
 using System;
-using InputChecking;
 
 namespace VV
 {
@@ -70,11 +69,11 @@ namespace VV
             if (result && m_tvtSdkPackList.mDisplayMod != null)
             {
                 float videoAspectRatio = 0.0f;
-                if (m_displayVideoRatio == GarraRex.Objects.DisplayVideoRatio.OnAspectRatio16_9)
+                if (m_displayVideoRatio == GarraRex.Objects.DisplayVideoRatio.R16To9)
                 {
                     videoAspectRatio = (float)16 / (float)9;
                 }
-                else if (m_displayVideoRatio == GarraRex.Objects.DisplayVideoRatio.OnAspectRatio4_3)
+                else if (m_displayVideoRatio == GarraRex.Objects.DisplayVideoRatio.R4To3)
                 {
                     videoAspectRatio = (float)4 / (float)3;
                 }
@@ -180,21 +179,21 @@ namespace VV
             bool use_main_task = true;
             if (m_tvtSdkPackList.mDeviceType == 0)
             {
-                if (m_lanSetting == SDKContainer.LanPreferredStream.MainStream)
+                if (m_lanSetting == LiveResolutionLimitSettings.AUTO)
                     use_main_task = true;
                 else
                     use_main_task = false;
             }
             else if (m_tvtSdkPackList.mDeviceType == 1)
             {
-                if (m_bbSetting == SDKContainer.BBPreferredStream.MainStream)
+                if (m_bbSetting == LiveResolutionLimitSettings.AUTO)
                     use_main_task = true;
                 else
                     use_main_task = false;
             }
             else if (m_tvtSdkPackList.mDeviceType == 2)
             {
-                if (m_nbSetting == SDKContainer.NBPreferredStream.MainStream)
+                if (m_nbSetting == LiveResolutionLimitSettings.AUTO)
                     use_main_task = true;
                 else
                     use_main_task = false;
@@ -297,16 +296,16 @@ namespace VV
             tvtPack.mIsConnected = false;
             //Disconnect the site. After disconnection , it will start connect the next site if there is some connecting which is suspended previously
             TvtSdkPackList.printDebugMessage(this, "SDK[" + SDKIndex.ToString() + "] current URL = " + url + ",SiteName = " + m_siteName + ",CamIdx=" + m_tvtSdkPackList.mCurrentCamIndex + ",  ** Call tvtDisconnect in Error");
-            // Disconnect runs before CallOnDisconnect is raised, so a handler that starts the next
+            // Disconnect runs before OnErrorEvent is raised, so a handler that starts the next
             // site finds this one already torn down. Status -2002 is reported with reason code 4
             // and every other status with 0.
             tvtDisconnect();
-            if (CallOnDisconnect != null)
+            if (OnErrorEvent != null)
             {
                 if (status == -2002)
-                    CallOnDisconnect(this, m_sdkIndex, 4, 0);
+                    OnErrorEvent(this, m_sdkIndex, 4, 0);
                 else
-                    CallOnDisconnect(this, m_sdkIndex, 0, 0);
+                    OnErrorEvent(this, m_sdkIndex, 0, 0);
             }
 
         }
@@ -362,10 +361,10 @@ namespace VV
                     m_maxNumOfSwitches = tvtPack.mTvtSdk.getTotalSensorOutputSize();
                 }
 
-                if (CallOnSensorStatus != null)
+                if (ij != null)
                 {
                     // The camera index is reported 1-based.
-                    CallOnSensorStatus(this, SDKIndex, camIdx + 1, isSensorTriggeringViaHardware, isTriggering, m_maxNumOfSwitches);
+                    ij(this, SDKIndex, camIdx + 1, isSensorTriggeringViaHardware, isTriggering, m_maxNumOfSwitches);
                 }
             }
             catch (System.Exception ex)
@@ -381,7 +380,7 @@ namespace VV
         private void onTvtRecStatusChangeInMainThread(object recType)
         {
             int type = (int)recType;
-            if (CallOnServerRecordingChanged != null)
+            if (iw != null)
             {
                 m_isFirstRecordingInfoReceived = true;
                 bool isServerRecording = false;
@@ -416,7 +415,7 @@ namespace VV
                 {
                     m_serverRecordingSettings.serverRecordingType = ServerRecordingType.ManualRecording;
                     m_serverRecordingSettings.isRecordingEnabled = isServerRecording;
-                    CallOnServerRecordingChanged(this, m_sdkIndex, m_serverRecordingSettings, false);
+                    iw(this, m_sdkIndex, m_serverRecordingSettings, false);
                 }
             }
         }
@@ -480,11 +479,11 @@ namespace VV
             }
             DateTime ddt = new DateTime(yy, mm, dd, h, m, s);
 
-            if (CallOnEventChange != null)
+            if (OnEventStateChangedEvent != null)
             {
                 // srcId is passed 1-based, and eventId and status are cast straight to the event
                 // matrix enums.
-                CallOnEventChange(this, (FenriNia.FenriNia.EventTypes)eventId, (short)(srcId + 1), (FenriNia.FenriNia.EventStatus)status, ddt, SDKIndex);
+                OnEventStateChangedEvent(this, (FenriNia.FenriNia.EventTypes)eventId, (short)(srcId + 1), (FenriNia.FenriNia.EventStatus)status, ddt, SDKIndex);
             }
         }
 
@@ -564,8 +563,8 @@ namespace VV
                 int hour = 0;
                 int minute = 0;
                 int second = 0;
-                TVT.TvtDvrSdk.extractEventTime(outData, ref year, ref month, ref day, ref hour, ref minute, ref second);
-                m_tvtSdkPackList.mEventItem.Add(new TVT.EventTimeItem(year, month, day, hour, minute, second, outData));
+                TELREVEX.TvtDvrSdk.extractEventTime(outData, ref year, ref month, ref day, ref hour, ref minute, ref second);
+                m_tvtSdkPackList.mEventItem.Add(new TELREVEX.EventTimeItem(year, month, day, hour, minute, second, outData));
             }
             else
             {
@@ -574,7 +573,7 @@ namespace VV
                     type == TraceLogType.MOTION_DETECTION ||
                     type == TraceLogType.VIDEO_LOSS)
                 {
-                    m_tvtSdkPackList.mEventItem.Sort(TVT.TvtDvrSdk.CompareDataByTime);
+                    m_tvtSdkPackList.mEventItem.Sort(TELREVEX.TvtDvrSdk.CompareDataByTime);
                 }
 
                 m_tvtSdkPackList.mLogFileHeader = outData;
@@ -600,8 +599,8 @@ namespace VV
             {
                 int row = 0;
                 LogWriter.WriteLine(m_tvtSdkPackList.mLogFileHeader);
-                TVT.EventTimeItem[] itemArr = m_tvtSdkPackList.mEventItem.ToArray();
-                foreach (TVT.EventTimeItem lines in itemArr)
+                TELREVEX.EventTimeItem[] itemArr = m_tvtSdkPackList.mEventItem.ToArray();
+                foreach (TELREVEX.EventTimeItem lines in itemArr)
                 {
                     LogWriter.WriteLine(logType + "," + row + "," + lines.mData);
                     row++;
@@ -609,13 +608,13 @@ namespace VV
                 LogWriter.Close();
             }
 
-            if (CallOnRequestLogInfo != null)
+            if (iu != null)
             {
-                CallOnRequestLogInfo(this, m_sdkIndex, (TraceLogType)logType);
+                iu(this, m_sdkIndex, (TraceLogType)logType);
             }
         }
         /// <summary>
-        /// Only a live TVT connection or a TVT-backed playback can report N9000. Every other case
+        /// Only a live TELREVEX connection or a TELREVEX-backed playback can report N9000. Every other case
         /// returns false.
         /// </summary>
         public bool getIsN9000Dvr()
@@ -847,7 +846,7 @@ namespace VV
             if (m_sdkType != Type.GarraRexVMSPlayback)
                 return;
 
-            // TVT playback has no range query, so the last 24 hours up to now are reported on the
+            // TELREVEX playback has no range query, so the last 24 hours up to now are reported on the
             // UI thread.
             if (m_isPlaybackTvt && m_playbackTvtManager != null)
             {
@@ -866,12 +865,12 @@ namespace VV
 
         private void RecordingLogRangeInMainThread(Object state)
         {
-            if (CallOnPlaybackLogRangeReady != null)
+            if (OnRecordingLogRangeReadyEvent != null)
             {
                 DateTime dtEnd = DateTime.Now;
                 DateTime dtStart = dtEnd.AddDays(-1);
 
-                CallOnPlaybackLogRangeReady(this, dtStart, dtEnd, EnvironmentManager.CovertDateTimeToDateTimeString(dtStart, "dd/MM/yyyy HH:mm:ss"), EnvironmentManager.CovertDateTimeToDateTimeString(dtEnd, "dd/MM/yyyy HH:mm:ss"), true);
+                OnRecordingLogRangeReadyEvent(this, dtStart, dtEnd, EnvironmentManager.CovertDateTimeToDateTimeString(dtStart, "dd/MM/yyyy HH:mm:ss"), EnvironmentManager.CovertDateTimeToDateTimeString(dtEnd, "dd/MM/yyyy HH:mm:ss"), true);
             }
         }
 

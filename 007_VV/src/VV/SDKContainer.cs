@@ -50,6 +50,8 @@ namespace VV
         public event MouseDragLeaveEvent               OnMouseDragLeaveEvent               ;
         public event MouseDragDropEvent                OnMouseDragDropEvent                ;
         public event MouseLeftDoubleClickEvent         OnMouseLeftDoubleClickEvent         ;	
+        public event DisconnectedEvent                 OpenMessageBoxThread                ;
+        public event DisconnectedEvent                 m_showMessageForConnectionLostEvent ;
         #endregion	
 
         #region Fields

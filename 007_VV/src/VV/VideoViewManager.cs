@@ -118,7 +118,7 @@ namespace VV
         private Object m_mappingTableReadWriteLock = new Object();
 
         private PopUpPanelCtrlEx.PopUpPanelEx m_popUpPanelEx = new PopUpPanelCtrlEx.PopUpPanelEx();
-        private VideoView m_baseVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.v2x2);
+        private VideoView m_baseVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.view2x2);
         /// <summary>
         /// The 17 to 64 camera modes start as Balance. The 1 to 16 camera modes keep their enum
         /// default until SetPerformanceMode is called.
@@ -299,15 +299,15 @@ namespace VV
 
             // Seed the previous style with something different from the default. That way the
             // first ReDrawVideoView counts as a style change and hides the panel during its first
-            // layout. A default of v4x4 counts as changed anyway.
+            // layout. A default of view4x4 counts as changed anyway.
             m_currentView = VideoViewCollections.GetVideoView(defaultVideoView);
-            if (defaultVideoView == VideoViewStyles.Style.v4x4)
+            if (defaultVideoView == VideoViewStyles.Style.view4x4)
             {
-                m_prevVideoViewStyle = VideoViewStyles.Style.v2x2;
+                m_prevVideoViewStyle = VideoViewStyles.Style.view2x2;
             }
             else
             {
-                m_prevVideoViewStyle = VideoViewStyles.Style.v4x4;
+                m_prevVideoViewStyle = VideoViewStyles.Style.view4x4;
             }
             
             // The base view is a separate clone, so later edits to m_currentView do not alter it.
@@ -897,7 +897,7 @@ namespace VV
         {
             UpdateFrameRate(view);
 
-            if (view.Count != m_currentView.Count || view.Style != m_currentView.Style || (view.Style == VideoViewStyles.Style.v4x4 && view.Style == m_currentView.Style))
+            if (view.Count != m_currentView.Count || view.Style != m_currentView.Style || (view.Style == VideoViewStyles.Style.view4x4 && view.Style == m_currentView.Style))
             {
                 m_prevVideoViewStyle = m_currentView.Style;
                 m_currentView = (VideoView)view.Clone();
@@ -1102,7 +1102,7 @@ namespace VV
                 {
                     m_videoDisplayBufferPanel.Visible = false;
                 }
-                else if (m_prevVideoViewStyle != m_currentView.Style || (m_currentView.Style == VideoViewStyles.Style.v4x4 && m_currentView.Style == m_prevVideoViewStyle))
+                else if (m_prevVideoViewStyle != m_currentView.Style || (m_currentView.Style == VideoViewStyles.Style.view4x4 && m_currentView.Style == m_prevVideoViewStyle))
                 {
                     prevStyleDifferent = true;
                     m_videoDisplayBufferPanel.Visible = false;
@@ -2007,11 +2007,11 @@ namespace VV
         {
             for (int i = 0; i < eventMatrix[(int)onScreenEventType].Length; i++)
             {
-                if (eventMatrix[(int)onScreenEventType][i].status == FenriNia.FenriNia.EventStatus.triggeringUnconfirmed ||
-                    eventMatrix[(int)onScreenEventType][i].status == FenriNia.FenriNia.EventStatus.triggeringConfirmed ||
-                    eventMatrix[(int)onScreenEventType][i].status == FenriNia.FenriNia.EventStatus.triggeringSirenConfirmed ||
-                    eventMatrix[(int)onScreenEventType][i].status == FenriNia.FenriNia.EventStatus.triggeringSupervisorConfirmed ||
-                    eventMatrix[(int)onScreenEventType][i].status == FenriNia.FenriNia.EventStatus.triggeringSirenSupervisorConfirmed)
+                if (eventMatrix[(int)onScreenEventType][i].status == FenriNia.FenriNia.EventStatus.Triggering ||
+                    eventMatrix[(int)onScreenEventType][i].status == FenriNia.FenriNia.EventStatus.TriggeringAndTampered ||
+                    eventMatrix[(int)onScreenEventType][i].status == FenriNia.FenriNia.EventStatus.TriggeringAndTampering ||
+                    eventMatrix[(int)onScreenEventType][i].status == FenriNia.FenriNia.EventStatus.Triggering ||
+                    eventMatrix[(int)onScreenEventType][i].status == FenriNia.FenriNia.EventStatus.Triggering)
                 {
                     for (int j = 0; j < m_currentView.Count; j++)
                     {
@@ -2022,9 +2022,9 @@ namespace VV
                         }
                     }
                 }
-                else if (eventMatrix[(int)onScreenEventType][i].status == FenriNia.FenriNia.EventStatus.triggeredUnconfirmed ||
-                    eventMatrix[(int)onScreenEventType][i].status == FenriNia.FenriNia.EventStatus.triggeredSirenUnconfirmed ||
-                    eventMatrix[(int)onScreenEventType][i].status == FenriNia.FenriNia.EventStatus.triggeredConfirmed)
+                else if (eventMatrix[(int)onScreenEventType][i].status == FenriNia.FenriNia.EventStatus.Triggered ||
+                    eventMatrix[(int)onScreenEventType][i].status == FenriNia.FenriNia.EventStatus.TriggeredAndTampered ||
+                    eventMatrix[(int)onScreenEventType][i].status == FenriNia.FenriNia.EventStatus.TriggeredAndTampering)
                 {
                     for (int j = 0; j < m_currentView.Count; j++)
                     {
@@ -2052,22 +2052,22 @@ namespace VV
                 // Motion and video-loss state is kept per camera, indexed by event matrix entry.
                 // The matrix must not have more entries than MAX_NUM_OF_CAMERA, and tile CamIndex
                 // values index these arrays.
-                bool[] hasViewedMotionTriggering = new bool[Global.Global.MAX_NUM_OF_CAMERA];
-                bool[] hasViewedMotionTriggered = new bool[Global.Global.MAX_NUM_OF_CAMERA];
-                bool[] hasViewedVLTriggering = new bool[Global.Global.MAX_NUM_OF_CAMERA];
-                bool[] hasViewedVLTriggered = new bool[Global.Global.MAX_NUM_OF_CAMERA];
+                bool[] hasViewedMotionTriggering = new bool[Global.MAX_NUM_OF_CAMERA];
+                bool[] hasViewedMotionTriggered = new bool[Global.MAX_NUM_OF_CAMERA];
+                bool[] hasViewedVLTriggering = new bool[Global.MAX_NUM_OF_CAMERA];
+                bool[] hasViewedVLTriggered = new bool[Global.MAX_NUM_OF_CAMERA];
                 bool hasOtherTriggeringEvents = false;
                 bool hasOtherTriggeredEvents = false;
                 EventTypes eventType;
 
-                eventType = EventTypes.analog;
+                eventType = EventTypes.Alarm;
                 for (int i = 0; i < eventMatrix[(int)eventType].Length; i++)
                 {
-                    if (eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeringUnconfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeringConfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeringSirenConfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeringSupervisorConfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeringSirenSupervisorConfirmed)
+                    if (eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.Triggering ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.TriggeringAndTampered ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.TriggeringAndTampering ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.Triggering ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.Triggering)
                     {
                         for (int j = 0; j < m_currentView.Count; j++)
                         {
@@ -2078,9 +2078,9 @@ namespace VV
                             }
                         }
                     }
-                    else if (eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeredUnconfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeredSirenUnconfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeredConfirmed)
+                    else if (eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.Triggered ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.TriggeredAndTampered ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.TriggeredAndTampering)
                     {
                         for (int j = 0; j < m_currentView.Count; j++)
                         {
@@ -2100,14 +2100,14 @@ namespace VV
                     }
                 }
 
-                eventType = EventTypes.motion;
+                eventType = EventTypes.Motion;
                 for (int i = 0; i < eventMatrix[(int)eventType].Length; i++)
                 {
-                    if (eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeringUnconfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeringConfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeringSirenConfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeringSupervisorConfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeringSirenSupervisorConfirmed)
+                    if (eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.Triggering ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.TriggeringAndTampered ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.TriggeringAndTampering ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.Triggering ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.Triggering)
                     {
                         for (int j = 0; j < m_currentView.Count; j++)
                         {
@@ -2118,9 +2118,9 @@ namespace VV
                             }
                         }
                     }
-                    else if (eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeredUnconfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeredSirenUnconfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeredConfirmed)
+                    else if (eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.Triggered ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.TriggeredAndTampered ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.TriggeredAndTampering)
                     {
                         for (int j = 0; j < m_currentView.Count; j++)
                         {
@@ -2132,14 +2132,14 @@ namespace VV
                     }
                 }
 
-                eventType = EventTypes.videoLoss;
+                eventType = EventTypes.VideoLoss;
                 for (int i = 0; i < eventMatrix[(int)eventType].Length; i++)
                 {
-                    if (eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeringUnconfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeringConfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeringSirenConfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeringSupervisorConfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeringSirenSupervisorConfirmed)
+                    if (eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.Triggering ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.TriggeringAndTampered ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.TriggeringAndTampering ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.Triggering ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.Triggering)
                     {
                         for (int j = 0; j < m_currentView.Count; j++)
                         {
@@ -2150,9 +2150,9 @@ namespace VV
                             }
                         }
                     }
-                    else if (eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeredUnconfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeredSirenUnconfirmed ||
-                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.triggeredConfirmed)
+                    else if (eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.Triggered ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.TriggeredAndTampered ||
+                        eventMatrix[(int)eventType][i].status == FenriNia.FenriNia.EventStatus.TriggeredAndTampering)
                     {
                         for (int j = 0; j < m_currentView.Count; j++)
                         {
@@ -2165,33 +2165,33 @@ namespace VV
                 }
 
                 //check if tere is triggering/triggered events other than alarm, motion or blinking icons
-                CheckHasEvent(eventMatrix, siteID, EventTypes.generalTamperInput, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
+                CheckHasEvent(eventMatrix, siteID, EventTypes.SystemTamper, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
                 // The chain stops at the first type found triggering. Triggered flags set by the
                 // types checked before it remain set.
                 if (!hasOtherTriggeringEvents)
                 {
-                    CheckHasEvent(eventMatrix, siteID, EventTypes.thermal, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
+                    CheckHasEvent(eventMatrix, siteID, EventTypes.GuardExpired1, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
                     if (!hasOtherTriggeringEvents)
                     {
-                        CheckHasEvent(eventMatrix, siteID, EventTypes.alarmInput, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
+                        CheckHasEvent(eventMatrix, siteID, EventTypes.ArmDisarmTamper, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
                         if (!hasOtherTriggeringEvents)
                         {
-                            CheckHasEvent(eventMatrix, siteID, EventTypes.thresholdTemperature, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
+                            CheckHasEvent(eventMatrix, siteID, EventTypes.GuardExpired2, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
                             if (!hasOtherTriggeringEvents)
                             {
-                                CheckHasEvent(eventMatrix, siteID, EventTypes.faceRecognition, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
+                                CheckHasEvent(eventMatrix, siteID, EventTypes.PowerFailure, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
                                 if (!hasOtherTriggeringEvents)
                                 {
-                                    CheckHasEvent(eventMatrix, siteID, EventTypes.POS, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
+                                    CheckHasEvent(eventMatrix, siteID, EventTypes.SystemFailure, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
                                     if (!hasOtherTriggeringEvents)
                                     {
-                                        CheckHasEvent(eventMatrix, siteID, EventTypes.scheduler, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
+                                        CheckHasEvent(eventMatrix, siteID, EventTypes.Schedule, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
                                         if (!hasOtherTriggeringEvents)
                                         {
-                                            CheckHasEvent(eventMatrix, siteID, EventTypes.alprBlacklist, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
+                                            CheckHasEvent(eventMatrix, siteID, EventTypes.HardDisk, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
                                             if (!hasOtherTriggeringEvents)
                                             {
-                                                CheckHasEvent(eventMatrix, siteID, EventTypes.vd, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
+                                                CheckHasEvent(eventMatrix, siteID, EventTypes.NetworkLoss, ref hasOtherTriggeringEvents, ref hasOtherTriggeredEvents);
                                             }
                                         }
                                     }
@@ -2416,13 +2416,13 @@ namespace VV
                         for (int j = 0; j < analyticEventMatrix.Length; j++)
                         {
                             FenriNia.FenriNia.EventStatus status = analyticEventMatrix[j][0].status;
-                            if (status == FenriNia.FenriNia.EventStatus.triggeringUnconfirmed ||
-                                status == FenriNia.FenriNia.EventStatus.triggeringConfirmed)
+                            if (status == FenriNia.FenriNia.EventStatus.Triggering ||
+                                status == FenriNia.FenriNia.EventStatus.TriggeringAndTampered)
                             {
                                 hasFreeze = true;
                             }
-                            else if (status == FenriNia.FenriNia.EventStatus.triggeredUnconfirmed ||
-                                status == FenriNia.FenriNia.EventStatus.triggeredConfirmed)
+                            else if (status == FenriNia.FenriNia.EventStatus.Triggered ||
+                                status == FenriNia.FenriNia.EventStatus.TriggeredAndTampering)
                             {
                                 hasUnfreeze = true;
                             }

@@ -100,7 +100,7 @@ namespace VV
 
             this.m_ic = ic;
 
-            welroNo.SetDisplayType(WelroNo.WelroNo.DisplayType.SmallImageControl);
+            welroNo.SetDisplayType(WelroNo.WelroNo.DisplayType.ReadOnly);
 
             m_garraRexCameraImageViewerManager = new WelroNo.GarraRexCameraImageViewerManager(m_ic);
            
@@ -1183,7 +1183,7 @@ namespace VV
             // Hide the headers before a tab is chosen, so the user never sees the tab strip.
             HideTabPageMenu();      
 
-            if (m_siteObj.siteType == SiteType.GarraRexSite || m_siteObj.siteType == SiteType.GarraRexIPCameraSite)
+            if (m_siteObj.siteType == SiteType.GarraRex || m_siteObj.siteType == SiteType.sureREC)
             {
                 this.tabControlViewSiteDetail.SelectTab((int)TabPage.GarraRex);
                 tabControlGarraRex.SelectTab((int)TabPageGarraRex.ViewImage);
@@ -1221,7 +1221,7 @@ namespace VV
                 garraRexSitePreviewPictureBox.BackgroundImageLayout = ImageLayout.Center;
                 garraRexSitePreviewPictureBox.BackgroundImage = Properties.Resources.GarraRexLogo120;
             }
-            else if (m_siteObj.siteType == SiteType.OnvifSite || m_siteObj.siteType == SiteType.OnvifIPCameraSite || m_siteObj.siteType == SiteType.GarraRexMultiSensorSite)
+            else if (m_siteObj.siteType == SiteType.Onvif || m_siteObj.siteType == SiteType.GarraRexMPOnvif || m_siteObj.siteType == SiteType.GarraRexMQOnvif)
             {
                 this.pictureBoxLogo.BackgroundImage = Properties.Resources.onvifLogo_40x40;
                 this.tabControlViewSiteDetail.SelectTab((int)TabPage.Onvif); // onvif
@@ -1329,7 +1329,7 @@ namespace VV
             if (this.listView_camera_info.SelectedIndices != null && this.listView_camera_info.SelectedIndices.Count > 0)
             {
                 string cameraName = this.listView_camera_info.SelectedItems[0].Text;
-                this.welroNo.SetSiteInfo(m_siteObj.SiteID, m_cameraIndex[this.listView_camera_info.SelectedIndices[0]], cameraName, WelroNo.WelroNo.DisplayType.SmallImageControl);
+                this.welroNo.SetSiteInfo(m_siteObj.SiteID, m_cameraIndex[this.listView_camera_info.SelectedIndices[0]], cameraName, WelroNo.WelroNo.DisplayType.ReadOnly);
             }
         }
        

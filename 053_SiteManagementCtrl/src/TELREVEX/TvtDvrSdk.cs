@@ -19,7 +19,7 @@ namespace TELREVEX
     /// recorder, so a connect ends disconnected, with its error left for getLastError.
     /// Only the members that SiteManagementCtrl and SS call.
     /// </summary>
-    public class TvtDvrSdk
+    public partial class TvtDvrSdk
     {
         public enum SYS_STATE
         {

@@ -528,7 +528,9 @@ namespace GarraRex.Objects
     NotDefined,
     sureREC,
     GarraRexMPOnvif,
-    GarraRexMQOnvif
+    GarraRexMQOnvif,
+    // the cash-machine recorder, which VV's connection manager (007) always connects in QUADRO
+    GARRAREX_ATM
   }
   public enum SoftwareOperation
   {
