@@ -394,9 +394,9 @@ namespace VV
             return (AxGarraRex_VMS_PLAYBACK)m_handle;
         }
 
-        public AxGarraRexOnvif GarraRexOnvifSDK()
+        public AxLanveLix.AxGarraRexOnvif GarraRexOnvifSDK()
         {
-            return (AxGarraRexOnvif)m_onvifHandle;
+            return (AxLanveLix.AxGarraRexOnvif)m_onvifHandle;
         }
 
         /// <summary>
