@@ -996,7 +996,7 @@ namespace VV
         /// when that site still exists; otherwise the first site in the list is chosen. The row is
         /// only marked for repaint; the GUI tick applies the selection. isSelected is never read.
         /// </summary>
-        public void SetSelectedSite(string siteID, bool isSelected)
+        public void SetSelectedSite(string siteID, bool isSelected = true)
         {
             try
             {

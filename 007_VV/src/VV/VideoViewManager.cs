@@ -1956,7 +1956,7 @@ namespace VV
             }
         }
 
-        public void SetDisplayDigitalPTZIcon(int sdkIndex, bool isEnabled, bool isZoomed)
+        public void SetDisplayDigitalPTZIcon(int sdkIndex, bool isEnabled, bool isZoomed = false)
         {
             m_framePanelCtrl[sdkIndex].SetDisplayDPTZStatusIcon(isEnabled);
             m_framePanelCtrl[sdkIndex].SetDisplayDPTZIcon(isEnabled);
