@@ -15,6 +15,7 @@ using ExpandablePanel;
 using AudioCtrl;
 using ProjectGlobal;
 using Microsoft.Win32;
+using TORTEVIO;
 
 namespace VV
 {
