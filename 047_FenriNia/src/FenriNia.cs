@@ -127,7 +127,13 @@ namespace FenriNia
             ACTIVE_ALARM_MODE = 0x10000D,
             INACTIVE_ARMED = 0x10000E,
             INACTIVE_DISARMED = 0x10000F,
-            INACTIVE_DISENGAGED = 0x100010
+            INACTIVE_DISENGAGED = 0x100010,
+            //the triggered variants VV's site connection list (007) reads: an alarm that asks for
+            //a printout, a text message or both (the list itself marks an alarm with a trouble
+            //sensor with both)
+            NeedToPrint = 1048576,
+            NeedToSMS = 2097152,
+            NeedToPrintAndSMS = NeedToPrint | NeedToSMS
         }
 
         //rule action enumerator

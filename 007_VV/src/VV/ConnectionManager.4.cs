@@ -32,7 +32,7 @@ namespace VV
             if (sdkIndex != -1)
                 return m_eventManager.GetHighestEventStatus(sdkIndex);
             else
-                return FenriNia.FenriNia.EventStatus.Idle;
+                return FenriNia.FenriNia.EventStatus.Normal;
         }
 
         public bool GetIsAnyEventTriggeringOrTriggeredFromAllSites()
@@ -47,7 +47,7 @@ namespace VV
                     // Only connected slots count, so alarm states left over on disconnected slots
                     // are ignored.
                     if (sdkConnectionInfo.CurrentConnectionState == SDKConnection.ConnectionState.Connected &&
-                        m_eventManager.GetHighestEventStatus(sdkConnectionInfo.SDKIndex) != FenriNia.FenriNia.EventStatus.Idle)
+                        m_eventManager.GetHighestEventStatus(sdkConnectionInfo.SDKIndex) != FenriNia.FenriNia.EventStatus.Normal)
                         return true;
                 }
 
@@ -297,7 +297,7 @@ namespace VV
                                                         // Connecting
                                                         string phone = m_currentSiteObjList[j].Phone;
 
-                                                        if (m_currentSiteObjList[j].ConnectionType == SiteObj.ConnectionTypes.Intranet)
+                                                        if (m_currentSiteObjList[j].ConnectionType == SiteObj.ConnectionTypes.TCP)
                                                         {
                                                             // For intranet sites, the stored phone is replaced
                                                             // by the one the tree view manager picks for this
@@ -345,9 +345,9 @@ namespace VV
 
                                                             // ONVIF-type sites always go through the ONVIF
                                                             // interface, whatever their serial number.
-                                                            if (m_currentSiteObjList[j].siteType == SiteType.GARRAREX_ONVIF ||
-                                                                m_currentSiteObjList[j].siteType == SiteType.GARRAREX_BLUEBOX_1_ONVIF ||
-                                                                m_currentSiteObjList[j].siteType == SiteType.GARRAREX_NVR_ONVIF) //<< Onvif Site
+                                                            if (m_currentSiteObjList[j].siteType == SiteType.Onvif ||
+                                                                m_currentSiteObjList[j].siteType == SiteType.GarraRexMPOnvif ||
+                                                                m_currentSiteObjList[j].siteType == SiteType.GarraRexMQOnvif) //<< Onvif Site
                                                             {
                                                                 m_sdkContainer[sdkConnectionInfo.SDKIndex].SDKOriType = SDKContainer.Type.GarraRexOnvif;
                                                                 m_sdkContainer[sdkConnectionInfo.SDKIndex].SetDisplayVideoRatio(m_currentSiteObjList[j].DisplayVRatio);
@@ -536,9 +536,9 @@ namespace VV
                                                     // because this path does not have the site list
                                                     // entry.
                                                     SiteType ST = m_siteTreeViewManager.GetSiteTypeBySiteID(sdkConnectionInfo.CurrentSiteID);
-                                                    if (ST == SiteType.GARRAREX_ONVIF ||
-                                                        ST == SiteType.GARRAREX_BLUEBOX_1_ONVIF ||
-                                                        ST == SiteType.GARRAREX_NVR_ONVIF)
+                                                    if (ST == SiteType.Onvif ||
+                                                        ST == SiteType.GarraRexMPOnvif ||
+                                                        ST == SiteType.GarraRexMQOnvif)
                                                     {
                                                         disconnectResult = m_sdkContainer[sdkIndex].OnvifDisconnectUsingOnvifInterface();
 
@@ -580,9 +580,9 @@ namespace VV
                                                     // slot cleanup still runs.
                                                     try
                                                     {
-                                                        if (fr != null)
+                                                        if (OnConnectionStatusChangedEvent != null)
                                                         {
-                                                            fr(this,
+                                                            OnConnectionStatusChangedEvent(this,
                                                                 sdkConnectionInfo.CurrentSiteID,
                                                                 sdkConnectionInfo.CurrentCamIndex,
                                                                 SDKConnection.ConnectionState.Disconnected, sdkIndex);
@@ -624,9 +624,9 @@ namespace VV
                                                 {
                                                     disconnectResult = false;
                                                     SiteType ST = m_siteTreeViewManager.GetSiteTypeBySiteID(sdkConnectionInfo.CurrentSiteID);
-                                                    if (ST == SiteType.GARRAREX_ONVIF ||
-                                                        ST == SiteType.GARRAREX_BLUEBOX_1_ONVIF ||
-                                                        ST == SiteType.GARRAREX_NVR_ONVIF)
+                                                    if (ST == SiteType.Onvif ||
+                                                        ST == SiteType.GarraRexMPOnvif ||
+                                                        ST == SiteType.GarraRexMQOnvif)
                                                     {
                                                         disconnectResult = m_sdkContainer[sdkIndex].OnvifDisconnectUsingOnvifInterface();
                                                     }
@@ -667,9 +667,9 @@ namespace VV
                                                     // around the whole loop.
                                                     Monitor.Exit(m_lockMappingTableReadWrite);
 
-                                                    if (fr != null)
+                                                    if (OnConnectionStatusChangedEvent != null)
                                                     {
-                                                        fr(this,
+                                                        OnConnectionStatusChangedEvent(this,
                                                             sdkConnectionInfo.CurrentSiteID,
                                                             sdkConnectionInfo.CurrentCamIndex,
                                                             SDKConnection.ConnectionState.Disconnected, sdkIndex);
@@ -702,9 +702,9 @@ namespace VV
                                                 {
                                                     disconnectResult = false;
                                                     SiteType ST = m_siteTreeViewManager.GetSiteTypeBySiteID(sdkConnectionInfo.CurrentSiteID);
-                                                    if (ST == SiteType.GARRAREX_ONVIF ||
-                                                        ST == SiteType.GARRAREX_BLUEBOX_1_ONVIF ||
-                                                        ST == SiteType.GARRAREX_NVR_ONVIF)
+                                                    if (ST == SiteType.Onvif ||
+                                                        ST == SiteType.GarraRexMPOnvif ||
+                                                        ST == SiteType.GarraRexMQOnvif)
                                                     {
                                                         // ONVIF and TVT links are treated as already
                                                         // disconnected here, so this branch does nothing
@@ -744,8 +744,8 @@ namespace VV
                                                     Monitor.Exit(m_lockMappingTableReadWrite);
                                                     try
                                                     {
-                                                        if (fr != null)
-                                                            fr(this,
+                                                        if (OnConnectionStatusChangedEvent != null)
+                                                            OnConnectionStatusChangedEvent(this,
                                                                 sdkConnectionInfo.CurrentSiteID,
                                                                 sdkConnectionInfo.CurrentCamIndex,
                                                                 SDKConnection.ConnectionState.Disconnected, sdkIndex);
@@ -851,8 +851,8 @@ namespace VV
                             // the event arrived.
                             Monitor.Exit(m_lockMappingTableReadWrite);
 
-                            if (fr != null)
-                                fr(this, siteID, camID, SDKConnection.ConnectionState.Connecting, sdkIndex);
+                            if (OnConnectionStatusChangedEvent != null)
+                                OnConnectionStatusChangedEvent(this, siteID, camID, SDKConnection.ConnectionState.Connecting, sdkIndex);
 
                             Monitor.Enter(m_lockMappingTableReadWrite);
 
@@ -888,8 +888,8 @@ namespace VV
                         string siteID = sdkConnectionInfo.CurrentSiteID;
                         int camID = sdkConnectionInfo.CurrentCamIndex;
                         Monitor.Exit(m_lockMappingTableReadWrite);
-                        if (fr != null)
-                            fr(this, siteID, camID, SDKConnection.ConnectionState.Live, sdkIndex);
+                        if (OnConnectionStatusChangedEvent != null)
+                            OnConnectionStatusChangedEvent(this, siteID, camID, SDKConnection.ConnectionState.Live, sdkIndex);
                         Monitor.Enter(m_lockMappingTableReadWrite);
                         break;
                     }
@@ -921,8 +921,8 @@ namespace VV
 
                         Monitor.Exit(m_lockMappingTableReadWrite);
 
-                        if (fr != null)
-                            fr(this, siteID,
+                        if (OnConnectionStatusChangedEvent != null)
+                            OnConnectionStatusChangedEvent(this, siteID,
                                 camID,
                                 SDKConnection.ConnectionState.Connected, sdkIndex);
 

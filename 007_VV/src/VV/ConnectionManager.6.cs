@@ -162,9 +162,9 @@ namespace VV
                                                   ref bool isFull,
                                                   bool useSuitableVideoView)
         {
-            // A default nxn_1 view is returned if an exception occurs before resultView is
+            // A default 1x1 view is returned if an exception occurs before resultView is
             // replaced.
-            VideoViewXml.VideoView resultView = VideoViewXml.VideoViewCollections.GetVideoView(VideoViewXml.VideoViewStyles.Style.nxn_1);
+            VideoViewXml.VideoView resultView = VideoViewXml.VideoViewCollections.GetVideoView(VideoViewXml.VideoViewStyles.Style.view1x1);
             try
             {
                 lock (m_lockMappingTableReadWrite)
@@ -357,12 +357,12 @@ namespace VV
                         siteID = errorInfo.siteID;
                         m_sdkConnectionErrorInfoList.Remove(errorInfo);
                         // Resetting index to -1 after Remove restarts from the head, which empties
-                        // the whole list one entry at a time. gj is raised once for each removed
+                        // the whole list one entry at a time. OnConnectionErrorUpdatedEvent is raised once for each removed
                         // site with false.
                         index = -1;
-                        if (gj != null)
+                        if (OnConnectionErrorUpdatedEvent != null)
                         {
-                            gj(this, siteID, false);
+                            OnConnectionErrorUpdatedEvent(this, siteID, false);
                         }
                     }
                 }

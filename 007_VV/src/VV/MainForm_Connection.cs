@@ -15,11 +15,15 @@ using ExpandablePanel;
 using AudioCtrl;
 using ProjectGlobal;
 using Microsoft.Win32;
+using TORTEVIO;
 
 namespace VV
 {
     public partial class MainForm : RemoteControllerForm
     {
+        private delegate void UpdateConnectionStatusChangedDelegate(Int32 inType, String siteID, int camIndex, SDKConnection.ConnectionState connectionState, Int32 sdkIndex);
+        private delegate void UpdateConnectionErrorDelegate(object sender, GlobalConnectionManager.UnitTypes type, string siteID, int camIndex, int sdkIdx, ConnectionManager.ConnectionError connectionError);
+
 // Manage Sites *********************************************************************
 
         #region Manage Sites
@@ -90,7 +94,7 @@ namespace VV
                     
                     if (isConnected)
                     {
-                        audioCtrl.SetAudioSDKInfo(siteID, type2, sdkIdx);
+                        audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrlEx.UnitType)type2, sdkIdx);
                         m_audioControlManager.SetAudioReceptionStart(siteID, true);
                         m_audioControlManager.SetAudioReceptionChannel(siteID, siteAudioSettings.selectedAudioChannelIndex);
                         m_audioControlManager.SetAudioReceptionMuted(siteID, siteAudioSettings.isAudioReceptionMuted);
@@ -106,7 +110,7 @@ namespace VV
 
                     if (isConnected)
                     {
-                        audioCtrl.SetAudioSDKInfo(siteID, type2, sdkIdx);
+                        audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrlEx.UnitType)type2, sdkIdx);
                         m_audioControlManager.SetPAStart(siteID, true, (short)siteAudioSettings.selectedPAChannelIndex);
                         m_audioControlManager.SetPASettings(siteID, siteAudioSettings.selectedPAChannelIndex);
                         // Set audio reception settable in PA mode
@@ -124,7 +128,7 @@ namespace VV
 
                     if (isConnected)
                     {
-                        audioCtrl.SetAudioSDKInfo(siteID, type2, sdkIdx);
+                        audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrlEx.UnitType)type2, sdkIdx);
                         m_audioControlManager.SetAudioReceptionChannel(siteID, siteAudioSettings.selectedAudioChannelIndex);
                         m_audioControlManager.SetAudioReceptionMuted(siteID, siteAudioSettings.isAudioReceptionMuted);
                         m_audioControlManager.SetAudioReceptionVol(siteID, siteAudioSettings.audioReceptionVol);
@@ -162,7 +166,7 @@ namespace VV
                 if (type == GlobalConnectionManager.UnitTypes.Live)
                 {
                     // Get input.
-                    VideoView inputVideoView = m_liveConnectionManager.UpdateVideoViewBasedOnConnection(m_liveVideoViewManager.GetCurrentVideoView());
+                    VideoViewXml.VideoView inputVideoView = m_liveConnectionManager.UpdateVideoViewBasedOnConnection(m_liveVideoViewManager.GetCurrentVideoView());
 
                     // Get remaining ROI camera list.
                     List<ROIManager.ROIInfo> remainingROIInfoList = m_roiManager.GetRoiInfo(siteID, camIndex, sdkIndexZoomed);
@@ -521,7 +525,7 @@ namespace VV
                             //--- Log user operation
                             if (onvifSiteEditForm.ShowDialog() == DialogResult.OK)
                             {
-                                m_ic.LogUserOperation(UserOperation.Edit_Site, onvifSiteEditForm.OnvifSiteItem.SiteObj.Name);
+                                m_ic.LogUserOperation(UserOperation.UpdateSite, onvifSiteEditForm.OnvifSiteItem.SiteObj.Name);
                                 m_ic.UpdateSite(onvifSiteEditForm.OnvifSiteItem.SiteObj);
                                 GetLiveTreeViewFromDatabase();
 

@@ -122,21 +122,19 @@ namespace VV
         }
 
         /// <summary>
-        /// Maps a performance mode to the frame value passed to live video. HighPerformance gives
-        /// 0; Mid, ResourceSaving and any unlisted mode all give 6; only Balance gives 12. A new
-        /// enum member falls into the default and silently gets 6.
+        /// Maps a performance mode to the frame value passed to live video. Full gives 0; Low and
+        /// any unlisted mode give 6; only Balance gives 12. A new enum member falls into the
+        /// default and silently gets 6.
         /// </summary>
         public static short GetFrameBasedOnPerformanceMode(SDKContainer.PerformanceModeSettings setting)
         {
             switch (setting)
             {
-                case SDKContainer.PerformanceModeSettings.HighPerformance:
+                case SDKContainer.PerformanceModeSettings.Full:
                     return 0;
-                case SDKContainer.PerformanceModeSettings.Mid:
-                    return 6;
                 case SDKContainer.PerformanceModeSettings.Balance:
                     return 12;
-                case SDKContainer.PerformanceModeSettings.ResourceSaving:
+                case SDKContainer.PerformanceModeSettings.Low:
                     return 6;
                 default:
                     return 6;
@@ -285,7 +283,7 @@ namespace VV
 
             // The decoded message and extra info are collected for any non-zero error, including
             // positive ones. A positive error can still take the connect path, where the VMS case
-            // hands these texts to the hp handler.
+            // hands these texts to the OnSureLinkExtraInfoEvent handler.
             if (slinkLastError != 0)
             {
                 CommonClass.SureLinkDecoder.DecodeSureLinkResponseEx(slinkEng.getExpiryDay(), ref message, ref extraInfo);
@@ -304,13 +302,13 @@ namespace VV
                     case Type.GarraRexVMS:
                         {
                             // The texts are non-empty only when the resolver reported a non-zero
-                            // error. They are passed to the hp handler before connecting, and the
+                            // error. They are passed to the OnSureLinkExtraInfoEvent handler before connecting, and the
                             // connection is still attempted.
                             if (message != "" || extraInfo != "")
                             {
-                                if (hp != null)
+                                if (OnSureLinkExtraInfoEvent != null)
                                 {
-                                    hp(this, m_sdkIndex, message, extraInfo);
+                                    OnSureLinkExtraInfoEvent(this, m_sdkIndex, message, extraInfo);
                                 }
                             }
 
@@ -371,11 +369,11 @@ namespace VV
                         break;
                     case Type.TvtSdk:
                         {
-                            // The hh handler is raised before the connect is posted, so listeners
+                            // The OnConnectingEvent handler is raised before the connect is posted, so listeners
                             // see it ahead of the TVT connection attempt.
-                            if (hh != null)
+                            if (OnConnectingEvent != null)
                             {
-                                hh(this, m_sdkIndex);
+                                OnConnectingEvent(this, m_sdkIndex);
                             }
 
                             string url2 = ip + ":" + port;
@@ -410,20 +408,20 @@ namespace VV
             {
                 // Only -21 and -20 have their own errors. Every other failure, including a
                 // non-negative error with an empty ip or a port of 0 or less, is reported as
-                // SOU_INVALID.
+                // CannotConnect.
                 CommonClass.SureLinkDecoder.Errors error = 0;
                 if (slinkLastError == -21) //The specified SureLink is not found at server. 
                 {
-                    error = CommonClass.SureLinkDecoder.Errors.SOU_NOT_FOUND;
+                    error = CommonClass.SureLinkDecoder.Errors.SureLinkNotExist;
 
                 }
                 else if (slinkLastError == -20) //All the paramters of the SureLink are valid but the url SureLink is expired. 
                 {
-                    error = CommonClass.SureLinkDecoder.Errors.SOU_EXPIRED;
+                    error = CommonClass.SureLinkDecoder.Errors.SureLinkExpired;
                 }
                 else
                 {
-                    error = CommonClass.SureLinkDecoder.Errors.SOU_INVALID;
+                    error = CommonClass.SureLinkDecoder.Errors.CannotConnect;
                 }
 
                 if (m_uiContext != null)

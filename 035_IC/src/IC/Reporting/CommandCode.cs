@@ -543,7 +543,9 @@ namespace GarraRex.Objects
     CAM_VIEW,
     // the Panasonic and Surevision sites, which the site tree lists apart (CommonClass.SiteTreeViewManager)
     SitePana,
-    SiteSurevision
+    SiteSurevision,
+    // the cash-machine recorder, which VV's connection manager (007) always connects in QUADRO
+    GARRAREX_ATM
   }
   public enum SoftwareOperation
   {
