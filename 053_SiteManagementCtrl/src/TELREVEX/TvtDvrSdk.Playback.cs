@@ -135,11 +135,12 @@ namespace TELREVEX
             m_playbackCtrl = ctrl;
         }
 
-        /// <summary>No frame has arrived without a recorder, so nothing is copied.</summary>
-        public void getFrameByBuffer(int camId, ref bool isKeyFrame, ref int width, ref int height, ref DateTime dateTime,
+        /// <summary>No frame has arrived without a recorder, so nothing is copied and false says so.</summary>
+        public bool getFrameByBuffer(int camId, ref bool isKeyFrame, ref int width, ref int height, ref DateTime dateTime,
             ref string swVersion, long frameBuffer, int maxWidth, int maxHeight, ref DateTime serverTime)
         {
             isKeyFrame = false;
+            return false;
         }
 
         public bool getAudioByBuffer(int audioCh, ref bool valid, ref int outSize, ref DateTime audioTime, long audioBuffer,

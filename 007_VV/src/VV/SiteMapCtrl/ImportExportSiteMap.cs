@@ -15,7 +15,7 @@ namespace VV.SiteMapCtrl
     /// Exports site maps from the server into a folder and imports them back. Local site numbers
     /// are swapped for device serial numbers in the table and data files.
     /// </summary>
-    public class ImportExportSiteMap : Form
+    public partial class ImportExportSiteMap : Form
     {
         /// <summary>
         /// Written into the table's T1001 row. Import refuses a table whose version differs.
