@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using CommonClass;
 using LangTranslationLib;
-using SDKContainer;
+using static VV.SDKContainer;
 using GarraRex.Objects;
 using FenriNia;
 
@@ -15,67 +15,7 @@ namespace VV
     {
         #region Context Menu Items For Event Video View Panel
 
-        private TabPage eventViewVideoTabPage;
-		private ContextMenuStrip eventVideoViewPanelContextMenuStrip;
-        private ToolStripMenuItem showEventViewInFullScreenToolStripMenuItem;
-        private ToolStripMenuItem showEventViewInPopUpToolStripMenuItem;
-        private ToolStripMenuItem eventRemoveCamToolStripMenuItem;
-        private ToolStripMenuItem eventRemoveAllCamOfSiteToolStripMenuItem;
-        private ToolStripMenuItem livePTZEnableToolStripMenuItem;
-        private ToolStripMenuItem digitalPTZZoomInToolStripMenuItem;
-        private ToolStripMenuItem digitalEventPTZZoomInToolStripMenuItem;
-        private ContextMenuStrip ptzContextMenuStrip;
-        private ToolStripMenuItem ptzRecallPatrolToolStripMenuItem;
-        private ToolStripMenuItem eventPTZEnableToolStripMenuItem;
-        private ToolStripMenuItem ptzAutoPanToolStripMenuItem;
-        private ToolStripMenuItem searchEventDataToolStripMenuItem;
-        private ToolStripMenuItem eventVideoSettingsToolStripMenuItem;
-        private ToolStripMenuItem viewEventSiteDetailMenuToolStripMenuItem;
-        
-        private ToolStripMenuItem digitalPTZRestoreToolStripMenuItem;
-        private ToolStripMenuItem digitalEventPTZRestoreToolStripMenuItem;
-        private ToolStripMenuItem showEventOnScreenHistoryToolStripMenuItem;
-        private ToolStripMenuItem eventSiteSettingMenuToolStripMenuItem;
-        private ToolStripMenuItem eventPlaybackToolStripMenuItem;
-        private ToolStripMenuItem eventBackupToolStripMenuItem;
-        private ToolStripSeparator eventPlaybackToolStripSeparator;
-        private ToolStripMenuItem siteEventVideoQualityToolStripMenuItem;
-        private ToolStripMenuItem siteEventVideoQualityExcellentToolStripMenuItem;
-        private ToolStripMenuItem siteEventVideoQualityGoodToolStripMenuItem;
-        private ToolStripMenuItem siteEventVideoQualityMediumToolStripMenuItem;
-        private ToolStripMenuItem siteEventVideoQualityFairToolStripMenuItem;
-        private ToolStripMenuItem siteEventVideoQualityLowToolStripMenuItem;
-        private ToolStripMenuItem showEventInSiteMatrixToolStripMenuItem;
-        private ToolStripMenuItem recordingStatusInEventToolStripMenuItem;
-        private ToolStripMenuItem eventSuspensionSettingsLiveToolStripMenuItem;
-        private ToolStripMenuItem eventSuspensionSettingsSpotToolStripMenuItem;
-        private ToolStripMenuItem additionalToolStripMenuItem;
-        private ToolStripMenuItem toolStripMenuItemLiveShowPeopleCountingLine;
-        private ToolStripMenuItem toolStripMenuItemEventShowPeopleCountingLine;
-        private ToolStripMenuItem toolStripMenuItemLiveSetupPeopleCountingLine;
-        private ToolStripMenuItem toolStripMenuItemLiveSetupIntrusion;
-        private ToolStripMenuItem toolStripMenuItemLiveSetupLoitering;
-        private ToolStripMenuItem toolStripMenuItemLiveSetupUnattended;
-
         #endregion
-
-        private VideoViewManager m_liveVideoViewManager;
-        private VideoViewManager m_eventVideoViewManager;
-
-        private ConnectionManager m_liveConnectionManager;
-        private ConnectionManager m_eventConnectionManager;
-        private ConnectionManager m_dialbackConnectionManager;
-
-        private VideoViewXml.VideoView m_tempVideoView;
-
-        private SiteTreeViewManager m_siteTreeViewManager;
-        
-        private DraggedSDKInfo m_draggedSDKInfo;
-        private SelectedSDKInfo m_selectedSDKInfo;
-
-        private GlobalConnectionManager m_globalConnectionManager;
-
-		private SiteMatrixForm m_siteMatrixForm;
 
         #region External Link Event View EventHandler
 
@@ -770,13 +710,6 @@ namespace VV
             }
         }
 
-        private SDKContainer.VideoMode m_currentVideoMode;
-        private DatabaseUserControlRights m_databaseUserControlRights;
-        private SiteUserControlRights m_siteUserControlRights;
-
-        private Point m_last_sdk_right_click_pos;
-        private bool m_showConnectionStatusInSDK;
-
         /// <summary>
         /// A site disconnect updates the GUI before the throughput figure is recalculated.
         /// </summary>
@@ -786,13 +719,5 @@ namespace VV
             UpdateTempThroughput();
         }
 
-        private bool m_isDialbackEnabled;
-        private SiteVideoQualityManager m_siteVideoQualityManager;
-
-		private QuariRoForm m_quariRoForm;
-
-		private VV.VideoAnalytics.VideoAnalyticsManager m_videoAnalyticsManager;
-
-		private List<string> m_supportVideoCommentSiteList;
     }
 }

@@ -7,18 +7,12 @@ using System.Resources;
 
 using RemoteController;
 using IC;
-using IC.Objects;
 using MelveTix;
-using UDP;
 using RenroVex;
 using CommonClass;
 using VV.PTZ;
-using GarraRexControlGlobal.Interface;
 using GarraRex.Objects;
 using LangTranslationLib;
-using GarraRex.Objects.UserAdmin;
-using GarraRex.Objects.Servers;
-using GarraRexControlGlobal;
 using VV.VideoAnalytics;
 using com.garrarex.AnalyticMod;
 using VV.VideoComment;

@@ -7,15 +7,12 @@ using MelveTix;
 using GarraRex;
 using RemoteController;
 using LangTranslationLib; 
-using InputChecking;
 using ProjectGlobal;
 using System.Drawing;
 using GarraRex.Objects;
 using AxMeldeLin;
 using GarraRexToolTipWithDayAndNightImagesCtrl;
 using System.Net.NetworkInformation;
-using VV.SiteManagement.ImportSite;
-using TEVideoSettingModule;
 using CalroZa;
 
 namespace VV

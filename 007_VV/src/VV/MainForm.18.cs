@@ -8,7 +8,7 @@ namespace VV
     using PlaybackCtrl2;
     using ProjectGlobal;
     using RemoteController;
-    using SDKContainer;
+    using static SDKContainer;
     using SiteCheckReportCtrl;
     using SiteManagementCtrl;
     using System;

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using AudioCtrl;
 using FootageExtractionCtrl;
 using IC;
-using InputChecking;
 using Microsoft.Win32;
 using PopUpPanelCtrlEx;
 using RemoteController;

@@ -12,11 +12,6 @@ using RemoteController;
 using IC;
 using LangTranslationLib;
 using CommonClass;
-using VV.Common.BO;
-using VV.Objs;
-using VV.Core;
-using VV.Common.Objs;
-using VV.UIAdapters;
 using System.Drawing;
 
 namespace VV
@@ -25,86 +20,45 @@ namespace VV
     {
         #region GUI Controls
 
-        private DbTreeView liveViewListTreeView;
-        private ListView connectionStatusListView;
-
-        private DbTreeView liveSiteSelectionTreeViewTreeView;
-
         /// <summary>
         /// Image list of the liveViewListTreeView.
         /// </summary>
-        private ImageList liveViewImageList;
 
         /// <summary>
         /// Image list of the liveSiteSelectionTreeViewTreeView.
         /// </summary>
-        private ImageList siteSelectionImageList;
 
         /// <summary>
         /// MenuItem for clearing event in connection status list.
         /// </summary>
-        private ToolStripMenuItem connectionStatusClearEventToolStripMenuItem;
-
-        private ImageList armDisarmAndSecuritySwitchImageList;
 
         /// <summary>
         /// Starts or stops the patrol schedule
         /// </summary>
-        private ToolStripButton patrolScheduleEableToolStripBtn;
 
-        private ToolStripMenuItem showLiveOnScreenHistoryToolStripMenuItem;
-
-        private ToolStripMenuItem showEventOnScreenHistoryToolStripMenuItem;
         #endregion
 
         #region Fields
         /// <summary>
         /// information client in charge of TCP communication with server
         /// </summary>
-        private VVInfoClient m_ic;
-
-        private PlaybackViewManager m_playbackViewManager;
-
-        private ConnectionManager m_liveConnectionManager;
-        private ConnectionManager m_eventConnectionManager;
-        private ConnectionStatusManager m_connectionStatusManager;
-        private SiteTreeViewManager m_siteTreeViewManager;
-        private SelectedSDKInfo m_selectedSDKInfo;
-        private GlobalConnectionManager m_globalConnectionManager;
-
-        private DatabaseUserControlRights m_databaseUserControlRights;
-        private SiteUserControlRights m_siteUserControlRights;
 
         /// <summary>
         /// Used to maintain the whole patrol schedule
         /// </summary>
-        private PatrolSchedule m_patrolSchedule;
-
-        private OnScreenHistoryForm m_onScreenLiveHistoryForm;
-        private OnScreenHistoryForm m_onScreenPlaybackHistoryForm;
-
-        private NXRSettingsManager m_nxrSettingsManager;
-        private NXRUpdateManager m_nXRUpdateManager;
-
-        private AxObneTro.AxGarraRex_VMS_PLAYBACK m_siteManagementAxGarraRex_VMS_PLAYBACK;
 
         private GarraRex.Objects.SiteObj m_tempSiteObj = null;
 
         private Int32 m_currentOpeningSettingPageSiteID = -1;
         private bool m_isShowInPlaybackViewRequired = false;
-        private string m_codePageSelected;
-        private string m_groupID;
-
 
         /// <summary>
         /// If remote communication use JRE, then remote site setting must also use JRE
         /// </summary>
-        private bool m_isEnabledUseJavaRuntime = false;
 
         /// <summary>
         ///  This object is responsible to resolve the IP address and available port from UDP request 
         /// </summary>
-        private SlinkManager m_slinkManager;
         #endregion
 
         #region User interface actions

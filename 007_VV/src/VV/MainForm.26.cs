@@ -13,59 +13,12 @@ namespace VV
 
 
         #region Variables
-        private Nomad.Controls.DbTreeView liveViewListTreeView;
-        private Nomad.Controls.DbTreeView liveSiteSelectionTreeViewTreeView;
-        private System.Windows.Forms.ToolStripButton disconnectAllToolStripButton;
-        private System.Windows.Forms.ToolStripMenuItem showPlaybackOnScreenHistoryCam1ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showPlaybackOnScreenHistoryCam2ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showPlaybackOnScreenHistoryCam3ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showPlaybackOnScreenHistoryCam4ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showPlaybackOnScreenHistoryCam5ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showPlaybackOnScreenHistoryCam6ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showPlaybackOnScreenHistoryCam7ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showPlaybackOnScreenHistoryCam8ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showPlaybackOnScreenHistoryCam9ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showPlaybackOnScreenHistoryCam10ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showPlaybackOnScreenHistoryCam11ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showPlaybackOnScreenHistoryCam12ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showPlaybackOnScreenHistoryCam13ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showPlaybackOnScreenHistoryCam14ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showPlaybackOnScreenHistoryCam15ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showPlaybackOnScreenHistoryCam16ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemStandbySettings;
-
-        private object m_lockStartStopDialBackStandby;
-        private IC.VVInfoClient m_ic;
-        private VideoViewManager m_liveVideoViewManager;
-        private PlaybackViewManager m_playbackViewManager;
-        private ConnectionManager m_liveConnectionManager;
-        private ConnectionManager m_eventConnectionManager;
-        private ConnectionManager m_dialbackConnectionManager;
-        private ConnectionStatusManager m_connectionStatusManager;
-        private CommonClass.SiteTreeViewManager m_siteTreeViewManager;
-        private SelectedSDKInfo m_selectedSDKInfo;
-        private Timer m_retryStartStandByTimer;
-        private GlobalConnectionManager m_globalConnectionManager;
-        private DatabaseUserControlRights m_databaseUserControlRights;
-        private SiteUserControlRights m_siteUserControlRights;
-        private OnScreenHistoryForm m_onScreenLiveHistoryForm;
-        private OnScreenHistoryForm m_onScreenPlaybackHistoryForm;
-        private bool m_isUserLogined;
-        private Timer m_checkLicenseTimer;
-        private bool m_isShowSiteMapByVideoView;
-        private CommonClass.NXRSettingsManager m_nxrSettingsManager;
-        private CommonClass.NXRUpdateManager m_nXRUpdateManager;
-        private AxObneTro.AxGarraRex_VMS_PLAYBACK m_siteManagementAxGarraRex_VMS_PLAYBACK;
         /// <summary>
         /// Counts license timer ticks between server information fetches; it is reset to 0 on every
         /// second tick.
         /// </summary>
         private int m_postBannerDayCounter = 0;
-        private System.Timers.Timer m_lt;
-        private bool m_isShowInPlaybackViewRequired;
         private bool m_liveSiteSelectionTreeViewTreeViewDoubleClick = false;
-        private int m_dialbackStandbyPort;
-        private CommonClass.SlinkManager m_slinkManager;
         #endregion
 
 

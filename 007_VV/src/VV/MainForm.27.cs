@@ -7,43 +7,23 @@ using System.IO;
 using System.Windows.Forms;
 using GarraRex.Objects;
 using IC;
-using SDKContainer;
+using static VV.SDKContainer;
 using VideoViewXml;
-using VideoViewConnectionManager;
-using CameraPanelManager;
-using VV.SlinkCtrl;
 using CommonClass;
 using ExpandablePanel;
-using TESiteManagement;
 using EventStatusCtrl;
-using GarraRexUDP;
 using QuariRo;
-using VV.COMMEVENT;
-using SiteMatrix;
 using WelroNo;
 using LangTranslationLib;
-using EnvironmentManagerLibrary;
 using VV.PatrolScheduler;
-using VV.Controller.SDK;
-using VV.TourGuide.Database;
-using VV.Partner;
-using VV.TourGuide.XML;
-using VV.PTZController;
-using VV.Utilities;
 using PTZCtrl;
-using GoogleSearchUserControl;
-using GlobalEventControl;
-using PlaybackMatrix;
 using Survey;
 using RenroVex;
 using MelveTix;
-using VV.MapCreator;
-using VV.Footage;
-using VV.MySiteCapture.Database;
 
 namespace VV
 {
-    public partial class MainForm : RemoteController.RemoteControllerForm, VVPopUpctrl.ITopMostControllable
+    public partial class MainForm : RemoteController.RemoteControllerForm, ITopMostControllable
     {
         /// <summary>
         /// Handle the retrieve playback of requests from remote machine via program arguments

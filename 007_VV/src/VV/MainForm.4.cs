@@ -15,28 +15,20 @@ using MelveTix;
 using System.Collections;
 using Microsoft.Win32;
 using RemoteController;
-using GlobalSettings;
 using LanreTia;
 using RenroVex;
 using WelroNo;
-using XMLParse;
-using SDKContainer;
+using static VV.SDKContainer;
 using ProjectGlobal;
 using LangTranslationLib;
-using GarraRexControlGlobal;
 using FootageExtractionCtrl;
-using ReportDownload;
 using WeeklyScheduleGraphCtrl;
 using GarraRex.Objects;
-using PreviewSite;
-using AutoSearch;
-using IPSearch;
-using DataMatrixBarcodeReport;
 using CalroZa;
 
 namespace VV
 {
-    public partial class MainForm : RemoteController.RemoteControllerForm, RemoteController.ITopMostControllable
+    public partial class MainForm : RemoteController.RemoteControllerForm, ITopMostControllable
     {
         /// <summary>
         /// Runs on the playback thread, so every panel update is queued to the UI thread with

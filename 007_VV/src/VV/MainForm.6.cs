@@ -13,42 +13,29 @@ using System.Windows.Forms;
 using GarraRex.Objects;
 
 using AudioCtrl;
-using SDS;
 using SiteManagementCtrl;
 using CommonClass;
 using PlaybackCtrl;
 using PlaybackCtrl2;
-using LiveTreeViewManager;
-using ConnectionManager;
-using TrackBarControlWithStepCtrl;
+using static VV.ConnectionManager;
 using PopUpPanelCtrlEx;
-using ManualRecordingManager;
 using EventStatusCtrl;
 using ProjectGlobal;
 
-using ToolTipWithDayAndNightImagesCtrl;
 using LangTranslationLib;
 using MelveTix;
 
-using TooltipWithSmallIconCtrl;
 using ExpandablePanel;
 
 using System.Diagnostics;
 
 using SS;
-using IO;
 
-using VV.Tips;
-using GlobalConfirmDialog;
 
 using WelroNo;
-using VVCSV;
 
 
-using GarraRexControlGlobal;
-using VQS;
 using Process = System.Diagnostics.Process;
-using RestartMgr;
 
 namespace VV
 {

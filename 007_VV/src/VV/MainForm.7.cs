@@ -7,7 +7,6 @@ using LangTranslationLib;
 using RemoteController;
 using GarraRex;
 using GarraRex.Objects;
-using SiteCameraIconList;
 
 
 namespace VV

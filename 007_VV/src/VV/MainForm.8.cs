@@ -9,14 +9,10 @@ using CommonClass;
 using RemoteController;
 using MelveTix;
 using VideoViewXml;
-using GarraRex.RelayRoomSystem;
 using LangTranslationLib;
-using GarraRex.MigrationIni;
 using CalroZa;
-using MonthCalendar;
 using ProjectGlobal;
 using GarraRex.Objects;
-using GarraRex.ES;
 using com.garrarex.AnalyticMod;
 
 

@@ -9,7 +9,7 @@ using LangTranslationLib;
 using PopUpPanelCtrlEx;
 using ProjectGlobal;
 using RemoteController;
-using SDKContainer;
+using static VV.SDKContainer;
 using System.Xml.XPath;
 namespace VV
 {

@@ -1,6 +1,6 @@
 using System;
 using RemoteController;
-using SDKContainer;
+using static VV.SDKContainer;
 using WelroNo;
 using System.Windows.Forms;
 using System.Text;

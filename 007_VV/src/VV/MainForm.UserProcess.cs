@@ -2,12 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using CalroZa;
-using ProjectGlobal.DeviceList.SpecificVendor;
-using GarraRexControlGlobal;
 using ExpandablePanel;
 using CommonClass;
 using IC;
-using SDKContainer;
+using static VV.SDKContainer;
 using GarraRex.Objects;
 
 
@@ -17,7 +15,7 @@ using GarraRex.Objects;
 
 namespace VV
 {
-    public partial class MainForm : RemoteController.RemoteControllerForm, RemoteController.ITopMostControllable
+    public partial class MainForm : RemoteController.RemoteControllerForm, ITopMostControllable
 	{	
         private void m_ic_OnCameraImageReceivedEvent(object sender, CameraObj cam)
         {

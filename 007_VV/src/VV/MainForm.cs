@@ -18,43 +18,18 @@ using System.Windows.Forms;
 
 using MelveTix;
 using LanreTia;
-using LanreTia.AlertMgr;
-using LanreTia.OnScreenHistory;
-using LanreTia.Preview;
-using LanreTia.SDK;
-using LanreTia.FileEx;
-using LanreTia.Banner;
 using LanreTia.Modules;
-using LanreTia.Modules.QuickSearch;
 using LanreTia.Modules.SuperContextMenu;
-using GarraRex.AppSettings;
-using GarraRex.BasicDataType;
-using GarraRex.BasicMessages;
-using GarraRex.Controls.SiteCheck;
 using GarraRex.Objects;
-using GarraRex.Playback;
-using GarraRex.UdpClients;
-using GarraRex.Utils.PEX;
-using GarraRex.UdpClients.MonitoringService;
-using GarraRex.UdpClients.Playback;
-using GarraRex.UdpClients.VfdVideoAnalytics;
-using GarraRex.UdpClients.VideoAnalytics;
-using GarraRex.VideoView;
-using GarraRex.VideoView.VideoViewStyles;
 using WelroNo;
 
-using cwABF;
 using CommonClass;
 using PTZCtrl;
 using com.garrarex.AnalyticMod;
 using SS;
 using ProjectGlobal;
-using LanreTia.Modules.PatrolSchedulerHelper;
-using GarraRex.Utils.Monitoring;
-using GarraRex.Controls;
 using RenroVex;
 using GarraRexToolTipWithDayAndNightImagesCtrl;
-using GarraRex.UdpClients.UnattendedObjSensingManagement;
 using System.Windows.Forms.VisualStyles;
 using SiteManagementCtrl;
 
@@ -62,7 +37,7 @@ namespace VV
 {
     public partial class MainForm :
         global::RemoteController.RemoteControllerForm,
-        GarraRex.ComponentsMgr.ITopMostControllable
+        ITopMostControllable
     {
         /// <summary>
         /// Seconds to wait between site view change updates.
@@ -849,7 +824,6 @@ namespace VV
         private AxLanveLix.AxGarraRexOnvif m_garraRexOnvifSdk;
         private AxObneTro.AxGarraRex_VMS_PLAYBACK m_siteManagementAxGarraRex_VMS_PLAYBACK;
         private AxObneTro.AxGarraRex_VMS_PLAYBACK m_playbackAxGarraRex_VMS;
-        private int m_postBannerDayCounter;
         private bool m_toggleFlashingClearEvent;
         private UpdateSiteACameraImageDel m_updateSiteACameraImageDel;
         private com.garrarex.AnalyticMod.SystemState m_lastAnalyticModuleSystemState;
@@ -891,10 +865,6 @@ namespace VV
         private bool m_isRedialIS;
         private bool m_isNeedToSkipSiteCheckDisconnect;
         private RequestHDDStatusState m_requestHDDStatusState;
-        private GarraRex.Objects.SiteObj m_tempSiteObj;
-        private int m_currentOpeningSettingPageSiteID;
-        private bool m_isShowInPlaybackViewRequired;
-        private bool m_liveSiteSelectionTreeViewTreeViewDoubleClick;
         private System.Diagnostics.Process m_remoteSupportingProcess;
         private SpotSequentialManager m_spotSequentialManager;
         private SpotEventManager m_spotEventManager;

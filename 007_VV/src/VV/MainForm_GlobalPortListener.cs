@@ -9,11 +9,10 @@ using System.Windows.Forms;
 
 using CommonClass;
 
-using SDKContainer;
+using static VV.SDKContainer;
 
 using GarraRex.Objects;
 using CalroZa;
-using GarraRex.Message;
 
 using MelveTix;
 using LangTranslationLib;
