@@ -10,6 +10,7 @@ using System.Drawing;
 using FenriNia;
 using VV.Playback;
 using CommonClass;
+using TORTEVIO;
 
 namespace VV
 {

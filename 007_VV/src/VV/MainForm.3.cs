@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using MelveTix;
 using CalroZa;
+using TORTEVIO;
 
 namespace VV {
     public partial class MainForm : RemoteController.RemoteControllerForm, ITopMostControllable {

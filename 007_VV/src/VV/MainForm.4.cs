@@ -25,6 +25,7 @@ using FootageExtractionCtrl;
 using WeeklyScheduleGraphCtrl;
 using GarraRex.Objects;
 using CalroZa;
+using TORTEVIO;
 
 namespace VV
 {

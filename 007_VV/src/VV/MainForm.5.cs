@@ -9,6 +9,7 @@ using System.Xml.Serialization;
 using AxObneTro;
 using GarraRex.Objects;
 using System.Drawing;
+using TORTEVIO;
 
 namespace VV
 {

@@ -7,6 +7,7 @@ using LangTranslationLib;
 using RemoteController;
 using GarraRex;
 using GarraRex.Objects;
+using TORTEVIO;
 
 
 namespace VV

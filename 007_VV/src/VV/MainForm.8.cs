@@ -14,6 +14,7 @@ using CalroZa;
 using ProjectGlobal;
 using GarraRex.Objects;
 using com.garrarex.AnalyticMod;
+using TORTEVIO;
 
 
 namespace VV

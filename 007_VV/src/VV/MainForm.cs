@@ -32,6 +32,7 @@ using RenroVex;
 using GarraRexToolTipWithDayAndNightImagesCtrl;
 using System.Windows.Forms.VisualStyles;
 using SiteManagementCtrl;
+using TORTEVIO;
 
 namespace VV
 {
@@ -817,7 +818,6 @@ namespace VV
         private CommonClass.NXRUpdateManager m_nXRUpdateManager;
         private FormVideoAnalyticsSetup m_formVideoAnalyticsSetup;
         private VV.VideoAnalytics.VideoAnalyticsManager m_videoAnalyticsManager;
-        private VV.VideoAnalytics.PeopleCountingReportManager m_peopleCountingReportManager;
         private VV.VideoComment.VideoCommentHistoryManager m_videoCommentHistoryManager;
         private VV.VideoComment.VideoCommentManager m_videoCommentManager;
         private bool m_isSetOsdIcon;
@@ -876,8 +876,8 @@ namespace VV
         /// function writes, or the fields will be read at the wrong offsets.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("kernel32.dll")]
-        private static extern bool GlobalMemoryStatus(ref MEMORYSTATUS lpBuffer);
+        private static extern bool GlobalMemoryStatus(ref CalroZa.EnvironmentManager.MEMORYSTATUS lpBuffer);
         [System.Runtime.InteropServices.DllImport("kernel32.dll")]
-        private static extern bool GlobalMemoryStatus(ref MEMORYSTATUS64 lpBuffer);
+        private static extern bool GlobalMemoryStatus(ref CalroZa.EnvironmentManager.MEMORYSTATUS64 lpBuffer);
     }
 }
