@@ -390,7 +390,7 @@ namespace VV
                         String siteID = m_eventConnectionManager.GetSiteIDFromSDK(sdkIndex);
                         String siteName = m_siteTreeViewManager.GetSiteName(siteID);
 
-                        this.m_ic.LogUserOperation(GarraRex.Objects.UserOperation.EnableDisablePTZControl, siteName);
+                        this.m_ic.LogUserOperation(GarraRex.Objects.UserOperation.PTZ, siteName);
                     }
                 }
             }
@@ -511,7 +511,7 @@ namespace VV
                 // Analytic event types use the engine that raised the last analytic alarm on the
                 // live connection. Other types look the engine up by site and camera. -1 means no
                 // engine, and skips the analytic indicator and the analytic alarm page.
-                if (eventType >= FenriNia.FenriNia.EventTypes.EventAnalyticsEvents && eventType < FenriNia.FenriNia.EventTypes.EventEnd)
+                if (eventType >= FenriNia.FenriNia.EventTypes.Counting && eventType < FenriNia.FenriNia.EventTypes.MaxAnalyticEvent)
                 {
 
                     analyticAlarmEngId = m_liveConnectionManager.getLastAnalyticAlarmEngId();
@@ -525,7 +525,7 @@ namespace VV
 
                 // The sensor name is looked up by eventSource, so for alarms eventSource must be a
                 // valid index into the site's sensor name array.
-                if (eventType == FenriNia.FenriNia.EventTypes.EventAlarm && !String.IsNullOrEmpty(siteID))
+                if (eventType == FenriNia.FenriNia.EventTypes.Alarm && !String.IsNullOrEmpty(siteID))
                 {
                     m_eventStatusForm.AddEvent(eventMatrix.eventDateTime, m_siteTreeViewManager.GetSiteObjectBySiteID(siteID).Name, eventType, eventMatrix.status, Convert.ToUInt16(eventSource), m_globalConnectionManager.GetAlarmSensorName(Convert.ToInt32(siteID))[eventSource]);
                 }
@@ -549,7 +549,7 @@ namespace VV
                     m_connectionStatusManager.UpdateEventStatusThreadSafe(siteInfo);
                 }
 
-                if (eventType < FenriNia.FenriNia.EventTypes.EventAnalyticsEvents)
+                if (eventType < FenriNia.FenriNia.EventTypes.Counting)
                 {
                     // Spot windows pop up automatically only for single-camera sites, and only for
                     // triggered alarm, motion or video-loss events. Multi-camera sites are left to
@@ -558,12 +558,12 @@ namespace VV
                     if (numOfSite <= 1)
                     {
 #pragma warning disable 642
-                        if (eventType == FenriNia.FenriNia.EventTypes.EventAlarm &&
-                            eventMatrix.status != FenriNia.FenriNia.EventStatus.EventNotTriggered ||
-                            ((eventType == FenriNia.FenriNia.EventTypes.EventMotion) &&
-                            (eventMatrix.status != FenriNia.FenriNia.EventStatus.EventNotTriggered)) ||
-                            ((eventType == FenriNia.FenriNia.EventTypes.EventVideoLoss) &&
-                        (eventMatrix.status != FenriNia.FenriNia.EventStatus.EventNotTriggered)))
+                        if (eventType == FenriNia.FenriNia.EventTypes.Alarm &&
+                            eventMatrix.status != FenriNia.FenriNia.EventStatus.Normal ||
+                            ((eventType == FenriNia.FenriNia.EventTypes.Motion) &&
+                            (eventMatrix.status != FenriNia.FenriNia.EventStatus.Normal)) ||
+                            ((eventType == FenriNia.FenriNia.EventTypes.VideoLoss) &&
+                        (eventMatrix.status != FenriNia.FenriNia.EventStatus.Normal)))
 #pragma warning restore 642
                         {
                             if (this.m_isEventSpotWindowsPopupEnabled)
@@ -576,14 +576,14 @@ namespace VV
 
                 // Non-analytic events refresh the whole site row of the indicator from the
                 // connection's matrix. Analytic events update a single engine entry.
-                if (eventType < FenriNia.FenriNia.EventTypes.EventAnalyticsEvents)
+                if (eventType < FenriNia.FenriNia.EventTypes.Counting)
                 {
                     GlobalEventIndicatorCtrl.GlobalEventIndicatorCtrl.SiteEventInfo siteEventInfo = default(GlobalEventIndicatorCtrl.GlobalEventIndicatorCtrl.SiteEventInfo);
                     siteEventInfo.siteID = siteID;
                     siteEventInfo.eventMatrix = myEventMatrix;
                     globalEventIndicatorCtrl.updateSiteEventInfo(siteEventInfo);
                 }
-                else if (eventType >= FenriNia.FenriNia.EventTypes.EventAnalyticsEvents && eventType < FenriNia.FenriNia.EventTypes.EventEnd && analyticAlarmEngId >= 0)
+                else if (eventType >= FenriNia.FenriNia.EventTypes.Counting && eventType < FenriNia.FenriNia.EventTypes.MaxAnalyticEvent && analyticAlarmEngId >= 0)
                 {
                     globalEventIndicatorCtrl.updateSiteAnalyticAlarmInfo(analyticAlarmEngId, eventType, eventMatrix, siteID, -1, eventSource);
                 }
@@ -611,7 +611,7 @@ namespace VV
 
                 if (sdkIdx >= 0)
                 {
-                    FenriNia.FenriNia.EventStatus highestEventStatus = FenriNia.FenriNia.EventStatus.EventNotTriggered;
+                    FenriNia.FenriNia.EventStatus highestEventStatus = FenriNia.FenriNia.EventStatus.Normal;
                     if (type == GlobalConnectionManager.UnitTypes.Live)
                     {
                         highestEventStatus = m_liveConnectionManager.GetHighestEventStatus(sdkIdx);
@@ -629,8 +629,8 @@ namespace VV
                     // site joins the spot queue and its tree node switches to the event-sound
                     // icon. Otherwise the site leaves the queue and its node returns to the plain
                     // sound icon.
-                    if (highestEventStatus != FenriNia.FenriNia.EventStatus.EventNotTriggered &&
-                        highestEventStatus != FenriNia.FenriNia.EventStatus.EventNotInstalled)
+                    if (highestEventStatus != FenriNia.FenriNia.EventStatus.Normal &&
+                        highestEventStatus != FenriNia.FenriNia.EventStatus.Uninstalled)
                     {
                         m_spotEventManager.AddToQueue(Convert.ToInt32(siteID));
                         HandleSpotEvent();
@@ -692,7 +692,7 @@ namespace VV
                     }
                 }
 
-                if (eventType >= FenriNia.FenriNia.EventTypes.EventAnalyticsEvents && eventType < FenriNia.FenriNia.EventTypes.EventEnd && analyticAlarmEngId >= 0)
+                if (eventType >= FenriNia.FenriNia.EventTypes.Counting && eventType < FenriNia.FenriNia.EventTypes.MaxAnalyticEvent && analyticAlarmEngId >= 0)
                 {
                     m_analyticAlarmStatusPage.updateEvent(analyticAlarmEngId, eventType, eventMatrix.status, DateTime.Now);
                 }

@@ -134,7 +134,7 @@ namespace VV
                 siteBackupToolStripMenuItem.Enabled = (siteObj.siteType == GarraRex.Objects.SiteType.ACCESSCTRL) && m_databaseUserControlRights.IsAllowBackup() && m_siteUserControlRights.GetGroupRight(siteID, SDKContainer.GroupRights.VideoBackup);
 
                 // Video Analytics
-                if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) == GarraRex.Objects.TxerTypes.TVT)
+                if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) == GarraRex.Objects.TxerTypes.Tvt)
                 {
                     GUIForTVTSite(siteID);
                 }
@@ -219,7 +219,7 @@ namespace VV
                     if (m_siteTreeViewManager.GetSiteTypeBySiteID(siteID) == GarraRex.Objects.SiteType.ACCESSCTRL
                         || m_siteTreeViewManager.GetSiteTypeBySiteID(siteID) == GarraRex.Objects.SiteType.ANALOG)
                     {
-                        if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) != GarraRex.Objects.TxerTypes.TVT)
+                        if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) != GarraRex.Objects.TxerTypes.Tvt)
                         {
                             // Icons are not loaded in GDI display mode, and the flag stays false
                             // so a later connect in another mode can still load them.
@@ -260,7 +260,7 @@ namespace VV
                         }
                     }
                 }
-                else if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) == GarraRex.Objects.TxerTypes.TVT)
+                else if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) == GarraRex.Objects.TxerTypes.Tvt)
                 {
                     string tvtIconPath = System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar + "OnScreenIcon" + Path.DirectorySeparatorChar + "TvtIcon" + Path.DirectorySeparatorChar;
                     m_liveSdkContainer[sdkIndex].SetTVTDisaplyOSDIconPath(tvtIconPath);
@@ -533,7 +533,7 @@ namespace VV
                 }
 
 
-                if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) == GarraRex.Objects.TxerTypes.TVT)
+                if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) == GarraRex.Objects.TxerTypes.Tvt)
                 {
                     GUIForTVTSite(siteID);
                 }

@@ -57,7 +57,7 @@ namespace VV
         {
             if (m_siteTreeViewManager.IsCorrectVMSDragDropMessage(message) == true)
             {
-                if (m_eventVideoViewManager.GetCurrentVideoView().Style == VideoViewXml.VideoViewStyles.Style._1x1)
+                if (m_eventVideoViewManager.GetCurrentVideoView().Style == VideoViewXml.VideoViewStyles.Style.view1x1)
                 {
                     SiteTreeViewManager.SiteNodes draggedSiteNode = m_siteTreeViewManager.GetDraggedSiteNode(message);
                     if (draggedSiteNode != null)
@@ -66,7 +66,7 @@ namespace VV
                         VideoViewXml.VideoView currentVideoView = m_eventVideoViewManager.GetCurrentVideoView();
                         switch (draggedSiteNode.siteNodeTypes)
                         {
-                            case SiteTreeViewManager.SiteNodeTypes.Cam:
+                            case SiteTreeViewManager.SiteNodeTypes.Cameras:
                                 for (int i = 0; i < currentVideoView.Count; i++)
                                 {
                                     if (currentVideoView.VideoPanels[i].SDKIndex == sdkIndex)
@@ -77,7 +77,7 @@ namespace VV
                                 }
                                 break;
 
-                            case SiteTreeViewManager.SiteNodeTypes.Site:
+                            case SiteTreeViewManager.SiteNodeTypes.Sites:
                                 for (int i = 0; i < currentVideoView.Count; i++)
                                 {
                                     if (currentVideoView.VideoPanels[i].SDKIndex == sdkIndex)
@@ -142,12 +142,12 @@ namespace VV
             else
             {
                 VideoViewXml.VideoView videoView = m_eventVideoViewManager.GetCurrentVideoView();
-                if (videoView.Style != VideoViewXml.VideoViewStyles.Style._1x1)
+                if (videoView.Style != VideoViewXml.VideoViewStyles.Style.view1x1)
                 {
                     // The multi-frame layout is saved as the base view so the next double-click in
                     // 1x1 can restore it.
                     m_eventVideoViewManager.SetBaseVideoView(videoView);
-                    m_tempVideoView = VideoViewXml.VideoViewCollections.GetVideoView(VideoViewXml.VideoViewStyles.Style._1x1);
+                    m_tempVideoView = VideoViewXml.VideoViewCollections.GetVideoView(VideoViewXml.VideoViewStyles.Style.view1x1);
                     m_tempVideoView.VideoPanels[0].SDKIndex = sdkIndex;
                     m_eventVideoViewManager.DrawVideoView(
                         m_eventConnectionManager.SetVideoViewSiteIDAndCamIndexBasedOnSDK(m_tempVideoView)
@@ -443,7 +443,7 @@ namespace VV
                         toolStripMenuItemLiveSetupLoitering.Visible = isEnabledLoitering;
                         toolStripMenuItemLiveSetupUnattended.Visible = isEnabledUnattended;
 
-                        if (siteObj.siteType == SiteType.GarraRexSite)
+                        if (siteObj.siteType == SiteType.GarraRex)
                         {
                             digitalEventPTZRestoreToolStripMenuItem.Visible = false;
                             digitalEventPTZZoomInToolStripMenuItem.Visible = false;
@@ -463,7 +463,7 @@ namespace VV
                         viewEventSiteDetailMenuToolStripMenuItem.Visible = true;
                         // Playback and backup are shown only for GarraRexSite sites, and only when
                         // the database right and the site's group right both allow them.
-                        eventPlaybackToolStripMenuItem.Visible = (m_siteTreeViewManager.GetSiteTypeBySiteID(siteID) == SiteType.GarraRexSite) ?
+                        eventPlaybackToolStripMenuItem.Visible = (m_siteTreeViewManager.GetSiteTypeBySiteID(siteID) == SiteType.GarraRex) ?
                             (m_databaseUserControlRights.IsAllowPlaybackAndLog() ? (m_siteUserControlRights.GetGroupRight(siteID, GroupRights.Playback)) : (false)) : (false);
 
 						// Serverless sites also need the site's SystemSetting group right. Other
@@ -477,7 +477,7 @@ namespace VV
 							eventSiteSettingMenuToolStripMenuItem.Visible = m_databaseUserControlRights.IsAllowSettings() ? true : false;
 						}
 
-                        eventBackupToolStripMenuItem.Visible = (m_siteTreeViewManager.GetSiteTypeBySiteID(siteID) == SiteType.GarraRexSite) ?
+                        eventBackupToolStripMenuItem.Visible = (m_siteTreeViewManager.GetSiteTypeBySiteID(siteID) == SiteType.GarraRex) ?
                             (m_databaseUserControlRights.IsAllowBackup() ? (m_siteUserControlRights.GetGroupRight(siteID, GroupRights.VideoBackup)) : (false)) : (false);
 
 						// The separator is shown when any item below it could apply. It checks
@@ -620,7 +620,7 @@ namespace VV
 
             // The pop-up item stays visible while the view is in the pop-up, and the full-screen
             // item stays visible while it is full screen. Both are shown when the view is docked.
-            if (m_eventVideoViewManager.GetDisplayStatus() == PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.InPopUpForm)
+            if (m_eventVideoViewManager.GetDisplayStatus() == PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.Floating)
             {
                 showEventViewInFullScreenToolStripMenuItem.Visible = false;
                 showEventViewInPopUpToolStripMenuItem.Visible = true;

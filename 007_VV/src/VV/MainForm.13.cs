@@ -156,7 +156,7 @@ namespace VV
 
                     switch (siteNodes.siteNodeTypes)
                     {
-                        case SiteTreeViewManager.SiteNodeTypes.Cam://Cam
+                        case SiteTreeViewManager.SiteNodeTypes.Cameras://Cam
                             {
                                 for (int i = 0; i < currentVideoView.Count; i++)
                                 {
@@ -168,7 +168,7 @@ namespace VV
                                 }
                             }
                             break;
-                        case SiteTreeViewManager.SiteNodeTypes.Site_l:
+                        case SiteTreeViewManager.SiteNodeTypes.Sites:
                             {
                                 for (int i = 0; i < currentVideoView.Count; i++)
                                 {
@@ -200,7 +200,7 @@ namespace VV
                                 }
                             }
                             break;
-                        case SiteTreeViewManager.SiteNodeTypes.Group:
+                        case SiteTreeViewManager.SiteNodeTypes.Customers:
                             {
                                 List<string> siteIDList = null;
                                 // A group dragged while the selected tree node belongs to the
@@ -424,13 +424,13 @@ namespace VV
                         {
                             siteVideoQualityToolStripMenuItem.Visible = true;
                             toolStripMenuItemLiveVideoRatio.Visible = true;
-                            if (selectedSite.DisplayVRatio == DisplayVideoRatio.DisplayVideoRatio_Auto)
+                            if (selectedSite.DisplayVRatio == DisplayVideoRatio.Auto)
                             {
                                 toolStripMenuItemVideoRatioAuto.Checked = true;
                                 toolStripMenuItemVideoRatio16To9.Checked = false;
                                 toolStripMenuItemVideoRatio4To3.Checked = false;
                             }
-                            else if (selectedSite.DisplayVRatio == DisplayVideoRatio.DisplayVideoRatio_16To9)
+                            else if (selectedSite.DisplayVRatio == DisplayVideoRatio.R16To9)
                             {
                                 toolStripMenuItemVideoRatioAuto.Checked = false;
                                 toolStripMenuItemVideoRatio16To9.Checked = true;
@@ -631,7 +631,7 @@ namespace VV
                             {
                                 //clicked on spot window, back to base window
                                 m_liveVideoViewManager.SetBaseVideoView(currentVideoView);
-                                VideoView newVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.Style_0);
+                                VideoView newVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.view1x1);
                                 newVideoView.VideoPanels[0].SDKIndex = sdkIndex;
                                 m_liveVideoViewManager.DrawVideoView(m_liveConnectionManager.SetVideoViewSiteIDAndCamIndexBasedOnSDK(newVideoView));
                             }
@@ -671,10 +671,10 @@ namespace VV
                 {
                     // Outside spot layouts, double-click toggles between the current layout and a
                     // single tile. From a single tile it returns to the stored base layout.
-                    if (currentVideoView.Style != VideoViewStyles.Style.Style_0)
+                    if (currentVideoView.Style != VideoViewStyles.Style.view1x1)
                     {
                         m_liveVideoViewManager.SetBaseVideoView(currentVideoView);
-                        VideoView newVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.Style_0);
+                        VideoView newVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.view1x1);
                         newVideoView.VideoPanels[0].SDKIndex = sdkIndex;
                         m_liveVideoViewManager.DrawVideoView(m_liveConnectionManager.SetVideoViewSiteIDAndCamIndexBasedOnSDK(newVideoView));
                     }

@@ -40,7 +40,7 @@ namespace VV
                 string videoViewID = "";
                 if (m_siteTreeViewManager.TryVMSDragDropVideoView(message, out videoViewID))
                 {
-                    m_siteTreeViewManager.RequestVideoView(SiteTreeViewManager.RootViewListTreeViewType.LiveViewListTreeView, videoViewID);
+                    m_siteTreeViewManager.RequestVideoView(SiteTreeViewManager.RootViewListTreeViewType.GroupViews, videoViewID);
                 }
                 else
                 {
@@ -57,7 +57,7 @@ namespace VV
                         {
                             // A single camera goes to the panel that received the drop (sdkIndex),
                             // whatever that panel is, spot panels included.
-                            case SiteTreeViewManager.SiteNodeTypes.Camera:
+                            case SiteTreeViewManager.SiteNodeTypes.Cameras:
                                 request = new RequestSDKConnection();
                                 request.SDKIndex = sdkIndex;
                                 request.SiteID = Convert.ToString(draggedSiteNode.id);
@@ -67,7 +67,7 @@ namespace VV
                                 m_liveConnectionManager.ConnectCamerasByList(requestedSDKConnection, true);
                                 m_liveVideoViewManager.DrawVideoView(m_liveConnectionManager.SetVideoViewSiteIDAndCamIndexBasedOnSDK(draggedPanelVideoView));
                                 break;
-                            case SiteTreeViewManager.SiteNodeTypes.Site:
+                            case SiteTreeViewManager.SiteNodeTypes.Sites:
                                 numOfCam = m_siteTreeViewManager.GetNumOfCameraForSiteNode(Convert.ToString(draggedSiteNode.id));
                                 for (int i = 0; i < numOfCam; i++)
                                 {
@@ -126,7 +126,7 @@ namespace VV
                                 m_liveVideoViewManager.DrawVideoView(m_liveConnectionManager.SetVideoViewSiteIDAndCamIndexBasedOnSDK(draggedPanelVideoView));
                             
                                 break;
-                            case SiteTreeViewManager.SiteNodeTypes.Group:
+                            case SiteTreeViewManager.SiteNodeTypes.Customers:
                                 List<string> nodes = null;
                                 // The two flags passed here depend on whether the selected tree
                                 // node is a SureREC site or group. The selected node, not the
@@ -309,7 +309,7 @@ namespace VV
             // Yes stores new_id as the default profile and saves the settings straight away.
             if (isVideoView == true && MessageBox.Show(LangTranslationLib.LangTranslator.Translate("Use this profile when login software?"), LangTranslationLib.LangTranslator.Translate("Mark as default connection profile"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
-                this.m_ic.LogUserOperation(GarraRex.Objects.UserOperation.MarkAsDefaultConnectionProfile);
+                this.m_ic.LogUserOperation(GarraRex.Objects.UserOperation.SetDefaultConnectionProfile);
                 this.m_defaultLiveConnectionProfileId = new_id;
                 this.SaveSettings();
                 liveViewListTreeView.Refresh();
@@ -428,13 +428,13 @@ namespace VV
                 videoViewNodes[i].name = ((VideoViewStyles.Style)i).ToString();
                 videoViewNodes[i].ID = Convert.ToString(i);
             }
-            m_siteTreeViewManager.BuildTreeViewNodes(m_siteTreeViewManager.GetGroupVideoViewNodes(), this.liveViewListTreeView.Nodes[Convert.ToInt32(SiteTreeViewManager.RootViewListTreeViewType.LiveViewListTreeView)], SiteTreeViewManager.RootViewListTreeViewType.LiveViewListTreeView);
+            m_siteTreeViewManager.BuildTreeViewNodes(m_siteTreeViewManager.GetGroupVideoViewNodes(), this.liveViewListTreeView.Nodes[Convert.ToInt32(SiteTreeViewManager.RootViewListTreeViewType.GroupViews)], SiteTreeViewManager.RootViewListTreeViewType.GroupViews);
             m_siteTreeViewManager.BuildSiteListNodes(liveSiteSelectionTreeViewTreeView);
             liveViewListTreeView.Sort();
             UpdateFullSiteAndCamSelectionTreeViewStatus();
             liveViewListTreeView.EndUpdate();
             // Expanding after EndUpdate lets the tree show the nodes that were just built.
-            liveViewListTreeView.Nodes[Convert.ToInt32(SiteTreeViewManager.RootViewListTreeViewType.LiveViewListTreeView)].ExpandAll();
+            liveViewListTreeView.Nodes[Convert.ToInt32(SiteTreeViewManager.RootViewListTreeViewType.GroupViews)].ExpandAll();
             for (int i = 0; i < liveSiteSelectionTreeViewTreeView.Nodes.Count; i++)
             {
                 // Only nodes that are not SureREC sites or groups are expanded. A node without a
@@ -556,7 +556,7 @@ namespace VV
                     for (int i = 0; i < videoViewNodes.Length; i++)
                     {
                         // Only group nodes are offered. Video view nodes are left out.
-                        if (videoViewNodes[i].type == GarraRex.Objects.VideoViewNodeType.VIDEO_VIEW_NODE_TYPE_GROUP)
+                        if (videoViewNodes[i].type == GarraRex.Objects.VideoViewNodeType.Folder)
                         {
                             groupNames.Add(videoViewNodes[i].name);
                         }

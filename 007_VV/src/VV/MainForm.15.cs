@@ -255,7 +255,7 @@ namespace VV
             // at least one site enabled, a plain close does not exit. The window is only minimized
             // to the tray so analytics keep running. Closes from the tray icon or an exit already
             // in progress skip this branch.
-            if (m_maxNumOfPeopleCountingCamAllowed > 0 && m_videoAnalyticsManager.GetSystemState() != SystemState.InvalidState && m_videoAnalyticsManager.GetIsAnySiteEnabled()
+            if (m_maxNumOfPeopleCountingCamAllowed > 0 && m_videoAnalyticsManager.GetSystemState() != SystemState.kNoValidLicense && m_videoAnalyticsManager.GetIsAnySiteEnabled()
                     && !m_isClosedByNotificationIcon && !m_isClosingApplication && !m_isClosingApplication)
             {
                 ShowMessageEx("sureSIGHT " + LangTranslator.Translate("will be shown in the taskbar and still running."),
@@ -287,7 +287,7 @@ namespace VV
                 // raised so the modal dialog is visible.
                 if ((m_maxNumOfPeopleCountingCamAllowed > 0 || m_maxNumOfIntrusionDetectionAllowed > 0
                     || m_maxNumOfLoiteringDetectionAllowed > 0 || m_maxNumOfUnattendedObjDetectionAllowed > 0)
-                    && m_videoAnalyticsManager.GetSystemState() != SystemState.InvalidState && m_videoAnalyticsManager.GetIsAnySiteEnabled())
+                    && m_videoAnalyticsManager.GetSystemState() != SystemState.kNoValidLicense && m_videoAnalyticsManager.GetIsAnySiteEnabled())
                 {
                     if (this.WindowState == FormWindowState.Minimized)
                     {
@@ -327,7 +327,7 @@ namespace VV
                         m_needToAskForDisconnectionConfirmation = false;
                         m_isRedialIS = false;
                         LogoutSystem();
-                        m_ic.LogUserOperation(UserOperation.EXIT_APPLICATION, string.Empty);
+                        m_ic.LogUserOperation(UserOperation.ExitSoftware, string.Empty);
                     }
                     else
                     {
@@ -448,7 +448,7 @@ namespace VV
                 // pause gives it time to be sent before the disconnect below.
                 if (m_ic != null && m_ic.IsConnected() && m_isUserLogined)
                 {
-                    m_ic.LogUserOperation(UserOperation.CLOSE_CTRL_MAIN_FORM);
+                    m_ic.LogUserOperation(UserOperation.ShutdownSoftware);
                     System.Threading.Thread.Sleep(1000);
                 }
 
@@ -465,11 +465,11 @@ namespace VV
 
                 // Any pop-up or full-screen view is brought back to the main screen before its
                 // manager and the connection managers are disposed.
-                if (m_liveVideoViewManager != null && m_liveVideoViewManager.GetDisplayStatus() != PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.Closed)
+                if (m_liveVideoViewManager != null && m_liveVideoViewManager.GetDisplayStatus() != PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.MainScreen)
                     m_liveVideoViewManager.ShowMainScreen();
-                if (m_eventVideoViewManager != null && m_eventVideoViewManager.GetDisplayStatus() != PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.Closed)
+                if (m_eventVideoViewManager != null && m_eventVideoViewManager.GetDisplayStatus() != PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.MainScreen)
                     m_eventVideoViewManager.ShowMainScreen();
-                if (m_playbackViewManager != null && m_playbackViewManager.GetDisplayStatus() != PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.Closed)
+                if (m_playbackViewManager != null && m_playbackViewManager.GetDisplayStatus() != PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.MainScreen)
                     m_playbackViewManager.ShowMainScreen();
 
                 if (m_liveConnectionManager != null)
@@ -534,7 +534,7 @@ namespace VV
             if (this.liveViewListTreeView.SelectedNode == null)
                 this.liveViewListTreeView.SelectedNode = this.liveViewListTreeView.Nodes[0];
             // Check the selected node is not a child of connection profile.
-            if (m_siteTreeViewManager.IsVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType.Live,
+            if (m_siteTreeViewManager.IsVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType.GroupViews,
                     m_siteTreeViewManager.GetVideoViewID(this.liveViewListTreeView.SelectedNode.Tag)) == true)
             {
                 MessageBox.Show(LangTranslator.Translate("Cannot add on a connection profile"),
@@ -547,7 +547,7 @@ namespace VV
                 {
                     SiteTreeViewManager.RootViewListTreeViewType viewType = m_siteTreeViewManager.GetTreeViewNodeViewType(this.liveViewListTreeView.SelectedNode.Tag);
                     // Get the list of node
-                    if (viewType == SiteTreeViewManager.RootViewListTreeViewType.Live)
+                    if (viewType == SiteTreeViewManager.RootViewListTreeViewType.GroupViews)
                     {
                         addlvf.SetVideoViewNodeList(m_siteTreeViewManager.GetGroupVideoViewNodes());
                     }
@@ -567,7 +567,7 @@ namespace VV
                                 // On a root node, the Tag itself is the view-list type. The folder
                                 // is created under SiteTreeViewManager.RootNodeIndex.
                                 SiteTreeViewManager.RootViewListTreeViewType rootViewType = (SiteTreeViewManager.RootViewListTreeViewType)addInNode.Tag;
-                                m_ic.LogUserOperation(UserOperation.CREATE_NEW_LIVE_VIEW_GROUP);
+                                m_ic.LogUserOperation(UserOperation.AddVideoViewGroup);
                                 m_siteTreeViewManager.MakeFolder(rootViewType, System.Convert.ToString(SiteTreeViewManager.RootNodeIndex), addlvf.GetFolderName());
                             }
                         }
@@ -582,7 +582,7 @@ namespace VV
                                 this.liveViewListTreeView.Enabled = false;
                                 string VideoViewID = m_siteTreeViewManager.GetVideoViewID(addInNode.Tag);
                                 SiteTreeViewManager.RootViewListTreeViewType v_viewType = m_siteTreeViewManager.GetTreeViewNodeViewType(addInNode.Tag);
-                                m_ic.LogUserOperation(UserOperation.CREATE_NEW_LIVE_VIEW_GROUP);
+                                m_ic.LogUserOperation(UserOperation.AddVideoViewGroup);
                                 m_siteTreeViewManager.MakeFolder(v_viewType, VideoViewID, addlvf.GetFolderName());
                             }
                         }
@@ -601,7 +601,7 @@ namespace VV
                 {
                     SiteTreeViewManager.RootViewListTreeViewType viewType = m_siteTreeViewManager.GetTreeViewNodeViewType(this.liveViewListTreeView.SelectedNode.Tag);
                     // Load an validate the form
-                    if (viewType == SiteTreeViewManager.RootViewListTreeViewType.Live)
+                    if (viewType == SiteTreeViewManager.RootViewListTreeViewType.GroupViews)
                     {
                         DisableAllTopMost();
                         using (AddVideoViewForm addlvf = new AddVideoViewForm(ref m_ic, this.autoViewImageList, m_maxNumOfCamAllowedInLiveViewBasedOnLicense))
@@ -614,12 +614,12 @@ namespace VV
                                 VideoView newVideoView = addlvf.GetNewVideoView();
                                 string VideoViewID = m_siteTreeViewManager.GetVideoViewID(addInNode.Tag);
 
-                                m_ic.LogUserOperation(UserOperation.CREATE_NEW_LIVE_VIEW);
+                                m_ic.LogUserOperation(UserOperation.AddVideoView);
 
                                 // The shared ROI manager is attached before the view is added to
                                 // the tree.
                                 newVideoView.RoiManager = m_roiManager;
-                                m_siteTreeViewManager.AddVideoView(SiteTreeViewManager.RootViewListTreeViewType.Live, VideoViewID, newVideoView);
+                                m_siteTreeViewManager.AddVideoView(SiteTreeViewManager.RootViewListTreeViewType.GroupViews, VideoViewID, newVideoView);
                             }
                         }
                         EnableAllTopMost();
@@ -648,7 +648,7 @@ namespace VV
 
                     switch (viewType)
                     {
-                        case SiteTreeViewManager.RootViewListTreeViewType.Live:
+                        case SiteTreeViewManager.RootViewListTreeViewType.GroupViews:
                             {
                                 if (m_siteTreeViewManager.IsVideoViewNode(viewType, videoViewID) == true)
                                 {

@@ -515,7 +515,7 @@ namespace VV
                 if (MessageBox.Show(LangTranslator.Translate("Delete") + " " + siteObj.Name + " " + LangTranslator.Translate("will stop it from doing Flow Analysis, are you sure?"), LangTranslator.Translate("Delete"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             #endregion
 
-            m_ic.LogUserOperation(UserOperation.DeleteSite, siteObj.Name);
+            m_ic.LogUserOperation(UserOperation.DelSite, siteObj.Name);
 
             // A connected site is not deleted at once. It is disconnected from the live, event and
             // dialback managers and its ID is queued, so the delete can happen after the
@@ -609,7 +609,7 @@ namespace VV
                 {
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
-                        m_ic.LogUserOperation(UserOperation.EditedSite, frm.OnvifSiteItem.SiteObj.Name);
+                        m_ic.LogUserOperation(UserOperation.UpdateSite, frm.OnvifSiteItem.SiteObj.Name);
                         m_ic.UpdateSite(frm.OnvifSiteItem.SiteObj);
 
                         GetLiveTreeViewFromDatabase();
@@ -695,7 +695,7 @@ namespace VV
                         }
 
                         //to group, vv/vg
-                        if (draggedNode != targetNode && m_siteTreeViewManager.IsVideoViewGroupNode(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.liveViewListTreeView, targetGroupID)
+                        if (draggedNode != targetNode && m_siteTreeViewManager.IsVideoViewGroupNode(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews, targetGroupID)
                             && Convert.ToInt32(m_siteTreeViewManager.GetParentVideoViewGroupID((SiteTreeViewManager.RootViewListTreeViewType)(int)draggedNode.Tag, draggedViewID)) != Convert.ToInt32(targetGroupID)
                             && Convert.ToInt32(m_siteTreeViewManager.GetParentVideoViewGroupID((SiteTreeViewManager.RootViewListTreeViewType)(int)draggedNode.Tag, targetGroupID)) != Convert.ToInt32(draggedViewID))
                         {
@@ -726,18 +726,18 @@ namespace VV
                     SiteTreeViewManager.SiteNodes draggedDKeyValuePair = m_siteTreeViewManager.GetDraggedSiteNode(draggedNode);
                     TreeNode targetNode = liveSiteSelectionTreeViewTreeView.GetNodeAt(liveSiteSelectionTreeViewTreeView.PointToClient(new Point(e.X, e.Y)));
 
-                    if (draggedDKeyValuePair.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Site)
+                    if (draggedDKeyValuePair.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Sites)
                     {
                         SiteObj sobj = m_siteTreeViewManager.GetSiteObjectBySiteID(draggedDKeyValuePair.id.ToString());
 
-                        if (sobj.siteType == SiteType.sureRec)
+                        if (sobj.siteType == SiteType.sureREC)
                         {
                             MessageBox.Show(LangTranslator.Translate("Cannot edit sureREC site/Group"), LangTranslator.Translate("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
                     }
                     //to group
-                    if (draggedDKeyValuePair != null && targetNode != null && draggedDKeyValuePair.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Site && targetNode.Level == 0)
+                    if (draggedDKeyValuePair != null && targetNode != null && draggedDKeyValuePair.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Sites && targetNode.Level == 0)
                     {
                         if (!m_siteTreeViewManager.GetIsSureRECSiteOrGroup((int)targetNode.Tag))
                         {

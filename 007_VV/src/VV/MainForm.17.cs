@@ -35,7 +35,7 @@ namespace VV
                 if (node.Tag != null)
                 {
                     CommonClass.SiteTreeViewManager.RootSiteListTreeViewType rootSiteListType = m_siteTreeViewManager.GetTreeSiteNodeViewType(node.Tag);
-                    if (rootSiteListType == CommonClass.SiteTreeViewManager.RootSiteListTreeViewType.PlaySite)
+                    if (rootSiteListType == CommonClass.SiteTreeViewManager.RootSiteListTreeViewType.SiteList)
                     {
                         // IsConnectedNXR is set before the menu is built, so later commands know
                         // which kind of site the node belongs to.
@@ -169,7 +169,7 @@ namespace VV
             CommonClass.SiteTreeViewManager.RootViewListTreeViewType rootVideoViewListType = m_siteTreeViewManager.GetTreeViewNodeViewType(liveViewListTreeView.SelectedNode.Tag);
             switch (rootVideoViewListType)
             {
-                case CommonClass.SiteTreeViewManager.RootViewListTreeViewType.LiveView:
+                case CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews:
                     VideoViewNode videoViewNode = m_siteTreeViewManager.GetGroupVideoViewNodeByID(liveViewListTreeView.SelectedNode.Tag);
                     if(videoViewNode != null)
                     {
@@ -181,7 +181,7 @@ namespace VV
                             if (addVideoViewFolderForm.ShowDialog(this) == DialogResult.OK)
                             {
                                 videoViewNode.name = addVideoViewFolderForm.GetFolderName();
-                                m_ic.LogUserOperation(UserOperation.UpdateLiveViewGroup);
+                                m_ic.LogUserOperation(UserOperation.EditVideoViewGroup);
                                 m_ic.UpdateGroupTreeNode(videoViewNode.ID, videoViewNode.name, videoViewNode.type, videoViewNode.parentID, videoViewNode.groupID);
                                 m_siteTreeViewManager.GetFullLiveTreeView();
                             }
@@ -196,7 +196,7 @@ namespace VV
             CommonClass.SiteTreeViewManager.RootViewListTreeViewType rootVideoViewListType = m_siteTreeViewManager.GetTreeViewNodeViewType(liveViewListTreeView.SelectedNode.Tag);
             switch (rootVideoViewListType)
             {
-                case CommonClass.SiteTreeViewManager.RootViewListTreeViewType.LiveView:
+                case CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews:
                     VideoViewNode videoViewNode = m_siteTreeViewManager.GetGroupVideoViewNodeByID(liveViewListTreeView.SelectedNode.Tag);
                     if (videoViewNode != null)
                     {
@@ -213,7 +213,7 @@ namespace VV
                                 VideoView videoView = editVideoViewForm.GetNewVideoView();
                                 videoViewNode.name = videoView.Name;
                                 videoViewNode.videoViewStyle = videoView.Style;
-                                m_ic.LogUserOperation(UserOperation.UpdateLiveVideoView);
+                                m_ic.LogUserOperation(UserOperation.EditVideoView);
                                 m_siteTreeViewManager.UpdateGroupVideoView(liveViewListTreeView.SelectedNode.Tag, videoViewNode, videoView);
                                 m_siteTreeViewManager.GetFullLiveTreeView();
                             }
@@ -231,14 +231,14 @@ namespace VV
             CommonClass.SiteTreeViewManager.RootViewListTreeViewType rootVideoViewListType = m_siteTreeViewManager.GetTreeViewNodeViewType(liveViewListTreeView.SelectedNode.Tag);
             switch (rootVideoViewListType)
             {
-                case CommonClass.SiteTreeViewManager.RootViewListTreeViewType.LiveView:
+                case CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews:
                     // The same handler serves both delete menu items; the sender decides which
                     // operation is logged.
                     if ((ToolStripMenuItem)sender == deleteViewGroupToolStripMenuItem)
-                        m_ic.LogUserOperation(UserOperation.DeleteLiveViewGroup);
+                        m_ic.LogUserOperation(UserOperation.DeleteVideoViewGroup);
                     else
                         if ((ToolStripMenuItem)sender == deleteViewToolStripMenuItem)
-                            m_ic.LogUserOperation(UserOperation.DeleteLiveView);
+                            m_ic.LogUserOperation(UserOperation.DeleteVideoView);
                     string ViewListID = m_siteTreeViewManager.GetVideoViewID(liveViewListTreeView.SelectedNode.Tag);
                     // The deletion itself goes through the patrol-schedule lookup for the view.
                     m_ic.GetToBeDeletedPatrolScheduleByView(ViewListID);
@@ -304,7 +304,7 @@ namespace VV
             // The button toggles: if the live view is not popped up it goes full screen; otherwise
             // the views are brought back. The event view is toggled back by calling
             // ShowPopUpScreen again.
-            if (m_liveVideoViewManager.GetDisplayStatus() != PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.PopUpScreen)
+            if (m_liveVideoViewManager.GetDisplayStatus() != PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.FullScreen)
             {
                 ShowFullScreenInCurrentView();
             }
@@ -312,7 +312,7 @@ namespace VV
             {
                 if (m_liveVideoViewManager.GetDisplayStatus() != PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.MainScreen)
                     m_liveVideoViewManager.ShowMainScreen();
-                if (m_eventVideoViewManager.GetDisplayStatus() == PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.PopUpScreen)
+                if (m_eventVideoViewManager.GetDisplayStatus() == PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.FullScreen)
                     m_eventVideoViewManager.ShowPopUpScreen();
                 if (m_playbackViewManager.GetDisplayStatus() != PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.MainScreen) 
                     m_playbackViewManager.ShowMainScreen();
@@ -329,7 +329,7 @@ namespace VV
             // event connections are dropped first.
             m_eventConnectionManager.DisconnectAll();
 
-            m_eventVideoViewManager.DrawVideoView(VideoViewXml.VideoViewCollections.GetVideoView(VideoViewXml.VideoViewStyles.Style.Style1));
+            m_eventVideoViewManager.DrawVideoView(VideoViewXml.VideoViewCollections.GetVideoView(VideoViewXml.VideoViewStyles.Style.view1x1));
             List<RequestSDKConnection> RequestSDKConnectionList = new List<RequestSDKConnection>();
             RequestSDKConnection requestSDKConnection = new RequestSDKConnection();
             // Slot 0 is the only panel in the Style1 layout.
@@ -446,18 +446,18 @@ namespace VV
                             // With hardware Direct3D decoding the raw buffer holds 32-bit ARGB
                             // pixels; in every other mode it holds 24-bit RGB.
                             if (m_currentVideoMode == SDKContainer.VideoMode.Direct3D_HW_Decode)
-                                img = EnvironmentManager.CreateBitmapFromRawDataBuffer((byte[])obj, width, height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                                img = CalroZa.EnvironmentManager.CreateBitmapFromRawDataBuffer((byte[])obj, width, height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                             else
-                                img = EnvironmentManager.CreateBitmapFromRawDataBuffer((byte[])obj, width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                                img = CalroZa.EnvironmentManager.CreateBitmapFromRawDataBuffer((byte[])obj, width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                         }
                         else if (siteObj.siteType == SiteType.SDK_HTTP || siteObj.siteType == SiteType.SDK_WATCHDOG_SERVER)
-                            img = EnvironmentManager.CreateBitmapFromRawDataBuffer((byte[])obj, width, height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
+                            img = CalroZa.EnvironmentManager.CreateBitmapFromRawDataBuffer((byte[])obj, width, height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                         else
                         {
                             img = byteArrayToImage((byte[])obj);
                             if (displayMasking)
                             {
-                                Bitmap bmpMask = EnvironmentManager.CreateBitmapFromRawDataBuffer((byte[])pixelMapObject, channel, maskSize, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                                Bitmap bmpMask = CalroZa.EnvironmentManager.CreateBitmapFromRawDataBuffer((byte[])pixelMapObject, channel, maskSize, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                                 // channel and maskSize describe the mask bitmap's width and
                                 // height, so this is the mask's aspect ratio inverted, e.g. a
                                 // 64x48 mask gives 64/48 = 1.333.
@@ -548,9 +548,9 @@ namespace VV
                                     size = new Size(img.Width, img.Height);
                                 }
                                 float videoRatio = (float)0.0;
-                                if (m_siteTreeViewManager.GetSiteDisplayVideoRatio(m_requestingReferencePictureSiteID) == DisplayVideoRatio.Ratio_4_3)
+                                if (m_siteTreeViewManager.GetSiteDisplayVideoRatio(m_requestingReferencePictureSiteID) == DisplayVideoRatio.R4To3)
                                     videoRatio = (float)1.333333333;
-                                else if (m_siteTreeViewManager.GetSiteDisplayVideoRatio(m_requestingReferencePictureSiteID) == DisplayVideoRatio.Ratio_16_9)
+                                else if (m_siteTreeViewManager.GetSiteDisplayVideoRatio(m_requestingReferencePictureSiteID) == DisplayVideoRatio.R16To9)
                                     videoRatio = (float)1.777777778;
                                 else
                                 {
@@ -565,7 +565,7 @@ namespace VV
                                 // gives 240 and at 16:9 gives 180.
                                 size = new Size(size.Width, (int)(size.Width / videoRatio));
 
-                                Image savingImage = new Bitmap(EnvironmentManager.ResizeImage(img, size));
+                                Image savingImage = new Bitmap(CalroZa.EnvironmentManager.ResizeImage(img, size));
                                 // A normal save opens the save dialog and refreshes the tree
                                 // straight away; the "as reference" save sends the image in the
                                 // background and leaves the refresh to the update callback.
@@ -578,7 +578,7 @@ namespace VV
                                 {
                                     SiteCameraImageInfo siteCameraImageInfo = new SiteCameraImageInfo();
                                     siteCameraImageInfo.CameraImageTypeIndex = 0;
-                                    siteCameraImageInfo.MyCameraImageTypes = CameraImageTypes.user_define;
+                                    siteCameraImageInfo.MyCameraImageTypes = CameraImageTypes.CamDay;
                                     siteCameraImageInfo.LastUpdatedDateTime = System.DateTime.Now;
                                     siteCameraImageInfo.CamIndex = m_requestingReferencePictureNum;
                                     siteCameraImageInfo.SiteID = m_requestingReferencePictureSiteID;
@@ -606,7 +606,7 @@ namespace VV
                                             // as 16:9. A 4:3 setting gives 4:3 for landscape
                                             // frames and 16:9 for portrait ones. Any other setting
                                             // gives 16:9.
-                                            if (dr == default(DisplayVideoRatio) || dr == DisplayVideoRatio.Ratio_4_3)
+                                            if (dr == default(DisplayVideoRatio) || dr == DisplayVideoRatio.R4To3)
                                             {
                                                 videoRatio = (float)((float)img.Width / (float)img.Height);
                                                 if (dr == default(DisplayVideoRatio))
@@ -624,7 +624,7 @@ namespace VV
                                             // The width is kept and only the height changes, so
                                             // the saved picture is squeezed or stretched
                                             // vertically to the display ratio.
-                                            img = EnvironmentManager.ResizeImage(img, new Size(img.Width, (int)(img.Width / videoRatio)));
+                                            img = CalroZa.EnvironmentManager.ResizeImage(img, new Size(img.Width, (int)(img.Width / videoRatio)));
                                         }
                                     }
                                     else
@@ -642,9 +642,9 @@ namespace VV
                                             else
                                             {
                                                 float videoRatio = 0;
-                                                if (m_siteTreeViewManager.GetSiteDisplayVideoRatio(m_requestingReferencePictureSiteID) == DisplayVideoRatio.Ratio_4_3)
+                                                if (m_siteTreeViewManager.GetSiteDisplayVideoRatio(m_requestingReferencePictureSiteID) == DisplayVideoRatio.R4To3)
                                                     videoRatio = (float)1.333333333;
-                                                else if (m_siteTreeViewManager.GetSiteDisplayVideoRatio(m_requestingReferencePictureSiteID) == DisplayVideoRatio.Ratio_16_9)
+                                                else if (m_siteTreeViewManager.GetSiteDisplayVideoRatio(m_requestingReferencePictureSiteID) == DisplayVideoRatio.R16To9)
                                                     videoRatio = (float)1.777777778;
                                                 else
                                                 {

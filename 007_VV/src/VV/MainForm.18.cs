@@ -52,10 +52,10 @@ namespace VV
                 VideoView currentVideoView = m_liveVideoViewManager.GetCurrentVideoView();
                 // When the current layout is not single-panel, it is kept as the base view so the
                 // multi-panel layout can later be restored after this single-camera view.
-                if (currentVideoView.Style != VideoViewStyles.Style.Style1)
+                if (currentVideoView.Style != VideoViewStyles.Style.view1x1)
                 {
                     m_liveVideoViewManager.SetBaseVideoView(currentVideoView);
-                    m_tempVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.Style1);
+                    m_tempVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.view1x1);
                     // The temporary single-panel view shows the first SDK bound to this site and
                     // camera in its only panel.
                     m_tempVideoView.VideoPanels[0].SDKIndex = m_liveConnectionManager.GetFirstSDKFromSiteIDAndCamNum(siteID.ToString(), camNum - 1);
@@ -67,7 +67,7 @@ namespace VV
                     // rather than replaced; only its site ID and camera indexes are refreshed from
                     // the SDKs.
                     m_liveVideoViewManager.SetBaseVideoView(m_liveConnectionManager.SetVideoViewSiteIDAndCamIndexBasedOnSDK(m_liveVideoViewManager.GetBaseVideoView()));
-                    m_tempVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.Style1);
+                    m_tempVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.view1x1);
                     m_tempVideoView.VideoPanels[0].SDKIndex = m_liveConnectionManager.GetFirstSDKFromSiteIDAndCamNum(siteID.ToString(), camNum - 1);
                     m_liveVideoViewManager.DrawVideoView(m_liveConnectionManager.SetVideoViewSiteIDAndCamIndexBasedOnSDK(m_tempVideoView));
                 }
@@ -205,7 +205,7 @@ namespace VV
             ShowDigitalPTZIcon(sureSIGHTWindowType.Live, m_selectedSDKInfo.selectedSDKIndex, !ptzControlEnabled);
             if (this.livePTZEnableToolStripMenuItem.Checked)
             {
-                this.m_ic.LogUserOperation(UserOperation.PTZFunctionActivated);
+                this.m_ic.LogUserOperation(UserOperation.PTZ);
             }
             // Only ONVIF SDKs open the separate PTZ panel form, chosen by the site's type.
             if (this.m_liveConnectionManager.GetSDKType(m_selectedSDKInfo.selectedSDKIndex) == SDKContainer.Type.GarraRexOnvif)

@@ -124,7 +124,7 @@ namespace VV
                             // For any other software model documentPath stays empty. The local
                             // folders below then start with the separator character, so they
                             // resolve against the root of the current drive.
-                            if (Global.SoftwareModel == Global.SOFTWARE_MODEL.Full || Global.SoftwareModel == Global.SOFTWARE_MODEL.Business)
+                            if (Global.SoftwareModel == Global.SOFTWARE_MODEL.Professional || Global.SoftwareModel == Global.SOFTWARE_MODEL.Business)
                             {
                                 documentPath = m_commonDocumentsPath + Path.DirectorySeparatorChar + "sureSIGHTVV";
                             }
@@ -214,7 +214,7 @@ namespace VV
                                 EnvironmentManager.CopyAll(srcDir, descDir);
                                 AsyncLogWriter.logMessage(this, "Finished camera import full database" + localCameraBackup);
                             }
-                            m_ic.LogUserOperation(UserOperation.IMPORT_DATABASE);
+                            m_ic.LogUserOperation(UserOperation.ImportFullDatabase);
 
                             // The message box blocks until the user confirms. The restart below
                             // therefore runs only after the user has seen the result.
@@ -301,7 +301,7 @@ namespace VV
                         m_liveVideoViewManager.ShowMainScreen();
                     }
 
-                    if (m_eventVideoViewManager.GetDisplayStatus() == PopUpPanelEx.DisplayStatus.FloatingPopUpScreen)
+                    if (m_eventVideoViewManager.GetDisplayStatus() == PopUpPanelEx.DisplayStatus.Floating)
                     {
                         m_eventVideoViewManager.ShowPopUpScreen();
                     }
@@ -324,7 +324,7 @@ namespace VV
                 else if (WinKeyboardInput.IsKeyDown(WinKeyboardInput.Keys.F10))
                 {
                     // Full screen is not entered while the live view is floating in a popup.
-                    if (m_liveVideoViewManager.GetDisplayStatus() != PopUpPanelEx.DisplayStatus.FloatingPopUpScreen)
+                    if (m_liveVideoViewManager.GetDisplayStatus() != PopUpPanelEx.DisplayStatus.Floating)
                         ShowFullScreenInCurrentView();
                 }
                 else if (WinKeyboardInput.IsKeyDown(WinKeyboardInput.Keys.LeftArrow))
@@ -494,11 +494,11 @@ namespace VV
                         isChanged = true;
                         if (m_isAutoRedialEnabled)
                         {
-                            m_ic.LogUserOperation(UserOperation.ENABLE_AUTO_REDIAL);
+                            m_ic.LogUserOperation(UserOperation.EnableAutoRedial);
                         }
                         else
                         {
-                            m_ic.LogUserOperation(UserOperation.DISABLE_AUTO_REDIAL);
+                            m_ic.LogUserOperation(UserOperation.DisableAutoRedial);
                         }
                         // All three managers are given the same auto-redial value so that live,
                         // event and playback stay in step.
@@ -516,7 +516,7 @@ namespace VV
                         {
                             if (sddl[i].ISChecked == null)
                                 break;
-                            m_ic.LogUserOperation(UserOperation.SettingSiteCheckList);
+                            m_ic.LogUserOperation(UserOperation.UpdateSiteCheckList);
                             m_ic.updateSiteCheckList(sddl[i].site_id, sddl[i].ISChecked);
                         }
                     }
@@ -527,7 +527,7 @@ namespace VV
                         {
                             if (sddl[i].ISChecked == null)
                                 break;
-                            m_ic.LogUserOperation(UserOperation.SettingSiteNetworkTypeList);
+                            m_ic.LogUserOperation(UserOperation.UpdateSiteNetworkTypeList);
                             m_ic.UpdateSiteNetworkTypeList(sddl[i].site_id, sddl[i].ISChecked);
                         }
                     }
@@ -557,7 +557,7 @@ namespace VV
                         beginTimeValue += newBeginTime.ToString().Trim();
                         beginTimeValue += ":00";
 
-                        m_ic.LogUserOperation(UserOperation.SsettingSiteCheckDurationStart);
+                        m_ic.LogUserOperation(UserOperation.ChangedSiteCheckTime);
                         m_ic.UpdateSystemSettings(Global.CCC_SITE_CHECK, Global.CCC_SITE_CHECK_BEGIN, beginTimeValue);
                     }
 
@@ -567,9 +567,9 @@ namespace VV
                     {
                         bool notRecordingWrnValue = frm.GetNewEnableNotRecordingWrn();
                         if (notRecordingWrnValue)
-                            m_ic.LogUserOperation(UserOperation.EnableSiteCheckRecordingStatusNotRecordingWarning);
+                            m_ic.LogUserOperation(UserOperation.EnableSiteCheckNotRecordingWrn);
                         else
-                            m_ic.LogUserOperation(UserOperation.DisableSiteCheckRecordingStatusNotRecordingWarning);
+                            m_ic.LogUserOperation(UserOperation.DisableSiteCheckNotRecordingWrn);
                         m_ic.UpdateSystemSettings(Global.CCC_SITE_CHECK, Global.CCC_SITE_CHECK_RRECORDING_NOT_ENABLED, notRecordingWrnValue ? "1" : "0");
                     }
 
@@ -577,9 +577,9 @@ namespace VV
                     {
                         bool disarmWrnValue = frm.GetNewEnableDisarmWrn();
                         if (disarmWrnValue)
-                            m_ic.LogUserOperation(UserOperation.EnableSiteCheckArmDisarmStatusDisarmedWarning);
+                            m_ic.LogUserOperation(UserOperation.EnableSiteCheckDisarmWrn);
                         else
-                            m_ic.LogUserOperation(UserOperation.DisableSiteCheckArmDisarmStatusDisarmedWarning);
+                            m_ic.LogUserOperation(UserOperation.DisableSiteCheckDisarmWrn);
                         m_ic.UpdateSystemSettings(Global.CCC_SITE_CHECK, Global.CCC_SITE_CHECK_DISARMED, disarmWrnValue ? "1" : "0");
                     }
 
@@ -587,9 +587,9 @@ namespace VV
                     {
                         bool lessDialbackEntryWrnValue = frm.GetNewEnableLessDialbackEntryWrn();
                         if (lessDialbackEntryWrnValue)
-                            m_ic.LogUserOperation(UserOperation.EnableSiteCheckLessDialbackEntryWarning);
+                            m_ic.LogUserOperation(UserOperation.EnableSiteCheckLessDialbackEntryWrn);
                         else
-                            m_ic.LogUserOperation(UserOperation.DisableSiteCheckLessDialbackEntryWarning);
+                            m_ic.LogUserOperation(UserOperation.DisableSiteCheckLessDialbackEntryWrn);
                         m_ic.UpdateSystemSettings(Global.CCC_SITE_CHECK, Global.CCC_SITE_CHECK_LESS_DIAL_BACK_ENTRY, lessDialbackEntryWrnValue ? "1" : "0");
                     }
 
@@ -597,9 +597,9 @@ namespace VV
                     {
                         bool dialbackRetryCountWrnValue = frm.GetNewEnableDialbackRetryCountWrn();
                         if (dialbackRetryCountWrnValue)
-                            m_ic.LogUserOperation(UserOperation.EnableSiteCheckLessDialbackRetryCountWarning);
+                            m_ic.LogUserOperation(UserOperation.EnableSiteCheckDialbackRetryCountWrn);
                         else
-                            m_ic.LogUserOperation(UserOperation.EnableSiteCheckLessDialbackRetryCountWarning);
+                            m_ic.LogUserOperation(UserOperation.EnableSiteCheckDialbackRetryCountWrn);
                         m_ic.UpdateSystemSettings(Global.CCC_SITE_CHECK, Global.CCC_SITE_CHECK_LESS_DIAL_BACK_RETRY_COUNT, dialbackRetryCountWrnValue ? "1" : "0");
                     }
 
@@ -607,9 +607,9 @@ namespace VV
                     {
                         bool dialbackEntryNotMatchWrnValue = frm.GetNewEnableDialbackNotMatchWrn();
                         if (dialbackEntryNotMatchWrnValue)
-                            m_ic.LogUserOperation(UserOperation.EnableSiteCheckDialbackEntryNotMatchWarning);
+                            m_ic.LogUserOperation(UserOperation.EnableSiteCheckDialbackNotMatchWrn);
                         else
-                            m_ic.LogUserOperation(UserOperation.DisableSiteCheckDialbackEntryNotMatchWarning);
+                            m_ic.LogUserOperation(UserOperation.DisableSiteCheckDialbackNotMatchWrn);
                         m_ic.UpdateSystemSettings(Global.CCC_SITE_CHECK, Global.CCC_SITE_CHECK_DIAL_BACK_ENTRY_NOT_MATCH, dialbackEntryNotMatchWrnValue ? "1" : "0");
                     }
 
@@ -618,9 +618,9 @@ namespace VV
                         bool siteCheckWrnValue = frm.GetNewEnableSiteCheckWrnSound();
                         m_siteCheckWrnEvent = siteCheckWrnValue;
                         if (siteCheckWrnValue)
-                            m_ic.LogUserOperation(UserOperation.EnableSiteCheckNotificationBar);
+                            m_ic.LogUserOperation(UserOperation.EnableSiteCheckWrnAlert);
                         else
-                            m_ic.LogUserOperation(UserOperation.DisableSiteCheckNotificationBar);
+                            m_ic.LogUserOperation(UserOperation.DisableSiteCheckWrnAlert);
                         m_ic.UpdateSystemSettings(Global.CCC_SITE_CHECK, Global.CCC_SITE_CHECK_WARNING_EVENT, siteCheckWrnValue ? "1" : "0");
                     }
 
@@ -628,9 +628,9 @@ namespace VV
                     {
                         bool siteCheckCheckingValue = frm.GetNewRecordingStatusChecking();
                         if (siteCheckCheckingValue)
-                            m_ic.LogUserOperation(UserOperation.EnableSiteCheckStatusChecking);
+                            m_ic.LogUserOperation(UserOperation.EnableSiteCHECKRecordingStatusChecking);
                         else
-                            m_ic.LogUserOperation(UserOperation.DisableSiteCheckStatusChecking);
+                            m_ic.LogUserOperation(UserOperation.DisableSiteCHECKRecordingStatusChecking);
                         m_ic.UpdateSystemSettings(Global.CCC_SITE_CHECK, Global.SSS_SITE_CHECK_RECORDING_STATUS, siteCheckCheckingValue ? "1" : "0");
                     }
 
@@ -639,16 +639,16 @@ namespace VV
                     {
                         bool siteCheckCheckingValue = frm.GetNewArmDisarmStatusChecking();
                         if (siteCheckCheckingValue)
-                            m_ic.LogUserOperation(UserOperation.EnableSiteCheckArmDisarmStatusChecking);
+                            m_ic.LogUserOperation(UserOperation.EnableSiteCHECKArmDisarmStatusChecking);
                         else
-                            m_ic.LogUserOperation(UserOperation.DisableSiteCheckArmDisarmStatusChecking);
+                            m_ic.LogUserOperation(UserOperation.DisableSiteCHECKArmDisarmStatusChecking);
                         m_ic.UpdateSystemSettings(Global.CCC_SITE_CHECK, Global.SSS_SITE_CHECK_ARM_DISARM_STATUS, siteCheckCheckingValue ? "1" : "0");
                     }
 
                     if (frm.GetNewTimeInterval() != frm.GetPreviousTimeInterval())
                     {
                         int timeInterval = frm.GetNewTimeInterval();
-                        m_ic.LogUserOperation(UserOperation.SsettingSiteCheckDurationStart);
+                        m_ic.LogUserOperation(UserOperation.ChangedSiteCheckTime);
                         // The interval is stored as its plain decimal text. For example, 15
                         // becomes "15".
                         m_ic.UpdateSystemSettings(Global.CCC_SITE_CHECK, Global.CCC_SITE_CHECK_TIME_INTERVAL, (timeInterval).ToString().Trim());

@@ -674,11 +674,11 @@ namespace VV
                         {
                             // The user operation is logged before the new setting is sent, and
                             // only when the dialog returns OK.
-                            m_ic.LogUserOperation(UserOperation.SCHEDULE_ARMING_ON, siteName, m_connectionStatusManager.SelectedSiteID);
+                            m_ic.LogUserOperation(UserOperation.ScheduleArmDisarmEnable, siteName, m_connectionStatusManager.SelectedSiteID);
                         }
                         else
                         {
-                            m_ic.LogUserOperation(UserOperation.SCHEDULE_ARMING_OFF, siteName, m_connectionStatusManager.SelectedSiteID);
+                            m_ic.LogUserOperation(UserOperation.ScheduleArmDisarmDisable, siteName, m_connectionStatusManager.SelectedSiteID);
                         }
                         m_globalConnectionManager.SetArmScheduledEnabled(m_connectionStatusManager.SelectedSiteID, armScheduleSettingForm.GetIsEnable());
                     }

@@ -104,7 +104,7 @@ namespace VV
 
             switch (viewType)
             {
-                case SiteTreeViewManager.RootViewListTreeViewType.OpenViewList_LiveViewGroup:
+                case SiteTreeViewManager.RootViewListTreeViewType.GroupViews:
                     break;
                 default:
                     return;

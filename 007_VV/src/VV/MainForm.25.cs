@@ -101,11 +101,11 @@ namespace VV
                                 // site, once for each confirmed change.
                                 if (frm.GetIsEnable())
                                 {
-                                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.SETTINGS_SITE_ARMED, siteName, m_connectionStatusManager.SelectedSiteID);
+                                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.SoftwareArmDisarmArmed, siteName, m_connectionStatusManager.SelectedSiteID);
                                 }
                                 else
                                 {
-                                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.SETTINGS_SITE_DISARMED, siteName, m_connectionStatusManager.SelectedSiteID);
+                                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.SoftwareArmDisarmDisarmed, siteName, m_connectionStatusManager.SelectedSiteID);
                                 }
 
                                 m_globalConnectionManager.SetSoftwareArmStatus(m_connectionStatusManager.SelectedSiteID, frm.GetIsEnable());
@@ -441,7 +441,7 @@ namespace VV
 
                     if (siteObj != null)
                     {
-                        m_ic.LogUserOperation(GarraRex.Objects.UserOperation.SETTINGS_SITE_ADVANCE_SETTINGS, siteObj.Name, siteID);
+                        m_ic.LogUserOperation(GarraRex.Objects.UserOperation.OpenSetting, siteObj.Name, siteID);
 
                         // Compro and Comovision sites open through the settings utility or the
                         // browser; GarraRex, ONVIF and TEP sites open in the browser at the site's
@@ -591,7 +591,7 @@ namespace VV
                                 }
                             }
                         }
-                        else if (siteObj.siteType == GarraRex.Objects.SiteType.GarraRex || siteObj.siteType == GarraRex.Objects.SiteType.ONVIF || siteObj.siteType == GarraRex.Objects.SiteType.TEP)
+                        else if (siteObj.siteType == GarraRex.Objects.SiteType.GarraRex || siteObj.siteType == GarraRex.Objects.SiteType.Onvif || siteObj.siteType == GarraRex.Objects.SiteType.TEP)
                         {
                             string phone = siteObj.Phone;
 
@@ -606,8 +606,8 @@ namespace VV
                         }
                         else
                         {
-                            MelveTix.AsyncLogWriter.logMessage(this, "Unknown site type", MelveTix.AsyncLogWriter.DebugFilterTypes.HISTORY,
-                                MelveTix.AsyncLogWriter.DebugFilterLevels.NORMAL);
+                            MelveTix.AsyncLogWriter.logMessage(this, "Unknown site type", MelveTix.AsyncLogWriter.DebugFilterTypes.SiteManagement,
+                                MelveTix.AsyncLogWriter.DebugFilterLevels.Level3_Informational);
                         }
                     }
                 }
@@ -921,7 +921,7 @@ namespace VV
                             // tree shows the saved values.
                             if (frm.ShowDialog() == DialogResult.OK)
                             {
-                                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.SETTINGS_SITE_EDIT_SITE, frm.GarraRexSitItem.SiteObj.Name);
+                                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.UpdateSite, frm.GarraRexSitItem.SiteObj.Name);
 
                                 m_ic.UpdateSite(frm.GarraRexSitItem.SiteObj);
 

@@ -592,7 +592,7 @@ namespace VV
                             FenriNia.FenriNia.EventStatus currentHighestEventStatus = m_globalConnectionManager.GetCurrentHighestEventStatusInASite(currentClickedID);
                             // The NoEvent and Fired statuses do not need confirmation; any other
                             // status means an event is pending and the user is asked first.
-                            if (currentHighestEventStatus != FenriNia.FenriNia.EventStatus.NoEvent && currentHighestEventStatus != FenriNia.FenriNia.EventStatus.Fired)
+                            if (currentHighestEventStatus != FenriNia.FenriNia.EventStatus.Normal && currentHighestEventStatus != FenriNia.FenriNia.EventStatus.Triggered)
                             {
                                 if (ShowMessageEx(LangTranslationLib.LangTranslator.Translate("Are you sure to disconnect") + " '" + m_siteTreeViewManager.GetSiteObjectBySiteID(currentClickedID).Name + "' " + LangTranslationLib.LangTranslator.Translate("when there are events triggered?"), LangTranslationLib.LangTranslator.Translate("Disconnect site"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                 {
@@ -615,7 +615,7 @@ namespace VV
                     else if (liveViewSelectedNode.Level == 1)
                     {
                         FenriNia.FenriNia.EventStatus currentHighestEventStatus = m_globalConnectionManager.GetCurrentHighestEventStatusInASite(currentClickedID);
-                        if (currentHighestEventStatus != FenriNia.FenriNia.EventStatus.NoEvent && currentHighestEventStatus != FenriNia.FenriNia.EventStatus.Fired)
+                        if (currentHighestEventStatus != FenriNia.FenriNia.EventStatus.Normal && currentHighestEventStatus != FenriNia.FenriNia.EventStatus.Triggered)
                         {
                             if (ShowMessageEx(LangTranslationLib.LangTranslator.Translate("Are you sure to disconnect") + " '" + m_siteTreeViewManager.GetSiteObjectBySiteID(currentClickedID).Name + "' " + LangTranslationLib.LangTranslator.Translate("when there are events triggered?"), LangTranslationLib.LangTranslator.Translate("Disconnect site"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
@@ -658,7 +658,7 @@ namespace VV
                         for (int i = 0; i < siteIDList.Count; ++i)
                         {
                             FenriNia.FenriNia.EventStatus currentHighestEventStatus = m_globalConnectionManager.GetCurrentHighestEventStatusInASite(siteIDList[i]);
-                            if (currentHighestEventStatus != FenriNia.FenriNia.EventStatus.NoEvent && currentHighestEventStatus != FenriNia.FenriNia.EventStatus.Fired)
+                            if (currentHighestEventStatus != FenriNia.FenriNia.EventStatus.Normal && currentHighestEventStatus != FenriNia.FenriNia.EventStatus.Triggered)
                             {
                                 bHasAnyEvent = true;
                                 break;

@@ -262,23 +262,23 @@ namespace VV
                     //log the video quality change
                     if (toolstrips[i] == videoQualityLowToolStripMenuItem)
                     {
-                        m_ic.LogUserOperation(UserOperation.MANNUAL_INDIVIDUAL_SITE_VIDEO_QUALITY_CHANGED, LangTranslator.Translate("Low"));
+                        m_ic.LogUserOperation(UserOperation.UpdateVideoQuality, LangTranslator.Translate("Low"));
                     }
                     else if (toolstrips[i] == videoQualityFairToolStripMenuItem)
                     {
-                        m_ic.LogUserOperation(UserOperation.MANNUAL_INDIVIDUAL_SITE_VIDEO_QUALITY_CHANGED, LangTranslator.Translate("Fair"));
+                        m_ic.LogUserOperation(UserOperation.UpdateVideoQuality, LangTranslator.Translate("Fair"));
                     }
                     else if (toolstrips[i] == videoQualityMediumToolStripMenuItem)
                     {
-                        m_ic.LogUserOperation(UserOperation.MANNUAL_INDIVIDUAL_SITE_VIDEO_QUALITY_CHANGED, LangTranslator.Translate("Medium"));
+                        m_ic.LogUserOperation(UserOperation.UpdateVideoQuality, LangTranslator.Translate("Medium"));
                     }
                     else if (toolstrips[i] == videoQualityGoodToolStripMenuItem)
                     {
-                        m_ic.LogUserOperation(UserOperation.MANNUAL_INDIVIDUAL_SITE_VIDEO_QUALITY_CHANGED, LangTranslator.Translate("Good"));
+                        m_ic.LogUserOperation(UserOperation.UpdateVideoQuality, LangTranslator.Translate("Good"));
                     }
                     else if (toolstrips[i] == videoQualityExcellentToolStripMenuItem)
                     {
-                        m_ic.LogUserOperation(UserOperation.MANNUAL_INDIVIDUAL_SITE_VIDEO_QUALITY_CHANGED, LangTranslator.Translate("Excellent"));
+                        m_ic.LogUserOperation(UserOperation.UpdateVideoQuality, LangTranslator.Translate("Excellent"));
                     }
 
                     // The chosen quality goes to live connections, event connections and the
@@ -365,7 +365,7 @@ namespace VV
             try
             {
                 AsyncLogWriter.logMessage(this, "Clear siteMATRIX event, siteID=" + siteID + ",siteMatrixID=" + siteMatrixID);
-                m_ic.LogUserOperation(UserOperation.SITE_MATRIX_CLEAR_SITE_EVENT);
+                m_ic.LogUserOperation(UserOperation.ClearSiteMatrixEvent);
                 m_ic.ClearASiteEventInASiteMatrix(siteMatrixID, siteID);
             }
             catch (Exception ex)
@@ -832,7 +832,7 @@ namespace VV
 
             // A profile cannot be a parent, so adding is allowed only when the selected node is a
             // group or the root.
-            if (m_siteTreeViewManager.IsVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType.Videoviews,
+            if (m_siteTreeViewManager.IsVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType.GroupViews,
                 m_siteTreeViewManager.GetVideoViewID(liveViewListTreeView.SelectedNode.Tag)))
             {
                 MessageBox.Show(LangTranslator.Translate("Cannot add on a connection profile."), LangTranslator.Translate("Error"),

@@ -181,7 +181,7 @@ namespace VV
                     // translated text.
                     if (site_text == LangTranslator.Translate("Enter site info to connect or add"))
                     {
-                        ShowAddSiteManuallyForm(((int)SiteType.DDNS).ToString(), "", "");
+                        ShowAddSiteManuallyForm(1.ToString(), "", "");
                         return;
                     }
 
@@ -213,10 +213,10 @@ namespace VV
                     {
                         for (int i = 0; i < videoViewNodes.Length; i++)
                         {
-                            if (videoViewNodes[i].type == VideoViewNodeType.nxr && videoViewNodes[i].name == site_text)
+                            if (videoViewNodes[i].type == VideoViewNodeType.VideoView && videoViewNodes[i].name == site_text)
                             {
                                 IsMatchClientAndSiteID = true;
-                                m_siteTreeViewManager.RequestVideoView(SiteTreeViewManager.RootViewListTreeViewType.clientObjectTreeView, videoViewNodes[i].ID);
+                                m_siteTreeViewManager.RequestVideoView(SiteTreeViewManager.RootViewListTreeViewType.GroupViews, videoViewNodes[i].ID);
                                 break;
                             }
                         }
@@ -239,11 +239,11 @@ namespace VV
                             {
                                 // For a short DDNS name, the full host name is used as both the
                                 // address and the site name.
-                                ShowAddSiteManuallyForm(((int)SiteType.DDNS).ToString(), "www." + site_text + ".garrarex.net", "www." + site_text + ".garrarex.net");
+                                ShowAddSiteManuallyForm(1.ToString(), "www." + site_text + ".garrarex.net", "www." + site_text + ".garrarex.net");
                             }
                             else
                             {
-                                ShowAddSiteManuallyForm(((int)SiteType.DDNS).ToString(), site_text, site_text);
+                                ShowAddSiteManuallyForm(1.ToString(), site_text, site_text);
                             }
 
                             return;
@@ -252,7 +252,7 @@ namespace VV
                         {
                             // Input that is neither a known site nor a valid address opens the
                             // form with the address blank and the text kept as the name.
-                            ShowAddSiteManuallyForm(((int)SiteType.DDNS).ToString(), "", site_text);
+                            ShowAddSiteManuallyForm(1.ToString(), "", site_text);
                         }
 
                     }
@@ -682,7 +682,7 @@ namespace VV
                 SiteTreeViewManager.RootSiteListTreeViewType rootSiteListTreeViewType = m_siteTreeViewManager.GetTreeSiteNodeViewType(selectedTreeNode.Tag);
 
                 int camID = 0;
-                if (rootSiteListTreeViewType == SiteTreeViewManager.RootSiteListTreeViewType.siteTreeView)
+                if (rootSiteListTreeViewType == SiteTreeViewManager.RootSiteListTreeViewType.SiteList)
                 {
                     bool isCameraNodeSelected = false;
 

@@ -711,7 +711,7 @@ namespace VV {
                     m_saveVideoViewBtn.Text = "";
                     m_saveVideoViewBtn.Cursor = Cursors.Hand;
                     m_saveVideoViewBtn.Margin = new Padding(0, 0, 15, 0);
-                    m_saveVideoViewBtn.BackgroundImage = EnvironmentManager.ConvertToDim(VV.Properties.Resources.save_48x48);
+                    m_saveVideoViewBtn.BackgroundImage = CalroZa.EnvironmentManager.ConvertToDim(VV.Properties.Resources.save_48x48);
                     m_saveVideoViewBtn.BackgroundImageLayout = ImageLayout.Zoom;
                     m_saveVideoViewBtn.FlatStyle = FlatStyle.Flat;
                     m_saveVideoViewBtn.FlatAppearance.MouseOverBackColor = Color.FromArgb(255, 255, 192);

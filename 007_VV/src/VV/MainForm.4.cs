@@ -211,7 +211,7 @@ namespace VV
                         int siteNumOfCam = m_siteTreeViewManager.GetNumOfCameraForSiteNode(connectedSiteList[i]);
                         FenriNia.FenriNia.EventStatus currentEvent = m_globalConnectionManager.GetCurrentHighestEventStatusInASite(connectedSiteList[i]);
                         bool isEvent = (currentEvent != FenriNia.FenriNia.EventStatus.Normal)
-                            && (currentEvent != FenriNia.FenriNia.EventStatus.Connecting);
+                            && (currentEvent != FenriNia.FenriNia.EventStatus.Uninstalled);
                         // Only sites with more than one camera that are in an event state other
                         // than Normal or Connecting add their associated-camera lists. Sites with
                         // one camera never take part.
@@ -647,7 +647,7 @@ namespace VV
                 // stateInfo must be an object[] with the post data as a string in slot 0.
                 object[] param = (object[])stateInfo;
                 string postData = (string)param[0];
-                EnvironmentManager.SubmitSoftwareInfo(new System.Net.Sockets.TcpClient(), "softwareinfo.example", 1024, postData);
+                CalroZa.EnvironmentManager.SubmitSoftwareInfo(new System.Net.Sockets.TcpClient(), "softwareinfo.example", 1024, postData);
             }
             catch 
             {
@@ -816,7 +816,7 @@ namespace VV
             {
                 if (m_ic != null)
                 {
-                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.ClearSiteCheck);
+                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.ClearSiteCheckAlert);
                     // "0" is passed when clearing all site checks.
                     m_ic.ClearSiteCheckEvent("0");
                 }
@@ -830,7 +830,7 @@ namespace VV
         {
             if (m_ic != null)
             {
-                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.ClearSiteCheck);
+                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.ClearSiteCheckAlert);
                 m_ic.ClearSiteCheckEvent(siteID);
             }
         }
@@ -948,8 +948,8 @@ namespace VV
                     // view is collapsed.
                     if (sender is PlaybackViewManager)
                     {
-                        if (m_playbackViewManager.GetDisplayStatus() == PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.Docking
-                            && m_liveVideoViewManager.GetDisplayStatus() == PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.Collapse)
+                        if (m_playbackViewManager.GetDisplayStatus() == PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.FullScreen
+                            && m_liveVideoViewManager.GetDisplayStatus() == PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.MainScreen)
                         {
 
                             m_topToolInFullScreen.SetTitle(LangTranslator.Translate("Playback video"));
@@ -967,8 +967,8 @@ namespace VV
                     }
                     else
                     {
-                        if (m_liveVideoViewManager.GetDisplayStatus() == PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.Docking
-                            && m_playbackViewManager.GetDisplayStatus() == PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.Collapse)
+                        if (m_liveVideoViewManager.GetDisplayStatus() == PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.FullScreen
+                            && m_playbackViewManager.GetDisplayStatus() == PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.MainScreen)
                         {
 
                             m_topToolInFullScreen.SetTitle(LangTranslator.Translate("Live video"));

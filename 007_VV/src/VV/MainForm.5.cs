@@ -165,7 +165,7 @@ namespace VV
             m_preRecordedAudioFileName = new string[5];
             m_preRecordedAudioFilePath = new string[5];
 
-            m_defaultLiveVideoView = VideoViewXml.VideoViewStyles.Style.FourByFour;
+            m_defaultLiveVideoView = VideoViewXml.VideoViewStyles.Style.view4x4;
             // Temporary files default to the current user's desktop folder.
             m_defaultTempPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 

@@ -587,7 +587,7 @@ namespace VV
                             {
                                 for (int i = 0; i < videoViewNodes.Length; i++)
                                 {
-                                    if (videoViewNodes[i].type == VideoViewNodeType.LastVideoView)
+                                    if (videoViewNodes[i].type == VideoViewNodeType.Last)
                                     {
                                         m_lastLastVideoViewIdx = Convert.ToInt32(videoViewNodes[i].ID);
                                         break;
@@ -599,7 +599,7 @@ namespace VV
 
                     if (m_lastLastVideoViewIdx != -1)
                     {
-                        if (m_siteTreeViewManager.IsLastVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType.LiveView, m_lastLastVideoViewIdx.ToString()))
+                        if (m_siteTreeViewManager.IsLastVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType.GroupViews, m_lastLastVideoViewIdx.ToString()))
                         {
                             if (!m_isLoginUserChanged)
                             {
@@ -610,7 +610,7 @@ namespace VV
                                     if (countDownMessageBoxForm.ShowDialog() == DialogResult.OK)
                                     {
                                         isReconnectLastViewingCam = true;
-                                        m_siteTreeViewManager.RequestVideoView(SiteTreeViewManager.RootViewListTreeViewType.LiveView, m_lastLastVideoViewIdx.ToString());
+                                        m_siteTreeViewManager.RequestVideoView(SiteTreeViewManager.RootViewListTreeViewType.GroupViews, m_lastLastVideoViewIdx.ToString());
                                     }
                                 }
                             }
@@ -622,9 +622,9 @@ namespace VV
                 // never both request a view.
                 if (m_defaultLiveConnectionProfileId != -1 && !isReconnectLastViewingCam)
                 {
-                    if (m_siteTreeViewManager.IsVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType.LiveView, m_defaultLiveConnectionProfileId.ToString()))
+                    if (m_siteTreeViewManager.IsVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType.GroupViews, m_defaultLiveConnectionProfileId.ToString()))
                     {
-                        m_siteTreeViewManager.RequestVideoView(SiteTreeViewManager.RootViewListTreeViewType.LiveView, m_defaultLiveConnectionProfileId.ToString());
+                        m_siteTreeViewManager.RequestVideoView(SiteTreeViewManager.RootViewListTreeViewType.GroupViews, m_defaultLiveConnectionProfileId.ToString());
                         tabControlLiveSelection.SelectedTab = tabPageConnProfileList;
                     }
                 }
@@ -767,7 +767,7 @@ namespace VV
                             {
                                 for (int i = 0; i < videoViewNode.Length; i++)
                                 {
-                                    if (videoViewNode[i].type == VideoViewNodeType.LastVideoView)
+                                    if (videoViewNode[i].type == VideoViewNodeType.Last)
                                     {
                                         m_lastLastVideoViewIdx = Convert.ToInt32(videoViewNode[i].ID);
                                         m_siteTreeViewManager.UpdateLastVideoView(videoViewNode[i].ID, m_lastLastVideoView);
@@ -786,7 +786,7 @@ namespace VV
                             // stays -1, so the next change searches again.
                             if(!isFound)
                             {
-                                m_siteTreeViewManager.AddLastVideoView(SiteTreeViewManager.RootViewListTreeViewType.LiveView, m_lastLastVideoView);
+                                m_siteTreeViewManager.AddLastVideoView(SiteTreeViewManager.RootViewListTreeViewType.GroupViews, m_lastLastVideoView);
                             }
                         }
                     }
@@ -858,12 +858,12 @@ namespace VV
 
         private void m_eventConnectionManager_OnNoSiteIsConnectedOrTryToConnectEvent(object sender)
         {
-            m_eventVideoViewManager.DrawVideoView(VideoViewXml.VideoViewCollections.GetVideoView(VideoViewXml.VideoViewStyles.Style.FullScreenStyle));
+            m_eventVideoViewManager.DrawVideoView(VideoViewXml.VideoViewCollections.GetVideoView(VideoViewXml.VideoViewStyles.Style.view1x1));
         }
 
         private void m_eventAssociatedCamManager_OnEventAssociatedCamChangedEvent(bool m_isShowInSpotWindows, VideoViewXml.VideoView newVideoView)
         {
-            if (m_isShowInSpotWindows && m_eventVideoViewManager.GetDisplayStatus() == PopUpPanelEx.DisplayStatus.NotShow)
+            if (m_isShowInSpotWindows && m_eventVideoViewManager.GetDisplayStatus() == PopUpPanelEx.DisplayStatus.MainScreen)
             {
                 m_eventVideoViewManager.ShowPopUpScreen();
             }

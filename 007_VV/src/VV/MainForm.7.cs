@@ -295,12 +295,12 @@ namespace VV
                                 {
                                     // The user operation is logged before the start command is
                                     // sent.
-                                    m_ic.LogUserOperation(UserOperation.StartRecording, siteName, siteID);
+                                    m_ic.LogUserOperation(UserOperation.StartRemoteManualRecording, siteName, siteID);
                                     m_globalConnectionManager.StartRecording(siteID, form.GetSelectedCam());
                                 }
                                 else if (form.GetServerRecordingType() == SDKContainer.ServerRecordingType.ScheduleRecording)
                                 {
-                                    m_ic.LogUserOperation(UserOperation.StartScheduledRecording, siteName, siteID);
+                                    m_ic.LogUserOperation(UserOperation.StartRemoteScheduleRecording, siteName, siteID);
                                     m_globalConnectionManager.StartScheduledRecording(siteID);
                                 }
                             }
@@ -312,7 +312,7 @@ namespace VV
                     else
                         if (this.ShowMessageEx(LangTranslator.Translate("Are you sure to stop recording?"), LangTranslator.Translate("Recording"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            m_ic.LogUserOperation(UserOperation.StopRecording, siteName, siteID);
+                            m_ic.LogUserOperation(UserOperation.StopRemoteManualRecording, siteName, siteID);
                             m_globalConnectionManager.StopRecording(siteID);
                         }
                 }
@@ -324,13 +324,13 @@ namespace VV
                     {
                         if (this.ShowMessageEx(LangTranslator.Translate("System is performing scheduled recording, are you sure to stop recording?"), LangTranslator.Translate("Recording"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            m_ic.LogUserOperation(UserOperation.StopScheduledRecording, siteName, siteID);
+                            m_ic.LogUserOperation(UserOperation.StopRemoteScheduleRecording, siteName, siteID);
                             m_globalConnectionManager.StopScheduledRecording(siteID);
                         }
                     }
                     else if (this.ShowMessageEx(LangTranslator.Translate("System is performing scheduled recording, are you sure to stop recording?"), LangTranslator.Translate("Recording"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        m_ic.LogUserOperation(UserOperation.StopScheduledRecording, siteName, siteID);
+                        m_ic.LogUserOperation(UserOperation.StopRemoteScheduleRecording, siteName, siteID);
                         m_globalConnectionManager.StopScheduledRecording(siteID);
                     }
                 }
@@ -568,7 +568,7 @@ namespace VV
             // The NXR monitor, site check events, analytic indicators and log entry are cleared
             // every time, even if siteIDList is empty or no site passed the rights check.
             m_nxrStatusMonitorForm.ClearEvent();
-            m_ic.LogUserOperation(UserOperation.clearEvent);
+            m_ic.LogUserOperation(UserOperation.ClearAlarm);
             m_ic.ClearSiteCheckEvent("0");
             this.globalEventIndicatorCtrl.SetIsAnalysticEngineEvent(false);
             this.globalEventIndicatorCtrl.clearAllAnalyticEvent();

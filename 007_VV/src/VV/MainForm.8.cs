@@ -115,7 +115,7 @@ namespace VV
                     {
                         string siteId = m_liveConnectionManager.GetSiteIDFromSDK(sdkIndex);
                         string siteName = m_siteTreeViewManager.GetSiteName(siteId);
-                        m_ic.LogUserOperation(UserOperation.PTZModeChanged, siteName);
+                        m_ic.LogUserOperation(UserOperation.PTZ, siteName);
                     }
                 }
                                 
@@ -461,11 +461,11 @@ namespace VV
 
                 if (isChecked)
                 {
-                    m_ic.LogUserOperation(UserOperation.Switch_TurnedON, siteName + "," + (index + 1) + "(" + switchName + ")", siteID.ToString());
+                    m_ic.LogUserOperation(UserOperation.SwitchSetToOn, siteName + "," + (index + 1) + "(" + switchName + ")", siteID.ToString());
                 }
                 else
                 {
-                    m_ic.LogUserOperation(UserOperation.Switch_TurnedOFF, siteName + "," + (index + 1) + "(" + switchName + ")", siteID.ToString());
+                    m_ic.LogUserOperation(UserOperation.SwitchSetToOff, siteName + "," + (index + 1) + "(" + switchName + ")", siteID.ToString());
                 }
             }
             catch { }
@@ -523,11 +523,11 @@ namespace VV
 
             if (m_globalEventIndicatorSettingfrm.EnableGlobalAlert)
             {
-                m_ic.LogUserOperation(UserOperation.EventIndicator_Enabled);
+                m_ic.LogUserOperation(UserOperation.EnableEventAlert);
             }
             else
             {
-                m_ic.LogUserOperation(UserOperation.EventIndicator_Disabled);
+                m_ic.LogUserOperation(UserOperation.DisableEventAlert);
             }
 
             SaveSettings();
@@ -774,11 +774,11 @@ namespace VV
 
             if (enable)
             {
-                m_ic.LogUserOperation(UserOperation.EnablePA);
+                m_ic.LogUserOperation(UserOperation.StartPA);
             }
             else
             {
-                m_ic.LogUserOperation(UserOperation.DisablePA);
+                m_ic.LogUserOperation(UserOperation.StopPA);
             }
 
             if (m_siteMapViewerForm != null)
@@ -844,7 +844,7 @@ namespace VV
                 string videoViewId = m_siteTreeViewManager.GetVideoViewID(nodeTag);
                 // The ROI manager is attached so that saved views keep their ROI zoom windows.
                 currentVideoView.RoiManager = m_roiManager;
-                m_siteTreeViewManager.AddVideoView(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.LiveView, videoViewId, currentVideoView);
+                m_siteTreeViewManager.AddVideoView(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews, videoViewId, currentVideoView);
             }
             else     //No sites in the video view
             {

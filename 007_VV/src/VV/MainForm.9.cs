@@ -86,11 +86,11 @@ namespace VV
             // Every enable or disable is logged as a user operation.
             if (enable)
             {
-              m_ic.LogUserOperation(GarraRex.Objects.UserOperation.ENABLE_RCU_AUDIO_PA_RETURN_OPERATION);
+              m_ic.LogUserOperation(GarraRex.Objects.UserOperation.StartPA);
             }
             else
             {
-                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.DISABLE_RCU_AUDIO_PA_RETURN_OPERATION);
+                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.StopPA);
             }
 
             if (this.m_siteMapViewerForm != null)

@@ -274,15 +274,15 @@ namespace VV
                         // If the saved layout holds more cameras than the license allows for live
                         // view, the 16-camera default is used instead. This check assumes the
                         // default itself fits the license.
-                        if ((VideoViewCollections.GetVideoView((VideoViewStyles.Style)(Convert.ToInt32(theKey.GetValue("DefaultVideoSetting", VideoViewStyles.Style.Down_Square_16))))).Count > m_maxNumOfCamAllowedInLiveViewBasedOnLicense)
+                        if ((VideoViewCollections.GetVideoView((VideoViewStyles.Style)(Convert.ToInt32(theKey.GetValue("DefaultVideoSetting", VideoViewStyles.Style.view4x4))))).Count > m_maxNumOfCamAllowedInLiveViewBasedOnLicense)
                         {
-                            m_defaultLiveVideoView = VideoViewStyles.Style.Down_Square_16;
+                            m_defaultLiveVideoView = VideoViewStyles.Style.view4x4;
                         }
                         else
                         {
                             // The same value is read a second time here. It matches the one that
                             // was checked as long as nothing changes the key in between.
-                            m_defaultLiveVideoView = (VideoViewStyles.Style)(Convert.ToInt32(theKey.GetValue("DefaultVideoSetting", VideoViewStyles.Style.Down_Square_16)));
+                            m_defaultLiveVideoView = (VideoViewStyles.Style)(Convert.ToInt32(theKey.GetValue("DefaultVideoSetting", VideoViewStyles.Style.view4x4)));
                         }
 
                         // A saved footage path that no longer exists falls back to the desktop

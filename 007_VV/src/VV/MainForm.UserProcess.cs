@@ -363,7 +363,7 @@ namespace VV
                     // a selected unconnected node swaps these colours, so connection state stays
                     // visible under selection.
                     e.Graphics.FillRectangle(Brushes.Yellow, new Rectangle(e.Bounds.X, e.Bounds.Y, (int)fillSize.Width, e.Bounds.Height));
-                    EnvironmentManager.DrawOutlineText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, textPoint, Brushes.Yellow, Brushes.Green);
+                    CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, textPoint, Brushes.Yellow, Brushes.Green);
                     // Selected nodes return early so the unselected text drawing below does not
                     // paint over them.
                     return;
@@ -373,7 +373,7 @@ namespace VV
                 {
                     #region Other Site
                     e.Graphics.FillRectangle(Brushes.Green, new Rectangle(e.Bounds.X, e.Bounds.Y, (int)fillSize.Width, e.Bounds.Height));
-                    EnvironmentManager.DrawOutlineText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, textPoint, Brushes.Green, Brushes.Yellow);
+                    CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, textPoint, Brushes.Green, Brushes.Yellow);
                     return;
                     #endregion
                 }
@@ -386,11 +386,11 @@ namespace VV
                     || (!isSite && m_globalConnectionManager.GetIsACamInSiteConnected(currentSiteId, m_siteTreeViewManager.GetCamIndex(e.Node.Tag))))
             {
                 e.Graphics.FillRectangle(Brushes.Yellow, new Rectangle(e.Bounds.X, e.Bounds.Y, (int)tSize1.Width, e.Bounds.Height));
-                EnvironmentManager.DrawOutlineText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, textPoint, Brushes.Yellow, Brushes.Black);
+                CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, textPoint, Brushes.Yellow, Brushes.Black);
             }
             else
             {
-                EnvironmentManager.DrawOutlineText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, textPoint, Brushes.White, Brushes.Black);
+                CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, textPoint, Brushes.White, Brushes.Black);
             }
             #endregion
         }
@@ -431,7 +431,7 @@ namespace VV
             {
                 SizeF tSize = e.Graphics.MeasureString(e.Node.Text, e.Node.TreeView.Font);
                 e.Graphics.FillRectangle(Brushes.Green, new Rectangle(e.Bounds.X, e.Bounds.Y, (int)tSize.Width + j, e.Bounds.Height));
-                EnvironmentManager.DrawOutlineText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, new Point(e.Bounds.X + j, e.Bounds.Y + 5), Brushes.Green, Brushes.Yellow);
+                CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, new Point(e.Bounds.X + j, e.Bounds.Y + 5), Brushes.Green, Brushes.Yellow);
                 if (isDefaultProfileSite)
                 {
                     e.Graphics.DrawImage(VV.Properties.Resources._1346982432_camera_test, e.Bounds.Location);
@@ -441,7 +441,7 @@ namespace VV
             {
                 SizeF tSize = e.Graphics.MeasureString(e.Node.Text, e.Node.TreeView.Font);
 
-                EnvironmentManager.DrawOutlineText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, new Point(e.Bounds.X + j, e.Bounds.Y + 5), Brushes.White, Brushes.Black);
+                CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, new Point(e.Bounds.X + j, e.Bounds.Y + 5), Brushes.White, Brushes.Black);
                 if (isDefaultProfileSite)
                 {
                     e.Graphics.DrawImage(VV.Properties.Resources._1346982432_camera_test, e.Bounds.Location);
@@ -512,14 +512,14 @@ namespace VV
             {
                 SizeF tSize = e.Graphics.MeasureString(e.Node.Text, e.Node.TreeView.Font);
                 e.Graphics.FillRectangle(Brushes.Green, new Rectangle(e.Bounds.X, e.Bounds.Y, (int)tSize.Width, e.Bounds.Height));
-                EnvironmentManager.DrawOutlineText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, textPoint, Brushes.Green, Brushes.Yellow);
+                CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, textPoint, Brushes.Green, Brushes.Yellow);
                 return;
             }
 
             #region Draw Text
             SizeF tSize1 = e.Graphics.MeasureString(e.Node.Text, e.Node.TreeView.Font);
 
-            EnvironmentManager.DrawOutlineText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, textPoint, Brushes.White, Brushes.Black);
+            CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, textPoint, Brushes.White, Brushes.Black);
             #endregion
         }
 
@@ -793,12 +793,12 @@ namespace VV
             // type check.
             CommonClass.SiteTreeViewManager.RootViewListTreeViewType type = m_siteTreeViewManager.GetTreeViewNodeViewType(liveViewListTreeView.SelectedNode.Tag);
             // Only favourite view list entries can become the default connection profile.
-            if (type != CommonClass.SiteTreeViewManager.RootViewListTreeViewType.FavoiteViewList)
+            if (type != CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews)
             {
                 return;
             }
 
-            m_ic.LogUserOperation(UserOperation.DefaultConnectionProfile);
+            m_ic.LogUserOperation(UserOperation.SetDefaultConnectionProfile);
             // The menu item's checked state means the selected entry is already the default, so
             // clicking it clears the default to -1; otherwise the selected entry becomes the
             // default.

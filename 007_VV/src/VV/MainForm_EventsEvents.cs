@@ -24,7 +24,7 @@ namespace VV
             if (m_siteTreeViewManager.IsCorrectVMSDragDropMessage(message))
             {
                 // Tree drops only work in the Style1 layout; other layouts ignore them.
-                if (m_eventVideoViewManager.GetCurrentVideoView().Style == VideoViewXml.VideoViewStyles.Style.Style1)
+                if (m_eventVideoViewManager.GetCurrentVideoView().Style == VideoViewXml.VideoViewStyles.Style.view1x1)
                 {
                     RequestSDKConnection requestSDKConnection = null;
                     CommonClass.SiteTreeViewManager.SiteNodes draggedSiteNode = m_siteTreeViewManager.GetDraggedSiteNode(message);
@@ -37,7 +37,7 @@ namespace VV
                         m_tempVideoView = m_eventVideoViewManager.GetCurrentVideoView();
 
                         // Handle Camera node
-                        if (draggedSiteNode.siteNodeTypes == CommonClass.SiteTreeViewManager.SiteNodeTypes.Camera)
+                        if (draggedSiteNode.siteNodeTypes == CommonClass.SiteTreeViewManager.SiteNodeTypes.Cameras)
                         {
                             // Fill requestSDKConnection
                             requestSDKConnection = new RequestSDKConnection();
@@ -56,7 +56,7 @@ namespace VV
                             m_eventVideoViewManager.DrawVideoView(m_eventConnectionManager.SetVideoViewSiteIDAndCamIndexBasedOnSDK(m_tempVideoView));
                         }
                         // Handle Site node
-                        else if (draggedSiteNode.siteNodeTypes == CommonClass.SiteTreeViewManager.SiteNodeTypes.Site)
+                        else if (draggedSiteNode.siteNodeTypes == CommonClass.SiteTreeViewManager.SiteNodeTypes.Sites)
                         {
                             // Get camera count of site
                             int cameraCount = m_siteTreeViewManager.GetNumOfCameraForSiteNode(Convert.ToString(draggedSiteNode.id));
@@ -96,7 +96,7 @@ namespace VV
                             // Update event connection after do connect
                             m_eventVideoViewManager.DrawVideoView(m_eventConnectionManager.SetVideoViewSiteIDAndCamIndexBasedOnSDK(m_tempVideoView));
                         }
-                        else if (draggedSiteNode.siteNodeTypes == CommonClass.SiteTreeViewManager.SiteNodeTypes.Group)
+                        else if (draggedSiteNode.siteNodeTypes == CommonClass.SiteTreeViewManager.SiteNodeTypes.Customers)
                         {
                             // No action required for group node.
                         }
@@ -115,7 +115,7 @@ namespace VV
                     {
                         // A live panel can only be dropped into the Style1 layout. Otherwise the
                         // drag is cancelled.
-                        if (m_eventVideoViewManager.GetCurrentVideoView().Style != VideoViewXml.VideoViewStyles.Style.Style1)
+                        if (m_eventVideoViewManager.GetCurrentVideoView().Style != VideoViewXml.VideoViewStyles.Style.view1x1)
                         {
                             m_draggedSDKInfo.isDraggingSDK = false;
                             m_draggedSDKInfo.draggedSDKIndex = -1;

@@ -225,7 +225,7 @@ namespace VV
                     // get their serial refreshed in the slink manager.
                     if ( siteObj.siteType == SiteType.SERVER &&
                         !EnvironmentManager.IsValidIP( siteObj.Phone ) &&
-                        EnvironmentManager.IsSureLinkAddr(
+                        CalroZa.EnvironmentManager.IsSureLinkAddr(
                             siteObj.Phone ) )
                     {
                         m_slinkManager.updateSerial( siteObj.Phone,
@@ -260,7 +260,7 @@ namespace VV
             {
                 m_saveVideoViewBtn.BackgroundImage =
                     m_saveVideoViewBtn.Enabled ? Resources.save_48x48 :
-                                   EnvironmentManager.ConvertToDim( Resources.save_48x48 );
+                                   CalroZa.EnvironmentManager.ConvertToDim( Resources.save_48x48 );
                 
             }
             // Drops any spot event still queued for this site, then lets HandleSpotEvent move on
@@ -503,7 +503,7 @@ namespace VV
                         // Normal and Unknown do not count as an active event.
                         isEventExisted =
                             ( eventStatus != EventStatus.Normal ) &&
-                            eventStatus != EventStatus.Unknown;
+                            eventStatus != EventStatus.Uninstalled;
                     }
                     else
                     {
@@ -696,7 +696,7 @@ namespace VV
                 eventStatus = m_globalConnectionManager.
                     GetCurrentHighestEventStatusInASite( siteID );
                 isEventExisted = ( eventStatus != EventStatus.Normal )
-                    && ( eventStatus != EventStatus.Unknown );
+                    && ( eventStatus != EventStatus.Uninstalled );
             }
             else
             {
@@ -922,7 +922,7 @@ namespace VV
             {
                 m_saveVideoViewBtn.BackgroundImage =
                     m_saveVideoViewBtn.Enabled ? Resources.save_48x48 :
-                                   EnvironmentManager.ConvertToDim( Resources.save_48x48 );
+                                   CalroZa.EnvironmentManager.ConvertToDim( Resources.save_48x48 );
             }
             m_liveVideoViewManager.SetEnableShowDigitalPTZIcon(
                         m_enableShowDigitalPTZIcon );

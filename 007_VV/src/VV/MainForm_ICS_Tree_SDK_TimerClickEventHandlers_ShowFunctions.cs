@@ -778,7 +778,7 @@ namespace VV
                     if (dialbackSettingForm.ShowDialog(this) == DialogResult.OK)
                     {
                         // The start is logged with the chosen port before standby starts.
-                        m_ic.LogUserOperation(GarraRex.Objects.UserOperation.StartDialBackStandby, dialbackSettingForm.DialBackPort.ToString());
+                        m_ic.LogUserOperation(GarraRex.Objects.UserOperation.StandbyActive, dialbackSettingForm.DialBackPort.ToString());
                         this.m_dialbackStandbyPort = dialbackSettingForm.DialBackPort;
                         StartDialbackStandby(true);
                         this.m_isDialbackEnabled = true;

@@ -92,6 +92,16 @@ namespace CommonClass
             NXR
         }
 
+        /// <summary>
+        /// Image indexes of a site node in the site selection tree: connected with sound, and with
+        /// an event sounding.
+        /// </summary>
+        public enum TREE_DISPLAY_TYPE
+        {
+            CAMERA_DISPLAY_SOUND = 2,
+            CAMERA_DISPLAY_EVENT_SOUND = 5
+        }
+
         public class SiteNodes
         {
             public SiteNodeTypes siteNodeTypes;

@@ -8,7 +8,11 @@ namespace GarraRex.Objects
     /// </summary>
     public enum TxerTypes
     {
-        RX, NX, MX, CX, GX, Others, ONVIF, Tvt, MXC, RXS, MP , MQ, MP4, MP8
+        RX, NX, MX, CX, GX, Others, ONVIF, Tvt, MXC, RXS, MP , MQ, MP4, MP8,
+        //the models the viewer's main form tests for and no site here is given
+        OEMTVTH5MB, GarraRexD1MB, NVR300, svtl, svtrc, OVT, OVTS, NVT, NVT_S, SourcePortShare, VideoNetMonitoringCenter,
+        TXER_MPEG4, TXER_7, SmallDigitalVideoRecorders, HybridRecorders, Hikvision, HTTP, GarraRex_DigEnc, GarraRex_DVR,
+        EyeCloudMonitoringCenter, DigitalVideoRecordersWithTouchScreenMonitor, DigitalVideoRecorders, Dahua
     }
 
     // For Center Site Connection 

@@ -528,7 +528,28 @@ namespace GarraRex.Objects
     NotDefined,
     sureREC,
     GarraRexMPOnvif,
-    GarraRexMQOnvif
+    GarraRexMQOnvif,
+    //the kinds the viewer's main form tests for and no site here is given
+    ACCESSCTRL,
+    ANALOG,
+    GarraRexSDK,
+    GarraRexServerless,
+    CCTVSite,
+    NetworkCamera,
+    IpDecoderCast,
+    SDK_DeviceServer,
+    SDK_HTTP,
+    SDK_WATCHDOG_SERVER,
+    TEP,
+    Site,
+    SERVER,
+    Compro,
+    Comovision,
+    G_GSSC,
+    SiteType_eyeCloud,
+    SiteType_Client2Client,
+    SiteType_VznMonitoringCenter,
+    NetworkVideoRecorders
   }
   public enum SoftwareOperation
   {
