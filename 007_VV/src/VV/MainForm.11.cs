@@ -384,16 +384,16 @@ namespace VV
                 if (m_enableShowDigitalPTZIcon && m_currentVideoMode != SDKContainer.VideoMode.GDI_Display)
                 {
                     if (type == GlobalConnectionManager.UnitTypes.Live)
-                        m_liveVideoViewManager.SetDisplayDigitalPTZIcon(sdkIndex, true);
+                        m_liveVideoViewManager.SetDisplayDigitalPTZIcon(sdkIndex, true, false);
                     else if (type == GlobalConnectionManager.UnitTypes.Event)
-                        m_eventVideoViewManager.SetDisplayDigitalPTZIcon(sdkIndex, true);
+                        m_eventVideoViewManager.SetDisplayDigitalPTZIcon(sdkIndex, true, false);
                 }
                 else
                 {
                     if (type == GlobalConnectionManager.UnitTypes.Live)
-                        m_liveVideoViewManager.SetDisplayDigitalPTZIcon(sdkIndex, false);
+                        m_liveVideoViewManager.SetDisplayDigitalPTZIcon(sdkIndex, false, false);
                     else if (type == GlobalConnectionManager.UnitTypes.Event)
-                        m_eventVideoViewManager.SetDisplayDigitalPTZIcon(sdkIndex, false);
+                        m_eventVideoViewManager.SetDisplayDigitalPTZIcon(sdkIndex, false, false);
                 }
 
                 FenriNia.FenriNia.EventMatrix[][] eventMatrix;
@@ -460,7 +460,7 @@ namespace VV
                         // before may not be the best one now.
                         m_globalConnectionManager.GetSuitableSDK(ref unitType, ref availableSDKIndex, siteID);
 
-                        audioCtrl.SetAudioSDKInfo(siteID, unitType, availableSDKIndex);
+                        audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrl.AudioCtrlEx.UnitType)unitType, availableSDKIndex);
 
 
                         m_audioControlManager.SetAudioReceptionStart(siteID, true);
@@ -476,7 +476,7 @@ namespace VV
                         int availableSDKIndex = 0;
                         m_globalConnectionManager.GetSuitableSDK(ref unitType, ref availableSDKIndex, siteID);
 
-                        audioCtrl.SetAudioSDKInfo(siteID, unitType, availableSDKIndex);
+                        audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrl.AudioCtrlEx.UnitType)unitType, availableSDKIndex);
 
 
                         m_audioControlManager.SetPAStart(siteID, true, (short)audioSetting.selectedPAChannelIndex);
@@ -493,7 +493,7 @@ namespace VV
                         int availableSDKIndex = 0;
                         m_globalConnectionManager.GetSuitableSDK(ref unitType, ref availableSDKIndex, siteID);
 
-                        audioCtrl.SetAudioSDKInfo(siteID, unitType, availableSDKIndex);
+                        audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrl.AudioCtrlEx.UnitType)unitType, availableSDKIndex);
 
                         m_audioControlManager.SetAudioReceptionChannel(siteID, audioSetting.selectedAudioChannelIndex);
                         m_audioControlManager.SetAudioReceptionMuted(siteID, audioSetting.isAudioReceptionMuted);

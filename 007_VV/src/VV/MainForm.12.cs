@@ -7,6 +7,7 @@ using LangTranslationLib;
 using static VV.SDKContainer;
 using GarraRex.Objects;
 using FenriNia;
+using VideoQuality = VV.SDKContainer.VideoQuality;
 
 
 namespace VV

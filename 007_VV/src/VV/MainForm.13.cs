@@ -331,7 +331,7 @@ namespace VV
 
                         // The PTZ query takes a one-based camera number while camIndex is
                         // zero-based.
-                        m_globalConnectionManager.GetIsPTZCamera(siteID, camIndex + 1, out isPTZCamera);
+                        m_globalConnectionManager.GetIsPTZCamera(siteID, camIndex + 1, ref isPTZCamera);
                         livePTZEnableToolStripMenuItem.Visible = false;
                         livePTZEnableToolStripMenuItem.Enabled = isPTZCamera ? HasPtzUserRight(siteID) : false;
                         livePTZEnableToolStripMenuItem.Checked = m_liveConnectionManager.GetIsPTZControlEnabled(sdkIndex);
@@ -349,11 +349,11 @@ namespace VV
                         int engID = m_videoAnalyticsManager.GetEngIDBySiteInfo(siteID, m_liveVideoViewManager.GetCamIDFromSDKIndex(sdkIndex));
                         if (engID >= 0)
                         {
-                            AnalyticMod.SiteInfoItem siteInfo = m_videoAnalyticsManager.GetSiteInfoItemByEngID(engID);
-                            isCountingEnabled = siteInfo.mEnabledFeature[AnalyticMod.SiteSettingItem.kCountingId];
-                            isIntrusionEnabled = siteInfo.mEnabledFeature[AnalyticMod.SiteSettingItem.kIntrusionId];
-                            isLoiteringEnabled = siteInfo.mEnabledFeature[AnalyticMod.SiteSettingItem.kLoiteringId];
-                            isUnattendedEnabled = siteInfo.mEnabledFeature[AnalyticMod.SiteSettingItem.kUnattendedObjId];
+                            com.garrarex.AnalyticMod.SiteInfoItem siteInfo = m_videoAnalyticsManager.GetSiteInfoItemByEngID(engID);
+                            isCountingEnabled = siteInfo.mEnabledFeature[com.garrarex.AnalyticMod.SiteSettingItem.kCountingId];
+                            isIntrusionEnabled = siteInfo.mEnabledFeature[com.garrarex.AnalyticMod.SiteSettingItem.kIntrusionId];
+                            isLoiteringEnabled = siteInfo.mEnabledFeature[com.garrarex.AnalyticMod.SiteSettingItem.kLoiteringId];
+                            isUnattendedEnabled = siteInfo.mEnabledFeature[com.garrarex.AnalyticMod.SiteSettingItem.kUnattendedObjId];
                         }
                         toolStripMenuItemLiveShowPeopleCountingLine.Visible = false;
                         toolStripMenuItemLiveSetupPeopleCountingLine.Visible = isCountingEnabled;
@@ -595,7 +595,7 @@ namespace VV
                 {
                     string siteID = "";
                     int camIndex = 0;
-                    m_liveConnectionManager.GetSiteIDAndCamIDFromSDK(sdkIndex, out siteID, out camIndex);
+                    m_liveConnectionManager.GetSiteIDAndCamIDFromSDK(sdkIndex, ref siteID, ref camIndex);
                     TxerTypes txerType = m_siteTreeViewManager.GetTxerTypeBySiteID(siteID);
                     // For these two transmitter types the click point is sent as fractions of the
                     // frame size. A click at x = 160 in a 640 wide frame gives 0.25.
@@ -610,7 +610,7 @@ namespace VV
                         double tiltRatio = 0;
                         double zoomRatioX = 0;
                         double zoomRatioY = 0;
-                        m_liveConnectionManager.ConvertCamPixelIntoRatio(sdkIndex, x, y, out panRatio, out tiltRatio, out zoomRatioX, out zoomRatioY);
+                        m_liveConnectionManager.ConvertCamPixelIntoRatio(sdkIndex, x, y, ref panRatio, ref tiltRatio, ref zoomRatioX, ref zoomRatioY);
                         DigitalZoomNext(sureSIGHTWindowType.Live, sdkIndex, zoomRatioX, zoomRatioY, panRatio, tiltRatio, true, true);
                     }
                 }

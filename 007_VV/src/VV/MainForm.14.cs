@@ -38,7 +38,7 @@ namespace VV
             if (m_siteTreeViewManager.IsCorrectVMSDragDropMessage(message))
             {
                 string videoViewID = "";
-                if (m_siteTreeViewManager.TryVMSDragDropVideoView(message, out videoViewID))
+                if (m_siteTreeViewManager.TryVMSDragDropVideoView(message, ref videoViewID))
                 {
                     m_siteTreeViewManager.RequestVideoView(SiteTreeViewManager.RootViewListTreeViewType.GroupViews, videoViewID);
                 }

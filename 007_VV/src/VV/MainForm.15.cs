@@ -611,7 +611,7 @@ namespace VV
                             {
                                 TreeNode addInNode = this.liveViewListTreeView.SelectedNode;
 
-                                VideoView newVideoView = addlvf.GetNewVideoView();
+                                VideoViewXml.VideoView newVideoView = addlvf.GetNewVideoView();
                                 string VideoViewID = m_siteTreeViewManager.GetVideoViewID(addInNode.Tag);
 
                                 m_ic.LogUserOperation(UserOperation.AddVideoView);

@@ -210,7 +210,7 @@ namespace VV
 
                             if (editVideoViewForm.ShowDialog(this) == DialogResult.OK)
                             {
-                                VideoView videoView = editVideoViewForm.GetNewVideoView();
+                                VideoViewXml.VideoView videoView = editVideoViewForm.GetNewVideoView();
                                 videoViewNode.name = videoView.Name;
                                 videoViewNode.videoViewStyle = videoView.Style;
                                 m_ic.LogUserOperation(UserOperation.EditVideoView);

@@ -25,6 +25,7 @@ namespace VV
     using RenroVex;
     using VideoViewXml;
     using WeeklyScheduleGraphCtrl;
+    using IniFileNameSpace;
 
     public partial class MainForm : RemoteControllerForm, ITopMostControllable
     {

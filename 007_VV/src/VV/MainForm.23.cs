@@ -27,6 +27,7 @@ using RenroVex;
 using LorreVex;
 using VV.PTZ;
 using CommonClass;
+using LangTranslationLib;
 
 namespace VV
 {
@@ -605,7 +606,7 @@ namespace VV
 
                 if (livePTZEnableToolStripMenuItem.Checked)
                 {
-                    m_ic.LogUserOperation(UserOperation.DigPTZEnable);
+                    m_ic.LogUserOperation(UserOperation.PTZ);
                 }
             }
             else if (m_selectedSDKInfo.selectedSDKType == SDKType.Event)
@@ -627,7 +628,7 @@ namespace VV
 
                 if (eventPTZEnableToolStripMenuItem.Checked)
                 {
-                    m_ic.LogUserOperation(UserOperation.DigPTZEnable);
+                    m_ic.LogUserOperation(UserOperation.PTZ);
                 }
             }
         }
@@ -653,7 +654,7 @@ namespace VV
 
             if (eventPTZEnableToolStripMenuItem.Checked)
             {
-                m_ic.LogUserOperation(UserOperation.DigPTZEnable);
+                m_ic.LogUserOperation(UserOperation.PTZ);
             }
 
             // For ONVIF tiles, the PTZ panel is shown with the site type, so the panel can match

@@ -153,8 +153,8 @@ namespace VV
                 onTextWindowSettingsForm.SetTimeOut(m_POSOSDSetting[4]);
                 // Slots 5 and 6 hold enum integers, but the dialog takes booleans, so each is
                 // converted by comparing it with its Enable value.
-                onTextWindowSettingsForm.SetEnablePosBg(m_POSOSDSetting[5] == (int)Global.POSStatus.Enable);
-                onTextWindowSettingsForm.SetEnableShowPosOnSnapshot(m_POSOSDSetting[6] == (int)Global.POSShowOnSnapshot.Enable);
+                onTextWindowSettingsForm.SetEnablePosBg(m_POSOSDSetting[5] == (int)VV.POSTextWindow.Background.Black);
+                onTextWindowSettingsForm.SetEnableShowPosOnSnapshot(m_POSOSDSetting[6] == (int)VV.POSTextWindow.ShowOnSnapshot.Enable);
                 onTextWindowSettingsForm.UpdateGUI();
                 onTextWindowSettingsForm.EnableTextShowOnScreen = this.m_enableShowTextOnScreen;
                 // A color with no matching case leaves the dialog's text color as the dialog set

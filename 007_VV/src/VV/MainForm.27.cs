@@ -20,6 +20,7 @@ using PTZCtrl;
 using Survey;
 using RenroVex;
 using MelveTix;
+using VideoQuality = VV.SDKContainer.VideoQuality;
 
 namespace VV
 {
@@ -488,19 +489,19 @@ namespace VV
         {
             if (sender == videoModeFullToolStripMenuItem)
             {
-                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.Full);
+                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1);
             }
             else if (sender == videoModeQuadToolStripMenuItem)
             {
-                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.QUAD);
+                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x2);
             }
             else if (sender == videoModeNineToolStripMenuItem)
             {
-                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.NINE);
+                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3);
             }
             else if (sender == videoModeHexToolStripMenuItem)
             {
-                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.HEXA);
+                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View4x4);
             }
             else if (sender == videoModeAutoToolStripMenuItem)
             {
@@ -508,19 +509,19 @@ namespace VV
             }
             else if (sender == videoMode2x3ToolStripMenuItem)
             {
-                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.TwoByThree);
+                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x3);
             }
             else if (sender == videoMode3x4ToolStripMenuItem)
             {
-                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.ThreeByFour);
+                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x4);
             }
             else if (sender == videoMode5x5ToolStripMenuItem)
             {
-                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.FiveByFive);
+                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View5x5);
             }
             else if (sender == videoMode6x6ToolStripMenuItem)
             {
-                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.SixBySix);
+                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View6x6);
             }
         }
 

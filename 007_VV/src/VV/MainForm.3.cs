@@ -110,6 +110,8 @@ namespace VV {
         private List<int> m_newSiteIdList = new List<int>();
         private Panel m_liveFaceBottomPanel = new Panel();
         private Panel m_playbackFaceBottomPanel = new Panel();
+        private List<VV.Face.LiveFacePanelManager> m_liveFacePanelManagerList = new List<VV.Face.LiveFacePanelManager>();
+        private List<VV.Face.PlaybackFacePanelManager> m_playbackFacePanelManagerList = new List<VV.Face.PlaybackFacePanelManager>();
         private System.Windows.Forms.Timer m_watchDogTimer = new System.Windows.Forms.Timer();
         private System.Windows.Forms.Timer m_updateLastVideoViewTimer = new System.Windows.Forms.Timer();
         private bool m_isNormalCloseApplication = true;

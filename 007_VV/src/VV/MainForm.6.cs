@@ -36,6 +36,7 @@ using WelroNo;
 
 
 using Process = System.Diagnostics.Process;
+using LangTranslator = LangTranslationLib.LangTranslator;
 
 namespace VV
 {

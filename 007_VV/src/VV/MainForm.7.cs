@@ -20,7 +20,7 @@ namespace VV
         /// </summary>
         void m_onScreenLiveHistoryForm_OnClearDataEvent(SDKContainer.UnitTypes unitType, int sdkIndex)
         {
-            if (unitType == SDKContainer.UnitTypes.Site)
+            if (unitType == SDKContainer.UnitTypes.Live)
             {
                 m_liveConnectionManager.ClearComPortRunTimeDataHistory(sdkIndex);
             }
@@ -35,7 +35,7 @@ namespace VV
         /// </summary>
         void m_onScreenLiveHistoryForm_OnCutDataEvent(SDKContainer.UnitTypes unitType, int sdkIndex, string cutData)
         {
-            if (unitType == SDKContainer.UnitTypes.Site)
+            if (unitType == SDKContainer.UnitTypes.Live)
             {
                 m_liveConnectionManager.CutComPortRunTimeDataHistory(sdkIndex, cutData);
             }
@@ -126,7 +126,7 @@ namespace VV
         /// </summary>
         void m_globalConnectionManager_OnRecordingInfoChangedEvent(object sender, GlobalConnectionManager.UnitTypes uType, string siteID, int sdkIndex)
         {
-            if (uType == GlobalConnectionManager.UnitTypes.Site)
+            if (uType == GlobalConnectionManager.UnitTypes.Live)
                m_liveConnectionManager.RequestRecordingInfo(sdkIndex);
             else if (uType == GlobalConnectionManager.UnitTypes.Event)
                 m_eventConnectionManager.RequestRecordingInfo(sdkIndex);
@@ -833,7 +833,7 @@ namespace VV
                 double camMouseY = 0;
                 // Other sites convert the window pixel into camera coordinates and ratios before
                 // zooming around that point.
-                m_liveConnectionManager.ConvertCamPixelIntoRatio(sdkIndex, (int)x, (int)y, ref posX, ref posY, ref camMouseX, ref camMouseY);
+                m_liveConnectionManager.ConvertCamPixelIntoRatio(sdkIndex, x, y, ref posX, ref posY, ref camMouseX, ref camMouseY);
 
                 if (mouseDelta > 0) //zoom in     
                 {
@@ -862,7 +862,7 @@ namespace VV
                 double posY = 0;
                 double camMouseX = 0;
                 double camMouseY = 0;
-                m_eventConnectionManager.ConvertCamPixelIntoRatio(sdkIndex, (int)x, (int)y, ref posX, ref posY, ref camMouseX, ref camMouseY);
+                m_eventConnectionManager.ConvertCamPixelIntoRatio(sdkIndex, x, y, ref posX, ref posY, ref camMouseX, ref camMouseY);
 
                 if (mouseDelta > 0) //zoom in     
                 {

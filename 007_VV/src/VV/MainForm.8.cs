@@ -591,7 +591,7 @@ namespace VV
                 // clears all events on every tick, with confirmation skipped, and nothing shown
                 // here stops it.
                 m_autoClearEventTimer.Interval = 10000;
-                m_autoClearEventTimer.Tick +=new EventHandler(m_autoClearEventTimer_Tick);
+                m_autoClearEventTimer.Tick +=new System.EventHandler(m_autoClearEventTimer_Tick);
             }
             m_isSkipClearEventConfirm = true;
             m_autoClearEventTimer.Start();

@@ -11,6 +11,7 @@ using ProjectGlobal;
 using RemoteController;
 using static VV.SDKContainer;
 using System.Xml.XPath;
+using VV.PTZ;
 namespace VV
 {
     public partial class MainForm : RemoteController.RemoteControllerForm, ITopMostControllable
@@ -103,7 +104,7 @@ namespace VV
         void audioCtrl_OnSiteIsSelectedEvent(object sender, string siteID, AudioCtrlEx.SiteAudioSettings siteAudioSetting)
         {
             //if the selected site changed
-            this.m_connectionStatusManager.SetSelectedSite(siteID);
+            this.m_connectionStatusManager.SetSelectedSite(siteID, true);
             // The audio state is applied only when the user has the audio group right for the
             // site. Without it, only the selected site and the site map refresh change.
             if (m_siteUserControlRights.GetGroupRight(siteID, GroupRights.Audio))
@@ -118,7 +119,7 @@ namespace VV
                     GlobalConnectionManager.UnitTypes uType = GlobalConnectionManager.UnitTypes.Live;
                     int sdkIndex = 0;
                     this.m_globalConnectionManager.GetSuitableSDK(ref uType, ref sdkIndex, siteID);
-                    audioCtrl.SetAudioSDKInfo(siteID, uType, sdkIndex);
+                    audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrl.AudioCtrlEx.UnitType)uType, sdkIndex);
 
                     m_audioControlManager.SetAudioReceptionStart(siteID, false);
                     this.m_audioControlManager.SetPAStart(siteID, false, (short)siteAudioSetting.selectedPAChannelIndex);                    
@@ -133,7 +134,7 @@ namespace VV
                     GlobalConnectionManager.UnitTypes uType = GlobalConnectionManager.UnitTypes.Live;
                     int sdkIndex = 0;
                     this.m_globalConnectionManager.GetSuitableSDK(ref uType, ref sdkIndex, siteID);
-                    audioCtrl.SetAudioSDKInfo(siteID, uType, sdkIndex);
+                    audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrl.AudioCtrlEx.UnitType)uType, sdkIndex);
 
                     m_audioControlManager.SetAudioReceptionStart(siteID, true);
                     m_audioControlManager.SetAudioReceptionChannel(siteID, siteAudioSetting.selectedAudioChannelIndex);
@@ -153,7 +154,7 @@ namespace VV
                     GlobalConnectionManager.UnitTypes uType = GlobalConnectionManager.UnitTypes.Live;
                     int sdkIndex = 0;
                     this.m_globalConnectionManager.GetSuitableSDK(ref uType, ref sdkIndex, siteID);
-                    audioCtrl.SetAudioSDKInfo(siteID, uType, sdkIndex);
+                    audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrl.AudioCtrlEx.UnitType)uType, sdkIndex);
 
                     this.m_audioControlManager.SetPAStart(siteID, true, (short)siteAudioSetting.selectedPAChannelIndex);
 

@@ -749,7 +749,7 @@ namespace VV
 
         private bool CheckEventSuspensionSupport()
         {
-            bool isSupportEventSuspension = m_globalConnectionManager.GetIsSupportFeature(m_connectionStatusManager.SelectedSiteID, ProjectGlobal.DeviceList.FeatureList.GetFeatureCode(ProjectGlobal.DeviceList.FeatureList.System.SupportEventSuspension));
+            bool isSupportEventSuspension = m_globalConnectionManager.GetIsSupportFeature(m_connectionStatusManager.SelectedSiteID, FeatureList.GetFeatureCode(FeatureList.System.SupportEventSuspension));
             if (!isSupportEventSuspension)
             {
                 MessageBox.Show(LangTranslationLib.LangTranslator.Translate("Firmware does not support this function. You can upgrade latest firmware to support it."), LangTranslationLib.LangTranslator.Translate("Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -86,7 +86,7 @@ namespace VV
         /// </summary>
         private void SetAuxNameForPTZForm(PTZ.PTZForm ptzfrm, GarraRex.Objects.SiteType siteType)
         {
-            if (m_selectedSDKInfo.selectedSDKType == SDKContainer.SDKType.NONSDK)
+            if (m_selectedSDKInfo.selectedSDKType == SDKType.NONSDK)
             {
                 return;
             }
