@@ -419,6 +419,15 @@ namespace VV
 
         private void systemSiteManagementToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            ShowSiteManagementForm(0);
+        }
+
+        /// <summary>
+        /// Opens the site management form on the given page: 0 lists the sites,
+        /// SITE_MANAGEMENT_SUREREC_PAGE the sureREC recorders.
+        /// </summary>
+        private void ShowSiteManagementForm(int selectedPage)
+        {
             // Holds only the IDs of connected sites, each mapped to true. A site that is not
             // connected has no entry.
             Hashtable connectedStatusHashtable = new Hashtable();
@@ -437,7 +446,7 @@ namespace VV
             
             // The form is kept in a field while it is open so that EditOnvifSiteBySiteID can call
             // Init on it after an edit; the field is set to null once the form is disposed.
-            using (this.m_siteManagementForm = new SiteManagementForm(this.m_ic, this.m_siteManagementAxGarraRex_VMS_PLAYBACK, this.m_garraRexOnvifSdk, connectedStatusHashtable, this.m_siteTreeViewManager, this.m_nxrSettingsManager, 0, this.m_maxNumOfOnvifSiteAllowed, this.m_isShowAddingOnvifSiteHelpAgain, this.m_nXRUpdateManager, this.m_slinkManager))
+            using (this.m_siteManagementForm = new SiteManagementForm(this.m_ic, this.m_siteManagementAxGarraRex_VMS_PLAYBACK, this.m_garraRexOnvifSdk, connectedStatusHashtable, this.m_siteTreeViewManager, this.m_nxrSettingsManager, selectedPage, this.m_maxNumOfOnvifSiteAllowed, this.m_isShowAddingOnvifSiteHelpAgain, this.m_nXRUpdateManager, this.m_slinkManager))
             {
                 m_siteManagementForm.SetPreviewImageDictionary(m_camImageManager.DefaultImageDictionary, m_camImageManager.SiteCamImageDictionary);
                 m_siteManagementForm.OnSiteToBeDeletedEvent += new SiteManagementForm.SiteToBeDeletedEvent(frm_OnSiteToBeDeletedEvent);

@@ -741,6 +741,15 @@ namespace VV
 
         private void eventVideoSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            ShowRemoteVideoSettings(m_eventConnectionManager);
+        }
+
+        /// <summary>
+        /// The video settings (brightness, contrast and the like) of the selected camera of the
+        /// live or the event view.
+        /// </summary>
+        private void ShowRemoteVideoSettings(ConnectionManager connectionManager)
+        {
             // The settings form is created once and reused, so its event handlers are attached
             // only once.
             if (m_remoteVideoSettingForm == null)
@@ -751,7 +760,7 @@ namespace VV
             }
             string siteID = "";
             int camID =0;
-            m_eventConnectionManager.GetSiteIDAndCamIDFromSDK(m_selectedSDKInfo.selectedSDKIndex, ref siteID, ref camID);
+            connectionManager.GetSiteIDAndCamIDFromSDK(m_selectedSDKInfo.selectedSDKIndex, ref siteID, ref camID);
             m_remoteVideoSettingForm.SetSelectedSite(siteID, camID);
 
             // If the site is not found, site.Name throws here and nothing in this method catches
@@ -761,7 +770,7 @@ namespace VV
             m_remoteVideoSettingForm.SetSelectedSiteName(site.Name, camName);
             // Camera properties are requested before the modal dialog opens so that replies can
             // reach the form while it is shown.
-            RequestExternalCamProperties(m_eventConnectionManager , m_selectedSDKInfo.selectedSDKIndex, camID);
+            RequestExternalCamProperties(connectionManager, m_selectedSDKInfo.selectedSDKIndex, camID);
             DisableAllTopMost();
             m_remoteVideoSettingForm.ShowDialog(this);
             EnableAllTopMost();

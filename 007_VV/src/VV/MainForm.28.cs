@@ -381,6 +381,13 @@ namespace VV
 
         private void toolStripComboBoxPageSequentialTime_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // The combo box beside the view buttons shows the same choice.
+            int index = toolStripComboBoxPageSequentialTime.SelectedIndex;
+            if (index >= 0 && index < comboBoxSequentialMode.Items.Count && comboBoxSequentialMode.SelectedIndex != index)
+            {
+                comboBoxSequentialMode.SelectedIndex = index;
+            }
+
             UpdateSequentialTimer();
 
             // The per-panel pause state is reset whenever the interval changes.

@@ -781,6 +781,10 @@ namespace VV {
                     m_eventAssociatedCamManager = new EventAssociatedCamManager(m_ic, m_eventVideoViewManager, m_eventConnectionManager);
                     m_eventAssociatedCamManager.OnEventAssociatedCamChangedEvent += m_eventAssociatedCamManager_OnEventAssociatedCamChangedEvent;
 
+                    // The live, event and dial-back managers, the video views, the site tree and
+                    // the playback view all exist from here on.
+                    JoinManagers();
+
                     // global events
                     globalEventIndicatorCtrl.Init(Global.MAX_NUM_OF_SENSOR, 4, 2);
                     globalEventIndicatorCtrl.OnEventStatusIconClickedEvent += globalEventIndicatorCtrl_OnEventStatusIconClickedEvent;

@@ -72,7 +72,8 @@ namespace VV
             // its click handler. That happens before reception starts for the site.
             if (enable && !audioCtrl.GlobalAudioEnabled)
             {
-                toolStripMenuItemAudio.Checked = true;
+                // The click handler toggles the item, so it is cleared first to end up checked.
+                toolStripMenuItemAudio.Checked = false;
                 toolStripMenuItemAudio_Click(this, null);
             }
             m_audioControlManager.SetAudioReceptionStart(siteID, enable);

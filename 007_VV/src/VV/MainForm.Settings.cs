@@ -575,6 +575,127 @@ namespace VV
         }
 
 
+        /// <summary>
+        /// Writes back every value LoadSettings and LoadOtherSettings read, in the forms they
+        /// read them: flags as the lowercase strings "true" and "false", numbers and enums as
+        /// numbers (the dial-back time-out as a DWORD, which is the only form its direct cast
+        /// accepts). Failures are logged; the values written before the failure stay written.
+        /// </summary>
+        private void SaveSettings()
+        {
+            try
+            {
+                using (RegistryKey theKey = Registry.CurrentUser.CreateSubKey(Global.SETTINGS_REGISTRY_PATH))
+                {
+                    if (theKey == null)
+                    {
+                        return;
+                    }
+
+                    theKey.SetValue("CodePage", m_codePageSelected);
+                    theKey.SetValue("LastUserName", m_lastLoginUserName);
+                    theKey.SetValue("VideoMode", (int)m_currentVideoMode);
+                    theKey.SetValue("DisplayText", BoolText(m_enableShowTextOnScreen));
+                    theKey.SetValue("EventServerShowOnEventEnabled", BoolText(m_isEventServerShowOnEvent));
+                    theKey.SetValue("EventServerOnTopEnabled", BoolText(m_isEventServerOnTop));
+                    theKey.SetValue("EventServerListenEnabled", BoolText(m_isEventServerListen));
+                    theKey.SetValue("EventServerPort", m_EventServerPort);
+                    theKey.SetValue("DialbackEnabled", BoolText(m_isDialbackEnabled));
+                    theKey.SetValue("DialbackStandbyPort", m_dialbackStandbyPort);
+                    theKey.SetValue("DisplayTextColor", (int)m_currentVideoDisplayTextColor);
+                    theKey.SetValue("GlobalSoundEnable", BoolText(toolStripMenuItemAudio.Checked));
+
+                    for (int i = 0; i < 5; i++)
+                    {
+                        theKey.SetValue("WavName" + (i + 1), m_preRecordedAudioFileName[i] ?? "");
+                        theKey.SetValue("WavPath" + (i + 1), m_preRecordedAudioFilePath[i] ?? "");
+                    }
+
+                    theKey.SetValue("LivePTZPanSpeed", (int)m_currentLivePTZPanSpeed);
+                    theKey.SetValue("LivePTZTiltSpeed", (int)m_currentLivePTZTiltSpeed);
+                    theKey.SetValue("LivePTZDwellLevel", (int)m_currentLivePTZDewellLevel);
+
+                    theKey.SetValue("EnableGlobalEventAlert", BoolText(globalEventIndicatorCtrl.GetEnableGlobalAlert()));
+                    theKey.SetValue("EnableCPUEventAlert", BoolText(globalEventIndicatorCtrl.GetEnableCPUAlert()));
+                    theKey.SetValue("EnableMemEventAlert", BoolText(globalEventIndicatorCtrl.GetEnableMemAlert()));
+                    bool[] siteEventAlert = globalEventIndicatorCtrl.GetEnableSiteEventAlert();
+                    if (siteEventAlert != null)
+                    {
+                        for (int i = 0; i < siteEventAlert.Length && i < 16; i++)
+                        {
+                            theKey.SetValue("EnableSiteEventAlert" + (i + 1), BoolText(siteEventAlert[i]));
+                        }
+                    }
+                    theKey.SetValue("EnableVAAlert", BoolText(globalEventIndicatorCtrl.GetEnableVideoAnalyticAlert()));
+                    theKey.SetValue("EnableSureRecEventAlert", BoolText(globalEventIndicatorCtrl.GetEnableSREventAlert()));
+                    theKey.SetValue("EnableSiteCheckEventAlert", BoolText(globalEventIndicatorCtrl.GetEnableSCEventAlert()));
+
+                    theKey.SetValue("EnableAutoStartUp", BoolText(m_isAutoStartUpEnabled));
+                    theKey.SetValue("EnableCamImage", BoolText(m_isEnabledCamImage));
+                    theKey.SetValue("EnableReconnectLastViewingCam", BoolText(m_isEnabledReconnectLastViewingCam));
+                    theKey.SetValue("EnableUseJavaRuntime", BoolText(m_isEnabledUseJavaRuntime));
+                    theKey.SetValue("DefaultLiveConnProfile", m_defaultLiveConnectionProfileId);
+                    theKey.SetValue("DefaultVideoSetting", (int)m_defaultLiveVideoView);
+                    theKey.SetValue("DefaultFootagePath", m_defaultTempPath ?? "");
+                    theKey.SetValue("EventStatusPopupEnabled", BoolText(m_isEventStatusPopupEnabled));
+                    theKey.SetValue("EventSpotWindowsPopupEnabled", BoolText(m_isEventSpotWindowsPopupEnabled));
+                    theKey.SetValue("DontShowPTZTips", BoolText(m_isDontShowPTZTipAgain));
+                    theKey.SetValue("leftRightSplitterDistance", leftRightSplitContainer.SplitterDistance);
+                    theKey.SetValue("VideoQuality", (int)m_currentVideoQuality);
+                    theKey.SetValue("ShowAssitantAgain2", BoolText(m_isShowAssistantAgain));
+                    theKey.SetValue("ShowRecStatusOSDIcon", BoolText(m_enableShowRecordingStatusIcon));
+                    theKey.SetValue("ShowCaptureOSDIcon", BoolText(m_enableShowCaptureIcon));
+                    theKey.SetValue("ShowVideoCommentIcon", BoolText(m_enableVideoCommentIcon));
+                    theKey.SetValue("ShowSpotControlIcon", BoolText(m_enableSpotControlIcon));
+                    theKey.SetValue("ShowSRRecWizard", BoolText(m_isShowSureRecRecordingWizard));
+                    theKey.SetValue("ShowAnalyticInfoOnVideo", BoolText(m_enableAnalyticInfoOnVideo));
+                    theKey.SetValue("ShowExtraInfoOnVideo", BoolText(m_enableShowExtraDebugOnVideo));
+                    theKey.SetValue("ShowTriggerOnVideo", BoolText(m_enableShowOnlyTriggerOnVideo));
+                    theKey.SetValue("ShowEventIconOnVideo", BoolText(m_enableShowEventIconOnVideo));
+                    theKey.SetValue("EnableEventFlashingOnVideo", BoolText(m_enableEventFlashingOnVideo));
+                    theKey.SetValue("ShowSubtypeOnVideo", m_enableShowSubtypeOnVideo);
+                    theKey.SetValue("ShowFaceOnVideo", BoolText(m_enableShowFaceOnLiveVideo));
+                    theKey.SetValue("ShowFaceOnVideoForPlayback", BoolText(m_enableShowFaceOnPlaybackVideo));
+                    theKey.SetValue("ShowFaceOnVideoMode", (int)m_liveFacePanelMangerMode);
+                    theKey.SetValue("ShowFaceOnVideoModeForPlayback", (int)m_playbackFacePanelMangerMode);
+                    theKey.SetValue("ThumbnailMode", (int)m_thumbnailMode);
+                    theKey.SetValue("DialbackConnectionTime", (int)m_dialbackConnectionTimeOutTime, RegistryValueKind.DWord);
+                    theKey.SetValue("LiveResLimitForLan", (int)m_liveResolutionLimitSettingForLan);
+                    theKey.SetValue("LiveResLimitForBB", (int)m_liveResolutionLimitSettingForBB);
+                    theKey.SetValue("LiveResLimitForNB", (int)m_liveResolutionLimitSettingForNB);
+                    theKey.SetValue("ShowNoSiteAgainHelp", BoolText(m_isShowNoSiteHelpAgain));
+                    theKey.SetValue("ShowStartUpTipAgainHelp", BoolText(m_isShowStartUpTipAgain));
+                    theKey.SetValue("ShowAddingOnvifWarningAgain", BoolText(m_isShowAddingOnvifSiteHelpAgain));
+                    theKey.SetValue("SequentialTime", Math.Max(0, toolStripComboBoxPageSequentialTime.SelectedIndex));
+                    theKey.SetValue("LastDailyReportTick", m_lastUpdatedDailyReportTick.ToString());
+                    theKey.SetValue("SETTINGS_PEROFMRNACE_MODE_1to4", (int)m_livePerformanceMode1to4Cam);
+                    theKey.SetValue("SETTINGS_PEROFMRNACE_MODE_5to9", (int)m_livePerformanceMode5to9Cam);
+                    theKey.SetValue("SETTINGS_PEROFMRNACE_MODE_10to16", (int)m_livePerformanceMode10to16Cam);
+                    theKey.SetValue("SETTINGS_PEROFMRNACE_MODE_17to25", (int)m_livePerformanceMode17to25Cam);
+                    theKey.SetValue("SETTINGS_PEROFMRNACE_MODE_26to36", (int)m_livePerformanceMode26to36Cam);
+                    theKey.SetValue("SETTINGS_PEROFMRNACE_MODE_37to64", (int)m_livePerformanceMode37to64Cam);
+
+                    if (m_siteMapViewerForm != null)
+                    {
+                        theKey.SetValue("ShowPreviewInSiteMap", BoolText(m_siteMapViewerForm.IsShowPreviewImage));
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                AsyncLogWriter.logCatch(this, ex);
+            }
+        }
+
+        /// <summary>
+        /// The flag text LoadSettings compares against.
+        /// </summary>
+        private static string BoolText(bool value)
+        {
+            return value ? "true" : "false";
+        }
+
+
         #region SiteMap
         /// <summary>
         /// Applies the site-map preview option. It has an effect only once the site-map viewer form
