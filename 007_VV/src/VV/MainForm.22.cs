@@ -541,7 +541,6 @@ namespace VV
                     m_maxNumOfCamAllowedInLiveViewBasedOnLicense = 36;
                 }
             }
-            m_isSureSightBusinessExpired = false;
             m_maxNumOfCamAllowedInLiveViewBasedOnLicense = 36;
 
             LoadOnvifLicenseSettings();
@@ -782,10 +781,8 @@ namespace VV
                             m_maxNumOfCamAllowedInLiveViewBasedOnLicense = 36;
                         }
                     }
-                    m_isSureSightBusinessExpired = false;
                     m_maxNumOfCamAllowedInLiveViewBasedOnLicense = 36;
                 }
-                m_isSureSightBusinessExpired = false;
                 m_maxNumOfCamAllowedInLiveViewBasedOnLicense = 36;
 
                 // The ONVIF limit is only reloaded when the caller asks for it. The analytic
