@@ -543,7 +543,7 @@ namespace VV
 
         private void ShowDebugTools()
         {
-            using (AskDebugPasswordForm auxPasswordForm = new AskDebugPasswordForm())
+            using (SS.AskDebugPasswordForm auxPasswordForm = new SS.AskDebugPasswordForm())
             {
                 // Top-most windows are turned off while the password dialog is open, so they
                 // cannot cover it. They are turned back on whatever the dialog result.
