@@ -177,6 +177,19 @@ namespace VV
             m_siteVideoQualityManager = new SiteVideoQualityManager();
 
             m_quariRoForm = new QuariRoForm();
+
+            // The status buttons take their pictures by index from these copies of the two image
+            // lists, so each picture is made once rather than on every status change.
+            m_recordingStatusImageList = new List<Image>();
+            for (int i = 0; i < recordingStatusImageList.Images.Count; i++)
+            {
+                m_recordingStatusImageList.Add(recordingStatusImageList.Images[i]);
+            }
+            m_armDisarmAndSecuritySwitchImageList = new List<Image>();
+            for (int i = 0; i < armDisarmAndSecuritySwitchImageList.Images.Count; i++)
+            {
+                m_armDisarmAndSecuritySwitchImageList.Add(armDisarmAndSecuritySwitchImageList.Images[i]);
+            }
         }
     }
 }
