@@ -134,7 +134,7 @@ namespace VV
                 siteBackupToolStripMenuItem.Enabled = (siteObj.siteType == GarraRex.Objects.SiteType.ACCESSCTRL) && m_databaseUserControlRights.IsAllowBackup() && m_siteUserControlRights.GetGroupRight(siteID, SDKContainer.GroupRights.VideoBackup);
 
                 // Video Analytics
-                if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) == GarraRex.Objects.TxerTypes.TVT)
+                if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) == GarraRex.Objects.TxerTypes.Tvt)
                 {
                     GUIForTVTSite(siteID);
                 }
@@ -219,7 +219,7 @@ namespace VV
                     if (m_siteTreeViewManager.GetSiteTypeBySiteID(siteID) == GarraRex.Objects.SiteType.ACCESSCTRL
                         || m_siteTreeViewManager.GetSiteTypeBySiteID(siteID) == GarraRex.Objects.SiteType.ANALOG)
                     {
-                        if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) != GarraRex.Objects.TxerTypes.TVT)
+                        if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) != GarraRex.Objects.TxerTypes.Tvt)
                         {
                             // Icons are not loaded in GDI display mode, and the flag stays false
                             // so a later connect in another mode can still load them.
@@ -260,7 +260,7 @@ namespace VV
                         }
                     }
                 }
-                else if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) == GarraRex.Objects.TxerTypes.TVT)
+                else if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) == GarraRex.Objects.TxerTypes.Tvt)
                 {
                     string tvtIconPath = System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar + "OnScreenIcon" + Path.DirectorySeparatorChar + "TvtIcon" + Path.DirectorySeparatorChar;
                     m_liveSdkContainer[sdkIndex].SetTVTDisaplyOSDIconPath(tvtIconPath);
@@ -384,16 +384,16 @@ namespace VV
                 if (m_enableShowDigitalPTZIcon && m_currentVideoMode != SDKContainer.VideoMode.GDI_Display)
                 {
                     if (type == GlobalConnectionManager.UnitTypes.Live)
-                        m_liveVideoViewManager.SetDisplayDigitalPTZIcon(sdkIndex, true);
+                        m_liveVideoViewManager.SetDisplayDigitalPTZIcon(sdkIndex, true, false);
                     else if (type == GlobalConnectionManager.UnitTypes.Event)
-                        m_eventVideoViewManager.SetDisplayDigitalPTZIcon(sdkIndex, true);
+                        m_eventVideoViewManager.SetDisplayDigitalPTZIcon(sdkIndex, true, false);
                 }
                 else
                 {
                     if (type == GlobalConnectionManager.UnitTypes.Live)
-                        m_liveVideoViewManager.SetDisplayDigitalPTZIcon(sdkIndex, false);
+                        m_liveVideoViewManager.SetDisplayDigitalPTZIcon(sdkIndex, false, false);
                     else if (type == GlobalConnectionManager.UnitTypes.Event)
-                        m_eventVideoViewManager.SetDisplayDigitalPTZIcon(sdkIndex, false);
+                        m_eventVideoViewManager.SetDisplayDigitalPTZIcon(sdkIndex, false, false);
                 }
 
                 FenriNia.FenriNia.EventMatrix[][] eventMatrix;
@@ -460,7 +460,7 @@ namespace VV
                         // before may not be the best one now.
                         m_globalConnectionManager.GetSuitableSDK(ref unitType, ref availableSDKIndex, siteID);
 
-                        audioCtrl.SetAudioSDKInfo(siteID, unitType, availableSDKIndex);
+                        audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrl.AudioCtrlEx.UnitType)unitType, availableSDKIndex);
 
 
                         m_audioControlManager.SetAudioReceptionStart(siteID, true);
@@ -476,7 +476,7 @@ namespace VV
                         int availableSDKIndex = 0;
                         m_globalConnectionManager.GetSuitableSDK(ref unitType, ref availableSDKIndex, siteID);
 
-                        audioCtrl.SetAudioSDKInfo(siteID, unitType, availableSDKIndex);
+                        audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrl.AudioCtrlEx.UnitType)unitType, availableSDKIndex);
 
 
                         m_audioControlManager.SetPAStart(siteID, true, (short)audioSetting.selectedPAChannelIndex);
@@ -493,7 +493,7 @@ namespace VV
                         int availableSDKIndex = 0;
                         m_globalConnectionManager.GetSuitableSDK(ref unitType, ref availableSDKIndex, siteID);
 
-                        audioCtrl.SetAudioSDKInfo(siteID, unitType, availableSDKIndex);
+                        audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrl.AudioCtrlEx.UnitType)unitType, availableSDKIndex);
 
                         m_audioControlManager.SetAudioReceptionChannel(siteID, audioSetting.selectedAudioChannelIndex);
                         m_audioControlManager.SetAudioReceptionMuted(siteID, audioSetting.isAudioReceptionMuted);
@@ -533,7 +533,7 @@ namespace VV
                 }
 
 
-                if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) == GarraRex.Objects.TxerTypes.TVT)
+                if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) == GarraRex.Objects.TxerTypes.Tvt)
                 {
                     GUIForTVTSite(siteID);
                 }

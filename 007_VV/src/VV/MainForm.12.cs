@@ -4,9 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using CommonClass;
 using LangTranslationLib;
-using SDKContainer;
+using static VV.SDKContainer;
 using GarraRex.Objects;
 using FenriNia;
+using VideoQuality = VV.SDKContainer.VideoQuality;
 
 
 namespace VV
@@ -15,67 +16,7 @@ namespace VV
     {
         #region Context Menu Items For Event Video View Panel
 
-        private TabPage eventViewVideoTabPage;
-		private ContextMenuStrip eventVideoViewPanelContextMenuStrip;
-        private ToolStripMenuItem showEventViewInFullScreenToolStripMenuItem;
-        private ToolStripMenuItem showEventViewInPopUpToolStripMenuItem;
-        private ToolStripMenuItem eventRemoveCamToolStripMenuItem;
-        private ToolStripMenuItem eventRemoveAllCamOfSiteToolStripMenuItem;
-        private ToolStripMenuItem livePTZEnableToolStripMenuItem;
-        private ToolStripMenuItem digitalPTZZoomInToolStripMenuItem;
-        private ToolStripMenuItem digitalEventPTZZoomInToolStripMenuItem;
-        private ContextMenuStrip ptzContextMenuStrip;
-        private ToolStripMenuItem ptzRecallPatrolToolStripMenuItem;
-        private ToolStripMenuItem eventPTZEnableToolStripMenuItem;
-        private ToolStripMenuItem ptzAutoPanToolStripMenuItem;
-        private ToolStripMenuItem searchEventDataToolStripMenuItem;
-        private ToolStripMenuItem eventVideoSettingsToolStripMenuItem;
-        private ToolStripMenuItem viewEventSiteDetailMenuToolStripMenuItem;
-        
-        private ToolStripMenuItem digitalPTZRestoreToolStripMenuItem;
-        private ToolStripMenuItem digitalEventPTZRestoreToolStripMenuItem;
-        private ToolStripMenuItem showEventOnScreenHistoryToolStripMenuItem;
-        private ToolStripMenuItem eventSiteSettingMenuToolStripMenuItem;
-        private ToolStripMenuItem eventPlaybackToolStripMenuItem;
-        private ToolStripMenuItem eventBackupToolStripMenuItem;
-        private ToolStripSeparator eventPlaybackToolStripSeparator;
-        private ToolStripMenuItem siteEventVideoQualityToolStripMenuItem;
-        private ToolStripMenuItem siteEventVideoQualityExcellentToolStripMenuItem;
-        private ToolStripMenuItem siteEventVideoQualityGoodToolStripMenuItem;
-        private ToolStripMenuItem siteEventVideoQualityMediumToolStripMenuItem;
-        private ToolStripMenuItem siteEventVideoQualityFairToolStripMenuItem;
-        private ToolStripMenuItem siteEventVideoQualityLowToolStripMenuItem;
-        private ToolStripMenuItem showEventInSiteMatrixToolStripMenuItem;
-        private ToolStripMenuItem recordingStatusInEventToolStripMenuItem;
-        private ToolStripMenuItem eventSuspensionSettingsLiveToolStripMenuItem;
-        private ToolStripMenuItem eventSuspensionSettingsSpotToolStripMenuItem;
-        private ToolStripMenuItem additionalToolStripMenuItem;
-        private ToolStripMenuItem toolStripMenuItemLiveShowPeopleCountingLine;
-        private ToolStripMenuItem toolStripMenuItemEventShowPeopleCountingLine;
-        private ToolStripMenuItem toolStripMenuItemLiveSetupPeopleCountingLine;
-        private ToolStripMenuItem toolStripMenuItemLiveSetupIntrusion;
-        private ToolStripMenuItem toolStripMenuItemLiveSetupLoitering;
-        private ToolStripMenuItem toolStripMenuItemLiveSetupUnattended;
-
         #endregion
-
-        private VideoViewManager m_liveVideoViewManager;
-        private VideoViewManager m_eventVideoViewManager;
-
-        private ConnectionManager m_liveConnectionManager;
-        private ConnectionManager m_eventConnectionManager;
-        private ConnectionManager m_dialbackConnectionManager;
-
-        private VideoViewXml.VideoView m_tempVideoView;
-
-        private SiteTreeViewManager m_siteTreeViewManager;
-        
-        private DraggedSDKInfo m_draggedSDKInfo;
-        private SelectedSDKInfo m_selectedSDKInfo;
-
-        private GlobalConnectionManager m_globalConnectionManager;
-
-		private SiteMatrixForm m_siteMatrixForm;
 
         #region External Link Event View EventHandler
 
@@ -117,7 +58,7 @@ namespace VV
         {
             if (m_siteTreeViewManager.IsCorrectVMSDragDropMessage(message) == true)
             {
-                if (m_eventVideoViewManager.GetCurrentVideoView().Style == VideoViewXml.VideoViewStyles.Style._1x1)
+                if (m_eventVideoViewManager.GetCurrentVideoView().Style == VideoViewXml.VideoViewStyles.Style.view1x1)
                 {
                     SiteTreeViewManager.SiteNodes draggedSiteNode = m_siteTreeViewManager.GetDraggedSiteNode(message);
                     if (draggedSiteNode != null)
@@ -126,7 +67,7 @@ namespace VV
                         VideoViewXml.VideoView currentVideoView = m_eventVideoViewManager.GetCurrentVideoView();
                         switch (draggedSiteNode.siteNodeTypes)
                         {
-                            case SiteTreeViewManager.SiteNodeTypes.Cam:
+                            case SiteTreeViewManager.SiteNodeTypes.Cameras:
                                 for (int i = 0; i < currentVideoView.Count; i++)
                                 {
                                     if (currentVideoView.VideoPanels[i].SDKIndex == sdkIndex)
@@ -137,7 +78,7 @@ namespace VV
                                 }
                                 break;
 
-                            case SiteTreeViewManager.SiteNodeTypes.Site:
+                            case SiteTreeViewManager.SiteNodeTypes.Sites:
                                 for (int i = 0; i < currentVideoView.Count; i++)
                                 {
                                     if (currentVideoView.VideoPanels[i].SDKIndex == sdkIndex)
@@ -202,12 +143,12 @@ namespace VV
             else
             {
                 VideoViewXml.VideoView videoView = m_eventVideoViewManager.GetCurrentVideoView();
-                if (videoView.Style != VideoViewXml.VideoViewStyles.Style._1x1)
+                if (videoView.Style != VideoViewXml.VideoViewStyles.Style.view1x1)
                 {
                     // The multi-frame layout is saved as the base view so the next double-click in
                     // 1x1 can restore it.
                     m_eventVideoViewManager.SetBaseVideoView(videoView);
-                    m_tempVideoView = VideoViewXml.VideoViewCollections.GetVideoView(VideoViewXml.VideoViewStyles.Style._1x1);
+                    m_tempVideoView = VideoViewXml.VideoViewCollections.GetVideoView(VideoViewXml.VideoViewStyles.Style.view1x1);
                     m_tempVideoView.VideoPanels[0].SDKIndex = sdkIndex;
                     m_eventVideoViewManager.DrawVideoView(
                         m_eventConnectionManager.SetVideoViewSiteIDAndCamIndexBasedOnSDK(m_tempVideoView)
@@ -503,7 +444,7 @@ namespace VV
                         toolStripMenuItemLiveSetupLoitering.Visible = isEnabledLoitering;
                         toolStripMenuItemLiveSetupUnattended.Visible = isEnabledUnattended;
 
-                        if (siteObj.siteType == SiteType.GarraRexSite)
+                        if (siteObj.siteType == SiteType.GarraRex)
                         {
                             digitalEventPTZRestoreToolStripMenuItem.Visible = false;
                             digitalEventPTZZoomInToolStripMenuItem.Visible = false;
@@ -523,7 +464,7 @@ namespace VV
                         viewEventSiteDetailMenuToolStripMenuItem.Visible = true;
                         // Playback and backup are shown only for GarraRexSite sites, and only when
                         // the database right and the site's group right both allow them.
-                        eventPlaybackToolStripMenuItem.Visible = (m_siteTreeViewManager.GetSiteTypeBySiteID(siteID) == SiteType.GarraRexSite) ?
+                        eventPlaybackToolStripMenuItem.Visible = (m_siteTreeViewManager.GetSiteTypeBySiteID(siteID) == SiteType.GarraRex) ?
                             (m_databaseUserControlRights.IsAllowPlaybackAndLog() ? (m_siteUserControlRights.GetGroupRight(siteID, GroupRights.Playback)) : (false)) : (false);
 
 						// Serverless sites also need the site's SystemSetting group right. Other
@@ -537,7 +478,7 @@ namespace VV
 							eventSiteSettingMenuToolStripMenuItem.Visible = m_databaseUserControlRights.IsAllowSettings() ? true : false;
 						}
 
-                        eventBackupToolStripMenuItem.Visible = (m_siteTreeViewManager.GetSiteTypeBySiteID(siteID) == SiteType.GarraRexSite) ?
+                        eventBackupToolStripMenuItem.Visible = (m_siteTreeViewManager.GetSiteTypeBySiteID(siteID) == SiteType.GarraRex) ?
                             (m_databaseUserControlRights.IsAllowBackup() ? (m_siteUserControlRights.GetGroupRight(siteID, GroupRights.VideoBackup)) : (false)) : (false);
 
 						// The separator is shown when any item below it could apply. It checks
@@ -680,7 +621,7 @@ namespace VV
 
             // The pop-up item stays visible while the view is in the pop-up, and the full-screen
             // item stays visible while it is full screen. Both are shown when the view is docked.
-            if (m_eventVideoViewManager.GetDisplayStatus() == PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.InPopUpForm)
+            if (m_eventVideoViewManager.GetDisplayStatus() == PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.Floating)
             {
                 showEventViewInFullScreenToolStripMenuItem.Visible = false;
                 showEventViewInPopUpToolStripMenuItem.Visible = true;
@@ -770,13 +711,6 @@ namespace VV
             }
         }
 
-        private SDKContainer.VideoMode m_currentVideoMode;
-        private DatabaseUserControlRights m_databaseUserControlRights;
-        private SiteUserControlRights m_siteUserControlRights;
-
-        private Point m_last_sdk_right_click_pos;
-        private bool m_showConnectionStatusInSDK;
-
         /// <summary>
         /// A site disconnect updates the GUI before the throughput figure is recalculated.
         /// </summary>
@@ -786,13 +720,5 @@ namespace VV
             UpdateTempThroughput();
         }
 
-        private bool m_isDialbackEnabled;
-        private SiteVideoQualityManager m_siteVideoQualityManager;
-
-		private QuariRoForm m_quariRoForm;
-
-		private VV.VideoAnalytics.VideoAnalyticsManager m_videoAnalyticsManager;
-
-		private List<string> m_supportVideoCommentSiteList;
     }
 }

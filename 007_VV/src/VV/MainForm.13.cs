@@ -156,7 +156,7 @@ namespace VV
 
                     switch (siteNodes.siteNodeTypes)
                     {
-                        case SiteTreeViewManager.SiteNodeTypes.Cam://Cam
+                        case SiteTreeViewManager.SiteNodeTypes.Cameras://Cam
                             {
                                 for (int i = 0; i < currentVideoView.Count; i++)
                                 {
@@ -168,7 +168,7 @@ namespace VV
                                 }
                             }
                             break;
-                        case SiteTreeViewManager.SiteNodeTypes.Site_l:
+                        case SiteTreeViewManager.SiteNodeTypes.Sites:
                             {
                                 for (int i = 0; i < currentVideoView.Count; i++)
                                 {
@@ -200,7 +200,7 @@ namespace VV
                                 }
                             }
                             break;
-                        case SiteTreeViewManager.SiteNodeTypes.Group:
+                        case SiteTreeViewManager.SiteNodeTypes.Customers:
                             {
                                 List<string> siteIDList = null;
                                 // A group dragged while the selected tree node belongs to the
@@ -331,7 +331,7 @@ namespace VV
 
                         // The PTZ query takes a one-based camera number while camIndex is
                         // zero-based.
-                        m_globalConnectionManager.GetIsPTZCamera(siteID, camIndex + 1, out isPTZCamera);
+                        m_globalConnectionManager.GetIsPTZCamera(siteID, camIndex + 1, ref isPTZCamera);
                         livePTZEnableToolStripMenuItem.Visible = false;
                         livePTZEnableToolStripMenuItem.Enabled = isPTZCamera ? HasPtzUserRight(siteID) : false;
                         livePTZEnableToolStripMenuItem.Checked = m_liveConnectionManager.GetIsPTZControlEnabled(sdkIndex);
@@ -349,11 +349,11 @@ namespace VV
                         int engID = m_videoAnalyticsManager.GetEngIDBySiteInfo(siteID, m_liveVideoViewManager.GetCamIDFromSDKIndex(sdkIndex));
                         if (engID >= 0)
                         {
-                            AnalyticMod.SiteInfoItem siteInfo = m_videoAnalyticsManager.GetSiteInfoItemByEngID(engID);
-                            isCountingEnabled = siteInfo.mEnabledFeature[AnalyticMod.SiteSettingItem.kCountingId];
-                            isIntrusionEnabled = siteInfo.mEnabledFeature[AnalyticMod.SiteSettingItem.kIntrusionId];
-                            isLoiteringEnabled = siteInfo.mEnabledFeature[AnalyticMod.SiteSettingItem.kLoiteringId];
-                            isUnattendedEnabled = siteInfo.mEnabledFeature[AnalyticMod.SiteSettingItem.kUnattendedObjId];
+                            com.garrarex.AnalyticMod.SiteInfoItem siteInfo = m_videoAnalyticsManager.GetSiteInfoItemByEngID(engID);
+                            isCountingEnabled = siteInfo.mEnabledFeature[com.garrarex.AnalyticMod.SiteSettingItem.kCountingId];
+                            isIntrusionEnabled = siteInfo.mEnabledFeature[com.garrarex.AnalyticMod.SiteSettingItem.kIntrusionId];
+                            isLoiteringEnabled = siteInfo.mEnabledFeature[com.garrarex.AnalyticMod.SiteSettingItem.kLoiteringId];
+                            isUnattendedEnabled = siteInfo.mEnabledFeature[com.garrarex.AnalyticMod.SiteSettingItem.kUnattendedObjId];
                         }
                         toolStripMenuItemLiveShowPeopleCountingLine.Visible = false;
                         toolStripMenuItemLiveSetupPeopleCountingLine.Visible = isCountingEnabled;
@@ -424,13 +424,13 @@ namespace VV
                         {
                             siteVideoQualityToolStripMenuItem.Visible = true;
                             toolStripMenuItemLiveVideoRatio.Visible = true;
-                            if (selectedSite.DisplayVRatio == DisplayVideoRatio.DisplayVideoRatio_Auto)
+                            if (selectedSite.DisplayVRatio == DisplayVideoRatio.Auto)
                             {
                                 toolStripMenuItemVideoRatioAuto.Checked = true;
                                 toolStripMenuItemVideoRatio16To9.Checked = false;
                                 toolStripMenuItemVideoRatio4To3.Checked = false;
                             }
-                            else if (selectedSite.DisplayVRatio == DisplayVideoRatio.DisplayVideoRatio_16To9)
+                            else if (selectedSite.DisplayVRatio == DisplayVideoRatio.R16To9)
                             {
                                 toolStripMenuItemVideoRatioAuto.Checked = false;
                                 toolStripMenuItemVideoRatio16To9.Checked = true;
@@ -595,7 +595,7 @@ namespace VV
                 {
                     string siteID = "";
                     int camIndex = 0;
-                    m_liveConnectionManager.GetSiteIDAndCamIDFromSDK(sdkIndex, out siteID, out camIndex);
+                    m_liveConnectionManager.GetSiteIDAndCamIDFromSDK(sdkIndex, ref siteID, ref camIndex);
                     TxerTypes txerType = m_siteTreeViewManager.GetTxerTypeBySiteID(siteID);
                     // For these two transmitter types the click point is sent as fractions of the
                     // frame size. A click at x = 160 in a 640 wide frame gives 0.25.
@@ -610,7 +610,7 @@ namespace VV
                         double tiltRatio = 0;
                         double zoomRatioX = 0;
                         double zoomRatioY = 0;
-                        m_liveConnectionManager.ConvertCamPixelIntoRatio(sdkIndex, x, y, out panRatio, out tiltRatio, out zoomRatioX, out zoomRatioY);
+                        m_liveConnectionManager.ConvertCamPixelIntoRatio(sdkIndex, x, y, ref panRatio, ref tiltRatio, ref zoomRatioX, ref zoomRatioY);
                         DigitalZoomNext(sureSIGHTWindowType.Live, sdkIndex, zoomRatioX, zoomRatioY, panRatio, tiltRatio, true, true);
                     }
                 }
@@ -631,7 +631,7 @@ namespace VV
                             {
                                 //clicked on spot window, back to base window
                                 m_liveVideoViewManager.SetBaseVideoView(currentVideoView);
-                                VideoView newVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.Style_0);
+                                VideoView newVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.view1x1);
                                 newVideoView.VideoPanels[0].SDKIndex = sdkIndex;
                                 m_liveVideoViewManager.DrawVideoView(m_liveConnectionManager.SetVideoViewSiteIDAndCamIndexBasedOnSDK(newVideoView));
                             }
@@ -671,10 +671,10 @@ namespace VV
                 {
                     // Outside spot layouts, double-click toggles between the current layout and a
                     // single tile. From a single tile it returns to the stored base layout.
-                    if (currentVideoView.Style != VideoViewStyles.Style.Style_0)
+                    if (currentVideoView.Style != VideoViewStyles.Style.view1x1)
                     {
                         m_liveVideoViewManager.SetBaseVideoView(currentVideoView);
-                        VideoView newVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.Style_0);
+                        VideoView newVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.view1x1);
                         newVideoView.VideoPanels[0].SDKIndex = sdkIndex;
                         m_liveVideoViewManager.DrawVideoView(m_liveConnectionManager.SetVideoViewSiteIDAndCamIndexBasedOnSDK(newVideoView));
                     }

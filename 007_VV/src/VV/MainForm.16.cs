@@ -419,6 +419,15 @@ namespace VV
 
         private void systemSiteManagementToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            ShowSiteManagementForm(0);
+        }
+
+        /// <summary>
+        /// Opens the site management form on the given page: 0 lists the sites,
+        /// SITE_MANAGEMENT_SUREREC_PAGE the sureREC recorders.
+        /// </summary>
+        private void ShowSiteManagementForm(int selectedPage)
+        {
             // Holds only the IDs of connected sites, each mapped to true. A site that is not
             // connected has no entry.
             Hashtable connectedStatusHashtable = new Hashtable();
@@ -437,7 +446,7 @@ namespace VV
             
             // The form is kept in a field while it is open so that EditOnvifSiteBySiteID can call
             // Init on it after an edit; the field is set to null once the form is disposed.
-            using (this.m_siteManagementForm = new SiteManagementForm(this.m_ic, this.m_siteManagementAxGarraRex_VMS_PLAYBACK, this.m_garraRexOnvifSdk, connectedStatusHashtable, this.m_siteTreeViewManager, this.m_nxrSettingsManager, 0, this.m_maxNumOfOnvifSiteAllowed, this.m_isShowAddingOnvifSiteHelpAgain, this.m_nXRUpdateManager, this.m_slinkManager))
+            using (this.m_siteManagementForm = new SiteManagementForm(this.m_ic, this.m_siteManagementAxGarraRex_VMS_PLAYBACK, this.m_garraRexOnvifSdk, connectedStatusHashtable, this.m_siteTreeViewManager, this.m_nxrSettingsManager, selectedPage, this.m_maxNumOfOnvifSiteAllowed, this.m_isShowAddingOnvifSiteHelpAgain, this.m_nXRUpdateManager, this.m_slinkManager))
             {
                 m_siteManagementForm.SetPreviewImageDictionary(m_camImageManager.DefaultImageDictionary, m_camImageManager.SiteCamImageDictionary);
                 m_siteManagementForm.OnSiteToBeDeletedEvent += new SiteManagementForm.SiteToBeDeletedEvent(frm_OnSiteToBeDeletedEvent);
@@ -515,7 +524,7 @@ namespace VV
                 if (MessageBox.Show(LangTranslator.Translate("Delete") + " " + siteObj.Name + " " + LangTranslator.Translate("will stop it from doing Flow Analysis, are you sure?"), LangTranslator.Translate("Delete"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             #endregion
 
-            m_ic.LogUserOperation(UserOperation.DeleteSite, siteObj.Name);
+            m_ic.LogUserOperation(UserOperation.DelSite, siteObj.Name);
 
             // A connected site is not deleted at once. It is disconnected from the live, event and
             // dialback managers and its ID is queued, so the delete can happen after the
@@ -609,7 +618,7 @@ namespace VV
                 {
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
-                        m_ic.LogUserOperation(UserOperation.EditedSite, frm.OnvifSiteItem.SiteObj.Name);
+                        m_ic.LogUserOperation(UserOperation.UpdateSite, frm.OnvifSiteItem.SiteObj.Name);
                         m_ic.UpdateSite(frm.OnvifSiteItem.SiteObj);
 
                         GetLiveTreeViewFromDatabase();
@@ -695,7 +704,7 @@ namespace VV
                         }
 
                         //to group, vv/vg
-                        if (draggedNode != targetNode && m_siteTreeViewManager.IsVideoViewGroupNode(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.liveViewListTreeView, targetGroupID)
+                        if (draggedNode != targetNode && m_siteTreeViewManager.IsVideoViewGroupNode(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews, targetGroupID)
                             && Convert.ToInt32(m_siteTreeViewManager.GetParentVideoViewGroupID((SiteTreeViewManager.RootViewListTreeViewType)(int)draggedNode.Tag, draggedViewID)) != Convert.ToInt32(targetGroupID)
                             && Convert.ToInt32(m_siteTreeViewManager.GetParentVideoViewGroupID((SiteTreeViewManager.RootViewListTreeViewType)(int)draggedNode.Tag, targetGroupID)) != Convert.ToInt32(draggedViewID))
                         {
@@ -726,18 +735,18 @@ namespace VV
                     SiteTreeViewManager.SiteNodes draggedDKeyValuePair = m_siteTreeViewManager.GetDraggedSiteNode(draggedNode);
                     TreeNode targetNode = liveSiteSelectionTreeViewTreeView.GetNodeAt(liveSiteSelectionTreeViewTreeView.PointToClient(new Point(e.X, e.Y)));
 
-                    if (draggedDKeyValuePair.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Site)
+                    if (draggedDKeyValuePair.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Sites)
                     {
                         SiteObj sobj = m_siteTreeViewManager.GetSiteObjectBySiteID(draggedDKeyValuePair.id.ToString());
 
-                        if (sobj.siteType == SiteType.sureRec)
+                        if (sobj.siteType == SiteType.sureREC)
                         {
                             MessageBox.Show(LangTranslator.Translate("Cannot edit sureREC site/Group"), LangTranslator.Translate("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
                     }
                     //to group
-                    if (draggedDKeyValuePair != null && targetNode != null && draggedDKeyValuePair.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Site && targetNode.Level == 0)
+                    if (draggedDKeyValuePair != null && targetNode != null && draggedDKeyValuePair.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Sites && targetNode.Level == 0)
                     {
                         if (!m_siteTreeViewManager.GetIsSureRECSiteOrGroup((int)targetNode.Tag))
                         {

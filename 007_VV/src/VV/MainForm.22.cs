@@ -10,6 +10,7 @@ using System.Drawing;
 using FenriNia;
 using VV.Playback;
 using CommonClass;
+using TORTEVIO;
 
 namespace VV
 {
@@ -540,7 +541,6 @@ namespace VV
                     m_maxNumOfCamAllowedInLiveViewBasedOnLicense = 36;
                 }
             }
-            m_isSureSightBusinessExpired = false;
             m_maxNumOfCamAllowedInLiveViewBasedOnLicense = 36;
 
             LoadOnvifLicenseSettings();
@@ -781,10 +781,8 @@ namespace VV
                             m_maxNumOfCamAllowedInLiveViewBasedOnLicense = 36;
                         }
                     }
-                    m_isSureSightBusinessExpired = false;
                     m_maxNumOfCamAllowedInLiveViewBasedOnLicense = 36;
                 }
-                m_isSureSightBusinessExpired = false;
                 m_maxNumOfCamAllowedInLiveViewBasedOnLicense = 36;
 
                 // The ONVIF limit is only reloaded when the caller asks for it. The analytic

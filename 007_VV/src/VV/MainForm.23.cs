@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using AudioCtrl;
 using FootageExtractionCtrl;
 using IC;
-using InputChecking;
 using Microsoft.Win32;
 using PopUpPanelCtrlEx;
 using RemoteController;
@@ -28,6 +27,7 @@ using RenroVex;
 using LorreVex;
 using VV.PTZ;
 using CommonClass;
+using LangTranslationLib;
 
 namespace VV
 {
@@ -105,7 +105,7 @@ namespace VV
 
             switch (viewType)
             {
-                case SiteTreeViewManager.RootViewListTreeViewType.OpenViewList_LiveViewGroup:
+                case SiteTreeViewManager.RootViewListTreeViewType.GroupViews:
                     break;
                 default:
                     return;
@@ -606,7 +606,7 @@ namespace VV
 
                 if (livePTZEnableToolStripMenuItem.Checked)
                 {
-                    m_ic.LogUserOperation(UserOperation.DigPTZEnable);
+                    m_ic.LogUserOperation(UserOperation.PTZ);
                 }
             }
             else if (m_selectedSDKInfo.selectedSDKType == SDKType.Event)
@@ -628,7 +628,7 @@ namespace VV
 
                 if (eventPTZEnableToolStripMenuItem.Checked)
                 {
-                    m_ic.LogUserOperation(UserOperation.DigPTZEnable);
+                    m_ic.LogUserOperation(UserOperation.PTZ);
                 }
             }
         }
@@ -654,7 +654,7 @@ namespace VV
 
             if (eventPTZEnableToolStripMenuItem.Checked)
             {
-                m_ic.LogUserOperation(UserOperation.DigPTZEnable);
+                m_ic.LogUserOperation(UserOperation.PTZ);
             }
 
             // For ONVIF tiles, the PTZ panel is shown with the site type, so the panel can match

@@ -12,11 +12,6 @@ using RemoteController;
 using IC;
 using LangTranslationLib;
 using CommonClass;
-using VV.Common.BO;
-using VV.Objs;
-using VV.Core;
-using VV.Common.Objs;
-using VV.UIAdapters;
 using System.Drawing;
 
 namespace VV
@@ -25,86 +20,45 @@ namespace VV
     {
         #region GUI Controls
 
-        private DbTreeView liveViewListTreeView;
-        private ListView connectionStatusListView;
-
-        private DbTreeView liveSiteSelectionTreeViewTreeView;
-
         /// <summary>
         /// Image list of the liveViewListTreeView.
         /// </summary>
-        private ImageList liveViewImageList;
 
         /// <summary>
         /// Image list of the liveSiteSelectionTreeViewTreeView.
         /// </summary>
-        private ImageList siteSelectionImageList;
 
         /// <summary>
         /// MenuItem for clearing event in connection status list.
         /// </summary>
-        private ToolStripMenuItem connectionStatusClearEventToolStripMenuItem;
-
-        private ImageList armDisarmAndSecuritySwitchImageList;
 
         /// <summary>
         /// Starts or stops the patrol schedule
         /// </summary>
-        private ToolStripButton patrolScheduleEableToolStripBtn;
 
-        private ToolStripMenuItem showLiveOnScreenHistoryToolStripMenuItem;
-
-        private ToolStripMenuItem showEventOnScreenHistoryToolStripMenuItem;
         #endregion
 
         #region Fields
         /// <summary>
         /// information client in charge of TCP communication with server
         /// </summary>
-        private VVInfoClient m_ic;
-
-        private PlaybackViewManager m_playbackViewManager;
-
-        private ConnectionManager m_liveConnectionManager;
-        private ConnectionManager m_eventConnectionManager;
-        private ConnectionStatusManager m_connectionStatusManager;
-        private SiteTreeViewManager m_siteTreeViewManager;
-        private SelectedSDKInfo m_selectedSDKInfo;
-        private GlobalConnectionManager m_globalConnectionManager;
-
-        private DatabaseUserControlRights m_databaseUserControlRights;
-        private SiteUserControlRights m_siteUserControlRights;
 
         /// <summary>
         /// Used to maintain the whole patrol schedule
         /// </summary>
-        private PatrolSchedule m_patrolSchedule;
-
-        private OnScreenHistoryForm m_onScreenLiveHistoryForm;
-        private OnScreenHistoryForm m_onScreenPlaybackHistoryForm;
-
-        private NXRSettingsManager m_nxrSettingsManager;
-        private NXRUpdateManager m_nXRUpdateManager;
-
-        private AxObneTro.AxGarraRex_VMS_PLAYBACK m_siteManagementAxGarraRex_VMS_PLAYBACK;
 
         private GarraRex.Objects.SiteObj m_tempSiteObj = null;
 
         private Int32 m_currentOpeningSettingPageSiteID = -1;
         private bool m_isShowInPlaybackViewRequired = false;
-        private string m_codePageSelected;
-        private string m_groupID;
-
 
         /// <summary>
         /// If remote communication use JRE, then remote site setting must also use JRE
         /// </summary>
-        private bool m_isEnabledUseJavaRuntime = false;
 
         /// <summary>
         ///  This object is responsible to resolve the IP address and available port from UDP request 
         /// </summary>
-        private SlinkManager m_slinkManager;
         #endregion
 
         #region User interface actions
@@ -147,11 +101,11 @@ namespace VV
                                 // site, once for each confirmed change.
                                 if (frm.GetIsEnable())
                                 {
-                                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.SETTINGS_SITE_ARMED, siteName, m_connectionStatusManager.SelectedSiteID);
+                                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.SoftwareArmDisarmArmed, siteName, m_connectionStatusManager.SelectedSiteID);
                                 }
                                 else
                                 {
-                                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.SETTINGS_SITE_DISARMED, siteName, m_connectionStatusManager.SelectedSiteID);
+                                    m_ic.LogUserOperation(GarraRex.Objects.UserOperation.SoftwareArmDisarmDisarmed, siteName, m_connectionStatusManager.SelectedSiteID);
                                 }
 
                                 m_globalConnectionManager.SetSoftwareArmStatus(m_connectionStatusManager.SelectedSiteID, frm.GetIsEnable());
@@ -487,7 +441,7 @@ namespace VV
 
                     if (siteObj != null)
                     {
-                        m_ic.LogUserOperation(GarraRex.Objects.UserOperation.SETTINGS_SITE_ADVANCE_SETTINGS, siteObj.Name, siteID);
+                        m_ic.LogUserOperation(GarraRex.Objects.UserOperation.OpenSetting, siteObj.Name, siteID);
 
                         // Compro and Comovision sites open through the settings utility or the
                         // browser; GarraRex, ONVIF and TEP sites open in the browser at the site's
@@ -637,7 +591,7 @@ namespace VV
                                 }
                             }
                         }
-                        else if (siteObj.siteType == GarraRex.Objects.SiteType.GarraRex || siteObj.siteType == GarraRex.Objects.SiteType.ONVIF || siteObj.siteType == GarraRex.Objects.SiteType.TEP)
+                        else if (siteObj.siteType == GarraRex.Objects.SiteType.GarraRex || siteObj.siteType == GarraRex.Objects.SiteType.Onvif || siteObj.siteType == GarraRex.Objects.SiteType.TEP)
                         {
                             string phone = siteObj.Phone;
 
@@ -652,8 +606,8 @@ namespace VV
                         }
                         else
                         {
-                            MelveTix.AsyncLogWriter.logMessage(this, "Unknown site type", MelveTix.AsyncLogWriter.DebugFilterTypes.HISTORY,
-                                MelveTix.AsyncLogWriter.DebugFilterLevels.NORMAL);
+                            MelveTix.AsyncLogWriter.logMessage(this, "Unknown site type", MelveTix.AsyncLogWriter.DebugFilterTypes.SiteManagement,
+                                MelveTix.AsyncLogWriter.DebugFilterLevels.Level3_Informational);
                         }
                     }
                 }
@@ -967,7 +921,7 @@ namespace VV
                             // tree shows the saved values.
                             if (frm.ShowDialog() == DialogResult.OK)
                             {
-                                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.SETTINGS_SITE_EDIT_SITE, frm.GarraRexSitItem.SiteObj.Name);
+                                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.UpdateSite, frm.GarraRexSitItem.SiteObj.Name);
 
                                 m_ic.UpdateSite(frm.GarraRexSitItem.SiteObj);
 

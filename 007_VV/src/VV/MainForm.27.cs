@@ -7,43 +7,24 @@ using System.IO;
 using System.Windows.Forms;
 using GarraRex.Objects;
 using IC;
-using SDKContainer;
+using static VV.SDKContainer;
 using VideoViewXml;
-using VideoViewConnectionManager;
-using CameraPanelManager;
-using VV.SlinkCtrl;
 using CommonClass;
 using ExpandablePanel;
-using TESiteManagement;
 using EventStatusCtrl;
-using GarraRexUDP;
 using QuariRo;
-using VV.COMMEVENT;
-using SiteMatrix;
 using WelroNo;
 using LangTranslationLib;
-using EnvironmentManagerLibrary;
 using VV.PatrolScheduler;
-using VV.Controller.SDK;
-using VV.TourGuide.Database;
-using VV.Partner;
-using VV.TourGuide.XML;
-using VV.PTZController;
-using VV.Utilities;
 using PTZCtrl;
-using GoogleSearchUserControl;
-using GlobalEventControl;
-using PlaybackMatrix;
 using Survey;
 using RenroVex;
 using MelveTix;
-using VV.MapCreator;
-using VV.Footage;
-using VV.MySiteCapture.Database;
+using VideoQuality = VV.SDKContainer.VideoQuality;
 
 namespace VV
 {
-    public partial class MainForm : RemoteController.RemoteControllerForm, VVPopUpctrl.ITopMostControllable
+    public partial class MainForm : RemoteController.RemoteControllerForm, ITopMostControllable
     {
         /// <summary>
         /// Handle the retrieve playback of requests from remote machine via program arguments
@@ -282,23 +263,23 @@ namespace VV
                     //log the video quality change
                     if (toolstrips[i] == videoQualityLowToolStripMenuItem)
                     {
-                        m_ic.LogUserOperation(UserOperation.MANNUAL_INDIVIDUAL_SITE_VIDEO_QUALITY_CHANGED, LangTranslator.Translate("Low"));
+                        m_ic.LogUserOperation(UserOperation.UpdateVideoQuality, LangTranslator.Translate("Low"));
                     }
                     else if (toolstrips[i] == videoQualityFairToolStripMenuItem)
                     {
-                        m_ic.LogUserOperation(UserOperation.MANNUAL_INDIVIDUAL_SITE_VIDEO_QUALITY_CHANGED, LangTranslator.Translate("Fair"));
+                        m_ic.LogUserOperation(UserOperation.UpdateVideoQuality, LangTranslator.Translate("Fair"));
                     }
                     else if (toolstrips[i] == videoQualityMediumToolStripMenuItem)
                     {
-                        m_ic.LogUserOperation(UserOperation.MANNUAL_INDIVIDUAL_SITE_VIDEO_QUALITY_CHANGED, LangTranslator.Translate("Medium"));
+                        m_ic.LogUserOperation(UserOperation.UpdateVideoQuality, LangTranslator.Translate("Medium"));
                     }
                     else if (toolstrips[i] == videoQualityGoodToolStripMenuItem)
                     {
-                        m_ic.LogUserOperation(UserOperation.MANNUAL_INDIVIDUAL_SITE_VIDEO_QUALITY_CHANGED, LangTranslator.Translate("Good"));
+                        m_ic.LogUserOperation(UserOperation.UpdateVideoQuality, LangTranslator.Translate("Good"));
                     }
                     else if (toolstrips[i] == videoQualityExcellentToolStripMenuItem)
                     {
-                        m_ic.LogUserOperation(UserOperation.MANNUAL_INDIVIDUAL_SITE_VIDEO_QUALITY_CHANGED, LangTranslator.Translate("Excellent"));
+                        m_ic.LogUserOperation(UserOperation.UpdateVideoQuality, LangTranslator.Translate("Excellent"));
                     }
 
                     // The chosen quality goes to live connections, event connections and the
@@ -385,7 +366,7 @@ namespace VV
             try
             {
                 AsyncLogWriter.logMessage(this, "Clear siteMATRIX event, siteID=" + siteID + ",siteMatrixID=" + siteMatrixID);
-                m_ic.LogUserOperation(UserOperation.SITE_MATRIX_CLEAR_SITE_EVENT);
+                m_ic.LogUserOperation(UserOperation.ClearSiteMatrixEvent);
                 m_ic.ClearASiteEventInASiteMatrix(siteMatrixID, siteID);
             }
             catch (Exception ex)
@@ -508,19 +489,19 @@ namespace VV
         {
             if (sender == videoModeFullToolStripMenuItem)
             {
-                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.Full);
+                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1);
             }
             else if (sender == videoModeQuadToolStripMenuItem)
             {
-                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.QUAD);
+                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x2);
             }
             else if (sender == videoModeNineToolStripMenuItem)
             {
-                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.NINE);
+                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3);
             }
             else if (sender == videoModeHexToolStripMenuItem)
             {
-                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.HEXA);
+                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View4x4);
             }
             else if (sender == videoModeAutoToolStripMenuItem)
             {
@@ -528,19 +509,19 @@ namespace VV
             }
             else if (sender == videoMode2x3ToolStripMenuItem)
             {
-                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.TwoByThree);
+                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x3);
             }
             else if (sender == videoMode3x4ToolStripMenuItem)
             {
-                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.ThreeByFour);
+                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x4);
             }
             else if (sender == videoMode5x5ToolStripMenuItem)
             {
-                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.FiveByFive);
+                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View5x5);
             }
             else if (sender == videoMode6x6ToolStripMenuItem)
             {
-                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.SixBySix);
+                m_playbackViewManager.SetVideoView(ViewSelectionCtrl.ViewSelectionCtrl.Views.View6x6);
             }
         }
 
@@ -852,7 +833,7 @@ namespace VV
 
             // A profile cannot be a parent, so adding is allowed only when the selected node is a
             // group or the root.
-            if (m_siteTreeViewManager.IsVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType.Videoviews,
+            if (m_siteTreeViewManager.IsVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType.GroupViews,
                 m_siteTreeViewManager.GetVideoViewID(liveViewListTreeView.SelectedNode.Tag)))
             {
                 MessageBox.Show(LangTranslator.Translate("Cannot add on a connection profile."), LangTranslator.Translate("Error"),

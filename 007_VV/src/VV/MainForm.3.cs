@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using MelveTix;
 using CalroZa;
+using TORTEVIO;
 
 namespace VV {
     public partial class MainForm : RemoteController.RemoteControllerForm, ITopMostControllable {
@@ -109,6 +110,8 @@ namespace VV {
         private List<int> m_newSiteIdList = new List<int>();
         private Panel m_liveFaceBottomPanel = new Panel();
         private Panel m_playbackFaceBottomPanel = new Panel();
+        private List<VV.Face.LiveFacePanelManager> m_liveFacePanelManagerList = new List<VV.Face.LiveFacePanelManager>();
+        private List<VV.Face.PlaybackFacePanelManager> m_playbackFacePanelManagerList = new List<VV.Face.PlaybackFacePanelManager>();
         private System.Windows.Forms.Timer m_watchDogTimer = new System.Windows.Forms.Timer();
         private System.Windows.Forms.Timer m_updateLastVideoViewTimer = new System.Windows.Forms.Timer();
         private bool m_isNormalCloseApplication = true;
@@ -710,7 +713,7 @@ namespace VV {
                     m_saveVideoViewBtn.Text = "";
                     m_saveVideoViewBtn.Cursor = Cursors.Hand;
                     m_saveVideoViewBtn.Margin = new Padding(0, 0, 15, 0);
-                    m_saveVideoViewBtn.BackgroundImage = EnvironmentManager.ConvertToDim(VV.Properties.Resources.save_48x48);
+                    m_saveVideoViewBtn.BackgroundImage = CalroZa.EnvironmentManager.ConvertToDim(VV.Properties.Resources.save_48x48);
                     m_saveVideoViewBtn.BackgroundImageLayout = ImageLayout.Zoom;
                     m_saveVideoViewBtn.FlatStyle = FlatStyle.Flat;
                     m_saveVideoViewBtn.FlatAppearance.MouseOverBackColor = Color.FromArgb(255, 255, 192);
@@ -777,6 +780,10 @@ namespace VV {
 
                     m_eventAssociatedCamManager = new EventAssociatedCamManager(m_ic, m_eventVideoViewManager, m_eventConnectionManager);
                     m_eventAssociatedCamManager.OnEventAssociatedCamChangedEvent += m_eventAssociatedCamManager_OnEventAssociatedCamChangedEvent;
+
+                    // The live, event and dial-back managers, the video views, the site tree and
+                    // the playback view all exist from here on.
+                    JoinManagers();
 
                     // global events
                     globalEventIndicatorCtrl.Init(Global.MAX_NUM_OF_SENSOR, 4, 2);

@@ -9,6 +9,7 @@ using System.Xml.Serialization;
 using AxObneTro;
 using GarraRex.Objects;
 using System.Drawing;
+using TORTEVIO;
 
 namespace VV
 {
@@ -164,7 +165,7 @@ namespace VV
             m_preRecordedAudioFileName = new string[5];
             m_preRecordedAudioFilePath = new string[5];
 
-            m_defaultLiveVideoView = VideoViewXml.VideoViewStyles.Style.FourByFour;
+            m_defaultLiveVideoView = VideoViewXml.VideoViewStyles.Style.view4x4;
             // Temporary files default to the current user's desktop folder.
             m_defaultTempPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 
@@ -176,6 +177,19 @@ namespace VV
             m_siteVideoQualityManager = new SiteVideoQualityManager();
 
             m_quariRoForm = new QuariRoForm();
+
+            // The status buttons take their pictures by index from these copies of the two image
+            // lists, so each picture is made once rather than on every status change.
+            m_recordingStatusImageList = new List<Image>();
+            for (int i = 0; i < recordingStatusImageList.Images.Count; i++)
+            {
+                m_recordingStatusImageList.Add(recordingStatusImageList.Images[i]);
+            }
+            m_armDisarmAndSecuritySwitchImageList = new List<Image>();
+            for (int i = 0; i < armDisarmAndSecuritySwitchImageList.Images.Count; i++)
+            {
+                m_armDisarmAndSecuritySwitchImageList.Add(armDisarmAndSecuritySwitchImageList.Images[i]);
+            }
         }
     }
 }

@@ -13,42 +13,30 @@ using System.Windows.Forms;
 using GarraRex.Objects;
 
 using AudioCtrl;
-using SDS;
 using SiteManagementCtrl;
 using CommonClass;
 using PlaybackCtrl;
 using PlaybackCtrl2;
-using LiveTreeViewManager;
-using ConnectionManager;
-using TrackBarControlWithStepCtrl;
+using static VV.ConnectionManager;
 using PopUpPanelCtrlEx;
-using ManualRecordingManager;
 using EventStatusCtrl;
 using ProjectGlobal;
 
-using ToolTipWithDayAndNightImagesCtrl;
 using LangTranslationLib;
 using MelveTix;
 
-using TooltipWithSmallIconCtrl;
 using ExpandablePanel;
 
 using System.Diagnostics;
 
 using SS;
-using IO;
 
-using VV.Tips;
-using GlobalConfirmDialog;
 
 using WelroNo;
-using VVCSV;
 
 
-using GarraRexControlGlobal;
-using VQS;
 using Process = System.Diagnostics.Process;
-using RestartMgr;
+using LangTranslator = LangTranslationLib.LangTranslator;
 
 namespace VV
 {
@@ -600,7 +588,7 @@ namespace VV
                             {
                                 for (int i = 0; i < videoViewNodes.Length; i++)
                                 {
-                                    if (videoViewNodes[i].type == VideoViewNodeType.LastVideoView)
+                                    if (videoViewNodes[i].type == VideoViewNodeType.Last)
                                     {
                                         m_lastLastVideoViewIdx = Convert.ToInt32(videoViewNodes[i].ID);
                                         break;
@@ -612,7 +600,7 @@ namespace VV
 
                     if (m_lastLastVideoViewIdx != -1)
                     {
-                        if (m_siteTreeViewManager.IsLastVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType.LiveView, m_lastLastVideoViewIdx.ToString()))
+                        if (m_siteTreeViewManager.IsLastVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType.GroupViews, m_lastLastVideoViewIdx.ToString()))
                         {
                             if (!m_isLoginUserChanged)
                             {
@@ -623,7 +611,7 @@ namespace VV
                                     if (countDownMessageBoxForm.ShowDialog() == DialogResult.OK)
                                     {
                                         isReconnectLastViewingCam = true;
-                                        m_siteTreeViewManager.RequestVideoView(SiteTreeViewManager.RootViewListTreeViewType.LiveView, m_lastLastVideoViewIdx.ToString());
+                                        m_siteTreeViewManager.RequestVideoView(SiteTreeViewManager.RootViewListTreeViewType.GroupViews, m_lastLastVideoViewIdx.ToString());
                                     }
                                 }
                             }
@@ -635,9 +623,9 @@ namespace VV
                 // never both request a view.
                 if (m_defaultLiveConnectionProfileId != -1 && !isReconnectLastViewingCam)
                 {
-                    if (m_siteTreeViewManager.IsVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType.LiveView, m_defaultLiveConnectionProfileId.ToString()))
+                    if (m_siteTreeViewManager.IsVideoViewNode(SiteTreeViewManager.RootViewListTreeViewType.GroupViews, m_defaultLiveConnectionProfileId.ToString()))
                     {
-                        m_siteTreeViewManager.RequestVideoView(SiteTreeViewManager.RootViewListTreeViewType.LiveView, m_defaultLiveConnectionProfileId.ToString());
+                        m_siteTreeViewManager.RequestVideoView(SiteTreeViewManager.RootViewListTreeViewType.GroupViews, m_defaultLiveConnectionProfileId.ToString());
                         tabControlLiveSelection.SelectedTab = tabPageConnProfileList;
                     }
                 }
@@ -780,7 +768,7 @@ namespace VV
                             {
                                 for (int i = 0; i < videoViewNode.Length; i++)
                                 {
-                                    if (videoViewNode[i].type == VideoViewNodeType.LastVideoView)
+                                    if (videoViewNode[i].type == VideoViewNodeType.Last)
                                     {
                                         m_lastLastVideoViewIdx = Convert.ToInt32(videoViewNode[i].ID);
                                         m_siteTreeViewManager.UpdateLastVideoView(videoViewNode[i].ID, m_lastLastVideoView);
@@ -799,7 +787,7 @@ namespace VV
                             // stays -1, so the next change searches again.
                             if(!isFound)
                             {
-                                m_siteTreeViewManager.AddLastVideoView(SiteTreeViewManager.RootViewListTreeViewType.LiveView, m_lastLastVideoView);
+                                m_siteTreeViewManager.AddLastVideoView(SiteTreeViewManager.RootViewListTreeViewType.GroupViews, m_lastLastVideoView);
                             }
                         }
                     }
@@ -811,6 +799,13 @@ namespace VV
         {
             ((System.Timers.Timer)sender).Stop();
             CheckLicenseExpiry(true);
+
+            // A Business licence that ran out while the program runs is reported on the GUI
+            // thread, as at login (see ChangeGUIToLogined).
+            if (Global.SoftwareModel == Global.SOFTWARE_MODEL.Business && m_isSureSightBusinessExpired && m_isUserLogined)
+            {
+                BeginInvoke(new MethodInvoker(ShowExpiredSoftwareInfo));
+            }
         }
 
         private void tip_OnCreateSiteMapEvent(object sender)
@@ -871,12 +866,12 @@ namespace VV
 
         private void m_eventConnectionManager_OnNoSiteIsConnectedOrTryToConnectEvent(object sender)
         {
-            m_eventVideoViewManager.DrawVideoView(VideoViewXml.VideoViewCollections.GetVideoView(VideoViewXml.VideoViewStyles.Style.FullScreenStyle));
+            m_eventVideoViewManager.DrawVideoView(VideoViewXml.VideoViewCollections.GetVideoView(VideoViewXml.VideoViewStyles.Style.view1x1));
         }
 
         private void m_eventAssociatedCamManager_OnEventAssociatedCamChangedEvent(bool m_isShowInSpotWindows, VideoViewXml.VideoView newVideoView)
         {
-            if (m_isShowInSpotWindows && m_eventVideoViewManager.GetDisplayStatus() == PopUpPanelEx.DisplayStatus.NotShow)
+            if (m_isShowInSpotWindows && m_eventVideoViewManager.GetDisplayStatus() == PopUpPanelEx.DisplayStatus.MainScreen)
             {
                 m_eventVideoViewManager.ShowPopUpScreen();
             }

@@ -7,7 +7,7 @@ using LangTranslationLib;
 using RemoteController;
 using GarraRex;
 using GarraRex.Objects;
-using SiteCameraIconList;
+using TORTEVIO;
 
 
 namespace VV
@@ -20,7 +20,7 @@ namespace VV
         /// </summary>
         void m_onScreenLiveHistoryForm_OnClearDataEvent(SDKContainer.UnitTypes unitType, int sdkIndex)
         {
-            if (unitType == SDKContainer.UnitTypes.Site)
+            if (unitType == SDKContainer.UnitTypes.Live)
             {
                 m_liveConnectionManager.ClearComPortRunTimeDataHistory(sdkIndex);
             }
@@ -35,7 +35,7 @@ namespace VV
         /// </summary>
         void m_onScreenLiveHistoryForm_OnCutDataEvent(SDKContainer.UnitTypes unitType, int sdkIndex, string cutData)
         {
-            if (unitType == SDKContainer.UnitTypes.Site)
+            if (unitType == SDKContainer.UnitTypes.Live)
             {
                 m_liveConnectionManager.CutComPortRunTimeDataHistory(sdkIndex, cutData);
             }
@@ -126,7 +126,7 @@ namespace VV
         /// </summary>
         void m_globalConnectionManager_OnRecordingInfoChangedEvent(object sender, GlobalConnectionManager.UnitTypes uType, string siteID, int sdkIndex)
         {
-            if (uType == GlobalConnectionManager.UnitTypes.Site)
+            if (uType == GlobalConnectionManager.UnitTypes.Live)
                m_liveConnectionManager.RequestRecordingInfo(sdkIndex);
             else if (uType == GlobalConnectionManager.UnitTypes.Event)
                 m_eventConnectionManager.RequestRecordingInfo(sdkIndex);
@@ -295,12 +295,12 @@ namespace VV
                                 {
                                     // The user operation is logged before the start command is
                                     // sent.
-                                    m_ic.LogUserOperation(UserOperation.StartRecording, siteName, siteID);
+                                    m_ic.LogUserOperation(UserOperation.StartRemoteManualRecording, siteName, siteID);
                                     m_globalConnectionManager.StartRecording(siteID, form.GetSelectedCam());
                                 }
                                 else if (form.GetServerRecordingType() == SDKContainer.ServerRecordingType.ScheduleRecording)
                                 {
-                                    m_ic.LogUserOperation(UserOperation.StartScheduledRecording, siteName, siteID);
+                                    m_ic.LogUserOperation(UserOperation.StartRemoteScheduleRecording, siteName, siteID);
                                     m_globalConnectionManager.StartScheduledRecording(siteID);
                                 }
                             }
@@ -312,7 +312,7 @@ namespace VV
                     else
                         if (this.ShowMessageEx(LangTranslator.Translate("Are you sure to stop recording?"), LangTranslator.Translate("Recording"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            m_ic.LogUserOperation(UserOperation.StopRecording, siteName, siteID);
+                            m_ic.LogUserOperation(UserOperation.StopRemoteManualRecording, siteName, siteID);
                             m_globalConnectionManager.StopRecording(siteID);
                         }
                 }
@@ -324,13 +324,13 @@ namespace VV
                     {
                         if (this.ShowMessageEx(LangTranslator.Translate("System is performing scheduled recording, are you sure to stop recording?"), LangTranslator.Translate("Recording"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            m_ic.LogUserOperation(UserOperation.StopScheduledRecording, siteName, siteID);
+                            m_ic.LogUserOperation(UserOperation.StopRemoteScheduleRecording, siteName, siteID);
                             m_globalConnectionManager.StopScheduledRecording(siteID);
                         }
                     }
                     else if (this.ShowMessageEx(LangTranslator.Translate("System is performing scheduled recording, are you sure to stop recording?"), LangTranslator.Translate("Recording"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        m_ic.LogUserOperation(UserOperation.StopScheduledRecording, siteName, siteID);
+                        m_ic.LogUserOperation(UserOperation.StopRemoteScheduleRecording, siteName, siteID);
                         m_globalConnectionManager.StopScheduledRecording(siteID);
                     }
                 }
@@ -568,7 +568,7 @@ namespace VV
             // The NXR monitor, site check events, analytic indicators and log entry are cleared
             // every time, even if siteIDList is empty or no site passed the rights check.
             m_nxrStatusMonitorForm.ClearEvent();
-            m_ic.LogUserOperation(UserOperation.clearEvent);
+            m_ic.LogUserOperation(UserOperation.ClearAlarm);
             m_ic.ClearSiteCheckEvent("0");
             this.globalEventIndicatorCtrl.SetIsAnalysticEngineEvent(false);
             this.globalEventIndicatorCtrl.clearAllAnalyticEvent();
@@ -833,7 +833,7 @@ namespace VV
                 double camMouseY = 0;
                 // Other sites convert the window pixel into camera coordinates and ratios before
                 // zooming around that point.
-                m_liveConnectionManager.ConvertCamPixelIntoRatio(sdkIndex, (int)x, (int)y, ref posX, ref posY, ref camMouseX, ref camMouseY);
+                m_liveConnectionManager.ConvertCamPixelIntoRatio(sdkIndex, x, y, ref posX, ref posY, ref camMouseX, ref camMouseY);
 
                 if (mouseDelta > 0) //zoom in     
                 {
@@ -862,7 +862,7 @@ namespace VV
                 double posY = 0;
                 double camMouseX = 0;
                 double camMouseY = 0;
-                m_eventConnectionManager.ConvertCamPixelIntoRatio(sdkIndex, (int)x, (int)y, ref posX, ref posY, ref camMouseX, ref camMouseY);
+                m_eventConnectionManager.ConvertCamPixelIntoRatio(sdkIndex, x, y, ref posX, ref posY, ref camMouseX, ref camMouseY);
 
                 if (mouseDelta > 0) //zoom in     
                 {

@@ -9,15 +9,12 @@ using CommonClass;
 using RemoteController;
 using MelveTix;
 using VideoViewXml;
-using GarraRex.RelayRoomSystem;
 using LangTranslationLib;
-using GarraRex.MigrationIni;
 using CalroZa;
-using MonthCalendar;
 using ProjectGlobal;
 using GarraRex.Objects;
-using GarraRex.ES;
 using com.garrarex.AnalyticMod;
+using TORTEVIO;
 
 
 namespace VV
@@ -118,7 +115,7 @@ namespace VV
                     {
                         string siteId = m_liveConnectionManager.GetSiteIDFromSDK(sdkIndex);
                         string siteName = m_siteTreeViewManager.GetSiteName(siteId);
-                        m_ic.LogUserOperation(UserOperation.PTZModeChanged, siteName);
+                        m_ic.LogUserOperation(UserOperation.PTZ, siteName);
                     }
                 }
                                 
@@ -464,11 +461,11 @@ namespace VV
 
                 if (isChecked)
                 {
-                    m_ic.LogUserOperation(UserOperation.Switch_TurnedON, siteName + "," + (index + 1) + "(" + switchName + ")", siteID.ToString());
+                    m_ic.LogUserOperation(UserOperation.SwitchSetToOn, siteName + "," + (index + 1) + "(" + switchName + ")", siteID.ToString());
                 }
                 else
                 {
-                    m_ic.LogUserOperation(UserOperation.Switch_TurnedOFF, siteName + "," + (index + 1) + "(" + switchName + ")", siteID.ToString());
+                    m_ic.LogUserOperation(UserOperation.SwitchSetToOff, siteName + "," + (index + 1) + "(" + switchName + ")", siteID.ToString());
                 }
             }
             catch { }
@@ -526,11 +523,11 @@ namespace VV
 
             if (m_globalEventIndicatorSettingfrm.EnableGlobalAlert)
             {
-                m_ic.LogUserOperation(UserOperation.EventIndicator_Enabled);
+                m_ic.LogUserOperation(UserOperation.EnableEventAlert);
             }
             else
             {
-                m_ic.LogUserOperation(UserOperation.EventIndicator_Disabled);
+                m_ic.LogUserOperation(UserOperation.DisableEventAlert);
             }
 
             SaveSettings();
@@ -546,7 +543,7 @@ namespace VV
 
         private void ShowDebugTools()
         {
-            using (AskDebugPasswordForm auxPasswordForm = new AskDebugPasswordForm())
+            using (SS.AskDebugPasswordForm auxPasswordForm = new SS.AskDebugPasswordForm())
             {
                 // Top-most windows are turned off while the password dialog is open, so they
                 // cannot cover it. They are turned back on whatever the dialog result.
@@ -594,7 +591,7 @@ namespace VV
                 // clears all events on every tick, with confirmation skipped, and nothing shown
                 // here stops it.
                 m_autoClearEventTimer.Interval = 10000;
-                m_autoClearEventTimer.Tick +=new EventHandler(m_autoClearEventTimer_Tick);
+                m_autoClearEventTimer.Tick +=new System.EventHandler(m_autoClearEventTimer_Tick);
             }
             m_isSkipClearEventConfirm = true;
             m_autoClearEventTimer.Start();
@@ -777,11 +774,11 @@ namespace VV
 
             if (enable)
             {
-                m_ic.LogUserOperation(UserOperation.EnablePA);
+                m_ic.LogUserOperation(UserOperation.StartPA);
             }
             else
             {
-                m_ic.LogUserOperation(UserOperation.DisablePA);
+                m_ic.LogUserOperation(UserOperation.StopPA);
             }
 
             if (m_siteMapViewerForm != null)
@@ -847,7 +844,7 @@ namespace VV
                 string videoViewId = m_siteTreeViewManager.GetVideoViewID(nodeTag);
                 // The ROI manager is attached so that saved views keep their ROI zoom windows.
                 currentVideoView.RoiManager = m_roiManager;
-                m_siteTreeViewManager.AddVideoView(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.LiveView, videoViewId, currentVideoView);
+                m_siteTreeViewManager.AddVideoView(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews, videoViewId, currentVideoView);
             }
             else     //No sites in the video view
             {

@@ -9,8 +9,9 @@ using LangTranslationLib;
 using PopUpPanelCtrlEx;
 using ProjectGlobal;
 using RemoteController;
-using SDKContainer;
+using static VV.SDKContainer;
 using System.Xml.XPath;
+using VV.PTZ;
 namespace VV
 {
     public partial class MainForm : RemoteController.RemoteControllerForm, ITopMostControllable
@@ -71,7 +72,8 @@ namespace VV
             // its click handler. That happens before reception starts for the site.
             if (enable && !audioCtrl.GlobalAudioEnabled)
             {
-                toolStripMenuItemAudio.Checked = true;
+                // The click handler toggles the item, so it is cleared first to end up checked.
+                toolStripMenuItemAudio.Checked = false;
                 toolStripMenuItemAudio_Click(this, null);
             }
             m_audioControlManager.SetAudioReceptionStart(siteID, enable);
@@ -86,11 +88,11 @@ namespace VV
             // Every enable or disable is logged as a user operation.
             if (enable)
             {
-              m_ic.LogUserOperation(GarraRex.Objects.UserOperation.ENABLE_RCU_AUDIO_PA_RETURN_OPERATION);
+              m_ic.LogUserOperation(GarraRex.Objects.UserOperation.StartPA);
             }
             else
             {
-                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.DISABLE_RCU_AUDIO_PA_RETURN_OPERATION);
+                m_ic.LogUserOperation(GarraRex.Objects.UserOperation.StopPA);
             }
 
             if (this.m_siteMapViewerForm != null)
@@ -103,7 +105,7 @@ namespace VV
         void audioCtrl_OnSiteIsSelectedEvent(object sender, string siteID, AudioCtrlEx.SiteAudioSettings siteAudioSetting)
         {
             //if the selected site changed
-            this.m_connectionStatusManager.SetSelectedSite(siteID);
+            this.m_connectionStatusManager.SetSelectedSite(siteID, true);
             // The audio state is applied only when the user has the audio group right for the
             // site. Without it, only the selected site and the site map refresh change.
             if (m_siteUserControlRights.GetGroupRight(siteID, GroupRights.Audio))
@@ -118,7 +120,7 @@ namespace VV
                     GlobalConnectionManager.UnitTypes uType = GlobalConnectionManager.UnitTypes.Live;
                     int sdkIndex = 0;
                     this.m_globalConnectionManager.GetSuitableSDK(ref uType, ref sdkIndex, siteID);
-                    audioCtrl.SetAudioSDKInfo(siteID, uType, sdkIndex);
+                    audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrl.AudioCtrlEx.UnitType)uType, sdkIndex);
 
                     m_audioControlManager.SetAudioReceptionStart(siteID, false);
                     this.m_audioControlManager.SetPAStart(siteID, false, (short)siteAudioSetting.selectedPAChannelIndex);                    
@@ -133,7 +135,7 @@ namespace VV
                     GlobalConnectionManager.UnitTypes uType = GlobalConnectionManager.UnitTypes.Live;
                     int sdkIndex = 0;
                     this.m_globalConnectionManager.GetSuitableSDK(ref uType, ref sdkIndex, siteID);
-                    audioCtrl.SetAudioSDKInfo(siteID, uType, sdkIndex);
+                    audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrl.AudioCtrlEx.UnitType)uType, sdkIndex);
 
                     m_audioControlManager.SetAudioReceptionStart(siteID, true);
                     m_audioControlManager.SetAudioReceptionChannel(siteID, siteAudioSetting.selectedAudioChannelIndex);
@@ -153,7 +155,7 @@ namespace VV
                     GlobalConnectionManager.UnitTypes uType = GlobalConnectionManager.UnitTypes.Live;
                     int sdkIndex = 0;
                     this.m_globalConnectionManager.GetSuitableSDK(ref uType, ref sdkIndex, siteID);
-                    audioCtrl.SetAudioSDKInfo(siteID, uType, sdkIndex);
+                    audioCtrl.SetAudioSDKInfo(siteID, (AudioCtrl.AudioCtrlEx.UnitType)uType, sdkIndex);
 
                     this.m_audioControlManager.SetPAStart(siteID, true, (short)siteAudioSetting.selectedPAChannelIndex);
 

@@ -18,51 +18,27 @@ using System.Windows.Forms;
 
 using MelveTix;
 using LanreTia;
-using LanreTia.AlertMgr;
-using LanreTia.OnScreenHistory;
-using LanreTia.Preview;
-using LanreTia.SDK;
-using LanreTia.FileEx;
-using LanreTia.Banner;
 using LanreTia.Modules;
-using LanreTia.Modules.QuickSearch;
 using LanreTia.Modules.SuperContextMenu;
-using GarraRex.AppSettings;
-using GarraRex.BasicDataType;
-using GarraRex.BasicMessages;
-using GarraRex.Controls.SiteCheck;
 using GarraRex.Objects;
-using GarraRex.Playback;
-using GarraRex.UdpClients;
-using GarraRex.Utils.PEX;
-using GarraRex.UdpClients.MonitoringService;
-using GarraRex.UdpClients.Playback;
-using GarraRex.UdpClients.VfdVideoAnalytics;
-using GarraRex.UdpClients.VideoAnalytics;
-using GarraRex.VideoView;
-using GarraRex.VideoView.VideoViewStyles;
 using WelroNo;
 
-using cwABF;
 using CommonClass;
 using PTZCtrl;
 using com.garrarex.AnalyticMod;
 using SS;
 using ProjectGlobal;
-using LanreTia.Modules.PatrolSchedulerHelper;
-using GarraRex.Utils.Monitoring;
-using GarraRex.Controls;
 using RenroVex;
 using GarraRexToolTipWithDayAndNightImagesCtrl;
-using GarraRex.UdpClients.UnattendedObjSensingManagement;
 using System.Windows.Forms.VisualStyles;
 using SiteManagementCtrl;
+using TORTEVIO;
 
 namespace VV
 {
     public partial class MainForm :
         global::RemoteController.RemoteControllerForm,
-        GarraRex.ComponentsMgr.ITopMostControllable
+        ITopMostControllable
     {
         /// <summary>
         /// Seconds to wait between site view change updates.
@@ -842,14 +818,12 @@ namespace VV
         private CommonClass.NXRUpdateManager m_nXRUpdateManager;
         private FormVideoAnalyticsSetup m_formVideoAnalyticsSetup;
         private VV.VideoAnalytics.VideoAnalyticsManager m_videoAnalyticsManager;
-        private VV.VideoAnalytics.PeopleCountingReportManager m_peopleCountingReportManager;
         private VV.VideoComment.VideoCommentHistoryManager m_videoCommentHistoryManager;
         private VV.VideoComment.VideoCommentManager m_videoCommentManager;
         private bool m_isSetOsdIcon;
         private AxLanveLix.AxGarraRexOnvif m_garraRexOnvifSdk;
         private AxObneTro.AxGarraRex_VMS_PLAYBACK m_siteManagementAxGarraRex_VMS_PLAYBACK;
         private AxObneTro.AxGarraRex_VMS_PLAYBACK m_playbackAxGarraRex_VMS;
-        private int m_postBannerDayCounter;
         private bool m_toggleFlashingClearEvent;
         private UpdateSiteACameraImageDel m_updateSiteACameraImageDel;
         private com.garrarex.AnalyticMod.SystemState m_lastAnalyticModuleSystemState;
@@ -891,10 +865,6 @@ namespace VV
         private bool m_isRedialIS;
         private bool m_isNeedToSkipSiteCheckDisconnect;
         private RequestHDDStatusState m_requestHDDStatusState;
-        private GarraRex.Objects.SiteObj m_tempSiteObj;
-        private int m_currentOpeningSettingPageSiteID;
-        private bool m_isShowInPlaybackViewRequired;
-        private bool m_liveSiteSelectionTreeViewTreeViewDoubleClick;
         private System.Diagnostics.Process m_remoteSupportingProcess;
         private SpotSequentialManager m_spotSequentialManager;
         private SpotEventManager m_spotEventManager;
@@ -906,8 +876,8 @@ namespace VV
         /// function writes, or the fields will be read at the wrong offsets.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("kernel32.dll")]
-        private static extern bool GlobalMemoryStatus(ref MEMORYSTATUS lpBuffer);
+        private static extern bool GlobalMemoryStatus(ref CalroZa.EnvironmentManager.MEMORYSTATUS lpBuffer);
         [System.Runtime.InteropServices.DllImport("kernel32.dll")]
-        private static extern bool GlobalMemoryStatus(ref MEMORYSTATUS64 lpBuffer);
+        private static extern bool GlobalMemoryStatus(ref CalroZa.EnvironmentManager.MEMORYSTATUS64 lpBuffer);
     }
 }

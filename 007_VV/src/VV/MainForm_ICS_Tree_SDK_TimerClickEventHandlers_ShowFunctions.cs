@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using LangTranslationLib;
-using SDKContainer;
+using static VV.SDKContainer;
 using MelveTix;
-using GarraRexControlGlobal;
 using VideoViewXml;
 using System.Diagnostics;
 using TalneRo;
@@ -87,7 +86,7 @@ namespace VV
         /// </summary>
         private void SetAuxNameForPTZForm(PTZ.PTZForm ptzfrm, GarraRex.Objects.SiteType siteType)
         {
-            if (m_selectedSDKInfo.selectedSDKType == SDKContainer.SDKType.NONSDK)
+            if (m_selectedSDKInfo.selectedSDKType == SDKType.NONSDK)
             {
                 return;
             }
@@ -779,7 +778,7 @@ namespace VV
                     if (dialbackSettingForm.ShowDialog(this) == DialogResult.OK)
                     {
                         // The start is logged with the chosen port before standby starts.
-                        m_ic.LogUserOperation(GarraRex.Objects.UserOperation.StartDialBackStandby, dialbackSettingForm.DialBackPort.ToString());
+                        m_ic.LogUserOperation(GarraRex.Objects.UserOperation.StandbyActive, dialbackSettingForm.DialBackPort.ToString());
                         this.m_dialbackStandbyPort = dialbackSettingForm.DialBackPort;
                         StartDialbackStandby(true);
                         this.m_isDialbackEnabled = true;

@@ -17,7 +17,11 @@ namespace GarraRex.Objects
         // the kinds CommonClass.SiteTreeViewManager tells from a site's type and serial prefix
         TxerVTC, TxerCloud, TxerPanasonic,
         // the server types of a recorder's cameras that CommonClass.NXRSettingsManager reads and writes as numbers
-        TXERTYPES_MC2000_CH2, TXERTYPES_MC2000_CH4, TXERTYPES_GER, TXERTYPES_GER_SD, TXERTYPES_X100, TXERTYPES_DNR
+        TXERTYPES_MC2000_CH2, TXERTYPES_MC2000_CH4, TXERTYPES_GER, TXERTYPES_GER_SD, TXERTYPES_X100, TXERTYPES_DNR,
+        //the models the viewer's main form tests for and no site here is given
+        OEMTVTH5MB, GarraRexD1MB, NVR300, svtl, svtrc, OVT, OVTS, NVT, NVT_S, SourcePortShare, VideoNetMonitoringCenter,
+        TXER_MPEG4, TXER_7, SmallDigitalVideoRecorders, HybridRecorders, Hikvision, HTTP, GarraRex_DigEnc, GarraRex_DVR,
+        EyeCloudMonitoringCenter, DigitalVideoRecordersWithTouchScreenMonitor, DigitalVideoRecorders, Dahua
     }
 
     // For Center Site Connection 
