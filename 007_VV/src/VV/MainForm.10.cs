@@ -347,16 +347,16 @@ namespace VV
 
         private void m_eventVideoViewManager_OnOsdIconLeftClickEvent(object sender, Int32 sdkIndex, Int16 camIndex, Int16 iconIndex)
         {
-            if (iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.Event_Close)
+            if (iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.digitalPtzZoomIn32x32)
             {
                 this.ShowPTZIcon(MainForm.sureSIGHTWindowType.Event, sdkIndex, false);
             }
-            else if (iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.Digital_PTZ_Reset)
+            else if (iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.digitalPtzRestore32x32)
             {
                 this.DigitalZoomRestore(MainForm.sureSIGHTWindowType.Event, sdkIndex);
                 this.ShowPTZIcon(MainForm.sureSIGHTWindowType.Event, sdkIndex, true);
             }
-            else if (iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.Digital_PTZ_PTZ || iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.Digital_PTZ_ZoomExit)
+            else if (iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.ptz32x32_enabled || iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.ptz32x32)
             {
                 Int16 digitalZoom = m_eventConnectionManager.GetDigitalZoom(sdkIndex);
                 // PTZ control can be toggled only when the view is at the zoom-level-0 preset.
@@ -394,16 +394,16 @@ namespace VV
                     }
                 }
             }
-            else if (iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.Event_Mouse_Over ||
-                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.Event_Mouse_Out ||
-                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.Event_Generic_Mouse_Over ||
-                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.Event_Generic_Mouse_Out ||
-                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.Event_Fence_Mouse_Over ||
-                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.Event_Fence_Mouse_Out ||
-                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.Event_Fire_Mouse_Over ||
-                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.Event_Fire_Mouse_Out ||
-                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.Event_FenceLine ||
-                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.Event_Loitering)
+            else if (iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.alarmTriggered32x32 ||
+                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.alarmTriggering32x32 ||
+                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.motionTriggered32x32 ||
+                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.motionTriggering32x32 ||
+                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.vlTriggered32x32 ||
+                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.vlTriggering32x32 ||
+                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.analyticTriggered32x32 ||
+                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.analyticTriggering32x32 ||
+                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.globalTriggering32x32 ||
+                    iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.globalTriggered32x32)
             {
                 FenriNia.FenriNia.EventMatrix[][] eventMatrix = m_eventConnectionManager.GetEventMatrix(sdkIndex);
                 String siteID = m_eventConnectionManager.GetSiteIDFromSDK(sdkIndex);
@@ -447,14 +447,14 @@ namespace VV
                 m_eventVideoViewManager.IsAllowClearEvent(sdkIndex, (m_siteUserControlRights.GetGroupRight(siteID, SDKContainer.GroupRights.EventCtrl) & !noTVT), m_siteUserControlRights.GetGroupRight(siteID, SDKContainer.GroupRights.EventCtrl));
                 m_eventVideoViewManager.OsdIconMouseMove((SDKContainer.GarraRexOnScreenIcon)iconIndex, sdkIndex);
             }
-            else if (iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.VideoAnalytic_TriggerInstantRecord ||
-                     iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.VideoAnalytic_TriggerManualRecord ||
-                     iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.VideoAnalytic_TriggerReactiveRecord ||
-                     iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.VideoAnalytic_TriggerAlarmAuto ||
-                     iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.VideoAnalytic_TriggerAlarm ||
-                     iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.VideoAnalytic_TriggerSnapshot ||
-                     iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.VideoAnalytic_TriggerSwitch ||
-                     iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.VideoAnalytic_TriggerUPnPPortForwarding)
+            else if (iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.recOn32x32 ||
+                     iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.recOff32x32 ||
+                     iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.recOnSc32x32 ||
+                     iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.recOffSc32x32 ||
+                     iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.sureRecOn32x32 ||
+                     iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.sureRecOff32x32 ||
+                     iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.sdRecOn32x32 ||
+                     iconIndex == (Int16)SDKContainer.GarraRexOnScreenIcon.sdRecOff32x32)
             {
                 String siteID = m_eventConnectionManager.GetSiteIDFromSDK(sdkIndex);
                 this.GetRecordingInfoDisplay(siteID);

@@ -65,7 +65,7 @@ namespace VV
         {
 			SiteObj siteObj = m_siteTreeViewManager.GetSiteObjectBySiteID(siteId);
 
-			int dvrNumber = 0;
+			short dvrNumber = 0;
 
             m_globalConnectionManager.RequestRemoteLogForTvtN9000(siteId, logType, dvrNumber, eventLogPath, startDateTime, endDateTime);
         }

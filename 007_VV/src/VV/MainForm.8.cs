@@ -53,7 +53,7 @@ namespace VV
         {
             // UnZoom also disconnects every extra connection that was opened for this camera's ROI
             // zoom windows. Otherwise those streams would stay open after the zoom is removed.
-            if (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.UnZoom)
+            if (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.digitalPtzZoomIn32x32)
             {
                 ShowPTZIcon(sureSIGHTWindowType.Live, sdkIndex, false);
 
@@ -72,7 +72,7 @@ namespace VV
                 }
                 return;
             }
-            else if(iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.PTZControl)
+            else if(iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.digitalPtzRestore32x32)
             {
                 // Pressing the PTZ control icon first drops any digital zoom, so the PTZ icon
                 // appears over the unzoomed image.
@@ -82,7 +82,7 @@ namespace VV
             }
 
             //PTZ Control
-            if((iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.PTZEnable) || (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.PTZDisabled))
+            if((iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.ptz32x32_enabled) || (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.ptz32x32))
             {
                 short zoomLevel = m_liveConnectionManager.GetDigitalZoom(sdkIndex);
                 // PTZ mode can only be toggled while the view is at the first preset zoom level.
@@ -122,16 +122,16 @@ namespace VV
                 return;
             }
 
-            if ((iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.EventStatus) ||
-                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.e_SpeedIconGadget) ||
-                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.Camera) ||
-                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.SiteCamera) ||
-                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.SB1) ||
-                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.SB2) ||
-                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.View) ||
-                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.CameraName) ||
-                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.CameraNumber) ||
-                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.SiteAndCameraNumber) )
+            if ((iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.alarmTriggered32x32) ||
+                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.alarmTriggering32x32) ||
+                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.motionTriggered32x32) ||
+                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.motionTriggering32x32) ||
+                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.vlTriggered32x32) ||
+                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.vlTriggering32x32) ||
+                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.analyticTriggered32x32) ||
+                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.analyticTriggering32x32) ||
+                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.globalTriggering32x32) ||
+                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.globalTriggered32x32) )
             {
                 // Any of these icons refreshes the event status shown for the window. The analytic
                 // matrix and feature flags stay null when video analytics is absent or the site
@@ -178,14 +178,14 @@ namespace VV
 
                 return;
             }
-            if((iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.SiteName) ||
-                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.Date) ||
-                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.Time) ||
-                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.Fps) ||
-                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.CameraInfo) ||
-                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.RecordInfo) ||
-                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.RecordingInfoSite) ||
-                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.RecordingInfoCamera) )
+            if((iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.recOn32x32) ||
+                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.recOff32x32) ||
+                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.recOnSc32x32) ||
+                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.recOffSc32x32) ||
+                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.sureRecOn32x32) ||
+                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.sureRecOff32x32) ||
+                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.sdRecOn32x32) ||
+                (iconIndex == (short)SDKContainer.GarraRexOnScreenIcon.sdRecOff32x32) )
             {
                 string siteID = m_liveConnectionManager.GetSiteIDFromSDK(sdkIndex);
                 GetRecordingInfoDisplay(siteID);

@@ -1597,24 +1597,17 @@ namespace VV
 
         #region Site map viewer
 
-        private void m_siteMapViewerForm_OnGetSiteEventMatrix(object sender, string siteID)
+        private void m_siteMapViewerForm_OnGetSiteEventMatrix(object sender, string siteID, out FenriNia.FenriNia.EventMatrix[][] eventMatrix)
         {
-            m_siteMapViewerForm.SetSiteEventMatrix(m_globalConnectionManager.GetEventMatrix(siteID), siteID);
+            eventMatrix = m_globalConnectionManager.GetEventMatrix(siteID);
         }
 
         /// <summary>
-        /// Which cameras of the site have PTZ.
+        /// Whether the map's camera (numbered from 1, as GetIsPTZCamera takes it) has PTZ.
         /// </summary>
-        private void m_siteMapViewerForm_OnGetPTZCameraList(object sender, string siteID, ref bool[] isPTZCamera)
+        private void m_siteMapViewerForm_OnGetPTZCameraList(object sender, int siteID, int cameraID, ref bool isPTZ)
         {
-            int numOfCam = m_siteTreeViewManager.GetNumOfCameraForSiteNode(siteID);
-            isPTZCamera = new bool[Math.Max(0, numOfCam)];
-            for (int i = 0; i < isPTZCamera.Length; i++)
-            {
-                bool isSupported = false;
-                m_globalConnectionManager.GetIsPTZCamera(siteID, i, ref isSupported);
-                isPTZCamera[i] = isSupported;
-            }
+            m_globalConnectionManager.GetIsPTZCamera(siteID.ToString(), cameraID, ref isPTZ);
         }
 
         private void m_siteMapViewerForm_OnPresetPointClickEvent(object sender, int siteID, int camIndex, int presetPointID)
@@ -1645,34 +1638,33 @@ namespace VV
         #region Video comments
 
         /// <summary>
-        /// The recorder search for a site finished: the comment icon shows on the camera when a
-        /// sureREC records it.
+        /// A sureREC that takes video comments records this camera of the site: the comment icon
+        /// shows on it.
         /// </summary>
-        private void m_videoCommentManager_OnSearchNXRForASiteEvent(object sender, string siteID, NXR nxr, int camIndex, int nxrCamIndex, bool isFound)
+        private void m_videoCommentManager_OnSearchNXRForASiteEvent(object sender, NXR nxr, string siteID, int camIndex, int nxrCamIndex, GlobalConnectionManager.UnitTypes uType, int sdkIndex)
         {
             if (InvokeRequired)
             {
-                BeginInvoke(new MethodInvoker(delegate { m_videoCommentManager_OnSearchNXRForASiteEvent(sender, siteID, nxr, camIndex, nxrCamIndex, isFound); }));
+                BeginInvoke(new MethodInvoker(delegate { m_videoCommentManager_OnSearchNXRForASiteEvent(sender, nxr, siteID, camIndex, nxrCamIndex, uType, sdkIndex); }));
                 return;
             }
-            if (isFound && !m_supportVideoCommentSiteList.Contains(siteID))
+            if (!m_supportVideoCommentSiteList.Contains(siteID))
             {
                 m_supportVideoCommentSiteList.Add(siteID);
             }
-            bool display = isFound && m_enableVideoCommentIcon;
+            bool display = m_enableVideoCommentIcon;
             m_liveVideoViewManager.SetDisplayVideoCommentIcon(nxr, siteID, camIndex, display, nxrCamIndex);
             m_eventVideoViewManager.SetDisplayVideoCommentIcon(nxr, siteID, camIndex, display, nxrCamIndex);
         }
 
-        private void m_videoCommentManager_OnSendVideoCommentFailedEvent(object sender, string siteID, string errorMessage)
+        private void m_videoCommentManager_OnSendVideoCommentFailedEvent(object sender, NXR nxr, string comment)
         {
             if (InvokeRequired)
             {
-                BeginInvoke(new MethodInvoker(delegate { m_videoCommentManager_OnSendVideoCommentFailedEvent(sender, siteID, errorMessage); }));
+                BeginInvoke(new MethodInvoker(delegate { m_videoCommentManager_OnSendVideoCommentFailedEvent(sender, nxr, comment); }));
                 return;
             }
-            AsyncLogWriter.logError(this, "Send video comment failed, siteID=" + siteID + "," + errorMessage);
-            AutoHideMessageBox messageBox = new AutoHideMessageBox(Location, Size, LangTranslator.Translate("Video comment"), m_siteTreeViewManager.GetSiteName(siteID) + ": " + LangTranslator.Translate("Cannot send the video comment.") + " " + errorMessage, 5, false);
+            AutoHideMessageBox messageBox = new AutoHideMessageBox(Location, Size, LangTranslator.Translate("Video comment"), nxr.name + ": " + LangTranslator.Translate("Cannot send the video comment.") + " " + comment, 5, false);
             messageBox.Show();
         }
 

@@ -496,7 +496,7 @@ namespace VV
                     // The current dwell level from the panel is sent with every patrol start or
                     // stop; true in the fourth argument means start.
                     connMgr.SetPTZToPatrol(sdkIndex, vp.CamIndex, index,
-                    patrolAction == PTZ.PTZForm.PatrolAction.Start,
+                    patrolAction == PTZ.PTZForm.PatrolAction.NormalPatrol,
                     m_currentLivePTZDewellLevel);
                     break;
                 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.IO;
 using GarraRex.DebugTools;
 
@@ -63,6 +65,18 @@ namespace IC
                     case "getCamAccess":
                         ConvertToCameraAccessRightList(m_dataSet);
                         break;
+                    case "getSysSet":
+                        if (OnSystemSettingsReceivedEvent != null)
+                            OnSystemSettingsReceivedEvent(this, Rows("SystemSettings").Select(r => new GarraRex.Objects.SystemSettings { category = r["Category"].ToString().Trim(), type = r["Type"].ToString().Trim(), value = r["Value"].ToString().Trim() }).ToArray(), msg_id);
+                        break;
+                    case "getRight":
+                        if (OnUserRightEvent != null)
+                            OnUserRightEvent(this, Rows("RightTable").Select(r => Convert.ToInt32(r["Right_ID"])).ToArray());
+                        break;
+                    case "getUGISMonR":
+                        if (OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent != null)
+                            OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent(this, Rows(null).ToDictionary(r => Convert.ToInt32(r["Site_ID"]), r => Convert.ToUInt32(r["Switch_Mask"])), msg_id);
+                        break;
                     default:
                         base.ProcessDataSet(filepath, filename);
                         break;
@@ -76,6 +90,17 @@ namespace IC
             {
                 File.Delete(filepath + filename);
             }
+        }
+
+        /// <summary>
+        /// The rows of the reply's table, the first one when no name is given (getUGISMonR sends
+        /// its first table whatever its name). A table with no rows is written as an empty data
+        /// set, which reads back with no table: that gives no rows.
+        /// </summary>
+        private IEnumerable<DataRow> Rows(string tableName)
+        {
+            DataTable table = tableName != null ? m_dataSet.Tables[tableName] : (m_dataSet.Tables.Count > 0 ? m_dataSet.Tables[0] : null);
+            return table == null ? Enumerable.Empty<DataRow>() : table.Rows.Cast<DataRow>();
         }
     }
 }
