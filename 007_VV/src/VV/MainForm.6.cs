@@ -185,7 +185,7 @@ namespace VV
             }
         }
 
-        void m_ic_OnSystemSettingsReceivedEvent(object sender, SystemSettings[] settings)
+        void m_ic_OnSystemSettingsReceivedEvent(object sender, GarraRex.Objects.SystemSettings[] settings)
         {
             // The manager is created once and reused; later settings replies only replace its
             // schedule and options.
