@@ -5,6 +5,8 @@
 # (or $MONO_REGISTRY_PATH), so this needs root unless that variable points elsewhere.
 set -euo pipefail
 docs="${1:-/srv/CommonDocuments}"
-mkdir -p "$docs"
+# VV's own folder there, which its installer makes: the start reads and writes its settings files in it
+# (the ONVIF settings, on the splash screen's thread) before IC's client would make it.
+mkdir -p "$docs/sureSIGHTVV"
 csharp -e "Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@\"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders\").SetValue(\"Common Documents\", \"$docs\");" >/dev/null
 echo "Common Documents: $docs"

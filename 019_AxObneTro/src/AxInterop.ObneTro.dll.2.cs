@@ -9,7 +9,7 @@ namespace AxObneTro
     /// footage extraction and recorder information. The events declared in the other piece keep
     /// their handler lists in the fields below.
     /// </summary>
-    public partial class AxGarraRex_VMS_PLAYBACK : System.Windows.Forms.AxHost
+    public partial class AxGarraRex_VMS_PLAYBACK : System.Windows.Forms.AxHost, System.ComponentModel.ISupportInitialize
     {
         private ObneTro._DGarraRex_VMS_PLAYBACK ocx = null;
 
@@ -609,6 +609,18 @@ namespace AxObneTro
         {
             if (!Stubs.ActiveX.ComControlStandIn.CreateHandle(this))
                 base.CreateHandle();
+        }
+
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!Stubs.ActiveX.ComControlStandIn.SetVisibleCore(this, value))
+                base.SetVisibleCore(value);
+        }
+
+        void System.ComponentModel.ISupportInitialize.EndInit()
+        {
+            base.EndInit();
+            Stubs.ActiveX.ComControlStandIn.EndInit(this);
         }
         #endregion
 

@@ -10,7 +10,7 @@ namespace AxQuanoVo
     /// </summary>
     [DesignTimeVisible(true)]
     [System.Windows.Forms.AxHost.Clsid("{e54e52d8-5534-47f9-acf3-4b42e003cd00}")]
-    public class AxGarraRex_SLINK_SDK : System.Windows.Forms.AxHost
+    public class AxGarraRex_SLINK_SDK : System.Windows.Forms.AxHost, System.ComponentModel.ISupportInitialize
     {
         private QuanoVo._DGarraRex_SLINK_SDK ocx = null;
 
@@ -72,6 +72,18 @@ namespace AxQuanoVo
         {
             if (!Stubs.ActiveX.ComControlStandIn.CreateHandle(this))
                 base.CreateHandle();
+        }
+
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!Stubs.ActiveX.ComControlStandIn.SetVisibleCore(this, value))
+                base.SetVisibleCore(value);
+        }
+
+        void System.ComponentModel.ISupportInitialize.EndInit()
+        {
+            base.EndInit();
+            Stubs.ActiveX.ComControlStandIn.EndInit(this);
         }
         #endregion
     }

@@ -6,9 +6,9 @@ namespace VideoViewXml
     {
         public static int GetNumOfViewStyles()
         {
-            // Returns one fewer than the number of values declared in VideoViewStyles.Style, so
-            // one enum member is left out of the count.
-            return (Enum.GetValues(typeof(VideoViewStyles.Style)).Length - 1);
+            // The viewer's styles, view1x1 to view1s16: NONE and the older styles declared after
+            // view1s16, which only stored views are moved from, are left out of the count.
+            return ((int)VideoViewStyles.Style.view1s16 + 1);
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace AxMeldeLin
     [DefaultEvent("nx_on_system_state_changed")]
     [DesignTimeVisible(true)]
     [System.Windows.Forms.AxHost.Clsid("{00000000-0000-0000-0000-000000000000}")]
-    public class AxGarraRex_VMS : System.Windows.Forms.AxHost
+    public class AxGarraRex_VMS : System.Windows.Forms.AxHost, System.ComponentModel.ISupportInitialize
     {
         private MeldeLin._DGarraRex_VMS ocx = null;
 
@@ -1687,6 +1687,18 @@ namespace AxMeldeLin
         {
             if (!Stubs.ActiveX.ComControlStandIn.CreateHandle(this))
                 base.CreateHandle();
+        }
+
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!Stubs.ActiveX.ComControlStandIn.SetVisibleCore(this, value))
+                base.SetVisibleCore(value);
+        }
+
+        void System.ComponentModel.ISupportInitialize.EndInit()
+        {
+            base.EndInit();
+            Stubs.ActiveX.ComControlStandIn.EndInit(this);
         }
         #endregion
 

@@ -325,6 +325,10 @@ namespace VV
 
         private void PlaybackLogCtrl_SizeChanged(object sender, EventArgs e)
         {
+            // The auto-scaling in InitializeComponent resizes the control before the constructor
+            // has made the labels laid out here.
+            if (m_datetimeIdxLbl[0] == null)
+                return;
             if (m_isSupportDuplicatedRecordingLog)
             {
                 tableLayoutPanelNavigationTools.RowStyles[0].Height = 35f;

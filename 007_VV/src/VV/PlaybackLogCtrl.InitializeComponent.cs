@@ -472,6 +472,66 @@ namespace VV
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxTNSearchImage3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxTNSearchImage2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxTNSearchImage1)).BeginInit();
+            // The frame the designer parts place their panels in, which no part lays out: the menu
+            // strip over the site title (row 1, which the constructor collapses), then the log: the
+            // hide and deselect buttons, the date-time scale and the recorder's camera choice over
+            // the bar and its extra functions (splitContainer1, spanning the three columns).
+            System.Windows.Forms.SizeType absolute = System.Windows.Forms.SizeType.Absolute, percent = System.Windows.Forms.SizeType.Percent;
+            this.mainTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.mainTableLayoutPanel.Margin = new System.Windows.Forms.Padding(0);
+            this.mainTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.mainTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(percent, 100F));
+            this.mainTableLayoutPanel.Controls.Add(this.buttonTableLayoutPanel, 0, 0);
+            this.mainTableLayoutPanel.Controls.Add(this.displayPanel, 0, 1);
+            this.buttonTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.buttonTableLayoutPanel.Margin = new System.Windows.Forms.Padding(0);
+            this.buttonTableLayoutPanel.Size = new System.Drawing.Size(841, 60);
+            this.buttonTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(absolute, 40F));
+            this.buttonTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(absolute, 20F));
+            this.buttonTableLayoutPanel.Controls.Add(this.menuPanel, 0, 0);
+            this.buttonTableLayoutPanel.Controls.Add(this.siteTitlelbl, 0, 1);
+            this.displayPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.displayPanel.Margin = new System.Windows.Forms.Padding(0);
+            this.displayPanel.Controls.Add(this.recordingLogTableLayoutPanel);
+            this.recordingLogTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.recordingLogTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(absolute, 60F));
+            this.recordingLogTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(percent, 100F));
+            this.recordingLogTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(absolute, 60F));
+            this.recordingLogTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(absolute, 70F));
+            this.recordingLogTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(percent, 100F));
+            this.recordingLogTableLayoutPanel.Controls.Add(this.panelLeft, 0, 0);
+            this.recordingLogTableLayoutPanel.Controls.Add(this.recordingLogDateTimePanel, 1, 0);
+            this.recordingLogTableLayoutPanel.Controls.Add(this.nxrFunctionPanel, 2, 0);
+            this.recordingLogTableLayoutPanel.Controls.Add(this.splitContainer1, 0, 1);
+            this.recordingLogDateTimePanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.recordingLogDateTimePanel.Paint += new System.Windows.Forms.PaintEventHandler(this.recordingLogDateTimePanel_Paint);
+            this.nxrFunctionPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.nxrFunctionPanel.Controls.Add(this.selectedCamComboBox);
+            this.nxrFunctionPanel.Controls.Add(this.label2);
+            // The camera names' tool tip, the selected and the log's date-time holders, and the
+            // recorder's four camera-section boxes beside the bar's section label (a radio group:
+            // nxrSec1CheckBox_Click), which no part makes.
+            this.toolTipCamName = new System.Windows.Forms.ToolTip(this.components);
+            this.dateTimePickerSelectedDateTime = new System.Windows.Forms.DateTimePicker();
+            this.dateTimePickerLog = new System.Windows.Forms.DateTimePicker();
+            this.dateTimePickerLog.ValueChanged += new System.EventHandler(this.dateTimePickerLog_ValueChanged);
+            System.Windows.Forms.CheckBox[] sections = { this.nxrSec1CheckBox = new System.Windows.Forms.CheckBox(), this.nxrSec2CheckBox = new System.Windows.Forms.CheckBox(), this.nxrSec3CheckBox = new System.Windows.Forms.CheckBox(), this.nxrSec4CheckBox = new System.Windows.Forms.CheckBox() };
+            for (int i = 0; i < sections.Length; i++)
+            {
+                sections[i].Appearance = System.Windows.Forms.Appearance.Button;
+                sections[i].Text = (i + 1).ToString();
+                sections[i].Bounds = new System.Drawing.Rectangle(60 + i * 30, 428, 28, 24);
+                sections[i].Visible = false;
+                sections[i].Click += new System.EventHandler(this.nxrSec1CheckBox_Click);
+                this.recordingLogBarPanel.Controls.Add(sections[i]);
+            }
+            // The selected date and time, which recordingLogBarPanel_Paint places over the bar at
+            // the marker line; no designer part lays it out.
+            this.richTextBoxSelectedDateTime = new System.Windows.Forms.RichTextBox();
+            this.richTextBoxSelectedDateTime.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.richTextBoxSelectedDateTime.ReadOnly = true;
+            this.richTextBoxSelectedDateTime.Size = new System.Drawing.Size(170, 18);
+            this.recordingLogBarPanel.Controls.Add(this.richTextBoxSelectedDateTime);
             this.SuspendLayout();
             this.InitializeComponentPart2();
             this.InitializeComponentPart3();
