@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -44,6 +47,26 @@ namespace Tests.Parts
             var args = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
             foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
                 typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args });
+        }
+
+        /// <summary>Runs the action and answers each message box it shows, as a user closing it would;
+        /// returns the boxes' texts in the order they came.</summary>
+        public static List<string> Answering(Action action)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm").ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return texts;
         }
 
         public static T Find<T>(Control parent, string name) where T : Control
