@@ -35,8 +35,13 @@ namespace IC
                         DecodeCustomer(msg_id);
                         break;
                     case "reqSiteMap":
-                    case "reqMapByGroup":
                         ConvertToSiteMapObj(m_dataSet);
+                        break;
+                    case "reqMapByGroup":
+                        ConvertToSiteMapAccessCtrl(m_dataSet);
+                        break;
+                    case "getSiCamImIn":
+                        ConvertToSiteCameraImageInfo(msg_id);
                         break;
                     case "ReqGVideoView":
                         ConvertToVideoViewObj(m_dataSet, true);

@@ -274,6 +274,10 @@ namespace VV.SiteMapCtrl
                 return;
             }
             m_siteMapObj.mapID = newID;
+            // The client adds the map without its picture: the picture follows under the new ID.
+            m_siteMapManager.m_ic.UpdateSiteMapImage(pictureTextBox.Text, newID);
+            // A new map is open to the administrator group, as an imported one is.
+            m_siteMapManager.UpdateSiteMapAccessCtrl(newID, "1");
             if (Convert.ToInt32(m_siteMapObj.siteID) > 0)
             {
                 m_siteMapManager.m_ic.UpdateSiteMapIDinSiteTable(m_siteMapObj.siteID, newID);
