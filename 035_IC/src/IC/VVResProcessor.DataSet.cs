@@ -83,6 +83,8 @@ namespace IC
                             OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent(this, Rows(null).ToDictionary(r => Convert.ToInt32(r["Site_ID"]), r => Convert.ToUInt32(r["Switch_Mask"])), msg_id);
                         break;
                     default:
+                        if (DecodePatrol(nameParts[0], msg_id))
+                            break;
                         base.ProcessDataSet(filepath, filename);
                         break;
                 }
