@@ -1,0 +1,410 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GarraRex.Objects;
+using Microsoft.Win32;
+using VV;
+using VV.SiteMapCtrl;
+using Xunit;
+
+namespace Tests.Parts
+{
+    /// <summary>
+    /// VV's siteMAP and patrol screens, opened as the main window's handlers open them once the
+    /// licence check has passed, on a copy of the database IC.exe makes, with one site of four
+    /// cameras.
+    /// </summary>
+    [Collection("Forms")]
+    public class Issue13SiteMapPatrolTests : IDisposable, IClassFixture<IcStart>
+    {
+        private const string SHELL_FOLDERS = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
+        private readonly string m_documents = Path.Combine(Path.GetTempPath(), "i13docs" + Path.GetRandomFileName());
+        private readonly object m_previousDocuments;
+        private readonly List<string> m_boxes = new List<string>();
+        private readonly System.Windows.Forms.Timer m_boxTimer = new System.Windows.Forms.Timer { Interval = 100 };
+        private IC.VVInfoClient m_ic;
+        private CommonClass.SiteTreeViewManager m_tree;
+        private string m_groupID, m_siteID;
+        private readonly ImageList m_images = new ImageList(), m_bigImages = new ImageList();
+
+        public Issue13SiteMapPatrolTests(IcStart start)
+        {
+            Directory.CreateDirectory(Path.Combine(m_documents, "sureSIGHTVV"));
+            File.Copy(start.Database, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
+            {
+                m_previousDocuments = key.GetValue("Common Documents");
+                key.SetValue("Common Documents", m_documents);
+            }
+        }
+
+        public void Dispose()
+        {
+            m_boxTimer.Dispose();
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            if (m_ic != null)
+                m_ic.DisconnectLocalDatabase();
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
+            {
+                if (m_previousDocuments == null)
+                    key.DeleteValue("Common Documents", false);
+                else
+                    key.SetValue("Common Documents", m_previousDocuments);
+            }
+            try { Directory.Delete(m_documents, true); } catch (IOException) { }
+        }
+
+        [Fact]
+        public void MapMadeFromAnImageWithACameraAndATextIsSaved()
+        {
+            Start();
+            MakeMap();
+
+            string folder = Path.Combine(m_documents, "sureSIGHTVV", "Sitemap", "00000001");
+            Assert.Equal(new[] { "bitmap", "datafile", "preview" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Contains("Main entrance", File.ReadAllText(Path.Combine(folder, "datafile")));
+        }
+
+        [Fact]
+        public void SavedMapReopensInTheViewerAndItsCameraAsksForItsVideo()
+        {
+            Start();
+            MakeMap();
+
+            // as the main window makes its viewer and joins the camera click to its live view
+            var viewer = new SiteMapViewer(m_ic, m_tree, m_bigImages);
+            string clicked = null;
+            viewer.OnCameraButtonClick += (sender, site, camera) => clicked = site + "/" + camera;
+            viewer.SetFunctionEnabled(true);
+            viewer.ShowSiteMapViewerForm();
+            Pump(2000);
+            Field<ToolStripButton>(viewer, "siteMapTableToolStripButton").PerformClick();
+            Form table = WaitForForm("SiteMapTableForm");
+            DataGridView rows = Field<DataGridView>(table, "siteMapTableDataGridView");
+            Assert.Equal(1, rows.Rows.Count);
+            rows.Rows[0].Selected = true;
+            Invoke(rows, "OnDoubleClick", EventArgs.Empty);
+            PictureBox picture = Field<PictureBox>(viewer, "SiteMapPictureBox");
+            WaitFor(() => Convert.ToString(picture.Tag) == "1");
+            Pump(1000);
+
+            // the camera was placed at (200, 200)
+            Click(picture, 210, 210);
+            WaitFor(() => clicked != null);
+            Assert.Equal(m_siteID + "/1", clicked);
+        }
+
+        [Fact]
+        public void SavedMapIsExportedToTheChosenFolder()
+        {
+            Start();
+            MakeMap();
+            string target = Path.Combine(m_documents, "export", "Maps");
+            Directory.CreateDirectory(Path.GetDirectoryName(target));
+
+            var form = new ImportExportSiteMap(m_ic);
+            When(() => form.Visible, () =>
+            {
+                Pump(1000);
+                When(() => Dialog("Save As") != null, () =>
+                {
+                    Form dialog = Dialog("Save As");
+                    Controls(dialog).OfType<ComboBox>().First(c => c.Text.StartsWith("ExportSiteMap_")).Text = target;
+                    Controls(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                });
+                Field<Button>(form, "exportBTN").PerformClick();
+                WaitFor(() => m_boxes.Any(b => b.Contains("exported")), 60);
+                form.Close();
+            });
+            form.ShowDialog();
+
+            Assert.Contains("siteMAP has been exported to the following path: " + target + "!", m_boxes);
+            Assert.True(Directory.GetFiles(target, "*", SearchOption.AllDirectories).Length >= 4, string.Join(",", Directory.GetFiles(target, "*", SearchOption.AllDirectories)));
+        }
+
+        [Fact]
+        public void PatrolScheduleIsSavedReadBackAndEnabled()
+        {
+            Start();
+            var patrol = new PatrolSchedule(m_ic, m_tree);
+            AddPatrol(patrol, "Night");
+
+            // read back from the database, as the main window's patrol reloads it before a start
+            bool ready = false;
+            patrol.IsDataReady = false;
+            patrol.OnPatrolScheduleDataReadyEvent += (sender, isReady) => ready = isReady;
+            patrol.GetPatrolScheduleDataReady(m_groupID);
+            WaitFor(() => ready);
+            PatrolList stored = Assert.Single(patrol.m_patrolList);
+            Assert.Equal("Night", stored.desc);
+            Assert.Equal(127, stored.day);
+            Assert.Equal(m_siteID, Assert.Single(stored.patrolSiteList).NodeID);
+
+            string active = null;
+            patrol.OnActiveScheduleChangedEvent += (sender, id) => active = id;
+            patrol.RunPatrolSchedule();
+            try
+            {
+                Assert.True(patrol.IsRunning);
+                WaitFor(() => active != null);
+                Assert.Equal(stored.ID, active);
+            }
+            finally
+            {
+                patrol.StopPatrolThread();
+            }
+        }
+
+        [Fact]
+        public void PatrolOverlappingAnotherIsRefusedWithTheConflictMessage()
+        {
+            Start();
+            var patrol = new PatrolSchedule(m_ic, m_tree);
+            AddPatrol(patrol, "Night");
+            AddPatrol(patrol, "Day");
+
+            Assert.Contains("New time setting cause a time conflict, it cannot be applied", m_boxes);
+            Assert.Equal(new[] { "Night" }, patrol.m_patrolList.Select(p => p.desc));
+        }
+
+        /// <summary>
+        /// The patrol scheduler as the System menu opens it: Add, a name, every day all day, the
+        /// site, OK; then the form closes once the list shows what was saved.
+        /// </summary>
+        private void AddPatrol(PatrolSchedule patrol, string name)
+        {
+            patrol.IsDataReady = false;
+            var form = new PatrolScheduleForm(m_tree, m_ic, patrol, m_images, m_images, m_groupID);
+            When(() => form.Visible, () =>
+            {
+                Pump(500);
+                When(() => WaitForForm("PatrolGroupMgr", 0) != null, () =>
+                {
+                    Form manager = WaitForForm("PatrolGroupMgr");
+                    Field<TextBox>(manager, "nameTextBox").Text = name;
+                    foreach (CheckBox day in Field<CheckBox[]>(manager, "weekdayCheckBoxes"))
+                        day.Checked = true;
+                    Field<CheckBox>(manager, "endOfDayCheckBox").Checked = true;
+                    TreeView sites = Field<TreeView>(manager, "siteTreeView");
+                    sites.ExpandAll();
+                    sites.Nodes[0].Nodes[0].Checked = true;
+                    Field<Button>(manager, "okBTN").PerformClick();
+                });
+                // a schedule refused comes back in the dialog, which the user then cancels
+                var reopened = When(() => Application.OpenForms.Cast<Form>().Count(f => f is PatrolGroupMgr && f.Visible) == 1 && m_boxes.Count > 0, () =>
+                    Field<Button>(WaitForForm("PatrolGroupMgr"), "cancelBTN").PerformClick());
+                Field<Button>(form, "patrolScheduleAddBtn").PerformClick();
+                reopened.Dispose();
+                WaitFor(() => patrol.IsDataReady);
+                form.Close();
+            });
+            form.ShowDialog();
+        }
+
+        /// <summary>
+        /// siteMAP management as the Value-added Module menu opens it: New, a name and a picture,
+        /// the editor, a camera of the site at (200, 200) and a text at (300, 300), Save.
+        /// </summary>
+        private void MakeMap()
+        {
+            string picture = Path.Combine(m_documents, "plan.png");
+            using (var bitmap = new Bitmap(800, 600))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                    g.Clear(Color.LightYellow);
+                bitmap.Save(picture);
+            }
+            var management = new SiteMapForm(m_ic, m_tree, m_images, m_bigImages);
+            When(() => management.Visible, () =>
+            {
+                Pump(1000);
+                When(() => WaitForForm("NewSiteMapForm", 0) != null, () =>
+                {
+                    Form newMap = WaitForForm("NewSiteMapForm");
+                    Field<TextBox>(newMap, "nameTextBox").Text = "Ground floor";
+                    Field<TextBox>(newMap, "pictureTextBox").Text = picture;
+                    When(() => WaitForForm("SiteMapEditor", 0) != null, () =>
+                    {
+                        Form editor = WaitForForm("SiteMapEditor");
+                        Pump(1000);
+                        PictureBox map = Field<PictureBox>(editor, "siteMapPictureBox");
+                        Item(Field<ToolStripButton>(editor, "cameraToolStripButton"));
+                        Click(map, 200, 200);
+                        When(() => WaitForForm("TextProperties", 0) != null, () =>
+                        {
+                            Form text = WaitForForm("TextProperties");
+                            Field<TextBox>(text, "textBox").Text = "Main entrance";
+                            Field<Button>(text, "button_ok").PerformClick();
+                        });
+                        Item(Field<ToolStripButton>(editor, "textToolStripButton"));
+                        Click(map, 300, 300);
+                        Pump(500);
+                        Field<ToolStripButton>(editor, "saveToolStripButton").PerformClick();
+                        WaitFor(() => File.Exists(Path.Combine(m_documents, "sureSIGHTVV", "Sitemap", "00000001", "preview")));
+                        Pump(1000);
+                        editor.DialogResult = DialogResult.OK;
+                        When(() => !editor.Visible, () => { Pump(1000); management.Close(); });
+                    });
+                    Field<Button>(newMap, "editorBTN").PerformClick();
+                });
+                Field<Button>(management, "newBTN").PerformClick();
+            });
+            management.ShowDialog();
+            management.Dispose();
+        }
+
+        /// <summary>The client logged in as the administrator, a site of four cameras that its group may see, and the site tree, as VV's start makes them.</summary>
+        private void Start()
+        {
+            new MelveTix.AsyncLogWriter();
+            m_ic = new IC.VVInfoClient("sureSIGHTVV", 0);
+            bool connected = false;
+            m_ic.OnConnected += sender => connected = true;
+            m_ic.ConnectLocalDatabase(Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
+            WaitFor(() => connected);
+            m_ic.OnUserLoginEvent += (sender, user, group) => m_groupID = group;
+            m_ic.UserLogin("administrator", "000000");
+            WaitFor(() => m_groupID != null);
+            m_ic.OnSiteInsertedEvent += (sender, id) => m_siteID = id;
+            m_ic.AddSite(new SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
+            WaitFor(() => m_siteID != null);
+            m_ic.InsertCameraNameList(m_siteID, new[] { "Door", "Yard", "Hall", "Back" }, 4, new[] { true, true, true, true });
+            for (int camera = 0; camera < 4; camera++)
+                m_ic.AddCameraAccess_Ctrl(m_siteID, m_groupID, camera);
+            for (int i = 0; i < 4; i++)
+            {
+                m_images.Images.Add(new Bitmap(16, 16));
+                m_bigImages.Images.Add(new Bitmap(64, 64));
+            }
+            m_tree = new CommonClass.SiteTreeViewManager(m_ic);
+            m_tree.SetGroupID(m_groupID);
+            bool received = false;
+            m_tree.OnGetFullLiveTreeViewReceivedEvent += () => received = true;
+            m_tree.GetFullLiveTreeView();
+            WaitFor(() => received);
+            AnswerMessageBoxes();
+        }
+
+        /// <summary>Closes each message box as a user would, keeping its text.</summary>
+        private void AnswerMessageBoxes()
+        {
+            m_boxTimer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm").ToList())
+                {
+                    m_boxes.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = DialogResult.Yes;
+                }
+            };
+            m_boxTimer.Start();
+        }
+
+        /// <summary>Runs the action from the message loop once the condition holds (inside a dialog's own loop).</summary>
+        private static System.Windows.Forms.Timer When(Func<bool> condition, Action action)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                if (!condition())
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                action();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static Form WaitForForm(string typeName, int seconds = 30)
+        {
+            Form form = null;
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while ((form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible)) == null && DateTime.Now < end)
+                Pump(50);
+            return form;
+        }
+
+        private static Form Dialog(string title)
+        {
+            return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == title && f.GetType().FullName.Contains("CommonDialog"));
+        }
+
+        private static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Controls(child))
+                    yield return grandChild;
+            }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        private static void Invoke(object owner, string name, params object[] arguments)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                MethodInfo method = type.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).FirstOrDefault(m => m.Name == name && m.GetParameters().Length == arguments.Length);
+                if (method != null)
+                {
+                    method.Invoke(owner, arguments);
+                    return;
+                }
+            }
+            throw new MissingMethodException(owner.GetType().Name, name);
+        }
+
+        /// <summary>A left click at (x, y), as the control's window would report it.</summary>
+        private static void Click(Control control, int x, int y)
+        {
+            var args = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                Invoke(control, name, args);
+        }
+
+        /// <summary>A tool strip button pressed, as its strip reports it.</summary>
+        private static void Item(ToolStripItem item)
+        {
+            Invoke(item.Owner, "OnItemClicked", new ToolStripItemClickedEventArgs(item));
+            item.PerformClick();
+        }
+
+        private static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        private static void WaitFor(Func<bool> condition, int seconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+    }
+}
