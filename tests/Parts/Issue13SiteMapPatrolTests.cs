@@ -102,7 +102,7 @@ namespace Tests.Parts
         }
 
         [Fact]
-        public void SavedMapIsExportedToTheChosenFolder()
+        public void SavedMapIsExportedAndImportedBack()
         {
             Start();
             MakeMap();
@@ -121,12 +121,40 @@ namespace Tests.Parts
                 });
                 Field<Button>(form, "exportBTN").PerformClick();
                 WaitFor(() => m_boxes.Any(b => b.Contains("exported")), 60);
+                // the map is deleted, and the import brings it back from the export
+                m_ic.DeleteSiteMap("1");
+                Pump(500);
+                Field<TextBox>(form, "textBox1").Text = target;
+                Field<Button>(form, "importBTN").PerformClick();
+                WaitFor(() => m_boxes.Any(b => b.StartsWith("Import")), 60);
                 form.Close();
             });
             form.ShowDialog();
 
             Assert.Contains("siteMAP has been exported to the following path: " + target + "!", m_boxes);
             Assert.True(Directory.GetFiles(target, "*", SearchOption.AllDirectories).Length >= 4, string.Join(",", Directory.GetFiles(target, "*", SearchOption.AllDirectories)));
+            Assert.Equal("Import successfully!", m_boxes.Last());
+            Assert.Equal(new[] { "bitmap", "datafile", "preview" }, Directory.GetFiles(Path.Combine(m_documents, "sureSIGHTVV", "Sitemap", "00000002")).Select(Path.GetFileName).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void ImportFromAFolderWithoutTheMapTableIsRefused()
+        {
+            Start();
+            string folder = Path.Combine(m_documents, "notAnExport");
+            Directory.CreateDirectory(folder);
+
+            var form = new ImportExportSiteMap(m_ic);
+            When(() => form.Visible, () =>
+            {
+                Field<TextBox>(form, "textBox1").Text = folder;
+                Field<Button>(form, "importBTN").PerformClick();
+                WaitFor(() => m_boxes.Count > 0);
+                form.Close();
+            });
+            form.ShowDialog();
+
+            Assert.Equal(new[] { "Cannot find siteMAP table file!" }, m_boxes);
         }
 
         [Fact]
@@ -297,7 +325,7 @@ namespace Tests.Parts
         {
             m_boxTimer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm").ToList())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm" && f.DialogResult == DialogResult.None).ToList())
                 {
                     m_boxes.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
                     box.DialogResult = DialogResult.Yes;
