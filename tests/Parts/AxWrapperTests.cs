@@ -25,13 +25,13 @@ namespace Tests.Parts
                 Assert.Equal("127.0.0.1", vms.nxc_url);
 
                 vms.nxc_connect = true;
-                for (int i = 0; i < 200 && state == -1; i++)
+                for (int i = 0; i < 200 && state != 5; i++)
                 {
                     Application.DoEvents();
                     Thread.Sleep(10);
                 }
-                Assert.Equal(4, state);
-                Assert.Equal(4, vms.nx_sys_state);
+                Assert.Equal(5, state);
+                Assert.Equal(5, vms.nx_sys_state);
             }
             finally
             {

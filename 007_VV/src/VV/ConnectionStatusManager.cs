@@ -725,8 +725,10 @@ namespace VV
                                             item.BackColor = System.Drawing.SystemColors.Window;
 
                                         // Writing the item back to the same index re-applies it to
-                                        // the control.
-                                        m_connectionListView.Items[j] = item;
+                                        // the control; Mono's list refuses an item it already holds,
+                                        // and shows the changed texts without it.
+                                        if (!m_connectionListView.Items.Contains(item))
+                                            m_connectionListView.Items[j] = item;
                                         needToAdd = false;
                                         break;
                                     }
