@@ -1,0 +1,279 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AxMeldeLin;
+using GarraRex.Objects;
+using Microsoft.Win32;
+using Stubs.ActiveX;
+using VV;
+using Xunit;
+
+namespace Tests.Parts
+{
+    /// <summary>
+    /// VV's sites and live view (issue 11): the dialogs, managers and IC client made and joined as
+    /// VV's main form makes and joins them, on a copy of the database IC.exe makes, the recorders
+    /// behind the ActiveX stand-in.
+    /// </summary>
+    [Collection("Forms")]
+    public class Issue11SitesTests : IDisposable, IClassFixture<IcStart>
+    {
+        private const string SHELL_FOLDERS = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
+        private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
+        private readonly object m_previousDocuments;
+        private readonly Form m_mainForm = new Form();
+        private readonly IC.VVInfoClient m_ic = new IC.VVInfoClient("sureSIGHTVV", 0);
+        private readonly CommonClass.SiteTreeViewManager m_siteTree;
+        private readonly AxObneTro.AxGarraRex_VMS_PLAYBACK m_siteManagementControl = new AxObneTro.AxGarraRex_VMS_PLAYBACK();
+
+        public Issue11SitesTests(IcStart start)
+        {
+            Directory.CreateDirectory(Path.Combine(m_documents, "sureSIGHTVV"));
+            File.Copy(start.Database, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
+            {
+                m_previousDocuments = key.GetValue("Common Documents");
+                key.SetValue("Common Documents", m_documents);
+            }
+            new MelveTix.AsyncLogWriter();
+            bool connected = false;
+            m_ic.OnConnected += sender => connected = true;
+            m_ic.ConnectLocalDatabase(Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
+            WaitFor(() => connected);
+            string groupID = null;
+            m_ic.OnUserLoginEvent += (sender, user, group) => groupID = group;
+            m_ic.UserLogin("administrator", "000000");
+            WaitFor(() => groupID != null);
+            m_siteTree = new CommonClass.SiteTreeViewManager(m_ic);
+            m_siteTree.SetGroupID(groupID);
+            ((ISupportInitialize)m_siteManagementControl).BeginInit();
+            m_mainForm.Controls.Add(m_siteManagementControl);
+            ((ISupportInitialize)m_siteManagementControl).EndInit();
+            m_mainForm.Show();
+        }
+
+        public void Dispose()
+        {
+            m_mainForm.Dispose();
+            m_ic.DisconnectLocalDatabase();
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
+            {
+                if (m_previousDocuments == null)
+                    key.DeleteValue("Common Documents", false);
+                else
+                    key.SetValue("Common Documents", m_previousDocuments);
+            }
+            try { Directory.Delete(m_documents, true); } catch (IOException) { }
+        }
+
+        /// <summary>
+        /// Add a site by hand: an empty name, then an empty address, are refused with the program's
+        /// own messages; a filled form stores the site, which IC's database and the site tree then
+        /// hold with its one camera.
+        /// </summary>
+        [Fact]
+        public void SiteAddedByHandIsStoredAndShownInTheTreeAfterEmptyFieldsAreRefused()
+        {
+            var form = AddSiteForm();
+            var ok = Field<Button>(form, "m_okButton");
+            Assert.Equal(new[] { GarraRex.ErrorCode.ParseErrorCodeToErrorMsg(GarraRex.ErrorCode.ADD_SITE_SITE_NAME_EMPTY) }, Shown.Answering(ok.PerformClick));
+            Field<TextBox>(form, "m_nameTextBox").Text = "Front gate";
+            Assert.Equal(new[] { GarraRex.ErrorCode.ParseErrorCodeToErrorMsg(GarraRex.ErrorCode.ADD_SITE_IP_EMPTY) }, Shown.Answering(ok.PerformClick));
+
+            Field<TextBox>(form, "m_addressTextBox").Text = "127.0.0.1";
+            Field<TextBox>(form, "m_passwordTextBox").Text = "1234";
+            Field<TextBox>(form, "m_serialNoTextBox").Text = "GX0001";
+            ok.PerformClick();
+            WaitFor(() => form.DialogResult == DialogResult.OK);
+
+            SiteObj stored = StoredSites().Single();
+            Assert.Equal(int.Parse(form.NewSiteID), int.Parse(stored.SiteID));
+            Assert.Equal(new[] { "Front gate", "127.0.0.1:1024", "GX0001" }, new[] { stored.Name, stored.Phone, stored.Serial_Num });
+            TreeNode site = Tree().Nodes[0].Nodes.Cast<TreeNode>().Single();
+            Assert.Equal("Front gate", site.Text.Trim());
+            Assert.True(m_siteTree.IsSingleCamSite(stored.SiteID));
+            Assert.Equal("CAM 1", m_siteTree.GetCameraName(stored.SiteID)[0]);
+        }
+
+        /// <summary>
+        /// A second site with the name of a stored one is refused with the program's own message
+        /// and nothing is stored.
+        /// </summary>
+        [Fact]
+        public void SiteWithTheNameOfAStoredSiteIsRefused()
+        {
+            string siteID = AddSite("Front gate", "GX0001");
+            var form = AddSiteForm();
+            Field<TextBox>(form, "m_nameTextBox").Text = "Front gate";
+            Field<TextBox>(form, "m_addressTextBox").Text = "127.0.0.2";
+            Field<TextBox>(form, "m_passwordTextBox").Text = "1234";
+            Field<TextBox>(form, "m_serialNoTextBox").Text = "GX0002";
+            WaitFor(() => Field<SiteObj[]>(form, "m_siteObjs").Length == 1);
+
+            Assert.Equal(new[] { GarraRex.ErrorCode.ParseErrorCodeToErrorMsg(GarraRex.ErrorCode.ADD_SITE_SITE_NAME_DUPLICATE) }, Shown.Answering(Field<Button>(form, "m_okButton").PerformClick));
+            Assert.Equal(new[] { int.Parse(siteID) }, StoredSites().Select(s => int.Parse(s.SiteID)));
+        }
+
+        /// <summary>
+        /// Edit a site: the edit form reads the recorder (four cameras behind the stand-in), and the
+        /// new name and camera list are stored as the main form stores them.
+        /// </summary>
+        [Fact]
+        public void EditedSiteKeepsItsNewNameAndTheRecordersCameras()
+        {
+            string siteID = AddSite("Front gate", "GX0001");
+            RefreshSites();
+            SiteObj siteObj = m_siteTree.GetSiteObjectBySiteID(siteID);
+            using (var requests = new SiteManagementCtrl.SiteInfoRequestManager(m_siteManagementControl, new CommonClass.SlinkManager()))
+            using (var tvtRequests = new SiteManagementCtrl.TvtSiteInfoRequestManager(SynchronizationContext.Current))
+            using (var onvifRequests = new SiteManagementCtrl.OnvifSiteInfoRequestManager(SynchronizationContext.Current))
+            using (var form = new SiteManagementCtrl.GarraRexSiteEditForm(requests, tvtRequests, onvifRequests, siteObj, m_siteTree.GetSiteObjs(true).ToList(), Global.SETTINGS_REGISTRY_PATH, null, new List<NXR>(), new SiteManagementCtrl.AddNXRManager(null, null, m_ic)))
+            {
+                form.Show();
+                Field<TextBox>(Field<Control>(form, "garraRexSiteInfoCtrl"), "textBoxName").Text = "Main gate";
+                Field<Button>(form, "btnOk").PerformClick();
+                WaitFor(() => form.DialogResult == DialogResult.OK);
+
+                m_ic.UpdateSite(form.GarraRexSitItem.SiteObj);
+                m_ic.UpdateCameraNameListForEditSite(form.GarraRexSitItem.SiteObj.SiteID, form.GarraRexSitItem.CameraNameList, form.GarraRexSitItem.NumOfInstalledCam, form.GarraRexSitItem.CameraInstalled);
+            }
+
+            TreeNode site = Tree().Nodes[0].Nodes.Cast<TreeNode>().Single();
+            Assert.Equal("Main gate", site.Text.Trim());
+            Assert.Equal(new[] { "CAM 1", "CAM 2", "CAM 3", "CAM 4" }, site.Nodes.Cast<TreeNode>().Select(n => n.Text.Trim()));
+        }
+
+        /// <summary>
+        /// Connect a site's cameras (as a drag or the tree's connect asks), then disconnect the site
+        /// and delete it as the main form does: each camera's recorder control goes live, the site
+        /// counts as connected until the disconnect, and once deleted the tree no longer holds it.
+        /// </summary>
+        [Fact]
+        public void SiteConnectedDisconnectedAndDeleted()
+        {
+            string siteID = AddSite("Front gate", "GX0001");
+            m_ic.UpdateCameraNameListForEditSite(siteID, new[] { "CAM 1", "CAM 2" }, 2, new[] { true, true });
+            Tree();
+            var analytics = new VV.VideoAnalytics.VideoAnalyticsManager(m_ic, "sureSIGHTVV", m_siteTree);
+            var live = new ConnectionManager(m_ic, Containers(4, SDKContainer.UnitTypes.Live), analytics, ConnectionManager.UnitTypes.Live, m_siteTree, new ROIManager());
+            var global = new GlobalConnectionManager(live,
+                new ConnectionManager(m_ic, Containers(1, SDKContainer.UnitTypes.Event), analytics, ConnectionManager.UnitTypes.Event, m_siteTree, new ROIManager()),
+                new ConnectionManager(m_ic, Containers(1, SDKContainer.UnitTypes.Dialback), analytics, ConnectionManager.UnitTypes.Dialback, m_siteTree, new ROIManager()));
+
+            live.ConnectCamerasByList(new List<RequestSDKConnection>
+            {
+                new RequestSDKConnection { SDKIndex = 0, SiteID = siteID, CamIndex = 0 },
+                new RequestSDKConnection { SDKIndex = 1, SiteID = siteID, CamIndex = 1 },
+            }, false);
+            WaitFor(() => live.GetIsSDKConnected(0) && live.GetIsSDKConnected(1));
+            Assert.True(global.GetIsASiteConnected(siteID));
+            Assert.False(live.GetIsSDKConnected(2));
+
+            live.DisconnectSiteBySiteID(siteID);
+            WaitFor(() => !global.GetIsASiteConnected(siteID));
+            m_ic.DeleteSite(siteID);
+
+            Assert.Empty(StoredSites());
+            Assert.Empty(Tree().Nodes[0].Nodes);
+        }
+
+        private SiteManagementCtrl.FormAddSiteManually AddSiteForm()
+        {
+            Tree();
+            var customers = m_siteTree.CustomerObjList();
+            var form = new SiteManagementCtrl.FormAddSiteManually(m_siteManagementControl, null, m_ic, 1, 4, true, Global.SETTINGS_REGISTRY_PATH, true, customers, null, null, new CommonClass.SlinkManager());
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private string AddSite(string name, string serialNo)
+        {
+            string siteID = null;
+            IC.VVInfoClient.SiteInsertedEvent inserted = (sender, id) => siteID = id;
+            m_ic.OnSiteInsertedEvent += inserted;
+            m_ic.AddSite(new SiteObj { Name = name, Phone = "127.0.0.1:1024", Serial_Num = serialNo, Password = "1234", CustomerID = "1" });
+            WaitFor(() => siteID != null);
+            m_ic.OnSiteInsertedEvent -= inserted;
+            m_ic.InsertCameraNameList(siteID, new[] { "CAM 1" }, 1, new[] { true });
+            m_ic.AddCameraAccess_Ctrl(siteID, "1", 0);
+            return siteID;
+        }
+
+        private SiteObj[] StoredSites()
+        {
+            SiteObj[] sites = null;
+            IC.VVInfoClient.SiteReceivedEvent callback = (sender, received) => sites = received;
+            m_ic.OnSiteReceivedEvent += callback;
+            m_ic.GetSite(callback);
+            WaitFor(() => sites != null);
+            m_ic.OnSiteReceivedEvent -= callback;
+            return sites;
+        }
+
+        private void RefreshSites()
+        {
+            bool received = false;
+            CommonClass.SiteTreeViewManager.UpdateSiteObjEvent done = () => received = true;
+            m_siteTree.OnUpdateSiteObjEvent += done;
+            m_siteTree.UpdateSiteObj();
+            WaitFor(() => received);
+            m_siteTree.OnUpdateSiteObjEvent -= done;
+        }
+
+        /// <summary>The live site tree as the main form reloads it from the database.</summary>
+        private TreeView Tree()
+        {
+            RefreshSites();
+            bool received = false;
+            CommonClass.SiteTreeViewManager.GetFullLiveTreeViewReceivedEvent done = () => received = true;
+            m_siteTree.OnGetFullLiveTreeViewReceivedEvent += done;
+            m_siteTree.GetFullLiveTreeView();
+            WaitFor(() => received);
+            m_siteTree.OnGetFullLiveTreeViewReceivedEvent -= done;
+            var tree = new TreeView();
+            m_siteTree.BuildSiteListNodes(tree);
+            return tree;
+        }
+
+        private SDKContainer[] Containers(int count, SDKContainer.UnitTypes unitType)
+        {
+            var containers = new SDKContainer[count];
+            for (int i = 0; i < count; i++)
+            {
+                var control = new AxGarraRex_VMS();
+                ((ISupportInitialize)control).BeginInit();
+                m_mainForm.Controls.Add(control);
+                ((ISupportInitialize)control).EndInit();
+                control.CreateControl();
+                containers[i] = new SDKContainer { Handle = control, TvtHandle = control, SDKIndex = i, SDKOriType = SDKContainer.Type.GarraRexVMS, UnitType = unitType };
+                containers[i].InitCallBack();
+                // the recorder's control reports the idle state it starts in, which the live code waits for
+                control.nxc_connect = false;
+            }
+            return containers;
+        }
+
+        private static T Field<T>(object owner, string name) where T : class
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Runs the message loop, which IC's replies come back through, until the condition holds.</summary>
+        private static void WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+    }
+}
