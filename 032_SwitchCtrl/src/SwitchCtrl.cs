@@ -183,6 +183,8 @@ namespace SwitchCtrl {
 
         private void siteListComboBox_SelectedIndexChanged(object sender, EventArgs e) {
             lock (m_lockSiteList) {
+                // Under Mono removing the selected site (RemoveSiteFromList) also raises this, with none selected.
+                if (siteListComboBox.SelectedItem == null) return;
                 IDictionaryEnumerator enumerator = m_siteList.GetEnumerator();
                 while (enumerator.MoveNext()) {
                     if (enumerator.Value.ToString() == siteListComboBox.SelectedItem.ToString()) {

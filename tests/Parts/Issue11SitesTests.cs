@@ -182,6 +182,50 @@ namespace Tests.Parts
             Assert.Empty(Tree().Nodes[0].Nodes);
         }
 
+        /// <summary>
+        /// Site management: the window lists the stored sites with their address, group and
+        /// whether they are connected, and hands the selected site's edit to the main window.
+        /// </summary>
+        [Fact]
+        public void SiteManagementListsTheSitesAndHandsTheSelectedOneOnForEditing()
+        {
+            string siteID = AddSite("Front gate", "GX0001");
+            Tree();
+            var connected = new System.Collections.Hashtable { { StoredSites().Single().SiteID, true } };
+            using (var form = new SiteManagementForm(m_ic, m_siteManagementControl, null, connected, m_siteTree, null, 0, 4, false, null, new CommonClass.SlinkManager()))
+            {
+                string edited = null;
+                form.OnSiteToBeEditEvent += (sender, id) => edited = id;
+                form.Show();
+                var list = Field<ListView>(form, "m_siteListView");
+                WaitFor(() => list.Items.Count == 1);
+                Assert.Equal(new[] { "Front gate", "127.0.0.1:1024", "GarraRex", "Sites", "Connected" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text));
+
+                list.Items[0].Selected = true;
+                Field<Button>(form, "m_editButton").PerformClick();
+                Assert.Equal(int.Parse(siteID), int.Parse(edited));
+            }
+        }
+
+        /// <summary>
+        /// Relay switches: when the selected site leaves the switch panel's list (it disconnects),
+        /// the panel clears its switches; Mono reports the selection change that this raises.
+        /// </summary>
+        [Fact]
+        public void SwitchPanelLetsTheSelectedSiteGo()
+        {
+            var switches = new SwitchCtrl.SwitchCtrl();
+            using (Shown.On(switches))
+            {
+                switches.AddSiteToList("1", "Front gate");
+                switches.SetSelectedSite("1");
+                switches.RemoveSiteFromList("1");
+
+                Assert.Empty(Field<ComboBox>(switches, "siteListComboBox").Items);
+                Assert.False(Field<CheckBox>(switches, "switch1CheckBox").Enabled);
+            }
+        }
+
         private SiteManagementCtrl.FormAddSiteManually AddSiteForm()
         {
             Tree();
