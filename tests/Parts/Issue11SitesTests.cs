@@ -226,6 +226,37 @@ namespace Tests.Parts
             }
         }
 
+        /// <summary>
+        /// Add, edit and delete a site group: an empty name is refused with the program's own
+        /// message; the group added, renamed, then deleted shows so in the site tree.
+        /// </summary>
+        [Fact]
+        public void SiteGroupAddedRenamedAndDeleted()
+        {
+            using (var form = new New_customer_Form(m_ic))
+            {
+                form.Show();
+                Assert.Equal(new[] { "Group name cannot be empty!" }, Shown.Answering(ButtonOf(form, "Add").PerformClick));
+                Field<TextBox>(form, "m_nameTextBox").Text = "Branch";
+                ButtonOf(form, "Add").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(new[] { "Branch", "Sites" }, Tree().Nodes.Cast<TreeNode>().Select(n => n.Text.Trim()));
+
+            CustomerObj branch = m_siteTree.CustomerObjList().Single(c => c.CompanyName == "Branch");
+            using (var form = new Edit_customer_Form(m_ic, branch.ID, branch.CompanyName, branch.MaxThroughPut, false))
+            {
+                form.Show();
+                Field<TextBox>(form, "m_nameTextBox").Text = "East branch";
+                ButtonOf(form, "Update").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(new[] { "East branch", "Sites" }, Tree().Nodes.Cast<TreeNode>().Select(n => n.Text.Trim()));
+
+            m_ic.DeleteCustomer(branch.ID);
+            Assert.Equal(new[] { "Sites" }, Tree().Nodes.Cast<TreeNode>().Select(n => n.Text.Trim()));
+        }
+
         private SiteManagementCtrl.FormAddSiteManually AddSiteForm()
         {
             Tree();
@@ -301,6 +332,17 @@ namespace Tests.Parts
                 control.nxc_connect = false;
             }
             return containers;
+        }
+
+        private static Button ButtonOf(Control parent, string text)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                Button button = control as Button ?? ButtonOf(control, text);
+                if (button != null && button.Text == text)
+                    return button;
+            }
+            return null;
         }
 
         private static T Field<T>(object owner, string name) where T : class
