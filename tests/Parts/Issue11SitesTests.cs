@@ -257,6 +257,32 @@ namespace Tests.Parts
             Assert.Equal(new[] { "Sites" }, Tree().Nodes.Cast<TreeNode>().Select(n => n.Text.Trim()));
         }
 
+        /// <summary>
+        /// Connection profiles: a profile stored under the group's profiles, as the add-profile
+        /// dialog's view is stored, comes back with its site's camera when it is opened.
+        /// </summary>
+        [Fact]
+        public void ConnectionProfileIsStoredAndOpensWithItsCamera()
+        {
+            string siteID = AddSite("Front gate", "GX0001");
+            Tree();
+            VideoViewXml.VideoView view = VideoViewXml.VideoViewCollections.GetSuitableVideoViewBasedOnNumOfSiteNeeded(4);
+            view.Name = "Gate view";
+            view.VideoPanels[0].SiteID = siteID;
+            view.VideoPanels[0].CamIndex = 0;
+            int profileID = 0;
+            m_siteTree.OnRefreshEvent += (id, isVideoView) => profileID = id;
+            m_siteTree.AddVideoView(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews, "0", view);
+            WaitFor(() => profileID != 0);
+
+            VideoViewXml.VideoView opened = null;
+            m_siteTree.OnVideoViewChangedEvent += (videoView, rights, id) => opened = videoView;
+            m_siteTree.RequestVideoView(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews, profileID.ToString());
+            WaitFor(() => opened != null);
+            Assert.Equal(view.Style, opened.Style);
+            Assert.Equal(new[] { int.Parse(siteID), 0 }, new[] { int.Parse(opened.VideoPanels[0].SiteID), opened.VideoPanels[0].CamIndex });
+        }
+
         private SiteManagementCtrl.FormAddSiteManually AddSiteForm()
         {
             Tree();

@@ -6,7 +6,7 @@ namespace IC
     public partial class VVIC : ICControl
     {
         /// <summary>
-        /// Turns the acknowledgements of the login and site requests into this control's events.
+        /// Turns the acknowledgements of the login, site and video view tree requests into this control's events.
         /// A refused login carries only userlogin=false and is reported through OnResultError as
         /// eAUTHENTICATION_FAILED.
         /// </summary>
@@ -41,6 +41,19 @@ namespace IC
                 case "ackgetNothing":
                     if (OnGetNothingEvent != null)
                         OnGetNothingEvent(this, msg_id);
+                    break;
+                case "ackaddGTreeNode":
+                case "ackaddMyTreeNode":
+                    // A new connection profile or folder: its node ID, in the group's tree or the user's own.
+                    if (OnVideoViewInsertEvent != null)
+                        OnVideoViewInsertEvent(this, GetAckParameter(parameters, "Node_ID"), VideoViewXml.VideoViewStyles.Style.NONE, ackCommand == "ackaddGTreeNode");
+                    break;
+                case "ackReqGViewFile":
+                    // A connection profile's layout file, which the local database keeps at the node's file path.
+                    GarraRex.Objects.VideoViewNode node = new GarraRex.Objects.VideoViewNode();
+                    node.readCmsMsg(parameters);
+                    if (OnVideoViewXMLFileReceivedEvent != null)
+                        OnVideoViewXMLFileReceivedEvent(this, System.IO.File.Exists(node.filePath) ? node.filePath : string.Empty, node.ID, msg_id);
                     break;
                 case "ackupdateSysSet":
                     if (OnSystemSettingsUpdatedEvent != null)
