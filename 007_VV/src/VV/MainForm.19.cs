@@ -78,6 +78,8 @@ namespace VV
                     else if (m_isClosingApplication)
                     {
                         m_currentDisconnectAllMode = DisconnectAllMode.None;
+                        // The logout disabled the form, and Mono's Close ignores a disabled form.
+                        this.Enabled = true;
                         this.Close();
                     }
                     else if (!m_isImportingDatabase)

@@ -204,6 +204,9 @@ namespace IC
             // This is the people counting log reply, which carries only the DataSet with no sender
             // or msg_id. Every subscriber receives it.
             m_ic.OnGetPeopleCountingLogReceivedEvent += new VVIC.GetPeopleCountingLogReceivedEvent(m_ic_OnGetPeopleCountingLogReceivedEvent);
+            // A reconnect after Disconnect builds one fresh m_ic and keeps it until the next
+            // Disconnect, whose threads that one stops.
+            m_init = true;
         }
 
 
