@@ -75,6 +75,10 @@ namespace VV
                 return;
             }
 
+            // The side panels take their row heights here when no resize of the shown window
+            // (a maximize by the window manager) has laid them out.
+            UpdateLiveViewExpandablePanelSize();
+            UpdatePlaybackViewExpandablePanelSize();
             ShowLoginForm();
         }
 
