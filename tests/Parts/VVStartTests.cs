@@ -1,0 +1,154 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Tests.Parts
+{
+    /// <summary>
+    /// VV's start as Program runs it: the main form and the login form it shows, on a copy of the
+    /// database that IC's start made, in common documents of each test's own.
+    /// </summary>
+    [Collection("Forms")]
+    public class VVStartTests : IDisposable, IClassFixture<IcStart>
+    {
+        private const string SHELL_FOLDERS = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
+        private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
+        private readonly object m_previousDocuments;
+
+        public VVStartTests(IcStart start)
+        {
+            Directory.CreateDirectory(Path.Combine(m_documents, "sureSIGHTVV"));
+            File.Copy(start.Database, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
+            {
+                m_previousDocuments = key.GetValue("Common Documents");
+                key.SetValue("Common Documents", m_documents);
+            }
+        }
+
+        public void Dispose()
+        {
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
+            {
+                if (m_previousDocuments == null)
+                    key.DeleteValue("Common Documents", false);
+                else
+                    key.SetValue("Common Documents", m_previousDocuments);
+            }
+            try { Directory.Delete(m_documents, true); } catch (IOException) { }
+        }
+
+        /// <summary>
+        /// The shown main window asks for a login; the administrator of IC's first records logs in,
+        /// the login chain ends with the site tree holding the first records' site group, and
+        /// System/Exit, once confirmed, closes the window and ends the program's message loop.
+        /// </summary>
+        [Fact]
+        public void AdministratorLogsInToTheMainWindowAndExitClosesIt()
+        {
+            var form = new VV.MainForm();
+            string firstSiteNode = null;
+            bool timedOut = false;
+            using (Answer(LoginShown, login => LogIn(login, "000000")))
+            using (Answer(() => (bool)Field(form, "m_isUserLogined") ? form : null, main =>
+            {
+                firstSiteNode = ((TreeView)Field(main, "liveSiteSelectionTreeViewTreeView")).Nodes[0].Text;
+                ((ToolStripMenuItem)Field(main, "systemExitToolStripMenuItem")).PerformClick();
+            }))
+            using (Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")),
+                box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick()))
+            using (Answer(() => form, main => { timedOut = true; Application.ExitThread(); }, false, 90000))
+            {
+                Application.Run(form);
+            }
+
+            Assert.Equal("Sites", firstSiteNode);
+            Assert.False(timedOut);
+            Assert.True(form.IsDisposed);
+        }
+
+        /// <summary>
+        /// A wrong password is refused in the login form's status bar with IC's login error, and
+        /// the form stays open with no user logged in.
+        /// </summary>
+        [Fact]
+        public void WrongPasswordIsRefusedWithTheProgramsMessage()
+        {
+            var ic = new IC.VVInfoClient("sureSIGHTVV", 0);
+            using (var loginForm = new VV.UserLoginForm(ic, "", null))
+            {
+                var status = (ToolStripLabel)Field(loginForm, "statusToolStripLbl");
+                string refusal = null;
+                bool typed = false;
+                DateTime end = DateTime.Now.AddSeconds(60);
+                DialogResult result;
+                using (var user = Answer(() => loginForm, login =>
+                {
+                    if (!typed && LoginShown() != null)
+                    {
+                        typed = true;
+                        LogIn(login, "111111");
+                    }
+                    else if (typed && status.ForeColor == System.Drawing.Color.Red || DateTime.Now > end)
+                    {
+                        refusal = status.Text;
+                        login.Close();
+                    }
+                }, true))
+                {
+                    result = loginForm.ShowDialog();
+                }
+
+                Assert.Equal("Incorrect Username/Password", refusal);
+                Assert.NotEqual(DialogResult.OK, result);
+                Assert.Equal("NO_USER", loginForm.UserID);
+            }
+            ic.DisconnectLocalDatabase();
+        }
+
+        /// <summary>The login form once it asks for the user's name and password.</summary>
+        private static Form LoginShown()
+        {
+            VV.UserLoginForm login = Application.OpenForms.OfType<VV.UserLoginForm>().FirstOrDefault();
+            return login != null && ((Button)Field(login, "loginBtn")).Visible ? login : null;
+        }
+
+        /// <summary>Types the administrator's name and the password and presses the login button.</summary>
+        private static void LogIn(Form login, string password)
+        {
+            ((TextBox)Field(login, "usernameTextBox")).Text = "administrator";
+            ((TextBox)Field(login, "passwordTextBox")).Text = password;
+            ((Button)Field(login, "loginBtn")).PerformClick();
+        }
+
+        /// <summary>
+        /// A user at the screen: once the form is there, the action runs on it, once, or on each
+        /// look when repeated.
+        /// </summary>
+        private static System.Windows.Forms.Timer Answer(Func<Form> find, Action<Form> action, bool repeated = false, int interval = 100)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = interval };
+            timer.Tick += (s, e) =>
+            {
+                Form form = find();
+                if (form == null)
+                    return;
+                if (!repeated)
+                    timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+    }
+}
