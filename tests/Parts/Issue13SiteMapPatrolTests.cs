@@ -61,6 +61,47 @@ namespace Tests.Parts
             try { Directory.Delete(m_documents, true); } catch (IOException) { }
         }
 
+        /// <summary>
+        /// With no licence, the main window keeps both siteMAP items disabled and their handlers
+        /// open nothing; the site matrix button belongs to the Professional edition and is hidden.
+        /// </summary>
+        [Fact]
+        public void SiteMapItemsOfTheMainWindowStayClosedWithoutALicence()
+        {
+            var main = new MainForm();
+            bool[] enabled = null;
+            bool opened = true, matrixShown = true;
+            using (When(() => Application.OpenForms.OfType<UserLoginForm>().Any(l => Field<Button>(l, "loginBtn").Visible), () =>
+            {
+                Form login = Application.OpenForms.OfType<UserLoginForm>().First();
+                Field<TextBox>(login, "usernameTextBox").Text = "administrator";
+                Field<TextBox>(login, "passwordTextBox").Text = "000000";
+                Field<Button>(login, "loginBtn").PerformClick();
+            }))
+            using (When(() => Field<bool>(main, "m_isUserLogined"), () =>
+            {
+                enabled = new[] { Field<ToolStripMenuItem>(main, "siteMapToolStripMenuItem").Enabled, Field<ToolStripMenuItem>(main, "siteMapViewerToolStripMenuItem").Enabled };
+                Invoke(main, "sitemapManagementToolStripMenuItem_Click", main, EventArgs.Empty);
+                Invoke(main, "sitemapViewerToolStripMenuItem_Click", main, EventArgs.Empty);
+                Pump(500);
+                opened = Application.OpenForms.Cast<Form>().Any(f => (f is SiteMapForm || f is SiteMapViewer) && f.Visible);
+                matrixShown = Field<ToolStripButton>(main, "siteMatrixToolStripButton").Visible;
+                Field<ToolStripMenuItem>(main, "systemExitToolStripMenuItem").PerformClick();
+            }))
+            using (When(() => Application.OpenForms.Cast<Form>().Any(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")), () =>
+                Application.OpenForms.Cast<Form>().First(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")).Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick()))
+            using (var watchdog = new System.Windows.Forms.Timer { Interval = 90000 })
+            {
+                watchdog.Tick += (s, e) => Application.ExitThread();
+                watchdog.Start();
+                Application.Run(main);
+            }
+
+            Assert.Equal(new[] { false, false }, enabled);
+            Assert.False(opened);
+            Assert.False(matrixShown);
+        }
+
         [Fact]
         public void MapMadeFromAnImageWithACameraAndATextIsSaved()
         {
@@ -157,37 +198,53 @@ namespace Tests.Parts
             Assert.Equal(new[] { "Cannot find siteMAP table file!" }, m_boxes);
         }
 
+        /// <summary>
+        /// From the main window: System/Patrol scheduler saves a schedule of the site, which the
+        /// toolbar's patrol button then reads back from the database and runs, and stops again.
+        /// </summary>
         [Fact]
-        public void PatrolScheduleIsSavedReadBackAndEnabled()
+        public void PatrolScheduleIsSavedReadBackAndEnabledFromTheToolbar()
         {
             Start();
-            var patrol = new PatrolSchedule(m_ic, m_tree);
-            AddPatrol(patrol, "Night");
+            var main = new MainForm();
+            PatrolList stored = null;
+            string active = null;
+            bool stopped = false;
+            using (When(() => Application.OpenForms.OfType<UserLoginForm>().Any(l => Field<Button>(l, "loginBtn").Visible), () =>
+            {
+                Form login = Application.OpenForms.OfType<UserLoginForm>().First();
+                Field<TextBox>(login, "usernameTextBox").Text = "administrator";
+                Field<TextBox>(login, "passwordTextBox").Text = "000000";
+                Field<Button>(login, "loginBtn").PerformClick();
+            }))
+            using (When(() => Field<bool>(main, "m_isUserLogined"), () =>
+            {
+                var patrol = Field<PatrolSchedule>(main, "m_patrolSchedule");
+                Pump(1000);
+                AddPatrol(patrol, "Night", () => Field<ToolStripMenuItem>(main, "patrolSchedulerToolStripMenuItem").PerformClick());
+                patrol.OnActiveScheduleChangedEvent += (sender, id) => active = id;
+                var button = Field<ToolStripButton>(main, "patrolScheduleEableToolStripBtn");
+                button.PerformClick();
+                WaitFor(() => active != null);
+                stored = patrol.m_patrolList.Single();
+                button.PerformClick();
+                stopped = !patrol.IsRunning && !button.Checked;
+                Field<ToolStripMenuItem>(main, "systemExitToolStripMenuItem").PerformClick();
+            }))
+            using (When(() => Application.OpenForms.Cast<Form>().Any(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")), () =>
+                Application.OpenForms.Cast<Form>().First(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")).Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick()))
+            using (var watchdog = new System.Windows.Forms.Timer { Interval = 90000 })
+            {
+                watchdog.Tick += (s, e) => Application.ExitThread();
+                watchdog.Start();
+                Application.Run(main);
+            }
 
-            // read back from the database, as the main window's patrol reloads it before a start
-            bool ready = false;
-            patrol.IsDataReady = false;
-            patrol.OnPatrolScheduleDataReadyEvent += (sender, isReady) => ready = isReady;
-            patrol.GetPatrolScheduleDataReady(m_groupID);
-            WaitFor(() => ready);
-            PatrolList stored = Assert.Single(patrol.m_patrolList);
             Assert.Equal("Night", stored.desc);
             Assert.Equal(127, stored.day);
             Assert.Equal(m_siteID, Assert.Single(stored.patrolSiteList).NodeID);
-
-            string active = null;
-            patrol.OnActiveScheduleChangedEvent += (sender, id) => active = id;
-            patrol.RunPatrolSchedule();
-            try
-            {
-                Assert.True(patrol.IsRunning);
-                WaitFor(() => active != null);
-                Assert.Equal(stored.ID, active);
-            }
-            finally
-            {
-                patrol.StopPatrolThread();
-            }
+            Assert.Equal(stored.ID, active);
+            Assert.True(stopped);
         }
 
         [Fact]
@@ -209,9 +266,14 @@ namespace Tests.Parts
         private void AddPatrol(PatrolSchedule patrol, string name)
         {
             patrol.IsDataReady = false;
-            var form = new PatrolScheduleForm(m_tree, m_ic, patrol, m_images, m_images, m_groupID);
-            When(() => form.Visible, () =>
+            AddPatrol(patrol, name, () => new PatrolScheduleForm(m_tree, m_ic, patrol, m_images, m_images, m_groupID).ShowDialog());
+        }
+
+        private void AddPatrol(PatrolSchedule patrol, string name, Action showScheduler)
+        {
+            When(() => WaitForForm("PatrolScheduleForm", 0) != null, () =>
             {
+                Form form = WaitForForm("PatrolScheduleForm");
                 Pump(500);
                 When(() => WaitForForm("PatrolGroupMgr", 0) != null, () =>
                 {
@@ -233,7 +295,7 @@ namespace Tests.Parts
                 WaitFor(() => patrol.IsDataReady);
                 form.Close();
             });
-            form.ShowDialog();
+            showScheduler();
         }
 
         /// <summary>
