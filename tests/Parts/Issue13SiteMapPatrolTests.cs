@@ -27,6 +27,7 @@ namespace Tests.Parts
         private readonly string m_documents = Path.Combine(Path.GetTempPath(), "i13docs" + Path.GetRandomFileName());
         private readonly object m_previousDocuments;
         private readonly List<string> m_boxes = new List<string>();
+        private Exception m_failure;
         private readonly System.Windows.Forms.Timer m_boxTimer = new System.Windows.Forms.Timer { Interval = 100 };
         private IC.VVInfoClient m_ic;
         private CommonClass.SiteTreeViewManager m_tree;
@@ -95,6 +96,7 @@ namespace Tests.Parts
                 watchdog.Tick += (s, e) => Application.ExitThread();
                 watchdog.Start();
                 Application.Run(main);
+                Rethrow();
             }
 
             Assert.Equal(new[] { false, false }, enabled);
@@ -171,6 +173,7 @@ namespace Tests.Parts
                 form.Close();
             });
             form.ShowDialog();
+            Rethrow();
 
             Assert.Contains("siteMAP has been exported to the following path: " + target + "!", m_boxes);
             Assert.True(Directory.GetFiles(target, "*", SearchOption.AllDirectories).Length >= 4, string.Join(",", Directory.GetFiles(target, "*", SearchOption.AllDirectories)));
@@ -194,6 +197,7 @@ namespace Tests.Parts
                 form.Close();
             });
             form.ShowDialog();
+            Rethrow();
 
             Assert.Equal(new[] { "Cannot find siteMAP table file!" }, m_boxes);
         }
@@ -238,6 +242,7 @@ namespace Tests.Parts
                 watchdog.Tick += (s, e) => Application.ExitThread();
                 watchdog.Start();
                 Application.Run(main);
+                Rethrow();
             }
 
             Assert.Equal("Night", stored.desc);
@@ -296,6 +301,7 @@ namespace Tests.Parts
                 form.Close();
             });
             showScheduler();
+            Rethrow();
         }
 
         /// <summary>
@@ -347,6 +353,7 @@ namespace Tests.Parts
                 Field<Button>(management, "newBTN").PerformClick();
             });
             management.ShowDialog();
+            Rethrow();
             management.Dispose();
         }
 
@@ -397,7 +404,7 @@ namespace Tests.Parts
         }
 
         /// <summary>Runs the action from the message loop once the condition holds (inside a dialog's own loop).</summary>
-        private static System.Windows.Forms.Timer When(Func<bool> condition, Action action)
+        private System.Windows.Forms.Timer When(Func<bool> condition, Action action)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
@@ -406,10 +413,27 @@ namespace Tests.Parts
                     return;
                 timer.Stop();
                 timer.Dispose();
-                action();
+                try
+                {
+                    action();
+                }
+                catch (Exception ex)
+                {
+                    // a step that fails ends the dialogs, and the test fails with it
+                    m_failure = m_failure ?? ex;
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                        form.Close();
+                    Application.ExitThread();
+                }
             };
             timer.Start();
             return timer;
+        }
+
+        private void Rethrow()
+        {
+            if (m_failure != null)
+                throw new Exception("a step failed", m_failure);
         }
 
         private static Form WaitForForm(string typeName, int seconds = 30)
