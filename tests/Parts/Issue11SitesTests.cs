@@ -101,6 +101,33 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// Add by searching the network: a recorder that answers the search (through the UPnP
+        /// control behind the stand-in) is listed, ticked and stored in IC's database.
+        /// </summary>
+        [Fact]
+        public void SiteFoundBySearchingIsListedAndStored()
+        {
+            Tree();
+            using (var form = new SiteManagementCtrl.FormAddSiteBySearching(m_ic, m_siteManagementControl, null, "1", 0, 4, m_siteTree.GetSiteObjs(true), Global.SETTINGS_REGISTRY_PATH, m_siteTree.CustomerObjList(), false, new CommonClass.SlinkManager()))
+            {
+                form.Show();
+                Field<Button>(form, "m_searchButton").PerformClick();
+                object upnp = Field<object>(Field<object>(form, "m_upnpSDK"), "eventMulticaster");
+                upnp.GetType().GetMethod("TEUPNP_on_device_found").Invoke(upnp, new object[] { "GX0005", "Garage", "", (short)0, "127.0.0.5", (ushort)1024, "255.0.0.0", "", (short)0, "", "", (short)0, "", (short)0, "", "", (short)0, (short)0 });
+                var list = Field<ListView>(form, "m_siteListView");
+                WaitFor(() => list.Items.Count == 1);
+                Assert.Equal(new[] { "Garage", "127.0.0.5:1024", "GX0005" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(i => i.Text));
+
+                list.Items[0].Checked = true;
+                Field<TextBox>(form, "m_passwordTextBox").Text = "1234";
+                Field<Button>(form, "m_addButton").PerformClick();
+                WaitFor(() => form.DialogResult == DialogResult.OK);
+            }
+            SiteObj stored = StoredSites().Single();
+            Assert.Equal(new[] { "Garage", "127.0.0.5:1024", "GX0005" }, new[] { stored.Name, stored.Phone, stored.Serial_Num });
+        }
+
+        /// <summary>
         /// A second site with the name of a stored one is refused with the program's own message
         /// and nothing is stored.
         /// </summary>
