@@ -176,9 +176,10 @@ namespace Tests.Parts
         }
 
         /// <summary>
-        /// Connect a site's cameras (as a drag or the tree's connect asks), then disconnect the site
-        /// and delete it as the main form does: each camera's recorder control goes live, the site
-        /// counts as connected until the disconnect, and once deleted the tree no longer holds it.
+        /// Connect a site's cameras (as a drag or the tree's connect asks), set its video quality,
+        /// then disconnect the site and delete it as the main form does: each camera's recorder
+        /// control goes live and takes the quality, the site counts as connected until the
+        /// disconnect, and once deleted the tree no longer holds it.
         /// </summary>
         [Fact]
         public void SiteConnectedDisconnectedAndDeleted()
@@ -200,6 +201,10 @@ namespace Tests.Parts
             WaitFor(() => live.GetIsSDKConnected(0) && live.GetIsSDKConnected(1));
             Assert.True(global.GetIsASiteConnected(siteID));
             Assert.False(live.GetIsSDKConnected(2));
+
+            // video quality, as the site's panel menu sets it
+            live.SetVideoQuality(siteID, SDKContainer.VideoQuality.Excellent);
+            Assert.Equal(SDKContainer.VideoQuality.Excellent, global.GetVideoQuality(siteID));
 
             live.DisconnectSiteBySiteID(siteID);
             WaitFor(() => !global.GetIsASiteConnected(siteID));
