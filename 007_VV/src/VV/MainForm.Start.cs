@@ -465,6 +465,8 @@ namespace VV
             m_globalConnectionManager.OnAccountInfoReceivedEvent += m_globalConnectionManager_OnAccountInfoReceivedEvent;
             m_globalConnectionManager.OnPAWavFinishedEvent += m_globalConnectionManager_OnPAWavFinishedEvent;
             m_globalConnectionManager.OnRemoteLogFinishedEvent += m_globalConnectionManager_OnRemoteLogFinishedEvent;
+            m_globalConnectionManager.OnRemoteLogDataReceivedEvent += m_globalConnectionManager_OnRemoteLogDataReceivedEvent;
+            m_globalConnectionManager.OnEventSuspensionReceivedEvent += m_globalConnectionManager_OnEventSuspensionReceivedEvent;
             m_globalConnectionManager.OnRecordingInfoEvent += m_globalConnectionManager_OnRecordingInfoEvent;
             m_globalConnectionManager.OnRecordingInfoChangedEvent += m_globalConnectionManager_OnRecordingInfoChangedEvent;
             m_globalConnectionManager.OnSearchComPortDataReceivedEvent += m_globalConnectionManager_OnSearchComPortDataReceivedEvent;

@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AxMeldeLin;
+using GarraRex.Objects;
+using Microsoft.Win32;
+using Stubs.ActiveX;
+using VV;
+using Xunit;
+
+namespace Tests.Parts
+{
+    /// <summary>
+    /// VV's event, log and PTZ screens, on IC's local database (a copy of the one IC.exe makes) and
+    /// a recorder behind the ActiveX stand-in, with the managers made and joined as VV's main form
+    /// makes and joins them.
+    /// </summary>
+    [Collection("Forms")]
+    public class Issue15EventsTests : IDisposable, IClassFixture<IcStart>
+    {
+        private const string SHELL_FOLDERS = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
+        private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
+        private readonly object m_previousDocuments;
+        private readonly List<IDisposable> m_disposables = new List<IDisposable>();
+
+        public Issue15EventsTests(IcStart start)
+        {
+            Directory.CreateDirectory(Path.Combine(m_documents, "sureSIGHTVV"));
+            File.Copy(start.Database, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
+            {
+                m_previousDocuments = key.GetValue("Common Documents");
+                key.SetValue("Common Documents", m_documents);
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (IDisposable disposable in m_disposables)
+                disposable.Dispose();
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
+            {
+                if (m_previousDocuments == null)
+                    key.DeleteValue("Common Documents", false);
+                else
+                    key.SetValue("Common Documents", m_previousDocuments);
+            }
+            try { Directory.Delete(m_documents, true); } catch (IOException) { }
+        }
+
+        [Fact]
+        public void PresetPressedOnThePtzPanelReachesTheRecorder()
+        {
+            Viewer viewer = Start();
+            var ptz = new VV.PTZ.PTZForm(viewer.Form.Location, viewer.Form.Size);
+            m_disposables.Add(ptz);
+            ptz.OnPresetEvent += (index, mouseAction, type) => viewer.Live.PresetPointClickEvent(0, 0 + 1, index, type);
+            ptz.Show();
+
+            Press(Shown.Find<Button>(ptz, "btnPreset3"));
+
+            var call = ComControlStandIn.CallsTo(viewer.LiveControls[0]).Last(c => c.Key.Contains("preset"));
+            Assert.Equal("TS_recall_preset", call.Key);
+            Assert.Equal(new object[] { (short)1, (short)3 }, call.Value);
+        }
+
+        /// <summary>VV's live, event and dialback units as its main form builds them, one site connected.</summary>
+        class Viewer
+        {
+            public Form Form;
+            public IC.VVInfoClient Ic;
+            public CommonClass.SiteTreeViewManager SiteTree;
+            public VV.VideoAnalytics.VideoAnalyticsManager Analytics;
+            public AxGarraRex_VMS[] LiveControls;
+            public ConnectionManager Live, Event, Dialback;
+            public GlobalConnectionManager Global;
+            public string SiteID;
+        }
+
+        private Viewer Start()
+        {
+            new MelveTix.AsyncLogWriter();
+            var viewer = new Viewer();
+            viewer.Form = new Form { Width = 800, Height = 600 };
+            m_disposables.Add(viewer.Form);
+            viewer.Ic = new IC.VVInfoClient("sureSIGHTVV", 0);
+            bool connected = false;
+            viewer.Ic.OnConnected += sender => connected = true;
+            viewer.Ic.ConnectLocalDatabase(Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
+            WaitFor(() => connected);
+            string groupID = null;
+            viewer.Ic.OnUserLoginEvent += (sender, user, group) => groupID = group;
+            viewer.Ic.UserLogin("administrator", "000000");
+            WaitFor(() => groupID != null);
+            viewer.Ic.OnSiteInsertedEvent += (sender, id) => viewer.SiteID = id;
+            viewer.Ic.AddSite(new SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
+            WaitFor(() => viewer.SiteID != null);
+            viewer.Ic.AddCameraAccess_Ctrl(viewer.SiteID, groupID, 0);
+            viewer.Ic.InsertCameraNameList(viewer.SiteID, new[] { "Gate camera" }, 1, new[] { true });
+
+            viewer.SiteTree = new CommonClass.SiteTreeViewManager(viewer.Ic);
+            bool sitesReceived = false;
+            viewer.SiteTree.OnUpdateSiteObjEvent += () => sitesReceived = true;
+            viewer.SiteTree.UpdateSiteObj();
+            WaitFor(() => sitesReceived);
+            bool treeReceived = false;
+            viewer.SiteTree.OnGetFullLiveTreeViewReceivedEvent += () => treeReceived = true;
+            viewer.SiteTree.GetFullLiveTreeView();
+            WaitFor(() => treeReceived);
+            viewer.Analytics = new VV.VideoAnalytics.VideoAnalyticsManager(viewer.Ic, "sureSIGHTVV", viewer.SiteTree);
+
+            viewer.Form.Show();
+            viewer.LiveControls = Controls(viewer.Form, 4);
+            viewer.Live = new ConnectionManager(viewer.Ic, Containers(viewer.LiveControls, SDKContainer.UnitTypes.Live), viewer.Analytics, ConnectionManager.UnitTypes.Live, viewer.SiteTree, new ROIManager());
+            viewer.Event = new ConnectionManager(viewer.Ic, Containers(Controls(viewer.Form, 1), SDKContainer.UnitTypes.Event), viewer.Analytics, ConnectionManager.UnitTypes.Event, viewer.SiteTree, new ROIManager());
+            viewer.Dialback = new ConnectionManager(viewer.Ic, Containers(Controls(viewer.Form, 1), SDKContainer.UnitTypes.Dialback), viewer.Analytics, ConnectionManager.UnitTypes.Dialback, viewer.SiteTree, new ROIManager());
+            viewer.Global = new GlobalConnectionManager(viewer.Live, viewer.Event, viewer.Dialback);
+            viewer.Live.ConnectCamerasByList(new List<RequestSDKConnection> { new RequestSDKConnection { SDKIndex = 0, SiteID = viewer.SiteID, CamIndex = 0 } }, false);
+            WaitFor(() => viewer.Live.GetIsSDKConnected(0));
+            return viewer;
+        }
+
+        private static AxGarraRex_VMS[] Controls(Form form, int count)
+        {
+            var controls = new AxGarraRex_VMS[count];
+            for (int i = 0; i < count; i++)
+            {
+                controls[i] = new AxGarraRex_VMS();
+                ((ISupportInitialize)controls[i]).BeginInit();
+                form.Controls.Add(controls[i]);
+                ((ISupportInitialize)controls[i]).EndInit();
+                controls[i].CreateControl();
+            }
+            return controls;
+        }
+
+        private static SDKContainer[] Containers(AxGarraRex_VMS[] controls, SDKContainer.UnitTypes unitType)
+        {
+            var containers = new SDKContainer[controls.Length];
+            for (int i = 0; i < controls.Length; i++)
+            {
+                containers[i] = new SDKContainer();
+                containers[i].Handle = controls[i];
+                containers[i].TvtHandle = controls[i];
+                containers[i].SDKIndex = i;
+                containers[i].SDKOriType = SDKContainer.Type.GarraRexVMS;
+                containers[i].UnitType = unitType;
+                containers[i].InitCallBack();
+                // the recorder's control reports the state it starts in
+                ComControlStandIn.Report(controls[i], "nx_on_system_state_changed", (short)0);
+            }
+            return containers;
+        }
+
+        /// <summary>A left-button press on the control, as its window reports one.</summary>
+        private static void Press(Control control)
+        {
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+        }
+
+        /// <summary>Runs the message loop, which the replies come back through, until the condition holds.</summary>
+        private static void WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+    }
+}
