@@ -77,6 +77,11 @@ namespace IC
                         if (OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent != null)
                             OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent(this, Rows(null).ToDictionary(r => Convert.ToInt32(r["Site_ID"]), r => Convert.ToUInt32(r["Switch_Mask"])), msg_id);
                         break;
+                    case "getSiteLogA":
+                    case "getUserLogA":
+                        if (OnDataSetEvent != null)
+                            OnDataSetEvent(this, nameParts[0], m_dataSet);
+                        break;
                     default:
                         base.ProcessDataSet(filepath, filename);
                         break;
