@@ -4,7 +4,7 @@
 // requests after which the project's code waits for the recorder: a trace log page, which it
 // writes to the file asked for and reports finished (the stand-in recorder has logged nothing),
 // and the event suspensions, which it keeps with their end times and reports when they are set
-// or asked for. What the recorder reports of its own accord (an alarm input going off) comes
+// or asked for, and the settings it is given, which read back. What the recorder reports of its own accord (an alarm input going off) comes
 // only from a test's call to Report.
 namespace Stubs.ActiveX
 {
@@ -97,6 +97,15 @@ namespace Stubs.ActiveX
                     break;
                 case "TS_get_event_suspension":
                     this.ReportSuspensions();
+                    break;
+                default:
+                    // A setting the recorder keeps (TS_set_arm_schedule_state(state)) reads back
+                    // through its getter (TS_get_arm_schedule_state(ref state)).
+                    object kept;
+                    if (name.StartsWith("TS_set_") && args.Length == 1)
+                        this.values["TS_" + name.Substring(7)] = args[0];
+                    else if (name.StartsWith("TS_get_") && args.Length == 1 && this.values.TryGetValue("TS_" + name.Substring(7), out kept))
+                        args[0] = kept;
                     break;
             }
         }

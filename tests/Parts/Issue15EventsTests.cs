@@ -69,6 +69,105 @@ namespace Tests.Parts
             Assert.Equal(new object[] { (short)1, (short)3 }, call.Value);
         }
 
+        [Fact]
+        public void LocalReportListsTheOperationsOfTheUserLog()
+        {
+            Viewer viewer = Start();
+            // as the dialback standby menu logs its start
+            viewer.Ic.LogUserOperation(UserOperation.StandbyActive, "2048");
+            var report = new SystemLogForm(viewer.Ic, viewer.SiteTree, viewer.Analytics, false, false, false, false);
+            m_disposables.Add(report);
+            report.Show();
+            report.Controls.OfType<ComboBox>().First().SelectedIndex = 1;
+            report.Controls.OfType<Button>().Single().PerformClick();
+
+            DataGridView grid = report.Controls.OfType<DataGridView>().Single();
+            WaitFor(() => grid.Rows.Count > 0);
+            Assert.Equal(((int)UserOperation.StandbyActive).ToString(), grid.Rows[0].Cells["Operation"].Value.ToString());
+            Assert.Equal("2048", grid.Rows[0].Cells["Remarks"].Value.ToString());
+        }
+
+        [Fact]
+        public void RemoteLogPageAskedOfTheSiteComesBackFinished()
+        {
+            Viewer viewer = Start();
+            string page = Path.Combine(m_documents, "alarm.log");
+            var finished = new List<SDKContainer.TraceLogType>();
+            viewer.Global.OnRemoteLogFinishedEvent += (sender, uType, siteID, sdkIndex, type) => { if (siteID == viewer.SiteID) finished.Add(type); };
+
+            viewer.Global.RequestRemoteLog(viewer.SiteID, SDKContainer.TraceLogType.ALARM, 1, page, DateTime.Today, DateTime.Now, 0, "", 100);
+
+            WaitFor(() => finished.Count > 0);
+            Assert.Equal(SDKContainer.TraceLogType.ALARM, finished[0]);
+            Assert.True(File.Exists(page));
+        }
+
+        [Fact]
+        public void EventSuspensionSetOnTheSiteIsReportedWithItsResumeTime()
+        {
+            Viewer viewer = Start();
+            DateTime[] resumeTimes = null;
+            int[] sources = null;
+            viewer.Global.OnEventSuspensionReceivedEvent += (events, souces, resume) => { sources = souces; resumeTimes = resume; };
+
+            // sensor 3 of the alarm event, for the first of the suspension times (30 minutes)
+            viewer.Global.AddEventSuspensionSettings(Convert.ToInt32(viewer.SiteID), new[] { (int)FenriNia.FenriNia.EventTypes.Alarm }, new[] { 3 }, new[] { 0 });
+
+            WaitFor(() => resumeTimes != null);
+            Assert.Equal(new[] { 3 }, sources);
+            Assert.InRange(resumeTimes[0], DateTime.Now.AddMinutes(29), DateTime.Now.AddMinutes(31));
+        }
+
+        [Fact]
+        public void EventStatusListShowsTheSensorNameOfAnAlarmOnly()
+        {
+            var status = new EventStatusForm();
+            m_disposables.Add(status);
+            status.AddEvent(DateTime.Now, "Front gate", FenriNia.FenriNia.EventTypes.Motion, FenriNia.FenriNia.EventStatus.Triggered, 1, "Door");
+            status.AddEvent(DateTime.Now, "Front gate", FenriNia.FenriNia.EventTypes.Alarm, FenriNia.FenriNia.EventStatus.Triggered, 3, "Door");
+
+            ListView list = Shown.Find<ListView>(status, "eventStatusListView");
+            var texts = list.Items.Cast<ListViewItem>().Select(item => string.Join("|", item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text))).ToList();
+            Assert.Equal(2, texts.Count);
+            Assert.Single(texts, text => text.Contains("Door"));
+        }
+
+        [Fact]
+        public void ArmChosenInTheSoftwareArmFormReachesTheSite()
+        {
+            Viewer viewer = Start();
+            using (var arm = new ArmSoftwareSettingForm(new ImageList()))
+            {
+                arm.GUISetting(false);
+                arm.Controls.OfType<RadioButton>().First(button => button.Text == "Arm").Checked = true;
+                viewer.Global.SetSoftwareArmStatus(viewer.SiteID, arm.GetIsEnable());
+            }
+
+            var call = ComControlStandIn.CallsTo(viewer.LiveControls[0]).Last(c => c.Key == "TS_set_software_arm_state");
+            Assert.Equal((short)1, call.Value[0]);
+        }
+
+        [Fact]
+        public void ArmScheduleEnabledOnTheSiteReadsBack()
+        {
+            Viewer viewer = Start();
+            Assert.False(viewer.Global.GetArmScheduledEnabled(viewer.SiteID));
+
+            viewer.Global.SetArmScheduledEnabled(viewer.SiteID, true);
+
+            Assert.True(viewer.Global.GetArmScheduledEnabled(viewer.SiteID));
+        }
+
+        [Fact]
+        public void DialbackStandbyListensOnTheChosenPort()
+        {
+            Viewer viewer = Start();
+            Assert.True(viewer.Dialback.StartDialbackStandby(0, 2048));
+
+            var call = ComControlStandIn.CallsTo(viewer.DialbackControls[0]).Last(c => c.Key == "TS_start_dialback_standby");
+            Assert.Equal((short)2048, call.Value[0]);
+        }
+
         /// <summary>VV's live, event and dialback units as its main form builds them, one site connected.</summary>
         class Viewer
         {
@@ -76,7 +175,7 @@ namespace Tests.Parts
             public IC.VVInfoClient Ic;
             public CommonClass.SiteTreeViewManager SiteTree;
             public VV.VideoAnalytics.VideoAnalyticsManager Analytics;
-            public AxGarraRex_VMS[] LiveControls;
+            public AxGarraRex_VMS[] LiveControls, DialbackControls;
             public ConnectionManager Live, Event, Dialback;
             public GlobalConnectionManager Global;
             public string SiteID;
@@ -118,7 +217,8 @@ namespace Tests.Parts
             viewer.LiveControls = Controls(viewer.Form, 4);
             viewer.Live = new ConnectionManager(viewer.Ic, Containers(viewer.LiveControls, SDKContainer.UnitTypes.Live), viewer.Analytics, ConnectionManager.UnitTypes.Live, viewer.SiteTree, new ROIManager());
             viewer.Event = new ConnectionManager(viewer.Ic, Containers(Controls(viewer.Form, 1), SDKContainer.UnitTypes.Event), viewer.Analytics, ConnectionManager.UnitTypes.Event, viewer.SiteTree, new ROIManager());
-            viewer.Dialback = new ConnectionManager(viewer.Ic, Containers(Controls(viewer.Form, 1), SDKContainer.UnitTypes.Dialback), viewer.Analytics, ConnectionManager.UnitTypes.Dialback, viewer.SiteTree, new ROIManager());
+            viewer.DialbackControls = Controls(viewer.Form, 1);
+            viewer.Dialback = new ConnectionManager(viewer.Ic, Containers(viewer.DialbackControls, SDKContainer.UnitTypes.Dialback), viewer.Analytics, ConnectionManager.UnitTypes.Dialback, viewer.SiteTree, new ROIManager());
             viewer.Global = new GlobalConnectionManager(viewer.Live, viewer.Event, viewer.Dialback);
             viewer.Live.ConnectCamerasByList(new List<RequestSDKConnection> { new RequestSDKConnection { SDKIndex = 0, SiteID = viewer.SiteID, CamIndex = 0 } }, false);
             WaitFor(() => viewer.Live.GetIsSDKConnected(0));
