@@ -4,7 +4,7 @@
 // requests after which the project's code waits for the recorder: a trace log page, which it
 // writes to the file asked for and reports finished (the stand-in recorder has logged nothing),
 // and the event suspensions, which it keeps with their end times and reports when they are set
-// or asked for, and the settings it is given, which read back. What the recorder reports of its own accord (an alarm input going off) comes
+// or asked for, and the settings it is given, which read back; a snapshot is the blank frame it shows. What the recorder reports of its own accord (an alarm input going off) comes
 // only from a test's call to Report.
 namespace Stubs.ActiveX
 {
@@ -107,6 +107,27 @@ namespace Stubs.ActiveX
                     else if (name.StartsWith("TS_get_") && args.Length == 1 && this.values.TryGetValue("TS_" + name.Substring(7), out kept))
                         args[0] = kept;
                     break;
+            }
+        }
+
+        /// <summary>
+        /// The picture a camera's video window shows, which a snapshot takes: the stand-in renders
+        /// no video, so it is a blank frame of the live size, sent encoded with its time as the
+        /// control sends it (camIndex, ref returnCode, ref width, ref height, ref imgSize, ref
+        /// imgDateTimeString).
+        /// </summary>
+        private object CurrentImage(object[] args)
+        {
+            using (var frame = new System.Drawing.Bitmap(704, 576))
+            using (var encoded = new MemoryStream())
+            {
+                frame.Save(encoded, System.Drawing.Imaging.ImageFormat.Bmp);
+                args[1] = (short)0;
+                args[2] = (short)frame.Width;
+                args[3] = (short)frame.Height;
+                args[4] = (int)encoded.Length;
+                args[5] = DateTime.Now.ToString(SdkDateTimeFormat, CultureInfo.InvariantCulture);
+                return encoded.ToArray();
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -166,6 +167,96 @@ namespace Tests.Parts
 
             var call = ComControlStandIn.CallsTo(viewer.DialbackControls[0]).Last(c => c.Key == "TS_start_dialback_standby");
             Assert.Equal((short)2048, call.Value[0]);
+        }
+
+        [Fact]
+        public void SnapshotOfALiveCameraIsSavedUnderTheNameGiven()
+        {
+            Viewer viewer = Start();
+            short returnCode = 0, width = 0, height = 0, overlayWidth = 0, overlayHeight = 0;
+            int size = 0;
+            string time = "";
+            object overlay = null;
+            var frame = (byte[])viewer.Live.GetVariantImage(0, ref returnCode, ref width, ref height, ref size, ref time, 0, ref overlayWidth, ref overlayHeight, ref overlay, false);
+
+            var snapshot = new PictureViewerForm();
+            m_disposables.Add(snapshot);
+            snapshot.SetTempPath(m_documents);
+            snapshot.SetSaveBtnEnable(true);
+            snapshot.ImportPicture(Image.FromStream(new MemoryStream(frame)), "Front gate", "Gate camera", time);
+            snapshot.SetPictureName("Snapshot_Front gate_cam_1");
+            snapshot.Show();
+            snapshot.Controls.OfType<Button>().First(button => button.Text == "Save").PerformClick();
+
+            Assert.Equal(DialogResult.OK, snapshot.DialogResult);
+            using (var saved = new Bitmap(Path.Combine(m_documents, "Snapshot_Front gate_cam_1.bmp")))
+                Assert.Equal(new Size(width, height), saved.Size);
+        }
+
+        [Fact]
+        public void SnapshotWithoutANameIsRefused()
+        {
+            var snapshot = new PictureViewerForm();
+            m_disposables.Add(snapshot);
+            snapshot.SetTempPath(m_documents);
+            snapshot.ImportPicture(new Bitmap(8, 8), "Front gate", "Gate camera", "");
+            snapshot.SetPictureName(" ");
+            snapshot.Show();
+
+            var boxes = Shown.Answering(() => snapshot.Controls.OfType<Button>().First(button => button.Text == "Save").PerformClick());
+
+            Assert.Equal(new[] { "Please enter a valid picture name" }, boxes);
+            Assert.Empty(Directory.GetFiles(m_documents, "*.bmp"));
+        }
+
+        [Fact]
+        public void VideoSettingMovedOnTheFormReachesTheCamera()
+        {
+            Viewer viewer = Start();
+            var settings = new RemoteVideoSettingsForm();
+            m_disposables.Add(settings);
+            settings.OnVideoSettingChangedEvent += (sender, type, siteID, camID, value) => viewer.Global.SetVideoSettings(siteID, type, camID, value);
+            settings.SetSelectedSite(viewer.SiteID, 0);
+            settings.EnableAllGUI(true);
+            settings.SetVideoSettings(new VideoSettings(VideoSettings.VideoSettingsTypes.Brightness, 0, 128, 255, 0, 128, 1, true));
+            settings.Show();
+
+            TrackBar brightness = settings.Controls.OfType<TrackBar>().Single(bar => (VideoSettings.VideoSettingsTypes)bar.Tag == VideoSettings.VideoSettingsTypes.Brightness);
+            brightness.Value = 200;
+            typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(brightness, new object[] { EventArgs.Empty });
+
+            var call = ComControlStandIn.CallsTo(viewer.LiveControls[0]).Last(c => c.Key == "TS_set_video_brightness_ex");
+            // the recorder numbers its cameras from 1
+            Assert.Equal(new object[] { (ushort)1, (ushort)200 }, call.Value);
+        }
+
+        [Fact]
+        public void OnScreenDataCutOnTheHistoryFormIsCutOnTheConnection()
+        {
+            Viewer viewer = Start();
+            ComControlStandIn.Report(viewer.LiveControls[0], "TS_on_com_port_run_time_data_received", (short)0, (short)0, "10:43:24:207 14/12/2026", (short)0, "COFFEE 2.50\r\nTOTAL 2.50\r\n");
+            WaitFor(() => viewer.Live.GetComPortRunTimeDataHistory(0) != "");
+            var history = new OnScreenHistoryForm();
+            m_disposables.Add(history);
+            history.OnCutDataEvent += (unitType, sdkIndex, data) => viewer.Live.CutComPortRunTimeDataHistory(sdkIndex, data);
+            history.UnitType = SDKContainer.UnitTypes.Live;
+            history.SdkIndex = 0;
+            history.SetText(viewer.Live.GetComPortRunTimeDataHistory(0));
+            history.Show();
+
+            TextBox text = history.Controls.OfType<TextBox>().Single();
+            text.Select(0, "COFFEE 2.50\r\n".Length);
+            history.Controls.OfType<Button>().First(button => button.Text == "Cut").PerformClick();
+
+            Assert.Equal("TOTAL 2.50\r\n", viewer.Live.GetComPortRunTimeDataHistory(0));
+        }
+
+        [Fact]
+        public void PresetVideoCommentsSavedAreReadBackAtTheNextStart()
+        {
+            new VV.VideoComment.VideoCommentHistoryManager(m_documents).SavePresetComment(new[] { "Intruder at the gate", "", "", "", "", "" });
+
+            Assert.Equal("Intruder at the gate", new VV.VideoComment.VideoCommentHistoryManager(m_documents).GetPresetComment()[0]);
         }
 
         /// <summary>VV's live, event and dialback units as its main form builds them, one site connected.</summary>

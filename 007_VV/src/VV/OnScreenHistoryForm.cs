@@ -164,7 +164,8 @@ namespace VV
             historyTextBox.Text = historyTextBox.Text.Remove(start, cutData.Length);
             if (OnCutDataEvent != null)
             {
-                OnCutDataEvent(m_unitType, m_sdkIndex, cutData);
+                // the connection keeps as its history what the form now shows
+                OnCutDataEvent(m_unitType, m_sdkIndex, historyTextBox.Text);
             }
         }
 
