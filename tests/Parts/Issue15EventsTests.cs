@@ -259,6 +259,52 @@ namespace Tests.Parts
             Assert.Equal("Intruder at the gate", new VV.VideoComment.VideoCommentHistoryManager(m_documents).GetPresetComment()[0]);
         }
 
+        [Fact]
+        public void VideoAnalyticsSetupRefusesACameraBeyondTheLicence()
+        {
+            Viewer viewer = Start();
+            var setup = new FormVideoAnalyticsSetup(viewer.Analytics, viewer.SiteTree, viewer.Ic);
+            m_disposables.Add(setup);
+            setup.Init(false, com.garrarex.AnalyticMod.SiteSettingItem.kCountingId);
+            setup.Show();
+
+            ToolStripItem add = setup.Controls.Find("toolStripMain", true).OfType<ToolStrip>().Single().Items["toolStripButtonSetup"];
+            var boxes = Shown.Answering(() => add.PerformClick());
+
+            Assert.Single(boxes);
+            Assert.StartsWith("Your license only allowed to set maximum 0 camera(s)", boxes[0]);
+        }
+
+        [Fact]
+        public void AuxPortSettingsConfirmedAreTheOnesTheNextLoginApplies()
+        {
+            var previous = new QuariRoForm();
+            m_disposables.Add(previous);
+            previous.LoadAuxPortSettings();
+            try
+            {
+                var aux = new QuariRoForm();
+                m_disposables.Add(aux);
+                aux.CurrentAuxPortEnabled = false;
+                aux.CurrentAuxPortBaudRateSetting = QuariRo.AdvancedSettingsForm.BaudRateSettings.B19200bps;
+                aux.UpdateAuxPortSettings();
+                aux.Show();
+                Shown.Find<Button>(aux, "okBtn").PerformClick();
+
+                var next = new QuariRoForm();
+                m_disposables.Add(next);
+                next.LoadAuxPortSettings();
+                Assert.Equal(DialogResult.OK, aux.DialogResult);
+                Assert.Equal(QuariRo.AdvancedSettingsForm.BaudRateSettings.B19200bps, next.CurrentAuxPortBaudRateSetting);
+                Assert.False(next.CurrentAuxPortEnabled);
+                Assert.True(next.UpdateAuxPortSettings());
+            }
+            finally
+            {
+                previous.SaveAuxPortSettings();
+            }
+        }
+
         /// <summary>VV's live, event and dialback units as its main form builds them, one site connected.</summary>
         class Viewer
         {
