@@ -134,6 +134,37 @@ namespace Tests.Parts
         }
 
         [Fact]
+        public void AlarmListNamesTheTriggeredSensorAndLeavesOutUninstalledOnes()
+        {
+            var alarms = new AlarmInfoCtrl();
+            m_disposables.Add(alarms);
+            alarms.SetAlarmSensorName("1", new[] { "Front door", "Back door" });
+            var matrix = new FenriNia.FenriNia.EventMatrix[(int)FenriNia.FenriNia.EventTypes.Alarm + 1][];
+            matrix[(int)FenriNia.FenriNia.EventTypes.Alarm] = new[]
+            {
+                new FenriNia.FenriNia.EventMatrix { status = FenriNia.FenriNia.EventStatus.Uninstalled },
+                new FenriNia.FenriNia.EventMatrix { status = FenriNia.FenriNia.EventStatus.Triggered, eventDateTime = DateTime.Now },
+            };
+
+            alarms.UpdateEventStatus("1", matrix, null, null);
+
+            ListView list = Descendants(alarms).OfType<ListView>().Single();
+            Assert.Equal(1, list.Items.Count);
+            Assert.Equal("2(Back door)", list.Items[0].SubItems[1].Text);
+            Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Alarm.wav")), "the alarm sound of the event alert ships beside the program");
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                    yield return grandChild;
+            }
+        }
+
+        [Fact]
         public void ArmChosenInTheSoftwareArmFormReachesTheSite()
         {
             Viewer viewer = Start();
