@@ -35,8 +35,13 @@ namespace IC
                         DecodeCustomer(msg_id);
                         break;
                     case "reqSiteMap":
-                    case "reqMapByGroup":
                         ConvertToSiteMapObj(m_dataSet);
+                        break;
+                    case "reqMapByGroup":
+                        ConvertToSiteMapAccessCtrl(m_dataSet);
+                        break;
+                    case "getSiCamImIn":
+                        ConvertToSiteCameraImageInfo(msg_id);
                         break;
                     case "ReqGVideoView":
                         ConvertToVideoViewObj(m_dataSet, true);
@@ -83,6 +88,8 @@ namespace IC
                             OnDataSetEvent(this, nameParts[0], m_dataSet);
                         break;
                     default:
+                        if (DecodePatrol(nameParts[0], msg_id))
+                            break;
                         base.ProcessDataSet(filepath, filename);
                         break;
                 }
