@@ -225,6 +225,31 @@ namespace Tests.Parts
         }
 
         [Fact]
+        public void ReferenceImageSavedFromALiveSnapshotIsShownForItsCamera()
+        {
+            Viewer viewer = Start();
+            short returnCode = 0, width = 0, height = 0, overlayWidth = 0, overlayHeight = 0;
+            int size = 0;
+            string time = "";
+            object overlay = null;
+            var frame = (byte[])viewer.Live.GetVariantImage(0, ref returnCode, ref width, ref height, ref size, ref time, 0, ref overlayWidth, ref overlayHeight, ref overlay, false);
+            bool? saved = null;
+            IC.VVInfoClient.UpdateSiteACameraImageEvent savedReply = (info, isSuccess) => saved = isSuccess;
+            viewer.Ic.OnUpdateSiteACameraImageEvent += savedReply;
+            // as the snapshot menu saves a live frame to the database as the camera's reference
+            viewer.Ic.UpdateSiteACameraImage(savedReply, new SiteCameraImageInfo { SiteID = viewer.SiteID, CamIndex = 0, CameraImageTypeIndex = 0, MyCameraImageTypes = CameraImageTypes.CamDay, LastUpdatedDateTime = DateTime.Now }, Image.FromStream(new MemoryStream(frame)));
+            WaitFor(() => saved != null);
+
+            var view = new WelroNo.FormViewReferenceImage(viewer.Ic, viewer.SiteID, 0, "Gate camera");
+            m_disposables.Add(view);
+            view.Show();
+
+            WaitFor(() => Descendants(view).OfType<PictureBox>().Any(picture => picture.Image != null));
+            Assert.True(saved);
+            Assert.Equal(new Size(width, height), Descendants(view).OfType<PictureBox>().First(picture => picture.Image != null).Image.Size);
+        }
+
+        [Fact]
         public void SnapshotWithoutANameIsRefused()
         {
             var snapshot = new PictureViewerForm();

@@ -56,6 +56,7 @@ namespace IC
 
 			m_vvresProcessor.OnAckEvent += new ResponseProcessor.AckEvent(m_vvresProcessor_OnAckEvent);
             m_vvresProcessor.OnAckEvent += new ResponseProcessor.AckEvent(m_vvresProcessor_OnSiteMapAckEvent);
+            m_vvresProcessor.OnAckEvent += new ResponseProcessor.AckEvent(m_vvresProcessor_OnReferenceImageAckEvent);
 
 			m_vvresProcessor.OnServerReceivedEvent += new VVResProcessor.ServerReceivedEvent(m_vvresProcessor_OnServerReceivedEvent);
 			m_vvresProcessor.OnSiteReceivedEvent += new VVResProcessor.SiteReceivedEvent(m_vvresProcessor_OnSiteReceivedEvent);
