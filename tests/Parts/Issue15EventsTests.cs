@@ -120,6 +120,23 @@ namespace Tests.Parts
         }
 
         [Fact]
+        public void EventSuspensionSavedIsListedInTheSuspensionReport()
+        {
+            Viewer viewer = Start();
+            DateTime until = DateTime.Today.AddDays(1).AddHours(8);
+            // as the suspension form saves the sensors it suspends
+            viewer.Ic.AddEventSuspensionTime(new List<EventSuspensionSensorObj> { new EventSuspensionSensorObj { SiteID = Convert.ToInt32(viewer.SiteID), SensorType = SensorType.Alarm, ID = 1, SensorName = "Back door", ExpiryTime = until } });
+
+            var report = new EventSuspensionReportForm(viewer.Ic);
+            m_disposables.Add(report);
+            report.Show();
+
+            ListView list = report.Controls.OfType<ListView>().Single();
+            WaitFor(() => list.Items.Count > 0);
+            Assert.Equal(new[] { "Back door", until.ToString("dd/MM/yyyy HH:mm:ss") }, new[] { list.Items[0].SubItems[1].Text, list.Items[0].SubItems[2].Text });
+        }
+
+        [Fact]
         public void EventStatusListShowsTheSensorNameOfAnAlarmOnly()
         {
             var status = new EventStatusForm();

@@ -82,6 +82,9 @@ namespace IC
                         if (OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent != null)
                             OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent(this, Rows(null).ToDictionary(r => Convert.ToInt32(r["Site_ID"]), r => Convert.ToUInt32(r["Switch_Mask"])), msg_id);
                         break;
+                    case "getSusTime":
+                        ConvertToEventSuspensionSensorObj();
+                        break;
                     case "getSiteLogA":
                     case "getUserLogA":
                         if (OnDataSetEvent != null)
