@@ -4,8 +4,9 @@
 // requests after which the project's code waits for the recorder: a trace log page, which it
 // writes to the file asked for and reports finished (the stand-in recorder has logged nothing),
 // and the event suspensions, which it keeps with their end times and reports when they are set
-// or asked for, and the settings it is given, which read back; a snapshot is the blank frame it shows. What the recorder reports of its own accord (an alarm input going off) comes
-// only from a test's call to Report.
+// or asked for; the settings it is given read back, and a snapshot is the blank frame it shows
+// (it renders no video). What the recorder reports of its own accord (an alarm input going off)
+// comes only from a test's call to Report.
 namespace Stubs.ActiveX
 {
     using System;
