@@ -104,36 +104,35 @@ namespace Tests.Parts
         }
 
         [Fact]
-        public void EventSuspensionSetOnTheSiteIsReportedWithItsResumeTime()
+        public void EventSuspensionSetOnTheSiteIsKeptAndListedInTheSuspensionReport()
         {
             Viewer viewer = Start();
-            DateTime[] resumeTimes = null;
-            int[] sources = null;
-            viewer.Global.OnEventSuspensionReceivedEvent += (events, souces, resume) => { sources = souces; resumeTimes = resume; };
+            int siteID = Convert.ToInt32(viewer.SiteID);
+            // the suspension form as the main form makes it and hands it the recorder's replies
+            var suspensions = new EventSuspensionMgrForm(viewer.Ic);
+            m_disposables.Add(suspensions);
+            suspensions.SetSensorList(new[] { "Front door", "Back door", "Garage", "Gate sensor" });
+            suspensions.ResetEventMatrix(viewer.Global.GetEventMatrix(viewer.SiteID) ?? new FenriNia.FenriNia.EventMatrix[0][], siteID);
+            viewer.Global.OnEventSuspensionReceivedEvent += (events, sources, resumeTimes) => suspensions.BuildTriggeredList(events, sources, resumeTimes);
 
             // sensor 3 of the alarm event, for the first of the suspension times (30 minutes)
-            viewer.Global.AddEventSuspensionSettings(Convert.ToInt32(viewer.SiteID), new[] { (int)FenriNia.FenriNia.EventTypes.Alarm }, new[] { 3 }, new[] { 0 });
-
-            WaitFor(() => resumeTimes != null);
-            Assert.Equal(new[] { 3 }, sources);
-            Assert.InRange(resumeTimes[0], DateTime.Now.AddMinutes(29), DateTime.Now.AddMinutes(31));
-        }
-
-        [Fact]
-        public void EventSuspensionSavedIsListedInTheSuspensionReport()
-        {
-            Viewer viewer = Start();
-            DateTime until = DateTime.Today.AddDays(1).AddHours(8);
-            // as the suspension form saves the sensors it suspends
-            viewer.Ic.AddEventSuspensionTime(new List<EventSuspensionSensorObj> { new EventSuspensionSensorObj { SiteID = Convert.ToInt32(viewer.SiteID), SensorType = SensorType.Alarm, ID = 1, SensorName = "Back door", ExpiryTime = until } });
+            viewer.Global.AddEventSuspensionSettings(siteID, new[] { (int)FenriNia.FenriNia.EventTypes.Alarm }, new[] { 3 }, new[] { 0 });
 
             var report = new EventSuspensionReportForm(viewer.Ic);
             m_disposables.Add(report);
             report.Show();
-
             ListView list = report.Controls.OfType<ListView>().Single();
-            WaitFor(() => list.Items.Count > 0);
-            Assert.Equal(new[] { "Back door", until.ToString("dd/MM/yyyy HH:mm:ss") }, new[] { list.Items[0].SubItems[1].Text, list.Items[0].SubItems[2].Text });
+            // the report asks when it opens, which may come before the form has stored the reply
+            int polls = 0;
+            WaitFor(() =>
+            {
+                if (list.Items.Count == 0 && ++polls % 25 == 0)
+                    viewer.Ic.GetEventSuspensionTime();
+                return list.Items.Count > 0;
+            });
+            Assert.Equal("Alarm - Gate sensor", list.Items[0].SubItems[1].Text);
+            DateTime until = DateTime.ParseExact(list.Items[0].SubItems[2].Text, "dd/MM/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+            Assert.InRange(until, DateTime.Now.AddMinutes(29), DateTime.Now.AddMinutes(31));
         }
 
         [Fact]
