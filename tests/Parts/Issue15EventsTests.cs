@@ -89,18 +89,23 @@ namespace Tests.Parts
         }
 
         [Fact]
-        public void RemoteLogPageAskedOfTheSiteComesBackFinished()
+        public void RemoteAlarmLogAskedFromTheLogFormComesBackAndFreesTheForm()
         {
             Viewer viewer = Start();
-            string page = Path.Combine(m_documents, "alarm.log");
-            var finished = new List<SDKContainer.TraceLogType>();
-            viewer.Global.OnRemoteLogFinishedEvent += (sender, uType, siteID, sdkIndex, type) => { if (siteID == viewer.SiteID) finished.Add(type); };
+            // the log form as the main form makes it and joins it to the site's connection
+            var log = new RemoteEventLogForm();
+            m_disposables.Add(log);
+            log.OnRequestLog += (sender, siteId, type, page, path, from, to, mask, text, max) => viewer.Global.RequestRemoteLog(siteId, type, page, path, from, to, mask, text, max);
+            viewer.Global.OnRemoteLogFinishedEvent += (sender, uType, siteID, sdkIndex, type) => log.GetLogReady();
+            log.m_siteId = viewer.SiteID;
 
-            viewer.Global.RequestRemoteLog(viewer.SiteID, SDKContainer.TraceLogType.ALARM, 1, page, DateTime.Today, DateTime.Now, 0, "", 100);
+            log.SetPreLoadEventLog(SDKContainer.TraceLogType.ALARM);
+            log.Visible = true;
 
-            WaitFor(() => finished.Count > 0);
-            Assert.Equal(SDKContainer.TraceLogType.ALARM, finished[0]);
-            Assert.True(File.Exists(page));
+            var call = ComControlStandIn.CallsTo(viewer.LiveControls[0]).Last(c => c.Key == "TS_request_trace_log");
+            Assert.Equal(new object[] { (short)SDKContainer.TraceLogType.ALARM, (short)1, log.EVENT_LOG_PATH }, call.Value.Take(3).Select(v => v is string ? v : (object)Convert.ToInt16(v)).ToArray());
+            Assert.False(log.Enabled);
+            WaitFor(() => log.Enabled);
         }
 
         [Fact]
