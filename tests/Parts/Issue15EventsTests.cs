@@ -71,6 +71,24 @@ namespace Tests.Parts
         }
 
         [Fact]
+        public void AuxSwitchedOnThePtzPanelStaysOnUntilSwitchedOff()
+        {
+            Viewer viewer = Start();
+            var ptz = new VV.PTZ.PTZForm(viewer.Form.Location, viewer.Form.Size);
+            m_disposables.Add(ptz);
+            // as the main form's handler hands the panel's aux buttons to the camera (one-based)
+            ptz.OnAuxEvent += (index, mouseAction) => viewer.Live.SetPTZAuxSetting(0, 0 + 1, index, mouseAction == VV.PTZ.PTZForm.MouseAction.MouseUp);
+            ptz.Show();
+            CheckBox aux6 = Shown.Find<CheckBox>(ptz, "checkBoxAux6");
+
+            aux6.Checked = true;
+            aux6.Checked = false;
+
+            var calls = ComControlStandIn.CallsTo(viewer.LiveControls[0]).Where(c => c.Key == "TS_ptz_aux_cmd_send").Select(c => string.Join(",", c.Value)).ToList();
+            Assert.Equal(new[] { "1,6,1", "1,6,0" }, calls);
+        }
+
+        [Fact]
         public void LocalReportListsTheOperationsOfTheUserLog()
         {
             Viewer viewer = Start();

@@ -183,9 +183,9 @@ namespace VV
                 // that is bound to a site.
                 if (vp.SDKIndex == sdkIndex && vp.SiteID != "")
                 {
-                    // True on mouse down and false on mouse up, so holding the button keeps the
-                    // aux output on until release.
-                    connMgr.SetPTZAuxSetting(sdkIndex, vp.CamIndex + 1, index, mouseAction == PTZ.PTZForm.MouseAction.MouseDown);
+                    // The last argument is whether the button was released, so holding the button
+                    // keeps the aux output on until release.
+                    connMgr.SetPTZAuxSetting(sdkIndex, vp.CamIndex + 1, index, mouseAction == PTZ.PTZForm.MouseAction.MouseUp);
                     break;
                 }
             }
