@@ -17,9 +17,11 @@ using Xunit;
 namespace Tests.Parts
 {
     /// <summary>
-    /// VV's event, log and PTZ screens, on IC's local database (a copy of the one IC.exe makes) and
-    /// a recorder behind the ActiveX stand-in, with the managers made and joined as VV's main form
-    /// makes and joins them.
+    /// The second half of issue 15's jobs (logs and reports, events and alarms, PTZ, arm, dialback,
+    /// aux port, snapshots and reference images, video settings, on-screen data, comments, video
+    /// analytics), on IC's local database (a copy of the one IC.exe makes) and a recorder behind
+    /// the ActiveX stand-in, with the forms and managers made and joined as VV's main form makes
+    /// and joins them.
     /// </summary>
     [Collection("Forms")]
     public class Issue15EventsTests : IDisposable, IClassFixture<IcStart>
