@@ -35,8 +35,13 @@ namespace IC
                         DecodeCustomer(msg_id);
                         break;
                     case "reqSiteMap":
-                    case "reqMapByGroup":
                         ConvertToSiteMapObj(m_dataSet);
+                        break;
+                    case "reqMapByGroup":
+                        ConvertToSiteMapAccessCtrl(m_dataSet);
+                        break;
+                    case "getSiCamImIn":
+                        ConvertToSiteCameraImageInfo(msg_id);
                         break;
                     case "ReqGVideoView":
                         ConvertToVideoViewObj(m_dataSet, true);
@@ -77,7 +82,17 @@ namespace IC
                         if (OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent != null)
                             OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent(this, Rows(null).ToDictionary(r => Convert.ToInt32(r["Site_ID"]), r => Convert.ToUInt32(r["Switch_Mask"])), msg_id);
                         break;
+                    case "getSusTime":
+                        ConvertToEventSuspensionSensorObj();
+                        break;
+                    case "getSiteLogA":
+                    case "getUserLogA":
+                        if (OnDataSetEvent != null)
+                            OnDataSetEvent(this, nameParts[0], m_dataSet);
+                        break;
                     default:
+                        if (DecodePatrol(nameParts[0], msg_id))
+                            break;
                         base.ProcessDataSet(filepath, filename);
                         break;
                 }
