@@ -275,14 +275,15 @@ namespace VV
 
         /// <summary>
         /// Camera numbers in camList are 1-based. When no camera is picked in the view selector,
-        /// every camera is listed. camList must have room for every entry of the viewing list.
+        /// every camera is listed. The selector holds more cameras than a playback section: those
+        /// past the section's size are left out.
         /// </summary>
         private void GetCurrPageCamList(ref int[] camList, ref int size)
         {
             size = 0;
             bool[] selectedCams = m_viewSelectionCtrl.GetCamViewingList();
             bool hasSelectedCams = false;
-            for (int i = 0; i < selectedCams.Length; i++)
+            for (int i = 0; i < selectedCams.Length && i < camList.Length; i++)
             {
                 if (selectedCams[i])
                 {
@@ -293,7 +294,7 @@ namespace VV
 
             if (!hasSelectedCams)
             {
-                for (int i = 0; i < selectedCams.Length; i++)
+                for (int i = 0; i < selectedCams.Length && i < camList.Length; i++)
                 {
                     // This sets the local array returned by GetCamViewingList; whether the
                     // selector sees the change depends on that call.

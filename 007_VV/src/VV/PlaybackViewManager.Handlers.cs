@@ -184,17 +184,25 @@ namespace VV
 
         /// <summary>
         /// Progress of a footage extraction on the recorder, shown in the extraction form. The
-        /// SDK's progress type is the extraction stage, numbered as FootageExtractionState.
+        /// SDK's progress type is the extraction stage, numbered as FootageExtractionState. The
+        /// form shows the extraction running until the recorder reports it finished; then the form
+        /// winds the schedule up (the next one of a batch, or the offer to open the folder).
         /// </summary>
         private void m_sdkContainer_OnFootageProgressInfoEvent(object sender, int progress_type, int progress_percentage, string downloading_file_name, int downloading_file_percentage)
         {
-            m_remoteFootageExtractionWithResumeForm.SetCurrentExtractionProgress(downloading_file_percentage, progress_percentage, downloading_file_name,
-                (FootageExtractionCtrl.FootageExtractionManager.FootageExtractionState)progress_type);
+            FootageExtractionCtrl.FootageExtractionManager.FootageExtractionState state = (FootageExtractionCtrl.FootageExtractionManager.FootageExtractionState)progress_type;
+            m_remoteFootageExtractionWithResumeForm.SetCurrentExtractionProgress(downloading_file_percentage, progress_percentage, downloading_file_name, state);
+            m_remoteFootageExtractionWithResumeForm.SetFootageExtractionFormStatus(
+                state == FootageExtractionCtrl.FootageExtractionManager.FootageExtractionState.Finished ? FootageExtractionCtrl.FootageExtractionCtrl.FootageExtractionFormStatus.Finished :
+                state == FootageExtractionCtrl.FootageExtractionManager.FootageExtractionState.Converting ? FootageExtractionCtrl.FootageExtractionCtrl.FootageExtractionFormStatus.WaitingForConvertion :
+                FootageExtractionCtrl.FootageExtractionCtrl.FootageExtractionFormStatus.Extracting);
         }
 
         /// <summary>
         /// The recorder reports the footage it found for the selected extraction; the user
         /// confirms it (accept 1) or not (accept 0), and a confirmed range is kept in the schedule.
+        /// An extraction with password protection then asks for the footage's password, which the
+        /// recorder is given (skipping keeps the one it has; cancelling declines the extraction).
         /// </summary>
         private void m_sdkContainer_OnFootageExtractionConfirmEvent(object sender, ref short accept, string startDateTime, string endDateTime, UInt32 size)
         {
@@ -202,15 +210,24 @@ namespace VV
             DateTime.TryParseExact(startDateTime, Global.SDK_DATE_TIME_FORMAT_FOR_EXTRACTION, CultureInfo.InvariantCulture, DateTimeStyles.None, out info.ExtractionStartDateTime);
             DateTime.TryParseExact(endDateTime, Global.SDK_DATE_TIME_FORMAT_FOR_EXTRACTION, CultureInfo.InvariantCulture, DateTimeStyles.None, out info.ExtractionEndDateTime);
             info.ExtractionSizeInMB = size;
-            if (m_remoteFootageExtractionWithResumeForm.ShowGuiFootageExtractionConfirm(info) == DialogResult.OK)
+            accept = 0;
+            if (m_remoteFootageExtractionWithResumeForm.ShowGuiFootageExtractionConfirm(info) != DialogResult.OK)
             {
-                m_remoteFootageExtractionWithResumeForm.UpdateSelectedFootageExtractionInfoAfterConfirm(info);
-                accept = 1;
+                return;
             }
-            else
+            bool isPasswordProtected = m_remoteFootageExtractionWithResumeForm.GetIsPasswordProtectionEnable();
+            string password = string.Empty;
+            if (isPasswordProtected && m_remoteFootageExtractionWithResumeForm.ShowPasswordForm(ref password) == DialogResult.Cancel)
             {
-                accept = 0;
+                return;
             }
+            m_remoteFootageExtractionForm_OnSetFootageExtractionPasswordEnableEvent(this, isPasswordProtected);
+            if (password != string.Empty)
+            {
+                m_sdkContainer.SetFootageExtractionPassword(password);
+            }
+            m_remoteFootageExtractionWithResumeForm.UpdateSelectedFootageExtractionInfoAfterConfirm(info);
+            accept = 1;
         }
         #endregion
 
@@ -311,12 +328,18 @@ namespace VV
             }
         }
 
-        /// <summary>The video area was resized: the SDK windows are laid out again over it.</summary>
+        /// <summary>
+        /// The video area was resized: the SDK windows of a connected unit are laid out again over
+        /// it (before a connection the cameras to show are not known yet).
+        /// </summary>
         private void m_playbackSdkPanel_SizeChanged(object sender, EventArgs e)
         {
             m_videoWidth = m_playbackSdkPanel.Width;
             m_videoHeight = m_playbackSdkPanel.Height;
-            CreateWindowsToGUI();
+            if (GetIsAnySiteConnected())
+            {
+                CreateWindowsToGUI();
+            }
         }
         #endregion
 
