@@ -261,10 +261,9 @@ namespace FootageExtractionCtrl
                 {
                     for (int i = 0; i < m_selectedFootageExtractionInfo.CamSelectionList.Length; i++)
                     {
-                        // A camera is selected only if the user has its access right and it is
-                        // below maxNumOfCam. m_camAccessRight must therefore hold at least as many
-                        // entries as there are check boxes.
-                        m_selectedFootageExtractionInfo.CamSelectionList[i] = m_camAccessRight[i] && (i < m_maxNumOfCam);
+                        // A camera is selected only if it is below maxNumOfCam and the user has
+                        // its access right; the rights cover the site's cameras, not every box.
+                        m_selectedFootageExtractionInfo.CamSelectionList[i] = (i < m_maxNumOfCam) && m_camAccessRight[i];
                     }
                 }
             }

@@ -335,9 +335,9 @@ namespace FootageExtractionCtrl
                         // disabled and unchecked.
                         for (int i = 0; i < m_camCheckBoxList.Length; i++)
                         {
-                            // The rights array is indexed by checkbox position, so it needs at
-                            // least as many entries as m_camCheckBoxList.
-                            if ((m_camAccessRight[i] == true) && (i < m_maxNumOfCam))
+                            // The rights array is indexed by checkbox position and covers the
+                            // site's cameras, so it is read only below m_maxNumOfCam.
+                            if ((i < m_maxNumOfCam) && (m_camAccessRight[i] == true))
                             {
                                 m_camCheckBoxList[i].Visible = true;
                                 m_camCheckBoxList[i].Enabled = true;

@@ -48,7 +48,7 @@ namespace VV
             // footageExtractionCtrl
             // 
             this.footageExtractionCtrl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.footageExtractionCtrl.CurrentFootageExtractionFormStatus = FootageExtractionCtrl.FootageExtractionCtrl.FootageExtractionFormStatus.NotReady;
+            this.footageExtractionCtrl.CurrentFootageExtractionFormStatus = FootageExtractionCtrl.FootageExtractionCtrl.FootageExtractionFormStatus.WaitingForExtraction;
             this.footageExtractionCtrl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.footageExtractionCtrl.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.footageExtractionCtrl.Location = new System.Drawing.Point(183, 4);

@@ -196,7 +196,7 @@ namespace VV
                 }
                 else if (error == FootageExtractionManager.Error.TimeOut)
                 {
-                    SetFootageExtractionFormStatus(FootageExtractionCtrl.FootageExtractionCtrl.FootageExtractionFormStatus.NotReady);
+                    SetFootageExtractionFormStatus(FootageExtractionCtrl.FootageExtractionCtrl.FootageExtractionFormStatus.WaitingForExtraction);
                     SetEnableSiteSelection(true);
                 }
             }
