@@ -275,8 +275,8 @@ namespace VV
 
         /// <summary>
         /// Camera numbers in camList are 1-based. When no camera is picked in the view selector,
-        /// every camera is listed. The selector holds more cameras than a playback section: those
-        /// past the section's size are left out.
+        /// every camera is listed. Only the cameras camList has room for (the playback windows)
+        /// are listed; the selector starts with a longer list of its own.
         /// </summary>
         private void GetCurrPageCamList(ref int[] camList, ref int size)
         {
