@@ -99,15 +99,6 @@ namespace Stubs.ActiveX
                 case "TS_get_event_suspension":
                     this.ReportSuspensions();
                     break;
-                default:
-                    // A setting the recorder keeps (TS_set_arm_schedule_state(state)) reads back
-                    // through its getter (TS_get_arm_schedule_state(ref state)).
-                    object kept;
-                    if (name.StartsWith("TS_set_") && args.Length == 1)
-                        this.values["TS_" + name.Substring(7)] = args[0];
-                    else if (name.StartsWith("TS_get_") && args.Length == 1 && this.values.TryGetValue("TS_" + name.Substring(7), out kept))
-                        args[0] = kept;
-                    break;
             }
         }
 
