@@ -73,9 +73,36 @@ namespace IC
                         if (OnUserRightEvent != null)
                             OnUserRightEvent(this, Rows("RightTable").Select(r => Convert.ToInt32(r["Right_ID"])).ToArray());
                         break;
+                    case "getRightCtrl":
+                        if (OnUserRightEvent != null)
+                            OnUserRightEvent(this, Rows("Right_Ctrl").Select(r => Convert.ToInt32(r["Right_ID"])).ToArray());
+                        break;
                     case "getUGISMonR":
                         if (OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent != null)
                             OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent(this, Rows(null).ToDictionary(r => Convert.ToInt32(r["Site_ID"]), r => Convert.ToUInt32(r["Switch_Mask"])), msg_id);
+                        break;
+                    case "getGroupInfo":
+                        if (OnGroupReceivedEvent != null)
+                        {
+                            DataRow[] groups = Rows("GroupInfo").ToArray();
+                            OnGroupReceivedEvent(this, groups.Select(r => r["Group_ID"].ToString().Trim()).ToArray(), groups.Select(r => r["Group_Name"].ToString().Trim()).ToArray(), msg_id);
+                        }
+                        break;
+                    case "getUserInfo":
+                        if (OnUserInfoReceivedEvent != null)
+                            OnUserInfoReceivedEvent(this, Rows("UserInfo").Select(r => new GarraRex.Objects.UserInfoObj { user_id = r["User_ID"].ToString().Trim(), user_name = r["User_Name"].ToString().Trim(), password = new Encryption().Decrypt(r["User_Password"].ToString().Trim()), group_id = r["Group_ID"].ToString().Trim() }).ToArray(), msg_id);
+                        break;
+                    case "getPatrolSchTb":
+                        if (OnPatrolScheduleTableReceivedEvent != null)
+                            OnPatrolScheduleTableReceivedEvent(this, Table());
+                        break;
+                    case "getViewListTb":
+                        if (OnPatrolViewListTableReceivedEvent != null)
+                            OnPatrolViewListTableReceivedEvent(this, Table());
+                        break;
+                    case "getPSEnTb":
+                        if (OnPatrolEnableSettingTableReceivedEvent != null)
+                            OnPatrolEnableSettingTableReceivedEvent(this, Table());
                         break;
                     default:
                         base.ProcessDataSet(filepath, filename);
@@ -90,6 +117,21 @@ namespace IC
             {
                 File.Delete(filepath + filename);
             }
+        }
+
+        /// <summary>
+        /// The reply's table, taken out of the reply's data set so that a listener can add it to
+        /// a data set of its own; null when the table had no rows (see Rows).
+        /// </summary>
+        private DataTable Table()
+        {
+            if (m_dataSet.Tables.Count == 0)
+            {
+                return null;
+            }
+            DataTable table = m_dataSet.Tables[0];
+            m_dataSet.Tables.Remove(table);
+            return table;
         }
 
         /// <summary>
