@@ -88,6 +88,9 @@ namespace VV
             DisableAllTopMost();
             using (SystemExportForm form = new SystemExportForm(m_ic))
             {
+                form.SetSiteObjs(m_siteTreeViewManager.GetSiteObjs());
+                form.SetCameraNameList(m_siteTreeViewManager.GetCameraNameList());
+                form.SetGroupVideoView(m_siteTreeViewManager.GetGroupVideoViewNodes());
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
                     m_ic.LogUserOperation(UserOperation.SystemExport);
