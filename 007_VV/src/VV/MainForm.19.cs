@@ -74,10 +74,20 @@ namespace VV
                         // twice.
                         m_currentDisconnectAllMode = DisconnectAllMode.None;
                         System.Windows.Forms.Application.Restart();
+                        // Mono's Application.Exit raises no FormClosed, whose handler stops the
+                        // analytics threads, and ends only the innermost message loop while a
+                        // dialog is open, so this process would stay.
+                        if (Type.GetType("Mono.Runtime") != null)
+                        {
+                            m_videoAnalyticsManager.Destroy();
+                            Environment.Exit(0);
+                        }
                     }
                     else if (m_isClosingApplication)
                     {
                         m_currentDisconnectAllMode = DisconnectAllMode.None;
+                        // The logout disabled the form, and Mono does not close a disabled form.
+                        this.Enabled = true;
                         this.Close();
                     }
                     else if (!m_isImportingDatabase)

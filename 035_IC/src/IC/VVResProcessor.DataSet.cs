@@ -100,6 +100,11 @@ namespace IC
                         if (OnPatrolViewListTableReceivedEvent != null)
                             OnPatrolViewListTableReceivedEvent(this, Table());
                         break;
+                    case "getResultSupT":
+                        // A table with no rows comes as an empty data set: the listener takes null.
+                        if (OnSupportToolSQLDataReceivedEvent != null)
+                            OnSupportToolSQLDataReceivedEvent(this, m_dataSet.Tables.Count > 0 ? m_dataSet : null);
+                        break;
                     case "getPSEnTb":
                         if (OnPatrolEnableSettingTableReceivedEvent != null)
                             OnPatrolEnableSettingTableReceivedEvent(this, Table());

@@ -341,6 +341,10 @@ CREATE TABLE [BookMark] (
     [Deleted] int NOT NULL DEFAULT 0
 );
 
+CREATE TABLE [SiteSettings] (
+    [Site_ID] int NOT NULL
+);
+
 CREATE TABLE [OtherSiteSettings] (
     [Site_ID] int NOT NULL,
     [SiteCheck] tinyint NOT NULL,

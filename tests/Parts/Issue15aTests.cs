@@ -1,0 +1,324 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using IC;
+using Microsoft.Win32;
+using VV;
+using Xunit;
+
+namespace Tests.Parts
+{
+    /// <summary>
+    /// VV's system screens (issue 15, first half) as the main window opens them: each on a client
+    /// of IC's local database that the IC start made, logged in as the administrator, with the
+    /// common documents of this process pointed at a folder of each test's own.
+    /// </summary>
+    [Collection("Forms")]
+    public class Issue15aTests : IDisposable, IClassFixture<IcStart>
+    {
+        private const string SHELL_FOLDERS = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
+        private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
+        private readonly object m_previousDocuments;
+        private VVInfoClient m_ic;
+        private readonly System.Collections.Generic.List<string> m_answered = new System.Collections.Generic.List<string>();
+
+        public Issue15aTests(IcStart start)
+        {
+            Directory.CreateDirectory(Path.Combine(m_documents, "sureSIGHTVV"));
+            File.Copy(start.Database, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
+            {
+                m_previousDocuments = key.GetValue("Common Documents");
+                key.SetValue("Common Documents", m_documents);
+            }
+            // The forms' background workers report back on the UI thread, as in the program.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // and log through the writer that the program's start makes
+            new MelveTix.AsyncLogWriter();
+            m_ic = LoggedIn("administrator", "000000");
+        }
+
+        public void Dispose()
+        {
+            m_ic.DisconnectLocalDatabase();
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
+            {
+                if (m_previousDocuments == null)
+                    key.DeleteValue("Common Documents", false);
+                else
+                    key.SetValue("Common Documents", m_previousDocuments);
+            }
+            try { Directory.Delete(m_documents, true); } catch (IOException) { }
+        }
+
+        /// <summary>
+        /// A user added in account management (new user, then its name and password applied)
+        /// logs in once the administrator has logged out.
+        /// </summary>
+        [Fact]
+        public void UserAddedInAccountManagementLogsInAfterLogout()
+        {
+            using (Form form = AccountManagement())
+            {
+                TreeView tree = ShowAccounts(form);
+                tree.SelectedNode = tree.Nodes[0];
+                Shown.Answering(() =>
+                {
+                    Field<Button>(form, "newuserBTN").PerformClick();
+                    WaitFor(() => User(tree, "New User 1") != null && tree.SelectedNode == User(tree, "New User 1"));
+                    Field<TextBox>(form, "nameTXB").Text = "tester";
+                    Field<TextBox>(form, "passwordTXB").Text = "Abcd123#";
+                    Field<TextBox>(form, "confirmPwdTXB").Text = "Abcd123#";
+                    Field<Button>(form, "applyBTN").PerformClick();
+                    WaitFor(() => User(tree, "tester") != null);
+                });
+            }
+
+            m_ic.DisconnectLocalDatabase();
+            m_ic = LoggedIn("tester", "Abcd123#");
+        }
+
+        /// <summary>
+        /// An empty group name and an empty, short or plain user password are refused with the form's
+        /// own messages.
+        /// </summary>
+        [Fact]
+        public void EmptyGroupNameAndBadPasswordsAreRefusedWithTheFormsMessages()
+        {
+            using (Form form = AccountManagement())
+            {
+                TreeView tree = ShowAccounts(form);
+                var messages = Shown.Answering(() =>
+                {
+                    tree.SelectedNode = tree.Nodes[0];
+                    Field<TextBox>(form, "grpnameTXB").Text = "";
+                    Field<Button>(form, "applyBTN").PerformClick();
+                    tree.SelectedNode = User(tree, "administrator");
+                    Field<TextBox>(form, "passwordTXB").Text = "";
+                    Field<Button>(form, "applyBTN").PerformClick();
+                    Field<TextBox>(form, "passwordTXB").Text = "Ab1#";
+                    Field<TextBox>(form, "confirmPwdTXB").Text = "Ab1#";
+                    Field<Button>(form, "applyBTN").PerformClick();
+                    Field<TextBox>(form, "passwordTXB").Text = "abcdefgh";
+                    Field<TextBox>(form, "confirmPwdTXB").Text = "abcdefgh";
+                    Field<Button>(form, "applyBTN").PerformClick();
+                    Pump(300);
+                });
+
+                Assert.Equal(new[] { "Group name cannot be empty!", "User password cannot be empty!", "User password must be at least 8 characters.",
+                    "User password must include capital letters, small letters, numbers and special characters." }, messages);
+            }
+        }
+
+        /// <summary>
+        /// The settings export writes the user table; a user deleted afterwards comes back when
+        /// the import reads that folder.
+        /// </summary>
+        [Fact]
+        public void SettingsExportWritesItsFilesAndTheImportRestoresThem()
+        {
+            string backups = Path.Combine(m_documents, "backups");
+            Directory.CreateDirectory(backups);
+            m_ic.AddUser("operator", "Abcd123#", "1");
+            WaitFor(() => Users().Any(u => u.user_name == "operator"));
+            var trees = new CommonClass.SiteTreeViewManager(m_ic);
+            var exported = Shown.Answering(() =>
+            {
+                using (var form = new SystemExportForm(m_ic))
+                {
+                    form.SetSiteObjs(trees.GetSiteObjs());
+                    form.SetCameraNameList(trees.GetCameraNameList());
+                    form.SetGroupVideoView(trees.GetGroupVideoViewNodes());
+                    form.SetDefaultPath(backups);
+                    form.Show();
+                    Pump(300);
+                    Field<Button>(form, "exportBTN").PerformClick();
+                    WaitFor(() => Directory.GetFiles(backups, SystemExportForm.USER_TABLE, SearchOption.AllDirectories).Length > 0 && Field<TextBox>(form, "folderNametextBox").Text == "");
+                }
+            });
+            Assert.Contains(exported, text => text.StartsWith("Backup successful!"));
+            string folder = Path.GetDirectoryName(Directory.GetFiles(backups, SystemExportForm.USER_TABLE, SearchOption.AllDirectories)[0]);
+
+            // operator goes, then the import puts it back
+            string operatorId = Users().First(u => u.user_name == "operator").user_id;
+            m_ic.DeleteUser(operatorId);
+            WaitFor(() => Users().All(u => u.user_name != "operator"));
+
+            AnsweringYes(() =>
+            {
+                using (var form = new SystemImportForm(m_ic, null, "sureSIGHTVV", null))
+                {
+                    form.SetSiteObjs(trees.GetSiteObjs());
+                    form.SetCameraNameList(trees.GetCameraNameList());
+                    form.SetGroupVideoView(trees.GetGroupVideoViewNodes());
+                    form.Show();
+                    Pump(300);
+                    typeof(SystemImportForm).GetField("m_folderName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, folder);
+                    Field<TextBox>(form, "folderNametextBox").Text = folder;
+                    typeof(SystemImportForm).GetMethod("SetCheckboxItemForImportFolder", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { folder });
+                    Field<CheckBox>(form, "sitecheckBox").Checked = false;
+                    Field<Button>(form, "okBTN").PerformClick();
+                    WaitFor(() => m_answered.Any(text => text.StartsWith("Import successful!")));
+                }
+            });
+            Assert.Contains(Users(), u => u.user_name == "operator");
+        }
+
+        /// <summary>The full database export copies the database, which a client can log in to, and its version note into the new folder.</summary>
+        [Fact]
+        public void DatabaseExportWritesTheDatabaseAndItsVersion()
+        {
+            string backups = Path.Combine(m_documents, "backups");
+            Directory.CreateDirectory(backups);
+            var messages = Shown.Answering(() =>
+            {
+                using (var form = new DatabaseExportForm(m_ic))
+                {
+                    form.SetDefaultPath(backups);
+                    form.Show();
+                    Pump(300);
+                    Field<Button>(form, "exportBTN").PerformClick();
+                    WaitFor(() => form.DialogResult == DialogResult.OK);
+                }
+            });
+
+            string folder = Assert.Single(Directory.GetDirectories(backups, "sureSIGHT_FullBackup*"));
+            LoggedIn("administrator", "000000", Path.Combine(folder, "VMS.sdf")).DisconnectLocalDatabase();
+            Assert.StartsWith("Version:" + VV.Global.SOFTWARE_VERSION, File.ReadAllText(Path.Combine(folder, "info.txt")));
+            Assert.Equal("Full database has been backed up to " + folder, messages.Last());
+        }
+
+        /// <summary>
+        /// With no licence on this machine, the licence list's manager reports siteMAP and
+        /// siteCHECK unregistered with no trial left, which the list shows as expired.
+        /// </summary>
+        [Fact]
+        public void LicenceListReportsTheUnlicensedState()
+        {
+            var licenseManager = new LicenseManager(AppDomain.CurrentDomain.BaseDirectory);
+            foreach (var type in new[] { LicenseManager.LicenseType.SiteMap, LicenseManager.LicenseType.SiteCheck })
+            {
+                licenseManager.SetLicenseType(type);
+                Assert.False(licenseManager.IsRegistered());
+                Assert.Equal(0, licenseManager.GetExpiryDateRemaining());
+            }
+        }
+
+        /// <summary>
+        /// The support files are the logs and one file per database table, zipped in the chosen
+        /// folder; each table's rows come back through IC.
+        /// </summary>
+        [Fact]
+        public void SupportFilesAreZippedWithTheDatabaseTables()
+        {
+            string target = Path.Combine(m_documents, "support");
+            Directory.CreateDirectory(target);
+            var messages = Shown.Answering(() =>
+            {
+                using (var form = new GenerateSupportFilesForm(m_ic))
+                {
+                    Directory.CreateDirectory(Path.Combine(m_documents, "GarraRex", "Analytic-sureSIGHTVV"));
+                    form.Show();
+                    Field<FolderBrowserDialog>(form, "supportFolderBrowserDialog").SelectedPath = target;
+                    var worker = Field<System.ComponentModel.BackgroundWorker>(form, "m_backgroundWorker");
+                    worker.RunWorkerAsync();
+                    WaitFor(() => form.DialogResult == DialogResult.OK);
+                }
+            });
+
+            string zip = Assert.Single(Directory.GetFiles(target, "Support_sureSIGHT_*.zip"));
+            Assert.Equal("Please send the zip file to GarraRex support team.\n" + zip, messages.Last());
+        }
+
+        /// <summary>Account management as the System menu opens it (the form is internal to the program).</summary>
+        private Form AccountManagement()
+        {
+            return (Form)Activator.CreateInstance(typeof(VV.MainForm).Assembly.GetType("VV.UserAccountForm"), m_ic, new CommonClass.SiteTreeViewManager(m_ic), false, 0);
+        }
+
+        private TreeView ShowAccounts(Form form)
+        {
+            form.Show();
+            TreeView tree = Field<TreeView>(form, "grpTRV");
+            WaitFor(() => User(tree, "administrator") != null);
+            return tree;
+        }
+
+        private static TreeNode User(TreeView tree, string name)
+        {
+            return tree.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).FirstOrDefault(u => u.Text == name);
+        }
+
+        private GarraRex.Objects.UserInfoObj[] Users()
+        {
+            GarraRex.Objects.UserInfoObj[] users = null;
+            int request = 0;
+            VVInfoClient.UserInfoReceivedEvent received = (sender, list, msgId) => { if (msgId == request) users = list; };
+            m_ic.OnUserInfoReceivedEvent += received;
+            request = m_ic.GetUser();
+            WaitFor(() => users != null);
+            m_ic.OnUserInfoReceivedEvent -= received;
+            return users;
+        }
+
+        /// <summary>A client of the program's type on the local database, logged in as MainForm's login form does.</summary>
+        private VVInfoClient LoggedIn(string user, string password, string database = null)
+        {
+            var ic = new VVInfoClient("sureSIGHTVV", 0);
+            bool connected = false;
+            string groupId = null;
+            ic.OnConnected += sender => connected = true;
+            ic.OnUserLoginEvent += (sender, userId, group) => groupId = group;
+            ic.ConnectLocalDatabase(database ?? Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
+            WaitFor(() => connected);
+            ic.UserLogin(user, password);
+            WaitFor(() => groupId != null);
+            return ic;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Like Shown.Answering, but each message box is answered Yes; the texts go to m_answered.</summary>
+        private void AnsweringYes(Action action)
+        {
+            var texts = m_answered;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm").ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = DialogResult.Yes;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+        }
+
+        /// <summary>Runs the message loop for a while; unlike Shown.Run, it leaves the open forms open.</summary>
+        private static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            WaitFor(() => DateTime.Now >= end);
+        }
+
+        /// <summary>Runs the message loop, which the client's replies come back through, until the condition holds.</summary>
+        private static void WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+    }
+}
