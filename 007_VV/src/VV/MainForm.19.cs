@@ -86,7 +86,7 @@ namespace VV
                     else if (m_isClosingApplication)
                     {
                         m_currentDisconnectAllMode = DisconnectAllMode.None;
-                        // The logout disabled the form, and Mono does not close a disabled form.
+                        // The logout disabled the form, and Mono's Close ignores a disabled form.
                         this.Enabled = true;
                         this.Close();
                     }
