@@ -192,6 +192,36 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// The language dialog of the system settings lists the built-in English and each
+        /// language file beside the program, hands back the code page of the one chosen, and
+        /// refuses no choice with its own message.
+        /// </summary>
+        [Fact]
+        public void LanguageSelectionHandsBackTheChosenCodePage()
+        {
+            string dir = Path.Combine(m_documents, "program");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "big5.lng"), "[Info]\r\nCodePage\t950\r\nVersion\t1\r\nSample\t中文\r\n[Text]\r\nOpen\t開啟\r\n", System.Text.Encoding.Unicode);
+            LangTranslationLib.LangTranslator.SetWorkingDirectory(dir);
+            using (var form = new LangSelectionForm())
+            {
+                form.SetLangList(LangTranslationLib.LangTranslator.GetAllLanguageInformation());
+                form.SetCodePageSelected(LangTranslationLib.LangTranslator.DEFAULT_CODEPAGE);
+                form.Show();
+                var box = Field<ComboBox>(form, "langSelectionComboBox");
+                Assert.Equal("English", box.Text);
+
+                box.SelectedIndex = box.Items.IndexOf("中文");
+                Field<Button>(form, "okBtn").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("950", form.GetSelectedCodePage());
+
+                box.SelectedIndex = -1;
+                Assert.Equal(new[] { "Invalid language selection" }, Shown.Answering(() => Field<Button>(form, "okBtn").PerformClick()));
+            }
+        }
+
+        /// <summary>
         /// With no licence on this machine, the licence list's manager reports siteMAP and
         /// siteCHECK unregistered with no trial left, which the list shows as expired.
         /// </summary>
