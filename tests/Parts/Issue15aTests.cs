@@ -201,7 +201,7 @@ namespace Tests.Parts
         {
             string dir = Path.Combine(m_documents, "program");
             Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "big5.lng"), "[Info]\r\nCodePage\t950\r\nVersion\t1\r\nSample\t中文\r\n[Text]\r\nOpen\t開啟\r\n", System.Text.Encoding.Unicode);
+            File.WriteAllText(Path.Combine(dir, "gb.lng"), "[Info]\r\nCodePage\t936\r\nVersion\t1\r\nSample\t简体中文\r\n[Text]\r\nOpen\t打开\r\n", System.Text.Encoding.Unicode);
             LangTranslationLib.LangTranslator.SetWorkingDirectory(dir);
             using (var form = new LangSelectionForm())
             {
@@ -211,10 +211,10 @@ namespace Tests.Parts
                 var box = Field<ComboBox>(form, "langSelectionComboBox");
                 Assert.Equal("English", box.Text);
 
-                box.SelectedIndex = box.Items.IndexOf("中文");
+                box.SelectedIndex = box.Items.IndexOf("简体中文");
                 Field<Button>(form, "okBtn").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
-                Assert.Equal("950", form.GetSelectedCodePage());
+                Assert.Equal("936", form.GetSelectedCodePage());
 
                 box.SelectedIndex = -1;
                 Assert.Equal(new[] { "Invalid language selection" }, Shown.Answering(() => Field<Button>(form, "okBtn").PerformClick()));
