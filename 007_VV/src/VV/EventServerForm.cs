@@ -376,7 +376,15 @@ namespace VV
             psi.CreateNoWindow = true;
             psi.RedirectStandardOutput = true;
             p.StartInfo = psi;
-            p.Start();
+            try
+            {
+                p.Start();
+            }
+            catch
+            {
+                // no netsh on this system: no firewall rule to make
+                return true;
+            }
             String f = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             if (f.Contains("No rules")) // Rule doesn't exist; create it

@@ -12,7 +12,8 @@ namespace VV
     /// <summary>
     /// The site management window: lists the stored sites with their address, type, group and
     /// whether they are connected, adds sites (FormAddSiteManually), and hands an edit or a delete
-    /// of the selected site to the main window, which disconnects it first when needed.
+    /// of the selected site to the main window, which disconnects it first when needed. Its second
+    /// page lists the sureREC recorders, added and edited through the recorder editor.
     /// </summary>
     public class SiteManagementForm : Form
     {
@@ -29,7 +30,6 @@ namespace VV
         private readonly NXRSettingsManager m_nxrSettingsManager;
         private readonly NXRUpdateManager m_nxrUpdateManager;
         private readonly SlinkManager m_slinkManager;
-        private readonly int m_customerID;
         private readonly int m_maxNumOfOnvifSiteAllowed;
         private readonly bool m_isShowAddingOnvifSiteHelpAgain;
         private bool m_isChangedSettings;
@@ -40,12 +40,13 @@ namespace VV
         private readonly Button m_addButton = new Button();
         private readonly Button m_editButton = new Button();
         private readonly Button m_deleteButton = new Button();
+        private readonly ListView m_nxrListView = new ListView();
 
         private delegate void ReceivedSiteDel(object sender, SiteObj[] siteObjs);
 
-        /// <param name="customerID">The group whose sites are listed; 0 lists every group.</param>
+        /// <param name="selectedPage">The page shown first: 0 the sites, 1 the sureREC recorders.</param>
         public SiteManagementForm(IC.VVInfoClient ic, AxObneTro.AxGarraRex_VMS_PLAYBACK garraRexSDK, AxLanveLix.AxGarraRexOnvif onvifSDK,
-            Hashtable connectedStatusHashtable, SiteTreeViewManager siteTreeViewManager, NXRSettingsManager nxrSettingsManager, int customerID,
+            Hashtable connectedStatusHashtable, SiteTreeViewManager siteTreeViewManager, NXRSettingsManager nxrSettingsManager, int selectedPage,
             int maxNumOfOnvifSiteAllowed, bool isShowAddingOnvifSiteHelpAgain, NXRUpdateManager nxrUpdateManager, SlinkManager slinkManager)
         {
             m_ic = ic;
@@ -56,7 +57,6 @@ namespace VV
             m_nxrSettingsManager = nxrSettingsManager;
             m_nxrUpdateManager = nxrUpdateManager;
             m_slinkManager = slinkManager;
-            m_customerID = customerID;
             m_maxNumOfOnvifSiteAllowed = maxNumOfOnvifSiteAllowed;
             m_isShowAddingOnvifSiteHelpAgain = isShowAddingOnvifSiteHelpAgain;
 
@@ -91,7 +91,41 @@ namespace VV
             SiteManagementCtrl.FormRows.Wide(table, close, 0F).Dock = DockStyle.Right;
             CancelButton = close;
 
+            // the sites on the first page, the recorders on the second
+            TabControl pages = new TabControl();
+            pages.Dock = DockStyle.Fill;
+            Controls.Remove(table);
+            Controls.Add(pages);
+            pages.TabPages.Add(LangTranslator.Translate("Sites"));
+            pages.TabPages[0].Controls.Add(table);
+            pages.TabPages.Add("sureREC");
+            TableLayoutPanel nxrTable = new TableLayoutPanel();
+            nxrTable.Dock = DockStyle.Fill;
+            nxrTable.Padding = new Padding(8);
+            pages.TabPages[1].Controls.Add(nxrTable);
+            m_nxrListView.View = View.Details;
+            m_nxrListView.FullRowSelect = true;
+            m_nxrListView.MultiSelect = false;
+            foreach (string column in new string[] { "Name", "IP/sureLINK/DDNS", "Port", "User name" })
+            {
+                m_nxrListView.Columns.Add(LangTranslator.Translate(column), 140);
+            }
+            m_nxrListView.DoubleClick += new EventHandler(editNXRButton_Click);
+            SiteManagementCtrl.FormRows.Wide(nxrTable, m_nxrListView, 100F);
+            FlowLayoutPanel nxrButtons = new FlowLayoutPanel();
+            nxrButtons.AutoSize = true;
+            Button addNXR = new Button();
+            addNXR.Text = LangTranslator.Translate("Add");
+            addNXR.Click += new EventHandler(addNXRButton_Click);
+            Button editNXR = new Button();
+            editNXR.Text = LangTranslator.Translate("Edit");
+            editNXR.Click += new EventHandler(editNXRButton_Click);
+            nxrButtons.Controls.AddRange(new Control[] { addNXR, editNXR });
+            SiteManagementCtrl.FormRows.Wide(nxrTable, nxrButtons, 0F);
+            pages.SelectedIndex = Math.Max(0, Math.Min(selectedPage, pages.TabCount - 1));
+
             m_ic.OnSiteReceivedEvent += new IC.VVInfoClient.SiteReceivedEvent(m_ic_OnSiteReceivedEvent);
+            m_ic.OnNXRReceivedEvent += new IC.VVInfoClient.NXRReceivedEvent(m_ic_OnNXRReceivedEvent);
             Init();
         }
 
@@ -120,6 +154,63 @@ namespace VV
         public void Init()
         {
             m_ic.GetSite(new ReceivedSiteDel(m_ic_OnSiteReceivedEvent));
+            m_ic.GetAllNXR(new IC.VVInfoClient.NXRReceivedEvent(m_ic_OnNXRReceivedEvent));
+        }
+
+        private void m_ic_OnNXRReceivedEvent(object sender, NXR[] nxrs)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new IC.VVInfoClient.NXRReceivedEvent(m_ic_OnNXRReceivedEvent), sender, nxrs);
+                return;
+            }
+            m_nxrListView.Items.Clear();
+            foreach (NXR nxr in nxrs ?? new NXR[0])
+            {
+                ListViewItem item = new ListViewItem(new string[] { nxr.name, nxr.IP, nxr.port.ToString(), nxr.username });
+                item.Tag = nxr;
+                m_nxrListView.Items.Add(item);
+            }
+        }
+
+        private void addNXRButton_Click(object sender, EventArgs e)
+        {
+            EditNXR(null);
+        }
+
+        private void editNXRButton_Click(object sender, EventArgs e)
+        {
+            if (m_nxrListView.SelectedItems.Count > 0)
+            {
+                EditNXR((NXR)m_nxrListView.SelectedItems[0].Tag);
+            }
+        }
+
+        /// <summary>
+        /// The recorder editor, as the main window opens it for a recorder of the site tree: a new
+        /// recorder when nxr is null.
+        /// </summary>
+        private void EditNXR(NXR nxr)
+        {
+            List<NXR> nxrList = new List<NXR>();
+            foreach (ListViewItem item in m_nxrListView.Items)
+            {
+                nxrList.Add((NXR)item.Tag);
+            }
+            SiteObj[] siteObjs = m_siteTreeViewManager.GetSiteObjs(true);
+            SiteManagementCtrl.AddNXRManager addNXRManager = new SiteManagementCtrl.AddNXRManager(m_nxrSettingsManager, m_nxrUpdateManager, m_ic);
+            using (SiteManagementCtrl.SiteInfoRequestManager siteInfoRequestManager = new SiteManagementCtrl.SiteInfoRequestManager(m_garraRexSDK, m_slinkManager))
+            using (SiteManagementCtrl.TvtSiteInfoRequestManager tvtSiteInfoRequestManager = new SiteManagementCtrl.TvtSiteInfoRequestManager(System.Threading.SynchronizationContext.Current))
+            using (SiteManagementCtrl.OnvifSiteInfoRequestManager onvifSiteInfoRequestManager = new SiteManagementCtrl.OnvifSiteInfoRequestManager(System.Threading.SynchronizationContext.Current))
+            using (SiteManagementCtrl.GarraRexSiteEditForm form = new SiteManagementCtrl.GarraRexSiteEditForm(siteInfoRequestManager, tvtSiteInfoRequestManager, onvifSiteInfoRequestManager,
+                null, new List<SiteObj>(siteObjs), Global.SETTINGS_REGISTRY_PATH, nxr, nxrList, addNXRManager))
+            {
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    m_isChangedSettings = true;
+                    Init();
+                }
+            }
         }
 
         private void m_ic_OnSiteReceivedEvent(object sender, SiteObj[] siteObjs)
@@ -133,11 +224,6 @@ namespace VV
             m_siteListView.Items.Clear();
             foreach (SiteObj siteObj in siteObjs ?? new SiteObj[0])
             {
-                int customerID;
-                if (m_customerID != 0 && (!int.TryParse(siteObj.CustomerID, out customerID) || customerID != m_customerID))
-                {
-                    continue;
-                }
                 CustomerObj customer = m_siteTreeViewManager != null ? m_siteTreeViewManager.GetCustomersObjsByID(siteObj.CustomerID) : null;
                 ListViewItem item = new ListViewItem(new string[] { siteObj.Name, siteObj.Phone, siteObj.siteType.ToString(),
                     customer != null ? customer.CompanyName : siteObj.CustomerID,
@@ -171,7 +257,7 @@ namespace VV
         {
             List<CustomerObj> customers = m_siteTreeViewManager != null ? m_siteTreeViewManager.CustomerObjList() : new List<CustomerObj>();
             using (SiteManagementCtrl.FormAddSiteManually form = new SiteManagementCtrl.FormAddSiteManually(m_garraRexSDK, m_onvifSDK, m_ic,
-                m_customerID != 0 ? m_customerID : 1, m_maxNumOfOnvifSiteAllowed, true, Global.SETTINGS_REGISTRY_PATH, true, customers,
+                1, m_maxNumOfOnvifSiteAllowed, true, Global.SETTINGS_REGISTRY_PATH, true, customers,
                 m_nxrUpdateManager, m_nxrSettingsManager, m_slinkManager))
             {
                 if (form.ShowDialog(this) == DialogResult.OK)
@@ -213,6 +299,7 @@ namespace VV
             if (disposing)
             {
                 m_ic.OnSiteReceivedEvent -= new IC.VVInfoClient.SiteReceivedEvent(m_ic_OnSiteReceivedEvent);
+                m_ic.OnNXRReceivedEvent -= new IC.VVInfoClient.NXRReceivedEvent(m_ic_OnNXRReceivedEvent);
             }
             base.Dispose(disposing);
         }

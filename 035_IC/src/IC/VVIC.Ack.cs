@@ -46,7 +46,62 @@ namespace IC
                     if (OnSystemSettingsUpdatedEvent != null)
                         OnSystemSettingsUpdatedEvent(this);
                     break;
+                // the recorders and their recording settings and templates
+                case "ackaddNXR":
+                    if (OnNXRInsertEvent != null)
+                        OnNXRInsertEvent(this, GetAckParameter(parameters, "NXR_ID"), GetAckParameter(parameters, "NXRName"));
+                    break;
+                case "ackUpNXR":
+                    if (OnNXRUpdatedAck != null)
+                        OnNXRUpdatedAck(this);
+                    break;
+                case "ackdeleNXR":
+                    if (OnNXRDeletedAck != null)
+                        OnNXRDeletedAck(this);
+                    break;
+                case "ackaddNXRRecInfo":
+                    if (OnInsertNXRSiteRecordingInfoAckEvent != null)
+                        OnInsertNXRSiteRecordingInfoAckEvent(this, IsAckSuccess(parameters, "nxrSiteSAck"), msg_id);
+                    break;
+                case "ackupNXRRecInfo":
+                    if (OnUpdateNXRSiteRecordingInfoAckEvent != null)
+                        OnUpdateNXRSiteRecordingInfoAckEvent(this, IsAckSuccess(parameters, "nxrSiteSAck"), msg_id);
+                    break;
+                case "ackdelNXRRecInfo":
+                    if (OnDeleteNXRSiteRecordingInfoAckEvent != null)
+                        OnDeleteNXRSiteRecordingInfoAckEvent(this, IsAckSuccess(parameters, "nxrSiteSAck"), msg_id);
+                    break;
+                case "ackdelANXRRecInfo":
+                    if (OnDeleteAllNXRSiteRecordingInfoAckEvent != null)
+                        OnDeleteAllNXRSiteRecordingInfoAckEvent(this, IsAckSuccess(parameters, "nxrSiteSAck"), msg_id);
+                    break;
+                case "ackaddNXRTp":
+                    if (OnInsertNXRRecordingTemplateInfoAckEvent != null)
+                        OnInsertNXRRecordingTemplateInfoAckEvent(this, IsAckSuccess(parameters, "nxrTpAck"), msg_id);
+                    break;
+                case "ackupNXRTp":
+                    if (OnUpdateNXRRecordingTemplateInfoAckEvent != null)
+                        OnUpdateNXRRecordingTemplateInfoAckEvent(this, IsAckSuccess(parameters, "nxrTpAck"), msg_id);
+                    break;
+                case "ackdelNXRTp":
+                    if (OnDeleteNXRRecordingTemplateInfoAckEvent != null)
+                        OnDeleteNXRRecordingTemplateInfoAckEvent(this, IsAckSuccess(parameters, "nxrTpAck"), msg_id);
+                    break;
+                case "ackdelANXRTp":
+                    if (OnDeleteAllNXRRecordingTemplateInfoAckEvent != null)
+                        OnDeleteAllNXRRecordingTemplateInfoAckEvent(this, IsAckSuccess(parameters, "nxrTpAck"), msg_id);
+                    break;
             }
+        }
+
+        /// <summary>
+        /// The request processor answers a recording info or template request with its result code:
+        /// negative for an error.
+        /// </summary>
+        private static bool IsAckSuccess(ArrayList parameters, string name)
+        {
+            int result;
+            return int.TryParse(GetAckParameter(parameters, name), out result) && result >= 0;
         }
 
         /// <summary>

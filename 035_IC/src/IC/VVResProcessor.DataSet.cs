@@ -77,6 +77,22 @@ namespace IC
                         if (OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent != null)
                             OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent(this, Rows(null).ToDictionary(r => Convert.ToInt32(r["Site_ID"]), r => Convert.ToUInt32(r["Switch_Mask"])), msg_id);
                         break;
+                    case "getNXRRecInfo":
+                        if (OnGetNXRSiteRecordingInfoReceivedEvent != null)
+                            OnGetNXRSiteRecordingInfoReceivedEvent(this, new GarraRex.Objects.NXRSiteRecordingInfo().ReadDataSetMsg(m_dataSet), msg_id);
+                        break;
+                    case "getANXRRecInfo":
+                        if (OnGetAllNXRSiteRecordingInfoReceivedEvent != null)
+                            OnGetAllNXRSiteRecordingInfoReceivedEvent(this, new GarraRex.Objects.NXRSiteRecordingInfo().ReadDataSetMsg(m_dataSet), msg_id);
+                        break;
+                    case "getNXRTp":
+                        if (OnGetNXRSiteRecordingTemplateInfoReceivedEvent != null)
+                            OnGetNXRSiteRecordingTemplateInfoReceivedEvent(this, new GarraRex.Objects.NXRSiteRecordingTemplateInfo().ReadDataSetMsg(m_dataSet).FirstOrDefault(), msg_id);
+                        break;
+                    case "getANXRTp":
+                        if (OnGetAllNXRSiteRecordingTemplateInfoReceivedEvent != null)
+                            OnGetAllNXRSiteRecordingTemplateInfoReceivedEvent(this, new GarraRex.Objects.NXRSiteRecordingTemplateInfo().ReadDataSetMsg(m_dataSet), msg_id);
+                        break;
                     default:
                         base.ProcessDataSet(filepath, filename);
                         break;

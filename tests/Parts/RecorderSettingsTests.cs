@@ -1,0 +1,333 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using CommonClass;
+using GarraRex.Objects;
+using IC;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Tests.Parts
+{
+    /// <summary>
+    /// Plays the sureREC recorder on loopback: it keeps its settings and camera files as INI text,
+    /// hands them out to the GET requests NXRSettingsManager sends, and applies the
+    /// "update_ini.csp" sessions it posts, answering as the manager reads a saved setting.
+    /// </summary>
+    public sealed class Recorder : IDisposable
+    {
+        public readonly int Port;
+        public readonly Dictionary<string, SortedDictionary<string, string>> Cameras = new Dictionary<string, SortedDictionary<string, string>>();
+        public readonly List<string> Posts = new List<string>();
+        public string Settings;
+        private readonly HttpListener m_listener = new HttpListener();
+
+        public Recorder(string adminPassword)
+        {
+            Port = FreePort();
+            // the recorder keeps its passwords as the client's Encryption writes them
+            Type encryption = typeof(NXRSettingsManager).Assembly.GetType("CommonClass.Encryption");
+            string encrypted = (string)encryption.GetMethod("Encrypt").Invoke(Activator.CreateInstance(encryption), new object[] { adminPassword });
+            Settings = "[REC]\r\na_pwd=" + encrypted + "\r\nlmc=1\r\n";
+            m_listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
+            m_listener.Start();
+            m_listener.BeginGetContext(Answer, null);
+        }
+
+        public static int FreePort()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        private void Answer(IAsyncResult result)
+        {
+            HttpListenerContext context;
+            try { context = m_listener.EndGetContext(result); }
+            catch (Exception) { return; }
+            m_listener.BeginGetContext(Answer, null);
+            string answer = "";
+            lock (Cameras)
+            {
+                if (context.Request.HttpMethod == "POST")
+                {
+                    string body = new StreamReader(context.Request.InputStream).ReadToEnd();
+                    Posts.Add(body);
+                    foreach (Match session in Regex.Matches(body, @"session=(\w+)\(([^)]*)\)"))
+                    {
+                        var section = Section(session.Groups[1].Value);
+                        foreach (string pair in session.Groups[2].Value.Split(';'))
+                            section[pair.Substring(0, pair.IndexOf('='))] = pair.Substring(pair.IndexOf('=') + 1);
+                    }
+                    answer = "Setting Saved!";
+                }
+                else if (context.Request.Url.AbsolutePath == "/nxr_settings.ini")
+                    answer = Settings;
+                else if (context.Request.Url.AbsolutePath == "/nxr_cameras.dat")
+                    answer = string.Concat(Cameras.Select(c => "[" + c.Key + "]\r\n" + string.Concat(c.Value.Select(v => v.Key + "=" + v.Value + "\r\n"))));
+            }
+            byte[] bytes = Encoding.ASCII.GetBytes(answer);
+            context.Response.StatusCode = answer == "" ? 404 : 200;
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
+        }
+
+        public SortedDictionary<string, string> Section(string name)
+        {
+            lock (Cameras)
+            {
+                if (!Cameras.ContainsKey(name))
+                    Cameras[name] = new SortedDictionary<string, string>();
+                return Cameras[name];
+            }
+        }
+
+        public void Dispose()
+        {
+            m_listener.Close();
+        }
+    }
+
+    /// <summary>
+    /// VV's recorder jobs on IC's database (made by IC.exe, as the start makes it) with one site and
+    /// one sureREC recorder on loopback, the managers created as MainForm creates them.
+    /// </summary>
+    [Collection("Forms")]
+    public class RecorderSettingsTests : IDisposable, IClassFixture<IcStart>
+    {
+        private const string SHELL_FOLDERS = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
+        private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
+        private readonly object m_previousDocuments;
+        private readonly Recorder m_recorder = new Recorder("rec123");
+        private readonly VVInfoClient m_ic;
+        private readonly SiteTreeViewManager m_siteTree;
+        private readonly NXRSettingsManager m_nxrSettingsManager;
+        private readonly string m_siteId;
+
+        public RecorderSettingsTests(IcStart start)
+        {
+            new MelveTix.AsyncLogWriter();
+            Directory.CreateDirectory(Path.Combine(m_documents, "sureSIGHTVV"));
+            File.Copy(start.Database, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
+            {
+                m_previousDocuments = key.GetValue("Common Documents");
+                key.SetValue("Common Documents", m_documents);
+            }
+
+            m_ic = new VVInfoClient("sureSIGHTVV", 0);
+            bool connected = false;
+            string groupId = null;
+            m_ic.OnConnected += sender => connected = true;
+            m_ic.OnUserLoginEvent += (sender, user, group) => groupId = group;
+            m_ic.ConnectLocalDatabase(Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
+            WaitFor(() => connected);
+            m_ic.UserLogin("administrator", "000000");
+            WaitFor(() => groupId != null);
+
+            string siteId = null;
+            m_ic.OnSiteInsertedEvent += (sender, id) => siteId = id;
+            m_ic.AddSite(new SiteObj { Name = "Lobby", Phone = "127.0.0.1:5001", Serial_Num = "MXS00001", Password = "1234", CustomerID = "1", siteType = SiteType.GarraRex });
+            WaitFor(() => siteId != null);
+            m_siteId = siteId;
+            // as the site manager adds a site: its camera names, which give the administrators the cameras
+            m_ic.InsertCameraNameList(siteId, new[] { "CAM 1" }, 1, new[] { true });
+            bool nxrAdded = false;
+            m_ic.OnNXRInsertEvent += (sender, id, name) => nxrAdded = true;
+            m_ic.AddNXR(new NXR { name = "sureREC 1", IP = "127.0.0.1", port = m_recorder.Port, username = "admin", password = "rec123", maxCamera = 16, MXFrameRateLimit = 12, NXFrameRateLimit = 25, ONVIFFrameRateLimit = 25, HDFrameRateRatio = 8, FullFrameRateRatio = 4, QuadFrameRateRatio = 1, TotalFrameRateLimit = 1600 });
+            WaitFor(() => nxrAdded);
+
+            // the recorder records the site's camera on a schedule
+            var cam = m_recorder.Section("CAM_1");
+            cam["ip"] = "127.0.0.1:5001";
+            cam["name"] = "[MXS00001]";
+            cam["svr_type"] = "0";
+            cam["rec"] = "5";
+            cam["fps"] = "0";
+            cam["res"] = "1";
+            cam["num_sch"] = "1";
+            cam["sch_1"] = "0,143,0,1,1";
+
+            m_siteTree = new SiteTreeViewManager(m_ic);
+            bool treeReceived = false;
+            m_siteTree.OnGetFullLiveTreeViewReceivedEvent += () => treeReceived = true;
+            m_siteTree.GroupID = "1";
+            m_siteTree.UserID = "1";
+            m_siteTree.GetFullLiveTreeView();
+            WaitFor(() => treeReceived);
+            m_nxrSettingsManager = new NXRSettingsManager(m_siteTree, m_ic, 1, -1, null);
+        }
+
+        public void Dispose()
+        {
+            m_nxrSettingsManager.Close();
+            m_ic.DisconnectLocalDatabase();
+            m_recorder.Dispose();
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
+            {
+                if (m_previousDocuments == null)
+                    key.DeleteValue("Common Documents", false);
+                else
+                    key.SetValue("Common Documents", m_previousDocuments);
+            }
+            try { Directory.Delete(m_documents, true); } catch (IOException) { }
+        }
+
+        /// <summary>
+        /// The settings frame, opened as the user menu opens it, lists the recorder's scheduled
+        /// camera; a schedule entry added in the camera's schedule form is posted to the recorder
+        /// when applied and is read back from it when the frame reloads.
+        /// </summary>
+        [Fact]
+        public void ScheduleEditedInTheSettingsFrameIsSavedAndReadBack()
+        {
+            var dc = new sureRECSetting.DataContainer();
+            dc.DC_setSiteTreeViewManager(m_siteTree);
+            dc.DC_setNxrSettingManager(m_nxrSettingsManager, m_ic);
+            using (var frame = new sureRECSetting.SureRecMainFrame(new TalneRo.TalneRo(new AxLanveLix.AxGarraRexOnvif())))
+            {
+                frame.SF_init(dc);
+                frame.Show();
+                WaitFor(() => dc.DC_isSRecSettingReady);
+                var schedules = dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording;
+                Assert.Equal("0,143,0,1,1", (string)schedules.Rows[0]["ColSchString"]);
+
+                // the camera's schedule form, opened by a double click on its row
+                var table = Shown.Find<DataGridView>(frame, "m_tableScheduleRec");
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                Form scheduleForm = Application.OpenForms.OfType<sureRECSetting.ScheduleSettingForm>().Single();
+                // a schedule entry added: Tuesdays 08:00 to 12:00, normal recording
+                using (Answer<VV.AddNXRSchRecordingTemplateRecordForm>(record =>
+                {
+                    record.Controls.OfType<GroupBox>().First().Controls.OfType<CheckBox>().Single(c => c.Text == "Tue").Checked = true;
+                    var times = record.Controls.OfType<DateTimePicker>().ToList();
+                    times[0].Value = new DateTime(2000, 1, 1, 8, 0, 0);
+                    times[1].Value = new DateTime(2000, 1, 1, 12, 0, 0);
+                    record.AcceptButton.PerformClick();
+                }))
+                {
+                    Shown.Find<Button>(scheduleForm, "m_btnAddASchRecord").PerformClick();
+                }
+                Shown.Find<Button>(scheduleForm, "m_save").PerformClick();
+                string edited = (string)((System.Data.DataRowView)table.Rows[0].DataBoundItem)["ColSchString"];
+                Assert.Equal(2, edited.Split(';').Length);
+
+                // applied: posted to the recorder, which says it is saved; the frame reloads from it
+                List<string> messages = Shown.Answering(() =>
+                {
+                    Shown.Find<Button>(frame, "m_applyBtn").PerformClick();
+                    WaitFor(() => m_recorder.Posts.Count > 0 && dc.DC_isSRecSettingReady && dc.m_sRecSettingList.Count > 0 && dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording != schedules);
+                });
+                Assert.Equal(new[] { "Setting saved." }, messages);
+                Assert.Contains("session=CAM_1(", m_recorder.Posts[0]);
+                Assert.Equal("2", m_recorder.Section("CAM_1")["num_sch"]);
+                Assert.Equal(edited, (string)dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording.Rows[0]["ColSchString"]);
+            }
+        }
+
+        /// <summary>Handles the first form of that type the program opens while the result is not disposed.</summary>
+        private static IDisposable Answer<T>(Action<T> action) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null)
+                {
+                    timer.Stop();
+                    action(form);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Runs the message loop, which the client's replies come back through, until the condition holds.</summary>
+        internal static void WaitFor(Func<bool> condition, [System.Runtime.CompilerServices.CallerLineNumber] int line = 0)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out at line " + line);
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+    }
+}
+
+namespace Tests.Parts
+{
+    /// <summary>
+    /// The event server window, made and set listening as MainForm makes it and sets it at login,
+    /// with a site posting its event to it on loopback.
+    /// </summary>
+    [Collection("Forms")]
+    public class EventServerTests
+    {
+        /// <summary>
+        /// An event a site posts as JSON to the listening server is stored under its uuid and shown
+        /// at the top of the list: time, site and serial number, camera and event.
+        /// </summary>
+        [Fact]
+        public void EventPostedOnLoopbackIsShown()
+        {
+            int port = Recorder.FreePort();
+            string uuid = "evt" + Guid.NewGuid().ToString("N");
+            string json = "{\"uuid\":\"" + uuid + "\",\"sn\":\"MXS00001\",\"siteName\":\"Lobby\",\"img\":[{\"cam\":1,\"camIdx\":0,\"camName\":\"CAM 1\",\"imgIdx\":0,\"time\":\"2026-12-14 03:00:00.125\"}]," +
+                "\"evt\":[{\"eventDesc\":\"Motion\",\"ch\":0,\"type\":1,\"subType\":0,\"time\":\"2026-12-14 03:00:00.125\",\"detail\":\"zone 1\",\"extra_info\":\"\"}]}";
+            using (var form = new VV.EventServerForm())
+            {
+                try
+                {
+                    form.Show();
+                    Assert.True(form.SetListen(true, port));
+
+                    var request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + port + "/eventServer/");
+                    request.Method = "POST";
+                    request.ContentType = "application/json";
+                    request.Headers.Add("uuid", uuid);
+                    byte[] body = Encoding.UTF8.GetBytes(json);
+                    using (Stream stream = request.GetRequestStream())
+                        stream.Write(body, 0, body.Length);
+                    IAsyncResult answer = request.BeginGetResponse(null, null);
+                    RecorderSettingsTests.WaitFor(() => answer.IsCompleted);
+                    using (var response = (HttpWebResponse)request.EndGetResponse(answer))
+                        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+
+                    ListViewItem shown = Shown.Find<ListView>(form, "listViewEvent").Items[0];
+                    Assert.Equal(new[] { "2026-12-14 03:00:00", "Lobby (MXS00001)", "CAM 1 (1)", "Motion-1 zone 1", uuid }, shown.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+                }
+                finally
+                {
+                    form.CloseApp();
+                    try { Directory.Delete(Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\eventServer\\" + uuid, true); } catch (IOException) { }
+                }
+            }
+        }
+
+        /// <summary>A port the program cannot open is refused with its message, and it does not listen.</summary>
+        [Fact]
+        public void OutOfRangePortIsRefused()
+        {
+            using (var form = new VV.EventServerForm())
+            {
+                bool listening = true;
+                Assert.Equal(new[] { "Invalid port number!" }, Shown.Answering(() => listening = form.SetListen(true, 80)));
+                Assert.False(listening);
+                Assert.False(Shown.Find<CheckBox>(form, "EventServerListen").Checked);
+            }
+        }
+    }
+}
