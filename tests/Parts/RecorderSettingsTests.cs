@@ -236,6 +236,28 @@ namespace Tests.Parts
             }
         }
 
+        /// <summary>
+        /// The schedule record form polls the recorder's files from its timer, on the window's
+        /// thread, which waits for the answer: the request must not need that thread to finish.
+        /// </summary>
+        [Fact]
+        public void RecorderFileIsReadFromTheWindowThread()
+        {
+            SynchronizationContext previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try
+            {
+                bool isFileFound = false;
+                List<string> lines = m_nxrSettingsManager.GetFileFromNXR(m_siteTree.GetNXRObject()[0], NXRSettingsManager.INI_FILE_NXR_CAMERA_SETTINGS, ref isFileFound);
+                Assert.True(isFileFound);
+                Assert.Contains("sch_1=0,143,0,1,1", lines);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+        }
+
         /// <summary>Handles the first form of that type the program opens while the result is not disposed.</summary>
         private static IDisposable Answer<T>(Action<T> action) where T : Form
         {

@@ -203,7 +203,7 @@ namespace VV
             using (SiteManagementCtrl.TvtSiteInfoRequestManager tvtSiteInfoRequestManager = new SiteManagementCtrl.TvtSiteInfoRequestManager(System.Threading.SynchronizationContext.Current))
             using (SiteManagementCtrl.OnvifSiteInfoRequestManager onvifSiteInfoRequestManager = new SiteManagementCtrl.OnvifSiteInfoRequestManager(System.Threading.SynchronizationContext.Current))
             using (SiteManagementCtrl.GarraRexSiteEditForm form = new SiteManagementCtrl.GarraRexSiteEditForm(siteInfoRequestManager, tvtSiteInfoRequestManager, onvifSiteInfoRequestManager,
-                null, new List<SiteObj>(siteObjs), Global.SETTINGS_REGISTRY_PATH, nxr, nxrList, addNXRManager))
+                null, new List<SiteObj>(siteObjs), Global.SETTINGS_REGISTRY_PATH, nxr ?? new NXR(), nxrList, addNXRManager))
             {
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {

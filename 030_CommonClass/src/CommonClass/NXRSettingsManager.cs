@@ -1557,7 +1557,7 @@ namespace CommonClass
                         m_httpWebResponse = null;
                     }
                     m_httpWebResponse = null;
-                    appRequest.BeginGetResponse(new AsyncCallback(RespCallback), appRequest);
+                    BeginGetResponse(appRequest);
                     m_autoResetEventBlockGetResponse.WaitOne();
 
                     if (m_httpWebResponse != null)
@@ -1582,6 +1582,24 @@ namespace CommonClass
                     m_tempHttpWebRequest = null;
                 }
                 return "";
+            }
+        }
+
+        /// <summary>
+        /// Starts the request with no synchronization context: under Mono its continuations would
+        /// otherwise be posted to the calling UI thread, which blocks until the answer comes.
+        /// </summary>
+        private IAsyncResult BeginGetResponse(HttpWebRequest appRequest)
+        {
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return appRequest.BeginGetResponse(new AsyncCallback(RespCallback), appRequest);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
             }
         }
 
@@ -1640,7 +1658,7 @@ namespace CommonClass
                             m_httpWebResponse = null;
                         }
                         m_httpWebResponse = null;
-                        appRequest.BeginGetResponse(new AsyncCallback(RespCallback), appRequest);
+                        BeginGetResponse(appRequest);
                         m_autoResetEventBlockGetResponse.WaitOne();
 
                         if (m_httpWebResponse != null)
@@ -1724,7 +1742,7 @@ namespace CommonClass
                         }
                         m_httpWebResponse = null;
 
-                        IAsyncResult result2 = (IAsyncResult)appRequest.BeginGetResponse(new AsyncCallback(RespCallback), appRequest);
+                        IAsyncResult result2 = (IAsyncResult)BeginGetResponse(appRequest);
 
                         // this line implements the timeout, if there is a timeout, the callback fires and the request becomes aborted
                         ThreadPool.RegisterWaitForSingleObject(result2.AsyncWaitHandle, new WaitOrTimerCallback(TimeoutCallback), appRequest, DEFAULT_TIME_OUT_TIME, true);
