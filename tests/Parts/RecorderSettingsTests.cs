@@ -28,6 +28,7 @@ namespace Tests.Parts
         public readonly Dictionary<string, SortedDictionary<string, string>> Cameras = new Dictionary<string, SortedDictionary<string, string>>();
         public readonly List<string> Posts = new List<string>();
         public string Settings;
+        public string Status = "";
         private readonly HttpListener m_listener = new HttpListener();
 
         public Recorder(string adminPassword)
@@ -74,6 +75,8 @@ namespace Tests.Parts
                 }
                 else if (context.Request.Url.AbsolutePath == "/nxr_settings.ini")
                     answer = Settings;
+                else if (context.Request.Url.AbsolutePath == "/nxr_status.dat")
+                    answer = Status;
                 else if (context.Request.Url.AbsolutePath == "/nxr_cameras.dat")
                     answer = string.Concat(Cameras.Select(c => "[" + c.Key + "]\r\n" + string.Concat(c.Value.Select(v => v.Key + "=" + v.Value + "\r\n"))));
             }
@@ -233,6 +236,143 @@ namespace Tests.Parts
                 Assert.Contains("session=CAM_1(", m_recorder.Posts[0]);
                 Assert.Equal("2", m_recorder.Section("CAM_1")["num_sch"]);
                 Assert.Equal(edited, (string)dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording.Rows[0]["ColSchString"]);
+            }
+        }
+
+        /// <summary>
+        /// The sureREC list that the menu opens is the recorder page of the site management form:
+        /// it lists the stored recorder.
+        /// </summary>
+        [Fact]
+        public void SureRecListShowsTheStoredRecorder()
+        {
+            using (var form = new VV.SiteManagementForm(m_ic, null, null, new System.Collections.Hashtable(), m_siteTree, m_nxrSettingsManager, 1, 0, false, null, null))
+            {
+                form.Show();
+                var pages = Descendants(form).OfType<TabControl>().Single();
+                Assert.Equal(1, pages.SelectedIndex);
+                var recorders = Descendants(pages.TabPages[1]).OfType<ListView>().Single();
+                WaitFor(() => recorders.Items.Count == 1);
+                Assert.Equal(new[] { "sureREC 1", "127.0.0.1", m_recorder.Port.ToString(), "admin" }, recorders.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text));
+            }
+        }
+
+        /// <summary>
+        /// The on-event settings of a scheduled camera, changed in the advanced form that its
+        /// schedule form opens, are posted to the recorder when applied.
+        /// </summary>
+        [Fact]
+        public void AdvancedRecordingSettingIsPostedToTheRecorder()
+        {
+            var dc = new sureRECSetting.DataContainer();
+            dc.DC_setSiteTreeViewManager(m_siteTree);
+            dc.DC_setNxrSettingManager(m_nxrSettingsManager, m_ic);
+            using (var frame = new sureRECSetting.SureRecMainFrame(new TalneRo.TalneRo(new AxLanveLix.AxGarraRexOnvif())))
+            {
+                frame.SF_init(dc);
+                frame.Show();
+                WaitFor(() => dc.DC_isSRecSettingReady);
+                var table = Shown.Find<DataGridView>(frame, "m_tableScheduleRec");
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                Form scheduleForm = Application.OpenForms.OfType<sureRECSetting.ScheduleSettingForm>().Single();
+                using (Answer<sureRECSetting.AdvancedRecSettingForm>(advanced =>
+                {
+                    Shown.Find<ComboBox>(advanced, "m_recExtCb").SelectedItem = "2";
+                    Shown.Find<Button>(advanced, "m_saveBtn").PerformClick();
+                }))
+                {
+                    Shown.Find<Button>(scheduleForm, "m_onEventSettingBtn").PerformClick();
+                }
+                Shown.Find<Button>(scheduleForm, "m_save").PerformClick();
+                var schedules = dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording;
+                Shown.Answering(() =>
+                {
+                    Shown.Find<Button>(frame, "m_applyBtn").PerformClick();
+                    WaitFor(() => m_recorder.Posts.Count > 0 && dc.DC_isSRecSettingReady && dc.m_sRecSettingList.Count > 0 && dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording != schedules);
+                });
+                Assert.Equal("2", m_recorder.Section("CAM_1")["on_event_rec_ext"]);
+            }
+        }
+
+        /// <summary>
+        /// A template added from the settings frame's template list, with one schedule entry, is
+        /// stored through IC and listed with its schedule when the list is read back.
+        /// </summary>
+        [Fact]
+        public void TemplateAddedInTheSettingsFrameIsStoredAndListed()
+        {
+            var dc = new sureRECSetting.DataContainer();
+            dc.DC_setSiteTreeViewManager(m_siteTree);
+            dc.DC_setNxrSettingManager(m_nxrSettingsManager, m_ic);
+            using (var frame = new sureRECSetting.SureRecMainFrame(new TalneRo.TalneRo(new AxLanveLix.AxGarraRexOnvif())))
+            {
+                frame.SF_init(dc);
+                frame.Show();
+                WaitFor(() => dc.DC_isSRecSettingReady);
+                var templates = Descendants(frame).OfType<sureRECSetting.ScheduleTemplateCtrl>().Single();
+                using (Answer<VV.AddNXRSchRecordingTemplateForm>(form =>
+                {
+                    Shown.Find<TextBox>(form, "textBoxName").Text = "Weekdays";
+                    Shown.Find<Button>(form, "btnStepNext").PerformClick();
+                    // Mondays 09:00 to 17:00, normal recording
+                    using (Answer<VV.AddNXRSchRecordingTemplateRecordForm>(record =>
+                    {
+                        record.Controls.OfType<GroupBox>().First().Controls.OfType<CheckBox>().Single(c => c.Text == "Mon").Checked = true;
+                        var times = record.Controls.OfType<DateTimePicker>().ToList();
+                        times[0].Value = new DateTime(2000, 1, 1, 9, 0, 0);
+                        times[1].Value = new DateTime(2000, 1, 1, 17, 0, 0);
+                        record.AcceptButton.PerformClick();
+                    }))
+                    {
+                        Shown.Find<Button>(form, "btnAddASchRecord").PerformClick();
+                    }
+                    Shown.Find<Button>(form, "btnStepFinish").PerformClick();
+                }))
+                {
+                    Descendants(templates).OfType<Button>().Single(b => b.Text == "Add").PerformClick();
+                }
+                WaitFor(() => Descendants(templates).OfType<ListView>().Single().Items.Cast<ListViewItem>().Any(i => i.Text == "Weekdays"));
+                var stored = dc.m_scheduleTemplateInfoList.Single(t => t.Name == "Weekdays");
+                // Monday is the recorder's third day: units of ten minutes from its week's start
+                Assert.StartsWith("342,389,", Assert.Single(stored.NXRScheduleList));
+            }
+        }
+
+        /// <summary>
+        /// The status monitor, made as the user menu makes it, polls a recorder once its
+        /// monitoring is switched on and lists each camera's connection and recording.
+        /// </summary>
+        [Fact]
+        public void StatusMonitorShowsTheRecordersCameras()
+        {
+            m_recorder.Status = "[GENERAL]\r\nlicence_status=0,30\r\n[CAM_1]\r\nip=127.0.0.1:5001\r\nconnect_s=1\r\nstatus_rec=1\r\nc_fps=5\r\nt_fps=5\r\n";
+            var monitor = new VV.Recording.NXRStatusMonitorForm(m_siteTree.GetNXRObject(), m_siteTree, m_ic, null);
+            try
+            {
+                monitor.Show();
+                var tree = Shown.Find<TreeView>(monitor, "nxrTreeView");
+                WaitFor(() => tree.Nodes.Count == 1);
+                // its check box ticked, as a click ticks it
+                tree.Nodes[0].Checked = true;
+                typeof(TreeView).GetMethod("OnAfterCheck", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { new TreeViewEventArgs(tree.Nodes[0], TreeViewAction.ByMouse) });
+                var cameras = Descendants(monitor).OfType<VV.NXRStatusMonitorUnit>().Single().Controls.OfType<ListView>().Single();
+                WaitFor(() => cameras.Items.Count == 1 && cameras.Items[0].SubItems.Count > 3);
+                Assert.Equal(new[] { "Connected", "Recording", "5 / 5" }, cameras.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Take(3).Select(i => i.Text));
+            }
+            finally
+            {
+                monitor.SetFormCloseFlag(true);
+                monitor.CloseForm();
+            }
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                    yield return grandChild;
             }
         }
 
