@@ -114,6 +114,22 @@ namespace IC
                         if (OnPatrolEnableSettingTableReceivedEvent != null)
                             OnPatrolEnableSettingTableReceivedEvent(this, Table());
                         break;
+                    case "getNXRRecInfo":
+                        if (OnGetNXRSiteRecordingInfoReceivedEvent != null)
+                            OnGetNXRSiteRecordingInfoReceivedEvent(this, new GarraRex.Objects.NXRSiteRecordingInfo().ReadDataSetMsg(m_dataSet), msg_id);
+                        break;
+                    case "getANXRRecInfo":
+                        if (OnGetAllNXRSiteRecordingInfoReceivedEvent != null)
+                            OnGetAllNXRSiteRecordingInfoReceivedEvent(this, new GarraRex.Objects.NXRSiteRecordingInfo().ReadDataSetMsg(m_dataSet), msg_id);
+                        break;
+                    case "getNXRTp":
+                        if (OnGetNXRSiteRecordingTemplateInfoReceivedEvent != null)
+                            OnGetNXRSiteRecordingTemplateInfoReceivedEvent(this, new GarraRex.Objects.NXRSiteRecordingTemplateInfo().ReadDataSetMsg(m_dataSet).FirstOrDefault(), msg_id);
+                        break;
+                    case "getANXRTp":
+                        if (OnGetAllNXRSiteRecordingTemplateInfoReceivedEvent != null)
+                            OnGetAllNXRSiteRecordingTemplateInfoReceivedEvent(this, new GarraRex.Objects.NXRSiteRecordingTemplateInfo().ReadDataSetMsg(m_dataSet), msg_id);
+                        break;
                     case "getSusTime":
                         ConvertToEventSuspensionSensorObj();
                         break;
