@@ -62,7 +62,13 @@ namespace Tests.Parts
             }))
             using (Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")),
                 box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick()))
-            using (Answer(() => form, main => { timedOut = true; Application.ExitThread(); }, false, 90000))
+            using (Answer(() => form, main =>
+            {
+                timedOut = true;
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    open.Close();
+                Application.ExitThread();
+            }, false, 60000))
             {
                 Application.Run(form);
             }
@@ -111,11 +117,23 @@ namespace Tests.Parts
             ic.DisconnectLocalDatabase();
         }
 
-        /// <summary>The login form once it asks for the user's name and password.</summary>
+        private static DateTime s_loginAsked = DateTime.MaxValue;
+
+        /// <summary>
+        /// The login form a second after it asked for the user's name and password, when a user
+        /// would have typed them (its connection's last replies have come in by then).
+        /// </summary>
         private static Form LoginShown()
         {
             VV.UserLoginForm login = Application.OpenForms.OfType<VV.UserLoginForm>().FirstOrDefault();
-            return login != null && ((Button)Field(login, "loginBtn")).Visible ? login : null;
+            if (login == null || !((Button)Field(login, "loginBtn")).Visible)
+            {
+                s_loginAsked = DateTime.MaxValue;
+                return null;
+            }
+            if (s_loginAsked == DateTime.MaxValue)
+                s_loginAsked = DateTime.Now;
+            return DateTime.Now - s_loginAsked > TimeSpan.FromSeconds(1) ? login : null;
         }
 
         /// <summary>Types the administrator's name and the password and presses the login button.</summary>
