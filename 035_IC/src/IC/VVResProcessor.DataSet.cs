@@ -35,8 +35,13 @@ namespace IC
                         DecodeCustomer(msg_id);
                         break;
                     case "reqSiteMap":
-                    case "reqMapByGroup":
                         ConvertToSiteMapObj(m_dataSet);
+                        break;
+                    case "reqMapByGroup":
+                        ConvertToSiteMapAccessCtrl(m_dataSet);
+                        break;
+                    case "getSiCamImIn":
+                        ConvertToSiteCameraImageInfo(msg_id);
                         break;
                     case "ReqGVideoView":
                         ConvertToVideoViewObj(m_dataSet, true);
@@ -73,11 +78,53 @@ namespace IC
                         if (OnUserRightEvent != null)
                             OnUserRightEvent(this, Rows("RightTable").Select(r => Convert.ToInt32(r["Right_ID"])).ToArray());
                         break;
+                    case "getRightCtrl":
+                        if (OnUserRightEvent != null)
+                            OnUserRightEvent(this, Rows("Right_Ctrl").Select(r => Convert.ToInt32(r["Right_ID"])).ToArray());
+                        break;
                     case "getUGISMonR":
                         if (OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent != null)
                             OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent(this, Rows(null).ToDictionary(r => Convert.ToInt32(r["Site_ID"]), r => Convert.ToUInt32(r["Switch_Mask"])), msg_id);
                         break;
+                    case "getGroupInfo":
+                        if (OnGroupReceivedEvent != null)
+                        {
+                            DataRow[] groups = Rows("GroupInfo").ToArray();
+                            OnGroupReceivedEvent(this, groups.Select(r => r["Group_ID"].ToString().Trim()).ToArray(), groups.Select(r => r["Group_Name"].ToString().Trim()).ToArray(), msg_id);
+                        }
+                        break;
+                    case "getUserInfo":
+                        if (OnUserInfoReceivedEvent != null)
+                            OnUserInfoReceivedEvent(this, Rows("UserInfo").Select(r => new GarraRex.Objects.UserInfoObj { user_id = r["User_ID"].ToString().Trim(), user_name = r["User_Name"].ToString().Trim(), password = new Encryption().Decrypt(r["User_Password"].ToString().Trim()), group_id = r["Group_ID"].ToString().Trim() }).ToArray(), msg_id);
+                        break;
+                    case "getPatrolSchTb":
+                        if (OnPatrolScheduleTableReceivedEvent != null)
+                            OnPatrolScheduleTableReceivedEvent(this, Table());
+                        break;
+                    case "getViewListTb":
+                        if (OnPatrolViewListTableReceivedEvent != null)
+                            OnPatrolViewListTableReceivedEvent(this, Table());
+                        break;
+                    case "getResultSupT":
+                        // A table with no rows comes as an empty data set: the listener takes null.
+                        if (OnSupportToolSQLDataReceivedEvent != null)
+                            OnSupportToolSQLDataReceivedEvent(this, m_dataSet.Tables.Count > 0 ? m_dataSet : null);
+                        break;
+                    case "getPSEnTb":
+                        if (OnPatrolEnableSettingTableReceivedEvent != null)
+                            OnPatrolEnableSettingTableReceivedEvent(this, Table());
+                        break;
+                    case "getSusTime":
+                        ConvertToEventSuspensionSensorObj();
+                        break;
+                    case "getSiteLogA":
+                    case "getUserLogA":
+                        if (OnDataSetEvent != null)
+                            OnDataSetEvent(this, nameParts[0], m_dataSet);
+                        break;
                     default:
+                        if (DecodePatrol(nameParts[0], msg_id))
+                            break;
                         base.ProcessDataSet(filepath, filename);
                         break;
                 }
@@ -90,6 +137,21 @@ namespace IC
             {
                 File.Delete(filepath + filename);
             }
+        }
+
+        /// <summary>
+        /// The reply's table, taken out of the reply's data set so that a listener can add it to
+        /// a data set of its own; null when the table had no rows (see Rows).
+        /// </summary>
+        private DataTable Table()
+        {
+            if (m_dataSet.Tables.Count == 0)
+            {
+                return null;
+            }
+            DataTable table = m_dataSet.Tables[0];
+            m_dataSet.Tables.Remove(table);
+            return table;
         }
 
         /// <summary>
