@@ -149,16 +149,8 @@ namespace VV
 
             SDKContainer.VideoMode selectedMode = m_currentVideoMode;
             DisableAllTopMost();
-            using (Form form = new Form())
+            using (Form form = NewDialogForm(LangTranslator.Translate("Video mode"), new Size(260, 40 + modes.Length * 26 + 40)))
             {
-                form.Text = LangTranslator.Translate("Video mode");
-                form.FormBorderStyle = FormBorderStyle.FixedDialog;
-                form.StartPosition = FormStartPosition.CenterParent;
-                form.MinimizeBox = false;
-                form.MaximizeBox = false;
-                form.ShowInTaskbar = false;
-                form.ClientSize = new Size(260, 40 + modes.Length * 26 + 40);
-
                 RadioButton[] radioButtons = new RadioButton[modes.Length];
                 for (int i = 0; i < modes.Length; i++)
                 {
@@ -169,18 +161,7 @@ namespace VV
                     radioButtons[i].Checked = modes[i] == m_currentVideoMode;
                     form.Controls.Add(radioButtons[i]);
                 }
-                Button okButton = new Button();
-                okButton.Text = LangTranslator.Translate("OK");
-                okButton.DialogResult = DialogResult.OK;
-                okButton.Location = new Point(form.ClientSize.Width - 170, form.ClientSize.Height - 34);
-                Button cancelButton = new Button();
-                cancelButton.Text = LangTranslator.Translate("Cancel");
-                cancelButton.DialogResult = DialogResult.Cancel;
-                cancelButton.Location = new Point(form.ClientSize.Width - 85, form.ClientSize.Height - 34);
-                form.Controls.Add(okButton);
-                form.Controls.Add(cancelButton);
-                form.AcceptButton = okButton;
-                form.CancelButton = cancelButton;
+                AddDialogButtons(form, "OK", form.ClientSize.Height - 34);
 
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
@@ -345,15 +326,8 @@ namespace VV
             TextBox[] textBoxes = new TextBox[VV.VideoComment.VideoCommentHistoryManager.MAX_NUM_OF_PRESET_COMMENT];
 
             DisableAllTopMost();
-            using (Form form = new Form())
+            using (Form form = NewDialogForm(LangTranslator.Translate("Preset video comment"), new Size(420, 20 + textBoxes.Length * 30 + 44)))
             {
-                form.Text = LangTranslator.Translate("Preset video comment");
-                form.FormBorderStyle = FormBorderStyle.FixedDialog;
-                form.StartPosition = FormStartPosition.CenterParent;
-                form.MinimizeBox = false;
-                form.MaximizeBox = false;
-                form.ShowInTaskbar = false;
-                form.ClientSize = new Size(420, 20 + textBoxes.Length * 30 + 44);
                 for (int i = 0; i < textBoxes.Length; i++)
                 {
                     Label label = new Label();
@@ -367,18 +341,7 @@ namespace VV
                     form.Controls.Add(label);
                     form.Controls.Add(textBoxes[i]);
                 }
-                Button okButton = new Button();
-                okButton.Text = LangTranslator.Translate("OK");
-                okButton.DialogResult = DialogResult.OK;
-                okButton.Location = new Point(form.ClientSize.Width - 170, form.ClientSize.Height - 34);
-                Button cancelButton = new Button();
-                cancelButton.Text = LangTranslator.Translate("Cancel");
-                cancelButton.DialogResult = DialogResult.Cancel;
-                cancelButton.Location = new Point(form.ClientSize.Width - 85, form.ClientSize.Height - 34);
-                form.Controls.Add(okButton);
-                form.Controls.Add(cancelButton);
-                form.AcceptButton = okButton;
-                form.CancelButton = cancelButton;
+                AddDialogButtons(form, "OK", form.ClientSize.Height - 34);
 
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
@@ -800,15 +763,8 @@ namespace VV
 
             bool isOK = false;
             DisableAllTopMost();
-            using (Form form = new Form())
+            using (Form form = NewDialogForm(m_siteTreeViewManager.GetSiteName(siteID) + " - " + LangTranslator.Translate("Active cameras"), new Size(320, 360)))
             {
-                form.Text = m_siteTreeViewManager.GetSiteName(siteID) + " - " + LangTranslator.Translate("Active cameras");
-                form.FormBorderStyle = FormBorderStyle.FixedDialog;
-                form.StartPosition = FormStartPosition.CenterParent;
-                form.MinimizeBox = false;
-                form.MaximizeBox = false;
-                form.ShowInTaskbar = false;
-                form.ClientSize = new Size(320, 360);
                 CheckedListBox checkedListBox = new CheckedListBox();
                 checkedListBox.CheckOnClick = true;
                 checkedListBox.SetBounds(10, 10, 300, 300);
@@ -817,19 +773,8 @@ namespace VV
                     bool isInstalled = cameraNameList.cameraIsInstalled != null && i < cameraNameList.cameraIsInstalled.Length && cameraNameList.cameraIsInstalled[i];
                     checkedListBox.Items.Add((i + 1) + ". " + cameraNameList.cameraNameList[i], isInstalled);
                 }
-                Button okButton = new Button();
-                okButton.Text = LangTranslator.Translate("OK");
-                okButton.DialogResult = DialogResult.OK;
-                okButton.Location = new Point(150, 322);
-                Button cancelButton = new Button();
-                cancelButton.Text = LangTranslator.Translate("Cancel");
-                cancelButton.DialogResult = DialogResult.Cancel;
-                cancelButton.Location = new Point(235, 322);
                 form.Controls.Add(checkedListBox);
-                form.Controls.Add(okButton);
-                form.Controls.Add(cancelButton);
-                form.AcceptButton = okButton;
-                form.CancelButton = cancelButton;
+                AddDialogButtons(form, "OK", 322);
 
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
@@ -1288,16 +1233,8 @@ namespace VV
         private void ShowFormSaveReferenceImage(Image image, string siteID, int camIndex, string camName)
         {
             DisableAllTopMost();
-            using (Form form = new Form())
+            using (Form form = NewDialogForm(m_siteTreeViewManager.GetSiteName(siteID) + " - " + camName, new Size(Math.Max(image.Width, 320) + 20, image.Height + 70)))
             {
-                form.Text = m_siteTreeViewManager.GetSiteName(siteID) + " - " + camName;
-                form.FormBorderStyle = FormBorderStyle.FixedDialog;
-                form.StartPosition = FormStartPosition.CenterParent;
-                form.MinimizeBox = false;
-                form.MaximizeBox = false;
-                form.ShowInTaskbar = false;
-                form.ClientSize = new Size(Math.Max(image.Width, 320) + 20, image.Height + 70);
-
                 PictureBox pictureBox = new PictureBox();
                 pictureBox.SetBounds(10, 10, image.Width, image.Height);
                 pictureBox.Image = image;
@@ -1309,20 +1246,9 @@ namespace VV
                     typeComboBox.Items.Add(type);
                 }
                 typeComboBox.SelectedItem = CameraImageTypes.CamDay;
-                Button saveButton = new Button();
-                saveButton.Text = LangTranslator.Translate("Save");
-                saveButton.DialogResult = DialogResult.OK;
-                saveButton.Location = new Point(form.ClientSize.Width - 170, image.Height + 30);
-                Button cancelButton = new Button();
-                cancelButton.Text = LangTranslator.Translate("Cancel");
-                cancelButton.DialogResult = DialogResult.Cancel;
-                cancelButton.Location = new Point(form.ClientSize.Width - 85, image.Height + 30);
                 form.Controls.Add(pictureBox);
                 form.Controls.Add(typeComboBox);
-                form.Controls.Add(saveButton);
-                form.Controls.Add(cancelButton);
-                form.AcceptButton = saveButton;
-                form.CancelButton = cancelButton;
+                AddDialogButtons(form, "Save", image.Height + 30);
 
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
@@ -1336,6 +1262,42 @@ namespace VV
                 }
             }
             EnableAllTopMost();
+        }
+
+        /// <summary>
+        /// A fixed dialog, centred on the main window, for the handlers that build their own.
+        /// </summary>
+        private static Form NewDialogForm(string text, Size clientSize)
+        {
+            Form form = new Form();
+            form.Text = text;
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.StartPosition = FormStartPosition.CenterParent;
+            form.MinimizeBox = false;
+            form.MaximizeBox = false;
+            form.ShowInTaskbar = false;
+            form.ClientSize = clientSize;
+            return form;
+        }
+
+        /// <summary>
+        /// The dialog's accept button (which answers OK) and Cancel button, side by side at its
+        /// right edge, at height y.
+        /// </summary>
+        private static void AddDialogButtons(Form form, string acceptText, int y)
+        {
+            Button acceptButton = new Button();
+            acceptButton.Text = LangTranslator.Translate(acceptText);
+            acceptButton.DialogResult = DialogResult.OK;
+            acceptButton.Location = new Point(form.ClientSize.Width - 170, y);
+            Button cancelButton = new Button();
+            cancelButton.Text = LangTranslator.Translate("Cancel");
+            cancelButton.DialogResult = DialogResult.Cancel;
+            cancelButton.Location = new Point(form.ClientSize.Width - 85, y);
+            form.Controls.Add(acceptButton);
+            form.Controls.Add(cancelButton);
+            form.AcceptButton = acceptButton;
+            form.CancelButton = cancelButton;
         }
 
         #endregion
