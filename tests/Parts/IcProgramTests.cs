@@ -56,6 +56,42 @@ namespace Tests.Parts
             get { return Path.Combine(Documents, "sureSIGHTVV", "VMS.sdf"); }
         }
 
+        private const string SHELL_FOLDERS = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
+
+        /// <summary>
+        /// Points this process's common documents at a test's own folder, holding a copy of the
+        /// database the start made; returns the setting it replaces, for RestoreDocuments.
+        /// </summary>
+        public object UseDocuments(string documents)
+        {
+            Directory.CreateDirectory(Path.Combine(documents, "sureSIGHTVV"));
+            File.Copy(Database, Path.Combine(documents, "sureSIGHTVV", "VMS.sdf"));
+            return SetDocuments(documents);
+        }
+
+        public static object SetDocuments(string documents)
+        {
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
+            {
+                object previous = key.GetValue("Common Documents");
+                key.SetValue("Common Documents", documents);
+                return previous;
+            }
+        }
+
+        /// <summary>Puts the common documents setting back and deletes the test's folder.</summary>
+        public static void RestoreDocuments(object previous, string documents)
+        {
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
+            {
+                if (previous == null)
+                    key.DeleteValue("Common Documents", false);
+                else
+                    key.SetValue("Common Documents", previous);
+            }
+            try { Directory.Delete(documents, true); } catch (IOException) { }
+        }
+
         public void Dispose()
         {
             try { Directory.Delete(Documents, true); } catch (IOException) { }
@@ -69,7 +105,6 @@ namespace Tests.Parts
     [Collection("Forms")]
     public class IcProgramTests : IDisposable, IClassFixture<IcStart>
     {
-        private const string SHELL_FOLDERS = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
         private readonly IcStart m_start;
         private readonly string m_documents = Path.Combine(Path.GetTempPath(), "icdocs" + Path.GetRandomFileName());
         private readonly object m_previousDocuments;
@@ -80,23 +115,12 @@ namespace Tests.Parts
             Directory.CreateDirectory(Path.Combine(m_documents, "sureSIGHTVV"));
             if (File.Exists(start.Database))
                 File.Copy(start.Database, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
-            {
-                m_previousDocuments = key.GetValue("Common Documents");
-                key.SetValue("Common Documents", m_documents);
-            }
+            m_previousDocuments = IcStart.SetDocuments(m_documents);
         }
 
         public void Dispose()
         {
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
-            {
-                if (m_previousDocuments == null)
-                    key.DeleteValue("Common Documents", false);
-                else
-                    key.SetValue("Common Documents", m_previousDocuments);
-            }
-            try { Directory.Delete(m_documents, true); } catch (IOException) { }
+            IcStart.RestoreDocuments(m_previousDocuments, m_documents);
         }
 
         /// <summary>

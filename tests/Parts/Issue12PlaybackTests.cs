@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using GarraRex.Objects;
-using Microsoft.Win32;
 using VV;
 using Xunit;
 
@@ -22,7 +21,6 @@ namespace Tests.Parts
     [Collection("Forms")]
     public class Issue12PlaybackTests : IDisposable, IClassFixture<IcStart>
     {
-        private const string SHELL_FOLDERS = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
         private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
         private readonly object m_previousDocuments;
         private readonly Form m_mainForm = new Form { Size = new Size(1200, 800) };
@@ -37,13 +35,7 @@ namespace Tests.Parts
 
         public Issue12PlaybackTests(IcStart start)
         {
-            Directory.CreateDirectory(Path.Combine(m_documents, "sureSIGHTVV"));
-            File.Copy(start.Database, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
-            {
-                m_previousDocuments = key.GetValue("Common Documents");
-                key.SetValue("Common Documents", m_documents);
-            }
+            m_previousDocuments = start.UseDocuments(m_documents);
             new MelveTix.AsyncLogWriter();
             bool connected = false;
             m_ic.OnConnected += sender => connected = true;
@@ -113,14 +105,7 @@ namespace Tests.Parts
             Application.OpenForms.Cast<Form>().Where(f => f != m_mainForm && f.GetType().Namespace != "System.Windows.Forms").ToList().ForEach(f => f.Dispose());
             m_mainForm.Dispose();
             m_ic.DisconnectLocalDatabase();
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
-            {
-                if (m_previousDocuments == null)
-                    key.DeleteValue("Common Documents", false);
-                else
-                    key.SetValue("Common Documents", m_previousDocuments);
-            }
-            try { Directory.Delete(m_documents, true); } catch (IOException) { }
+            IcStart.RestoreDocuments(m_previousDocuments, m_documents);
         }
 
         /// <summary>

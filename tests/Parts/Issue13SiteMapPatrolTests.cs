@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using GarraRex.Objects;
-using Microsoft.Win32;
 using VV;
 using VV.SiteMapCtrl;
 using Xunit;
@@ -23,7 +22,6 @@ namespace Tests.Parts
     [Collection("Forms")]
     public class Issue13SiteMapPatrolTests : IDisposable, IClassFixture<IcStart>
     {
-        private const string SHELL_FOLDERS = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
         private readonly string m_documents = Path.Combine(Path.GetTempPath(), "i13docs" + Path.GetRandomFileName());
         private readonly object m_previousDocuments;
         private readonly List<string> m_boxes = new List<string>();
@@ -36,13 +34,7 @@ namespace Tests.Parts
 
         public Issue13SiteMapPatrolTests(IcStart start)
         {
-            Directory.CreateDirectory(Path.Combine(m_documents, "sureSIGHTVV"));
-            File.Copy(start.Database, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
-            {
-                m_previousDocuments = key.GetValue("Common Documents");
-                key.SetValue("Common Documents", m_documents);
-            }
+            m_previousDocuments = start.UseDocuments(m_documents);
         }
 
         public void Dispose()
@@ -52,14 +44,7 @@ namespace Tests.Parts
                 form.Dispose();
             if (m_ic != null)
                 m_ic.DisconnectLocalDatabase();
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
-            {
-                if (m_previousDocuments == null)
-                    key.DeleteValue("Common Documents", false);
-                else
-                    key.SetValue("Common Documents", m_previousDocuments);
-            }
-            try { Directory.Delete(m_documents, true); } catch (IOException) { }
+            IcStart.RestoreDocuments(m_previousDocuments, m_documents);
         }
 
         /// <summary>

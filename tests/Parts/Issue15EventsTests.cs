@@ -9,7 +9,6 @@ using System.Threading;
 using System.Windows.Forms;
 using AxMeldeLin;
 using GarraRex.Objects;
-using Microsoft.Win32;
 using Stubs.ActiveX;
 using VV;
 using Xunit;
@@ -26,34 +25,20 @@ namespace Tests.Parts
     [Collection("Forms")]
     public class Issue15EventsTests : IDisposable, IClassFixture<IcStart>
     {
-        private const string SHELL_FOLDERS = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
         private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
         private readonly object m_previousDocuments;
         private readonly List<IDisposable> m_disposables = new List<IDisposable>();
 
         public Issue15EventsTests(IcStart start)
         {
-            Directory.CreateDirectory(Path.Combine(m_documents, "sureSIGHTVV"));
-            File.Copy(start.Database, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
-            {
-                m_previousDocuments = key.GetValue("Common Documents");
-                key.SetValue("Common Documents", m_documents);
-            }
+            m_previousDocuments = start.UseDocuments(m_documents);
         }
 
         public void Dispose()
         {
             foreach (IDisposable disposable in m_disposables)
                 disposable.Dispose();
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
-            {
-                if (m_previousDocuments == null)
-                    key.DeleteValue("Common Documents", false);
-                else
-                    key.SetValue("Common Documents", m_previousDocuments);
-            }
-            try { Directory.Delete(m_documents, true); } catch (IOException) { }
+            IcStart.RestoreDocuments(m_previousDocuments, m_documents);
         }
 
         [Fact]

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using IC;
-using Microsoft.Win32;
 using VV;
 using Xunit;
 
@@ -19,7 +18,6 @@ namespace Tests.Parts
     [Collection("Forms")]
     public class Issue15aTests : IDisposable, IClassFixture<IcStart>
     {
-        private const string SHELL_FOLDERS = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
         private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
         private readonly object m_previousDocuments;
         private VVInfoClient m_ic;
@@ -27,13 +25,7 @@ namespace Tests.Parts
 
         public Issue15aTests(IcStart start)
         {
-            Directory.CreateDirectory(Path.Combine(m_documents, "sureSIGHTVV"));
-            File.Copy(start.Database, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
-            {
-                m_previousDocuments = key.GetValue("Common Documents");
-                key.SetValue("Common Documents", m_documents);
-            }
+            m_previousDocuments = start.UseDocuments(m_documents);
             // The forms' background workers report back on the UI thread, as in the program.
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             // and log through the writer that the program's start makes
@@ -44,14 +36,7 @@ namespace Tests.Parts
         public void Dispose()
         {
             m_ic.DisconnectLocalDatabase();
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
-            {
-                if (m_previousDocuments == null)
-                    key.DeleteValue("Common Documents", false);
-                else
-                    key.SetValue("Common Documents", m_previousDocuments);
-            }
-            try { Directory.Delete(m_documents, true); } catch (IOException) { }
+            IcStart.RestoreDocuments(m_previousDocuments, m_documents);
         }
 
         /// <summary>

@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using CommonClass;
 using GarraRex.Objects;
 using IC;
-using Microsoft.Win32;
 using Xunit;
 
 namespace Tests.Parts
@@ -109,7 +108,6 @@ namespace Tests.Parts
     [Collection("Forms")]
     public class RecorderSettingsTests : IDisposable, IClassFixture<IcStart>
     {
-        private const string SHELL_FOLDERS = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
         private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
         private readonly object m_previousDocuments;
         private readonly Recorder m_recorder = new Recorder("rec123");
@@ -121,13 +119,7 @@ namespace Tests.Parts
         public RecorderSettingsTests(IcStart start)
         {
             new MelveTix.AsyncLogWriter();
-            Directory.CreateDirectory(Path.Combine(m_documents, "sureSIGHTVV"));
-            File.Copy(start.Database, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
-            {
-                m_previousDocuments = key.GetValue("Common Documents");
-                key.SetValue("Common Documents", m_documents);
-            }
+            m_previousDocuments = start.UseDocuments(m_documents);
 
             m_ic = new VVInfoClient("sureSIGHTVV", 0);
             bool connected = false;
@@ -187,14 +179,7 @@ namespace Tests.Parts
             m_nxrSettingsManager.Close();
             m_ic.DisconnectLocalDatabase();
             m_recorder.Dispose();
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
-            {
-                if (m_previousDocuments == null)
-                    key.DeleteValue("Common Documents", false);
-                else
-                    key.SetValue("Common Documents", m_previousDocuments);
-            }
-            try { Directory.Delete(m_documents, true); } catch (IOException) { }
+            IcStart.RestoreDocuments(m_previousDocuments, m_documents);
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Xunit;
 
 namespace Tests.Parts
@@ -16,31 +15,17 @@ namespace Tests.Parts
     [Collection("Forms")]
     public class VVStartTests : IDisposable, IClassFixture<IcStart>
     {
-        private const string SHELL_FOLDERS = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
         private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
         private readonly object m_previousDocuments;
 
         public VVStartTests(IcStart start)
         {
-            Directory.CreateDirectory(Path.Combine(m_documents, "sureSIGHTVV"));
-            File.Copy(start.Database, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
-            {
-                m_previousDocuments = key.GetValue("Common Documents");
-                key.SetValue("Common Documents", m_documents);
-            }
+            m_previousDocuments = start.UseDocuments(m_documents);
         }
 
         public void Dispose()
         {
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))
-            {
-                if (m_previousDocuments == null)
-                    key.DeleteValue("Common Documents", false);
-                else
-                    key.SetValue("Common Documents", m_previousDocuments);
-            }
-            try { Directory.Delete(m_documents, true); } catch (IOException) { }
+            IcStart.RestoreDocuments(m_previousDocuments, m_documents);
         }
 
         /// <summary>
