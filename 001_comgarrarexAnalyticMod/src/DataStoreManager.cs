@@ -117,6 +117,9 @@ namespace com.garrarex.AnalyticMod
         public static string GetCommonDocumentsPath()
         {
             RegistryKey reg = null;
+            // Mono's registry drops a key that another thread closes while this one reads it, and the
+            // value then reads as empty, so every copy of this read takes the same lock.
+            lock (typeof(Registry))
             try
             {
                 reg = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders");

@@ -76,6 +76,9 @@ namespace VV
   public static string GetCommonDocumentsPath()
   {
    RegistryKey rk = null;
+   // Mono's registry drops a key that another thread closes while this one reads it, and the
+   // value then reads as empty, so every copy of this read takes the same lock.
+   lock (typeof(Registry))
    try
    {
     rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders");

@@ -154,6 +154,9 @@ namespace IC
         {
             RegistryKey pRK = null;
 
+            // Mono's registry drops a key that another thread closes while this one reads it, and the
+            // value then reads as empty, so every copy of this read takes the same lock.
+            lock (typeof(Registry))
             try
             {
                 pRK = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders");

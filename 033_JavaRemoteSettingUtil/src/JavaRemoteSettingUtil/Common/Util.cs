@@ -57,6 +57,9 @@ namespace JavaRemoteSettingUtil.Common
         {
             RegistryKey rkCurr = null;
 
+            // Mono's registry drops a key that another thread closes while this one reads it, and the
+            // value then reads as empty, so every copy of this read takes the same lock.
+            lock (typeof(Registry))
             try
             {
                 rkCurr = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders");
