@@ -135,6 +135,26 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// IC's request thread and VV's window thread read the documents folder at the same time,
+        /// as they do while the support files are made; each read gives the folder.
+        /// </summary>
+        [Fact]
+        public void DocumentsFolderReadByTwoThreadsAtOnceIsAlwaysTheFolder()
+        {
+            int wrong = 0;
+            var requestThread = new Thread(() =>
+            {
+                for (int i = 0; i < 3000; i++)
+                    if (IC.EnvironmentManager.GetCommonDocumentsPath() != m_documents) Interlocked.Increment(ref wrong);
+            });
+            requestThread.Start();
+            for (int i = 0; i < 3000; i++)
+                if (VV.EnvironmentManager.GetCommonDocumentsPath() != m_documents) Interlocked.Increment(ref wrong);
+            requestThread.Join();
+            Assert.Equal(0, wrong);
+        }
+
+        /// <summary>
         /// A wrong password is refused with IC's own error, and the client stays logged out.
         /// </summary>
         [Fact]
