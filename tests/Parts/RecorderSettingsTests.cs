@@ -160,17 +160,7 @@ namespace Tests.Parts
             m_siteTree.GroupID = "1";
             m_siteTree.UserID = "1";
             m_siteTree.GetFullLiveTreeView();
-            // after other tests' clients, an answer of IC's is at times not delivered: asked again
-            DateTime again = DateTime.Now.AddSeconds(5);
-            WaitFor(() =>
-            {
-                if (!treeReceived && DateTime.Now > again)
-                {
-                    again = DateTime.Now.AddSeconds(5);
-                    m_siteTree.GetFullLiveTreeView();
-                }
-                return treeReceived;
-            });
+            WaitFor(() => treeReceived);
             m_nxrSettingsManager = new NXRSettingsManager(m_siteTree, m_ic, 1, -1, null);
         }
 
