@@ -4,9 +4,10 @@
 // requests after which the project's code waits for the recorder: a trace log page, which it
 // writes to the file asked for and reports finished (the stand-in recorder has logged nothing),
 // and the event suspensions, which it keeps with their end times and reports when they are set
-// or asked for; the settings it is given read back, and a snapshot is the blank frame it shows
-// (it renders no video). What the recorder reports of its own accord (an alarm input going off)
-// comes only from a test's call to Report.
+// or asked for; its recording, which it starts and stops as told, reporting the change and,
+// when asked, its recording info, its hard disk being ready; the settings it is given read back,
+// and a snapshot is the blank frame it shows (it renders no video). What the recorder reports of
+// its own accord (an alarm input going off) comes only from a test's call to Report.
 namespace Stubs.ActiveX
 {
     using System;
@@ -34,6 +35,9 @@ namespace Stubs.ActiveX
 
         private readonly List<KeyValuePair<string, object[]>> calls = new List<KeyValuePair<string, object[]>>();
         private readonly List<Suspension> suspensions = new List<Suspension>();
+        private bool isRecording;
+        private short recordingMode;
+        private string recordingCams = "";
 
         /// <summary>
         /// The method calls that the wrapper's control received (the last 500), oldest first, each
@@ -98,6 +102,26 @@ namespace Stubs.ActiveX
                     break;
                 case "TS_get_event_suspension":
                     this.ReportSuspensions();
+                    break;
+                case "TS_request_hdd_status":
+                    // its hard disk is ready (HDD_STATUS_READY)
+                    this.Raise("TS_on_hdd_state_changed", 1);
+                    break;
+                case "TS_start_recording":
+                case "TS_stop_recording":
+                case "TS_start_scheduled_recording":
+                case "TS_stop_scheduled_recording":
+                    // manual recording of the cameras listed (one-based, "1 3 "), or recording by
+                    // its schedule, started or stopped; it reports that its recording info changed
+                    this.recordingMode = (short)(name.Contains("scheduled") ? 1 : 0);
+                    this.recordingCams = name == "TS_start_recording" ? (string)args[0] : "";
+                    this.isRecording = name.StartsWith("TS_start");
+                    this.Raise("TS_on_recording_info_changed");
+                    break;
+                case "TS_request_recording_info":
+                    // (is_recording_enabled, is_time_lapse_enabled, time_lapse_mode, recording_mode,
+                    // cam_list, recording_media_mask): as it was last started or stopped
+                    this.Raise("TS_on_recording_info", this.isRecording ? 1 : 0, 0, 0, this.recordingMode, this.recordingCams, 0);
                     break;
             }
         }

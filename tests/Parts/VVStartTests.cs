@@ -9,8 +9,9 @@ using Xunit;
 namespace Tests.Parts
 {
     /// <summary>
-    /// VV's start as Program runs it: the main form and the login form it shows, on a copy of the
-    /// database that IC's start made, in common documents of each test's own.
+    /// VV's start as Program runs it: the main form and the login form it shows, and a job run from
+    /// the main form, on a copy of the database that IC's start made, in common documents of each
+    /// test's own.
     /// </summary>
     [Collection("Forms")]
     public class VVStartTests : IDisposable, IClassFixture<IcStart>
@@ -61,6 +62,53 @@ namespace Tests.Parts
             Assert.Equal("Sites", firstSiteNode);
             Assert.False(timedOut);
             Assert.True(form.IsDisposed);
+        }
+
+        /// <summary>
+        /// Recording enabled from the main window: a site stored and connected as the add-site
+        /// dialog's OK does, a click on its recording button asks the recorder for its disk and
+        /// recording info and opens the recording settings; once confirmed, the recorder records
+        /// the site's camera and the button's status says so.
+        /// </summary>
+        [Fact]
+        public void RecordingEnabledFromTheMainWindowShowsItsStatus()
+        {
+            var form = new VV.MainForm();
+            string siteID = null, status = null;
+            using (Answer(LoginShown, login => LogIn(login, "000000")))
+            using (Answer(() => (bool)Field(form, "m_isUserLogined") ? form : null, main =>
+            {
+                var ic = (IC.VVInfoClient)Field(main, "m_ic");
+                ic.OnSiteInsertedEvent += (sender, id) => siteID = id;
+                ic.AddSite(new GarraRex.Objects.SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
+            }))
+            using (Answer(() => siteID != null ? form : null, main =>
+            {
+                ((IC.VVInfoClient)Field(main, "m_ic")).InsertCameraNameList(siteID, new[] { "CAM 1" }, 1, new[] { true });
+                typeof(VV.MainForm).GetField("m_quickConnSiteID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, siteID);
+                typeof(VV.MainForm).GetField("m_isWaitingForQuickConnect", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, true);
+                typeof(VV.MainForm).GetMethod("GetLiveTreeViewFromDatabase", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+            }))
+            using (Answer(() => ((ToolStripButton)Field(form, "toolStripButtonSiteRec")).Visible ? form : null, main => ((ToolStripButton)Field(main, "toolStripButtonSiteRec")).PerformClick()))
+            using (Answer(() => Application.OpenForms.OfType<VV.RemoteRecordingSettingsForm>().FirstOrDefault(), settings => ((Button)Field(settings, "okBtn")).PerformClick()))
+            using (Answer(() => ((CheckBox)Field(form, "recordingStatusCheckBox")).Checked ? form : null, main =>
+            {
+                status = ((ToolStripButton)Field(main, "toolStripButtonSiteRec")).ToolTipText;
+                ((ToolStripMenuItem)Field(main, "systemExitToolStripMenuItem")).PerformClick();
+            }))
+            using (Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")),
+                box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick()))
+            using (Answer(() => form, main =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    open.Close();
+                Application.ExitThread();
+            }, false, 60000))
+            {
+                Application.Run(form);
+            }
+
+            Assert.Equal("Manual Recording: Started\r\nCamera(s): 1 ", status);
         }
 
         /// <summary>

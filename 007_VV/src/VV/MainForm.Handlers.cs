@@ -374,6 +374,19 @@ namespace VV
         }
 
         /// <summary>
+        /// The HDD status that a click on the recording status asked for: the site's recording
+        /// info is asked for next, and its reply opens the start or stop prompt.
+        /// </summary>
+        private void m_globalConnectionManager_OnHDDStateChangedEvent(object sender, string siteID, SDKContainer.HDDStatus state)
+        {
+            if (m_requestHDDStatusState != RequestHDDStatusState.ReqForRecordingInfo)
+                return;
+            m_requestHDDStatusState = RequestHDDStatusState.None;
+            m_isRequestingRecordingInfoForDisplaySettings = true;
+            m_globalConnectionManager.RequestRecordingInfo(siteID);
+        }
+
+        /// <summary>
         /// The button shows while some site has an event; it opens the event list on the first
         /// site with a triggered event.
         /// </summary>

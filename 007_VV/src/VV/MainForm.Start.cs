@@ -473,6 +473,7 @@ namespace VV
             m_globalConnectionManager.OnEventSuspensionReceivedEvent += m_globalConnectionManager_OnEventSuspensionReceivedEvent;
             m_globalConnectionManager.OnRecordingInfoEvent += m_globalConnectionManager_OnRecordingInfoEvent;
             m_globalConnectionManager.OnRecordingInfoChangedEvent += m_globalConnectionManager_OnRecordingInfoChangedEvent;
+            m_globalConnectionManager.OnHDDStateChangedEvent += m_globalConnectionManager_OnHDDStateChangedEvent;
             m_globalConnectionManager.OnSearchComPortDataReceivedEvent += m_globalConnectionManager_OnSearchComPortDataReceivedEvent;
             m_globalConnectionManager.OnSetPASettingAck += m_globalConnectionManager_OnSetPASettingAck;
             m_globalConnectionManager.OnPAChannelReceivedEvent += m_globalConnectionManager_OnPAChannelReceivedEvent;
