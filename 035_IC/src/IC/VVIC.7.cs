@@ -55,8 +55,6 @@ namespace IC
             m_resProcessor.OnClientLoginedEvent += new ResponseProcessor.ClientLoginedEvent(m_resProcessor_OnLoginEvent);
 
 			m_vvresProcessor.OnAckEvent += new ResponseProcessor.AckEvent(m_vvresProcessor_OnAckEvent);
-            m_vvresProcessor.OnAckEvent += new ResponseProcessor.AckEvent(m_vvresProcessor_OnSiteMapAckEvent);
-            m_vvresProcessor.OnAckEvent += new ResponseProcessor.AckEvent(m_vvresProcessor_OnReferenceImageAckEvent);
 
 			m_vvresProcessor.OnServerReceivedEvent += new VVResProcessor.ServerReceivedEvent(m_vvresProcessor_OnServerReceivedEvent);
 			m_vvresProcessor.OnSiteReceivedEvent += new VVResProcessor.SiteReceivedEvent(m_vvresProcessor_OnSiteReceivedEvent);

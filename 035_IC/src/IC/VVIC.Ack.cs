@@ -6,7 +6,8 @@ namespace IC
     public partial class VVIC : ICControl
     {
         /// <summary>
-        /// Turns the acknowledgements of the login, site and video view tree requests into this control's events.
+        /// Turns the acknowledgements of the login, site, video view tree, recorder, site map and
+        /// reference image requests into this control's events.
         /// A refused login carries only userlogin=false and is reported through OnResultError as
         /// eAUTHENTICATION_FAILED.
         /// </summary>
@@ -103,6 +104,39 @@ namespace IC
                 case "ackdelANXRTp":
                     if (OnDeleteAllNXRRecordingTemplateInfoAckEvent != null)
                         OnDeleteAllNXRRecordingTemplateInfoAckEvent(this, IsAckSuccess(parameters, "nxrTpAck"), msg_id);
+                    break;
+                // the site maps: the new map's ID (eight digits, as the maps' folders are named), and
+                // the picture, preview and data file of a map (see SiteMapFile)
+                case "ackaddMap":
+                    if (OnSiteMapInsertedEvent != null)
+                        OnSiteMapInsertedEvent(this, SiteMapOf(parameters).mapID.PadLeft(8, '0'), msg_id);
+                    break;
+                case "ackGeBitmap":
+                {
+                    GarraRex.Objects.SiteMapObj map = SiteMapOf(parameters);
+                    if (OnSiteMapPictureReceivedEvent != null)
+                        OnSiteMapPictureReceivedEvent(this, SiteMapFile(map.mapID, map.pictureFileName), map.mapID);
+                    break;
+                }
+                case "ackGetPre":
+                {
+                    GarraRex.Objects.SiteMapObj map = SiteMapOf(parameters);
+                    if (OnSiteMapPreviewFileEvent != null)
+                        OnSiteMapPreviewFileEvent(this, SiteMapFile(map.mapID, map.previewFileName), map.mapID);
+                    break;
+                }
+                case "ackgetDataFile":
+                {
+                    GarraRex.Objects.SiteMapObj map = SiteMapOf(parameters);
+                    if (OnSiteMapDataFileEvent != null)
+                        OnSiteMapDataFileEvent(this, SiteMapFile(map.mapID, map.dataFileName), map.mapID);
+                    break;
+                }
+                case "ackupSiACamaIm":
+                    // a camera's reference image saved: the image info the request sent, which the
+                    // acknowledgement echoes, and its Result
+                    if (OnUpdateSiteACameraImageEvent != null)
+                        OnUpdateSiteACameraImageEvent(new GarraRex.Objects.SiteCameraImageInfo(parameters), GetAckParameter(parameters, "Result") == true.ToString(), msg_id);
                     break;
             }
         }

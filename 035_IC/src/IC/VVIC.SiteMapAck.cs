@@ -8,40 +8,20 @@ namespace IC
     public partial class VVIC : ICControl
     {
         /// <summary>
-        /// Turns the acknowledgements of the site map requests into this control's events: the
-        /// new map's ID (eight digits, as the maps' folders are named), and the picture, preview
-        /// and data file of a map, as the full path of the file in this client's Sitemap folder
-        /// for that map (where the request processor keeps it), or an empty path when there is
-        /// none.
+        /// The map an acknowledgement of a site map request describes.
         /// </summary>
-        private void m_vvresProcessor_OnSiteMapAckEvent(object sender, string ackCommand, ArrayList parameters, int msg_id)
+        private static SiteMapObj SiteMapOf(ArrayList parameters)
         {
             SiteMapObj map = new SiteMapObj();
-            switch (ackCommand)
-            {
-                case "ackaddMap":
-                    map.readCmsMsg(parameters);
-                    if (OnSiteMapInsertedEvent != null)
-                        OnSiteMapInsertedEvent(this, map.mapID.PadLeft(8, '0'), msg_id);
-                    break;
-                case "ackGeBitmap":
-                    map.readCmsMsg(parameters);
-                    if (OnSiteMapPictureReceivedEvent != null)
-                        OnSiteMapPictureReceivedEvent(this, SiteMapFile(map.mapID, map.pictureFileName), map.mapID);
-                    break;
-                case "ackGetPre":
-                    map.readCmsMsg(parameters);
-                    if (OnSiteMapPreviewFileEvent != null)
-                        OnSiteMapPreviewFileEvent(this, SiteMapFile(map.mapID, map.previewFileName), map.mapID);
-                    break;
-                case "ackgetDataFile":
-                    map.readCmsMsg(parameters);
-                    if (OnSiteMapDataFileEvent != null)
-                        OnSiteMapDataFileEvent(this, SiteMapFile(map.mapID, map.dataFileName), map.mapID);
-                    break;
-            }
+            map.readCmsMsg(parameters);
+            return map;
         }
 
+        /// <summary>
+        /// A map's picture, preview or data file, as the full path of the file in this client's
+        /// Sitemap folder for that map (where the request processor keeps it), or an empty path
+        /// when there is none.
+        /// </summary>
         private string SiteMapFile(string mapID, string fileName)
         {
             if (fileName == null || fileName.Trim() == string.Empty)
