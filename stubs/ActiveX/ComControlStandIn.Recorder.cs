@@ -74,56 +74,54 @@ namespace Stubs.ActiveX
             Trace.WriteLine(this.host.GetType().Name + " " + name + "(" + string.Join(", ", args.Select(arg => Convert.ToString(arg, CultureInfo.InvariantCulture)).ToArray()) + ")", "ActiveX stand-in");
         }
 
-        private void AnswerRequest(string name, object[] args)
+        /// <summary>
+        /// A trace log request (log_type, page_num, logPath, ...): page -1 stops a request; a page
+        /// is written to logPath, where the caller reads it once the request has finished.
+        /// </summary>
+        private void WriteTraceLog(object[] args)
         {
-            switch (name)
+            if (Convert.ToInt32(args[1]) > 0 && !string.IsNullOrEmpty((string)args[2]))
+                File.WriteAllText((string)args[2], "");
+            this.Raise("TS_on_log_file_finished", args[0]);
+        }
+
+        /// <summary>
+        /// (mode, numOfEvent, eventIDArray, souceIDArray, suspensionTimeArray): mode 0 suspends
+        /// each event and source for the time its index names, mode 1 ends their suspensions.
+        /// </summary>
+        private void SetEventSuspension(object[] args)
+        {
+            string[] eventIDs = ((string)args[2]).Split(',');
+            string[] sourceIDs = ((string)args[3]).Split(',');
+            string[] times = ((string)args[4]).Split(',');
+            for (int i = 0; i < Convert.ToInt32(args[1]); i++)
             {
-                case "TS_request_trace_log":
-                    // (log_type, page_num, logPath, ...): page -1 stops a request; a page is written
-                    // to logPath, where the caller reads it once the request has finished.
-                    if (Convert.ToInt32(args[1]) > 0 && !string.IsNullOrEmpty((string)args[2]))
-                        File.WriteAllText((string)args[2], "");
-                    this.Raise("TS_on_log_file_finished", args[0]);
-                    break;
-                case "TS_set_event_suspension":
-                    // (mode, numOfEvent, eventIDArray, souceIDArray, suspensionTimeArray): mode 0
-                    // suspends each event and source for the time its index names, mode 1 ends
-                    // their suspensions.
-                    string[] eventIDs = ((string)args[2]).Split(',');
-                    string[] sourceIDs = ((string)args[3]).Split(',');
-                    string[] times = ((string)args[4]).Split(',');
-                    for (int i = 0; i < Convert.ToInt32(args[1]); i++)
-                    {
-                        this.suspensions.RemoveAll(s => s.EventID == eventIDs[i] && s.SourceID == sourceIDs[i]);
-                        if (Convert.ToInt32(args[0]) == 0)
-                            this.suspensions.Add(new Suspension(eventIDs[i], sourceIDs[i], DateTime.Now + suspensionTimes[int.Parse(times[i])]));
-                    }
-                    this.ReportSuspensions();
-                    break;
-                case "TS_get_event_suspension":
-                    this.ReportSuspensions();
-                    break;
-                case "TS_request_hdd_status":
-                    // its hard disk is ready (HDD_STATUS_READY)
-                    this.Raise("TS_on_hdd_state_changed", 1);
-                    break;
-                case "TS_start_recording":
-                case "TS_stop_recording":
-                case "TS_start_scheduled_recording":
-                case "TS_stop_scheduled_recording":
-                    // manual recording of the cameras listed (one-based, "1 3 "), or recording by
-                    // its schedule, started or stopped; it reports that its recording info changed
-                    this.recordingMode = (short)(name.Contains("scheduled") ? 1 : 0);
-                    this.recordingCams = name == "TS_start_recording" ? (string)args[0] : "";
-                    this.isRecording = name.StartsWith("TS_start");
-                    this.Raise("TS_on_recording_info_changed");
-                    break;
-                case "TS_request_recording_info":
-                    // (is_recording_enabled, is_time_lapse_enabled, time_lapse_mode, recording_mode,
-                    // cam_list, recording_media_mask): as it was last started or stopped
-                    this.Raise("TS_on_recording_info", this.isRecording ? 1 : 0, 0, 0, this.recordingMode, this.recordingCams, 0);
-                    break;
+                this.suspensions.RemoveAll(s => s.EventID == eventIDs[i] && s.SourceID == sourceIDs[i]);
+                if (Convert.ToInt32(args[0]) == 0)
+                    this.suspensions.Add(new Suspension(eventIDs[i], sourceIDs[i], DateTime.Now + suspensionTimes[int.Parse(times[i])]));
             }
+            this.ReportSuspensions();
+        }
+
+        /// <summary>
+        /// Its recording started or stopped as told (mode 0 manual, of the cameras listed; 1 by
+        /// its schedule); it reports that its recording info changed.
+        /// </summary>
+        private void SetRecording(bool recording, short mode, string cams)
+        {
+            this.isRecording = recording;
+            this.recordingMode = mode;
+            this.recordingCams = cams;
+            this.Raise("TS_on_recording_info_changed");
+        }
+
+        /// <summary>
+        /// Its recording info (is_recording_enabled, is_time_lapse_enabled, time_lapse_mode,
+        /// recording_mode, cam_list, recording_media_mask), as it was last started or stopped.
+        /// </summary>
+        private void ReportRecordingInfo()
+        {
+            this.Raise("TS_on_recording_info", this.isRecording ? 1 : 0, 0, 0, this.recordingMode, this.recordingCams, 0);
         }
 
         /// <summary>
