@@ -167,7 +167,7 @@ namespace Tests.Parts
             try
             {
                 ic.UserLogin("administrator", "111111");
-                WaitFor(() => errorCode != 0);
+                Shown.WaitFor(() => errorCode != 0);
 
                 Assert.Equal(GarraRex.ErrorCode.USER_LOGIN_FAILED, errorCode);
                 Assert.Equal(GarraRex.Helper.ParseErrorCode(GarraRex.ErrorCode.USER_LOGIN_FAILED), message);
@@ -192,13 +192,13 @@ namespace Tests.Parts
             try
             {
                 ic.UserLogin("administrator", "000000");
-                WaitFor(() => groupId != null);
+                Shown.WaitFor(() => groupId != null);
 
                 string newSiteId = null;
                 ic.OnSiteInsertedEvent += (sender, id) => newSiteId = id;
                 var site = new SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" };
                 Assert.True(ic.AddSite(site) > 0);
-                WaitFor(() => newSiteId != null);
+                Shown.WaitFor(() => newSiteId != null);
 
                 // a group sees the sites it holds a camera right to
                 ic.AddCameraAccess_Ctrl(newSiteId, groupId, 0);
@@ -206,7 +206,7 @@ namespace Tests.Parts
                 VVInfoClient.SiteReceivedEvent callback = (sender, sites) => received = sites;
                 ic.OnSiteReceivedEvent += callback;
                 Assert.True(ic.GetSite(callback) > 0);
-                WaitFor(() => received != null);
+                Shown.WaitFor(() => received != null);
 
                 SiteObj stored = Assert.Single(received);
                 Assert.Equal("Front gate", stored.Name);
@@ -225,20 +225,9 @@ namespace Tests.Parts
             bool connected = false;
             ic.OnConnected += sender => connected = true;
             ic.ConnectLocalDatabase(Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
-            WaitFor(() => connected);
+            Shown.WaitFor(() => connected);
             return ic;
         }
 
-        /// <summary>Runs the message loop, which the client's replies come back through, until the condition holds.</summary>
-        private static void WaitFor(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
     }
 }

@@ -36,11 +36,11 @@ namespace Tests.Parts
             bool connected = false;
             m_ic.OnConnected += sender => connected = true;
             m_ic.ConnectLocalDatabase(Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
-            WaitFor(() => connected);
+            Shown.WaitFor(() => connected);
             string groupID = null;
             m_ic.OnUserLoginEvent += (sender, user, group) => groupID = group;
             m_ic.UserLogin("administrator", "000000");
-            WaitFor(() => groupID != null);
+            Shown.WaitFor(() => groupID != null);
             m_siteTree = new CommonClass.SiteTreeViewManager(m_ic);
             m_siteTree.SetGroupID(groupID);
             ((ISupportInitialize)m_siteManagementControl).BeginInit();
@@ -65,16 +65,16 @@ namespace Tests.Parts
         public void SiteAddedByHandIsStoredAndShownInTheTreeAfterEmptyFieldsAreRefused()
         {
             var form = AddSiteForm();
-            var ok = Field<Button>(form, "m_okButton");
+            var ok = Shown.Field<Button>(form, "m_okButton");
             Assert.Equal(new[] { GarraRex.ErrorCode.ParseErrorCodeToErrorMsg(GarraRex.ErrorCode.ADD_SITE_SITE_NAME_EMPTY) }, Shown.Answering(ok.PerformClick));
-            Field<TextBox>(form, "m_nameTextBox").Text = "Front gate";
+            Shown.Field<TextBox>(form, "m_nameTextBox").Text = "Front gate";
             Assert.Equal(new[] { GarraRex.ErrorCode.ParseErrorCodeToErrorMsg(GarraRex.ErrorCode.ADD_SITE_IP_EMPTY) }, Shown.Answering(ok.PerformClick));
 
-            Field<TextBox>(form, "m_addressTextBox").Text = "127.0.0.1";
-            Field<TextBox>(form, "m_passwordTextBox").Text = "1234";
-            Field<TextBox>(form, "m_serialNoTextBox").Text = "GX0001";
+            Shown.Field<TextBox>(form, "m_addressTextBox").Text = "127.0.0.1";
+            Shown.Field<TextBox>(form, "m_passwordTextBox").Text = "1234";
+            Shown.Field<TextBox>(form, "m_serialNoTextBox").Text = "GX0001";
             ok.PerformClick();
-            WaitFor(() => form.DialogResult == DialogResult.OK);
+            Shown.WaitFor(() => form.DialogResult == DialogResult.OK);
 
             SiteObj stored = StoredSites().Single();
             Assert.Equal(int.Parse(form.NewSiteID), int.Parse(stored.SiteID));
@@ -96,17 +96,17 @@ namespace Tests.Parts
             using (var form = new SiteManagementCtrl.FormAddSiteBySearching(m_ic, m_siteManagementControl, null, "1", 0, 4, m_siteTree.GetSiteObjs(true), Global.SETTINGS_REGISTRY_PATH, m_siteTree.CustomerObjList(), false, new CommonClass.SlinkManager()))
             {
                 form.Show();
-                Field<Button>(form, "m_searchButton").PerformClick();
-                object upnp = Field<object>(Field<object>(form, "m_upnpSDK"), "eventMulticaster");
+                Shown.Field<Button>(form, "m_searchButton").PerformClick();
+                object upnp = Shown.Field<object>(Shown.Field<object>(form, "m_upnpSDK"), "eventMulticaster");
                 upnp.GetType().GetMethod("TEUPNP_on_device_found").Invoke(upnp, new object[] { "GX0005", "Garage", "", (short)0, "127.0.0.5", (ushort)1024, "255.0.0.0", "", (short)0, "", "", (short)0, "", (short)0, "", "", (short)0, (short)0 });
-                var list = Field<ListView>(form, "m_siteListView");
-                WaitFor(() => list.Items.Count == 1);
+                var list = Shown.Field<ListView>(form, "m_siteListView");
+                Shown.WaitFor(() => list.Items.Count == 1);
                 Assert.Equal(new[] { "Garage", "127.0.0.5:1024", "GX0005" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(i => i.Text));
 
                 list.Items[0].Checked = true;
-                Field<TextBox>(form, "m_passwordTextBox").Text = "1234";
-                Field<Button>(form, "m_addButton").PerformClick();
-                WaitFor(() => form.DialogResult == DialogResult.OK);
+                Shown.Field<TextBox>(form, "m_passwordTextBox").Text = "1234";
+                Shown.Field<Button>(form, "m_addButton").PerformClick();
+                Shown.WaitFor(() => form.DialogResult == DialogResult.OK);
             }
             SiteObj stored = StoredSites().Single();
             Assert.Equal(new[] { "Garage", "127.0.0.5:1024", "GX0005" }, new[] { stored.Name, stored.Phone, stored.Serial_Num });
@@ -121,13 +121,13 @@ namespace Tests.Parts
         {
             string siteID = AddSite("Front gate", "GX0001");
             var form = AddSiteForm();
-            Field<TextBox>(form, "m_nameTextBox").Text = "Front gate";
-            Field<TextBox>(form, "m_addressTextBox").Text = "127.0.0.2";
-            Field<TextBox>(form, "m_passwordTextBox").Text = "1234";
-            Field<TextBox>(form, "m_serialNoTextBox").Text = "GX0002";
-            WaitFor(() => Field<SiteObj[]>(form, "m_siteObjs").Length == 1);
+            Shown.Field<TextBox>(form, "m_nameTextBox").Text = "Front gate";
+            Shown.Field<TextBox>(form, "m_addressTextBox").Text = "127.0.0.2";
+            Shown.Field<TextBox>(form, "m_passwordTextBox").Text = "1234";
+            Shown.Field<TextBox>(form, "m_serialNoTextBox").Text = "GX0002";
+            Shown.WaitFor(() => Shown.Field<SiteObj[]>(form, "m_siteObjs").Length == 1);
 
-            Assert.Equal(new[] { GarraRex.ErrorCode.ParseErrorCodeToErrorMsg(GarraRex.ErrorCode.ADD_SITE_SITE_NAME_DUPLICATE) }, Shown.Answering(Field<Button>(form, "m_okButton").PerformClick));
+            Assert.Equal(new[] { GarraRex.ErrorCode.ParseErrorCodeToErrorMsg(GarraRex.ErrorCode.ADD_SITE_SITE_NAME_DUPLICATE) }, Shown.Answering(Shown.Field<Button>(form, "m_okButton").PerformClick));
             Assert.Equal(new[] { int.Parse(siteID) }, StoredSites().Select(s => int.Parse(s.SiteID)));
         }
 
@@ -147,9 +147,9 @@ namespace Tests.Parts
             using (var form = new SiteManagementCtrl.GarraRexSiteEditForm(requests, tvtRequests, onvifRequests, siteObj, m_siteTree.GetSiteObjs(true).ToList(), Global.SETTINGS_REGISTRY_PATH, null, new List<NXR>(), new SiteManagementCtrl.AddNXRManager(null, null, m_ic)))
             {
                 form.Show();
-                Field<TextBox>(Field<Control>(form, "garraRexSiteInfoCtrl"), "textBoxName").Text = "Main gate";
-                Field<Button>(form, "btnOk").PerformClick();
-                WaitFor(() => form.DialogResult == DialogResult.OK);
+                Shown.Field<TextBox>(Shown.Field<Control>(form, "garraRexSiteInfoCtrl"), "textBoxName").Text = "Main gate";
+                Shown.Field<Button>(form, "btnOk").PerformClick();
+                Shown.WaitFor(() => form.DialogResult == DialogResult.OK);
 
                 m_ic.UpdateSite(form.GarraRexSitItem.SiteObj);
                 m_ic.UpdateCameraNameListForEditSite(form.GarraRexSitItem.SiteObj.SiteID, form.GarraRexSitItem.CameraNameList, form.GarraRexSitItem.NumOfInstalledCam, form.GarraRexSitItem.CameraInstalled);
@@ -183,7 +183,7 @@ namespace Tests.Parts
                 new RequestSDKConnection { SDKIndex = 0, SiteID = siteID, CamIndex = 0 },
                 new RequestSDKConnection { SDKIndex = 1, SiteID = siteID, CamIndex = 1 },
             }, false);
-            WaitFor(() => live.GetIsSDKConnected(0) && live.GetIsSDKConnected(1));
+            Shown.WaitFor(() => live.GetIsSDKConnected(0) && live.GetIsSDKConnected(1));
             Assert.True(global.GetIsASiteConnected(siteID));
             Assert.False(live.GetIsSDKConnected(2));
 
@@ -192,7 +192,7 @@ namespace Tests.Parts
             Assert.Equal(SDKContainer.VideoQuality.Excellent, global.GetVideoQuality(siteID));
 
             live.DisconnectSiteBySiteID(siteID);
-            WaitFor(() => !global.GetIsASiteConnected(siteID));
+            Shown.WaitFor(() => !global.GetIsASiteConnected(siteID));
             m_ic.DeleteSite(siteID);
 
             Assert.Empty(StoredSites());
@@ -214,12 +214,12 @@ namespace Tests.Parts
                 string edited = null;
                 form.OnSiteToBeEditEvent += (sender, id) => edited = id;
                 form.Show();
-                var list = Field<ListView>(form, "m_siteListView");
-                WaitFor(() => list.Items.Count == 1);
+                var list = Shown.Field<ListView>(form, "m_siteListView");
+                Shown.WaitFor(() => list.Items.Count == 1);
                 Assert.Equal(new[] { "Front gate", "127.0.0.1:1024", "GarraRex", "Sites", "Connected" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text));
 
                 list.Items[0].Selected = true;
-                Field<Button>(form, "m_editButton").PerformClick();
+                Shown.Field<Button>(form, "m_editButton").PerformClick();
                 Assert.Equal(int.Parse(siteID), int.Parse(edited));
             }
         }
@@ -238,8 +238,8 @@ namespace Tests.Parts
                 switches.SetSelectedSite("1");
                 switches.RemoveSiteFromList("1");
 
-                Assert.Empty(Field<ComboBox>(switches, "siteListComboBox").Items);
-                Assert.False(Field<CheckBox>(switches, "switch1CheckBox").Enabled);
+                Assert.Empty(Shown.Field<ComboBox>(switches, "siteListComboBox").Items);
+                Assert.False(Shown.Field<CheckBox>(switches, "switch1CheckBox").Enabled);
             }
         }
 
@@ -254,7 +254,7 @@ namespace Tests.Parts
             {
                 form.Show();
                 Assert.Equal(new[] { "Group name cannot be empty!" }, Shown.Answering(ButtonOf(form, "Add").PerformClick));
-                Field<TextBox>(form, "m_nameTextBox").Text = "Branch";
+                Shown.Field<TextBox>(form, "m_nameTextBox").Text = "Branch";
                 ButtonOf(form, "Add").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
@@ -264,7 +264,7 @@ namespace Tests.Parts
             using (var form = new Edit_customer_Form(m_ic, branch.ID, branch.CompanyName, branch.MaxThroughPut, false))
             {
                 form.Show();
-                Field<TextBox>(form, "m_nameTextBox").Text = "East branch";
+                Shown.Field<TextBox>(form, "m_nameTextBox").Text = "East branch";
                 ButtonOf(form, "Update").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
@@ -290,12 +290,12 @@ namespace Tests.Parts
             int profileID = 0;
             m_siteTree.OnRefreshEvent += (id, isVideoView) => profileID = id;
             m_siteTree.AddVideoView(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews, "0", view);
-            WaitFor(() => profileID != 0);
+            Shown.WaitFor(() => profileID != 0);
 
             VideoViewXml.VideoView opened = null;
             m_siteTree.OnVideoViewChangedEvent += (videoView, rights, id) => opened = videoView;
             m_siteTree.RequestVideoView(CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews, profileID.ToString());
-            WaitFor(() => opened != null);
+            Shown.WaitFor(() => opened != null);
             Assert.Equal(view.Style, opened.Style);
             Assert.Equal(new[] { int.Parse(siteID), 0 }, new[] { int.Parse(opened.VideoPanels[0].SiteID), opened.VideoPanels[0].CamIndex });
         }
@@ -316,7 +316,7 @@ namespace Tests.Parts
             IC.VVInfoClient.SiteInsertedEvent inserted = (sender, id) => siteID = id;
             m_ic.OnSiteInsertedEvent += inserted;
             m_ic.AddSite(new SiteObj { Name = name, Phone = "127.0.0.1:1024", Serial_Num = serialNo, Password = "1234", CustomerID = "1" });
-            WaitFor(() => siteID != null);
+            Shown.WaitFor(() => siteID != null);
             m_ic.OnSiteInsertedEvent -= inserted;
             m_ic.InsertCameraNameList(siteID, new[] { "CAM 1" }, 1, new[] { true });
             m_ic.AddCameraAccess_Ctrl(siteID, "1", 0);
@@ -329,7 +329,7 @@ namespace Tests.Parts
             IC.VVInfoClient.SiteReceivedEvent callback = (sender, received) => sites = received;
             m_ic.OnSiteReceivedEvent += callback;
             m_ic.GetSite(callback);
-            WaitFor(() => sites != null);
+            Shown.WaitFor(() => sites != null);
             m_ic.OnSiteReceivedEvent -= callback;
             return sites;
         }
@@ -340,7 +340,7 @@ namespace Tests.Parts
             CommonClass.SiteTreeViewManager.UpdateSiteObjEvent done = () => received = true;
             m_siteTree.OnUpdateSiteObjEvent += done;
             m_siteTree.UpdateSiteObj();
-            WaitFor(() => received);
+            Shown.WaitFor(() => received);
             m_siteTree.OnUpdateSiteObjEvent -= done;
         }
 
@@ -352,7 +352,7 @@ namespace Tests.Parts
             CommonClass.SiteTreeViewManager.GetFullLiveTreeViewReceivedEvent done = () => received = true;
             m_siteTree.OnGetFullLiveTreeViewReceivedEvent += done;
             m_siteTree.GetFullLiveTreeView();
-            WaitFor(() => received);
+            Shown.WaitFor(() => received);
             m_siteTree.OnGetFullLiveTreeViewReceivedEvent -= done;
             var tree = new TreeView();
             m_siteTree.BuildSiteListNodes(tree);
@@ -388,21 +388,5 @@ namespace Tests.Parts
             return null;
         }
 
-        private static T Field<T>(object owner, string name) where T : class
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        /// <summary>Runs the message loop, which IC's replies come back through, until the condition holds.</summary>
-        private static void WaitFor(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
     }
 }

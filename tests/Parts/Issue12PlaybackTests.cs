@@ -40,30 +40,30 @@ namespace Tests.Parts
             bool connected = false;
             m_ic.OnConnected += sender => connected = true;
             m_ic.ConnectLocalDatabase(Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
-            WaitFor(() => connected);
+            Shown.WaitFor(() => connected);
             string groupID = null;
             m_ic.OnUserLoginEvent += (sender, user, group) => groupID = group;
             m_ic.UserLogin("administrator", "000000");
-            WaitFor(() => groupID != null);
+            Shown.WaitFor(() => groupID != null);
             m_siteTree = new CommonClass.SiteTreeViewManager(m_ic);
             m_siteTree.SetGroupID(groupID);
 
             // a site of four cameras, open to the administrator's group
             m_ic.OnSiteInsertedEvent += (sender, id) => m_siteID = id;
             m_ic.AddSite(new SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
-            WaitFor(() => m_siteID != null);
+            Shown.WaitFor(() => m_siteID != null);
             m_ic.InsertCameraNameList(m_siteID, new[] { "CAM 1", "CAM 2", "CAM 3", "CAM 4" }, 4, new[] { true, true, true, true });
             for (int i = 0; i < 4; i++)
                 m_ic.AddCameraAccess_Ctrl(m_siteID, groupID, i);
             bool received = false;
             m_siteTree.OnGetFullLiveTreeViewReceivedEvent += () => received = true;
-            WaitFor(() =>
+            Shown.WaitFor(() =>
             {
                 if (received && m_siteTree.GetCameraNameList(m_siteID)[0] == "CAM 1")
                     return true;
                 received = false;
                 m_siteTree.GetFullLiveTreeView();
-                WaitFor(() => received);
+                Shown.WaitFor(() => received);
                 return false;
             });
 
@@ -119,7 +119,7 @@ namespace Tests.Parts
             LoadLog();
 
             Assert.Equal(m_siteID, m_playback.GetCurrentConnectedSiteID());
-            Assert.Equal(new[] { "CAM 1", "CAM 2", "CAM 3", "CAM 4" }, Field<Control[]>(m_logCtrl, "m_cameraIdxTextBox").Take(4).Select(c => c.Text));
+            Assert.Equal(new[] { "CAM 1", "CAM 2", "CAM 3", "CAM 4" }, Shown.Field<Control[]>(m_logCtrl, "m_cameraIdxTextBox").Take(4).Select(c => c.Text));
         }
 
         /// <summary>Play from the recording log (the log menu's "Start playback"): the recorder plays back.</summary>
@@ -128,7 +128,7 @@ namespace Tests.Parts
         {
             LoadLog();
             m_playback.StartPlayback();
-            WaitFor(() => State() == "DoPlayback");
+            Shown.WaitFor(() => State() == "DoPlayback");
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace Tests.Parts
         public void AdvancedSearchRunsOnTheRecorder()
         {
             var search = OpenAdvancedSearch();
-            var texts = Answering(() => Press(search, "btnSearch_Click"), () => !Field<bool>(search, "m_isRequestComportData"));
+            var texts = Answering(() => Press(search, "btnSearch_Click"), () => !Shown.Field<bool>(search, "m_isRequestComportData"));
             Assert.Equal(new[] { "No record can be found." }, texts);
         }
 
@@ -148,10 +148,10 @@ namespace Tests.Parts
         public void AdvancedSearchRefusesAnEndBeforeItsStart()
         {
             var search = OpenAdvancedSearch();
-            Field<DateTimePicker>(search, "dateTimePickerSearchStartDateTime").Value = Field<DateTimePicker>(search, "dateTimePickerSearchEndDateTime").Value;
+            Shown.Field<DateTimePicker>(search, "dateTimePickerSearchStartDateTime").Value = Shown.Field<DateTimePicker>(search, "dateTimePickerSearchEndDateTime").Value;
 
             Assert.Equal(new[] { "Invalid time period" }, Answering(() => Press(search, "btnSearch_Click"), () => true));
-            Assert.False(Field<bool>(search, "m_isRequestComportData"));
+            Assert.False(Shown.Field<bool>(search, "m_isRequestComportData"));
         }
 
         /// <summary>
@@ -163,9 +163,9 @@ namespace Tests.Parts
         {
             m_playback.SelectSearchOption(true, 2);
             LoadLog();
-            var form = Field<Form>(m_logCtrl, "m_formAdvancedPlaybackSearch");
-            WaitFor(() => form.Visible);
-            var cams = Field<FlowLayoutPanel>(Field<object>(form, "remoteDataSearchCtrl"), "flowLayoutPanelSearchCamSelection").Controls.Cast<CheckBox>();
+            var form = Shown.Field<Form>(m_logCtrl, "m_formAdvancedPlaybackSearch");
+            Shown.WaitFor(() => form.Visible);
+            var cams = Shown.Field<FlowLayoutPanel>(Shown.Field<object>(form, "remoteDataSearchCtrl"), "flowLayoutPanelSearchCamSelection").Controls.Cast<CheckBox>();
             Assert.True(cams.ElementAt(2).Checked);
         }
 
@@ -180,14 +180,14 @@ namespace Tests.Parts
             string folder = Path.Combine(m_documents, "out");
             var ctrl = OpenExtraction(folder);
             // the cameras: all cleared, then all the user may extract
-            Field<Button>(ctrl, "btnCamSelectionAll").PerformClick();
-            Field<Button>(ctrl, "btnCamSelectionAll").PerformClick();
-            var form = Field<FootageExtractionWithResumeForm>(m_playback, "m_remoteFootageExtractionWithResumeForm");
+            Shown.Field<Button>(ctrl, "btnCamSelectionAll").PerformClick();
+            Shown.Field<Button>(ctrl, "btnCamSelectionAll").PerformClick();
+            var form = Shown.Field<FootageExtractionWithResumeForm>(m_playback, "m_remoteFootageExtractionWithResumeForm");
             if (!form.GetIsPasswordProtectionEnable())
-                Press(ctrl, "checkBoxEnablePasswordProtection_Click", Field<CheckBox>(ctrl, "checkBoxEnablePasswordProtection"));
+                Press(ctrl, "checkBoxEnablePasswordProtection_Click", Shown.Field<CheckBox>(ctrl, "checkBoxEnablePasswordProtection"));
             Func<IEnumerable<string>> extracted = () => Directory.Exists(folder) ? Directory.GetFiles(folder, "CAM*.dat", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(n => n) : new string[0];
 
-            var texts = Answering(() => Field<Button>(ctrl, "btnStartExtraction").PerformClick(), () => extracted().Count() == 4);
+            var texts = Answering(() => Shown.Field<Button>(ctrl, "btnStartExtraction").PerformClick(), () => extracted().Count() == 4);
 
             Assert.StartsWith("Footage start datetime:", texts[0]);
             Assert.True(m_passwordAsked);
@@ -199,9 +199,9 @@ namespace Tests.Parts
         public void ExtractionWithNoCameraIsRefused()
         {
             var ctrl = OpenExtraction(Path.Combine(m_documents, "out"));
-            Field<Button>(ctrl, "btnCamSelectionAll").PerformClick();
+            Shown.Field<Button>(ctrl, "btnCamSelectionAll").PerformClick();
 
-            Assert.Equal(new[] { "Please select at least one camera for footage extraction." }, Answering(() => Field<Button>(ctrl, "btnStartExtraction").PerformClick(), () => true));
+            Assert.Equal(new[] { "Please select at least one camera for footage extraction." }, Answering(() => Shown.Field<Button>(ctrl, "btnStartExtraction").PerformClick(), () => true));
         }
 
         /// <summary>An extraction by a user without the backup right is refused with the program's own message.</summary>
@@ -211,7 +211,7 @@ namespace Tests.Parts
             m_playback.SetIsAllowLoginUserToBackup(false);
 
             Assert.Equal(new[] { "Control right is needed." }, Answering(() => m_playback.StartBackup(m_siteID), () => true));
-            Assert.False(Field<Form>(m_playback, "m_remoteFootageExtractionWithResumeForm").Visible);
+            Assert.False(Shown.Field<Form>(m_playback, "m_remoteFootageExtractionWithResumeForm").Visible);
         }
 
         /// <summary>
@@ -240,30 +240,30 @@ namespace Tests.Parts
         {
             int read = m_logsRead;
             m_playback.StartLoadLog(m_siteID, -1);
-            WaitFor(() => m_logsRead > read);
+            Shown.WaitFor(() => m_logsRead > read);
         }
 
         private string State()
         {
-            return Field<object>(m_playback, "m_currentState").ToString();
+            return Shown.Field<object>(m_playback, "m_currentState").ToString();
         }
 
         private object OpenAdvancedSearch()
         {
             LoadLog();
-            Assert.True(Field<Button>(m_logCtrl, "btnAdvancedSearch").Enabled);
+            Assert.True(Shown.Field<Button>(m_logCtrl, "btnAdvancedSearch").Enabled);
             Press(m_logCtrl, "btnAdvancedSearch_Click");
-            return Field<object>(Field<Form>(m_logCtrl, "m_formAdvancedPlaybackSearch"), "remoteDataSearchCtrl");
+            return Shown.Field<object>(Shown.Field<Form>(m_logCtrl, "m_formAdvancedPlaybackSearch"), "remoteDataSearchCtrl");
         }
 
         /// <summary>The extraction form opened from the site menu, the folder chosen as its folder dialog sets it.</summary>
         private object OpenExtraction(string folder)
         {
             m_playback.StartBackup(m_siteID);
-            var form = Field<Form>(m_playback, "m_remoteFootageExtractionWithResumeForm");
-            WaitFor(() => form.Visible);
-            object ctrl = Field<object>(form, "footageExtractionCtrl");
-            object selected = Field<object>(ctrl, "m_selectedFootageExtractionInfo");
+            var form = Shown.Field<Form>(m_playback, "m_remoteFootageExtractionWithResumeForm");
+            Shown.WaitFor(() => form.Visible);
+            object ctrl = Shown.Field<object>(form, "footageExtractionCtrl");
+            object selected = Shown.Field<object>(ctrl, "m_selectedFootageExtractionInfo");
             selected.GetType().GetField("ExtractionTargetFullPath").SetValue(selected, folder);
             return ctrl;
         }
@@ -275,7 +275,7 @@ namespace Tests.Parts
             CommonClass.SiteTreeViewManager.GetPlaybackTreeViewReceivedEvent done = () => received = true;
             m_siteTree.OnGetPlaybackTreeViewReceivedEvent += done;
             m_siteTree.GetPlaybackSiteList();
-            WaitFor(() => received);
+            Shown.WaitFor(() => received);
             m_siteTree.OnGetPlaybackTreeViewReceivedEvent -= done;
             var root = new TreeNode();
             m_siteTree.BuildPlaybackSiteListNodes(root);
@@ -304,9 +304,9 @@ namespace Tests.Parts
                     {
                         form.Tag = true;
                         m_passwordAsked = true;
-                        Field<TextBox>(form, "pwdTextBox1").Text = "123456";
+                        Shown.Field<TextBox>(form, "pwdTextBox1").Text = "123456";
                         Press(form, "enter_button_Click");
-                        Field<TextBox>(form, "pwdTextBox").Text = "123456";
+                        Shown.Field<TextBox>(form, "pwdTextBox").Text = "123456";
                         Press(form, "enter_button_Click");
                     }
                 }
@@ -315,7 +315,7 @@ namespace Tests.Parts
             try
             {
                 action();
-                WaitFor(until);
+                Shown.WaitFor(until);
                 Shown.Run(200);
             }
             finally { timer.Dispose(); }
@@ -334,27 +334,5 @@ namespace Tests.Parts
             owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new[] { sender ?? owner, EventArgs.Empty });
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                    return (T)field.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        /// <summary>Runs the message loop, which IC's and the recorder's replies come back through, until the condition holds.</summary>
-        private static void WaitFor(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
     }
 }

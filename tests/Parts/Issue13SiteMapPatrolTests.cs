@@ -57,22 +57,22 @@ namespace Tests.Parts
             var main = new MainForm();
             bool[] enabled = null;
             bool opened = true, matrixShown = true;
-            using (When(() => Application.OpenForms.OfType<UserLoginForm>().Any(l => Field<Button>(l, "loginBtn").Visible), () =>
+            using (When(() => Application.OpenForms.OfType<UserLoginForm>().Any(l => Shown.Field<Button>(l, "loginBtn").Visible), () =>
             {
                 Form login = Application.OpenForms.OfType<UserLoginForm>().First();
-                Field<TextBox>(login, "usernameTextBox").Text = "administrator";
-                Field<TextBox>(login, "passwordTextBox").Text = "000000";
-                Field<Button>(login, "loginBtn").PerformClick();
+                Shown.Field<TextBox>(login, "usernameTextBox").Text = "administrator";
+                Shown.Field<TextBox>(login, "passwordTextBox").Text = "000000";
+                Shown.Field<Button>(login, "loginBtn").PerformClick();
             }))
-            using (When(() => Field<bool>(main, "m_isUserLogined"), () =>
+            using (When(() => Shown.Field<bool>(main, "m_isUserLogined"), () =>
             {
-                enabled = new[] { Field<ToolStripMenuItem>(main, "siteMapToolStripMenuItem").Enabled, Field<ToolStripMenuItem>(main, "siteMapViewerToolStripMenuItem").Enabled };
+                enabled = new[] { Shown.Field<ToolStripMenuItem>(main, "siteMapToolStripMenuItem").Enabled, Shown.Field<ToolStripMenuItem>(main, "siteMapViewerToolStripMenuItem").Enabled };
                 Invoke(main, "sitemapManagementToolStripMenuItem_Click", main, EventArgs.Empty);
                 Invoke(main, "sitemapViewerToolStripMenuItem_Click", main, EventArgs.Empty);
-                Pump(500);
+                Shown.Pump(500);
                 opened = Application.OpenForms.Cast<Form>().Any(f => (f is SiteMapForm || f is SiteMapViewer) && f.Visible);
-                matrixShown = Field<ToolStripButton>(main, "siteMatrixToolStripButton").Visible;
-                Field<ToolStripMenuItem>(main, "systemExitToolStripMenuItem").PerformClick();
+                matrixShown = Shown.Field<ToolStripButton>(main, "siteMatrixToolStripButton").Visible;
+                Shown.Field<ToolStripMenuItem>(main, "systemExitToolStripMenuItem").PerformClick();
             }))
             using (When(() => Application.OpenForms.Cast<Form>().Any(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")), () =>
                 Application.OpenForms.Cast<Form>().First(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")).Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick()))
@@ -112,20 +112,20 @@ namespace Tests.Parts
             viewer.OnCameraButtonClick += (sender, site, camera) => clicked = site + "/" + camera;
             viewer.SetFunctionEnabled(true);
             viewer.ShowSiteMapViewerForm();
-            Pump(2000);
-            Field<ToolStripButton>(viewer, "siteMapTableToolStripButton").PerformClick();
+            Shown.Pump(2000);
+            Shown.Field<ToolStripButton>(viewer, "siteMapTableToolStripButton").PerformClick();
             Form table = WaitForForm("SiteMapTableForm");
-            DataGridView rows = Field<DataGridView>(table, "siteMapTableDataGridView");
+            DataGridView rows = Shown.Field<DataGridView>(table, "siteMapTableDataGridView");
             Assert.Equal(1, rows.Rows.Count);
             rows.Rows[0].Selected = true;
             Invoke(rows, "OnDoubleClick", EventArgs.Empty);
-            PictureBox picture = Field<PictureBox>(viewer, "SiteMapPictureBox");
-            WaitFor(() => Convert.ToString(picture.Tag) == "1");
-            Pump(1000);
+            PictureBox picture = Shown.Field<PictureBox>(viewer, "SiteMapPictureBox");
+            Shown.WaitFor(() => Convert.ToString(picture.Tag) == "1");
+            Shown.Pump(1000);
 
             // the camera was placed at (200, 200)
             Click(picture, 210, 210);
-            WaitFor(() => clicked != null);
+            Shown.WaitFor(() => clicked != null);
             Assert.Equal(m_siteID + "/1", clicked);
         }
 
@@ -140,21 +140,21 @@ namespace Tests.Parts
             var form = new ImportExportSiteMap(m_ic);
             When(() => form.Visible, () =>
             {
-                Pump(1000);
+                Shown.Pump(1000);
                 When(() => Dialog("Save As") != null, () =>
                 {
                     Form dialog = Dialog("Save As");
                     Controls(dialog).OfType<ComboBox>().First(c => c.Text.StartsWith("ExportSiteMap_")).Text = target;
                     Controls(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
                 });
-                Field<Button>(form, "exportBTN").PerformClick();
-                WaitFor(() => m_boxes.Any(b => b.Contains("exported")), 60);
+                Shown.Field<Button>(form, "exportBTN").PerformClick();
+                Shown.WaitFor(() => m_boxes.Any(b => b.Contains("exported")), 60);
                 // the map is deleted, and the import brings it back from the export
                 m_ic.DeleteSiteMap("1");
-                Pump(500);
-                Field<TextBox>(form, "textBox1").Text = target;
-                Field<Button>(form, "importBTN").PerformClick();
-                WaitFor(() => m_boxes.Any(b => b.StartsWith("Import")), 60);
+                Shown.Pump(500);
+                Shown.Field<TextBox>(form, "textBox1").Text = target;
+                Shown.Field<Button>(form, "importBTN").PerformClick();
+                Shown.WaitFor(() => m_boxes.Any(b => b.StartsWith("Import")), 60);
                 form.Close();
             });
             form.ShowDialog();
@@ -176,9 +176,9 @@ namespace Tests.Parts
             var form = new ImportExportSiteMap(m_ic);
             When(() => form.Visible, () =>
             {
-                Field<TextBox>(form, "textBox1").Text = folder;
-                Field<Button>(form, "importBTN").PerformClick();
-                WaitFor(() => m_boxes.Count > 0);
+                Shown.Field<TextBox>(form, "textBox1").Text = folder;
+                Shown.Field<Button>(form, "importBTN").PerformClick();
+                Shown.WaitFor(() => m_boxes.Count > 0);
                 form.Close();
             });
             form.ShowDialog();
@@ -199,26 +199,26 @@ namespace Tests.Parts
             PatrolList stored = null;
             string active = null;
             bool stopped = false;
-            using (When(() => Application.OpenForms.OfType<UserLoginForm>().Any(l => Field<Button>(l, "loginBtn").Visible), () =>
+            using (When(() => Application.OpenForms.OfType<UserLoginForm>().Any(l => Shown.Field<Button>(l, "loginBtn").Visible), () =>
             {
                 Form login = Application.OpenForms.OfType<UserLoginForm>().First();
-                Field<TextBox>(login, "usernameTextBox").Text = "administrator";
-                Field<TextBox>(login, "passwordTextBox").Text = "000000";
-                Field<Button>(login, "loginBtn").PerformClick();
+                Shown.Field<TextBox>(login, "usernameTextBox").Text = "administrator";
+                Shown.Field<TextBox>(login, "passwordTextBox").Text = "000000";
+                Shown.Field<Button>(login, "loginBtn").PerformClick();
             }))
-            using (When(() => Field<bool>(main, "m_isUserLogined"), () =>
+            using (When(() => Shown.Field<bool>(main, "m_isUserLogined"), () =>
             {
-                var patrol = Field<PatrolSchedule>(main, "m_patrolSchedule");
-                Pump(1000);
-                AddPatrol(patrol, "Night", () => Field<ToolStripMenuItem>(main, "patrolSchedulerToolStripMenuItem").PerformClick());
+                var patrol = Shown.Field<PatrolSchedule>(main, "m_patrolSchedule");
+                Shown.Pump(1000);
+                AddPatrol(patrol, "Night", () => Shown.Field<ToolStripMenuItem>(main, "patrolSchedulerToolStripMenuItem").PerformClick());
                 patrol.OnActiveScheduleChangedEvent += (sender, id) => active = id;
-                var button = Field<ToolStripButton>(main, "patrolScheduleEableToolStripBtn");
+                var button = Shown.Field<ToolStripButton>(main, "patrolScheduleEableToolStripBtn");
                 button.PerformClick();
-                WaitFor(() => active != null);
+                Shown.WaitFor(() => active != null);
                 stored = patrol.m_patrolList.Single();
                 button.PerformClick();
                 stopped = !patrol.IsRunning && !button.Checked;
-                Field<ToolStripMenuItem>(main, "systemExitToolStripMenuItem").PerformClick();
+                Shown.Field<ToolStripMenuItem>(main, "systemExitToolStripMenuItem").PerformClick();
             }))
             using (When(() => Application.OpenForms.Cast<Form>().Any(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")), () =>
                 Application.OpenForms.Cast<Form>().First(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")).Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick()))
@@ -264,25 +264,25 @@ namespace Tests.Parts
             When(() => WaitForForm("PatrolScheduleForm", 0) != null, () =>
             {
                 Form form = WaitForForm("PatrolScheduleForm");
-                Pump(500);
+                Shown.Pump(500);
                 When(() => WaitForForm("PatrolGroupMgr", 0) != null, () =>
                 {
                     Form manager = WaitForForm("PatrolGroupMgr");
-                    Field<TextBox>(manager, "nameTextBox").Text = name;
-                    foreach (CheckBox day in Field<CheckBox[]>(manager, "weekdayCheckBoxes"))
+                    Shown.Field<TextBox>(manager, "nameTextBox").Text = name;
+                    foreach (CheckBox day in Shown.Field<CheckBox[]>(manager, "weekdayCheckBoxes"))
                         day.Checked = true;
-                    Field<CheckBox>(manager, "endOfDayCheckBox").Checked = true;
-                    TreeView sites = Field<TreeView>(manager, "siteTreeView");
+                    Shown.Field<CheckBox>(manager, "endOfDayCheckBox").Checked = true;
+                    TreeView sites = Shown.Field<TreeView>(manager, "siteTreeView");
                     sites.ExpandAll();
                     sites.Nodes[0].Nodes[0].Checked = true;
-                    Field<Button>(manager, "okBTN").PerformClick();
+                    Shown.Field<Button>(manager, "okBTN").PerformClick();
                 });
                 // a schedule refused comes back in the dialog, which the user then cancels
                 var reopened = When(() => Application.OpenForms.Cast<Form>().Count(f => f is PatrolGroupMgr && f.Visible) == 1 && m_boxes.Count > 0, () =>
-                    Field<Button>(WaitForForm("PatrolGroupMgr"), "cancelBTN").PerformClick());
-                Field<Button>(form, "patrolScheduleAddBtn").PerformClick();
+                    Shown.Field<Button>(WaitForForm("PatrolGroupMgr"), "cancelBTN").PerformClick());
+                Shown.Field<Button>(form, "patrolScheduleAddBtn").PerformClick();
                 reopened.Dispose();
-                WaitFor(() => patrol.IsDataReady);
+                Shown.WaitFor(() => patrol.IsDataReady);
                 form.Close();
             });
             showScheduler();
@@ -305,37 +305,37 @@ namespace Tests.Parts
             var management = new SiteMapForm(m_ic, m_tree, m_images, m_bigImages);
             When(() => management.Visible, () =>
             {
-                Pump(1000);
+                Shown.Pump(1000);
                 When(() => WaitForForm("NewSiteMapForm", 0) != null, () =>
                 {
                     Form newMap = WaitForForm("NewSiteMapForm");
-                    Field<TextBox>(newMap, "nameTextBox").Text = "Ground floor";
-                    Field<TextBox>(newMap, "pictureTextBox").Text = picture;
+                    Shown.Field<TextBox>(newMap, "nameTextBox").Text = "Ground floor";
+                    Shown.Field<TextBox>(newMap, "pictureTextBox").Text = picture;
                     When(() => WaitForForm("SiteMapEditor", 0) != null, () =>
                     {
                         Form editor = WaitForForm("SiteMapEditor");
-                        Pump(1000);
-                        PictureBox map = Field<PictureBox>(editor, "siteMapPictureBox");
-                        Item(Field<ToolStripButton>(editor, "cameraToolStripButton"));
+                        Shown.Pump(1000);
+                        PictureBox map = Shown.Field<PictureBox>(editor, "siteMapPictureBox");
+                        Item(Shown.Field<ToolStripButton>(editor, "cameraToolStripButton"));
                         Click(map, 200, 200);
                         When(() => WaitForForm("TextProperties", 0) != null, () =>
                         {
                             Form text = WaitForForm("TextProperties");
-                            Field<TextBox>(text, "textBox").Text = "Main entrance";
-                            Field<Button>(text, "button_ok").PerformClick();
+                            Shown.Field<TextBox>(text, "textBox").Text = "Main entrance";
+                            Shown.Field<Button>(text, "button_ok").PerformClick();
                         });
-                        Item(Field<ToolStripButton>(editor, "textToolStripButton"));
+                        Item(Shown.Field<ToolStripButton>(editor, "textToolStripButton"));
                         Click(map, 300, 300);
-                        Pump(500);
-                        Field<ToolStripButton>(editor, "saveToolStripButton").PerformClick();
-                        WaitFor(() => File.Exists(Path.Combine(m_documents, "sureSIGHTVV", "Sitemap", "00000001", "preview")));
-                        Pump(1000);
+                        Shown.Pump(500);
+                        Shown.Field<ToolStripButton>(editor, "saveToolStripButton").PerformClick();
+                        Shown.WaitFor(() => File.Exists(Path.Combine(m_documents, "sureSIGHTVV", "Sitemap", "00000001", "preview")));
+                        Shown.Pump(1000);
                         editor.DialogResult = DialogResult.OK;
-                        When(() => !editor.Visible, () => { Pump(1000); management.Close(); });
+                        When(() => !editor.Visible, () => { Shown.Pump(1000); management.Close(); });
                     });
-                    Field<Button>(newMap, "editorBTN").PerformClick();
+                    Shown.Field<Button>(newMap, "editorBTN").PerformClick();
                 });
-                Field<Button>(management, "newBTN").PerformClick();
+                Shown.Field<Button>(management, "newBTN").PerformClick();
             });
             management.ShowDialog();
             Rethrow();
@@ -350,13 +350,13 @@ namespace Tests.Parts
             bool connected = false;
             m_ic.OnConnected += sender => connected = true;
             m_ic.ConnectLocalDatabase(Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
-            WaitFor(() => connected);
+            Shown.WaitFor(() => connected);
             m_ic.OnUserLoginEvent += (sender, user, group) => m_groupID = group;
             m_ic.UserLogin("administrator", "000000");
-            WaitFor(() => m_groupID != null);
+            Shown.WaitFor(() => m_groupID != null);
             m_ic.OnSiteInsertedEvent += (sender, id) => m_siteID = id;
             m_ic.AddSite(new SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
-            WaitFor(() => m_siteID != null);
+            Shown.WaitFor(() => m_siteID != null);
             m_ic.InsertCameraNameList(m_siteID, new[] { "Door", "Yard", "Hall", "Back" }, 4, new[] { true, true, true, true });
             for (int camera = 0; camera < 4; camera++)
                 m_ic.AddCameraAccess_Ctrl(m_siteID, m_groupID, camera);
@@ -370,7 +370,7 @@ namespace Tests.Parts
             bool received = false;
             m_tree.OnGetFullLiveTreeViewReceivedEvent += () => received = true;
             m_tree.GetFullLiveTreeView();
-            WaitFor(() => received);
+            Shown.WaitFor(() => received);
             AnswerMessageBoxes();
         }
 
@@ -426,7 +426,7 @@ namespace Tests.Parts
             Form form = null;
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while ((form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible)) == null && DateTime.Now < end)
-                Pump(50);
+                Shown.Pump(50);
             return form;
         }
 
@@ -443,17 +443,6 @@ namespace Tests.Parts
                 foreach (Control grandChild in Controls(child))
                     yield return grandChild;
             }
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                    return (T)field.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
         }
 
         private static void Invoke(object owner, string name, params object[] arguments)
@@ -485,25 +474,5 @@ namespace Tests.Parts
             item.PerformClick();
         }
 
-        private static void Pump(int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        private static void WaitFor(Func<bool> condition, int seconds = 30)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
     }
 }

@@ -88,7 +88,7 @@ namespace Tests.Parts
             report.Controls.OfType<Button>().Single().PerformClick();
 
             DataGridView grid = report.Controls.OfType<DataGridView>().Single();
-            WaitFor(() => grid.Rows.Count > 0);
+            Shown.WaitFor(() => grid.Rows.Count > 0);
             Assert.Equal(((int)UserOperation.StandbyActive).ToString(), grid.Rows[0].Cells["Operation"].Value.ToString());
             Assert.Equal("2048", grid.Rows[0].Cells["Remarks"].Value.ToString());
         }
@@ -110,7 +110,7 @@ namespace Tests.Parts
             var call = ComControlStandIn.CallsTo(viewer.LiveControls[0]).Last(c => c.Key == "TS_request_trace_log");
             Assert.Equal(new object[] { (short)SDKContainer.TraceLogType.ALARM, (short)1, log.EVENT_LOG_PATH }, call.Value.Take(3).Select(v => v is string ? v : (object)Convert.ToInt16(v)).ToArray());
             Assert.False(log.Enabled);
-            WaitFor(() => log.Enabled);
+            Shown.WaitFor(() => log.Enabled);
         }
 
         [Fact]
@@ -134,7 +134,7 @@ namespace Tests.Parts
             ListView list = report.Controls.OfType<ListView>().Single();
             // the report asks when it opens, which may come before the form has stored the reply
             int polls = 0;
-            WaitFor(() =>
+            Shown.WaitFor(() =>
             {
                 if (list.Items.Count == 0 && ++polls % 25 == 0)
                     viewer.Ic.GetEventSuspensionTime();
@@ -174,20 +174,10 @@ namespace Tests.Parts
 
             alarms.UpdateEventStatus("1", matrix, null, null);
 
-            ListView list = Descendants(alarms).OfType<ListView>().Single();
+            ListView list = Shown.Descendants(alarms).OfType<ListView>().Single();
             Assert.Equal(1, list.Items.Count);
             Assert.Equal("2(Back door)", list.Items[0].SubItems[1].Text);
             Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Alarm.wav")), "the alarm sound of the event alert ships beside the program");
-        }
-
-        private static IEnumerable<Control> Descendants(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in Descendants(child))
-                    yield return grandChild;
-            }
         }
 
         [Fact]
@@ -264,15 +254,15 @@ namespace Tests.Parts
             viewer.Ic.OnUpdateSiteACameraImageEvent += savedReply;
             // as the snapshot menu saves a live frame to the database as the camera's reference
             viewer.Ic.UpdateSiteACameraImage(savedReply, new SiteCameraImageInfo { SiteID = viewer.SiteID, CamIndex = 0, CameraImageTypeIndex = 0, MyCameraImageTypes = CameraImageTypes.CamDay, LastUpdatedDateTime = DateTime.Now }, Image.FromStream(new MemoryStream(frame)));
-            WaitFor(() => saved != null);
+            Shown.WaitFor(() => saved != null);
 
             var view = new WelroNo.FormViewReferenceImage(viewer.Ic, viewer.SiteID, 0, "Gate camera");
             m_disposables.Add(view);
             view.Show();
 
-            WaitFor(() => Descendants(view).OfType<PictureBox>().Any(picture => picture.Image != null));
+            Shown.WaitFor(() => Shown.Descendants(view).OfType<PictureBox>().Any(picture => picture.Image != null));
             Assert.True(saved);
-            Assert.Equal(new Size(width, height), Descendants(view).OfType<PictureBox>().First(picture => picture.Image != null).Image.Size);
+            Assert.Equal(new Size(width, height), Shown.Descendants(view).OfType<PictureBox>().First(picture => picture.Image != null).Image.Size);
         }
 
         [Fact]
@@ -317,7 +307,7 @@ namespace Tests.Parts
         {
             Viewer viewer = Start();
             ComControlStandIn.Report(viewer.LiveControls[0], "TS_on_com_port_run_time_data_received", (short)0, (short)0, "10:43:24:207 14/12/2026", (short)0, "COFFEE 2.50\r\nTOTAL 2.50\r\n");
-            WaitFor(() => viewer.Live.GetComPortRunTimeDataHistory(0) != "");
+            Shown.WaitFor(() => viewer.Live.GetComPortRunTimeDataHistory(0) != "");
             var history = new OnScreenHistoryForm();
             m_disposables.Add(history);
             history.OnCutDataEvent += (unitType, sdkIndex, data) => viewer.Live.CutComPortRunTimeDataHistory(sdkIndex, data);
@@ -410,14 +400,14 @@ namespace Tests.Parts
             bool connected = false;
             viewer.Ic.OnConnected += sender => connected = true;
             viewer.Ic.ConnectLocalDatabase(Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
-            WaitFor(() => connected);
+            Shown.WaitFor(() => connected);
             string groupID = null;
             viewer.Ic.OnUserLoginEvent += (sender, user, group) => groupID = group;
             viewer.Ic.UserLogin("administrator", "000000");
-            WaitFor(() => groupID != null);
+            Shown.WaitFor(() => groupID != null);
             viewer.Ic.OnSiteInsertedEvent += (sender, id) => viewer.SiteID = id;
             viewer.Ic.AddSite(new SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
-            WaitFor(() => viewer.SiteID != null);
+            Shown.WaitFor(() => viewer.SiteID != null);
             viewer.Ic.AddCameraAccess_Ctrl(viewer.SiteID, groupID, 0);
             viewer.Ic.InsertCameraNameList(viewer.SiteID, new[] { "Gate camera" }, 1, new[] { true });
 
@@ -425,11 +415,11 @@ namespace Tests.Parts
             bool sitesReceived = false;
             viewer.SiteTree.OnUpdateSiteObjEvent += () => sitesReceived = true;
             viewer.SiteTree.UpdateSiteObj();
-            WaitFor(() => sitesReceived);
+            Shown.WaitFor(() => sitesReceived);
             bool treeReceived = false;
             viewer.SiteTree.OnGetFullLiveTreeViewReceivedEvent += () => treeReceived = true;
             viewer.SiteTree.GetFullLiveTreeView();
-            WaitFor(() => treeReceived);
+            Shown.WaitFor(() => treeReceived);
             viewer.Analytics = new VV.VideoAnalytics.VideoAnalyticsManager(viewer.Ic, "sureSIGHTVV", viewer.SiteTree);
 
             viewer.Form.Show();
@@ -440,7 +430,7 @@ namespace Tests.Parts
             viewer.Dialback = new ConnectionManager(viewer.Ic, Containers(viewer.DialbackControls, SDKContainer.UnitTypes.Dialback), viewer.Analytics, ConnectionManager.UnitTypes.Dialback, viewer.SiteTree, new ROIManager());
             viewer.Global = new GlobalConnectionManager(viewer.Live, viewer.Event, viewer.Dialback);
             viewer.Live.ConnectCamerasByList(new List<RequestSDKConnection> { new RequestSDKConnection { SDKIndex = 0, SiteID = viewer.SiteID, CamIndex = 0 } }, false);
-            WaitFor(() => viewer.Live.GetIsSDKConnected(0));
+            Shown.WaitFor(() => viewer.Live.GetIsSDKConnected(0));
             return viewer;
         }
 
@@ -483,16 +473,5 @@ namespace Tests.Parts
                 .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
         }
 
-        /// <summary>Runs the message loop, which the replies come back through, until the condition holds.</summary>
-        private static void WaitFor(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
     }
 }

@@ -52,13 +52,13 @@ namespace Tests.Parts
                 tree.SelectedNode = tree.Nodes[0];
                 Shown.Answering(() =>
                 {
-                    Field<Button>(form, "newuserBTN").PerformClick();
-                    WaitFor(() => User(tree, "New User 1") != null && tree.SelectedNode == User(tree, "New User 1"));
-                    Field<TextBox>(form, "nameTXB").Text = "tester";
-                    Field<TextBox>(form, "passwordTXB").Text = "Abcd123#";
-                    Field<TextBox>(form, "confirmPwdTXB").Text = "Abcd123#";
-                    Field<Button>(form, "applyBTN").PerformClick();
-                    WaitFor(() => User(tree, "tester") != null);
+                    Shown.Field<Button>(form, "newuserBTN").PerformClick();
+                    Shown.WaitFor(() => User(tree, "New User 1") != null && tree.SelectedNode == User(tree, "New User 1"));
+                    Shown.Field<TextBox>(form, "nameTXB").Text = "tester";
+                    Shown.Field<TextBox>(form, "passwordTXB").Text = "Abcd123#";
+                    Shown.Field<TextBox>(form, "confirmPwdTXB").Text = "Abcd123#";
+                    Shown.Field<Button>(form, "applyBTN").PerformClick();
+                    Shown.WaitFor(() => User(tree, "tester") != null);
                 });
             }
 
@@ -79,18 +79,18 @@ namespace Tests.Parts
                 var messages = Shown.Answering(() =>
                 {
                     tree.SelectedNode = tree.Nodes[0];
-                    Field<TextBox>(form, "grpnameTXB").Text = "";
-                    Field<Button>(form, "applyBTN").PerformClick();
+                    Shown.Field<TextBox>(form, "grpnameTXB").Text = "";
+                    Shown.Field<Button>(form, "applyBTN").PerformClick();
                     tree.SelectedNode = User(tree, "administrator");
-                    Field<TextBox>(form, "passwordTXB").Text = "";
-                    Field<Button>(form, "applyBTN").PerformClick();
-                    Field<TextBox>(form, "passwordTXB").Text = "Ab1#";
-                    Field<TextBox>(form, "confirmPwdTXB").Text = "Ab1#";
-                    Field<Button>(form, "applyBTN").PerformClick();
-                    Field<TextBox>(form, "passwordTXB").Text = "abcdefgh";
-                    Field<TextBox>(form, "confirmPwdTXB").Text = "abcdefgh";
-                    Field<Button>(form, "applyBTN").PerformClick();
-                    Pump(300);
+                    Shown.Field<TextBox>(form, "passwordTXB").Text = "";
+                    Shown.Field<Button>(form, "applyBTN").PerformClick();
+                    Shown.Field<TextBox>(form, "passwordTXB").Text = "Ab1#";
+                    Shown.Field<TextBox>(form, "confirmPwdTXB").Text = "Ab1#";
+                    Shown.Field<Button>(form, "applyBTN").PerformClick();
+                    Shown.Field<TextBox>(form, "passwordTXB").Text = "abcdefgh";
+                    Shown.Field<TextBox>(form, "confirmPwdTXB").Text = "abcdefgh";
+                    Shown.Field<Button>(form, "applyBTN").PerformClick();
+                    Shown.Pump(300);
                 });
 
                 Assert.Equal(new[] { "Group name cannot be empty!", "User password cannot be empty!", "User password must be at least 8 characters.",
@@ -108,7 +108,7 @@ namespace Tests.Parts
             string backups = Path.Combine(m_documents, "backups");
             Directory.CreateDirectory(backups);
             m_ic.AddUser("operator", "Abcd123#", "1");
-            WaitFor(() => Users().Any(u => u.user_name == "operator"));
+            Shown.WaitFor(() => Users().Any(u => u.user_name == "operator"));
             var trees = new CommonClass.SiteTreeViewManager(m_ic);
             var exported = Shown.Answering(() =>
             {
@@ -119,9 +119,9 @@ namespace Tests.Parts
                     form.SetGroupVideoView(trees.GetGroupVideoViewNodes());
                     form.SetDefaultPath(backups);
                     form.Show();
-                    Pump(300);
-                    Field<Button>(form, "exportBTN").PerformClick();
-                    WaitFor(() => Directory.GetFiles(backups, SystemExportForm.USER_TABLE, SearchOption.AllDirectories).Length > 0 && Field<TextBox>(form, "folderNametextBox").Text == "");
+                    Shown.Pump(300);
+                    Shown.Field<Button>(form, "exportBTN").PerformClick();
+                    Shown.WaitFor(() => Directory.GetFiles(backups, SystemExportForm.USER_TABLE, SearchOption.AllDirectories).Length > 0 && Shown.Field<TextBox>(form, "folderNametextBox").Text == "");
                 }
             });
             Assert.Contains(exported, text => text.StartsWith("Backup successful!"));
@@ -130,7 +130,7 @@ namespace Tests.Parts
             // operator goes, then the import puts it back
             string operatorId = Users().First(u => u.user_name == "operator").user_id;
             m_ic.DeleteUser(operatorId);
-            WaitFor(() => Users().All(u => u.user_name != "operator"));
+            Shown.WaitFor(() => Users().All(u => u.user_name != "operator"));
 
             AnsweringYes(() =>
             {
@@ -140,13 +140,13 @@ namespace Tests.Parts
                     form.SetCameraNameList(trees.GetCameraNameList());
                     form.SetGroupVideoView(trees.GetGroupVideoViewNodes());
                     form.Show();
-                    Pump(300);
+                    Shown.Pump(300);
                     typeof(SystemImportForm).GetField("m_folderName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, folder);
-                    Field<TextBox>(form, "folderNametextBox").Text = folder;
+                    Shown.Field<TextBox>(form, "folderNametextBox").Text = folder;
                     typeof(SystemImportForm).GetMethod("SetCheckboxItemForImportFolder", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { folder });
-                    Field<CheckBox>(form, "sitecheckBox").Checked = false;
-                    Field<Button>(form, "okBTN").PerformClick();
-                    WaitFor(() => m_answered.Any(text => text.StartsWith("Import successful!")));
+                    Shown.Field<CheckBox>(form, "sitecheckBox").Checked = false;
+                    Shown.Field<Button>(form, "okBTN").PerformClick();
+                    Shown.WaitFor(() => m_answered.Any(text => text.StartsWith("Import successful!")));
                 }
             });
             Assert.Contains(Users(), u => u.user_name == "operator");
@@ -164,9 +164,9 @@ namespace Tests.Parts
                 {
                     form.SetDefaultPath(backups);
                     form.Show();
-                    Pump(300);
-                    Field<Button>(form, "exportBTN").PerformClick();
-                    WaitFor(() => form.DialogResult == DialogResult.OK);
+                    Shown.Pump(300);
+                    Shown.Field<Button>(form, "exportBTN").PerformClick();
+                    Shown.WaitFor(() => form.DialogResult == DialogResult.OK);
                 }
             });
 
@@ -193,16 +193,16 @@ namespace Tests.Parts
                 form.SetLangList(LangTranslationLib.LangTranslator.GetAllLanguageInformation());
                 form.SetCodePageSelected(LangTranslationLib.LangTranslator.DEFAULT_CODEPAGE);
                 form.Show();
-                var box = Field<ComboBox>(form, "langSelectionComboBox");
+                var box = Shown.Field<ComboBox>(form, "langSelectionComboBox");
                 Assert.Equal("English", box.Text);
 
                 box.SelectedIndex = box.Items.IndexOf("简体中文");
-                Field<Button>(form, "okBtn").PerformClick();
+                Shown.Field<Button>(form, "okBtn").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Equal("936", form.GetSelectedCodePage());
 
                 box.SelectedIndex = -1;
-                Assert.Equal(new[] { "Invalid language selection" }, Shown.Answering(() => Field<Button>(form, "okBtn").PerformClick()));
+                Assert.Equal(new[] { "Invalid language selection" }, Shown.Answering(() => Shown.Field<Button>(form, "okBtn").PerformClick()));
             }
         }
 
@@ -237,10 +237,10 @@ namespace Tests.Parts
                 {
                     Directory.CreateDirectory(Path.Combine(m_documents, "GarraRex", "Analytic-sureSIGHTVV"));
                     form.Show();
-                    Field<FolderBrowserDialog>(form, "supportFolderBrowserDialog").SelectedPath = target;
-                    var worker = Field<System.ComponentModel.BackgroundWorker>(form, "m_backgroundWorker");
+                    Shown.Field<FolderBrowserDialog>(form, "supportFolderBrowserDialog").SelectedPath = target;
+                    var worker = Shown.Field<System.ComponentModel.BackgroundWorker>(form, "m_backgroundWorker");
                     worker.RunWorkerAsync();
-                    WaitFor(() => form.DialogResult == DialogResult.OK);
+                    Shown.WaitFor(() => form.DialogResult == DialogResult.OK);
                 }
             });
 
@@ -257,8 +257,8 @@ namespace Tests.Parts
         private TreeView ShowAccounts(Form form)
         {
             form.Show();
-            TreeView tree = Field<TreeView>(form, "grpTRV");
-            WaitFor(() => User(tree, "administrator") != null);
+            TreeView tree = Shown.Field<TreeView>(form, "grpTRV");
+            Shown.WaitFor(() => User(tree, "administrator") != null);
             return tree;
         }
 
@@ -274,7 +274,7 @@ namespace Tests.Parts
             VVInfoClient.UserInfoReceivedEvent received = (sender, list, msgId) => { if (msgId == request) users = list; };
             m_ic.OnUserInfoReceivedEvent += received;
             request = m_ic.GetUser();
-            WaitFor(() => users != null);
+            Shown.WaitFor(() => users != null);
             m_ic.OnUserInfoReceivedEvent -= received;
             return users;
         }
@@ -288,15 +288,10 @@ namespace Tests.Parts
             ic.OnConnected += sender => connected = true;
             ic.OnUserLoginEvent += (sender, userId, group) => groupId = group;
             ic.ConnectLocalDatabase(database ?? Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
-            WaitFor(() => connected);
+            Shown.WaitFor(() => connected);
             ic.UserLogin(user, password);
-            WaitFor(() => groupId != null);
+            Shown.WaitFor(() => groupId != null);
             return ic;
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         /// <summary>Like Shown.Answering, but each message box is answered Yes; the texts go to m_answered.</summary>
@@ -317,23 +312,5 @@ namespace Tests.Parts
             finally { timer.Dispose(); }
         }
 
-        /// <summary>Runs the message loop for a while; unlike Shown.Run, it leaves the open forms open.</summary>
-        private static void Pump(int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            WaitFor(() => DateTime.Now >= end);
-        }
-
-        /// <summary>Runs the message loop, which the client's replies come back through, until the condition holds.</summary>
-        private static void WaitFor(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
     }
 }

@@ -35,17 +35,6 @@ namespace Tests.Parts
             return port;
         }
 
-        /// <summary>Lets the window take its messages for a while; Shown.Run would close it.</summary>
-        private static void Pump(int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
         /// <summary>What VV's RC_request_method hands to the window: WM_COPYDATA with the encrypted request.</summary>
         private static void Send(RemoteControllerForm window, string method, string[] args)
         {
@@ -110,12 +99,12 @@ namespace Tests.Parts
             try
             {
                 window.Show();
-                Pump(300);
+                Shown.Pump(300);
                 Send(window, "OpenJavaRemoteSetting", new[] { "Settings", "", "", "", "SN9", "admin", "1234", "127.0.0.1", port.ToString(),
                     model, "0", "", "1", "400", "300", "ENG001", "0", "1", "sureSIGHTVV" });
                 string script = Path.Combine(page, "CX_Java.js");
                 for (int i = 0; i < 100 && !ReadWhileWritten(script).Contains("web.conf"); i++)
-                    Pump(100);
+                    Shown.Pump(100);
             }
             finally
             {

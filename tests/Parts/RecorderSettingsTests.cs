@@ -127,21 +127,21 @@ namespace Tests.Parts
             m_ic.OnConnected += sender => connected = true;
             m_ic.OnUserLoginEvent += (sender, user, group) => groupId = group;
             m_ic.ConnectLocalDatabase(Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
-            WaitFor(() => connected);
+            Shown.WaitFor(() => connected);
             m_ic.UserLogin("administrator", "000000");
-            WaitFor(() => groupId != null);
+            Shown.WaitFor(() => groupId != null);
 
             string siteId = null;
             m_ic.OnSiteInsertedEvent += (sender, id) => siteId = id;
             m_ic.AddSite(new SiteObj { Name = "Lobby", Phone = "127.0.0.1:5001", Serial_Num = "MXS00001", Password = "1234", CustomerID = "1", siteType = SiteType.GarraRex });
-            WaitFor(() => siteId != null);
+            Shown.WaitFor(() => siteId != null);
             m_siteId = siteId;
             // as the site manager adds a site: its camera names, which give the administrators the cameras
             m_ic.InsertCameraNameList(siteId, new[] { "CAM 1" }, 1, new[] { true });
             bool nxrAdded = false;
             m_ic.OnNXRInsertEvent += (sender, id, name) => nxrAdded = true;
             m_ic.AddNXR(new NXR { name = "sureREC 1", IP = "127.0.0.1", port = m_recorder.Port, username = "admin", password = "rec123", maxCamera = 16, MXFrameRateLimit = 12, NXFrameRateLimit = 25, ONVIFFrameRateLimit = 25, HDFrameRateRatio = 8, FullFrameRateRatio = 4, QuadFrameRateRatio = 1, TotalFrameRateLimit = 1600 });
-            WaitFor(() => nxrAdded);
+            Shown.WaitFor(() => nxrAdded);
 
             // the recorder records the site's camera on a schedule
             var cam = m_recorder.Section("CAM_1");
@@ -160,7 +160,7 @@ namespace Tests.Parts
             m_siteTree.GroupID = "1";
             m_siteTree.UserID = "1";
             m_siteTree.GetFullLiveTreeView();
-            WaitFor(() => treeReceived);
+            Shown.WaitFor(() => treeReceived);
             m_nxrSettingsManager = new NXRSettingsManager(m_siteTree, m_ic, 1, -1, null);
         }
 
@@ -187,7 +187,7 @@ namespace Tests.Parts
             {
                 frame.SF_init(dc);
                 frame.Show();
-                WaitFor(() => dc.DC_isSRecSettingReady);
+                Shown.WaitFor(() => dc.DC_isSRecSettingReady);
                 var schedules = dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording;
                 Assert.Equal("0,143,0,1,1", (string)schedules.Rows[0]["ColSchString"]);
 
@@ -215,7 +215,7 @@ namespace Tests.Parts
                 List<string> messages = Shown.Answering(() =>
                 {
                     Shown.Find<Button>(frame, "m_applyBtn").PerformClick();
-                    WaitFor(() => m_recorder.Posts.Count > 0 && dc.DC_isSRecSettingReady && dc.m_sRecSettingList.Count > 0 && dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording != schedules);
+                    Shown.WaitFor(() => m_recorder.Posts.Count > 0 && dc.DC_isSRecSettingReady && dc.m_sRecSettingList.Count > 0 && dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording != schedules);
                 });
                 Assert.Equal(new[] { "Setting saved." }, messages);
                 Assert.Contains("session=CAM_1(", m_recorder.Posts[0]);
@@ -234,10 +234,10 @@ namespace Tests.Parts
             using (var form = new VV.SiteManagementForm(m_ic, null, null, new System.Collections.Hashtable(), m_siteTree, m_nxrSettingsManager, 1, 0, false, null, null))
             {
                 form.Show();
-                var pages = Descendants(form).OfType<TabControl>().Single();
+                var pages = Shown.Descendants(form).OfType<TabControl>().Single();
                 Assert.Equal(1, pages.SelectedIndex);
-                var recorders = Descendants(pages.TabPages[1]).OfType<ListView>().Single();
-                WaitFor(() => recorders.Items.Count == 1);
+                var recorders = Shown.Descendants(pages.TabPages[1]).OfType<ListView>().Single();
+                Shown.WaitFor(() => recorders.Items.Count == 1);
                 Assert.Equal(new[] { "sureREC 1", "127.0.0.1", m_recorder.Port.ToString(), "admin" }, recorders.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text));
             }
         }
@@ -256,7 +256,7 @@ namespace Tests.Parts
             {
                 frame.SF_init(dc);
                 frame.Show();
-                WaitFor(() => dc.DC_isSRecSettingReady);
+                Shown.WaitFor(() => dc.DC_isSRecSettingReady);
                 var table = Shown.Find<DataGridView>(frame, "m_tableScheduleRec");
                 typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { new DataGridViewCellEventArgs(1, 0) });
                 Form scheduleForm = Application.OpenForms.OfType<sureRECSetting.ScheduleSettingForm>().Single();
@@ -273,7 +273,7 @@ namespace Tests.Parts
                 Shown.Answering(() =>
                 {
                     Shown.Find<Button>(frame, "m_applyBtn").PerformClick();
-                    WaitFor(() => m_recorder.Posts.Count > 0 && dc.DC_isSRecSettingReady && dc.m_sRecSettingList.Count > 0 && dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording != schedules);
+                    Shown.WaitFor(() => m_recorder.Posts.Count > 0 && dc.DC_isSRecSettingReady && dc.m_sRecSettingList.Count > 0 && dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording != schedules);
                 });
                 Assert.Equal("2", m_recorder.Section("CAM_1")["on_event_rec_ext"]);
             }
@@ -293,8 +293,8 @@ namespace Tests.Parts
             {
                 frame.SF_init(dc);
                 frame.Show();
-                WaitFor(() => dc.DC_isSRecSettingReady);
-                var templates = Descendants(frame).OfType<sureRECSetting.ScheduleTemplateCtrl>().Single();
+                Shown.WaitFor(() => dc.DC_isSRecSettingReady);
+                var templates = Shown.Descendants(frame).OfType<sureRECSetting.ScheduleTemplateCtrl>().Single();
                 using (Answer<VV.AddNXRSchRecordingTemplateForm>(form =>
                 {
                     Shown.Find<TextBox>(form, "textBoxName").Text = "Weekdays";
@@ -314,9 +314,9 @@ namespace Tests.Parts
                     Shown.Find<Button>(form, "btnStepFinish").PerformClick();
                 }))
                 {
-                    Descendants(templates).OfType<Button>().Single(b => b.Text == "Add").PerformClick();
+                    Shown.Descendants(templates).OfType<Button>().Single(b => b.Text == "Add").PerformClick();
                 }
-                WaitFor(() => Descendants(templates).OfType<ListView>().Single().Items.Cast<ListViewItem>().Any(i => i.Text == "Weekdays"));
+                Shown.WaitFor(() => Shown.Descendants(templates).OfType<ListView>().Single().Items.Cast<ListViewItem>().Any(i => i.Text == "Weekdays"));
                 var stored = dc.m_scheduleTemplateInfoList.Single(t => t.Name == "Weekdays");
                 // Monday is the recorder's third day: units of ten minutes from its week's start
                 Assert.StartsWith("342,389,", Assert.Single(stored.NXRScheduleList));
@@ -336,28 +336,18 @@ namespace Tests.Parts
             {
                 monitor.Show();
                 var tree = Shown.Find<TreeView>(monitor, "nxrTreeView");
-                WaitFor(() => tree.Nodes.Count == 1);
+                Shown.WaitFor(() => tree.Nodes.Count == 1);
                 // its check box ticked, as a click ticks it
                 tree.Nodes[0].Checked = true;
                 typeof(TreeView).GetMethod("OnAfterCheck", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { new TreeViewEventArgs(tree.Nodes[0], TreeViewAction.ByMouse) });
-                var cameras = Descendants(monitor).OfType<VV.NXRStatusMonitorUnit>().Single().Controls.OfType<ListView>().Single();
-                WaitFor(() => cameras.Items.Count == 1 && cameras.Items[0].SubItems.Count > 3);
+                var cameras = Shown.Descendants(monitor).OfType<VV.NXRStatusMonitorUnit>().Single().Controls.OfType<ListView>().Single();
+                Shown.WaitFor(() => cameras.Items.Count == 1 && cameras.Items[0].SubItems.Count > 3);
                 Assert.Equal(new[] { "Connected", "Recording", "5 / 5" }, cameras.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Take(3).Select(i => i.Text));
             }
             finally
             {
                 monitor.SetFormCloseFlag(true);
                 monitor.CloseForm();
-            }
-        }
-
-        private static IEnumerable<Control> Descendants(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in Descendants(child))
-                    yield return grandChild;
             }
         }
 
@@ -400,17 +390,6 @@ namespace Tests.Parts
             return timer;
         }
 
-        /// <summary>Runs the message loop, which the client's replies come back through, until the condition holds.</summary>
-        internal static void WaitFor(Func<bool> condition, [System.Runtime.CompilerServices.CallerLineNumber] int line = 0)
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out at line " + line);
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
     }
 }
 
@@ -449,7 +428,7 @@ namespace Tests.Parts
                     using (Stream stream = request.GetRequestStream())
                         stream.Write(body, 0, body.Length);
                     IAsyncResult answer = request.BeginGetResponse(null, null);
-                    RecorderSettingsTests.WaitFor(() => answer.IsCompleted);
+                    Shown.WaitFor(() => answer.IsCompleted);
                     using (var response = (HttpWebResponse)request.EndGetResponse(answer))
                         Assert.Equal(HttpStatusCode.OK, response.StatusCode);
 

@@ -41,10 +41,10 @@ namespace Tests.Parts
             string firstSiteNode = null;
             bool timedOut = false;
             using (Answer(LoginShown, login => LogIn(login, "000000")))
-            using (Answer(() => (bool)Field(form, "m_isUserLogined") ? form : null, main =>
+            using (Answer(() => (bool)Shown.Field<object>(form, "m_isUserLogined") ? form : null, main =>
             {
-                firstSiteNode = ((TreeView)Field(main, "liveSiteSelectionTreeViewTreeView")).Nodes[0].Text;
-                ((ToolStripMenuItem)Field(main, "systemExitToolStripMenuItem")).PerformClick();
+                firstSiteNode = ((TreeView)Shown.Field<object>(main, "liveSiteSelectionTreeViewTreeView")).Nodes[0].Text;
+                ((ToolStripMenuItem)Shown.Field<object>(main, "systemExitToolStripMenuItem")).PerformClick();
             }))
             using (Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")),
                 box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick()))
@@ -76,25 +76,25 @@ namespace Tests.Parts
             var form = new VV.MainForm();
             string siteID = null, status = null;
             using (Answer(LoginShown, login => LogIn(login, "000000")))
-            using (Answer(() => (bool)Field(form, "m_isUserLogined") ? form : null, main =>
+            using (Answer(() => (bool)Shown.Field<object>(form, "m_isUserLogined") ? form : null, main =>
             {
-                var ic = (IC.VVInfoClient)Field(main, "m_ic");
+                var ic = (IC.VVInfoClient)Shown.Field<object>(main, "m_ic");
                 ic.OnSiteInsertedEvent += (sender, id) => siteID = id;
                 ic.AddSite(new GarraRex.Objects.SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
             }))
             using (Answer(() => siteID != null ? form : null, main =>
             {
-                ((IC.VVInfoClient)Field(main, "m_ic")).InsertCameraNameList(siteID, new[] { "CAM 1" }, 1, new[] { true });
+                ((IC.VVInfoClient)Shown.Field<object>(main, "m_ic")).InsertCameraNameList(siteID, new[] { "CAM 1" }, 1, new[] { true });
                 typeof(VV.MainForm).GetField("m_quickConnSiteID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, siteID);
                 typeof(VV.MainForm).GetField("m_isWaitingForQuickConnect", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, true);
                 typeof(VV.MainForm).GetMethod("GetLiveTreeViewFromDatabase", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
             }))
-            using (Answer(() => ((ToolStripButton)Field(form, "toolStripButtonSiteRec")).Visible ? form : null, main => ((ToolStripButton)Field(main, "toolStripButtonSiteRec")).PerformClick()))
-            using (Answer(() => Application.OpenForms.OfType<VV.RemoteRecordingSettingsForm>().FirstOrDefault(), settings => ((Button)Field(settings, "okBtn")).PerformClick()))
-            using (Answer(() => ((CheckBox)Field(form, "recordingStatusCheckBox")).Checked ? form : null, main =>
+            using (Answer(() => ((ToolStripButton)Shown.Field<object>(form, "toolStripButtonSiteRec")).Visible ? form : null, main => ((ToolStripButton)Shown.Field<object>(main, "toolStripButtonSiteRec")).PerformClick()))
+            using (Answer(() => Application.OpenForms.OfType<VV.RemoteRecordingSettingsForm>().FirstOrDefault(), settings => ((Button)Shown.Field<object>(settings, "okBtn")).PerformClick()))
+            using (Answer(() => ((CheckBox)Shown.Field<object>(form, "recordingStatusCheckBox")).Checked ? form : null, main =>
             {
-                status = ((ToolStripButton)Field(main, "toolStripButtonSiteRec")).ToolTipText;
-                ((ToolStripMenuItem)Field(main, "systemExitToolStripMenuItem")).PerformClick();
+                status = ((ToolStripButton)Shown.Field<object>(main, "toolStripButtonSiteRec")).ToolTipText;
+                ((ToolStripMenuItem)Shown.Field<object>(main, "systemExitToolStripMenuItem")).PerformClick();
             }))
             using (Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")),
                 box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick()))
@@ -121,7 +121,7 @@ namespace Tests.Parts
             var ic = new IC.VVInfoClient("sureSIGHTVV", 0);
             using (var loginForm = new VV.UserLoginForm(ic, "", null))
             {
-                var status = (ToolStripLabel)Field(loginForm, "statusToolStripLbl");
+                var status = (ToolStripLabel)Shown.Field<object>(loginForm, "statusToolStripLbl");
                 string refusal = null;
                 bool typed = false;
                 DateTime end = DateTime.Now.AddSeconds(60);
@@ -159,7 +159,7 @@ namespace Tests.Parts
         private static Form LoginShown()
         {
             VV.UserLoginForm login = Application.OpenForms.OfType<VV.UserLoginForm>().FirstOrDefault();
-            if (login == null || !((Button)Field(login, "loginBtn")).Visible)
+            if (login == null || !((Button)Shown.Field<object>(login, "loginBtn")).Visible)
             {
                 s_loginAsked = DateTime.MaxValue;
                 return null;
@@ -172,9 +172,9 @@ namespace Tests.Parts
         /// <summary>Types the administrator's name and the password and presses the login button.</summary>
         private static void LogIn(Form login, string password)
         {
-            ((TextBox)Field(login, "usernameTextBox")).Text = "administrator";
-            ((TextBox)Field(login, "passwordTextBox")).Text = password;
-            ((Button)Field(login, "loginBtn")).PerformClick();
+            ((TextBox)Shown.Field<object>(login, "usernameTextBox")).Text = "administrator";
+            ((TextBox)Shown.Field<object>(login, "passwordTextBox")).Text = password;
+            ((Button)Shown.Field<object>(login, "loginBtn")).PerformClick();
         }
 
         /// <summary>
@@ -197,9 +197,5 @@ namespace Tests.Parts
             return timer;
         }
 
-        private static object Field(object owner, string name)
-        {
-            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
     }
 }
