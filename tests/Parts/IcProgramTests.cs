@@ -69,6 +69,23 @@ namespace Tests.Parts
             return SetDocuments(documents);
         }
 
+        /// <summary>
+        /// Connects the client to the database and logs the user in, as MainForm's login form
+        /// does; returns the user's group.
+        /// </summary>
+        public static string LogIn(VVInfoClient ic, string database, string user = "administrator", string password = "000000")
+        {
+            bool connected = false;
+            string groupID = null;
+            ic.OnConnected += sender => connected = true;
+            ic.OnUserLoginEvent += (sender, userID, group) => groupID = group;
+            ic.ConnectLocalDatabase(database, "");
+            Shown.WaitFor(() => connected);
+            ic.UserLogin(user, password);
+            Shown.WaitFor(() => groupID != null);
+            return groupID;
+        }
+
         public static object SetDocuments(string documents)
         {
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SHELL_FOLDERS))

@@ -33,14 +33,7 @@ namespace Tests.Parts
         {
             m_previousDocuments = start.UseDocuments(m_documents);
             new MelveTix.AsyncLogWriter();
-            bool connected = false;
-            m_ic.OnConnected += sender => connected = true;
-            m_ic.ConnectLocalDatabase(Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
-            Shown.WaitFor(() => connected);
-            string groupID = null;
-            m_ic.OnUserLoginEvent += (sender, user, group) => groupID = group;
-            m_ic.UserLogin("administrator", "000000");
-            Shown.WaitFor(() => groupID != null);
+            string groupID = IcStart.LogIn(m_ic, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
             m_siteTree = new CommonClass.SiteTreeViewManager(m_ic);
             m_siteTree.SetGroupID(groupID);
             ((ISupportInitialize)m_siteManagementControl).BeginInit();

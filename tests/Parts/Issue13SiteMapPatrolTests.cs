@@ -347,13 +347,7 @@ namespace Tests.Parts
         {
             new MelveTix.AsyncLogWriter();
             m_ic = new IC.VVInfoClient("sureSIGHTVV", 0);
-            bool connected = false;
-            m_ic.OnConnected += sender => connected = true;
-            m_ic.ConnectLocalDatabase(Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
-            Shown.WaitFor(() => connected);
-            m_ic.OnUserLoginEvent += (sender, user, group) => m_groupID = group;
-            m_ic.UserLogin("administrator", "000000");
-            Shown.WaitFor(() => m_groupID != null);
+            m_groupID = IcStart.LogIn(m_ic, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
             m_ic.OnSiteInsertedEvent += (sender, id) => m_siteID = id;
             m_ic.AddSite(new SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
             Shown.WaitFor(() => m_siteID != null);

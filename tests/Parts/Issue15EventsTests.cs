@@ -397,14 +397,7 @@ namespace Tests.Parts
             viewer.Form = new Form { Width = 800, Height = 600 };
             m_disposables.Add(viewer.Form);
             viewer.Ic = new IC.VVInfoClient("sureSIGHTVV", 0);
-            bool connected = false;
-            viewer.Ic.OnConnected += sender => connected = true;
-            viewer.Ic.ConnectLocalDatabase(Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
-            Shown.WaitFor(() => connected);
-            string groupID = null;
-            viewer.Ic.OnUserLoginEvent += (sender, user, group) => groupID = group;
-            viewer.Ic.UserLogin("administrator", "000000");
-            Shown.WaitFor(() => groupID != null);
+            string groupID = IcStart.LogIn(viewer.Ic, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
             viewer.Ic.OnSiteInsertedEvent += (sender, id) => viewer.SiteID = id;
             viewer.Ic.AddSite(new SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
             Shown.WaitFor(() => viewer.SiteID != null);

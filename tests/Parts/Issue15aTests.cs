@@ -283,14 +283,7 @@ namespace Tests.Parts
         private VVInfoClient LoggedIn(string user, string password, string database = null)
         {
             var ic = new VVInfoClient("sureSIGHTVV", 0);
-            bool connected = false;
-            string groupId = null;
-            ic.OnConnected += sender => connected = true;
-            ic.OnUserLoginEvent += (sender, userId, group) => groupId = group;
-            ic.ConnectLocalDatabase(database ?? Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
-            Shown.WaitFor(() => connected);
-            ic.UserLogin(user, password);
-            Shown.WaitFor(() => groupId != null);
+            IcStart.LogIn(ic, database ?? Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), user, password);
             return ic;
         }
 

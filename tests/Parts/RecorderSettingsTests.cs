@@ -122,14 +122,7 @@ namespace Tests.Parts
             m_previousDocuments = start.UseDocuments(m_documents);
 
             m_ic = new VVInfoClient("sureSIGHTVV", 0);
-            bool connected = false;
-            string groupId = null;
-            m_ic.OnConnected += sender => connected = true;
-            m_ic.OnUserLoginEvent += (sender, user, group) => groupId = group;
-            m_ic.ConnectLocalDatabase(Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"), "");
-            Shown.WaitFor(() => connected);
-            m_ic.UserLogin("administrator", "000000");
-            Shown.WaitFor(() => groupId != null);
+            IcStart.LogIn(m_ic, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
 
             string siteId = null;
             m_ic.OnSiteInsertedEvent += (sender, id) => siteId = id;
