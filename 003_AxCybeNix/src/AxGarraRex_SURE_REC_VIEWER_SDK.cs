@@ -1735,6 +1735,11 @@ namespace AxCybeNix
             if (!Stubs.ActiveX.ComControlStandIn.CreateHandle(this))
                 base.CreateHandle();
         }
+
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            return Stubs.ActiveX.ComControlStandIn.ProcessMnemonic() ?? base.ProcessMnemonic(charCode);
+        }
         #endregion
 
         #region Raise Event Invoke Methods

@@ -905,6 +905,11 @@ namespace AxWelveFen
                 base.CreateHandle();
         }
 
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            return Stubs.ActiveX.ComControlStandIn.ProcessMnemonic() ?? base.ProcessMnemonic(charCode);
+        }
+
 
 
         /// <summary>

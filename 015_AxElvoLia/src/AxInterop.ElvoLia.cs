@@ -65,6 +65,11 @@ namespace AxElvoLia
                 base.CreateHandle();
         }
 
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            return Stubs.ActiveX.ComControlStandIn.ProcessMnemonic() ?? base.ProcessMnemonic(charCode);
+        }
+
         protected override void CreateSink()
         {
             try

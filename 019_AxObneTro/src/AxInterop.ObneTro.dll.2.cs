@@ -611,6 +611,11 @@ namespace AxObneTro
                 base.CreateHandle();
         }
 
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            return Stubs.ActiveX.ComControlStandIn.ProcessMnemonic() ?? base.ProcessMnemonic(charCode);
+        }
+
         protected override void SetVisibleCore(bool value)
         {
             if (!Stubs.ActiveX.ComControlStandIn.SetVisibleCore(this, value))

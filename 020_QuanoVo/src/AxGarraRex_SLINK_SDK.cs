@@ -74,6 +74,11 @@ namespace AxQuanoVo
                 base.CreateHandle();
         }
 
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            return Stubs.ActiveX.ComControlStandIn.ProcessMnemonic() ?? base.ProcessMnemonic(charCode);
+        }
+
         protected override void SetVisibleCore(bool value)
         {
             if (!Stubs.ActiveX.ComControlStandIn.SetVisibleCore(this, value))

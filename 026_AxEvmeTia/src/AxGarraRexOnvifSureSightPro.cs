@@ -281,6 +281,11 @@ namespace AxEvmeTia
                 base.CreateHandle();
         }
 
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            return Stubs.ActiveX.ComControlStandIn.ProcessMnemonic() ?? base.ProcessMnemonic(charCode);
+        }
+
 
         internal void RaiseOnTOonRequestReceived(object sender, _DGarraRexOnvifSureSightProEvents_TOonRequestReceivedEvent e)
         {

@@ -510,6 +510,11 @@ namespace AxTordaRex
                 base.CreateHandle();
         }
 
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            return Stubs.ActiveX.ComControlStandIn.ProcessMnemonic() ?? base.ProcessMnemonic(charCode);
+        }
+
         /// <summary>
         /// Each Raise* method is called from the event multicaster. It forwards the sender and
         /// arguments unchanged to the attached handler, and does nothing when no handler is

@@ -1689,6 +1689,11 @@ namespace AxMeldeLin
                 base.CreateHandle();
         }
 
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            return Stubs.ActiveX.ComControlStandIn.ProcessMnemonic() ?? base.ProcessMnemonic(charCode);
+        }
+
         protected override void SetVisibleCore(bool value)
         {
             if (!Stubs.ActiveX.ComControlStandIn.SetVisibleCore(this, value))

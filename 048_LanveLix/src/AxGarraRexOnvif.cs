@@ -93,6 +93,11 @@ namespace AxLanveLix
             if (!Stubs.ActiveX.ComControlStandIn.CreateHandle(this))
                 base.CreateHandle();
         }
+
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            return Stubs.ActiveX.ComControlStandIn.ProcessMnemonic() ?? base.ProcessMnemonic(charCode);
+        }
         #endregion
 
         #region Events
