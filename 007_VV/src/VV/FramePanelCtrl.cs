@@ -1051,8 +1051,8 @@ namespace VV
 
         /// <summary>
         /// Wires the container's mouse, drag and fisheye events to this tile. Handlers are added on
-        /// every call. Only a Tvt container is hosted as a child control filling the panel; other
-        /// types keep their own handle.
+        /// every call. A recorder control's container (live and event tiles) is hosted as a child
+        /// control filling the panel, so the tile shows the control and its window's input.
         /// </summary>
         public void PutSDKToFramePanel(SDKContainer sdkContainer)
         {
@@ -1073,7 +1073,7 @@ namespace VV
 
             m_sdkContainer.OnAssociatedFishEyeEvent += m_sdkContainer_OnAssociatedFishEyeEvent;
 
-            if (sdkContainer.SDKType == SDKContainer.Type.TvtSdk)
+            if (sdkContainer.SDKType == SDKContainer.Type.GarraRexVMS)
             {
                 ((AxGarraRex_VMS)sdkContainer.Handle).Dock = DockStyle.Fill;
                 m_sdkPanel.Controls.Add((AxGarraRex_VMS)sdkContainer.Handle);

@@ -37,7 +37,6 @@ namespace VV
             // liveVideoDisplayPanel
             // 
             this.liveVideoDisplayPanel.BackColor = System.Drawing.Color.Black;
-            this.liveVideoDisplayPanel.ContextMenuStrip = this.liveVideoPanelContextMenuStrip;
             this.liveVideoDisplayPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.liveVideoDisplayPanel.Location = new System.Drawing.Point(0, 0);
             this.liveVideoDisplayPanel.Margin = new System.Windows.Forms.Padding(0);
@@ -76,7 +75,6 @@ namespace VV
             // eventVideoDisplayPanel
             // 
             this.eventVideoDisplayPanel.BackColor = System.Drawing.Color.Black;
-            this.eventVideoDisplayPanel.ContextMenuStrip = this.eventVideoViewPanelContextMenuStrip;
             this.eventVideoDisplayPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.eventVideoDisplayPanel.Location = new System.Drawing.Point(0, 0);
             this.eventVideoDisplayPanel.Margin = new System.Windows.Forms.Padding(0);
