@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using IC;
 using Microsoft.Win32;
 using MelveTix;
+using VV;
 
 namespace SS
         {
