@@ -25,7 +25,6 @@ namespace JavaRemoteSettingUtil
         private AsyncLogWriter m_logWriter;
 
         // what the last request asked of the Site Settings window
-        private string m_browserTitle = "";
         private string m_address;
         private bool m_requireReload;
         private Point m_parentCenter;
@@ -101,7 +100,6 @@ namespace JavaRemoteSettingUtil
         {
             if (method_name == "OpenJavaRemoteSetting" && args.Length >= 17)
             {
-                m_browserTitle = args[0];
                 m_parentCenter = new Point(Convert.ToInt32(args[13]), Convert.ToInt32(args[14]));
                 // VV does not say how the site is reached, so the connection counts as LAN.
                 m_loader.SetSiteInfo(args[9], args[4], args[5], args[6], args[7], Convert.ToInt32(args[8]),
@@ -148,7 +146,7 @@ namespace JavaRemoteSettingUtil
         private void m_browseTimer_Tick(object sender, EventArgs e)
         {
             int result = RC_request_method(JavaSettingPageLoader.REMOTE_SETTING_FORM_CAPTION, "BrowseAddress", new string[] {
-                m_browserTitle, m_address, m_requireReload ? "true" : "false", m_parentCenter.X.ToString(), m_parentCenter.Y.ToString() });
+                JavaSettingPageLoader.REMOTE_SETTING_FORM_CAPTION, m_address, m_requireReload ? "true" : "false", m_parentCenter.X.ToString(), m_parentCenter.Y.ToString() });
             if (result != TAR_WIN_NOT_FOUND || --m_browseTriesLeft <= 0)
             {
                 m_browseTimer.Stop();
