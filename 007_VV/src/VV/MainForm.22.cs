@@ -541,6 +541,7 @@ namespace VV
                     m_maxNumOfCamAllowedInLiveViewBasedOnLicense = 36;
                 }
             }
+            m_isSureSightBusinessExpired = false;
             m_maxNumOfCamAllowedInLiveViewBasedOnLicense = 36;
 
             LoadOnvifLicenseSettings();
@@ -781,8 +782,10 @@ namespace VV
                             m_maxNumOfCamAllowedInLiveViewBasedOnLicense = 36;
                         }
                     }
+                    m_isSureSightBusinessExpired = false;
                     m_maxNumOfCamAllowedInLiveViewBasedOnLicense = 36;
                 }
+                m_isSureSightBusinessExpired = false;
                 m_maxNumOfCamAllowedInLiveViewBasedOnLicense = 36;
 
                 // The ONVIF limit is only reloaded when the caller asks for it. The analytic

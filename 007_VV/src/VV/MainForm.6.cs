@@ -799,13 +799,6 @@ namespace VV
         {
             ((System.Timers.Timer)sender).Stop();
             CheckLicenseExpiry(true);
-
-            // A Business licence that ran out while the program runs is reported on the GUI
-            // thread, as at login (see ChangeGUIToLogined).
-            if (Global.SoftwareModel == Global.SOFTWARE_MODEL.Business && m_isSureSightBusinessExpired && m_isUserLogined)
-            {
-                BeginInvoke(new MethodInvoker(ShowExpiredSoftwareInfo));
-            }
         }
 
         private void tip_OnCreateSiteMapEvent(object sender)
