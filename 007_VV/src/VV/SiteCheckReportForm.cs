@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using GarraRex.Objects;
+using Report = SiteCheckReportCtrl.SiteCheckReportCtrl;
 
 namespace VV
 {
@@ -37,7 +38,8 @@ namespace VV
             m_doSiteCheckButton.Text = LangTranslationLib.LangTranslator.Translate("Do siteCHECK now");
             m_doSiteCheckButton.AutoSize = true;
             m_doSiteCheckButton.Enabled = false;
-            m_doSiteCheckButton.Click += delegate { m_ic.DoSiteCheckManually(); };
+            // As the menu item of the same name: the main window's siteCHECK manager runs the check.
+            m_doSiteCheckButton.Click += delegate { ((MainForm)Owner).DoSiteCheckManually(); };
             m_clearAlertButton.Text = LangTranslationLib.LangTranslator.Translate("Clear alert");
             m_clearAlertButton.AutoSize = true;
             m_clearAlertButton.Click += delegate
@@ -101,7 +103,43 @@ namespace VV
                 : siteCheckObj.dialResult == 1 ? SiteCheckReportCtrl.SiteCheckReportCtrl.Result.Failed : SiteCheckReportCtrl.SiteCheckReportCtrl.Result.Warning;
             m_reportCtrl.AddARow(Convert.ToInt32(siteCheckObj.siteID), result, siteCheckObj.centerDateTime.ToString("yyyy/MM/dd HH:mm:ss"),
                 m_siteTreeViewManager.GetSiteName(siteCheckObj.siteID), siteCheckObj.modelNum, siteCheckObj.firmwareVersion,
-                siteCheckObj.dialTimes.ToString(), SiteCheckReportCtrl.SiteCheckReportCtrl.RecordingStatus.NotSupported, SiteCheckReportCtrl.SiteCheckReportCtrl.ArmDisarmStatus.NotSupported);
+                siteCheckObj.dialTimes.ToString(), GetRecordingStatus(siteCheckObj.dialResult), GetArmDisarmStatus(siteCheckObj.dialResult));
+        }
+
+        /// <summary>
+        /// The recording column from the check's warning code: not supported unless the recorder
+        /// reported its recording, disabled when neither manual nor scheduled recording is on,
+        /// else the selected type (schedule or manual) and whether a camera records now.
+        /// </summary>
+        private static Report.RecordingStatus GetRecordingStatus(int warningCode)
+        {
+            if ((warningCode & (int)SiteCheckResult.SupportRecording) == 0)
+                return Report.RecordingStatus.NotSupported;
+            if ((warningCode & (int)SiteCheckResult.WarningDueToRecordingNotEnabled) != 0)
+                return Report.RecordingStatus.Disabled;
+            bool isRecording = (warningCode & (int)SiteCheckResult.StatusRecordingEnabled) != 0;
+            if ((warningCode & (int)SiteCheckResult.StatusSelectedRecordingType) != 0)
+                return isRecording ? Report.RecordingStatus.ScheduleRecordingStarted : Report.RecordingStatus.ScheduleRecordingStopped;
+            return isRecording ? Report.RecordingStatus.ManualRecordingStarted : Report.RecordingStatus.ManualRecordingStopped;
+        }
+
+        /// <summary>
+        /// The arm/disarm column from the check's warning code: not supported unless the recorder
+        /// has the arm/disarm input, disabled when arm/disarm is off, else by hardware (armed or
+        /// disarmed) or by schedule (stopped, armed or disarmed).
+        /// </summary>
+        private static Report.ArmDisarmStatus GetArmDisarmStatus(int warningCode)
+        {
+            if ((warningCode & (int)SiteCheckResult.SupportArmDisarm) == 0)
+                return Report.ArmDisarmStatus.NotSupported;
+            if ((warningCode & (int)SiteCheckResult.StatusArmDisarmEnabled) == 0)
+                return Report.ArmDisarmStatus.Disabled;
+            bool isArmed = (warningCode & (int)SiteCheckResult.StatusArmed) != 0;
+            if ((warningCode & (int)SiteCheckResult.StatusSelectedArmDisarmType) == 0)
+                return isArmed ? Report.ArmDisarmStatus.HardwareArmDisarmArmed : Report.ArmDisarmStatus.HardwareArmDisarmDisarmed;
+            if ((warningCode & (int)SiteCheckResult.StatusScheduleArmDisarmStarted) == 0)
+                return Report.ArmDisarmStatus.ScheduleArmDisarmStopped;
+            return isArmed ? Report.ArmDisarmStatus.ScheduleArmDisarmArmed : Report.ArmDisarmStatus.ScheduleArmDisarmDisarmed;
         }
 
         protected override void Dispose(bool disposing)
