@@ -241,7 +241,9 @@ namespace LangTranslationLib
             if (m_currentLangeInformation.languageCodePage==DEFAULT_CODEPAGE) {
                 return text;
             }
-            if (m_translationTable.Count==0 || text=="") {
+            // No text is returned as it is: under Mono an item made with none, such as the main
+            // tool strip's logo label, has null, which the table's lookup refuses.
+            if (m_translationTable.Count==0 || string.IsNullOrEmpty(text)) {
                 return text;
             }
 
