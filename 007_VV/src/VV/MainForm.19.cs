@@ -134,7 +134,7 @@ namespace VV
                             // For any other software model documentPath stays empty. The local
                             // folders below then start with the separator character, so they
                             // resolve against the root of the current drive.
-                            if (Global.SoftwareModel == Global.SOFTWARE_MODEL.Professional || Global.SoftwareModel == Global.SOFTWARE_MODEL.Business)
+                            if (Global.SoftwareModel == Global.SOFTWARE_MODEL.Lite || Global.SoftwareModel == Global.SOFTWARE_MODEL.Business)
                             {
                                 documentPath = m_commonDocumentsPath + Path.DirectorySeparatorChar + "sureSIGHTVV";
                             }
