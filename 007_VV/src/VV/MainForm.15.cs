@@ -35,40 +35,40 @@ namespace VV
                 // minimized position. Size is always saved.
                 if (this.WindowState != FormWindowState.Minimized)
                 {
-                    mainFormConfigRegKey.SetValue("Xcoordinate", this.Location.X, RegistryValueKind.String);
-                    mainFormConfigRegKey.SetValue("Ycoordinate", this.Location.Y, RegistryValueKind.String);
-                    mainFormConfigRegKey.SetValue("WindowState", this.WindowState, RegistryValueKind.String);
+                    mainFormConfigRegKey.SetValue("Xcoordinate", this.Location.X.ToString(), RegistryValueKind.String);
+                    mainFormConfigRegKey.SetValue("Ycoordinate", this.Location.Y.ToString(), RegistryValueKind.String);
+                    mainFormConfigRegKey.SetValue("WindowState", this.WindowState.ToString(), RegistryValueKind.String);
                 }
-                mainFormConfigRegKey.SetValue("Width", this.Width, RegistryValueKind.String);
-                mainFormConfigRegKey.SetValue("Height", this.Height, RegistryValueKind.String);                
+                mainFormConfigRegKey.SetValue("Width", this.Width.ToString(), RegistryValueKind.String);
+                mainFormConfigRegKey.SetValue("Height", this.Height.ToString(), RegistryValueKind.String);                
             }
 
             // eventserver form
             RegistryKey eventFormConfigRegKey = Registry.CurrentUser.CreateSubKey(Global.SETTINGS_REGISTRY_PATH + Path.DirectorySeparatorChar + "EventServer");
             if (eventFormConfigRegKey != null)
             {
-                eventFormConfigRegKey.SetValue("Xcoordinate", this.m_eventServerForm.Location.X, RegistryValueKind.String);
-                eventFormConfigRegKey.SetValue("Ycoordinate", this.m_eventServerForm.Location.Y, RegistryValueKind.String);
-                eventFormConfigRegKey.SetValue("Height", this.m_eventServerForm.Height, RegistryValueKind.String);
-                eventFormConfigRegKey.SetValue("Width", this.m_eventServerForm.Width, RegistryValueKind.String);
+                eventFormConfigRegKey.SetValue("Xcoordinate", this.m_eventServerForm.Location.X.ToString(), RegistryValueKind.String);
+                eventFormConfigRegKey.SetValue("Ycoordinate", this.m_eventServerForm.Location.Y.ToString(), RegistryValueKind.String);
+                eventFormConfigRegKey.SetValue("Height", this.m_eventServerForm.Height.ToString(), RegistryValueKind.String);
+                eventFormConfigRegKey.SetValue("Width", this.m_eventServerForm.Width.ToString(), RegistryValueKind.String);
                 // A hidden event server form is recorded as Minimized whatever its actual state.
                 if (this.m_eventServerForm.Visible)
                 {
-                    eventFormConfigRegKey.SetValue("WindowState", this.m_eventServerForm.WindowState, RegistryValueKind.String); 
+                    eventFormConfigRegKey.SetValue("WindowState", this.m_eventServerForm.WindowState.ToString(), RegistryValueKind.String); 
                 }
                 else
                 {
-                    eventFormConfigRegKey.SetValue("WindowState", FormWindowState.Minimized, RegistryValueKind.String); 
+                    eventFormConfigRegKey.SetValue("WindowState", FormWindowState.Minimized.ToString(), RegistryValueKind.String); 
                 }
             }
 
             RegistryKey configRegKey = Registry.CurrentUser.CreateSubKey(Global.SETTINGS_REGISTRY_PATH + Path.DirectorySeparatorChar + "LiveViewGroup");
             if (configRegKey != null)
             {
-                configRegKey.SetValue("Xcoordinate", this.m_liveVideoViewManager.GetPopUpLocation().X, RegistryValueKind.String);
-                configRegKey.SetValue("Ycoordinate", this.m_liveVideoViewManager.GetPopUpLocation().Y, RegistryValueKind.String);
-                configRegKey.SetValue("Height", this.m_liveVideoViewManager.GetPopUpSize().Height, RegistryValueKind.String);
-                configRegKey.SetValue("Width", this.m_liveVideoViewManager.GetPopUpSize().Width, RegistryValueKind.String);
+                configRegKey.SetValue("Xcoordinate", this.m_liveVideoViewManager.GetPopUpLocation().X.ToString(), RegistryValueKind.String);
+                configRegKey.SetValue("Ycoordinate", this.m_liveVideoViewManager.GetPopUpLocation().Y.ToString(), RegistryValueKind.String);
+                configRegKey.SetValue("Height", this.m_liveVideoViewManager.GetPopUpSize().Height.ToString(), RegistryValueKind.String);
+                configRegKey.SetValue("Width", this.m_liveVideoViewManager.GetPopUpSize().Width.ToString(), RegistryValueKind.String);
                 configRegKey.SetValue("WindowState", this.m_liveVideoViewManager.GetDisplayStatus());
             }
         }

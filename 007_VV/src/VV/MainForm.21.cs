@@ -210,13 +210,13 @@ namespace VV
                         {
                             // Numbers are stored as strings. A reader has to convert them back, as
                             // LoadVideoViewSetting does with Convert.ToInt32.
-                            registryKey.SetValue("Xcoordinate", m_siteMapViewerForm.Location.X, RegistryValueKind.String);
-                            registryKey.SetValue("Ycoordinate", m_siteMapViewerForm.Location.Y, RegistryValueKind.String);
-                            registryKey.SetValue("Width", m_siteMapViewerForm.Width, RegistryValueKind.String);
-                            registryKey.SetValue("Height", m_siteMapViewerForm.Height, RegistryValueKind.String);
+                            registryKey.SetValue("Xcoordinate", m_siteMapViewerForm.Location.X.ToString(), RegistryValueKind.String);
+                            registryKey.SetValue("Ycoordinate", m_siteMapViewerForm.Location.Y.ToString(), RegistryValueKind.String);
+                            registryKey.SetValue("Width", m_siteMapViewerForm.Width.ToString(), RegistryValueKind.String);
+                            registryKey.SetValue("Height", m_siteMapViewerForm.Height.ToString(), RegistryValueKind.String);
                             // With RegistryValueKind.String, the FormWindowState value is stored
                             // by name, such as "Normal" or "Maximized".
-                            registryKey.SetValue("WindowState", m_siteMapViewerForm.WindowState, RegistryValueKind.String);
+                            registryKey.SetValue("WindowState", m_siteMapViewerForm.WindowState.ToString(), RegistryValueKind.String);
 
                             for (int i = 0; i < screens.Length; i++)
                             {
@@ -238,17 +238,17 @@ namespace VV
                 {
                     if (registryKey != null)
                     {
-                        registryKey.SetValue("Xcoordinate", liveViewTreeExpandablePanelCtrl.GetPosition().X, RegistryValueKind.String);
-                        registryKey.SetValue("Ycoordinate", liveViewTreeExpandablePanelCtrl.GetPosition().Y, RegistryValueKind.String);
-                        registryKey.SetValue("Width", liveViewTreeExpandablePanelCtrl.GetSize().Width, RegistryValueKind.String);
-                        registryKey.SetValue("Height", liveViewTreeExpandablePanelCtrl.GetSize().Height, RegistryValueKind.String);
+                        registryKey.SetValue("Xcoordinate", liveViewTreeExpandablePanelCtrl.GetPosition().X.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Ycoordinate", liveViewTreeExpandablePanelCtrl.GetPosition().Y.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Width", liveViewTreeExpandablePanelCtrl.GetSize().Width.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Height", liveViewTreeExpandablePanelCtrl.GetSize().Height.ToString(), RegistryValueKind.String);
                         // Flags are saved as the lowercase text "true" or "false". Any code that
                         // reads them must compare against these exact strings.
                         registryKey.SetValue("IsPopUp", (liveViewTreeExpandablePanelCtrl.IsPoppedUp ? "true" : "false"));
                         registryKey.SetValue("IsExpand", (liveViewTreeExpandablePanelCtrl.Expanded ? "true" : "false"));
                         // The panel's own window state is stored as a string value. Its format is
                         // whatever GetWindowState returns.
-                        registryKey.SetValue("WindowState", liveViewTreeExpandablePanelCtrl.GetWindowState(), RegistryValueKind.String);
+                        registryKey.SetValue("WindowState", liveViewTreeExpandablePanelCtrl.GetWindowState().ToString(), RegistryValueKind.String);
                         registryKey.SetValue("AlwayOnTop", (liveViewTreeExpandablePanelCtrl.GetAlwayOnTop() ? "true" : "false"));
 
                         // If the panel's pop-up screen is not among the listed screens,
@@ -272,13 +272,13 @@ namespace VV
                     {
                         // Same set of values as the live view panel, written under the SiteStatus
                         // key.
-                        registryKey.SetValue("Xcoordinate", siteStatusExpandablePanelCtrl.GetPosition().X, RegistryValueKind.String);
-                        registryKey.SetValue("Ycoordinate", siteStatusExpandablePanelCtrl.GetPosition().Y, RegistryValueKind.String);
-                        registryKey.SetValue("Width", siteStatusExpandablePanelCtrl.GetSize().Width, RegistryValueKind.String);
-                        registryKey.SetValue("Height", siteStatusExpandablePanelCtrl.GetSize().Height, RegistryValueKind.String);
+                        registryKey.SetValue("Xcoordinate", siteStatusExpandablePanelCtrl.GetPosition().X.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Ycoordinate", siteStatusExpandablePanelCtrl.GetPosition().Y.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Width", siteStatusExpandablePanelCtrl.GetSize().Width.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Height", siteStatusExpandablePanelCtrl.GetSize().Height.ToString(), RegistryValueKind.String);
                         registryKey.SetValue("IsPopUp", (siteStatusExpandablePanelCtrl.IsPoppedUp ? "true" : "false"));
                         registryKey.SetValue("IsExpand", (siteStatusExpandablePanelCtrl.Expanded ? "true" : "false"));
-                        registryKey.SetValue("WindowState", siteStatusExpandablePanelCtrl.GetWindowState(), RegistryValueKind.String);
+                        registryKey.SetValue("WindowState", siteStatusExpandablePanelCtrl.GetWindowState().ToString(), RegistryValueKind.String);
                         registryKey.SetValue("AlwayOnTop", (siteStatusExpandablePanelCtrl.GetAlwayOnTop() ? "true" : "false"));
 
                         for (int i = 0; i < screens.Length; i++)
@@ -299,13 +299,13 @@ namespace VV
                     {
                         // Same set of values as the live view panel, written under the GlobalEvent
                         // key.
-                        registryKey.SetValue("Xcoordinate", globalEventStatusExpandablePanelCtrl.GetPosition().X, RegistryValueKind.String);
-                        registryKey.SetValue("Ycoordinate", globalEventStatusExpandablePanelCtrl.GetPosition().Y, RegistryValueKind.String);
-                        registryKey.SetValue("Width", globalEventStatusExpandablePanelCtrl.GetSize().Width, RegistryValueKind.String);
-                        registryKey.SetValue("Height", globalEventStatusExpandablePanelCtrl.GetSize().Height, RegistryValueKind.String);
+                        registryKey.SetValue("Xcoordinate", globalEventStatusExpandablePanelCtrl.GetPosition().X.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Ycoordinate", globalEventStatusExpandablePanelCtrl.GetPosition().Y.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Width", globalEventStatusExpandablePanelCtrl.GetSize().Width.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Height", globalEventStatusExpandablePanelCtrl.GetSize().Height.ToString(), RegistryValueKind.String);
                         registryKey.SetValue("IsPopUp", (globalEventStatusExpandablePanelCtrl.IsPoppedUp ? "true" : "false"));
                         registryKey.SetValue("IsExpand", (globalEventStatusExpandablePanelCtrl.Expanded ? "true" : "false"));
-                        registryKey.SetValue("WindowState", globalEventStatusExpandablePanelCtrl.GetWindowState(), RegistryValueKind.String);
+                        registryKey.SetValue("WindowState", globalEventStatusExpandablePanelCtrl.GetWindowState().ToString(), RegistryValueKind.String);
                         registryKey.SetValue("AlwayOnTop", (globalEventStatusExpandablePanelCtrl.GetAlwayOnTop() ? "true" : "false"));
 
                         for (int i = 0; i < screens.Length; i++)
@@ -327,13 +327,13 @@ namespace VV
                     {
                         // Same set of values as the other panels. Only the order of the Height and
                         // Width writes differs, and that does not change what is stored.
-                        registryKey.SetValue("Xcoordinate", liveAudioExpandablePanelCtrl.GetPosition().X, RegistryValueKind.String);
-                        registryKey.SetValue("Ycoordinate", liveAudioExpandablePanelCtrl.GetPosition().Y, RegistryValueKind.String);
-                        registryKey.SetValue("Height", liveAudioExpandablePanelCtrl.GetSize().Height, RegistryValueKind.String);
-                        registryKey.SetValue("Width", liveAudioExpandablePanelCtrl.GetSize().Width, RegistryValueKind.String);
+                        registryKey.SetValue("Xcoordinate", liveAudioExpandablePanelCtrl.GetPosition().X.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Ycoordinate", liveAudioExpandablePanelCtrl.GetPosition().Y.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Height", liveAudioExpandablePanelCtrl.GetSize().Height.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Width", liveAudioExpandablePanelCtrl.GetSize().Width.ToString(), RegistryValueKind.String);
                         registryKey.SetValue("IsPopUp", (liveAudioExpandablePanelCtrl.IsPoppedUp ? "true" : "false"));
                         registryKey.SetValue("IsExpand", (liveAudioExpandablePanelCtrl.Expanded ? "true" : "false"));
-                        registryKey.SetValue("WindowState", liveAudioExpandablePanelCtrl.GetWindowState(), RegistryValueKind.String);
+                        registryKey.SetValue("WindowState", liveAudioExpandablePanelCtrl.GetWindowState().ToString(), RegistryValueKind.String);
                         registryKey.SetValue("AlwayOnTop", (liveAudioExpandablePanelCtrl.GetAlwayOnTop() ? "true" : "false"));
 
                         for (int i = 0; i < screens.Length; i++)
@@ -354,13 +354,13 @@ namespace VV
                     {
                         // Same set of values as the LiveAudio panel, written under the LiveSwitch
                         // key.
-                        registryKey.SetValue("Xcoordinate", liveSwitchExpandablePanelCtrl.GetPosition().X, RegistryValueKind.String);
-                        registryKey.SetValue("Ycoordinate", liveSwitchExpandablePanelCtrl.GetPosition().Y, RegistryValueKind.String);
-                        registryKey.SetValue("Height", liveSwitchExpandablePanelCtrl.GetSize().Height, RegistryValueKind.String);
-                        registryKey.SetValue("Width", liveSwitchExpandablePanelCtrl.GetSize().Width, RegistryValueKind.String);
+                        registryKey.SetValue("Xcoordinate", liveSwitchExpandablePanelCtrl.GetPosition().X.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Ycoordinate", liveSwitchExpandablePanelCtrl.GetPosition().Y.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Height", liveSwitchExpandablePanelCtrl.GetSize().Height.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Width", liveSwitchExpandablePanelCtrl.GetSize().Width.ToString(), RegistryValueKind.String);
                         registryKey.SetValue("IsPopUp", (liveSwitchExpandablePanelCtrl.IsPoppedUp ? "true" : "false"));
                         registryKey.SetValue("IsExpand", (liveSwitchExpandablePanelCtrl.Expanded ? "true" : "false"));
-                        registryKey.SetValue("WindowState", liveSwitchExpandablePanelCtrl.GetWindowState(), RegistryValueKind.String);
+                        registryKey.SetValue("WindowState", liveSwitchExpandablePanelCtrl.GetWindowState().ToString(), RegistryValueKind.String);
                         registryKey.SetValue("AlwayOnTop", (liveSwitchExpandablePanelCtrl.GetAlwayOnTop() ? "true" : "false"));
 
                         for (int i = 0; i < screens.Length; i++)
@@ -382,13 +382,13 @@ namespace VV
                         // This is the playback tree panel's pop-up state, stored under PopUp. It
                         // is separate from the PlayBackView key that LoadVideoViewSetting reads
                         // for the video view.
-                        registryKey.SetValue("Xcoordinate", playbackTreeViewExpandablePanelCtrl.GetPosition().X, RegistryValueKind.String);
-                        registryKey.SetValue("Ycoordinate", playbackTreeViewExpandablePanelCtrl.GetPosition().Y, RegistryValueKind.String);
-                        registryKey.SetValue("Width", playbackTreeViewExpandablePanelCtrl.GetSize().Width, RegistryValueKind.String);
-                        registryKey.SetValue("Height", playbackTreeViewExpandablePanelCtrl.GetSize().Height, RegistryValueKind.String);
+                        registryKey.SetValue("Xcoordinate", playbackTreeViewExpandablePanelCtrl.GetPosition().X.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Ycoordinate", playbackTreeViewExpandablePanelCtrl.GetPosition().Y.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Width", playbackTreeViewExpandablePanelCtrl.GetSize().Width.ToString(), RegistryValueKind.String);
+                        registryKey.SetValue("Height", playbackTreeViewExpandablePanelCtrl.GetSize().Height.ToString(), RegistryValueKind.String);
                         registryKey.SetValue("IsPopUp", (playbackTreeViewExpandablePanelCtrl.IsPoppedUp ? "true" : "false"));
                         registryKey.SetValue("IsExpand", (playbackTreeViewExpandablePanelCtrl.Expanded ? "true" : "false"));
-                        registryKey.SetValue("WindowState", playbackTreeViewExpandablePanelCtrl.GetWindowState(), RegistryValueKind.String);
+                        registryKey.SetValue("WindowState", playbackTreeViewExpandablePanelCtrl.GetWindowState().ToString(), RegistryValueKind.String);
                         registryKey.SetValue("AlwayOnTop", (playbackTreeViewExpandablePanelCtrl.GetAlwayOnTop() ? "true" : "false"));
 
                         for (int i = 0; i < screens.Length; i++)
