@@ -598,9 +598,14 @@ namespace VV
                             form.ShowDialog(this);
                             // The next index and the display date are saved after the dialog
                             // closes, whatever button closed it. The "yyy" format gives at least a
-                            // 3-digit year, which in practice is the full 4-digit year.
-                            localKey.SetValue("NextSurveyDateTimeIndex", form.GetNextDayIndex().ToString());
-                            localKey.SetValue("lastSurveyDisplayDate", DateTime.Now.ToString("yyy-MM-dd"));
+                            // 3-digit year, which in practice is the full 4-digit year. They go
+                            // through a key opened now: Mono's registry drops localKey once
+                            // another key on its path was opened and closed during the dialog.
+                            using (Microsoft.Win32.RegistryKey savedKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(Global.SETTINGS_REGISTRY_PATH))
+                            {
+                                savedKey.SetValue("NextSurveyDateTimeIndex", form.GetNextDayIndex().ToString());
+                                savedKey.SetValue("lastSurveyDisplayDate", DateTime.Now.ToString("yyy-MM-dd"));
+                            }
                         }
                         
                         // If anything above throws after top-most was disabled, this line is
