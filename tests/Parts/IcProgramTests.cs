@@ -116,6 +116,26 @@ namespace Tests.Parts
     }
 
     /// <summary>
+    /// A test class whose tests each run on a copy of the database that IC's start made, with the
+    /// common documents of this process pointed at a folder of the test's own.
+    /// </summary>
+    public abstract class OwnDocuments : IDisposable, IClassFixture<IcStart>
+    {
+        protected readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
+        private readonly object m_previousDocuments;
+
+        protected OwnDocuments(IcStart start)
+        {
+            m_previousDocuments = start.UseDocuments(m_documents);
+        }
+
+        public void Dispose()
+        {
+            IcStart.RestoreDocuments(m_previousDocuments, m_documents);
+        }
+    }
+
+    /// <summary>
     /// IC's start, then its client on a copy of the database that the start made, with the common
     /// documents of this process pointed at a folder of each test's own.
     /// </summary>

@@ -1,0 +1,296 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarraRex.Objects;
+using Microsoft.Win32;
+using VV;
+using Xunit;
+using Report = SiteCheckReportCtrl.SiteCheckReportCtrl;
+
+namespace Tests.Parts
+{
+    /// <summary>
+    /// VV's siteCHECK report, language, full database import, full screen and questionnaire
+    /// (issue 22, items 6 to 9), run from the logged-in main window on a copy of the database that
+    /// IC's start made, in common documents of each test's own.
+    /// </summary>
+    [Collection("Forms")]
+    public class Issue22SystemTests : OwnDocuments
+    {
+        public Issue22SystemTests(IcStart start) : base(start)
+        {
+        }
+
+        /// <summary>
+        /// Behind the licence check, with the siteCHECK schedule on, the report's "Do siteCHECK
+        /// now" starts the main window's siteCHECK manager, as the menu item of that name does.
+        /// </summary>
+        [Fact]
+        public void SiteCheckReportButtonStartsTheMainWindowsCheck()
+        {
+            DateTime clicked = DateTime.MinValue, started = DateTime.MinValue;
+            RunLoggedIn(main =>
+            {
+                var ic = Shown.Field<IC.VVInfoClient>(main, "m_ic");
+                var manager = Shown.Field<SS.SiteCheckManager>(main, "m_siteCheckManager");
+                ic.UpdateSystemSettings(Global.CCC_SITE_CHECK, Global.CCC_SITE_CHECK_ENABLED, "1");
+                ic.GetSystemSettings();
+                Shown.WaitFor(() => Shown.Field<SS.SiteCheckManager.ScheuledSiteCheckSettings>(manager, "m_scheduledSiteCheckSettings").enabled);
+                typeof(MainForm).GetField("m_isSiteCheckLicenseEnabled", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                manager.SetSiteCheckLicense(true);
+
+                Shown.Field<ToolStripMenuItem>(main, "siteCheckToolStripMenuItem").PerformClick();
+                Form report = Application.OpenForms.OfType<SiteCheckReportForm>().Single();
+                clicked = DateTime.Now;
+                Assert.Empty(Shown.Answering(() => Shown.Field<Button>(report, "m_doSiteCheckButton").PerformClick()));
+                started = Shown.Field<DateTime>(manager, "m_scheduleDateTimeToDoSiteCheck");
+            });
+
+            Assert.InRange(started, clicked, DateTime.Now);
+        }
+
+        /// <summary>
+        /// A check result that IC broadcasts becomes a report row whose recording and arm/disarm
+        /// columns follow the check's warning code: a recorder recording by schedule and armed by
+        /// schedule, one with manual recording stopped and armed by hardware, one that reported
+        /// neither.
+        /// </summary>
+        [Fact]
+        public void SiteCheckReportRowsShowTheWarningCodesStatuses()
+        {
+            new MelveTix.AsyncLogWriter();
+            var ic = new IC.VVInfoClient("sureSIGHTVV", 0);
+            string groupID = IcStart.LogIn(ic, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
+            string siteID = null;
+            ic.OnSiteInsertedEvent += (sender, id) => siteID = id;
+            ic.AddSite(new SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
+            Shown.WaitFor(() => siteID != null);
+            int recording = (int)(SiteCheckResult.SupportRecording | SiteCheckResult.StatusRecordingEnabled);
+            int armed = (int)(SiteCheckResult.SupportArmDisarm | SiteCheckResult.StatusArmDisarmEnabled | SiteCheckResult.StatusArmed);
+            // the site tree that names the rows' sites, loaded as the main window loads it
+            var tree = new CommonClass.SiteTreeViewManager(ic);
+            tree.SetGroupID(groupID);
+            bool loaded = false;
+            tree.OnGetFullLiveTreeViewReceivedEvent += () => loaded = true;
+            tree.GetFullLiveTreeView();
+            Shown.WaitFor(() => loaded);
+            using (var form = new SiteCheckReportForm(ic, tree))
+            {
+                form.Show();
+                ListView rows = Shown.Descendants(form).OfType<ListView>().Single();
+                foreach (int code in new[] { recording | (int)SiteCheckResult.StatusSelectedRecordingType | armed | (int)(SiteCheckResult.StatusSelectedArmDisarmType | SiteCheckResult.StatusScheduleArmDisarmStarted),
+                    (int)SiteCheckResult.SupportRecording | armed, 0 })
+                    ic.LogSiteCheckResult(siteID, code, 1, DateTime.Now, DateTime.Now, "DVR16", "1.2");
+                Shown.WaitFor(() => rows.Items.Count == 3);
+
+                Assert.Equal(new[] { (int)Report.RecordingStatus.ScheduleRecordingStarted + "", (int)Report.ArmDisarmStatus.ScheduleArmDisarmArmed + "" },
+                    new[] { rows.Items[0].SubItems[6].Text, rows.Items[0].SubItems[7].Text });
+                Assert.Equal(new[] { (int)Report.RecordingStatus.ManualRecordingStopped + "", (int)Report.ArmDisarmStatus.HardwareArmDisarmArmed + "" },
+                    new[] { rows.Items[1].SubItems[6].Text, rows.Items[1].SubItems[7].Text });
+                Assert.Equal(new[] { "-", "-" }, new[] { rows.Items[2].SubItems[6].Text, rows.Items[2].SubItems[7].Text });
+            }
+            ic.DisconnectLocalDatabase();
+        }
+
+        /// <summary>
+        /// With a language chosen (a language file in 029's format), the main window's
+        /// translation reaches the main menu, which comes after the main tool strip and its logo
+        /// label that has no text.
+        /// </summary>
+        [Fact]
+        public void MainMenuIsTranslatedWithTheMainWindow()
+        {
+            string dir = Path.Combine(m_documents, "program");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "de.lng"), "[Info]\r\nCodePage\t20106\r\nVersion\t1\r\nSample\tDeutsch\r\n[Text]\r\n&System\t&Datei\r\n&Live monitor\t&Live-Bild\r\n", System.Text.Encoding.Unicode);
+            string menu = null, button = null;
+            RunLoggedIn(main =>
+            {
+                // as the main window's start translates its controls in the language chosen
+                LangTranslationLib.LangTranslator.SetWorkingDirectory(dir);
+                LangTranslationLib.LangTranslator.GetAllLanguageInformation();
+                LangTranslationLib.LangTranslator.SetCurrentLanguageCodePage("20106");
+                try
+                {
+                    LangTranslationLib.LangTranslator.TranslateAllControls(main.Controls);
+                }
+                finally
+                {
+                    LangTranslationLib.LangTranslator.SetCurrentLanguageCodePage(LangTranslationLib.LangTranslator.DEFAULT_CODEPAGE);
+                }
+                menu = Shown.Field<ToolStripMenuItem>(main, "systemToolStripMenuItem").Text;
+                button = Shown.Field<ToolStripButton>(main, "liveViewToolStripButton").Text;
+            });
+
+            Assert.Equal(new[] { "&Datei", "&Live-Bild" }, new[] { menu, button });
+        }
+
+        /// <summary>
+        /// A full database export, then System > System backup > Full database import of it:
+        /// the backup's connection profiles (GroupVideoView) come back under
+        /// the common documents' sureSIGHTVV folder, where the Lite edition keeps them.
+        /// </summary>
+        [Fact]
+        public void DatabaseImportPutsGroupVideoViewBackUnderTheDocuments()
+        {
+            string backups = Path.Combine(m_documents, "backups"), views = Path.Combine(m_documents, "sureSIGHTVV", "GroupVideoView");
+            string[] saved = null;
+            RunLoggedIn(main =>
+            {
+                Directory.CreateDirectory(Path.Combine(views, "view4x4"));
+                File.WriteAllText(Path.Combine(views, "view4x4", "00000001"), "profile");
+                saved = Directory.GetFiles(views, "*", SearchOption.AllDirectories).Select(f => f.Substring(views.Length)).ToArray();
+                Directory.CreateDirectory(backups);
+                Shown.Answering(() =>
+                {
+                    using (var export = new DatabaseExportForm(Shown.Field<IC.VVInfoClient>(main, "m_ic")))
+                    {
+                        export.SetDefaultPath(backups);
+                        export.Show();
+                        Shown.Pump(300);
+                        Shown.Field<Button>(export, "exportBTN").PerformClick();
+                        Shown.WaitFor(() => export.DialogResult == DialogResult.OK);
+                    }
+                });
+                string backup = Directory.GetDirectories(backups).Single();
+                Directory.Delete(views, true);
+                // (nothing but the profiles to restore)
+                foreach (string other in Directory.GetDirectories(backup).Where(d => Path.GetFileName(d) != "GroupVideoView"))
+                    Directory.Delete(other, true);
+
+                using (VVStartTests.Answer(() => Application.OpenForms.OfType<DatabaseImportForm>().FirstOrDefault(), form =>
+                {
+                    Shown.Field<TextBox>(form, "folderNametextBox").Text = backup;
+                    Shown.Field<Button>(form, "okBTN").PerformClick();
+                }))
+                using (VVStartTests.Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Controls.OfType<Button>().All(b => b.Text != "Yes")), box =>
+                {
+                    // the import's end restarts VV; the test's own timer takes that logout to
+                    // the program's close instead
+                    if (Shown.Field<string>(box, "msgbox_text").StartsWith("Database has been imported"))
+                        ClosingInsteadOfRestart(main);
+                    box.Close();
+                }, true))
+                    Shown.Field<ToolStripMenuItem>(main, "databaseImportToolStripMenuItem").PerformClick();
+            });
+
+            Assert.Equal(saved, Directory.GetFiles(views, "*", SearchOption.AllDirectories).Select(f => f.Substring(views.Length)).ToArray());
+        }
+
+        /// <summary>
+        /// F10 (the shortcut's full screen in the current view) takes the live view full screen
+        /// and Esc's main screen brings it back, with the main window's position kept in the
+        /// registry.
+        /// </summary>
+        [Fact]
+        public void FullScreenIsEnteredAndLeftWithTheWindowPositionKept()
+        {
+            var statuses = new System.Collections.Generic.List<PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus>();
+            string kept = null, location = null;
+            RunLoggedIn(main =>
+            {
+                var live = Shown.Field<VideoViewManager>(main, "m_liveVideoViewManager");
+                typeof(MainForm).GetMethod("ShowFullScreenInCurrentView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
+                statuses.Add(live.GetDisplayStatus());
+                live.ShowMainScreen();
+                statuses.Add(live.GetDisplayStatus());
+                location = main.Location.X + "," + main.Location.Y;
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Global.SETTINGS_REGISTRY_PATH + "\\MainForm"))
+                    kept = key.GetValue("Xcoordinate") + "," + key.GetValue("Ycoordinate");
+            });
+
+            Assert.Equal(new[] { PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.FullScreen, PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.MainScreen }, statuses.ToArray());
+            Assert.Equal(location, kept);
+        }
+
+        /// <summary>
+        /// The questionnaire's "show again after" choice is in the registry once the form closes,
+        /// though the main window's watchdog opened and closed its settings key meanwhile.
+        /// </summary>
+        [Fact]
+        public void QuestionnaireKeepsTheChosenDelayInTheRegistry()
+        {
+            object index = null;
+            RunLoggedIn(main =>
+            {
+                string tick = null;
+                using (VVStartTests.Answer(() => Application.OpenForms.OfType<Survey.SurveyForm>().FirstOrDefault(), survey =>
+                {
+                    // a user choosing for a while: the watchdog writes its time again meanwhile
+                    tick = tick ?? WatchdogTime();
+                    if (WatchdogTime() == tick)
+                        return;
+                    Shown.Field<ComboBox>(survey, "comboBoxDelayDisplay").SelectedIndex = 3;
+                    Shown.Field<Button>(survey, "startMonitoringBtn").PerformClick();
+                }, true))
+                    Shown.Field<ToolStripMenuItem>(main, "questionnaireToolStripMenuItem").PerformClick();
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Global.SETTINGS_REGISTRY_PATH))
+                    index = key.GetValue("NextSurveyDateTimeIndex");
+            });
+
+            Assert.Equal("3", index);
+        }
+
+        private static string WatchdogTime()
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Global.SETTINGS_REGISTRY_PATH))
+                return (string)key.GetValue(ProjectGlobal.ProjectGlobal.RUNNING_UPDATE_TIME);
+        }
+
+        /// <summary>
+        /// The main window's logout timer, which would restart the program once the import has
+        /// ended, is replaced by one that closes the import form, as the restart would, and then
+        /// takes the same tick to the closing branch.
+        /// </summary>
+        private static void ClosingInsteadOfRestart(MainForm main)
+        {
+            var closing = new Timer { Interval = 1000 };
+            closing.Tick += (sender, e) =>
+            {
+                Form import = Application.OpenForms.OfType<DatabaseImportForm>().FirstOrDefault();
+                if (import != null)
+                {
+                    import.Close();
+                    return;
+                }
+                typeof(MainForm).GetField("m_isRestartingApplication", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, false);
+                typeof(MainForm).GetMethod("disconnectAllTimer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { sender, e });
+            };
+            typeof(MainForm).GetField("disconnectAllTimer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, closing);
+        }
+
+        /// <summary>
+        /// VV's main window as Program runs it: the administrator logs in at its login form, the
+        /// job runs on the logged-in window, then System > Exit, confirmed, ends it.
+        /// </summary>
+        private static void RunLoggedIn(Action<MainForm> job)
+        {
+            var main = new MainForm();
+            Exception failure = null;
+            using (VVStartTests.Answer(VVStartTests.LoginShown, login => VVStartTests.LogIn(login, "000000")))
+            using (VVStartTests.Answer(() => Shown.Field<bool>(main, "m_isUserLogined") ? main : null, form =>
+            {
+                try { job(main); }
+                catch (Exception ex) { failure = ex; }
+                if (!Shown.Field<bool>(main, "m_isClosingApplication"))
+                    Shown.Field<ToolStripMenuItem>(main, "systemExitToolStripMenuItem").PerformClick();
+            }))
+            using (VVStartTests.Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")),
+                box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick(), true))
+            using (VVStartTests.Answer(() => main, form =>
+            {
+                failure = failure ?? new TimeoutException("the main window did not end");
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    open.Close();
+                Application.ExitThread();
+            }, false, 90000))
+            {
+                Application.Run(main);
+            }
+            if (failure != null)
+                throw new Exception("the job failed", failure);
+        }
+    }
+}
