@@ -6,8 +6,11 @@
 // and the event suspensions, which it keeps with their end times and reports when they are set
 // or asked for; its recording, which it starts and stops as told, reporting the change and,
 // when asked, its recording info, its hard disk being ready; the settings it is given read back,
-// and a snapshot is the blank frame it shows (it renders no video). What the recorder reports of
-// its own accord (an alarm input going off) comes only from a test's call to Report.
+// and a snapshot is the blank frame it shows (it renders no video). It has one audio channel, four
+// relays, which report each switching, a PTZ driver for its cameras that takes every command (it
+// moves nothing), its arming, and its cameras' brightness, contrast and saturation, which it keeps
+// as set, as it keeps the digital zoom. What the recorder reports of its own accord (an alarm input
+// going off) comes only from a test's call to Report.
 namespace Stubs.ActiveX
 {
     using System;
@@ -22,6 +25,29 @@ namespace Stubs.ActiveX
     {
         private const int KeptCalls = 500;
         private const string SdkDateTimeFormat = "dd/MM/yyyy HH:mm:ss";
+        private const string PtzProtocol = "PELCO-D";
+        private const short ArmBySoftware = 1;
+        private const short ArmBySchedule = 2;
+
+        /// <summary>
+        /// Its own settings, before any is set: one audio channel, and arming by its schedule.
+        /// </summary>
+        private static readonly Dictionary<string, object> properties = new Dictionary<string, object>
+        {
+            { "nxa_max_channel", (short)1 },
+            { "arm_mode", ArmBySchedule },
+        };
+
+        /// <summary>
+        /// The calls answered by their return value: a snapshot, the PTZ driver's support of a
+        /// command (every one), and the digital zoom last set (100 percent, none, before any).
+        /// </summary>
+        private static readonly Dictionary<string, Func<ComControlStandIn, object[], object>> results = new Dictionary<string, Func<ComControlStandIn, object[], object>>
+        {
+            { "TS_get_current_cam_image", (standIn, args) => standIn.CurrentImage(args) },
+            { "TS_get_ptz_is_support", (standIn, args) => (short)1 },
+            { "TS_get_digital_zoom", (standIn, args) => standIn.Kept("digital_zoom", (short)100) },
+        };
 
         /// <summary>
         /// The suspension times by the index the callers send (30 minutes, 1, 2, 4, 8 and 12
@@ -143,6 +169,46 @@ namespace Stubs.ActiveX
                 args[5] = DateTime.Now.ToString(SdkDateTimeFormat, CultureInfo.InvariantCulture);
                 return encoded.ToArray();
             }
+        }
+
+        /// <summary>
+        /// Its arm schedule turned on or off: it arms by its schedule while that is on, and as the
+        /// software sets it once it is off.
+        /// </summary>
+        private void SetArmSchedule(object state)
+        {
+            this.values["arm_schedule_state"] = state;
+            this.values["arm_mode"] = Convert.ToInt16(state) != 0 ? ArmBySchedule : ArmBySoftware;
+            this.ReportArming();
+        }
+
+        /// <summary>
+        /// Its armed state (is_armed, is_enabled): as the software last set it, its arm input
+        /// enabled.
+        /// </summary>
+        private void ReportArming()
+        {
+            this.Raise("TS_on_armed_state_changed", this.Kept("software_arm_state", (short)0), 1);
+        }
+
+        /// <summary>
+        /// A picture setting of a camera (cam_id, ref support, ref cur_value, ref range_max, ref
+        /// range_min, ref def_value, ref step): supported, 0 to 255 by steps of 1, 128 until set.
+        /// </summary>
+        private void ReportVideoSetting(string setting, object[] args)
+        {
+            args[1] = (ushort)1;
+            args[2] = this.Kept(setting + args[0], (ushort)128);
+            args[3] = (ushort)255;
+            args[4] = (ushort)0;
+            args[5] = (ushort)128;
+            args[6] = (ushort)1;
+        }
+
+        private object Kept(string name, object otherwise)
+        {
+            object value;
+            return this.values.TryGetValue(name, out value) ? value : otherwise;
         }
 
         private void ReportSuspensions()
