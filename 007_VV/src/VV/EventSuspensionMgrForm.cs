@@ -677,12 +677,13 @@ namespace VV
         /// <summary>
         /// A user close only hides the form, so the same instance, with its lists and settings, is
         /// reused when it is shown again. Other close reasons, such as application shutdown, go
-        /// ahead.
+        /// ahead. Shown as a dialog, its close hides it already; cancelled there, Mono keeps the
+        /// main window disabled.
         /// </summary>
         private void EventSuspensionMgrForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             DisposeEvent();
-            if (e.CloseReason == CloseReason.UserClosing)
+            if (e.CloseReason == CloseReason.UserClosing && !this.Modal)
             {
                 this.Visible = false;
                 e.Cancel = true;

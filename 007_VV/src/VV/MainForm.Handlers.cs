@@ -363,9 +363,16 @@ namespace VV
 
         #region Site tool bar
 
+        /// <summary>
+        /// The toolbar's arm button stands for the arm button, or, while the site arms by its
+        /// schedule, for the arm-schedule box (as UpdateArmDisarmStatus shows it).
+        /// </summary>
         private void toolStripButtonSiteArmDisarm_Click(object sender, EventArgs e)
         {
-            armDisarmStatusBtn_Click(sender, e);
+            if (m_globalConnectionManager.GetArmDisarmMode(m_connectionStatusManager.SelectedSiteID) == SDKContainer.ArmDisarmMode.Schedule)
+                armScheduleStatusCheckBox_Click(sender, e);
+            else
+                armDisarmStatusBtn_Click(sender, e);
         }
 
         private void toolStripButtonSiteRec_Click(object sender, EventArgs e)
