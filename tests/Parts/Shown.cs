@@ -50,6 +50,12 @@ namespace Tests.Parts
                 typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args });
         }
 
+        /// <summary>A click on the control, as its window reports one (a check box toggles).</summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
         /// <summary>Runs the action and answers each message box it shows, as a user closing it would;
         /// returns the boxes' texts in the order they came.</summary>
         public static List<string> Answering(Action action)

@@ -38,7 +38,7 @@ namespace Tests.Parts
                 Assert.Equal(5, volume.Value);
                 volume.Value = 3;
                 typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(volume, new object[] { EventArgs.Empty });
-                Click(Shown.Find<CheckBox>(audio, "checkBoxAudioMute"));
+                Shown.Click(Shown.Find<CheckBox>(audio, "checkBoxAudioMute"));
 
                 Assert.False(volume.Enabled);
             }
@@ -70,11 +70,6 @@ namespace Tests.Parts
         }
 
         /// <summary>A click on a check box, as its window reports one: it toggles the box, then tells its handlers.</summary>
-        static void Click(CheckBox checkBox)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(checkBox, new object[] { EventArgs.Empty });
-        }
-
         static string[] Texts(ListViewItem item)
         {
             return item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).ToArray();
@@ -94,7 +89,7 @@ namespace Tests.Parts
 
             using (Shown.On(switches))
             {
-                Click(Shown.Find<CheckBox>(switches, "switch2CheckBox"));
+                Shown.Click(Shown.Find<CheckBox>(switches, "switch2CheckBox"));
             }
 
             Assert.Equal(("3", 1, true), Assert.Single(clicks));

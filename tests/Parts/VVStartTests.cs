@@ -65,16 +65,38 @@ namespace Tests.Parts
         }
 
         /// <summary>
-        /// Recording enabled from the main window: a site stored and connected as the add-site
-        /// dialog's OK does, a click on its recording button asks the recorder for its disk and
-        /// recording info and opens the recording settings; once confirmed, the recorder records
-        /// the site's camera and the button's status says so.
+        /// Recording enabled from the main window: a click on the connected site's recording
+        /// button asks the recorder for its disk and recording info and opens the recording
+        /// settings; once confirmed, the recorder records the site's camera and the button's status
+        /// says so.
         /// </summary>
         [Fact]
         public void RecordingEnabledFromTheMainWindowShowsItsStatus()
         {
+            string status = null;
+            RunWithASite(main => ((ToolStripButton)Shown.Field<object>(main, "toolStripButtonSiteRec")).Visible, (main, siteID) =>
+            {
+                using (Answer(() => Application.OpenForms.OfType<VV.RemoteRecordingSettingsForm>().FirstOrDefault(), settings => ((Button)Shown.Field<object>(settings, "okBtn")).PerformClick()))
+                {
+                    ((ToolStripButton)Shown.Field<object>(main, "toolStripButtonSiteRec")).PerformClick();
+                    Shown.WaitFor(() => ((CheckBox)Shown.Field<object>(main, "recordingStatusCheckBox")).Checked);
+                }
+                status = ((ToolStripButton)Shown.Field<object>(main, "toolStripButtonSiteRec")).ToolTipText;
+            });
+
+            Assert.Equal("Manual Recording: Started\r\nCamera(s): 1 ", status);
+        }
+
+        /// <summary>
+        /// The main window with the administrator logged in and a site of one camera stored as the
+        /// add-site dialog's OK stores it and connected; once ready holds, the job runs on it, then
+        /// System/Exit, confirmed, ends the program. What the job throws is thrown here.
+        /// </summary>
+        internal static void RunWithASite(Func<VV.MainForm, bool> ready, Action<VV.MainForm, string> job)
+        {
             var form = new VV.MainForm();
-            string siteID = null, status = null;
+            string siteID = null;
+            Exception failed = null;
             using (Answer(LoginShown, login => LogIn(login, "000000")))
             using (Answer(() => (bool)Shown.Field<object>(form, "m_isUserLogined") ? form : null, main =>
             {
@@ -89,17 +111,17 @@ namespace Tests.Parts
                 typeof(VV.MainForm).GetField("m_isWaitingForQuickConnect", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, true);
                 typeof(VV.MainForm).GetMethod("GetLiveTreeViewFromDatabase", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
             }))
-            using (Answer(() => ((ToolStripButton)Shown.Field<object>(form, "toolStripButtonSiteRec")).Visible ? form : null, main => ((ToolStripButton)Shown.Field<object>(main, "toolStripButtonSiteRec")).PerformClick()))
-            using (Answer(() => Application.OpenForms.OfType<VV.RemoteRecordingSettingsForm>().FirstOrDefault(), settings => ((Button)Shown.Field<object>(settings, "okBtn")).PerformClick()))
-            using (Answer(() => ((CheckBox)Shown.Field<object>(form, "recordingStatusCheckBox")).Checked ? form : null, main =>
+            using (Answer(() => siteID != null && ready(form) ? form : null, main =>
             {
-                status = ((ToolStripButton)Shown.Field<object>(main, "toolStripButtonSiteRec")).ToolTipText;
+                try { job(form, siteID); }
+                catch (Exception e) { failed = e; }
                 ((ToolStripMenuItem)Shown.Field<object>(main, "systemExitToolStripMenuItem")).PerformClick();
             }))
             using (Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")),
                 box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick()))
             using (Answer(() => form, main =>
             {
+                failed = failed ?? new TimeoutException("the main window was still open after a minute");
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                     open.Close();
                 Application.ExitThread();
@@ -107,8 +129,8 @@ namespace Tests.Parts
             {
                 Application.Run(form);
             }
-
-            Assert.Equal("Manual Recording: Started\r\nCamera(s): 1 ", status);
+            if (failed != null)
+                throw new Xunit.Sdk.XunitException(failed.ToString());
         }
 
         /// <summary>
@@ -181,7 +203,7 @@ namespace Tests.Parts
         /// A user at the screen: once the form is there, the action runs on it, once, or on each
         /// look when repeated.
         /// </summary>
-        private static System.Windows.Forms.Timer Answer(Func<Form> find, Action<Form> action, bool repeated = false, int interval = 100)
+        internal static System.Windows.Forms.Timer Answer(Func<Form> find, Action<Form> action, bool repeated = false, int interval = 100)
         {
             var timer = new System.Windows.Forms.Timer { Interval = interval };
             timer.Tick += (s, e) =>

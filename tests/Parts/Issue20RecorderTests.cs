@@ -1,0 +1,230 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Stubs.ActiveX;
+using VV;
+using Xunit;
+
+namespace Tests.Parts
+{
+    /// <summary>
+    /// Issue 20's jobs that the recorder's features and answers open (its PTZ camera, audio,
+    /// relays, arming, event suspension, video settings and digital zoom), run from VV's main
+    /// window with a site connected through the ActiveX stand-in, as its user runs them.
+    /// </summary>
+    [Collection("Forms")]
+    public class Issue20RecorderTests : IDisposable, IClassFixture<IcStart>
+    {
+        private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
+        private readonly object m_previousDocuments;
+
+        public Issue20RecorderTests(IcStart start)
+        {
+            m_previousDocuments = start.UseDocuments(m_documents);
+        }
+
+        public void Dispose()
+        {
+            IcStart.RestoreDocuments(m_previousDocuments, m_documents);
+        }
+
+        /// <summary>
+        /// The PTZ camera's button on its frame turns PTZ control on, the panel button then shown
+        /// opens the PTZ control panel, and its move, zoom and program-preset buttons reach the
+        /// camera (numbered from 1) with the direction, zoom and preset chosen.
+        /// </summary>
+        [Fact]
+        public void PtzPanelOpenedFromTheCamerasFrameMovesZoomsAndProgramsIt()
+        {
+            List<string> calls = null;
+            VVStartTests.RunWithASite(main => FrameButton(main, "btnAPTZ") != null && FrameButton(main, "btnAPTZ").Visible, (main, siteID) =>
+            {
+                using (VVStartTests.Answer(() => Application.OpenForms.OfType<PTZTipsForm>().FirstOrDefault(), tips => tips.AcceptButton.PerformClick()))
+                {
+                    FrameButton(main, "btnAPTZ").PerformClick();
+                    Shown.WaitFor(() => FrameButton(main, "btnPtzPanel").Visible);
+                }
+                FrameButton(main, "btnPtzPanel").PerformClick();
+                var ptz = Application.OpenForms.OfType<VV.PTZ.PTZForm>().Single();
+                // a preset is programmed once Start has been pressed
+                Shown.Find<Button>(ptz, "buttonProgramPresetStart").PerformClick();
+                foreach (Button button in new[] { "btnBasicLeft", "btnBasicZoomIn", "btnProgramPreset5" }.Select(name => Shown.Find<Button>(ptz, name)))
+                {
+                    Assert.True(button.Enabled, button.Name);
+                    Shown.Press(button);
+                }
+                calls = Calls(main, "nxp_pan_tilt_start", "nxp_pan_tilt_stop", "nxp_zoom_start", "nxp_zoom_stop", "nxp_program_preset");
+            });
+
+            Assert.Equal(new[] { "nxp_pan_tilt_start(1,0,2)", "nxp_pan_tilt_stop(1)", "nxp_zoom_start(1,0)", "nxp_zoom_stop(1)", "nxp_program_preset(1,5)" }, calls);
+        }
+
+        /// <summary>
+        /// The site's audio switched off and on again in the audio panel, and its first relay in
+        /// the switch panel, reach the recorder.
+        /// </summary>
+        [Fact]
+        public void AudioAndARelayOfTheSiteSwitchedInTheirPanels()
+        {
+            List<string> calls = null;
+            VVStartTests.RunWithASite(main => Shown.Find<CheckBox>(Shown.Field<Control>(main, "switchCtrl"), "switch1CheckBox").Enabled, (main, siteID) =>
+            {
+                var audio = Shown.Find<CheckBox>(Shown.Field<Control>(main, "audioCtrl"), "checkBoxEnabled");
+                Shown.Click(audio);
+                Shown.Click(audio);
+                Shown.Click(Shown.Find<CheckBox>(Shown.Field<Control>(main, "switchCtrl"), "switch1CheckBox"));
+                calls = Calls(main, "set_nxa_audio", "set_nx_switch1");
+            });
+
+            Assert.Equal(new[] { "set_nxa_audio(False)", "set_nxa_audio(True)", "set_nx_switch1(1)" }, calls.Skip(calls.Count - 3));
+        }
+
+        /// <summary>
+        /// The toolbar's arm button, while the site arms by its schedule, sets the schedule on and
+        /// off; with the schedule off the site arms from the software, which the same button then
+        /// sets, and shows.
+        /// </summary>
+        [Fact]
+        public void ArmScheduleAndThenSoftwareArmSetFromTheToolbar()
+        {
+            List<string> calls = null;
+            string status = null;
+            VVStartTests.RunWithASite(main => Field<ToolStripButton>(main, "toolStripButtonSiteArmDisarm").Visible, (main, siteID) =>
+            {
+                var arm = Field<ToolStripButton>(main, "toolStripButtonSiteArmDisarm");
+                var shown = new Dictionary<string, string> { { "startRadioButton", "Schedule is started" }, { "stopRadioButton", "Software disarmed" } };
+                foreach (string choice in shown.Keys)
+                {
+                    using (VVStartTests.Answer(() => Application.OpenForms.OfType<ArmScheduleSettingForm>().FirstOrDefault(), schedule =>
+                    {
+                        Shown.Find<RadioButton>(schedule, choice).Checked = true;
+                        Shown.Find<Button>(schedule, "OkBtn").PerformClick();
+                    }))
+                    {
+                        arm.PerformClick();
+                    }
+                    Shown.WaitFor(() => arm.ToolTipText.EndsWith(shown[choice]));
+                }
+                using (VVStartTests.Answer(() => Application.OpenForms.OfType<ArmSoftwareSettingForm>().FirstOrDefault(), software =>
+                {
+                    software.Controls.OfType<RadioButton>().First(button => button.Text == "Arm").Checked = true;
+                    software.AcceptButton.PerformClick();
+                }))
+                {
+                    arm.PerformClick();
+                }
+                Shown.WaitFor(() => arm.ToolTipText == "Software armed");
+                status = arm.ToolTipText;
+                calls = Calls(main, "TS_set_arm_schedule_state", "TS_set_software_arm_state");
+            });
+
+            Assert.Equal(new[] { "TS_set_arm_schedule_state(1)", "TS_set_arm_schedule_state(0)", "TS_set_software_arm_state(1)" }, calls);
+            Assert.Equal("Software armed", status);
+        }
+
+        /// <summary>
+        /// Event suspension settings of the selected site open (the recorder has the feature) and
+        /// the sensors chosen are suspended on the recorder, which lists them back as suspended.
+        /// </summary>
+        [Fact]
+        public void EventSuspensionSettingsOfTheSelectedSiteSuspendTheSensorsChosen()
+        {
+            List<string> boxes = null, suspended = null;
+            VVStartTests.RunWithASite(Selected, (main, siteID) =>
+            {
+                using (VVStartTests.Answer(() => Application.OpenForms.OfType<EventSuspensionMgrForm>().FirstOrDefault(form => form.Visible), form =>
+                {
+                    Shown.Click(Shown.Find<CheckBox>(form, "showAllSensorCheckBox"));
+                    Shown.Find<Button>(form, "triggeredListSelectAllButton").PerformClick();
+                    Shown.Find<Button>(form, "AddButton").PerformClick();
+                    var enabled = Shown.Find<DataGridView>(form, "EnabledSensorDataGridView");
+                    Shown.WaitFor(() => enabled.Rows.Count > 0);
+                    suspended = enabled.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value.ToString()).ToList();
+                    form.Close();
+                }))
+                {
+                    boxes = Shown.Answering(() => Field<ToolStripMenuItem>(main, "eventSuspensionSettingsLiveToolStripMenuItem").PerformClick());
+                }
+            });
+
+            Assert.Empty(boxes);
+            Assert.Equal(new[] { "Arm Disarm Tamper" }, suspended);
+        }
+
+        /// <summary>
+        /// The camera's video settings are read from the recorder when the form opens (brightness,
+        /// contrast and saturation, from 128), a setting moved is sent, and Save keeps them.
+        /// </summary>
+        [Fact]
+        public void VideoSettingsOfTheCameraReadChangedAndSaved()
+        {
+            List<string> calls = null;
+            bool[] enabled = null;
+            VVStartTests.RunWithASite(Selected, (main, siteID) =>
+            {
+                using (VVStartTests.Answer(() => Application.OpenForms.OfType<RemoteVideoSettingsForm>().FirstOrDefault(form => form.Controls.OfType<Button>().First(b => b.Text == "Save").Enabled), form =>
+                {
+                    TrackBar[] bars = form.Controls.OfType<TrackBar>().ToArray();
+                    enabled = bars.Select(bar => bar.Enabled && bar.Value == 128).ToArray();
+                    TrackBar brightness = bars.Single(bar => (VideoSettings.VideoSettingsTypes)bar.Tag == VideoSettings.VideoSettingsTypes.Brightness);
+                    brightness.Value = 200;
+                    typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(brightness, new object[] { EventArgs.Empty });
+                    form.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                    form.CancelButton.PerformClick();
+                }))
+                {
+                    Field<ToolStripMenuItem>(main, "liveVideoSettingsToolStripMenuItem").PerformClick();
+                }
+                calls = Calls(main, "TS_set_video_brightness_ex", "TS_save_change");
+            });
+
+            Assert.Equal(3, enabled.Count(isSet => isSet));
+            Assert.Equal(new[] { "TS_set_video_brightness_ex(1,200)", "TS_save_change()" }, calls);
+        }
+
+        /// <summary>
+        /// Digital zoom 200% of the selected panel is sent to its control (the video is zoomed
+        /// there), from the unzoomed 100% the control starts at.
+        /// </summary>
+        [Fact]
+        public void DigitalZoomOf200PercentIsSent()
+        {
+            List<string> calls = null;
+            VVStartTests.RunWithASite(Selected, (main, siteID) =>
+            {
+                Field<ToolStripMenuItem>(main, "digitalPTZZoomInToolStripMenuItem").PerformClick();
+                calls = Calls(main, "TS_set_digital_zoom");
+            });
+
+            Assert.Equal("200", Assert.Single(calls).Split(',')[4]);
+        }
+
+        private static bool Selected(MainForm main)
+        {
+            return !string.IsNullOrEmpty(Field<ConnectionStatusManager>(main, "m_connectionStatusManager").SelectedSiteID);
+        }
+
+        private static T Field<T>(MainForm main, string name)
+        {
+            return Shown.Field<T>(main, name);
+        }
+
+        /// <summary>A button on the frame of the first live panel.</summary>
+        private static Button FrameButton(MainForm main, string name)
+        {
+            var frames = Shown.Field<FramePanelCtrl[]>(Field<VideoViewManager>(main, "m_liveVideoViewManager"), "m_framePanelCtrl");
+            return Shown.Field<Button>(frames[0], name);
+        }
+
+        /// <summary>The calls of the given names that the first live panel's control received, as "name(arguments)".</summary>
+        private static List<string> Calls(MainForm main, params string[] names)
+        {
+            var control = (AxHost)Field<SDKContainer[]>(main, "m_liveSdkContainer")[0].Handle;
+            return ComControlStandIn.CallsTo(control).Where(call => names.Contains(call.Key))
+                .Select(call => call.Key + "(" + string.Join(",", call.Value) + ")").ToList();
+        }
+    }
+}
