@@ -51,8 +51,9 @@ namespace Tests.Parts
 
         /// <summary>
         /// Add a site by hand: an empty name, then an empty address, are refused with the program's
-        /// own messages; a filled form stores the site, which IC's database and the site tree then
-        /// hold with its one camera.
+        /// own messages; a filled form asks the recorder (four cameras behind the stand-in) and
+        /// stores the site, which IC's database and the site tree then hold with the recorder's
+        /// cameras, and the user log with one AddSite row.
         /// </summary>
         [Fact]
         public void SiteAddedByHandIsStoredAndShownInTheTreeAfterEmptyFieldsAreRefused()
@@ -74,13 +75,42 @@ namespace Tests.Parts
             Assert.Equal(new[] { "Front gate", "127.0.0.1:1024", "GX0001" }, new[] { stored.Name, stored.Phone, stored.Serial_Num });
             TreeNode site = Tree().Nodes[0].Nodes.Cast<TreeNode>().Single();
             Assert.Equal("Front gate", site.Text.Trim());
-            Assert.True(m_siteTree.IsSingleCamSite(stored.SiteID));
-            Assert.Equal("CAM 1", m_siteTree.GetCameraName(stored.SiteID)[0]);
+            Assert.Equal(new[] { "CAM 1", "CAM 2", "CAM 3", "CAM 4" }, site.Nodes.Cast<TreeNode>().Select(n => n.Text.Trim()));
+            Assert.Equal(1, UserLog().Count(row => row["Operation"].ToString() == ((int)UserOperation.AddSite).ToString()));
+        }
+
+        /// <summary>
+        /// A recorder that refuses the login of a site added by hand: the program's message,
+        /// nothing stored, and the form open for another try.
+        /// </summary>
+        [Fact]
+        public void SiteWhoseRecorderRefusesTheLoginIsNotStored()
+        {
+            var form = AddSiteForm();
+            Shown.Field<TextBox>(form, "m_nameTextBox").Text = "Front gate";
+            Shown.Field<TextBox>(form, "m_addressTextBox").Text = "127.0.0.1";
+            Shown.Field<TextBox>(form, "m_passwordTextBox").Text = "4321";
+            Shown.Field<TextBox>(form, "m_serialNoTextBox").Text = "GX0001";
+            // the recorder's control is connected already: the add's connect then brings it no
+            // new state, only the refusal the recorder reports
+            m_siteManagementControl.TS_connect("127.0.0.1", 0, "1234", "", "");
+            Shown.Pump(100);
+            var ok = Shown.Field<Button>(form, "m_okButton");
+            var messages = Shown.Answering(() =>
+            {
+                ok.PerformClick();
+                ComControlStandIn.Report(m_siteManagementControl, "TS_on_error", (short)-2001);
+                Shown.WaitFor(() => ok.Enabled);
+            });
+
+            Assert.Equal(new[] { "Incorrect username or password" }, messages);
+            Assert.Empty(StoredSites());
         }
 
         /// <summary>
         /// Add by searching the network: a recorder that answers the search (through the UPnP
-        /// control behind the stand-in) is listed, ticked and stored in IC's database.
+        /// control behind the stand-in) is listed, ticked and stored in IC's database with the
+        /// cameras it reports.
         /// </summary>
         [Fact]
         public void SiteFoundBySearchingIsListedAndStored()
@@ -103,6 +133,8 @@ namespace Tests.Parts
             }
             SiteObj stored = StoredSites().Single();
             Assert.Equal(new[] { "Garage", "127.0.0.5:1024", "GX0005" }, new[] { stored.Name, stored.Phone, stored.Serial_Num });
+            TreeNode site = Tree().Nodes[0].Nodes.Cast<TreeNode>().Single();
+            Assert.Equal(new[] { "CAM 1", "CAM 2", "CAM 3", "CAM 4" }, site.Nodes.Cast<TreeNode>().Select(n => n.Text.Trim()));
         }
 
         /// <summary>
@@ -325,6 +357,18 @@ namespace Tests.Parts
             Shown.WaitFor(() => sites != null);
             m_ic.OnSiteReceivedEvent -= callback;
             return sites;
+        }
+
+        /// <summary>The user log's rows, as the local report asks for them.</summary>
+        private IEnumerable<System.Data.DataRow> UserLog()
+        {
+            System.Data.DataSet log = null;
+            IC.VVInfoClient.DataSetEvent received = (sender, command, dataSet) => log = dataSet;
+            m_ic.OnDataSetEvent += received;
+            m_ic.GetAllUserLog(1, UserFilter.NIL, DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1));
+            Shown.WaitFor(() => log != null);
+            m_ic.OnDataSetEvent -= received;
+            return log.Tables[0].Rows.Cast<System.Data.DataRow>();
         }
 
         private void RefreshSites()

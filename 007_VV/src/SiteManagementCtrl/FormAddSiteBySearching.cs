@@ -11,7 +11,8 @@ namespace SiteManagementCtrl
     /// <summary>
     /// Searches the local network for recorders (UPnP) and ONVIF cameras through SiteSearchManager,
     /// lists what answers, and adds the ticked sites, with the login and group given here, through
-    /// SiteManager.
+    /// SiteManager; each recorder is asked for its cameras first (SiteInfoRequestManager), one at
+    /// a time, and stored with what it answers.
     /// </summary>
     public class FormAddSiteBySearching : Form
     {
@@ -26,7 +27,11 @@ namespace SiteManagementCtrl
         private readonly AxLorreVex.AxGarraRex_UPnP_SDK m_upnpSDK = new AxLorreVex.AxGarraRex_UPnP_SDK();
         private SiteSearchManager m_siteSearchManager;
         private SiteManager m_siteManager;
+        private SiteInfoRequestManager m_siteInfoRequestManager;
         private readonly List<string> m_addedSiteNames = new List<string>();
+        private readonly Queue<SiteObj> m_recordersToRead = new Queue<SiteObj>();
+        private readonly List<GarraRexSiteItem> m_garraRexSites = new List<GarraRexSiteItem>();
+        private List<OnvifSiteItem> m_onvifSites;
 
         private readonly ListView m_siteListView = new ListView();
         private readonly TextBox m_userNameTextBox = new TextBox();
@@ -142,8 +147,8 @@ namespace SiteManagementCtrl
         {
             CustomerObj customer = m_groupComboBox.SelectedItem as CustomerObj;
             string customerID = customer != null ? customer.ID : "1";
-            List<GarraRexSiteItem> garraRexSites = new List<GarraRexSiteItem>();
             List<OnvifSiteItem> onvifSites = new List<OnvifSiteItem>();
+            m_recordersToRead.Clear();
             int numOfOnvifSite = 0;
             foreach (SiteObj stored in m_siteObjs)
             {
@@ -193,10 +198,7 @@ namespace SiteManagementCtrl
                 }
                 if (siteObj.siteType == SiteType.GarraRex || siteObj.siteType == SiteType.sureREC)
                 {
-                    GarraRexSiteItem garraRexSite = new GarraRexSiteItem(siteObj, SiteInfoState.AddSite, 0, new string[] { "CAM 1" });
-                    garraRexSite.NumOfInstalledCam = 1;
-                    garraRexSite.CameraInstalled = new bool[] { true };
-                    garraRexSites.Add(garraRexSite);
+                    m_recordersToRead.Enqueue(siteObj);
                 }
                 else
                 {
@@ -222,9 +224,44 @@ namespace SiteManagementCtrl
             {
                 m_siteSearchManager.StopSearch();
             }
-            m_siteManager = new SiteManager(new SiteInfoRequestManager(m_garraRexSDK, m_slinkManager), m_ic, m_garraRexSDK, m_onvifSDK, customerID, m_maxNumOfSites, m_siteObjs);
-            m_siteManager.OnAddSiteFinishedEvent += new SiteManager.AddSiteFinishedEvent(m_siteManager_OnAddSiteFinishedEvent);
-            m_siteManager.AddUpdateSiteToDB(garraRexSites, onvifSites, new List<GarraRexSiteItem>(), new List<OnvifSiteItem>());
+            if (m_siteManager == null)
+            {
+                m_siteInfoRequestManager = new SiteInfoRequestManager(m_garraRexSDK, m_slinkManager);
+                m_siteInfoRequestManager.OnRequestGarraRexSiteInfoReceivedEvent += new SiteInfoRequestManager.RequestGarraRexSiteInfoReceivedEvent(m_siteInfoRequestManager_OnRequestGarraRexSiteInfoReceivedEvent);
+                m_siteInfoRequestManager.OnRequestGarraRexSiteInfoErrorReceivedEvent += new SiteInfoRequestManager.RequestGarraRexSiteInfoErrorReceivedEvent(m_siteInfoRequestManager_OnRequestGarraRexSiteInfoErrorReceivedEvent);
+                m_siteManager = new SiteManager(m_siteInfoRequestManager, m_ic, m_garraRexSDK, m_onvifSDK, customerID, m_maxNumOfSites, m_siteObjs);
+                m_siteManager.OnAddSiteFinishedEvent += new SiteManager.AddSiteFinishedEvent(m_siteManager_OnAddSiteFinishedEvent);
+            }
+            m_siteManager.CustomerID = customerID;
+            m_garraRexSites.Clear();
+            m_onvifSites = onvifSites;
+            ReadNextRecorder();
+        }
+
+        /// <summary>Asks the next recorder for its cameras; once all have answered, the sites are stored.</summary>
+        private void ReadNextRecorder()
+        {
+            if (m_recordersToRead.Count > 0)
+            {
+                m_siteInfoRequestManager.RequestGarraRexSiteInfo(FormAddSiteManually.SiteInfoParameterOf(m_recordersToRead.Peek()));
+                return;
+            }
+            m_siteManager.AddUpdateSiteToDB(m_garraRexSites, m_onvifSites, new List<GarraRexSiteItem>(), new List<OnvifSiteItem>());
+        }
+
+        private void m_siteInfoRequestManager_OnRequestGarraRexSiteInfoReceivedEvent(string phone, SiteInfoRequestManager.RequestedGarraRexSiteInfo siteInfo)
+        {
+            m_garraRexSites.Add(FormAddSiteManually.SiteItemOf(m_recordersToRead.Dequeue(), siteInfo));
+            ReadNextRecorder();
+        }
+
+        /// <summary>A recorder could not be read: nothing is stored, and the user may try again.</summary>
+        private void m_siteInfoRequestManager_OnRequestGarraRexSiteInfoErrorReceivedEvent(string phone, string serialNo, SiteInfoRequestManager.SiteInfoError siteInfoError, short errorCode)
+        {
+            SiteObj siteObj = m_recordersToRead.Peek();
+            UseWaitCursor = false;
+            m_addButton.Enabled = m_searchButton.Enabled = true;
+            MessageBox.Show(this, siteObj.Name + " (" + siteObj.Phone + "): " + VV.WX30ImportManager.GetErrorMessage(siteInfoError), LangTranslator.Translate("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void m_siteManager_OnAddSiteFinishedEvent()
@@ -233,10 +270,6 @@ namespace SiteManagementCtrl
             {
                 BeginInvoke(new MethodInvoker(m_siteManager_OnAddSiteFinishedEvent));
                 return;
-            }
-            foreach (string siteName in m_addedSiteNames)
-            {
-                m_ic.LogUserOperation(UserOperation.AddSite, siteName);
             }
             DialogResult = DialogResult.OK;
         }

@@ -10,8 +10,9 @@ namespace SiteManagementCtrl
 {
     /// <summary>
     /// Adds one site by hand: a recorder or an ONVIF camera, with its name, address, login and
-    /// group. The site is checked as IC checks it and stored through SiteManager, which writes its
-    /// camera list once IC reports the new site ID.
+    /// group. The site is checked as IC checks it; a recorder is asked for its cameras
+    /// (SiteInfoRequestManager), and the site is stored through SiteManager, which writes the
+    /// camera list the recorder reported once IC reports the new site ID.
     /// </summary>
     public class FormAddSiteManually : Form
     {
@@ -24,6 +25,7 @@ namespace SiteManagementCtrl
         private readonly List<CustomerObj> m_customers;
         private SiteObj[] m_siteObjs = new SiteObj[0];
         private SiteManager m_siteManager;
+        private SiteInfoRequestManager m_siteInfoRequestManager;
         private SiteObj m_newSite;
         private int m_newNXRID;
 
@@ -192,22 +194,75 @@ namespace SiteManagementCtrl
             m_okButton.Enabled = false;
             UseWaitCursor = true;
             m_newSite = siteObj;
-            m_siteManager = new SiteManager(new SiteInfoRequestManager(m_garraRexSDK, m_slinkManager), m_ic, m_garraRexSDK, m_onvifSDK, siteObj.CustomerID, m_maxNumOfOnvifSiteAllowed, m_siteObjs);
-            m_siteManager.OnAddSiteFinishedEvent += new SiteManager.AddSiteFinishedEvent(m_siteManager_OnAddSiteFinishedEvent);
-            List<GarraRexSiteItem> garraRexSites = new List<GarraRexSiteItem>();
-            List<OnvifSiteItem> onvifSites = new List<OnvifSiteItem>();
+            if (m_siteManager == null)
+            {
+                m_siteInfoRequestManager = new SiteInfoRequestManager(m_garraRexSDK, m_slinkManager);
+                m_siteInfoRequestManager.OnRequestGarraRexSiteInfoReceivedEvent += new SiteInfoRequestManager.RequestGarraRexSiteInfoReceivedEvent(m_siteInfoRequestManager_OnRequestGarraRexSiteInfoReceivedEvent);
+                m_siteInfoRequestManager.OnRequestGarraRexSiteInfoErrorReceivedEvent += new SiteInfoRequestManager.RequestGarraRexSiteInfoErrorReceivedEvent(m_siteInfoRequestManager_OnRequestGarraRexSiteInfoErrorReceivedEvent);
+                m_siteManager = new SiteManager(m_siteInfoRequestManager, m_ic, m_garraRexSDK, m_onvifSDK, siteObj.CustomerID, m_maxNumOfOnvifSiteAllowed, m_siteObjs);
+                m_siteManager.OnAddSiteFinishedEvent += new SiteManager.AddSiteFinishedEvent(m_siteManager_OnAddSiteFinishedEvent);
+            }
+            m_siteManager.CustomerID = siteObj.CustomerID;
             if (isOnvif)
             {
+                List<OnvifSiteItem> onvifSites = new List<OnvifSiteItem>();
                 onvifSites.Add(new OnvifSiteItem(siteObj, new VideoConfigurationStreamCodec(), SiteInfoState.AddSite, 0));
+                m_siteManager.AddUpdateSiteToDB(new List<GarraRexSiteItem>(), onvifSites, new List<GarraRexSiteItem>(), new List<OnvifSiteItem>());
+                return;
             }
-            else
+            // The recorder is stored with what it answers.
+            m_siteInfoRequestManager.RequestGarraRexSiteInfo(SiteInfoParameterOf(siteObj));
+        }
+
+        /// <summary>What the recorder is asked with: the site's address, login and connection type.</summary>
+        internal static SiteInfoRequestManager.RequestGarraRexSiteInfoParameter SiteInfoParameterOf(SiteObj siteObj)
+        {
+            SiteInfoRequestManager.RequestGarraRexSiteInfoParameter parameter = new SiteInfoRequestManager.RequestGarraRexSiteInfoParameter();
+            parameter.Phone = siteObj.Phone;
+            parameter.Username = siteObj.userName;
+            parameter.Password = siteObj.Password;
+            parameter.SerialNo = siteObj.Serial_Num;
+            parameter.RegCode = string.Empty;
+            parameter.DeviceType = Convert.ToInt32(siteObj.Dev_Type);
+            parameter.siteType = siteObj.siteType;
+            return parameter;
+        }
+
+        /// <summary>
+        /// The site with what its recorder answered, as the site edit takes it: its serial number
+        /// and model when it reports them, its storage, and its cameras with their names.
+        /// </summary>
+        internal static GarraRexSiteItem SiteItemOf(SiteObj siteObj, SiteInfoRequestManager.RequestedGarraRexSiteInfo siteInfo)
+        {
+            if (!string.IsNullOrEmpty(siteInfo.SerialNo))
             {
-                GarraRexSiteItem item = new GarraRexSiteItem(siteObj, SiteInfoState.AddSite, 0, new string[] { "CAM 1" });
-                item.NumOfInstalledCam = 1;
-                item.CameraInstalled = new bool[] { true };
-                garraRexSites.Add(item);
+                siteObj.Serial_Num = siteInfo.SerialNo;
             }
-            m_siteManager.AddUpdateSiteToDB(garraRexSites, onvifSites, new List<GarraRexSiteItem>(), new List<OnvifSiteItem>());
+            if (!string.IsNullOrEmpty(siteInfo.Model))
+            {
+                siteObj.Model = siteInfo.Model;
+            }
+            siteObj.isSupportSD = siteInfo.IsSupportSD;
+            siteObj.isSupportHDD = siteInfo.IsSupportHDD;
+            GarraRexSiteItem item = new GarraRexSiteItem(siteObj, SiteInfoState.AddSite, 0, siteInfo.CamNameList);
+            item.NumOfInstalledCam = siteInfo.NumOfCam;
+            item.CameraInstalled = siteInfo.InstalledCam;
+            return item;
+        }
+
+        private void m_siteInfoRequestManager_OnRequestGarraRexSiteInfoReceivedEvent(string phone, SiteInfoRequestManager.RequestedGarraRexSiteInfo siteInfo)
+        {
+            List<GarraRexSiteItem> garraRexSites = new List<GarraRexSiteItem>();
+            garraRexSites.Add(SiteItemOf(m_newSite, siteInfo));
+            m_siteManager.AddUpdateSiteToDB(garraRexSites, new List<OnvifSiteItem>(), new List<GarraRexSiteItem>(), new List<OnvifSiteItem>());
+        }
+
+        /// <summary>The recorder could not be read: nothing is stored, and the user may try again.</summary>
+        private void m_siteInfoRequestManager_OnRequestGarraRexSiteInfoErrorReceivedEvent(string phone, string serialNo, SiteInfoRequestManager.SiteInfoError siteInfoError, short errorCode)
+        {
+            UseWaitCursor = false;
+            m_okButton.Enabled = true;
+            MessageBox.Show(this, VV.WX30ImportManager.GetErrorMessage(siteInfoError), LangTranslator.Translate("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>Comes from IC's thread once the site is stored; the form closes on its own thread.</summary>
@@ -218,7 +273,6 @@ namespace SiteManagementCtrl
                 BeginInvoke(new MethodInvoker(m_siteManager_OnAddSiteFinishedEvent));
                 return;
             }
-            m_ic.LogUserOperation(UserOperation.AddSite, m_newSite.Name);
             DialogResult = DialogResult.OK;
         }
 

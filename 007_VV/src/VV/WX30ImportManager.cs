@@ -561,7 +561,7 @@ namespace VV
             }
         }
 
-        private string GetErrorMessage(SiteInfoRequestManager.SiteInfoError siteInfoError)
+        internal static string GetErrorMessage(SiteInfoRequestManager.SiteInfoError siteInfoError)
         {
             string returnString = string.Empty;
             switch (siteInfoError)
