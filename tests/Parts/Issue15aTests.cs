@@ -99,8 +99,9 @@ namespace Tests.Parts
         }
 
         /// <summary>
-        /// The settings export writes the user table; a user deleted afterwards comes back when
-        /// the import reads that folder.
+        /// The settings export writes the user table and the sites; a user and a site deleted
+        /// afterwards come back when the import reads that folder, the site with its camera names,
+        /// and the import shows the one site that IC stored.
         /// </summary>
         [Fact]
         public void SettingsExportWritesItsFilesAndTheImportRestoresThem()
@@ -109,7 +110,13 @@ namespace Tests.Parts
             Directory.CreateDirectory(backups);
             m_ic.AddUser("operator", "Abcd123#", "1");
             Shown.WaitFor(() => Users().Any(u => u.user_name == "operator"));
+            string siteID = null;
+            m_ic.OnSiteInsertedEvent += (sender, id) => siteID = id;
+            m_ic.AddSite(new GarraRex.Objects.SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
+            Shown.WaitFor(() => siteID != null);
+            m_ic.InsertCameraNameList(siteID, new[] { "Gate", "Yard" }, 2, new[] { true, true });
             var trees = new CommonClass.SiteTreeViewManager(m_ic);
+            LoadTree(trees);
             var exported = Shown.Answering(() =>
             {
                 using (var form = new SystemExportForm(m_ic))
@@ -127,10 +134,13 @@ namespace Tests.Parts
             Assert.Contains(exported, text => text.StartsWith("Backup successful!"));
             string folder = Path.GetDirectoryName(Directory.GetFiles(backups, SystemExportForm.USER_TABLE, SearchOption.AllDirectories)[0]);
 
-            // operator goes, then the import puts it back
+            // operator and the site go, then the import puts them back
             string operatorId = Users().First(u => u.user_name == "operator").user_id;
             m_ic.DeleteUser(operatorId);
             Shown.WaitFor(() => Users().All(u => u.user_name != "operator"));
+            m_ic.DeleteSite(siteID);
+            LoadTree(trees);
+            Assert.Empty(trees.GetSiteObjs());
 
             AnsweringYes(() =>
             {
@@ -144,12 +154,26 @@ namespace Tests.Parts
                     typeof(SystemImportForm).GetField("m_folderName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, folder);
                     Shown.Field<TextBox>(form, "folderNametextBox").Text = folder;
                     typeof(SystemImportForm).GetMethod("SetCheckboxItemForImportFolder", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { folder });
-                    Shown.Field<CheckBox>(form, "sitecheckBox").Checked = false;
                     Shown.Field<Button>(form, "okBTN").PerformClick();
                     Shown.WaitFor(() => m_answered.Any(text => text.StartsWith("Import successful!")));
                 }
             });
             Assert.Contains(Users(), u => u.user_name == "operator");
+            Assert.Contains("Import successful!" + Environment.NewLine + "1 site has been imported.", m_answered);
+            LoadTree(trees);
+            GarraRex.Objects.SiteObj site = Assert.Single(trees.GetSiteObjs());
+            Assert.Equal(new[] { "Gate", "Yard" }, trees.GetCameraName(site.SiteID).Take(2));
+        }
+
+        /// <summary>The site tree read again from the database, as the main window reloads it.</summary>
+        private static void LoadTree(CommonClass.SiteTreeViewManager trees)
+        {
+            bool loaded = false;
+            CommonClass.SiteTreeViewManager.GetFullLiveTreeViewReceivedEvent done = () => loaded = true;
+            trees.OnGetFullLiveTreeViewReceivedEvent += done;
+            trees.GetFullLiveTreeView();
+            Shown.WaitFor(() => loaded);
+            trees.OnGetFullLiveTreeViewReceivedEvent -= done;
         }
 
         /// <summary>The full database export copies the database, which a client can log in to, and its version note into the new folder.</summary>

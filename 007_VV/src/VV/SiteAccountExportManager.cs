@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using IC;
 using GarraRex.Objects;
 using MelveTix;
@@ -296,8 +297,7 @@ namespace VV
                 }
 
                 string[] header = table["T3000"][0];
-                List<SiteObj> added = new List<SiteObj>();
-                Dictionary<SiteObj, string> oldSiteIDs = new Dictionary<SiteObj, string>();
+                List<string[]> cameraRows = table.ContainsKey("T4001") ? table["T4001"] : new List<string[]>();
                 foreach (string[] fields in table.ContainsKey("T3001") ? table["T3001"] : new List<string[]>())
                 {
                     SiteObj site = new SiteObj();
@@ -318,22 +318,15 @@ namespace VV
                     {
                         site.CustomerID = customerID;
                     }
-                    oldSiteIDs[site] = site.SiteID;
-                    int result = m_ic.AddSite(site);
-                    if (result >= 0)
+                    string oldSiteID = site.SiteID;
+                    string newSiteID = AddSite(site);
+                    if (newSiteID == null)
                     {
-                        added.Add(site);
+                        AsyncLogWriter.logMessage(this, "Site not imported: " + site.Name);
+                        continue;
                     }
-                    else
-                    {
-                        AsyncLogWriter.logMessage(this, "Site not imported: " + site.Name + ", result=" + result);
-                    }
-                }
-                m_numOfSiteImported = added.Count;
-
-                if (added.Count > 0 && table.ContainsKey("T4001"))
-                {
-                    ImportCameraNames(table["T4001"], added, oldSiteIDs);
+                    m_numOfSiteImported++;
+                    ImportCameraNames(cameraRows, oldSiteID, newSiteID);
                 }
                 m_errorMsg = ErrorMessage.ERR_NONE;
             }
@@ -396,30 +389,42 @@ namespace VV
         }
 
         /// <summary>
-        /// Gives the added sites the camera names of their rows in the file, once the database
-        /// has given them their new IDs.
+        /// Adds the site under the new ID the database gives it; that ID, once IC has stored the
+        /// site, or null.
         /// </summary>
-        private void ImportCameraNames(List<string[]> rows, List<SiteObj> added, Dictionary<SiteObj, string> oldSiteIDs)
+        private string AddSite(SiteObj site)
         {
-            SiteObj[] sites = blockingVVIC.BlockingGetSite(BLOCKING_TIME);
-            if (sites == null)
+            string newSiteID = null;
+            AutoResetEvent inserted = new AutoResetEvent(false);
+            VVInfoClient.SiteInsertedEvent handler = delegate(object sender, string new_site_id) { newSiteID = new_site_id; inserted.Set(); };
+            m_ic.OnSiteInsertedEvent += handler;
+            site.SiteID = string.Empty;
+            if (m_ic.AddSite(site) >= 0)
+            {
+                inserted.WaitOne(BLOCKING_TIME);
+            }
+            m_ic.OnSiteInsertedEvent -= handler;
+            return newSiteID;
+        }
+
+        /// <summary>
+        /// Gives an added site, as adding a site does, its site settings and the camera names of
+        /// its row in the file (the row's site ID, written without the site rows' leading zeros,
+        /// is the one the site had).
+        /// </summary>
+        private void ImportCameraNames(List<string[]> rows, string oldSiteID, string newSiteID)
+        {
+            m_ic.InsertOtherSiteSettings(newSiteID, "1");
+            string[] row = rows.Find(r => r.Length >= 4 && r[0].TrimStart('0') == (oldSiteID ?? string.Empty).TrimStart('0'));
+            if (row == null)
             {
                 return;
             }
-            foreach (SiteObj site in added)
-            {
-                SiteObj stored = Array.Find(sites, s => IsSameSite(s, site));
-                string[] row = rows.Find(r => r.Length >= 4 && r[0] == oldSiteIDs[site]);
-                if (stored == null || row == null)
-                {
-                    continue;
-                }
-                string[] names = row[2].Split('|');
-                bool[] installed = Array.ConvertAll(row[3].Split('|'), s => s == "1");
-                int installedCam;
-                int.TryParse(row[1], out installedCam);
-                m_ic.UpdateCameraNameList(stored.SiteID, names, installedCam, installed);
-            }
+            string[] names = row[2].Split('|');
+            bool[] installed = Array.ConvertAll(row[3].Split('|'), s => s == "1");
+            int installedCam;
+            int.TryParse(row[1], out installedCam);
+            m_ic.InsertCameraNameList(newSiteID, names, installedCam, installed);
         }
     }
 }
