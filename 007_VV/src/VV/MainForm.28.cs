@@ -227,7 +227,7 @@ namespace VV
                         bool isIP = CalroZa.EnvironmentManager.IsValidIPOrSureLinkOrDDNS(site_text);
                         // Treat a bare name as a DDNS short name by wrapping it in the fixed DDNS
                         // host pattern, then test the result.
-                        bool IsDDNS = CalroZa.EnvironmentManager.IsSureLinkAddr("www." + site_text + ".garrarex.net");
+                        bool IsDDNS = !isIP && CalroZa.EnvironmentManager.IsSureLinkAddr("www." + site_text + ".garrarex.net");
 
                         IPAddress ipAddress;
 

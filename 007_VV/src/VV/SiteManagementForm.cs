@@ -264,6 +264,8 @@ namespace VV
                 {
                     m_isChangedSettings = true;
                     Init();
+                    // the main window's sites, which its edit and delete look the site up in
+                    m_siteTreeViewManager.UpdateSiteObj();
                 }
             }
         }

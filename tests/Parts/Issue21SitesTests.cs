@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests.Parts
+{
+    /// <summary>
+    /// VV's sites (issue 21) from its main window, run as Program runs it and logged in as the
+    /// administrator, on a copy of the database that IC's start made, the recorders behind the
+    /// ActiveX stand-in.
+    /// </summary>
+    [Collection("Forms")]
+    public class Issue21SitesTests : IDisposable, IClassFixture<IcStart>
+    {
+        private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
+        private readonly object m_previousDocuments;
+
+        public Issue21SitesTests(IcStart start)
+        {
+            m_previousDocuments = start.UseDocuments(m_documents);
+        }
+
+        public void Dispose()
+        {
+            IcStart.RestoreDocuments(m_previousDocuments, m_documents);
+        }
+
+        /// <summary>
+        /// Quick connect: a typed IP address is offered to Add Site as typed; a bare name is
+        /// offered as the DDNS address it stands for.
+        /// </summary>
+        [Fact]
+        public void QuickConnectOffersATypedAddressAsTypedAndABareNameAsItsDdnsAddress()
+        {
+            var offered = new List<string>();
+            using (VVStartTests.Answer(() => Application.OpenForms.OfType<SiteManagementCtrl.FormAddSiteManually>().FirstOrDefault(f => f.Visible), add =>
+            {
+                offered.Add(Shown.Field<TextBox>(add, "m_addressTextBox").Text);
+                add.Close();
+            }, true))
+            {
+                RunLoggedIn(main =>
+                {
+                    foreach (string typed in new[] { "127.0.0.8", "frontgate" })
+                    {
+                        var box = Shown.Field<ToolStripComboBox>(main, "toolStripComboBoxConnectSite");
+                        box.Text = typed;
+                        Invoke(main, "toolStripComboBoxConnectSite_KeyUp", box, new KeyEventArgs(Keys.Return));
+                    }
+                });
+            }
+            Assert.Equal(new[] { "127.0.0.8", "www.frontgate.garrarex.net" }, offered);
+        }
+
+        /// <summary>
+        /// System > Site management: a site added there (from its recorder) is listed, and deleted
+        /// there through the main window, with the window still open.
+        /// </summary>
+        [Fact]
+        public void SiteAddedInSiteManagementIsDeletedThere()
+        {
+            int listedAfterAdd = 0;
+            bool deleted = false;
+            VV.MainForm shown = null;
+            Func<Form> management = () => Application.OpenForms.OfType<VV.SiteManagementForm>().FirstOrDefault(f => f.Visible);
+            Func<Form, ListView> list = form => Shown.Field<ListView>(form, "m_siteListView");
+            using (VVStartTests.Answer(management, form => Shown.Field<Button>(form, "m_addButton").PerformClick()))
+            using (VVStartTests.Answer(() => Application.OpenForms.OfType<SiteManagementCtrl.FormAddSiteManually>().FirstOrDefault(f => f.Visible), add =>
+            {
+                Shown.Field<TextBox>(add, "m_nameTextBox").Text = "Front gate";
+                Shown.Field<TextBox>(add, "m_addressTextBox").Text = "127.0.0.1";
+                Shown.Field<TextBox>(add, "m_passwordTextBox").Text = "1234";
+                Shown.Field<TextBox>(add, "m_serialNoTextBox").Text = "GX0001";
+                Shown.Field<Button>(add, "m_okButton").PerformClick();
+            }))
+            // once the main window, which deletes the site, knows it
+            using (VVStartTests.Answer(() => management() != null && list(management()).Items.Count == 1
+                && Shown.Field<CommonClass.SiteTreeViewManager>(shown, "m_siteTreeViewManager").GetSiteObjs().Length == 1 ? management() : null, form =>
+            {
+                listedAfterAdd = list(form).Items.Count;
+                list(form).Items[0].Selected = true;
+                Shown.Field<Button>(form, "m_deleteButton").PerformClick();
+            }))
+            using (VVStartTests.Answer(() => listedAfterAdd == 1 && list(management()).Items.Count == 0 ? management() : null, form =>
+            {
+                deleted = true;
+                form.Close();
+            }))
+            {
+                RunLoggedIn(main =>
+                {
+                    shown = main;
+                    Invoke(main, "systemSiteManagementToolStripMenuItem_Click", main, EventArgs.Empty);
+                });
+            }
+            Assert.Equal(1, listedAfterAdd);
+            Assert.True(deleted);
+        }
+
+        /// <summary>
+        /// Runs VV's main window as Program does: once the administrator has logged in, the job
+        /// runs (the dialogs it opens answered by the caller's timers), then System > Exit, each
+        /// message box answered Yes; past a minute, and each minute after, every dialog is closed.
+        /// </summary>
+        private static void RunLoggedIn(Action<VV.MainForm> job)
+        {
+            var form = new VV.MainForm();
+            using (VVStartTests.Answer(VVStartTests.LoginShown, login => VVStartTests.LogIn(login, "000000")))
+            using (VVStartTests.Answer(() => (bool)Shown.Field<object>(form, "m_isUserLogined") ? form : null, main =>
+            {
+                job((VV.MainForm)main);
+                Shown.Field<ToolStripMenuItem>(main, "systemExitToolStripMenuItem").PerformClick();
+            }))
+            using (VVStartTests.Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")),
+                box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick(), true))
+            using (VVStartTests.Answer(() => form, main =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                    open.Close();
+            }, true, 60000))
+            {
+                Application.Run(form);
+            }
+        }
+
+        private static void Invoke(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+        }
+    }
+}
