@@ -14,19 +14,10 @@ namespace Tests.Parts
     /// test's own.
     /// </summary>
     [Collection("Forms")]
-    public class VVStartTests : IDisposable, IClassFixture<IcStart>
+    public class VVStartTests : OwnDocuments
     {
-        private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
-        private readonly object m_previousDocuments;
-
-        public VVStartTests(IcStart start)
+        public VVStartTests(IcStart start) : base(start)
         {
-            m_previousDocuments = start.UseDocuments(m_documents);
-        }
-
-        public void Dispose()
-        {
-            IcStart.RestoreDocuments(m_previousDocuments, m_documents);
         }
 
         /// <summary>
@@ -65,16 +56,38 @@ namespace Tests.Parts
         }
 
         /// <summary>
-        /// Recording enabled from the main window: a site stored and connected as the add-site
-        /// dialog's OK does, a click on its recording button asks the recorder for its disk and
-        /// recording info and opens the recording settings; once confirmed, the recorder records
-        /// the site's camera and the button's status says so.
+        /// Recording enabled from the main window: a click on the connected site's recording
+        /// button asks the recorder for its disk and recording info and opens the recording
+        /// settings; once confirmed, the recorder records the site's camera and the button's status
+        /// says so.
         /// </summary>
         [Fact]
         public void RecordingEnabledFromTheMainWindowShowsItsStatus()
         {
+            string status = null;
+            RunWithASite(main => ((ToolStripButton)Shown.Field<object>(main, "toolStripButtonSiteRec")).Visible, (main, siteID) =>
+            {
+                using (Answer(() => Application.OpenForms.OfType<VV.RemoteRecordingSettingsForm>().FirstOrDefault(), settings => ((Button)Shown.Field<object>(settings, "okBtn")).PerformClick()))
+                {
+                    ((ToolStripButton)Shown.Field<object>(main, "toolStripButtonSiteRec")).PerformClick();
+                    Shown.WaitFor(() => ((CheckBox)Shown.Field<object>(main, "recordingStatusCheckBox")).Checked);
+                }
+                status = ((ToolStripButton)Shown.Field<object>(main, "toolStripButtonSiteRec")).ToolTipText;
+            });
+
+            Assert.Equal("Manual Recording: Started\r\nCamera(s): 1 ", status);
+        }
+
+        /// <summary>
+        /// The main window with the administrator logged in and a site of one camera stored as the
+        /// add-site dialog's OK stores it and connected; once ready holds, the job runs on it, then
+        /// System/Exit, confirmed, ends the program. What the job throws is thrown here.
+        /// </summary>
+        internal static void RunWithASite(Func<VV.MainForm, bool> ready, Action<VV.MainForm, string> job)
+        {
             var form = new VV.MainForm();
-            string siteID = null, status = null;
+            string siteID = null;
+            Exception failed = null;
             using (Answer(LoginShown, login => LogIn(login, "000000")))
             using (Answer(() => (bool)Shown.Field<object>(form, "m_isUserLogined") ? form : null, main =>
             {
@@ -89,17 +102,17 @@ namespace Tests.Parts
                 typeof(VV.MainForm).GetField("m_isWaitingForQuickConnect", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, true);
                 typeof(VV.MainForm).GetMethod("GetLiveTreeViewFromDatabase", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
             }))
-            using (Answer(() => ((ToolStripButton)Shown.Field<object>(form, "toolStripButtonSiteRec")).Visible ? form : null, main => ((ToolStripButton)Shown.Field<object>(main, "toolStripButtonSiteRec")).PerformClick()))
-            using (Answer(() => Application.OpenForms.OfType<VV.RemoteRecordingSettingsForm>().FirstOrDefault(), settings => ((Button)Shown.Field<object>(settings, "okBtn")).PerformClick()))
-            using (Answer(() => ((CheckBox)Shown.Field<object>(form, "recordingStatusCheckBox")).Checked ? form : null, main =>
+            using (Answer(() => siteID != null && ready(form) ? form : null, main =>
             {
-                status = ((ToolStripButton)Shown.Field<object>(main, "toolStripButtonSiteRec")).ToolTipText;
+                try { job(form, siteID); }
+                catch (Exception e) { failed = e; }
                 ((ToolStripMenuItem)Shown.Field<object>(main, "systemExitToolStripMenuItem")).PerformClick();
             }))
             using (Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")),
                 box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick()))
             using (Answer(() => form, main =>
             {
+                failed = failed ?? new TimeoutException("the main window was still open after a minute");
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                     open.Close();
                 Application.ExitThread();
@@ -107,8 +120,8 @@ namespace Tests.Parts
             {
                 Application.Run(form);
             }
-
-            Assert.Equal("Manual Recording: Started\r\nCamera(s): 1 ", status);
+            if (failed != null)
+                throw new Xunit.Sdk.XunitException(failed.ToString());
         }
 
         /// <summary>
@@ -156,7 +169,7 @@ namespace Tests.Parts
         /// The login form a second after it asked for the user's name and password, when a user
         /// would have typed them (its connection's last replies have come in by then).
         /// </summary>
-        private static Form LoginShown()
+        internal static Form LoginShown()
         {
             VV.UserLoginForm login = Application.OpenForms.OfType<VV.UserLoginForm>().FirstOrDefault();
             if (login == null || !((Button)Shown.Field<object>(login, "loginBtn")).Visible)
@@ -170,7 +183,7 @@ namespace Tests.Parts
         }
 
         /// <summary>Types the administrator's name and the password and presses the login button.</summary>
-        private static void LogIn(Form login, string password)
+        internal static void LogIn(Form login, string password)
         {
             ((TextBox)Shown.Field<object>(login, "usernameTextBox")).Text = "administrator";
             ((TextBox)Shown.Field<object>(login, "passwordTextBox")).Text = password;
@@ -181,7 +194,7 @@ namespace Tests.Parts
         /// A user at the screen: once the form is there, the action runs on it, once, or on each
         /// look when repeated.
         /// </summary>
-        private static System.Windows.Forms.Timer Answer(Func<Form> find, Action<Form> action, bool repeated = false, int interval = 100)
+        internal static System.Windows.Forms.Timer Answer(Func<Form> find, Action<Form> action, bool repeated = false, int interval = 100)
         {
             var timer = new System.Windows.Forms.Timer { Interval = interval };
             timer.Tick += (s, e) =>
