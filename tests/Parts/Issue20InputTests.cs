@@ -1,0 +1,280 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AxMeldeLin;
+using VV;
+using Xunit;
+
+namespace Tests.Parts
+{
+    /// <summary>
+    /// Keys, mouse buttons and drops on the recorders' video (issue 20) in VV's main form as
+    /// Program runs it, logged in as the administrator with a site stored in IC's database; the
+    /// recorders' windows are the ActiveX stand-in's, which take the input as the X server hands
+    /// it to them.
+    /// </summary>
+    [Collection("Forms")]
+    public class Issue20InputTests : IDisposable, IClassFixture<IcStart>
+    {
+        private const int WM_KEYDOWN = 0x100, WM_KEYUP = 0x101, WM_CHAR = 0x102, WM_RBUTTONDOWN = 0x204, WM_RBUTTONUP = 0x205;
+        private const int VK_ESCAPE = 0x1B;
+        private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
+        private readonly object m_previousDocuments;
+        private VV.MainForm m_form;
+        private string m_siteID;
+
+        public Issue20InputTests(IcStart start)
+        {
+            m_previousDocuments = start.UseDocuments(m_documents);
+        }
+
+        public void Dispose()
+        {
+            IcStart.RestoreDocuments(m_previousDocuments, m_documents);
+        }
+
+        /// <summary>
+        /// In full screen (the toolbar's button), Esc brings the live view back to the main window;
+        /// the key, which the form first offers its controls as a mnemonic, leaves VV running.
+        /// </summary>
+        [Fact]
+        public void EscLeavesFullScreen()
+        {
+            Run(
+                Step(() => true, () => Shown.Field<ToolStripSplitButton>(m_form, "fullScreenToolStripButton").PerformButtonClick()),
+                Step(() => LiveView().GetDisplayStatus() == PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.FullScreen, () =>
+                {
+                    Activate(Application.OpenForms.OfType<PopUpPanelCtrlEx.PopUpFormEx>().Single(f => f.Visible));
+                    Post(WM_KEYDOWN, VK_ESCAPE);
+                    Post(WM_CHAR, VK_ESCAPE);
+                }),
+                Step(() => LiveView().GetDisplayStatus() == PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.MainScreen, () => Post(WM_KEYUP, VK_ESCAPE)));
+        }
+
+        /// <summary>
+        /// A right click on the second tile, which shows a connected site, selects the tile and
+        /// opens the menu that the main window's handler makes for a connected tile.
+        /// </summary>
+        [Fact]
+        public void RightClickSelectsTheTileAndOpensItsMenu()
+        {
+            ContextMenuStrip menu = null;
+            Color frame = Color.Empty;
+            int selected = -1;
+            string[] items = null;
+            Run(
+                Step(() => true, () => Drop(1)),
+                Step(() => Live().GetIsSDKConnected(SdkIndex(1)), () => Click(Tile(1), WM_RBUTTONDOWN, WM_RBUTTONUP)),
+                Step(() => (menu = Shown.Field<ContextMenuStrip>(m_form, "liveVideoPanelContextMenuStrip")).Visible, () =>
+                {
+                    frame = Tile(1).Parent.Parent.BackColor;
+                    selected = Shown.Field<int>(Shown.Field<object>(m_form, "m_selectedSDKInfo"), "selectedSDKIndex") - SdkIndex(1);
+                    items = menu.Items.OfType<ToolStripMenuItem>().Where(i => i.Available).Take(2).Select(i => i.Text).ToArray();
+                    menu.Close();
+                }));
+
+            Assert.Equal(Color.Yellow, frame);
+            Assert.Equal(0, selected);
+            Assert.Equal(new[] { "Remove cam", "Remove site" }, items);
+        }
+
+        /// <summary>A site dragged from the site tree onto the second tile connects there.</summary>
+        [Fact]
+        public void SiteDroppedOnATileConnectsThere()
+        {
+            Run(
+                Step(() => true, () => Drop(1)),
+                Step(() => Live().GetIsSDKConnected(SdkIndex(1)), () => { }));
+
+            Assert.Equal(int.Parse(m_siteID), int.Parse(LiveView().GetCurrentVideoView().VideoPanels[1].SiteID));
+        }
+
+        /// <summary>
+        /// In playback, a right click on the video opens the playback video menu; its bookmark item
+        /// stores a bookmark of the site with the name given.
+        /// </summary>
+        [Fact]
+        public void PlaybackVideoMenuAddsABookmark()
+        {
+            PlaybackViewManager playback = null;
+            Control video = null;
+            Run(
+                Step(() => true, () => Drop(0)),
+                Step(() => Live().GetIsSDKConnected(SdkIndex(0)), () => Click(Tile(0), WM_RBUTTONDOWN, WM_RBUTTONUP)),
+                Step(() => Shown.Field<ContextMenuStrip>(m_form, "liveVideoPanelContextMenuStrip").Visible, () =>
+                {
+                    playback = Shown.Field<PlaybackViewManager>(m_form, "m_playbackViewManager");
+                    // the recording log's path is fixed once per process, under the documents of the first test that made it
+                    Directory.CreateDirectory(Path.GetDirectoryName((string)typeof(PlaybackViewManager).GetField("m_recordingLogFilePath", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)));
+                    Shown.Field<ToolStripMenuItem>(m_form, "livePlaybackToolStripMenuItem").PerformClick();
+                }),
+                Step(() => Shown.Field<Control>(m_form, "playbackLogCtrl").Visible && Shown.Field<object>(playback, "m_currentState").ToString() == "None",
+                    () => Shown.Field<ToolStripMenuItem>(m_form, "recordingLogPlayToolStripMenuItem").PerformClick()),
+                Step(() => (video = Shown.Field<Control>(m_form, "m_playbackAxGarraRex_VMS")).Visible, () => Click(video, WM_RBUTTONDOWN, WM_RBUTTONUP)),
+                Step(() => Shown.Field<ContextMenuStrip>(m_form, "playbackVideoPanelContextMenuStrip").Visible,
+                    () => Shown.Field<ToolStripMenuItem>(m_form, "bookmarkRecLogToolStripMenuItem").PerformClick()),
+                Step(() => Application.OpenForms.OfType<AddBookMark>().Any(), () =>
+                {
+                    AddBookMark form = Application.OpenForms.OfType<AddBookMark>().Single();
+                    Shown.Field<TextBox>(form, "m_textBoxName").Text = "Gate opened";
+                    form.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
+                }),
+                // the bookmarks as the site tree holds them once IC's reply to the insertion's reload comes
+                Step(() => (SiteTree().GetBookMark() ?? new GarraRex.Objects.BookMarkObj[0]).Any(b => b.name == "Gate opened"), () => { }));
+
+            Assert.Equal(int.Parse(m_siteID), int.Parse(SiteTree().GetBookMark().Single().siteID));
+        }
+
+        private struct UserStep
+        {
+            public Func<bool> Ready;
+            public Action Act;
+        }
+
+        private static UserStep Step(Func<bool> ready, Action act)
+        {
+            return new UserStep { Ready = ready, Act = act };
+        }
+
+        /// <summary>
+        /// Runs VV's main form on the message loop as Program does: the administrator logs in, a site
+        /// with one camera is stored and the site tree reloaded, then each step acts, from the message
+        /// loop as a user's input does, once the one before it has and its condition holds; last,
+        /// System > Exit, confirmed, ends the program.
+        /// </summary>
+        private void Run(params UserStep[] steps)
+        {
+            m_form = new VV.MainForm();
+            var all = new List<UserStep>
+            {
+                Step(() => VVStartTests.LoginShown() != null, () => VVStartTests.LogIn(VVStartTests.LoginShown(), "000000")),
+                Step(() => (bool)Shown.Field<object>(m_form, "m_isUserLogined"), () =>
+                {
+                    Ic().OnSiteInsertedEvent += (sender, id) => m_siteID = id;
+                    Ic().AddSite(new GarraRex.Objects.SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
+                }),
+                Step(() => m_siteID != null, () =>
+                {
+                    Ic().InsertCameraNameList(m_siteID, new[] { "CAM 1" }, 1, new[] { true });
+                    typeof(VV.MainForm).GetMethod("GetLiveTreeViewFromDatabase", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m_form, null);
+                }),
+                Step(() => SiteNode() != null, () => { }),
+            };
+            all.AddRange(steps);
+            all.Add(Step(() => true, () => Shown.Field<ToolStripMenuItem>(m_form, "systemExitToolStripMenuItem").PerformClick()));
+            all.Add(Step(() => Application.OpenForms.Cast<Form>().Any(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")),
+                () => Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<Button>()).First(b => b.Text == "Yes").PerformClick()));
+
+            int next = 0, exit = all.Count - 2, stalled = -1;
+            DateTime end = DateTime.Now.AddSeconds(60);
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    // past the deadline, the program is ended as the steps end it
+                    if (DateTime.Now > end && next < exit)
+                    {
+                        stalled = next;
+                        next = exit;
+                    }
+                    if (next < all.Count && all[next].Ready())
+                        m_form.BeginInvoke(all[next++].Act);
+                };
+                timer.Start();
+                Application.Run(m_form);
+            }
+            Assert.True(stalled < 0, "stopped before step " + stalled);
+        }
+
+        private IC.VVInfoClient Ic()
+        {
+            return Shown.Field<IC.VVInfoClient>(m_form, "m_ic");
+        }
+
+        private CommonClass.SiteTreeViewManager SiteTree()
+        {
+            return Shown.Field<CommonClass.SiteTreeViewManager>(m_form, "m_siteTreeViewManager");
+        }
+
+        private ConnectionManager Live()
+        {
+            return Shown.Field<ConnectionManager>(m_form, "m_liveConnectionManager");
+        }
+
+        private VideoViewManager LiveView()
+        {
+            return Shown.Field<VideoViewManager>(m_form, "m_liveVideoViewManager");
+        }
+
+        private TreeNode SiteNode()
+        {
+            TreeView tree = Shown.Field<TreeView>(m_form, "liveSiteSelectionTreeViewTreeView");
+            return tree.Nodes.Count > 0 ? tree.Nodes[0].Nodes.Cast<TreeNode>().FirstOrDefault() : null;
+        }
+
+        private int SdkIndex(int panel)
+        {
+            return LiveView().GetCurrentVideoView().VideoPanels[panel].SDKIndex;
+        }
+
+        /// <summary>The recorder control shown in the tile of the live view.</summary>
+        private AxGarraRex_VMS Tile(int panel)
+        {
+            return Shown.Field<AxGarraRex_VMS[]>(m_form, "m_liveAxGarraRex_VMS")[SdkIndex(panel)];
+        }
+
+        /// <summary>
+        /// The site node dropped on the tile, as the tree's drag hands it on (the text
+        /// SiteTreeViewManager.DoSiteDragDrop drags) and the X server's drop reaches the tile's window.
+        /// </summary>
+        private void Drop(int panel)
+        {
+            TreeNode node = SiteNode();
+            string sep = CommonClass.SiteTreeViewManager.TagSeparator;
+            string text = CommonClass.SiteTreeViewManager.TreeNodeString + sep + node.Level + sep + node.Tag + sep + 0;
+            Point point = Tile(panel).PointToScreen(new Point(10, 10));
+            var drag = new DragEventArgs(new DataObject(text), 0, point.X, point.Y, DragDropEffects.Move, DragDropEffects.None);
+            foreach (string name in new[] { "OnDragEnter", "OnDragDrop" })
+                typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Tile(panel), new object[] { drag });
+        }
+
+        /// <summary>A mouse button pressed and released in the window, as the X server's input reaches it.</summary>
+        private static void Click(Control window, int down, int up)
+        {
+            MethodInfo send = XplatUI().GetMethod("SendMessage", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(Message).MakeByRefType() }, null);
+            foreach (int msg in new[] { down, up })
+                send.Invoke(null, new object[] { Message.Create(window.Handle, msg, IntPtr.Zero, (IntPtr)((10 << 16) | 10)) });
+        }
+
+        /// <summary>A key message posted to the active window, as the X server's keyboard input comes.</summary>
+        private void Post(int msg, int key)
+        {
+            Type msgType = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            MethodInfo post = XplatUI().GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(IntPtr), msgType, typeof(IntPtr), typeof(IntPtr) }, null);
+            post.Invoke(null, new object[] { (Form.ActiveForm ?? m_form).Handle, Enum.ToObject(msgType, msg), (IntPtr)key, IntPtr.Zero });
+        }
+
+        /// <summary>
+        /// Makes the form the active window, as a window manager does (the test host runs none): the
+        /// root window's _NET_ACTIVE_WINDOW, which Mono reads for Form.ActiveForm.
+        /// </summary>
+        private static void Activate(Form form)
+        {
+            Type x11 = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+            Type mode = typeof(Control).Assembly.GetType("System.Windows.Forms.PropertyMode");
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
+            MethodInfo change = x11.GetMethod("XChangeProperty", flags, null, new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), mode, typeof(IntPtr).MakeByRefType(), typeof(int) }, null);
+            // a window (XA_WINDOW), in 32-bit items, replacing the one there
+            change.Invoke(null, new object[] { x11.GetField("DisplayHandle", flags).GetValue(null), x11.GetField("RootWindow", flags).GetValue(null), x11.GetField("_NET_ACTIVE_WINDOW", flags).GetValue(null), (IntPtr)33, 32, Enum.ToObject(mode, 0), form.Handle, 1 });
+        }
+
+        private static Type XplatUI()
+        {
+            return typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+        }
+    }
+}
