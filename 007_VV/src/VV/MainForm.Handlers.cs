@@ -1053,7 +1053,6 @@ namespace VV
                 m_addCurrentVideoViewForm.OnAddVideoViewEvent += m_addCurrentVideoViewForm_OnAddVideoViewEvent;
             }
             m_addCurrentVideoViewForm.SetCurrentViewStyle(m_tempVideoView.Style);
-            m_addCurrentVideoViewForm.UpdateGroupFolder();
 
             DisableAllTopMost();
             m_addCurrentVideoViewForm.ShowDialog(this);
