@@ -96,9 +96,13 @@ namespace VV
             m_sdkContainer.Disconnect();
         }
 
-        /// <summary>The recorder has started sending playback video: the video replaces the log.</summary>
+        /// <summary>
+        /// The recorder has started sending playback video: the video replaces the log, and the
+        /// log's keep-alive waits until the playback stops.
+        /// </summary>
         private void m_sdkContainer_OnPlaybackEvent(object sender, int sdkIndex)
         {
+            m_keepAliveTimer.Stop();
             m_isStoppedPlaybackByUser = false;
             m_currentState = State.DoPlayback;
             m_playbackCtrl.SetPlaybackCtrlStateWithoutTrigger(PlaybackCtrl2.PlaybackCtrl2.PlaybackCtrlState.Playbacking);
