@@ -792,6 +792,7 @@ namespace VV {
                     globalEventIndicatorCtrl.OnConfigurationShowEvent += globalEventIndicatorCtrl_OnConfigurationShowEvent;
                     globalEventIndicatorCtrl.OnClearEvent += globalEventIndicatorCtrl_OnClearEvent;
                     globalEventIndicatorCtrl.OnSirenEvent += globalEventIndicatorCtrl_OnSirenEvent;
+                    globalEventIndicatorCtrl.Begin();
 
                     m_audioControlManager = new AudioControlManager(audioCtrl, m_liveConnectionManager, m_dialbackConnectionManager, m_eventConnectionManager);
 
