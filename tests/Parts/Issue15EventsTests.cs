@@ -89,7 +89,7 @@ namespace Tests.Parts
 
             DataGridView grid = report.Controls.OfType<DataGridView>().Single();
             Shown.WaitFor(() => grid.Rows.Count > 0);
-            Assert.Equal(((int)UserOperation.StandbyActive).ToString(), grid.Rows[0].Cells["Operation"].Value.ToString());
+            Assert.Equal("Set Standby unit to active", grid.Rows[0].Cells["Operation"].Value.ToString());
             Assert.Equal("2048", grid.Rows[0].Cells["Remarks"].Value.ToString());
         }
 

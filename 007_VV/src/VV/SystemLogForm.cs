@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using GarraRex.Objects;
@@ -11,7 +12,7 @@ namespace VV
     /// The local report: the site and user logs of the database between two dates, and,
     /// where the licence allows flow analysis, its people counting log of one site (all cameras
     /// when the camera is 0). The logs are asked of the information client and shown as they
-    /// come back.
+    /// come back, their codes, sites and users as text.
     /// </summary>
     public class SystemLogForm : Form
     {
@@ -39,7 +40,23 @@ namespace VV
             FlowAnalysis
         }
 
+        /// <summary>
+        /// IC's decoders of the logs' codes, by column, as its report generation decodes its logs:
+        /// a site log's status and type are the user connection's (UserConnectionState and
+        /// UserConnectionType), a user log's operation is a UserOperation.
+        /// </summary>
+        private static readonly Dictionary<string, Func<string, string>> s_decoders = new Dictionary<string, Func<string, string>>
+        {
+            { "Operation", GarraRex.Helper.ParseOperationCode },
+            { "Status", GarraRex.Helper.ParseOperationCode },
+            { "Type", GarraRex.Helper.ParseUserConnectionTypeCode },
+            { "EventType", GarraRex.Helper.ParseEventType },
+            { "EventStatus", GarraRex.Helper.ParseEventStatus },
+            { "ErrorCode", GarraRex.Helper.ParseErrorLogCode },
+        };
+
         private VVInfoClient m_ic;
+        private UserInfoObj[] m_users = new UserInfoObj[0];
         private CommonClass.SiteTreeViewManager m_siteTreeViewManager;
         private bool m_isPeopleCountingAllowed;
         private DefaultDisplay m_peopleCountingDefaultDisplay;
@@ -61,6 +78,7 @@ namespace VV
 
             m_ic.OnDataSetEvent += new VVInfoClient.DataSetEvent(m_ic_OnDataSetEvent);
             m_ic.OnGetPeopleCountingLogReceivedEvent += new VVInfoClient.GetPeopleCountingLogReceivedEvent(m_ic_OnGetPeopleCountingLogReceivedEvent);
+            m_ic.OnUserInfoReceivedEvent += new VVInfoClient.UserInfoReceivedEvent(m_ic_OnUserInfoReceivedEvent);
 
             this.Text = LangTranslator.Translate(this.Text);
             LangTranslator.TranslateAllControls(this.Controls);
@@ -74,6 +92,7 @@ namespace VV
 
         private void InitializeComponent()
         {
+            this.SuspendLayout();
             this.logTypeComboBox = new ComboBox();
             this.logTypeComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             this.logTypeComboBox.Location = new System.Drawing.Point(12, 12);
@@ -126,6 +145,7 @@ namespace VV
             this.Text = "Local report";
             this.Load += new EventHandler(this.SystemLogForm_Load);
             this.FormClosed += new FormClosedEventHandler(this.SystemLogForm_FormClosed);
+            this.ResumeLayout(false);
         }
 
         private void SystemLogForm_Load(object sender, EventArgs e)
@@ -137,6 +157,7 @@ namespace VV
                 logTypeComboBox.Items.Add(LangTranslator.Translate("Flow analysis"));
             }
 
+            m_ic.GetUser();
             SiteObj[] sites = m_siteTreeViewManager == null ? null : m_siteTreeViewManager.GetSiteObjs();
             if (sites != null)
             {
@@ -196,7 +217,48 @@ namespace VV
                 this.BeginInvoke(new Action<DataSet>(ShowLog), ds);
                 return;
             }
-            logDataGridView.DataSource = ds != null && ds.Tables.Count > 0 ? ds.Tables[0] : null;
+            DataTable table = ds != null && ds.Tables.Count > 0 ? ds.Tables[0] : null;
+            if (table != null)
+            {
+                ToText(table);
+            }
+            logDataGridView.DataSource = table;
+            logDataGridView.AutoResizeColumns();
+        }
+
+        /// <summary>
+        /// The log's codes as IC's decoders read them, and its site and user IDs as the names of
+        /// that site and user, in columns named Site and User as IC's report names them.
+        /// </summary>
+        private void ToText(DataTable table)
+        {
+            foreach (DataRow row in table.Rows)
+            {
+                foreach (DataColumn column in table.Columns)
+                {
+                    string value = row[column].ToString();
+                    if (s_decoders.ContainsKey(column.ColumnName))
+                    {
+                        row[column] = s_decoders[column.ColumnName](value);
+                    }
+                    else if (column.ColumnName == "Site_ID" && m_siteTreeViewManager != null)
+                    {
+                        row[column] = m_siteTreeViewManager.GetSiteName(value);
+                    }
+                    else if (column.ColumnName == "User_ID")
+                    {
+                        UserInfoObj user = Array.Find(m_users, u => u.user_id == value);
+                        row[column] = user == null ? value : user.user_name;
+                    }
+                }
+            }
+            foreach (string id in new[] { "Site_ID", "User_ID" })
+            {
+                if (table.Columns.Contains(id))
+                {
+                    table.Columns[id].ColumnName = id.Replace("_ID", "");
+                }
+            }
         }
 
         private void m_ic_OnDataSetEvent(object sender, string cmd, DataSet ds)
@@ -209,10 +271,16 @@ namespace VV
             ShowLog(ds);
         }
 
+        private void m_ic_OnUserInfoReceivedEvent(object sender, UserInfoObj[] users, int msg_id)
+        {
+            m_users = users ?? new UserInfoObj[0];
+        }
+
         private void SystemLogForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             m_ic.OnDataSetEvent -= new VVInfoClient.DataSetEvent(m_ic_OnDataSetEvent);
             m_ic.OnGetPeopleCountingLogReceivedEvent -= new VVInfoClient.GetPeopleCountingLogReceivedEvent(m_ic_OnGetPeopleCountingLogReceivedEvent);
+            m_ic.OnUserInfoReceivedEvent -= new VVInfoClient.UserInfoReceivedEvent(m_ic_OnUserInfoReceivedEvent);
         }
 
         private class KeyValueItem
