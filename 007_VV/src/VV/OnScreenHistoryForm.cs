@@ -96,6 +96,7 @@ namespace VV
 
         private void InitializeComponent()
         {
+            this.SuspendLayout();
             this.sourceLabel = new Label();
             this.sourceLabel.Location = new System.Drawing.Point(12, 9);
             this.sourceLabel.Size = new System.Drawing.Size(460, 20);
@@ -141,6 +142,7 @@ namespace VV
             this.Name = "OnScreenHistoryForm";
             this.Text = "On-screen data history";
             this.FormClosing += new FormClosingEventHandler(this.OnScreenHistoryForm_FormClosing);
+            this.ResumeLayout(false);
         }
 
         private void clearButton_Click(object sender, EventArgs e)

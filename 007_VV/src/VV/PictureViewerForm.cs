@@ -64,6 +64,7 @@ namespace VV
 
         private void InitializeComponent()
         {
+            this.SuspendLayout();
             this.pictureBox = new PictureBox();
             this.pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
             this.pictureBox.Location = new Point(12, 12);
@@ -103,6 +104,7 @@ namespace VV
             this.ClientSize = new Size(664, 444);
             this.Name = "PictureViewerForm";
             this.Text = "Snapshot";
+            this.ResumeLayout(false);
         }
 
         private void saveButton_Click(object sender, EventArgs e)
