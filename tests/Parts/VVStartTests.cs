@@ -156,7 +156,7 @@ namespace Tests.Parts
         /// The login form a second after it asked for the user's name and password, when a user
         /// would have typed them (its connection's last replies have come in by then).
         /// </summary>
-        private static Form LoginShown()
+        internal static Form LoginShown()
         {
             VV.UserLoginForm login = Application.OpenForms.OfType<VV.UserLoginForm>().FirstOrDefault();
             if (login == null || !((Button)Shown.Field<object>(login, "loginBtn")).Visible)
@@ -170,7 +170,7 @@ namespace Tests.Parts
         }
 
         /// <summary>Types the administrator's name and the password and presses the login button.</summary>
-        private static void LogIn(Form login, string password)
+        internal static void LogIn(Form login, string password)
         {
             ((TextBox)Shown.Field<object>(login, "usernameTextBox")).Text = "administrator";
             ((TextBox)Shown.Field<object>(login, "passwordTextBox")).Text = password;
