@@ -9,8 +9,9 @@
 // and a snapshot is the blank frame it shows (it renders no video). It has one audio channel, four
 // relays, which report each switching, a PTZ driver for its cameras that takes every command (it
 // moves nothing), its arming, and its cameras' brightness, contrast and saturation, which it keeps
-// as set, as it keeps the digital zoom. What the recorder reports of its own accord (an alarm input
-// going off) comes only from a test's call to Report.
+// as set, as it keeps the digital zoom. Once live, it reports its cameras' motion and video loss
+// sensors, all normal. What the recorder reports of its own accord (an alarm input going off) comes
+// only from a test's call to Report.
 namespace Stubs.ActiveX
 {
     using System;
@@ -28,6 +29,7 @@ namespace Stubs.ActiveX
         private const string PtzProtocol = "PELCO-D";
         private const short ArmBySoftware = 1;
         private const short ArmBySchedule = 2;
+        private const short Cameras = 4;
 
         /// <summary>
         /// Its own settings, before any is set: one audio channel, and arming by its schedule.
@@ -58,6 +60,12 @@ namespace Stubs.ActiveX
             TimeSpan.FromMinutes(30), TimeSpan.FromHours(1), TimeSpan.FromHours(2), TimeSpan.FromHours(4),
             TimeSpan.FromHours(8), TimeSpan.FromHours(12), TimeSpan.FromDays(1), TimeSpan.FromDays(2),
         };
+
+        /// <summary>
+        /// The events by which it reports each camera's sensors, numbered as the live control
+        /// numbers them: motion (3) and video loss (4).
+        /// </summary>
+        private static readonly short[] cameraSensors = { 3, 4 };
 
         private readonly List<KeyValuePair<string, object[]>> calls = new List<KeyValuePair<string, object[]>>();
         private readonly List<Suspension> suspensions = new List<Suspension>();
@@ -203,6 +211,19 @@ namespace Stubs.ActiveX
             args[4] = (ushort)0;
             args[5] = (ushort)128;
             args[6] = (ushort)1;
+        }
+
+        /// <summary>
+        /// Its cameras' sensors, reported once it is live as the control reports the sensors a
+        /// recorder has (eventID, srcID from 1, state, timestr, vaType, triggeringStatus): each
+        /// normal, none triggered.
+        /// </summary>
+        private void ReportSensors()
+        {
+            string now = DateTime.Now.ToString(DateTimeFormat, CultureInfo.InvariantCulture);
+            foreach (short sensor in cameraSensors)
+                for (short cam = 1; cam <= Cameras; cam++)
+                    this.Raise("nx_on_event", sensor, cam, (short)0, now, (byte)0, 0);
         }
 
         private object Kept(string name, object otherwise)
