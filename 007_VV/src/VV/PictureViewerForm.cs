@@ -94,13 +94,14 @@ namespace VV
             this.closeButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.closeButton.DialogResult = DialogResult.Cancel;
 
+            // Sized before its anchored controls are added, which keep their distances to its edges.
+            this.ClientSize = new Size(664, 444);
             this.Controls.Add(this.pictureBox);
             this.Controls.Add(this.infoLabel);
             this.Controls.Add(this.pictureNameTextBox);
             this.Controls.Add(this.saveButton);
             this.Controls.Add(this.closeButton);
             this.CancelButton = this.closeButton;
-            this.ClientSize = new Size(664, 444);
             this.Name = "PictureViewerForm";
             this.Text = "Snapshot";
         }

@@ -774,7 +774,8 @@ namespace VV
 
         public short GetSelectedCamIndex()
         {
-            return m_selectedCamIndex;
+            // the camera selected, as it is kept 0-based, numbered from 1
+            return (short)(m_currentSelectedCam + 1);
         }
 
         /// <summary>
