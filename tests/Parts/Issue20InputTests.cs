@@ -100,9 +100,63 @@ namespace Tests.Parts
         [Fact]
         public void PlaybackVideoMenuAddsABookmark()
         {
+            Run(PlaybackVideoMenu(() => Shown.Field<ToolStripMenuItem>(m_form, "bookmarkRecLogToolStripMenuItem").PerformClick()).Concat(new[]
+            {
+                Step(() => Application.OpenForms.OfType<AddBookMark>().Any(), () =>
+                {
+                    AddBookMark form = Application.OpenForms.OfType<AddBookMark>().Single();
+                    Shown.Field<TextBox>(form, "m_textBoxName").Text = "Gate opened";
+                    form.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
+                }),
+                // the bookmarks as the site tree holds them once IC's reply to the insertion's reload comes
+                Step(() => (SiteTree().GetBookMark() ?? new GarraRex.Objects.BookMarkObj[0]).Any(b => b.name == "Gate opened"), () => { }),
+            }).ToArray());
+
+            Assert.Equal(int.Parse(m_siteID), int.Parse(SiteTree().GetBookMark().Single().siteID));
+        }
+
+        /// <summary>
+        /// In playback, the video menu's Save picture shows the picture the recorder gives of the
+        /// selected camera, and the viewer's Save, within the viewer, writes it as a bitmap named
+        /// after the site and the camera (numbered from 1) into the footage folder.
+        /// </summary>
+        [Fact]
+        public void PlaybackVideoMenuSavesAPicture()
+        {
+            bool inReach = false;
+            Run(PlaybackVideoMenu(() =>
+            {
+                // the footage folder the user chose in the system settings
+                typeof(VV.MainForm).GetField("m_defaultTempPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m_form, m_documents);
+                Shown.Field<ToolStripMenuItem>(m_form, "savePlayBackPictureToolStripMenuItem").PerformClick();
+            }).Concat(new[]
+            {
+                Step(() => Application.OpenForms.OfType<PictureViewerForm>().Any(), () =>
+                {
+                    PictureViewerForm viewer = Application.OpenForms.OfType<PictureViewerForm>().Single();
+                    Button save = viewer.Controls.OfType<Button>().Single(b => b.Text == "Save");
+                    inReach = viewer.ClientRectangle.Contains(save.Bounds);
+                    save.PerformClick();
+                }),
+                Step(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "Saved"), () => Application.OpenForms.Cast<Form>().Single(f => f.Text == "Saved").Close()),
+            }).ToArray());
+
+            Assert.True(inReach);
+            using (var picture = new Bitmap(Path.Combine(m_documents, "Snapshot_Front gate_cam_1.bmp")))
+                Assert.Equal(new Size(704, 576), picture.Size);
+        }
+
+        /// <summary>
+        /// The site dropped on the first tile is played back from its recording log (its live
+        /// menu's Playback, then the log's Play), and a right click on the video opens the
+        /// playback video menu, whose item the choice clicks.
+        /// </summary>
+        private UserStep[] PlaybackVideoMenu(Action choice)
+        {
             PlaybackViewManager playback = null;
             Control video = null;
-            Run(
+            return new[]
+            {
                 Step(() => true, () => Drop(0)),
                 Step(() => Live().GetIsSDKConnected(SdkIndex(0)), () => Click(Tile(0), WM_RBUTTONDOWN, WM_RBUTTONUP)),
                 Step(() => Shown.Field<ContextMenuStrip>(m_form, "liveVideoPanelContextMenuStrip").Visible, () =>
@@ -115,18 +169,8 @@ namespace Tests.Parts
                 Step(() => Shown.Field<Control>(m_form, "playbackLogCtrl").Visible && Shown.Field<object>(playback, "m_currentState").ToString() == "None",
                     () => Shown.Field<ToolStripMenuItem>(m_form, "recordingLogPlayToolStripMenuItem").PerformClick()),
                 Step(() => (video = Shown.Field<Control>(m_form, "m_playbackAxGarraRex_VMS")).Visible, () => Click(video, WM_RBUTTONDOWN, WM_RBUTTONUP)),
-                Step(() => Shown.Field<ContextMenuStrip>(m_form, "playbackVideoPanelContextMenuStrip").Visible,
-                    () => Shown.Field<ToolStripMenuItem>(m_form, "bookmarkRecLogToolStripMenuItem").PerformClick()),
-                Step(() => Application.OpenForms.OfType<AddBookMark>().Any(), () =>
-                {
-                    AddBookMark form = Application.OpenForms.OfType<AddBookMark>().Single();
-                    Shown.Field<TextBox>(form, "m_textBoxName").Text = "Gate opened";
-                    form.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
-                }),
-                // the bookmarks as the site tree holds them once IC's reply to the insertion's reload comes
-                Step(() => (SiteTree().GetBookMark() ?? new GarraRex.Objects.BookMarkObj[0]).Any(b => b.name == "Gate opened"), () => { }));
-
-            Assert.Equal(int.Parse(m_siteID), int.Parse(SiteTree().GetBookMark().Single().siteID));
+                Step(() => Shown.Field<ContextMenuStrip>(m_form, "playbackVideoPanelContextMenuStrip").Visible, choice),
+            };
         }
 
         private struct UserStep

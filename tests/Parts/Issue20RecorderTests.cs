@@ -33,11 +33,13 @@ namespace Tests.Parts
 
         /// <summary>
         /// The PTZ camera's button on its frame turns PTZ control on, the panel button then shown
-        /// opens the PTZ control panel, and its move, zoom and program-preset buttons reach the
-        /// camera (numbered from 1) with the direction, zoom and preset chosen.
+        /// opens the PTZ control panel, and its move, zoom and preset buttons reach the camera
+        /// (numbered from 1) with the direction, zoom and preset chosen; its enlarge button, inside
+        /// the compact panel, shows the program and aux buttons, which reach it too (a site of one
+        /// camera sends an aux button's press alone).
         /// </summary>
         [Fact]
-        public void PtzPanelOpenedFromTheCamerasFrameMovesZoomsAndProgramsIt()
+        public void PtzPanelOpenedFromTheCamerasFrameMovesZoomsRecallsProgramsAndSwitchesAux()
         {
             List<string> calls = null;
             VVStartTests.RunWithASite(main => FrameButton(main, "btnAPTZ") != null && FrameButton(main, "btnAPTZ").Visible, (main, siteID) =>
@@ -49,17 +51,28 @@ namespace Tests.Parts
                 }
                 FrameButton(main, "btnPtzPanel").PerformClick();
                 var ptz = Application.OpenForms.OfType<VV.PTZ.PTZForm>().Single();
-                // a preset is programmed once Start has been pressed
-                Shown.Find<Button>(ptz, "buttonProgramPresetStart").PerformClick();
-                foreach (Button button in new[] { "btnBasicLeft", "btnBasicZoomIn", "btnProgramPreset5" }.Select(name => Shown.Find<Button>(ptz, name)))
+                // a user sees only what lies inside the panel
+                Func<Control, bool> seen = control => control.Visible && ptz.ClientRectangle.Contains(ptz.RectangleToClient(control.RectangleToScreen(control.ClientRectangle)));
+                Assert.True(seen(Shown.Find<Button>(ptz, "buttonEnlarge")));
+                Shown.Find<Button>(ptz, "buttonEnlarge").PerformClick();
+                Action<string> press = name =>
                 {
-                    Assert.True(button.Enabled, button.Name);
+                    Button button = Shown.Find<Button>(ptz, name);
+                    Assert.True(button.Enabled && seen(button), name);
                     Shown.Press(button);
-                }
-                calls = Calls(main, "nxp_pan_tilt_start", "nxp_pan_tilt_stop", "nxp_zoom_start", "nxp_zoom_stop", "nxp_program_preset");
+                };
+                // a preset is programmed once Program has been pressed
+                Shown.Find<Button>(ptz, "buttonProgramPresetStart").PerformClick();
+                foreach (string name in new[] { "btnBasicLeft", "btnBasicZoomIn", "btnPreset3", "btnProgramPreset5" })
+                    press(name);
+                // the aux buttons are on a tab of their own
+                Shown.Find<TabControl>(ptz, "tabControlAdditonalInfo").SelectedTab = Shown.Find<TabPage>(ptz, "tabPageAdditionals");
+                press("btnAux2");
+                calls = Calls(main, "nxp_pan_tilt_start", "nxp_pan_tilt_stop", "nxp_zoom_start", "nxp_zoom_stop", "TS_recall_preset", "nxp_program_preset", "TS_ptz_aux_cmd_send");
             });
 
-            Assert.Equal(new[] { "nxp_pan_tilt_start(1,0,2)", "nxp_pan_tilt_stop(1)", "nxp_zoom_start(1,0)", "nxp_zoom_stop(1)", "nxp_program_preset(1,5)" }, calls);
+            Assert.Equal(new[] { "nxp_pan_tilt_start(1,0,2)", "nxp_pan_tilt_stop(1)", "nxp_zoom_start(1,0)", "nxp_zoom_stop(1)", "TS_recall_preset(1,3)", "nxp_program_preset(1,5)",
+                "TS_ptz_aux_cmd_send(1,2,1)" }, calls);
         }
 
         /// <summary>
@@ -126,19 +139,21 @@ namespace Tests.Parts
         }
 
         /// <summary>
-        /// Event suspension settings of the selected site open (the recorder has the feature) and
-        /// the sensors chosen are suspended on the recorder, which lists them back as suspended.
+        /// Event suspension settings of the selected site (the recorder has the feature) list the
+        /// sensors its cameras report; the motion sensors of two cameras, chosen, are suspended on
+        /// the recorder, which lists them back, and the suspension report shows them.
         /// </summary>
         [Fact]
-        public void EventSuspensionSettingsOfTheSelectedSiteSuspendTheSensorsChosen()
+        public void EventSuspensionOfTwoCamerasIsSavedAndShownInItsReport()
         {
-            List<string> boxes = null, suspended = null;
+            List<string> suspended = null, report = null;
             VVStartTests.RunWithASite(Selected, (main, siteID) =>
             {
                 using (VVStartTests.Answer(() => Application.OpenForms.OfType<EventSuspensionMgrForm>().FirstOrDefault(form => form.Visible), form =>
                 {
                     Shown.Click(Shown.Find<CheckBox>(form, "showAllSensorCheckBox"));
-                    Shown.Find<Button>(form, "triggeredListSelectAllButton").PerformClick();
+                    foreach (DataGridViewRow row in Shown.Find<DataGridView>(form, "TriggeredSensorDataGridView").Rows)
+                        row.Cells[0].Value = row.Cells[1].Value.ToString().StartsWith("Motion");
                     Shown.Find<Button>(form, "AddButton").PerformClick();
                     var enabled = Shown.Find<DataGridView>(form, "EnabledSensorDataGridView");
                     Shown.WaitFor(() => enabled.Rows.Count > 0);
@@ -146,12 +161,20 @@ namespace Tests.Parts
                     form.Close();
                 }))
                 {
-                    boxes = Shown.Answering(() => Field<ToolStripMenuItem>(main, "eventSuspensionSettingsLiveToolStripMenuItem").PerformClick());
+                    Field<ToolStripMenuItem>(main, "eventSuspensionSettingsLiveToolStripMenuItem").PerformClick();
                 }
-            });
+                using (VVStartTests.Answer(() => Application.OpenForms.OfType<EventSuspensionReportForm>().FirstOrDefault(form => form.Controls.OfType<ListView>().Single().Items.Count > 0), form =>
+                {
+                    report = form.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text).ToList();
+                    form.Close();
+                }))
+                {
+                    Field<ToolStripMenuItem>(main, "eventSuspensionTimeReportToolStripMenuItem").PerformClick();
+                }
+            }, 2);
 
-            Assert.Empty(boxes);
-            Assert.Equal(new[] { "Arm Disarm Tamper" }, suspended);
+            Assert.Equal(new[] { "Motion - CAM 1", "Motion - CAM 2" }, suspended);
+            Assert.Equal(suspended, report);
         }
 
         /// <summary>

@@ -79,11 +79,12 @@ namespace Tests.Parts
         }
 
         /// <summary>
-        /// The main window with the administrator logged in and a site of one camera stored as the
-        /// add-site dialog's OK stores it and connected; once ready holds, the job runs on it, then
-        /// System/Exit, confirmed, ends the program. What the job throws is thrown here.
+        /// The main window with the administrator logged in and a site of one camera (or the
+        /// cameras given) stored as the add-site dialog's OK stores it and connected; once ready
+        /// holds, the job runs on it, then System/Exit, confirmed, ends the program. What the job
+        /// throws is thrown here.
         /// </summary>
-        internal static void RunWithASite(Func<VV.MainForm, bool> ready, Action<VV.MainForm, string> job)
+        internal static void RunWithASite(Func<VV.MainForm, bool> ready, Action<VV.MainForm, string> job, int cameras = 1)
         {
             var form = new VV.MainForm();
             string siteID = null;
@@ -97,7 +98,7 @@ namespace Tests.Parts
             }))
             using (Answer(() => siteID != null ? form : null, main =>
             {
-                ((IC.VVInfoClient)Shown.Field<object>(main, "m_ic")).InsertCameraNameList(siteID, new[] { "CAM 1" }, 1, new[] { true });
+                ((IC.VVInfoClient)Shown.Field<object>(main, "m_ic")).InsertCameraNameList(siteID, Enumerable.Range(1, cameras).Select(cam => "CAM " + cam).ToArray(), cameras, Enumerable.Repeat(true, cameras).ToArray());
                 typeof(VV.MainForm).GetField("m_quickConnSiteID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, siteID);
                 typeof(VV.MainForm).GetField("m_isWaitingForQuickConnect", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, true);
                 typeof(VV.MainForm).GetMethod("GetLiveTreeViewFromDatabase", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
