@@ -122,6 +122,9 @@ namespace Tests.Parts
             var suspensions = new EventSuspensionMgrForm(viewer.Ic);
             m_disposables.Add(suspensions);
             suspensions.SetSensorList(new[] { "Front door", "Back door", "Garage", "Gate sensor" });
+            CameraNameList cameras = viewer.SiteTree.GetCameraNameList().Single(list => Convert.ToInt32(list.siteID) == siteID);
+            suspensions.SetCameraNameList(cameras.cameraNameList);
+            suspensions.SetInstalledCam(cameras.cameraIsInstalled);
             suspensions.ResetEventMatrix(viewer.Global.GetEventMatrix(viewer.SiteID) ?? new FenriNia.FenriNia.EventMatrix[0][], siteID);
             viewer.Global.OnEventSuspensionReceivedEvent += (events, sources, resumeTimes) => suspensions.BuildTriggeredList(events, sources, resumeTimes);
 
