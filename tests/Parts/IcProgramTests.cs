@@ -129,7 +129,7 @@ namespace Tests.Parts
             m_previousDocuments = start.UseDocuments(m_documents);
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             IcStart.RestoreDocuments(m_previousDocuments, m_documents);
         }

@@ -18,23 +18,15 @@ namespace Tests.Parts
     /// it to them.
     /// </summary>
     [Collection("Forms")]
-    public class Issue20InputTests : IDisposable, IClassFixture<IcStart>
+    public class Issue20InputTests : OwnDocuments
     {
         private const int WM_KEYDOWN = 0x100, WM_KEYUP = 0x101, WM_CHAR = 0x102, WM_RBUTTONDOWN = 0x204, WM_RBUTTONUP = 0x205;
         private const int VK_ESCAPE = 0x1B;
-        private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
-        private readonly object m_previousDocuments;
         private VV.MainForm m_form;
         private string m_siteID;
 
-        public Issue20InputTests(IcStart start)
+        public Issue20InputTests(IcStart start) : base(start)
         {
-            m_previousDocuments = start.UseDocuments(m_documents);
-        }
-
-        public void Dispose()
-        {
-            IcStart.RestoreDocuments(m_previousDocuments, m_documents);
         }
 
         /// <summary>
@@ -151,7 +143,7 @@ namespace Tests.Parts
         /// menu's Playback, then the log's Play), and a right click on the video opens the
         /// playback video menu, whose item the choice clicks.
         /// </summary>
-        private UserStep[] PlaybackVideoMenu(Action choice)
+        private (Func<bool> Ready, Action Act)[] PlaybackVideoMenu(Action choice)
         {
             PlaybackViewManager playback = null;
             Control video = null;
@@ -173,70 +165,24 @@ namespace Tests.Parts
             };
         }
 
-        private struct UserStep
+        private static (Func<bool> Ready, Action Act) Step(Func<bool> ready, Action act)
         {
-            public Func<bool> Ready;
-            public Action Act;
-        }
-
-        private static UserStep Step(Func<bool> ready, Action act)
-        {
-            return new UserStep { Ready = ready, Act = act };
+            return (ready, act);
         }
 
         /// <summary>
-        /// Runs VV's main form on the message loop as Program does: the administrator logs in, a site
-        /// with one camera is stored and the site tree reloaded, then each step acts, from the message
-        /// loop as a user's input does, once the one before it has and its condition holds; last,
-        /// System > Exit, confirmed, ends the program.
+        /// Runs VV's main form as Program does (VVStartTests.RunSteps): the administrator logs in, a
+        /// site with one camera is stored and the site tree reloaded, then the steps act.
         /// </summary>
-        private void Run(params UserStep[] steps)
+        private void Run(params (Func<bool> Ready, Action Act)[] steps)
         {
             m_form = new VV.MainForm();
-            var all = new List<UserStep>
+            VVStartTests.RunSteps(m_form, 60, new[]
             {
-                Step(() => VVStartTests.LoginShown() != null, () => VVStartTests.LogIn(VVStartTests.LoginShown(), "000000")),
-                Step(() => (bool)Shown.Field<object>(m_form, "m_isUserLogined"), () =>
-                {
-                    Ic().OnSiteInsertedEvent += (sender, id) => m_siteID = id;
-                    Ic().AddSite(new GarraRex.Objects.SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
-                }),
-                Step(() => m_siteID != null, () =>
-                {
-                    Ic().InsertCameraNameList(m_siteID, new[] { "CAM 1" }, 1, new[] { true });
-                    typeof(VV.MainForm).GetMethod("GetLiveTreeViewFromDatabase", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m_form, null);
-                }),
+                Step(() => (bool)Shown.Field<object>(m_form, "m_isUserLogined"), () => VVStartTests.StoreSite(m_form, id => m_siteID = id)),
+                Step(() => m_siteID != null, () => VVStartTests.ShowSite(m_form, m_siteID, 1, false)),
                 Step(() => SiteNode() != null, () => { }),
-            };
-            all.AddRange(steps);
-            all.Add(Step(() => true, () => Shown.Field<ToolStripMenuItem>(m_form, "systemExitToolStripMenuItem").PerformClick()));
-            all.Add(Step(() => Application.OpenForms.Cast<Form>().Any(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")),
-                () => Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<Button>()).First(b => b.Text == "Yes").PerformClick()));
-
-            int next = 0, exit = all.Count - 2, stalled = -1;
-            DateTime end = DateTime.Now.AddSeconds(60);
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    // past the deadline, the program is ended as the steps end it
-                    if (DateTime.Now > end && next < exit)
-                    {
-                        stalled = next;
-                        next = exit;
-                    }
-                    if (next < all.Count && all[next].Ready())
-                        m_form.BeginInvoke(all[next++].Act);
-                };
-                timer.Start();
-                Application.Run(m_form);
-            }
-            Assert.True(stalled < 0, "stopped before step " + stalled);
-        }
-
-        private IC.VVInfoClient Ic()
-        {
-            return Shown.Field<IC.VVInfoClient>(m_form, "m_ic");
+            }.Concat(steps).ToArray());
         }
 
         private CommonClass.SiteTreeViewManager SiteTree()

@@ -16,19 +16,11 @@ namespace Tests.Parts
     /// window with a site connected through the ActiveX stand-in, as its user runs them.
     /// </summary>
     [Collection("Forms")]
-    public class Issue20RecorderTests : IDisposable, IClassFixture<IcStart>
+    public class Issue20RecorderTests : OwnDocuments
     {
-        private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
-        private readonly object m_previousDocuments;
 
-        public Issue20RecorderTests(IcStart start)
+        public Issue20RecorderTests(IcStart start) : base(start)
         {
-            m_previousDocuments = start.UseDocuments(m_documents);
-        }
-
-        public void Dispose()
-        {
-            IcStart.RestoreDocuments(m_previousDocuments, m_documents);
         }
 
         /// <summary>
@@ -105,9 +97,9 @@ namespace Tests.Parts
         {
             List<string> calls = null;
             string status = null;
-            VVStartTests.RunWithASite(main => Field<ToolStripButton>(main, "toolStripButtonSiteArmDisarm").Visible, (main, siteID) =>
+            VVStartTests.RunWithASite(main => Shown.Field<ToolStripButton>(main, "toolStripButtonSiteArmDisarm").Visible, (main, siteID) =>
             {
-                var arm = Field<ToolStripButton>(main, "toolStripButtonSiteArmDisarm");
+                var arm = Shown.Field<ToolStripButton>(main, "toolStripButtonSiteArmDisarm");
                 var shown = new Dictionary<string, string> { { "startRadioButton", "Schedule is started" }, { "stopRadioButton", "Software disarmed" } };
                 foreach (string choice in shown.Keys)
                 {
@@ -161,7 +153,7 @@ namespace Tests.Parts
                     form.Close();
                 }))
                 {
-                    Field<ToolStripMenuItem>(main, "eventSuspensionSettingsLiveToolStripMenuItem").PerformClick();
+                    Shown.Field<ToolStripMenuItem>(main, "eventSuspensionSettingsLiveToolStripMenuItem").PerformClick();
                 }
                 using (VVStartTests.Answer(() => Application.OpenForms.OfType<EventSuspensionReportForm>().FirstOrDefault(form => form.Controls.OfType<ListView>().Single().Items.Count > 0), form =>
                 {
@@ -169,7 +161,7 @@ namespace Tests.Parts
                     form.Close();
                 }))
                 {
-                    Field<ToolStripMenuItem>(main, "eventSuspensionTimeReportToolStripMenuItem").PerformClick();
+                    Shown.Field<ToolStripMenuItem>(main, "eventSuspensionTimeReportToolStripMenuItem").PerformClick();
                 }
             }, 2);
 
@@ -199,7 +191,7 @@ namespace Tests.Parts
                     form.CancelButton.PerformClick();
                 }))
                 {
-                    Field<ToolStripMenuItem>(main, "liveVideoSettingsToolStripMenuItem").PerformClick();
+                    Shown.Field<ToolStripMenuItem>(main, "liveVideoSettingsToolStripMenuItem").PerformClick();
                 }
                 calls = Calls(main, "TS_set_video_brightness_ex", "TS_save_change");
             });
@@ -218,7 +210,7 @@ namespace Tests.Parts
             List<string> calls = null;
             VVStartTests.RunWithASite(Selected, (main, siteID) =>
             {
-                Field<ToolStripMenuItem>(main, "digitalPTZZoomInToolStripMenuItem").PerformClick();
+                Shown.Field<ToolStripMenuItem>(main, "digitalPTZZoomInToolStripMenuItem").PerformClick();
                 calls = Calls(main, "TS_set_digital_zoom");
             });
 
@@ -227,25 +219,20 @@ namespace Tests.Parts
 
         private static bool Selected(MainForm main)
         {
-            return !string.IsNullOrEmpty(Field<ConnectionStatusManager>(main, "m_connectionStatusManager").SelectedSiteID);
-        }
-
-        private static T Field<T>(MainForm main, string name)
-        {
-            return Shown.Field<T>(main, name);
+            return !string.IsNullOrEmpty(Shown.Field<ConnectionStatusManager>(main, "m_connectionStatusManager").SelectedSiteID);
         }
 
         /// <summary>A button on the frame of the first live panel.</summary>
         private static Button FrameButton(MainForm main, string name)
         {
-            var frames = Shown.Field<FramePanelCtrl[]>(Field<VideoViewManager>(main, "m_liveVideoViewManager"), "m_framePanelCtrl");
+            var frames = Shown.Field<FramePanelCtrl[]>(Shown.Field<VideoViewManager>(main, "m_liveVideoViewManager"), "m_framePanelCtrl");
             return Shown.Field<Button>(frames[0], name);
         }
 
         /// <summary>The calls of the given names that the first live panel's control received, as "name(arguments)".</summary>
         private static List<string> Calls(MainForm main, params string[] names)
         {
-            var control = (AxHost)Field<SDKContainer[]>(main, "m_liveSdkContainer")[0].Handle;
+            var control = (AxHost)Shown.Field<SDKContainer[]>(main, "m_liveSdkContainer")[0].Handle;
             return ComControlStandIn.CallsTo(control).Where(call => names.Contains(call.Key))
                 .Select(call => call.Key + "(" + string.Join(",", call.Value) + ")").ToList();
         }

@@ -14,19 +14,11 @@ namespace Tests.Parts
     /// ActiveX stand-in.
     /// </summary>
     [Collection("Forms")]
-    public class Issue21SitesTests : IDisposable, IClassFixture<IcStart>
+    public class Issue21SitesTests : OwnDocuments
     {
-        private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
-        private readonly object m_previousDocuments;
 
-        public Issue21SitesTests(IcStart start)
+        public Issue21SitesTests(IcStart start) : base(start)
         {
-            m_previousDocuments = start.UseDocuments(m_documents);
-        }
-
-        public void Dispose()
-        {
-            IcStart.RestoreDocuments(m_previousDocuments, m_documents);
         }
 
         /// <summary>
@@ -43,7 +35,7 @@ namespace Tests.Parts
                 add.Close();
             }, true))
             {
-                RunLoggedIn(main =>
+                VVStartTests.RunLoggedIn(main =>
                 {
                     foreach (string typed in new[] { "127.0.0.8", "frontgate" })
                     {
@@ -91,7 +83,7 @@ namespace Tests.Parts
                 form.Close();
             }))
             {
-                RunLoggedIn(main =>
+                VVStartTests.RunLoggedIn(main =>
                 {
                     shown = main;
                     Invoke(main, "systemSiteManagementToolStripMenuItem_Click", main, EventArgs.Empty);
@@ -99,32 +91,6 @@ namespace Tests.Parts
             }
             Assert.Equal(1, listedAfterAdd);
             Assert.True(deleted);
-        }
-
-        /// <summary>
-        /// Runs VV's main window as Program does: once the administrator has logged in, the job
-        /// runs (the dialogs it opens answered by the caller's timers), then System > Exit, each
-        /// message box answered Yes; past a minute, and each minute after, every dialog is closed.
-        /// </summary>
-        private static void RunLoggedIn(Action<VV.MainForm> job)
-        {
-            var form = new VV.MainForm();
-            using (VVStartTests.Answer(VVStartTests.LoginShown, login => VVStartTests.LogIn(login, "000000")))
-            using (VVStartTests.Answer(() => (bool)Shown.Field<object>(form, "m_isUserLogined") ? form : null, main =>
-            {
-                job((VV.MainForm)main);
-                Shown.Field<ToolStripMenuItem>(main, "systemExitToolStripMenuItem").PerformClick();
-            }))
-            using (VVStartTests.Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")),
-                box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick(), true))
-            using (VVStartTests.Answer(() => form, main =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
-                    open.Close();
-            }, true, 60000))
-            {
-                Application.Run(form);
-            }
         }
 
         private static void Invoke(object owner, string method, params object[] args)

@@ -17,23 +17,20 @@ namespace Tests.Parts
     /// window opens.
     /// </summary>
     [Collection("Forms")]
-    public class Issue22ScreensTests : IDisposable, IClassFixture<IcStart>
+    public class Issue22ScreensTests : OwnDocuments
     {
-        private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
-        private readonly object m_previousDocuments;
         private MainForm m_form;
         private string m_siteID;
 
-        public Issue22ScreensTests(IcStart start)
+        public Issue22ScreensTests(IcStart start) : base(start)
         {
-            m_previousDocuments = start.UseDocuments(m_documents);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Namespace != "System.Windows.Forms").ToList())
                 form.Dispose();
-            IcStart.RestoreDocuments(m_previousDocuments, m_documents);
+            base.Dispose();
         }
 
         /// <summary>
@@ -183,52 +180,13 @@ namespace Tests.Parts
         /// </summary>
         private void RunWithASiteConnected(params (Func<bool> Ready, Action Act)[] steps)
         {
-            var ic = Field<IC.VVInfoClient>("m_ic");
-            var all = new (Func<bool> Ready, Action Act)[]
+            m_form = m_form ?? new MainForm();
+            VVStartTests.RunSteps(m_form, 90, new (Func<bool> Ready, Action Act)[]
             {
-                (() => VVStartTests.LoginShown() != null, () => VVStartTests.LogIn(VVStartTests.LoginShown(), "000000")),
-                (() => Field<bool>("m_isUserLogined"), () =>
-                {
-                    ic.OnSiteInsertedEvent += (sender, id) => m_siteID = id;
-                    ic.AddSite(new SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
-                }),
-                (() => m_siteID != null, () =>
-                {
-                    ic.InsertCameraNameList(m_siteID, new[] { "CAM 1" }, 1, new[] { true });
-                    typeof(MainForm).GetField("m_quickConnSiteID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m_form, m_siteID);
-                    typeof(MainForm).GetField("m_isWaitingForQuickConnect", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m_form, true);
-                    Invoke(m_form, "GetLiveTreeViewFromDatabase");
-                }),
+                (() => Field<bool>("m_isUserLogined"), () => VVStartTests.StoreSite(m_form, id => m_siteID = id)),
+                (() => m_siteID != null, () => VVStartTests.ShowSite(m_form, m_siteID, 1, true)),
                 (() => Live().GetIsSDKConnected(0), () => { }),
-            }.Concat(steps).Concat(new (Func<bool> Ready, Action Act)[]
-            {
-                (() => true, () => Field<ToolStripMenuItem>("systemExitToolStripMenuItem").PerformClick()),
-            }).ToArray();
-            int next = 0, stopped = -1;
-            DateTime end = DateTime.Now.AddSeconds(90);
-            using (var user = new Timer { Interval = 100 })
-            {
-                user.Tick += (s, e) =>
-                {
-                    // past its time, a run that is stuck ends as the last step's exit would
-                    if (DateTime.Now > end && stopped == -1)
-                    {
-                        stopped = next;
-                        next = all.Length;
-                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != m_form && f.Visible).ToList())
-                            open.Close();
-                        m_form.BeginInvoke(all.Last().Act);
-                    }
-                    if (next == all.Length && Box("") != null)
-                        Box("").Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick();
-                    else if (next < all.Length && all[next].Ready())
-                        // after the tick, so that a dialog the step opens leaves the timer ticking
-                        m_form.BeginInvoke(all[next++].Act);
-                };
-                user.Start();
-                Application.Run(m_form);
-            }
-            Assert.True(stopped == -1, "stopped before step " + stopped);
+            }.Concat(steps).ToArray());
         }
 
         /// <summary>The message box shown whose text starts so, and that has a Yes button.</summary>

@@ -31,7 +31,7 @@ namespace Tests.Parts
         public void SiteCheckReportButtonStartsTheMainWindowsCheck()
         {
             DateTime clicked = DateTime.MinValue, started = DateTime.MinValue;
-            RunLoggedIn(main =>
+            VVStartTests.RunLoggedIn(main =>
             {
                 var ic = Shown.Field<IC.VVInfoClient>(main, "m_ic");
                 var manager = Shown.Field<SS.SiteCheckManager>(main, "m_siteCheckManager");
@@ -106,7 +106,7 @@ namespace Tests.Parts
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "de.lng"), "[Info]\r\nCodePage\t20106\r\nVersion\t1\r\nSample\tDeutsch\r\n[Text]\r\n&System\t&Datei\r\n&Live monitor\t&Live-Bild\r\n", System.Text.Encoding.Unicode);
             string menu = null, button = null;
-            RunLoggedIn(main =>
+            VVStartTests.RunLoggedIn(main =>
             {
                 // as the main window's start translates its controls in the language chosen
                 LangTranslationLib.LangTranslator.SetWorkingDirectory(dir);
@@ -137,7 +137,7 @@ namespace Tests.Parts
         {
             string backups = Path.Combine(m_documents, "backups"), views = Path.Combine(m_documents, "sureSIGHTVV", "GroupVideoView");
             string[] saved = null;
-            RunLoggedIn(main =>
+            VVStartTests.RunLoggedIn(main =>
             {
                 Directory.CreateDirectory(Path.Combine(views, "view4x4"));
                 File.WriteAllText(Path.Combine(views, "view4x4", "00000001"), "profile");
@@ -189,7 +189,7 @@ namespace Tests.Parts
         {
             var statuses = new System.Collections.Generic.List<PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus>();
             string kept = null, location = null;
-            RunLoggedIn(main =>
+            VVStartTests.RunLoggedIn(main =>
             {
                 var live = Shown.Field<VideoViewManager>(main, "m_liveVideoViewManager");
                 typeof(MainForm).GetMethod("ShowFullScreenInCurrentView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
@@ -213,7 +213,7 @@ namespace Tests.Parts
         public void QuestionnaireKeepsTheChosenDelayInTheRegistry()
         {
             object index = null;
-            RunLoggedIn(main =>
+            VVStartTests.RunLoggedIn(main =>
             {
                 string tick = null;
                 using (VVStartTests.Answer(() => Application.OpenForms.OfType<Survey.SurveyForm>().FirstOrDefault(), survey =>
@@ -259,38 +259,6 @@ namespace Tests.Parts
                 typeof(MainForm).GetMethod("disconnectAllTimer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { sender, e });
             };
             typeof(MainForm).GetField("disconnectAllTimer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, closing);
-        }
-
-        /// <summary>
-        /// VV's main window as Program runs it: the administrator logs in at its login form, the
-        /// job runs on the logged-in window, then System > Exit, confirmed, ends it.
-        /// </summary>
-        private static void RunLoggedIn(Action<MainForm> job)
-        {
-            var main = new MainForm();
-            Exception failure = null;
-            using (VVStartTests.Answer(VVStartTests.LoginShown, login => VVStartTests.LogIn(login, "000000")))
-            using (VVStartTests.Answer(() => Shown.Field<bool>(main, "m_isUserLogined") ? main : null, form =>
-            {
-                try { job(main); }
-                catch (Exception ex) { failure = ex; }
-                if (!Shown.Field<bool>(main, "m_isClosingApplication"))
-                    Shown.Field<ToolStripMenuItem>(main, "systemExitToolStripMenuItem").PerformClick();
-            }))
-            using (VVStartTests.Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")),
-                box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick(), true))
-            using (VVStartTests.Answer(() => main, form =>
-            {
-                failure = failure ?? new TimeoutException("the main window did not end");
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                    open.Close();
-                Application.ExitThread();
-            }, false, 90000))
-            {
-                Application.Run(main);
-            }
-            if (failure != null)
-                throw new Exception("the job failed", failure);
         }
     }
 }

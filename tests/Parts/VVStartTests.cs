@@ -90,19 +90,8 @@ namespace Tests.Parts
             string siteID = null;
             Exception failed = null;
             using (Answer(LoginShown, login => LogIn(login, "000000")))
-            using (Answer(() => (bool)Shown.Field<object>(form, "m_isUserLogined") ? form : null, main =>
-            {
-                var ic = (IC.VVInfoClient)Shown.Field<object>(main, "m_ic");
-                ic.OnSiteInsertedEvent += (sender, id) => siteID = id;
-                ic.AddSite(new GarraRex.Objects.SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
-            }))
-            using (Answer(() => siteID != null ? form : null, main =>
-            {
-                ((IC.VVInfoClient)Shown.Field<object>(main, "m_ic")).InsertCameraNameList(siteID, Enumerable.Range(1, cameras).Select(cam => "CAM " + cam).ToArray(), cameras, Enumerable.Repeat(true, cameras).ToArray());
-                typeof(VV.MainForm).GetField("m_quickConnSiteID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, siteID);
-                typeof(VV.MainForm).GetField("m_isWaitingForQuickConnect", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, true);
-                typeof(VV.MainForm).GetMethod("GetLiveTreeViewFromDatabase", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
-            }))
+            using (Answer(() => (bool)Shown.Field<object>(form, "m_isUserLogined") ? form : null, main => StoreSite(form, id => siteID = id)))
+            using (Answer(() => siteID != null ? form : null, main => ShowSite(form, siteID, cameras, true)))
             using (Answer(() => siteID != null && ready(form) ? form : null, main =>
             {
                 try { job(form, siteID); }
@@ -125,6 +114,103 @@ namespace Tests.Parts
                 throw new Xunit.Sdk.XunitException(failed.ToString());
         }
 
+        /// <summary>
+        /// The site the jobs run on, stored as the add-site dialog's OK stores it; its ID is handed
+        /// on once IC has stored it.
+        /// </summary>
+        internal static void StoreSite(VV.MainForm main, Action<string> stored)
+        {
+            var ic = Shown.Field<IC.VVInfoClient>(main, "m_ic");
+            ic.OnSiteInsertedEvent += (sender, id) => stored(id);
+            ic.AddSite(new GarraRex.Objects.SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
+        }
+
+        /// <summary>
+        /// The stored site's cameras (CAM 1 and on) written, and the main window's site tree read
+        /// again from the database, the site quick-connected where asked.
+        /// </summary>
+        internal static void ShowSite(VV.MainForm main, string siteID, int cameras, bool connect)
+        {
+            Shown.Field<IC.VVInfoClient>(main, "m_ic").InsertCameraNameList(siteID, Enumerable.Range(1, cameras).Select(cam => "CAM " + cam).ToArray(), cameras, Enumerable.Repeat(true, cameras).ToArray());
+            if (connect)
+            {
+                typeof(VV.MainForm).GetField("m_quickConnSiteID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, siteID);
+                typeof(VV.MainForm).GetField("m_isWaitingForQuickConnect", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, true);
+            }
+            typeof(VV.MainForm).GetMethod("GetLiveTreeViewFromDatabase", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+        }
+
+        /// <summary>
+        /// Runs VV's main window on the message loop as Program does: the administrator logs in,
+        /// then each step acts, from the message loop as a user's input does, once the one before
+        /// it has and its condition holds; last, System > Exit, each message box answered Yes, ends
+        /// the program. Past the deadline, a run that is stuck has its dialogs closed and ends as
+        /// the exit would end it.
+        /// </summary>
+        internal static void RunSteps(VV.MainForm main, int seconds, params (Func<bool> Ready, Action Act)[] steps)
+        {
+            var all = new (Func<bool> Ready, Action Act)[] { (() => LoginShown() != null, () => LogIn(LoginShown(), "000000")) }
+                .Concat(steps)
+                .Concat(new (Func<bool> Ready, Action Act)[] { (() => true, () => Shown.Field<ToolStripMenuItem>(main, "systemExitToolStripMenuItem").PerformClick()) })
+                .ToArray();
+            int next = 0, stopped = -1;
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            using (var user = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                user.Tick += (s, e) =>
+                {
+                    if (DateTime.Now > end && stopped == -1)
+                    {
+                        stopped = next;
+                        next = all.Length;
+                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible).ToList())
+                            open.Close();
+                        main.BeginInvoke(all.Last().Act);
+                    }
+                    Form box = next < all.Length ? null : Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Controls.OfType<Button>().Any(b => b.Text == "Yes"));
+                    if (box != null)
+                        box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick();
+                    else if (next < all.Length && all[next].Ready())
+                        // after the tick, so that a dialog the step opens leaves the timer ticking
+                        main.BeginInvoke(all[next++].Act);
+                };
+                user.Start();
+                Application.Run(main);
+            }
+            Assert.True(stopped == -1, "stopped before step " + stopped);
+        }
+
+        /// <summary>
+        /// VV's main window as Program runs it: the administrator logs in at its login form, the
+        /// job runs on the logged-in window, then System > Exit, confirmed, ends it.
+        /// </summary>
+        internal static void RunLoggedIn(Action<VV.MainForm> job)
+        {
+            var main = new VV.MainForm();
+            Exception failure = null;
+            using (Answer(LoginShown, login => LogIn(login, "000000")))
+            using (Answer(() => Shown.Field<bool>(main, "m_isUserLogined") ? main : null, form =>
+            {
+                try { job(main); }
+                catch (Exception ex) { failure = ex; }
+                if (!Shown.Field<bool>(main, "m_isClosingApplication"))
+                    Shown.Field<ToolStripMenuItem>(main, "systemExitToolStripMenuItem").PerformClick();
+            }))
+            using (Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")),
+                box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick(), true))
+            using (Answer(() => main, form =>
+            {
+                failure = failure ?? new TimeoutException("the main window did not end");
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    open.Close();
+                Application.ExitThread();
+            }, false, 90000))
+            {
+                Application.Run(main);
+            }
+            if (failure != null)
+                throw new Exception("the job failed", failure);
+        }
         /// <summary>
         /// A wrong password is refused in the login form's status bar with IC's login error, and
         /// the form stays open with no user logged in.
