@@ -126,7 +126,9 @@ namespace Tests.Parts
 
         /// <summary>
         /// The local report (Report > Report...): the site log shows a connection's site and user
-        /// by name and its status and type as IC's report reads them, in a grid inside the window.
+        /// by name and its status and type as IC's report reads them, in a grid inside the window:
+        /// IC's site log report decodes a status with ParseStatusCode, which names no user
+        /// connection state, so a connection started reads as its code.
         /// </summary>
         [Fact]
         public void LocalReportReadsAsText()
@@ -153,7 +155,7 @@ namespace Tests.Parts
                 DataGridView grid = report.Controls.OfType<DataGridView>().Single();
                 Shown.WaitFor(() => grid.Rows.Count > 0);
                 DataGridViewRow row = grid.Rows[0];
-                Assert.Equal(new[] { "Front gate", "administrator", "User connecting", "Direct Connection" }, new[] { "Site", "User", "Status", "Type" }.Select(column => row.Cells[column].Value));
+                Assert.Equal(new[] { "Front gate", "administrator", "201", "Direct Connection" }, new[] { "Site", "User", "Status", "Type" }.Select(column => row.Cells[column].Value));
                 Assert.True(report.ClientRectangle.Contains(grid.Bounds));
             }
             ic.DisconnectLocalDatabase();

@@ -89,8 +89,8 @@ namespace VV
                 siteEventStatusToolStripMenuItem.Enabled = true;
                 // Each playback or backup item needs both the database-level permission and the
                 // site group right; the event server log and site playback/backup items also
-                // require an access-control site.
-                eventServerLogToolStripMenuItem.Enabled = (siteObj.siteType == GarraRex.Objects.SiteType.ACCESSCTRL) && 
+                // require a recorder (GarraRex) site.
+                eventServerLogToolStripMenuItem.Enabled = (siteObj.siteType == GarraRex.Objects.SiteType.GarraRex) && 
                     m_databaseUserControlRights.IsAllowPlaybackAndLog() && m_siteUserControlRights.GetGroupRight(siteID, SDKContainer.GroupRights.Playback);
                 livePlaybackToolStripMenuItem.Enabled = m_databaseUserControlRights.IsAllowPlaybackAndLog() && m_siteUserControlRights.GetGroupRight(siteID, SDKContainer.GroupRights.Playback);
                 liveBackupToolStripMenuItem.Visible = m_databaseUserControlRights.IsAllowBackup() && m_siteUserControlRights.GetGroupRight(siteID, SDKContainer.GroupRights.VideoBackup);
@@ -116,7 +116,7 @@ namespace VV
                 // Enabled state.
                 siteSettingsToolStripButton.Enabled = remoteSiteSettingsToolStripMenuItem.Enabled;
                 siteSettingsToolStripButton.Visible = true;
-                eventSuspensionSettingsToolStripMenuItem.Enabled = (siteObj.siteType == GarraRex.Objects.SiteType.ACCESSCTRL) && m_databaseUserControlRights.IsAllowSettings() && m_siteUserControlRights.GetGroupRight(siteID, SDKContainer.GroupRights.SystemSetting);
+                eventSuspensionSettingsToolStripMenuItem.Enabled = (siteObj.siteType == GarraRex.Objects.SiteType.GarraRex) && m_databaseUserControlRights.IsAllowSettings() && m_siteUserControlRights.GetGroupRight(siteID, SDKContainer.GroupRights.SystemSetting);
 
                 if (GetIsSupportPOSData(siteID) || GetIsSupportPOSAccessCtrlData(siteID) || GetIsSupportVideoCommentData(siteID))
                 {
@@ -130,8 +130,8 @@ namespace VV
 
                 searchDataToolStripMenuItem.Text = LangTranslationLib.LangTranslator.Translate("Search data...");
 
-                sitePlaybackToolStripMenuItem.Enabled = (siteObj.siteType == GarraRex.Objects.SiteType.ACCESSCTRL) && m_databaseUserControlRights.IsAllowPlaybackAndLog() && m_siteUserControlRights.GetGroupRight(siteID, SDKContainer.GroupRights.Playback);
-                siteBackupToolStripMenuItem.Enabled = (siteObj.siteType == GarraRex.Objects.SiteType.ACCESSCTRL) && m_databaseUserControlRights.IsAllowBackup() && m_siteUserControlRights.GetGroupRight(siteID, SDKContainer.GroupRights.VideoBackup);
+                sitePlaybackToolStripMenuItem.Enabled = (siteObj.siteType == GarraRex.Objects.SiteType.GarraRex) && m_databaseUserControlRights.IsAllowPlaybackAndLog() && m_siteUserControlRights.GetGroupRight(siteID, SDKContainer.GroupRights.Playback);
+                siteBackupToolStripMenuItem.Enabled = (siteObj.siteType == GarraRex.Objects.SiteType.GarraRex) && m_databaseUserControlRights.IsAllowBackup() && m_siteUserControlRights.GetGroupRight(siteID, SDKContainer.GroupRights.VideoBackup);
 
                 // Video Analytics
                 if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) == GarraRex.Objects.TxerTypes.Tvt)
@@ -216,7 +216,7 @@ namespace VV
                 // is set afterwards; TVT sites set their icon path on every connect.
                 if (!m_isSetOsdIcon)
                 {
-                    if (m_siteTreeViewManager.GetSiteTypeBySiteID(siteID) == GarraRex.Objects.SiteType.ACCESSCTRL
+                    if (m_siteTreeViewManager.GetSiteTypeBySiteID(siteID) == GarraRex.Objects.SiteType.GarraRex
                         || m_siteTreeViewManager.GetSiteTypeBySiteID(siteID) == GarraRex.Objects.SiteType.ANALOG)
                     {
                         if (m_siteTreeViewManager.GetTxerTypeBySiteID(siteID) != GarraRex.Objects.TxerTypes.Tvt)

@@ -318,7 +318,7 @@ namespace VV
                         // below.
                         if(selectedSite == null) return;
 
-                        if(selectedSite.siteType == SiteType.CCTVSite)
+                        if(selectedSite.siteType == SiteType.GarraRex)
                         {
                             referencePicToolStripMenuItem.Visible = true;
                             liveReferencePicToolStripSeparator.Visible = true;
@@ -361,7 +361,7 @@ namespace VV
                         toolStripMenuItemLiveSetupLoitering.Visible = isLoiteringEnabled;
                         toolStripMenuItemLiveSetupUnattended.Visible = isUnattendedEnabled;
 
-                        if(selectedSite.siteType == SiteType.CCTVSite)
+                        if(selectedSite.siteType == SiteType.GarraRex)
                         {
                             liveVideoSettingsToolStripMenuItem.Enabled = m_liveConnectionManager.GetIsSupportVideoSettings(sdkIndex) &&
                             m_databaseUserControlRights.IsAllowSettings() && m_siteUserControlRights.GetGroupRight(siteID, SDKContainer.GroupRights.SystemSetting);
@@ -420,7 +420,7 @@ namespace VV
                             }
                         }
 
-                        if (selectedSite != null && selectedSite.siteType == SiteType.CCTVSite)
+                        if (selectedSite != null && selectedSite.siteType == SiteType.GarraRex)
                         {
                             siteVideoQualityToolStripMenuItem.Visible = true;
                             toolStripMenuItemLiveVideoRatio.Visible = true;

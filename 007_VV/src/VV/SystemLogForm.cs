@@ -42,13 +42,13 @@ namespace VV
 
         /// <summary>
         /// IC's decoders of the logs' codes, by column, as its report generation decodes its logs:
-        /// a site log's status and type are the user connection's (UserConnectionState and
-        /// UserConnectionType), a user log's operation is a UserOperation.
+        /// a site log's status as IC's site log report reads it, its type as the user
+        /// connection's (UserConnectionType), a user log's operation is a UserOperation.
         /// </summary>
         private static readonly Dictionary<string, Func<string, string>> s_decoders = new Dictionary<string, Func<string, string>>
         {
             { "Operation", GarraRex.Helper.ParseOperationCode },
-            { "Status", GarraRex.Helper.ParseOperationCode },
+            { "Status", GarraRex.Helper.ParseStatusCode },
             { "Type", GarraRex.Helper.ParseUserConnectionTypeCode },
             { "EventType", GarraRex.Helper.ParseEventType },
             { "EventStatus", GarraRex.Helper.ParseEventStatus },

@@ -547,11 +547,9 @@ namespace GarraRex.Objects
     // the cash-machine recorder, which VV's connection manager (007) always connects in QUADRO
     GARRAREX_ATM,
     //the kinds the viewer's main form tests for and no site here is given
-    ACCESSCTRL,
     ANALOG,
     GarraRexSDK,
     GarraRexServerless,
-    CCTVSite,
     NetworkCamera,
     IpDecoderCast,
     SDK_DeviceServer,
