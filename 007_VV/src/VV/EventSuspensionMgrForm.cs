@@ -1049,6 +1049,9 @@ namespace VV
             // 
             this.EnableSuspensionCol.Frozen = true;
             this.EnableSuspensionCol.HeaderText = "";
+            // Ticked by the CellClick handler alone: a check cell in edit takes its value when the
+            // edit begins and puts it back when the cell is left (under Mono, over the handler's).
+            this.EnableSuspensionCol.ReadOnly = true;
             this.EnableSuspensionCol.Name = "EnableSuspensionCol";
             this.EnableSuspensionCol.Width = 30;
             // 
@@ -1182,6 +1185,7 @@ namespace VV
             // 
             this.dataGridViewCheckBoxColumn1.Frozen = true;
             this.dataGridViewCheckBoxColumn1.HeaderText = "";
+            this.dataGridViewCheckBoxColumn1.ReadOnly = true;
             this.dataGridViewCheckBoxColumn1.Name = "dataGridViewCheckBoxColumn1";
             this.dataGridViewCheckBoxColumn1.Width = 30;
             // 
