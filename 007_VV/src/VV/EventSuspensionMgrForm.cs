@@ -55,6 +55,9 @@ namespace VV
         public EventSuspensionMgrForm(IC.VVInfoClient ic)
         {
             InitializeComponent();
+            // Made before any time combo's list is bound: under Mono the grid ends its edit when
+            // the form's binding context is first made, committing the half-filled combo.
+            BindingContext = new BindingContext();
             m_ic = ic;
             m_allSensorsList = new List<EventSuspensionSensorObj>();
             m_enabledSensorList = new List<EventSuspensionSensorObj>();
@@ -699,6 +702,9 @@ namespace VV
             ComboBox cb = e.Control as ComboBox;
             if (cb != null)
             {
+                // Mono's combo cell leaves a bound list where the rows' shared list last stood (the
+                // time last picked in any row), not at this cell's time.
+                cb.SelectedValue = TriggeredSensorDataGridView.CurrentCell.Value;
                 cb.SelectedIndexChanged -= new EventHandler(dvgCombo_SelectedIndexChanged);
                 cb.SelectedIndexChanged += new EventHandler(dvgCombo_SelectedIndexChanged);
             }
@@ -713,13 +719,37 @@ namespace VV
         {
             for (int i = 0; i < m_timeList.Length; i++)
             {
-                if (((DataGridViewComboBoxEditingControl)sender).EditingControlFormattedValue.ToString() == m_timeList[i])
+                // Read from the list: Mono's EditingControlFormattedValue stays the cell's time.
+                if (((ComboBox)sender).Text == m_timeList[i])
                 {
                     m_lastSelctedSuspensionTime = i;
                     break;
                 }
             }
 
+        }
+
+        /// <summary>
+        /// Mono's combo cell shows its value, the time ID, where .NET shows the time it names.
+        /// </summary>
+        private void TriggeredSensorDataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            int timeID;
+            if (e.ColumnIndex == 2 && int.TryParse(Convert.ToString(e.Value), out timeID))
+            {
+                e.Value = m_timeList[timeID];
+                e.FormattingApplied = true;
+            }
+        }
+
+        /// <summary>
+        /// Mono's combo cell stores the chosen time's text, where .NET stores its ID: the ID is put back.
+        /// </summary>
+        private void TriggeredSensorDataGridView_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            int timeID = e.ColumnIndex == 2 ? Array.IndexOf(m_timeList, TriggeredSensorDataGridView.Rows[e.RowIndex].Cells[2].Value) : -1;
+            if (timeID >= 0)
+                TriggeredSensorDataGridView.Rows[e.RowIndex].Cells[2].Value = timeID.ToString();
         }
 
         public void SetCameraNameList(string[] cameraNameList)
@@ -1044,6 +1074,8 @@ namespace VV
             this.TriggeredSensorDataGridView.TabIndex = 0;
             this.TriggeredSensorDataGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.TriggeredSensorDataGridView_CellClick);
             this.TriggeredSensorDataGridView.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.TriggeredSensorDataGridView_EditingControlShowing);
+            this.TriggeredSensorDataGridView.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.TriggeredSensorDataGridView_CellFormatting);
+            this.TriggeredSensorDataGridView.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.TriggeredSensorDataGridView_CellValueChanged);
             // 
             // EnableSuspensionCol
             // 
