@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -131,33 +133,59 @@ namespace Tests.Parts
         }
 
         /// <summary>
-        /// Event suspension settings of the selected site (the recorder has the feature) list the
-        /// sensors its cameras report; the motion sensors of two cameras, chosen, are suspended on
-        /// the recorder, which lists them back, and the suspension report shows them.
+        /// Remote site > Event suspension settings of the selected site (the recorder has the
+        /// feature) lists the sensors its cameras report, each for the time last saved; one given
+        /// 4 hours from its time drop-down and three ticked by clicks on their boxes are suspended
+        /// on the recorder, which lists them back; one ticked in that list is removed; the
+        /// suspension report shows the two cameras' motion left, each until its time, and the time
+        /// picked is saved as the next default.
         /// </summary>
         [Fact]
         public void EventSuspensionOfTwoCamerasIsSavedAndShownInItsReport()
         {
-            List<string> suspended = null, report = null;
-            VVStartTests.RunWithASite(Selected, (main, siteID) =>
+            List<string> suspended = null, report = null, shown = null;
+            List<TimeSpan> until = null;
+            // each row's time is at first the one the form last saved, here its second, 1 hour
+            using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\CMSVV"))
+                key.SetValue("EVENT_SUSPENSION_TIME", 1);
+            VVStartTests.RunWithASite(main => Selected(main) && Shown.Field<ToolStripMenuItem>(main, "eventSuspensionSettingsToolStripMenuItem").Enabled, (main, siteID) =>
             {
-                using (VVStartTests.Answer(() => Application.OpenForms.OfType<EventSuspensionMgrForm>().FirstOrDefault(form => form.Visible), form =>
+                using (VVStartTests.Answer(() => Application.OpenForms.OfType<EventSuspensionMgrForm>().FirstOrDefault(form => form.Visible && Shown.Find<Control>(form, "mainTableLayoutPanel").Enabled), form =>
                 {
                     Shown.Click(Shown.Find<CheckBox>(form, "showAllSensorCheckBox"));
-                    foreach (DataGridViewRow row in Shown.Find<DataGridView>(form, "TriggeredSensorDataGridView").Rows)
-                        row.Cells[0].Value = row.Cells[1].Value.ToString().StartsWith("Motion");
-                    Shown.Find<Button>(form, "AddButton").PerformClick();
+                    var sensors = Shown.Find<DataGridView>(form, "TriggeredSensorDataGridView");
                     var enabled = Shown.Find<DataGridView>(form, "EnabledSensorDataGridView");
-                    Shown.WaitFor(() => enabled.Rows.Count > 0);
-                    suspended = enabled.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value.ToString()).ToList();
+                    Func<DataGridView, string, DataGridViewRow> row = (grid, sensor) => grid.Rows.Cast<DataGridViewRow>().Single(line => line.Cells[1].Value.ToString() == sensor);
+                    Action<DataGridView, int, string> click = (grid, column, sensor) =>
+                    {
+                        var bounds = grid.GetCellDisplayRectangle(column, row(grid, sensor).Index, false);
+                        Shown.ClickAt(grid, new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2));
+                    };
+                    // a time cell entered and left keeps its time
+                    click(sensors, 2, "Motion - CAM 1");
+                    click(sensors, 2, "Motion - CAM 2");
+                    var time = (ComboBox)sensors.EditingControl;
+                    Shown.ClickAt(time, new Point(5, 5));
+                    Shown.ClickAt(Shown.Field<Control>(time, "listbox_ctrl"), new Point(5, time.ItemHeight * 3 + time.ItemHeight / 2));
+                    foreach (string sensor in new[] { "Motion - CAM 1", "Motion - CAM 2", "Video Loss - CAM 1" })
+                        click(sensors, 0, sensor);
+                    shown = new[] { "Motion - CAM 1", "Motion - CAM 2" }.Select(sensor => row(sensors, sensor).Cells[2].FormattedValue.ToString()).ToList();
+                    Shown.ClickAt(Shown.Find<Button>(form, "AddButton"), new Point(5, 5));
+                    Shown.WaitFor(() => enabled.Rows.Count == 3);
+                    click(enabled, 0, "Video Loss - CAM 1");
+                    Shown.ClickAt(Shown.Find<Button>(form, "RemoveButton"), new Point(5, 5));
+                    Shown.WaitFor(() => enabled.Rows.Count == 2);
+                    suspended = enabled.Rows.Cast<DataGridViewRow>().Select(line => line.Cells[1].Value.ToString()).ToList();
                     form.Close();
                 }))
                 {
-                    Shown.Field<ToolStripMenuItem>(main, "eventSuspensionSettingsLiveToolStripMenuItem").PerformClick();
+                    Shown.Field<ToolStripMenuItem>(main, "eventSuspensionSettingsToolStripMenuItem").PerformClick();
                 }
                 using (VVStartTests.Answer(() => Application.OpenForms.OfType<EventSuspensionReportForm>().FirstOrDefault(form => form.Controls.OfType<ListView>().Single().Items.Count > 0), form =>
                 {
-                    report = form.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text).ToList();
+                    var items = form.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>();
+                    report = items.Select(item => item.SubItems[1].Text).ToList();
+                    until = items.Select(item => DateTime.ParseExact(item.SubItems[2].Text, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) - DateTime.Now).ToList();
                     form.Close();
                 }))
                 {
@@ -165,8 +193,13 @@ namespace Tests.Parts
                 }
             }, 2);
 
+            Assert.Equal(new[] { "1 hour", "4 hours" }, shown);
             Assert.Equal(new[] { "Motion - CAM 1", "Motion - CAM 2" }, suspended);
             Assert.Equal(suspended, report);
+            Assert.InRange(until[0].TotalMinutes, 58, 60);
+            Assert.InRange(until[1].TotalHours, 3.9, 4);
+            using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\CMSVV"))
+                Assert.Equal(3, key.GetValue("EVENT_SUSPENSION_TIME"));
         }
 
         /// <summary>

@@ -56,6 +56,15 @@ namespace Tests.Parts
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>A left click at the point, as the control's window gets one: Mono's window takes the
+        /// press (focus, MouseDown) and the release (Click, MouseClick, MouseUp) as a user's.</summary>
+        public static void ClickAt(Control control, Point at)
+        {
+            foreach (int message in new[] { 0x201, 0x202 })
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control,
+                    new object[] { Message.Create(control.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), (IntPtr)(at.Y << 16 | at.X)) });
+        }
+
         /// <summary>Runs the action and answers each message box it shows, as a user closing it would;
         /// returns the boxes' texts in the order they came.</summary>
         public static List<string> Answering(Action action)
