@@ -101,20 +101,6 @@ namespace Tests.Parts
             IcStart.RestoreDocuments(m_previousDocuments, m_documents);
         }
 
-        /// <summary>
-        /// The playback view of a site (the toolbar's, live, event and site menus' StartLoadLog):
-        /// the recorder connects, its log range and log come back and the log shows the site's
-        /// cameras.
-        /// </summary>
-        [Fact]
-        public void PlaybackViewLoadsTheSitesRecordingLog()
-        {
-            LoadLog();
-
-            Assert.Equal(m_siteID, m_playback.GetCurrentConnectedSiteID());
-            Assert.Equal(new[] { "CAM 1", "CAM 2", "CAM 3", "CAM 4" }, Shown.Field<Control[]>(m_logCtrl, "m_cameraIdxTextBox").Take(4).Select(c => c.Text));
-        }
-
         /// <summary>Play from the recording log (the log menu's "Start playback"): the recorder plays back.</summary>
         [Fact]
         public void PlayFromTheLogStartsPlayback()

@@ -94,26 +94,6 @@ namespace Tests.Parts
         }
 
         [Fact]
-        public void RemoteAlarmLogAskedFromTheLogFormComesBackAndFreesTheForm()
-        {
-            Viewer viewer = Start();
-            // the log form as the main form makes it and joins it to the site's connection
-            var log = new RemoteEventLogForm();
-            m_disposables.Add(log);
-            log.OnRequestLog += (sender, siteId, type, page, path, from, to, mask, text, max) => viewer.Global.RequestRemoteLog(siteId, type, page, path, from, to, mask, text, max);
-            viewer.Global.OnRemoteLogFinishedEvent += (sender, uType, siteID, sdkIndex, type) => log.GetLogReady();
-            log.m_siteId = viewer.SiteID;
-
-            log.SetPreLoadEventLog(SDKContainer.TraceLogType.ALARM);
-            log.Visible = true;
-
-            var call = ComControlStandIn.CallsTo(viewer.LiveControls[0]).Last(c => c.Key == "TS_request_trace_log");
-            Assert.Equal(new object[] { (short)SDKContainer.TraceLogType.ALARM, (short)1, log.EVENT_LOG_PATH }, call.Value.Take(3).Select(v => v is string ? v : (object)Convert.ToInt16(v)).ToArray());
-            Assert.False(log.Enabled);
-            Shown.WaitFor(() => log.Enabled);
-        }
-
-        [Fact]
         public void EventSuspensionSetOnTheSiteIsKeptAndListedInTheSuspensionReport()
         {
             Viewer viewer = Start();

@@ -115,14 +115,14 @@ namespace Tests.Parts
         }
 
         /// <summary>
-        /// The site the jobs run on, stored as the add-site dialog's OK stores it; its ID is handed
-        /// on once IC has stored it.
+        /// The site the jobs run on (Front gate, or the one given), stored as the add-site dialog's
+        /// OK stores it; the ID of each site IC stores from then on is handed on.
         /// </summary>
-        internal static void StoreSite(VV.MainForm main, Action<string> stored)
+        internal static void StoreSite(VV.MainForm main, Action<string> stored, GarraRex.Objects.SiteObj site = null)
         {
             var ic = Shown.Field<IC.VVInfoClient>(main, "m_ic");
             ic.OnSiteInsertedEvent += (sender, id) => stored(id);
-            ic.AddSite(new GarraRex.Objects.SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
+            ic.AddSite(site ?? new GarraRex.Objects.SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
         }
 
         /// <summary>
