@@ -60,10 +60,10 @@ namespace Tests.Parts
             string[] items = null;
             Run(
                 Step(() => true, () => Drop(1)),
-                Step(() => Live().GetIsSDKConnected(SdkIndex(1)), () => Click(Tile(1), WM_RBUTTONDOWN, WM_RBUTTONUP)),
+                Step(() => Live().GetIsSDKConnected(SdkIndex(1)), () => RightClick(m_form, 1)),
                 Step(() => (menu = Shown.Field<ContextMenuStrip>(m_form, "liveVideoPanelContextMenuStrip")).Visible, () =>
                 {
-                    frame = Tile(1).Parent.Parent.BackColor;
+                    frame = Tile(m_form, 1).Parent.Parent.BackColor;
                     selected = Shown.Field<int>(Shown.Field<object>(m_form, "m_selectedSDKInfo"), "selectedSDKIndex") - SdkIndex(1);
                     items = menu.Items.OfType<ToolStripMenuItem>().Where(i => i.Available).Take(2).Select(i => i.Text).ToArray();
                     menu.Close();
@@ -150,7 +150,7 @@ namespace Tests.Parts
             return new[]
             {
                 Step(() => true, () => Drop(0)),
-                Step(() => Live().GetIsSDKConnected(SdkIndex(0)), () => Click(Tile(0), WM_RBUTTONDOWN, WM_RBUTTONUP)),
+                Step(() => Live().GetIsSDKConnected(SdkIndex(0)), () => RightClick(m_form, 0)),
                 Step(() => Shown.Field<ContextMenuStrip>(m_form, "liveVideoPanelContextMenuStrip").Visible, () =>
                 {
                     playback = Shown.Field<PlaybackViewManager>(m_form, "m_playbackViewManager");
@@ -211,10 +211,17 @@ namespace Tests.Parts
             return LiveView().GetCurrentVideoView().VideoPanels[panel].SDKIndex;
         }
 
-        /// <summary>The recorder control shown in the tile of the live view.</summary>
-        private AxGarraRex_VMS Tile(int panel)
+        /// <summary>The recorder control shown in the tile of the live view's panel.</summary>
+        internal static AxGarraRex_VMS Tile(VV.MainForm main, int panel)
         {
-            return Shown.Field<AxGarraRex_VMS[]>(m_form, "m_liveAxGarraRex_VMS")[SdkIndex(panel)];
+            int sdkIndex = Shown.Field<VideoViewManager>(main, "m_liveVideoViewManager").GetCurrentVideoView().VideoPanels[panel].SDKIndex;
+            return Shown.Field<AxGarraRex_VMS[]>(main, "m_liveAxGarraRex_VMS")[sdkIndex];
+        }
+
+        /// <summary>A right click on the tile of the live view's panel, in the recorder's window that it shows.</summary>
+        internal static void RightClick(VV.MainForm main, int panel)
+        {
+            Click(Tile(main, panel), WM_RBUTTONDOWN, WM_RBUTTONUP);
         }
 
         /// <summary>
@@ -226,10 +233,10 @@ namespace Tests.Parts
             TreeNode node = SiteNode();
             string sep = CommonClass.SiteTreeViewManager.TagSeparator;
             string text = CommonClass.SiteTreeViewManager.TreeNodeString + sep + node.Level + sep + node.Tag + sep + 0;
-            Point point = Tile(panel).PointToScreen(new Point(10, 10));
+            Point point = Tile(m_form, panel).PointToScreen(new Point(10, 10));
             var drag = new DragEventArgs(new DataObject(text), 0, point.X, point.Y, DragDropEffects.Move, DragDropEffects.None);
             foreach (string name in new[] { "OnDragEnter", "OnDragDrop" })
-                typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Tile(panel), new object[] { drag });
+                typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Tile(m_form, panel), new object[] { drag });
         }
 
         /// <summary>A mouse button pressed and released in the window, as the X server's input reaches it.</summary>

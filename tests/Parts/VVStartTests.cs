@@ -115,14 +115,16 @@ namespace Tests.Parts
         }
 
         /// <summary>
-        /// The site the jobs run on, stored as the add-site dialog's OK stores it; its ID is handed
-        /// on once IC has stored it.
+        /// The site the jobs run on (or another, on an address of this machine), stored as the
+        /// add-site dialog's OK stores it; its ID is handed on once IC has stored it.
         /// </summary>
-        internal static void StoreSite(VV.MainForm main, Action<string> stored)
+        internal static void StoreSite(VV.MainForm main, Action<string> stored, string name = "Front gate", string address = "127.0.0.1:5000", string serial = "GX0001")
         {
             var ic = Shown.Field<IC.VVInfoClient>(main, "m_ic");
-            ic.OnSiteInsertedEvent += (sender, id) => stored(id);
-            ic.AddSite(new GarraRex.Objects.SiteObj { Name = "Front gate", Phone = "127.0.0.1:5000", Serial_Num = "GX0001", Password = "1234", CustomerID = "1" });
+            IC.VVInfoClient.SiteInsertedEvent once = null;
+            once = (sender, id) => { ic.OnSiteInsertedEvent -= once; stored(id); };
+            ic.OnSiteInsertedEvent += once;
+            ic.AddSite(new GarraRex.Objects.SiteObj { Name = name, Phone = address, Serial_Num = serial, Password = "1234", CustomerID = "1" });
         }
 
         /// <summary>

@@ -612,7 +612,8 @@ namespace VV
                 }
                 else
                 {
-                    view = m_liveConnectionManager.AppendConnectionToTheView(m_liveVideoViewManager.GetCurrentVideoView(), requests, m_maxNumOfCamAllowedInLiveViewBasedOnLicense, ref isFull, false);
+                    // The appended panels get their site and camera from the connections made for them.
+                    view = m_liveConnectionManager.SetVideoViewSiteIDAndCamIndexBasedOnSDK(m_liveConnectionManager.AppendConnectionToTheView(m_liveVideoViewManager.GetCurrentVideoView(), requests, m_maxNumOfCamAllowedInLiveViewBasedOnLicense, ref isFull, false));
                 }
 
                 m_liveVideoViewManager.DrawVideoView(view);
