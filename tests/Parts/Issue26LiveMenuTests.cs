@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Stubs.ActiveX;
 using VV;
@@ -17,6 +20,29 @@ namespace Tests.Parts
     {
         public Issue26LiveMenuTests(IcStart start) : base(start)
         {
+        }
+
+        /// <summary>
+        /// Camera image > Save image to PC on the third camera's tile shows the picture the
+        /// recorder gives of that camera, and the viewer's Save writes it as a bitmap named after
+        /// the site and the camera (numbered from 1) into the footage folder.
+        /// </summary>
+        [Fact]
+        public void CameraImageOfATileIsSavedToThePC()
+        {
+            VVStartTests.RunWithASite(main => Connected(main, 4), (main, siteID) =>
+            {
+                // the footage folder the user chose in the system settings
+                typeof(MainForm).GetField("m_defaultTempPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, m_documents);
+                using (VVStartTests.Answer(() => Application.OpenForms.OfType<PictureViewerForm>().FirstOrDefault(), viewer => viewer.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick()))
+                using (VVStartTests.Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Saved"), box => box.Close()))
+                {
+                    Choose(main, 2, "referencePicToolStripMenuItem", "saveAsReferecePictureToolStripMenuItem");
+                }
+            }, 4);
+
+            using (var picture = new Bitmap(Path.Combine(m_documents, "Snapshot_Front gate_cam_3.bmp")))
+                Assert.Equal(new Size(704, 576), picture.Size);
         }
 
         /// <summary>
