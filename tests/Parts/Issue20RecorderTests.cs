@@ -170,47 +170,60 @@ namespace Tests.Parts
         }
 
         /// <summary>
-        /// The camera's video settings are read from the recorder when the form opens (brightness,
-        /// contrast and saturation, from 128), a setting moved is sent, and Save keeps them.
+        /// The camera's video settings, opened from its tile's menu, are read from the recorder
+        /// (brightness, contrast and saturation, from 128); a setting moved is sent, Save keeps it,
+        /// and the settings opened again read it back.
         /// </summary>
         [Fact]
         public void VideoSettingsOfTheCameraReadChangedAndSaved()
         {
             List<string> calls = null;
             bool[] enabled = null;
-            VVStartTests.RunWithASite(Selected, (main, siteID) =>
+            int reopened = 0;
+            VVStartTests.RunWithASite(main => Issue26LiveMenuTests.Connected(main, 1), (main, siteID) =>
             {
-                using (VVStartTests.Answer(() => Application.OpenForms.OfType<RemoteVideoSettingsForm>().FirstOrDefault(form => form.Controls.OfType<Button>().First(b => b.Text == "Save").Enabled), form =>
+                Func<Form> read = () => Application.OpenForms.OfType<RemoteVideoSettingsForm>().FirstOrDefault(form => form.Controls.OfType<Button>().First(b => b.Text == "Save").Enabled);
+                Func<Form, TrackBar> brightness = form => form.Controls.OfType<TrackBar>().Single(bar => (VideoSettings.VideoSettingsTypes)bar.Tag == VideoSettings.VideoSettingsTypes.Brightness);
+                using (VVStartTests.Answer(read, form =>
                 {
-                    TrackBar[] bars = form.Controls.OfType<TrackBar>().ToArray();
-                    enabled = bars.Select(bar => bar.Enabled && bar.Value == 128).ToArray();
-                    TrackBar brightness = bars.Single(bar => (VideoSettings.VideoSettingsTypes)bar.Tag == VideoSettings.VideoSettingsTypes.Brightness);
-                    brightness.Value = 200;
-                    typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(brightness, new object[] { EventArgs.Empty });
+                    enabled = form.Controls.OfType<TrackBar>().Select(bar => bar.Enabled && bar.Value == 128).ToArray();
+                    brightness(form).Value = 200;
+                    typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(brightness(form), new object[] { EventArgs.Empty });
                     form.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
                     form.CancelButton.PerformClick();
                 }))
                 {
-                    Shown.Field<ToolStripMenuItem>(main, "liveVideoSettingsToolStripMenuItem").PerformClick();
+                    Issue26LiveMenuTests.Choose(main, 0, "liveVideoSettingsToolStripMenuItem");
+                }
+                using (VVStartTests.Answer(read, form =>
+                {
+                    reopened = brightness(form).Value;
+                    form.CancelButton.PerformClick();
+                }))
+                {
+                    Issue26LiveMenuTests.Choose(main, 0, "liveVideoSettingsToolStripMenuItem");
                 }
                 calls = Calls(main, "TS_set_video_brightness_ex", "TS_save_change");
             });
 
             Assert.Equal(3, enabled.Count(isSet => isSet));
             Assert.Equal(new[] { "TS_set_video_brightness_ex(1,200)", "TS_save_change()" }, calls);
+            Assert.Equal(200, reopened);
         }
 
         /// <summary>
-        /// Digital zoom 200% of the selected panel is sent to its control (the video is zoomed
-        /// there), from the unzoomed 100% the control starts at.
+        /// The digital zoom button on the camera's frame, then its zoom-in button, zoom the video
+        /// to 200%, which is sent to its control, from the unzoomed 100% the control starts at.
+        /// (The tile menu's digital zoom items are hidden in every video mode.)
         /// </summary>
         [Fact]
         public void DigitalZoomOf200PercentIsSent()
         {
             List<string> calls = null;
-            VVStartTests.RunWithASite(Selected, (main, siteID) =>
+            VVStartTests.RunWithASite(main => FrameButton(main, "btnDPTZ").Visible, (main, siteID) =>
             {
-                Shown.Field<ToolStripMenuItem>(main, "digitalPTZZoomInToolStripMenuItem").PerformClick();
+                FrameButton(main, "btnDPTZ").PerformClick();
+                FrameButton(main, "btnDZoomIn").PerformClick();
                 calls = Calls(main, "TS_set_digital_zoom");
             });
 
