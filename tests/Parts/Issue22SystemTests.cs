@@ -180,29 +180,38 @@ namespace Tests.Parts
         }
 
         /// <summary>
-        /// F10 (the shortcut's full screen in the current view) takes the live view full screen
-        /// and Esc's main screen brings it back, with the main window's position kept in the
-        /// registry.
+        /// F10 (the shortcut's full screen in the current view, run again on each tick while the
+        /// key is held) takes the live view full screen and Esc's main screen brings it back: the
+        /// main window comes back to the bounds it had, and the registry holds them, though the
+        /// hidden window was given other bounds meanwhile, as a window manager gives a withdrawn
+        /// window its default bounds (which Mono's form then reports).
         /// </summary>
         [Fact]
         public void FullScreenIsEnteredAndLeftWithTheWindowPositionKept()
         {
             var statuses = new System.Collections.Generic.List<PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus>();
-            string kept = null, location = null;
+            var before = new System.Drawing.Rectangle(120, 80, 1100, 800);
+            var after = System.Drawing.Rectangle.Empty;
+            string kept = null;
             VVStartTests.RunLoggedIn(main =>
             {
                 var live = Shown.Field<VideoViewManager>(main, "m_liveVideoViewManager");
-                typeof(MainForm).GetMethod("ShowFullScreenInCurrentView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
+                MethodInfo f10 = typeof(MainForm).GetMethod("ShowFullScreenInCurrentView", BindingFlags.Instance | BindingFlags.NonPublic);
+                main.Bounds = before;
+                f10.Invoke(main, null);
                 statuses.Add(live.GetDisplayStatus());
+                main.Bounds = new System.Drawing.Rectangle(0, 0, 1024, 768);
+                f10.Invoke(main, null);
                 live.ShowMainScreen();
                 statuses.Add(live.GetDisplayStatus());
-                location = main.Location.X + "," + main.Location.Y;
+                after = main.Bounds;
                 using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Global.SETTINGS_REGISTRY_PATH + "\\MainForm"))
-                    kept = key.GetValue("Xcoordinate") + "," + key.GetValue("Ycoordinate");
+                    kept = string.Join(",", new[] { "Xcoordinate", "Ycoordinate", "Width", "Height" }.Select(name => key.GetValue(name)));
             });
 
             Assert.Equal(new[] { PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.FullScreen, PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.MainScreen }, statuses.ToArray());
-            Assert.Equal(location, kept);
+            Assert.Equal(before, after);
+            Assert.Equal("120,80,1100,800", kept);
         }
 
         /// <summary>

@@ -27,12 +27,13 @@ namespace VV
         /// </summary>
         private void SaveliveVideoViewPosition()
         {
-            // main form
+            // main form, skipped while full screen hides it: under Mono with a window manager the
+            // hidden form reports the manager's default bounds, not those it had
             RegistryKey mainFormConfigRegKey = Registry.CurrentUser.CreateSubKey(Global.SETTINGS_REGISTRY_PATH + Path.DirectorySeparatorChar + "MainForm");
-            if (mainFormConfigRegKey != null)
+            if (mainFormConfigRegKey != null && this.Visible)
             {
                 // Location and state are skipped while minimized, so a restore does not reuse the
-                // minimized position. Size is always saved.
+                // minimized position. Size is saved in any state.
                 if (this.WindowState != FormWindowState.Minimized)
                 {
                     mainFormConfigRegKey.SetValue("Xcoordinate", this.Location.X.ToString(), RegistryValueKind.String);
@@ -221,15 +222,19 @@ namespace VV
 
         /// <summary>
         /// The video panel is moved back from the pop-up into the live tab. The main form is made
-        /// visible again, and the size handler is called directly to lay the panel out.
+        /// visible again, back at the bounds saved before full screen hid it, and the size handler
+        /// is called directly to lay the panel out.
         /// </summary>
         private void m_liveVideoViewManager_OnPopUpFormExCloseEvent(Panel panel)
         {
+            bool wasHidden = !this.Visible;
             this.m_liveVideoViewManager.SetBufferedPanelVisible(false);
             this.liveViewVideoTabPage.Controls.Add(panel);
             panel.BringToFront();
             this.Refresh();
             this.Visible = true;
+            if (wasHidden)
+                LoadFormSetting();
             this.liveFaceParentPanel_SizeChanged(this, null);
         }
 

@@ -275,12 +275,15 @@ namespace VV
                     if (mainControlTabControl.SelectedTab == liveViewTabPage)
                     {
                         // The main form is hidden before the view takes over the monitor; only the
-                        // live and playback tabs can go full screen.
+                        // live and playback tabs can go full screen. The positions are saved first:
+                        // hidden, the form reports the window manager's default bounds under Mono.
+                        SaveliveVideoViewPosition();
                         this.Visible = false;
                         m_liveVideoViewManager.ShowFullScreenInSpecifiedMonitor(allMonitors[i], true);
                     }
                     else if (mainControlTabControl.SelectedTab == playbackViewTabPage)
                     {
+                        SaveliveVideoViewPosition();
                         this.Visible = false;
                         m_playbackViewManager.ShowFullScreenInSpecifiedMonitor(allMonitors[i], true);
                     }

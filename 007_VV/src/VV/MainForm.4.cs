@@ -927,7 +927,8 @@ namespace VV
 
         /// <summary>
         /// Layout is suspended while controls move between the form and the full-screen tool
-        /// holders. finally always resumes it and saves the position, even on the early returns.
+        /// holders. finally always resumes it and saves the positions (the main window's only while
+        /// it shows), even on the early returns.
         /// </summary>
         private void m_liveVideoViewManager_OnFullScreenStatusChangedEvent(object sender, bool isFullScreen, Screen screen)
         {

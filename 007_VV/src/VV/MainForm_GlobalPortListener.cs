@@ -995,15 +995,18 @@ namespace VV
         }
         /// <summary>
         /// Puts a panel back into the playback tab after its pop-up form closes, then re-shows the
-        /// main form.
+        /// main form, back at the bounds saved before full screen hid it.
         /// </summary>
         private void m_playbackViewManager_OnPopUpFormExCloseEvent(
                                     System.Windows.Forms.Panel panel )
         {
+            bool wasHidden = !Visible;
             playbackViewVideoTabPage.Controls.Add( panel );
             panel.BringToFront( );
             Refresh( );
             Visible = true;
+            if ( wasHidden )
+                LoadFormSetting( );
         }
 
         private void m_playbackViewManager_OnMouseRightClickEvent( short x,
