@@ -5,7 +5,8 @@
 // writes to the file asked for and reports finished (the stand-in recorder has logged nothing),
 // and the event suspensions, which it keeps with their end times and reports when they are set
 // or asked for; its recording, which it starts and stops as told, reporting the change and,
-// when asked, its recording info, its hard disk being ready; the settings it is given read back,
+// when asked, its recording info, its hard disk being ready; its playback's frame time, on from
+// the start asked for while it plays (held while paused); the settings it is given read back,
 // and a snapshot is the blank frame it shows (it renders no video). It has one audio channel, four
 // relays, which report each switching, a PTZ driver for its cameras that takes every command (it
 // moves nothing), its arming, and its cameras' brightness, contrast and saturation, which it keeps
@@ -41,12 +42,14 @@ namespace Stubs.ActiveX
         };
 
         /// <summary>
-        /// The calls answered by their return value: a snapshot, the PTZ driver's support of a
-        /// command (every one), and the digital zoom last set (100 percent, none, before any).
+        /// The calls answered by their return value: a snapshot, the time of the frame played, the
+        /// PTZ driver's support of a command (every one), and the digital zoom last set (100
+        /// percent, none, before any).
         /// </summary>
         private static readonly Dictionary<string, Func<ComControlStandIn, object[], object>> results = new Dictionary<string, Func<ComControlStandIn, object[], object>>
         {
             { "TS_get_current_cam_image", (standIn, args) => standIn.CurrentImage(args) },
+            { "TS_get_current_frame_datetime", (standIn, args) => standIn.CurrentFrameTime(args) },
             { "TS_get_ptz_is_support", (standIn, args) => (short)1 },
             { "TS_get_digital_zoom", (standIn, args) => standIn.Kept("digital_zoom", (short)100) },
         };
@@ -72,6 +75,8 @@ namespace Stubs.ActiveX
         private bool isRecording;
         private short recordingMode;
         private string recordingCams = "";
+        private DateTime playedFrom;
+        private DateTime? playingSince;
 
         /// <summary>
         /// The method calls that the wrapper's control received (the last 500), oldest first, each
@@ -156,6 +161,35 @@ namespace Stubs.ActiveX
         private void ReportRecordingInfo()
         {
             this.Raise("TS_on_recording_info", this.isRecording ? 1 : 0, 0, 0, this.recordingMode, this.recordingCams, 0);
+        }
+
+        /// <summary>
+        /// Its playback from the time given, playing on from now or held there.
+        /// </summary>
+        private void Play(DateTime from, bool playing)
+        {
+            this.playedFrom = from;
+            this.playingSince = playing ? DateTime.Now : (DateTime?)null;
+        }
+
+        /// <summary>
+        /// The time it has played to: where it played from, on by the time it has played since.
+        /// </summary>
+        private DateTime PlayedTime()
+        {
+            return this.playingSince == null ? this.playedFrom : this.playedFrom + (DateTime.Now - this.playingSince.Value);
+        }
+
+        /// <summary>
+        /// The time of the frame it plays (ref datetime_str, "HH:mm:ss dd/MM/yyyy"); with no
+        /// playback it has no frame, and answers the SDK's general error (-1).
+        /// </summary>
+        private object CurrentFrameTime(object[] args)
+        {
+            if (this.state != Playback)
+                return (short)-1;
+            args[0] = this.PlayedTime().ToString(DateTimeFormat, CultureInfo.InvariantCulture);
+            return (short)0;
         }
 
         /// <summary>
