@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AxMeldeLin;
+using Stubs.ActiveX;
 using VV;
 using Xunit;
 
@@ -22,8 +23,11 @@ namespace Tests.Parts
     {
         private const int WM_KEYDOWN = 0x100, WM_KEYUP = 0x101, WM_CHAR = 0x102, WM_RBUTTONDOWN = 0x204, WM_RBUTTONUP = 0x205;
         private const int VK_ESCAPE = 0x1B;
+        /// <summary>The time the playback video menu's tests play from: 17:00 yesterday.</summary>
+        private static readonly DateTime PlayedFrom = DateTime.Today.AddDays(-1).AddHours(17);
         private VV.MainForm m_form;
         private string m_siteID;
+        private DateTime m_playClicked;
 
         public Issue20InputTests(IcStart start) : base(start)
         {
@@ -87,24 +91,47 @@ namespace Tests.Parts
 
         /// <summary>
         /// In playback, a right click on the video opens the playback video menu; its bookmark item
-        /// stores a bookmark of the site with the name given.
+        /// stores a bookmark of the site with the name given, at the time of the frame played: the
+        /// time played from, on by the time it has played. Listed in the playback site list, the
+        /// bookmark's "Go to the log" asks the recorder for the log around that time.
         /// </summary>
         [Fact]
         public void PlaybackVideoMenuAddsABookmark()
         {
+            DateTime asked = default(DateTime);
+            object[] logBefore = null, logAsked = null;
+            Func<object[]> lastLogAsked = () => ComControlStandIn.CallsTo(Shown.Field<AxHost>(m_form, "m_playbackAxGarraRex_VMS")).LastOrDefault(call => call.Key == "TS_request_recording_log").Value;
+            Func<TreeView> playbackSites = () => Shown.Field<TreeView>(m_form, "playbackViewListTreeView");
+            Func<TreeNode> bookmarkNode = () => Nodes(playbackSites().Nodes).FirstOrDefault(n => n.Text.Trim() == "Gate opened");
             Run(PlaybackVideoMenu(() => Shown.Field<ToolStripMenuItem>(m_form, "bookmarkRecLogToolStripMenuItem").PerformClick()).Concat(new[]
             {
                 Step(() => Application.OpenForms.OfType<AddBookMark>().Any(), () =>
                 {
+                    asked = DateTime.Now;
                     AddBookMark form = Application.OpenForms.OfType<AddBookMark>().Single();
                     Shown.Field<TextBox>(form, "m_textBoxName").Text = "Gate opened";
                     form.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
                 }),
-                // the bookmarks as the site tree holds them once IC's reply to the insertion's reload comes
-                Step(() => (SiteTree().GetBookMark() ?? new GarraRex.Objects.BookMarkObj[0]).Any(b => b.name == "Gate opened"), () => { }),
+                // the bookmarks as the site tree holds them once IC's reply to the insertion's reload
+                // comes, and its node in the playback site list, right clicked, then Go to the log
+                Step(() => (SiteTree().GetBookMark() ?? new GarraRex.Objects.BookMarkObj[0]).Any(b => b.name == "Gate opened") && bookmarkNode() != null, () =>
+                {
+                    logBefore = lastLogAsked();
+                    typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(playbackSites(), new object[] { new TreeNodeMouseClickEventArgs(bookmarkNode(), MouseButtons.Right, 1, 10, 10) });
+                    Shown.Field<ToolStripMenuItem>(m_form, "bookmarkLoadLogToolStripMenuItem").PerformClick();
+                    Shown.Field<ContextMenuStrip>(m_form, "playbackTreeViewContextMenuStrip").Close();
+                }),
+                Step(() => (logAsked = lastLogAsked()) != logBefore, () => { }),
             }).ToArray());
 
-            Assert.Equal(int.Parse(m_siteID), int.Parse(SiteTree().GetBookMark().Single().siteID));
+            GarraRex.Objects.BookMarkObj bookmark = SiteTree().GetBookMark().Single();
+            Assert.Equal(int.Parse(m_siteID), int.Parse(bookmark.siteID));
+            // played for the two seconds waited, less what the Play click did before the recorder
+            // started (under a second), and at most from the Play click to the bookmark asked
+            Assert.InRange(bookmark.startTime, PlayedFrom.AddSeconds(1), PlayedFrom + (asked - m_playClicked));
+            // the log of minutes (type 0) that holds the bookmark's time in its middle
+            Assert.Equal(0, Convert.ToInt32(logAsked[1]));
+            Assert.Equal(bookmark.startTime.AddMinutes(-Global.MAX_NUM_OF_RECORDING_LOG / 2).ToString("HH:mm:ss dd/MM/yyyy"), logAsked[0]);
         }
 
         /// <summary>
@@ -140,8 +167,9 @@ namespace Tests.Parts
 
         /// <summary>
         /// The site dropped on the first tile is played back from its recording log (its live
-        /// menu's Playback, then the log's Play), and a right click on the video opens the
-        /// playback video menu, whose item the choice clicks.
+        /// menu's Playback, then, 17:00 yesterday chosen in the log, the log's Play), and after two
+        /// seconds of play a right click on the video opens the playback video menu, whose item
+        /// the choice clicks.
         /// </summary>
         private (Func<bool> Ready, Action Act)[] PlaybackVideoMenu(Action choice)
         {
@@ -158,9 +186,15 @@ namespace Tests.Parts
                     Directory.CreateDirectory(Path.GetDirectoryName((string)typeof(PlaybackViewManager).GetField("m_recordingLogFilePath", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)));
                     Shown.Field<ToolStripMenuItem>(m_form, "livePlaybackToolStripMenuItem").PerformClick();
                 }),
-                Step(() => Shown.Field<Control>(m_form, "playbackLogCtrl").Visible && Shown.Field<object>(playback, "m_currentState").ToString() == "None",
-                    () => Shown.Field<ToolStripMenuItem>(m_form, "recordingLogPlayToolStripMenuItem").PerformClick()),
-                Step(() => (video = Shown.Field<Control>(m_form, "m_playbackAxGarraRex_VMS")).Visible, () => Click(video, WM_RBUTTONDOWN, WM_RBUTTONUP)),
+                Step(() => Shown.Field<Control>(m_form, "playbackLogCtrl").Visible && Shown.Field<object>(playback, "m_currentState").ToString() == "None", () =>
+                {
+                    // the time chosen as a click on the log chooses it: the log's selected time changed
+                    Shown.Field<PlaybackLogCtrl>(m_form, "playbackLogCtrl").SetSearchDateTime(PlayedFrom);
+                    m_playClicked = DateTime.Now;
+                    Shown.Field<ToolStripMenuItem>(m_form, "recordingLogPlayToolStripMenuItem").PerformClick();
+                }),
+                Step(() => (video = Shown.Field<Control>(m_form, "m_playbackAxGarraRex_VMS")).Visible && DateTime.Now - m_playClicked > TimeSpan.FromSeconds(2),
+                    () => Click(video, WM_RBUTTONDOWN, WM_RBUTTONUP)),
                 Step(() => Shown.Field<ContextMenuStrip>(m_form, "playbackVideoPanelContextMenuStrip").Visible, choice),
             };
         }
@@ -183,6 +217,11 @@ namespace Tests.Parts
                 Step(() => m_siteID != null, () => VVStartTests.ShowSite(m_form, m_siteID, 1, false)),
                 Step(() => SiteNode() != null, () => { }),
             }.Concat(steps).ToArray());
+        }
+
+        private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(node => new[] { node }.Concat(Nodes(node.Nodes)));
         }
 
         private CommonClass.SiteTreeViewManager SiteTree()
