@@ -131,13 +131,12 @@ namespace Tests.Parts
             TreeView tree = Shown.Field<TreeView>(m_form, "liveSiteSelectionTreeViewTreeView");
             ListView connections = Shown.Field<ListView>(m_form, "connectionStatusListView");
             Func<string> selected = () => Shown.Field<ConnectionStatusManager>(m_form, "m_connectionStatusManager").SelectedSiteID;
-            Action<string> stored = id => { if (!m_siteIDs.Contains(id)) m_siteIDs.Add(id); };
+            Action<string> stored = id => m_siteIDs.Add(id);
             string before = null;
             VVStartTests.RunSteps(m_form, 90, new (Func<bool> Ready, Action Act)[]
             {
                 (() => Shown.Field<bool>(m_form, "m_isUserLogined"), () => VVStartTests.StoreSite(m_form, stored)),
-                (() => m_siteIDs.Count == 1, () => VVStartTests.StoreSite(m_form, stored,
-                    new GarraRex.Objects.SiteObj { Name = "Back door", Phone = "127.0.0.2:5000", Serial_Num = "GX0002", Password = "1234", CustomerID = "1" })),
+                (() => m_siteIDs.Count == 1, () => VVStartTests.StoreSite(m_form, stored, "Back door", "127.0.0.2:5000", "GX0002")),
                 (() => m_siteIDs.Count == 2, () =>
                 {
                     VVStartTests.ShowSite(m_form, m_siteIDs[0], 4, false);
