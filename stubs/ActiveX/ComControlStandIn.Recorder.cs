@@ -2,8 +2,9 @@
 // each control received, so that a run or a test can see what reached the recorder (and writes
 // them to the trace, which Mono shows with MONO_TRACE_LISTENER=Console.Out), and it answers the
 // requests after which the project's code waits for the recorder: a trace log page, which it
-// writes to the file asked for and reports finished (the stand-in recorder has logged nothing),
-// and the event suspensions, which it keeps with their end times and reports when they are set
+// writes to the file asked for and reports finished, from its connection and setting logs (the
+// logins it accepted and the disconnects, the camera settings saved, each when it was told; it
+// keeps no other log), and the event suspensions, which it keeps with their end times and reports when they are set
 // or asked for; its recording, which it starts and stops as told, reporting the change and,
 // when asked, its recording info, its hard disk being ready; its playback's frame time, on from
 // the start asked for while it plays (held while paused); the settings it is given read back,
@@ -31,6 +32,8 @@ namespace Stubs.ActiveX
         private const short ArmBySoftware = 1;
         private const short ArmBySchedule = 2;
         private const short Cameras = 4;
+        private const short ConnectionLog = 0;
+        private const short SettingLog = 1;
 
         /// <summary>
         /// Its own settings, before any is set: one audio channel, and arming by its schedule.
@@ -70,6 +73,18 @@ namespace Stubs.ActiveX
         /// </summary>
         private static readonly short[] cameraSensors = { 3, 4 };
 
+        /// <summary>
+        /// What each recorder has logged, oldest first, by the address and serial number that its
+        /// controls' connect calls name: it keeps its log for as long as it runs, across VV's
+        /// connections.
+        /// </summary>
+        private static readonly Dictionary<string, List<LogRecord>> recorderLogs = new Dictionary<string, List<LogRecord>>();
+
+        /// <summary>
+        /// Each recorder's camera settings set and not yet saved (setting, camera, value).
+        /// </summary>
+        private static readonly Dictionary<string, List<string[]>> unsavedSettings = new Dictionary<string, List<string[]>>();
+
         private readonly List<KeyValuePair<string, object[]>> calls = new List<KeyValuePair<string, object[]>>();
         private readonly List<Suspension> suspensions = new List<Suspension>();
         private bool isRecording;
@@ -77,6 +92,9 @@ namespace Stubs.ActiveX
         private string recordingCams = "";
         private DateTime playedFrom;
         private DateTime? playingSince;
+        private string recorder;
+        private string loginAddress;
+        private string loginUser;
 
         /// <summary>
         /// The method calls that the wrapper's control received (the last 500), oldest first, each
@@ -114,14 +132,91 @@ namespace Stubs.ActiveX
         }
 
         /// <summary>
-        /// A trace log request (log_type, page_num, logPath, ...): page -1 stops a request; a page
-        /// is written to logPath, where the caller reads it once the request has finished.
+        /// A trace log request (log_type, page_num, logPath, filter_start_date_time,
+        /// filter_end_date_time, filter_bitmask, filter_text, max_record_per_page): page -1 stops a
+        /// request; a page is written to logPath, where the caller reads it once the request has
+        /// finished: "//Maximum Log: " and the number of records of that type in the period (an
+        /// empty bound is none), then that page of them, newest first, max_record_per_page a page
+        /// (all on one where it is -1).
         /// </summary>
         private void WriteTraceLog(object[] args)
         {
-            if (Convert.ToInt32(args[1]) > 0 && !string.IsNullOrEmpty((string)args[2]))
-                File.WriteAllText((string)args[2], "");
+            short type = Convert.ToInt16(args[0]);
+            int page = Convert.ToInt32(args[1]);
+            if (page > 0 && !string.IsNullOrEmpty((string)args[2]))
+            {
+                List<LogRecord> logged;
+                if (this.recorder == null || !recorderLogs.TryGetValue(this.recorder, out logged))
+                    logged = new List<LogRecord>();
+                string from = (string)args[3], to = (string)args[4];
+                List<string> lines = logged.Where(record => record.Type == type).Select((record, i) => new { record.Time, Line = record.Line(i + 1) })
+                    .Where(record => (from == "" || record.Time >= DateTime.ParseExact(from, DateTimeFormat, CultureInfo.InvariantCulture))
+                        && (to == "" || record.Time <= DateTime.ParseExact(to, DateTimeFormat, CultureInfo.InvariantCulture)))
+                    .Select(record => record.Line).Reverse().ToList();
+                int perPage = Convert.ToInt32(args[7]) > 0 ? Convert.ToInt32(args[7]) : lines.Count;
+                File.WriteAllLines((string)args[2], new[] { "//Maximum Log: " + lines.Count }.Concat(lines.Skip((page - 1) * perPage).Take(perPage)).ToArray());
+            }
             this.Raise("TS_on_log_file_finished", args[0]);
+        }
+
+        /// <summary>
+        /// A login it accepts (url "address:port", serial number, user name): this control is
+        /// connected to the recorder they name, which logs it.
+        /// </summary>
+        private void LogIn(string url, string serial, string user)
+        {
+            this.recorder = url + " " + serial;
+            this.loginAddress = url.Split(':')[0];
+            this.loginUser = user;
+            this.Log(ConnectionLog, "Success", "Login", "");
+        }
+
+        /// <summary>
+        /// A disconnect of this control from the recorder it is logged in to, which logs it.
+        /// </summary>
+        private void LogOut()
+        {
+            if (this.recorder == null)
+                return;
+            this.Log(ConnectionLog, "Success", "Logout", "");
+            this.recorder = null;
+        }
+
+        /// <summary>
+        /// A camera's setting set (its name, as the call names it, the camera and the value), kept
+        /// by the recorder until it is saved; one set again replaces the one waiting.
+        /// </summary>
+        private void SetUnsaved(string setting, object cam, object value)
+        {
+            if (this.recorder == null)
+                return;
+            List<string[]> unsaved;
+            if (!unsavedSettings.TryGetValue(this.recorder, out unsaved))
+                unsavedSettings[this.recorder] = unsaved = new List<string[]>();
+            string camera = Convert.ToString(cam, CultureInfo.InvariantCulture);
+            unsaved.RemoveAll(change => change[0] == setting && change[1] == camera);
+            unsaved.Add(new[] { setting, camera, Convert.ToString(value, CultureInfo.InvariantCulture) });
+        }
+
+        /// <summary>
+        /// Its settings saved: the recorder logs each setting waiting, in its setting log.
+        /// </summary>
+        private void SaveSettings()
+        {
+            List<string[]> unsaved;
+            if (this.recorder == null || !unsavedSettings.TryGetValue(this.recorder, out unsaved))
+                return;
+            foreach (string[] change in unsaved)
+                this.Log(SettingLog, change[0].Replace('_', ' '), change[2], change[1]);
+            unsaved.Clear();
+        }
+
+        private void Log(short type, string state, string action, string camera)
+        {
+            List<LogRecord> logged;
+            if (!recorderLogs.TryGetValue(this.recorder, out logged))
+                recorderLogs[this.recorder] = logged = new List<LogRecord>();
+            logged.Add(new LogRecord(type, DateTime.Now, state, action, camera, this.loginAddress, this.loginUser));
         }
 
         /// <summary>
@@ -273,6 +368,39 @@ namespace Stubs.ActiveX
                 string.Join(",", this.suspensions.Select(s => s.EventID).ToArray()),
                 string.Join(",", this.suspensions.Select(s => s.SourceID).ToArray()),
                 string.Join(",", this.suspensions.Select(s => s.EndTime.ToString(SdkDateTimeFormat, CultureInfo.InvariantCulture)).ToArray()));
+        }
+
+        /// <summary>
+        /// One record of a recorder's log: its type, when it was told, and what the remote event
+        /// log lists of it (state, action, the camera, the address and user of the login).
+        /// </summary>
+        private class LogRecord
+        {
+            public readonly short Type;
+            public readonly DateTime Time;
+            private readonly string[] fields;
+
+            public LogRecord(short type, DateTime time, string state, string action, string camera, string address, string user)
+            {
+                this.Type = type;
+                this.Time = time;
+                this.fields = new[] { state, action, camera, address, user };
+            }
+
+            /// <summary>
+            /// Its line in a log page: event type, record number, time, date, state, channel,
+            /// action, VA info, active channel, access media (the network, by which it was told),
+            /// IP, location, phone, user name.
+            /// </summary>
+            public string Line(int number)
+            {
+                return string.Join(",", new[]
+                {
+                    this.Type.ToString(CultureInfo.InvariantCulture), number.ToString(CultureInfo.InvariantCulture),
+                    this.Time.ToString("HH:mm:ss", CultureInfo.InvariantCulture), this.Time.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture),
+                    this.fields[0], "", this.fields[1], "", this.fields[2], "Network", this.fields[3], "", "", this.fields[4],
+                });
+            }
         }
 
         private class Suspension

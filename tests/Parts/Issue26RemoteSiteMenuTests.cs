@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -27,40 +28,47 @@ namespace Tests.Parts
         }
 
         /// <summary>
-        /// Log > Video Analytic/Motion Log... opens the remote event log of the selected site on its
-        /// motion tab and asks that site's recorder (not the other's) for the log's first page,
-        /// waiting for it; once the recorder has written it, the form lists it (the stand-in
-        /// recorder has logged nothing) and is free again.
+        /// Log > Connection Log... opens the remote event log of the selected site on its
+        /// connection tab and asks that site's recorder (not the other's) for the log's first page,
+        /// waiting for it; once the recorder has written it, the form lists the logins that recorder
+        /// accepted when the sites connected, the administrator's at its address and at that time,
+        /// and none of the other site's recorder.
         /// </summary>
         [Fact]
-        public void LogAsksTheSelectedSitesRecorderAndListsItsLog()
+        public void LogListsTheSelectedSitesRecorderLogins()
         {
+            DateTime before = DateTime.Now;
             RemoteEventLogForm log = null;
             string title = null;
-            int tab = -1, listed = -1;
+            int tab = -1;
             bool waited = false;
+            List<string[]> rows = null;
             List<List<object[]>> requests = null;
             RunWithFrontGateSelected("eventServerLogToolStripMenuItem",
                 (() => true, () =>
                 {
-                    Item("serverMotionLogToolStripMenuItem").PerformClick();
+                    Item("serverConnectionLogToolStripMenuItem").PerformClick();
                     waited = !Application.OpenForms.OfType<RemoteEventLogForm>().Single(f => f.Visible).Enabled;
                 }),
                 (() => (log = Application.OpenForms.OfType<RemoteEventLogForm>().FirstOrDefault(f => f.Visible)) != null && log.Enabled, () =>
                 {
                     title = log.Text;
                     tab = Convert.ToInt32(Shown.Field<TabControl>(log, "TabControl").SelectedTab.Tag);
-                    listed = Shown.Field<ListView>(log, "motionDetectionListView").Items.Count;
+                    rows = Shown.Field<ListView>(log, "connectionListView").Items.Cast<ListViewItem>().Select(row => row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text).ToArray()).ToList();
                     requests = m_siteIDs.Select(site => LiveControls(site).SelectMany(ComControlStandIn.CallsTo).Where(call => call.Key == "TS_request_trace_log").Select(call => call.Value).ToList()).ToList();
                     log.Close();
                 }));
 
             Assert.Equal("Remote event log - Front gate", title);
-            Assert.Equal((int)SDKContainer.TraceLogType.MOTION_DETECTION, tab);
-            Assert.Equal(new object[] { (int)SDKContainer.TraceLogType.MOTION_DETECTION, 1, log.EVENT_LOG_PATH }, Assert.Single(requests[0]).Take(3).Select(v => v is string ? v : (object)Convert.ToInt32(v)));
+            Assert.Equal((int)SDKContainer.TraceLogType.CONNECTION, tab);
+            Assert.Equal((int)SDKContainer.TraceLogType.CONNECTION, Convert.ToInt32(Assert.Single(requests[0])[0]));
             Assert.Empty(requests[1]);
             Assert.True(waited);
-            Assert.Equal(0, listed);
+            // date, time, access media, type, IP, status, user name
+            Assert.Contains(rows, row => row[3] == "Login" && row[4] == "127.0.0.1" && row[6] == "administrator"
+                && DateTime.ParseExact(row[1] + " " + row[0], "HH:mm:ss dd/MM/yyyy", CultureInfo.InvariantCulture) >= before.AddSeconds(-1)
+                && DateTime.ParseExact(row[1] + " " + row[0], "HH:mm:ss dd/MM/yyyy", CultureInfo.InvariantCulture) <= DateTime.Now);
+            Assert.DoesNotContain(rows, row => row[4] == "127.0.0.2");
         }
 
         /// <summary>

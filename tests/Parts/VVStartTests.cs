@@ -124,7 +124,7 @@ namespace Tests.Parts
             IC.VVInfoClient.SiteInsertedEvent once = null;
             once = (sender, id) => { ic.OnSiteInsertedEvent -= once; stored(id); };
             ic.OnSiteInsertedEvent += once;
-            ic.AddSite(new GarraRex.Objects.SiteObj { Name = name, Phone = address, Serial_Num = serial, Password = "1234", CustomerID = "1" });
+            ic.AddSite(new GarraRex.Objects.SiteObj { Name = name, Phone = address, Serial_Num = serial, userName = "administrator", Password = "1234", CustomerID = "1" });
         }
 
         /// <summary>
