@@ -148,10 +148,10 @@ namespace Stubs.ActiveX
                 List<LogRecord> logged;
                 if (this.recorder == null || !recorderLogs.TryGetValue(this.recorder, out logged))
                     logged = new List<LogRecord>();
-                string from = (string)args[3], to = (string)args[4];
+                DateTime from = (string)args[3] == "" ? DateTime.MinValue : DateTime.ParseExact((string)args[3], DateTimeFormat, CultureInfo.InvariantCulture);
+                DateTime to = (string)args[4] == "" ? DateTime.MaxValue : DateTime.ParseExact((string)args[4], DateTimeFormat, CultureInfo.InvariantCulture);
                 List<string> lines = logged.Where(record => record.Type == type).Select((record, i) => new { record.Time, Line = record.Line(i + 1) })
-                    .Where(record => (from == "" || record.Time >= DateTime.ParseExact(from, DateTimeFormat, CultureInfo.InvariantCulture))
-                        && (to == "" || record.Time <= DateTime.ParseExact(to, DateTimeFormat, CultureInfo.InvariantCulture)))
+                    .Where(record => record.Time >= from && record.Time <= to)
                     .Select(record => record.Line).Reverse().ToList();
                 int perPage = Convert.ToInt32(args[7]) > 0 ? Convert.ToInt32(args[7]) : lines.Count;
                 File.WriteAllLines((string)args[2], new[] { "//Maximum Log: " + lines.Count }.Concat(lines.Skip((page - 1) * perPage).Take(perPage)).ToArray());
