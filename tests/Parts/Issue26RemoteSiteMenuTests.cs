@@ -32,7 +32,8 @@ namespace Tests.Parts
         /// connection tab and asks that site's recorder (not the other's) for the log's first page,
         /// waiting for it; once the recorder has written it, the form lists the logins that recorder
         /// accepted when the sites connected, the administrator's at its address and at that time,
-        /// and none of the other site's recorder.
+        /// and none of the other site's recorder. Export only, confirmed and saved under a typed
+        /// name, writes those rows to that file under the log's name and period, and says so.
         /// </summary>
         [Fact]
         public void LogListsTheSelectedSitesRecorderLogins()
@@ -44,6 +45,7 @@ namespace Tests.Parts
             bool waited = false;
             List<string[]> rows = null;
             List<List<object[]>> requests = null;
+            string file = Path.Combine(m_documents, "connections.csv");
             RunWithFrontGateSelected("eventServerLogToolStripMenuItem",
                 (() => true, () =>
                 {
@@ -56,8 +58,18 @@ namespace Tests.Parts
                     tab = Convert.ToInt32(Shown.Field<TabControl>(log, "TabControl").SelectedTab.Tag);
                     rows = Shown.Field<ListView>(log, "connectionListView").Items.Cast<ListViewItem>().Select(row => row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text).ToArray()).ToList();
                     requests = m_siteIDs.Select(site => LiveControls(site).SelectMany(ComControlStandIn.CallsTo).Where(call => call.Key == "TS_request_trace_log").Select(call => call.Value).ToList()).ToList();
-                    log.Close();
-                }));
+                    // Export only: Yes, then a file name typed in the save dialog and Save
+                    using (VVStartTests.Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")),
+                        box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick()))
+                    using (VVStartTests.Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm"), dialog =>
+                    {
+                        Shown.Field<ComboBox>(Shown.Field<SaveFileDialog>(log, "saveFileDialog"), "fileNameComboBox").Text = file;
+                        Shown.Field<Button>(Shown.Field<SaveFileDialog>(log, "saveFileDialog"), "openSaveButton").PerformClick();
+                    }))
+                        Shown.Field<Button>(log, "export_BTN").PerformClick();
+                }),
+                // the export's box says it is done
+                (() => Application.OpenForms.OfType<AutoHideMessageBox>().Any(box => box.Text == "Remote Event Log" && Shown.Field<Label>(box, "messageLbl").Text.StartsWith("Export successfully!")), () => log.Close()));
 
             Assert.Equal("Remote event log - Front gate", title);
             Assert.Equal((int)SDKContainer.TraceLogType.CONNECTION, tab);
@@ -69,6 +81,12 @@ namespace Tests.Parts
                 && DateTime.ParseExact(row[1] + " " + row[0], "HH:mm:ss dd/MM/yyyy", CultureInfo.InvariantCulture) >= before.AddSeconds(-1)
                 && DateTime.ParseExact(row[1] + " " + row[0], "HH:mm:ss dd/MM/yyyy", CultureInfo.InvariantCulture) <= DateTime.Now);
             Assert.DoesNotContain(rows, row => row[4] == "127.0.0.2");
+            // the export: its header, the last and the first rows' times and dates, the column names, each row
+            string[] lines = File.ReadAllLines(file);
+            Assert.Equal("Connection Event Log", lines[0]);
+            Assert.Equal("From " + rows.Last()[1] + " " + rows.Last()[0] + "  To " + rows[0][1] + " " + rows[0][0], lines[1]);
+            Assert.Equal("Date,Time,Access Media,Type,IP,Status,Username,", lines[2]);
+            Assert.Equal(rows.Select(row => string.Join(",", row) + ","), lines.Skip(3));
         }
 
         /// <summary>

@@ -2014,28 +2014,25 @@ namespace VV {
                         // "From" takes the time and date of the last item and "To" takes item 0.
                         // The header therefore reads oldest to newest only when the list holds
                         // rows newest first.
-                        temp = temp + lv.Items[lv.Items.Count - 1].SubItems[1];
-                        // ListViewSubItem.ToString() returns "ListViewSubItem: {" + text + "}".
-                        // That prefix is 18 characters, so Substring(18, 8) takes the first 8
-                        // characters of the Time cell, which is the whole "HH:mm:ss". Time text
-                        // shorter than 8 characters makes this pick up the closing brace or throw.
-                        header += temp.Substring(18, 8);
+                        temp = temp + lv.Items[lv.Items.Count - 1].SubItems[1].Text;
+                        // The first 8 characters of the Time cell's text are the whole "HH:mm:ss".
+                        // Time text shorter than 8 characters makes this throw.
+                        header += temp.Substring(0, 8);
                         header += " ";
                         temp = "";
-                        temp = temp + lv.Items[lv.Items.Count - 1];
-                        // ListViewItem.ToString() returns "ListViewItem: {" + text + "}". That
-                        // prefix is 15 characters, so Substring(15, 10) is the 10-character
-                        // "dd/MM/yyyy" date in column 0.
-                        header += temp.Substring(15, 10);
+                        temp = temp + lv.Items[lv.Items.Count - 1].Text;
+                        // The first 10 characters of the item's text are the "dd/MM/yyyy" date in
+                        // column 0.
+                        header += temp.Substring(0, 10);
                         header += " ";
                         header += " To ";
                         temp = "";
-                        temp = temp + lv.Items[0].SubItems[1];
-                        header += temp.Substring(18, 8);
+                        temp = temp + lv.Items[0].SubItems[1].Text;
+                        header += temp.Substring(0, 8);
                         header += " ";
                         temp = "";
-                        temp = temp + lv.Items[0];
-                        header += temp.Substring(15, 10);
+                        temp = temp + lv.Items[0].Text;
+                        header += temp.Substring(0, 10);
                         _testData.WriteLine(header);
                         for (Int16 i = 0; i <= lv.Items.Count; i++) {
 
