@@ -63,8 +63,9 @@ namespace Tests.Parts
                         box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick()))
                     using (VVStartTests.Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm"), dialog =>
                     {
-                        Shown.Field<ComboBox>(Shown.Field<SaveFileDialog>(log, "saveFileDialog"), "fileNameComboBox").Text = file;
-                        Shown.Field<Button>(Shown.Field<SaveFileDialog>(log, "saveFileDialog"), "openSaveButton").PerformClick();
+                        var save = Shown.Field<SaveFileDialog>(log, "saveFileDialog");
+                        Shown.Field<ComboBox>(save, "fileNameComboBox").Text = file;
+                        Shown.Field<Button>(save, "openSaveButton").PerformClick();
                     }))
                         Shown.Field<Button>(log, "export_BTN").PerformClick();
                 }),
