@@ -228,6 +228,7 @@ namespace com.garrarex.AnalyticMod
             setting.mId = mId;
             setting.mZone = mZone.clone();
             setting.mCalbration = mCalbration.clone();
+            setting.mIsShadowCancel = mIsShadowCancel;
 
             return setting;
         }
