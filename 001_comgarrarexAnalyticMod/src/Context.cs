@@ -99,9 +99,13 @@ namespace com.garrarex.AnalyticMod
 
             try
             {
-                // Copies w*h*3 bytes with no row padding, so byteArray must hold at least that
-                // many.
-                Marshal.Copy(byteArray, 0, bmpData.Scan0, w * h * 3);
+                // Copies w*3 bytes per row into the padded stride, so byteArray must hold at
+                // least w*h*3 bytes.
+                for (int row = 0; row < h; row++)
+                {
+                    Marshal.Copy(byteArray, row * w * 3,
+                        new IntPtr(bmpData.Scan0.ToInt64() + (long)row * bmpData.Stride), w * 3);
+                }
 
             }
             finally
