@@ -352,8 +352,11 @@ namespace com.garrarex.AnalyticMod.DataStore
             writeAction(kUnattendedObj, siteSetting.mActionSetting[SiteSettingItem.kUnattendedObjId]);
             writeAction(kTamper, siteSetting.mActionSetting[SiteSettingItem.kTamperId]);
 
-            // The result of writeFile is not checked, so the method always returns true.
-            writeFile(path);
+            // A failed writeFile makes the method return false.
+            if (writeFile(path) == false)
+            {
+                return false;
+            }
 
             return true;
 
