@@ -399,6 +399,11 @@ namespace com.garrarex.AnalyticMod
                     outStats.mVals[i].mInCountE = result.mInCount;
                     outStats.mVals[i].mOutCountE = result.mOutCount;
                 }
+                for (Int32 i = countResultNum; i < outStats.mVals.Length; i++)
+                {
+                    outStats.mVals[i].mState = CountState.kNotInited;
+                    outStats.mVals[i].mLineId = -1;
+                }
             }
         }
 
