@@ -44,15 +44,14 @@ namespace com.garrarex.AnalyticMod
 
         public void clearEvent( int engId )
         {
-            // This resets the matrices of all 16 engines, not only engId.
-            clearEvent();
+            // This resets only the matrix of engId.
+            mEventMatrixes[engId].clearEvent();
 
             SiteInfoItem siteInfoItem = mInfoUser.mSiteCollection.getSiteInfoByEngId( engId );
             if( mInfoUser.mOnEventCallback != null && siteInfoItem != null )
             {
-                // Feature ids start at 1 here, so feature 0 never gets the kNormal notification,
-                // while triggerChangedEvents reports features from 0.
-                for( int featureId=1; featureId<kMaxFeatureIdNum; ++featureId )
+                // Feature ids start at 0 here, matching triggerChangedEvents.
+                for( int featureId=0; featureId<kMaxFeatureIdNum; ++featureId )
                 {
                     mInfoUser.mOnEventCallback( engId, siteInfoItem.mSerial, siteInfoItem.mCamId, featureId, EventState.kNormal, DateTime.Now );
                 }
