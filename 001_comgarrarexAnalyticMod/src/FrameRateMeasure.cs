@@ -94,7 +94,7 @@ namespace com.garrarex.AnalyticMod
 
         /// <summary>
         /// isForce posts a rate immediately, whatever time has passed. The rate is the frames
-        /// counted divided by the Seconds component of the time since the last post.
+        /// counted divided by the total seconds elapsed since the last post.
         /// </summary>
         public void calcFrameRate(int engId, bool isForce, int secMonitor) {
             FrameInfo fi = mFrameInfos[engId];
@@ -104,9 +104,9 @@ namespace com.garrarex.AnalyticMod
             {
                 TimeSpan ts = DateTime.Now - fi.mLastTime;
                 
-                if (isForce || ts.Seconds > secMonitor)
+                if (isForce || ts.TotalSeconds > secMonitor)
                 {
-                    fi.mFrameRate = (float)fi.mFrameNum / (float)ts.Seconds;
+                    fi.mFrameRate = (float)fi.mFrameNum / (float)ts.TotalSeconds;
                     fi.mFrameNum = 0;
                     fi.mLastTime = DateTime.Now;
 
