@@ -362,7 +362,7 @@ namespace GarraRex_SDK {
         /// both bits reports tampering. Any other value reports no tamper.
         /// </summary>
         public EVT_TAMPER_STATE TSUT_get_tamper_state(short state) {
-            if ( state == 0 )
+            if ( state == 0 || state == EVT_STATE_NOT_INSTALLED )
             {
                 return EVT_TAMPER_STATE.EVT_NO_TAMPER;
             }
@@ -383,7 +383,7 @@ namespace GarraRex_SDK {
         /// triggering. States without either bit report no trigger.
         /// </summary>
         public EVT_TRIGGER_STATE TSUT_get_trigger_state(short state) {
-            if (state == 0)
+            if (state == 0 || state == EVT_STATE_NOT_INSTALLED)
             {
                 return EVT_TRIGGER_STATE.EVT_NO_TRIGGER;
             }
