@@ -164,13 +164,12 @@ namespace com.garrarex.AnalyticMod
         {
             try {
                 SiteSettingItem ss = siteSetting.clone ();
-                // The scaled clone is not used below; the lines come from the unscaled
-                // siteSetting.
+                // The lines below are built from the scaled clone.
                 ss.setBasedValue (new Size (ushort.MaxValue, ushort.MaxValue)); // just like SDK's coordinate system
                 LinePropSet lineProps = mLinePropSets[engId];
 
                 List<LineProp> newLineProps = new List<LineProp> ();
-                siteSetting2LineProps (siteSetting, ref newLineProps);
+                siteSetting2LineProps (ss, ref newLineProps);
 
                 // Active ids are refreshed on every call, but the store is written only when merge
                 // reports a change.
