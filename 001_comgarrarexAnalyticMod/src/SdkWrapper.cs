@@ -42,7 +42,7 @@ namespace com.garrarex.AnalyticMod {
 
             ((System.ComponentModel.ISupportInitialize)(mSdkObj)).BeginInit();
             // The control is added between BeginInit and EndInit with parent layout suspended.
-            // Nothing shown resumes that layout.
+            // Layout is resumed after EndInit.
             parent.SuspendLayout();
             mSdkObj.Enabled = true;
             mSdkObj.Location = new System.Drawing.Point(0, 0);
@@ -50,6 +50,7 @@ namespace com.garrarex.AnalyticMod {
             mSdkObj.TabIndex = 0;
             parent.Controls.Add(mSdkObj);
             ((System.ComponentModel.ISupportInitialize)(mSdkObj)).EndInit();
+            parent.ResumeLayout();
             return true;
         }
         private AxMeldeLin.AxGarraRex_VMS castVmsObj {
