@@ -108,7 +108,7 @@ namespace com.garrarex.AnalyticMod {
         public int getItemCount() {
             int headerSize = getHeaderSize();
             // A zero item size in the header would divide by zero, so it reports no items.
-            if(mMarkedItemSize == 0) {
+            if(mMarkedItemSize == 0 || mFileStream.Length < headerSize) {
                 return 0;
             }
             // Partial trailing bytes are dropped by integer division, e.g. length 11 + 3*20 + 5
