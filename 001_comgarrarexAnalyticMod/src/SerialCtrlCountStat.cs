@@ -137,6 +137,7 @@ namespace com.garrarex.AnalyticMod
             string[] securedFileNames = Directory.GetFiles(dirStr, latestDayStr + "_" + key + "*.dat", SearchOption.AllDirectories);
             for (int i = 0; i < securedFileNames.Length; i++)
             {
+                SerialCtrlCountStat serial = null;
                 try
                 {
                     string fileName = Path.GetFileNameWithoutExtension(securedFileNames[i]);
@@ -147,7 +148,7 @@ namespace com.garrarex.AnalyticMod
                     }
 
                     int lineId = int.Parse(fileName.Substring(idx + 1));
-                    SerialCtrlCountStat serial = new SerialCtrlCountStat();
+                    serial = new SerialCtrlCountStat();
                     serial.init(context, key, dayStr2DateTime(latestDayStr), lineId, true, false);
                     // The item count marks the highest second written, so the last index converted
                     // back gives that day's end time.
@@ -160,6 +161,13 @@ namespace com.garrarex.AnalyticMod
                 }
                 catch
                 {
+                }
+                finally
+                {
+                    if (serial != null && serial.mFileStream != null)
+                    {
+                        serial.mFileStream.Close();
+                    }
                 }
             }
             return dateTime;
@@ -232,12 +240,17 @@ namespace com.garrarex.AnalyticMod
         protected override void updateHeaderBody()
         {
             base.updateHeaderBody();
-            int year = int.Parse(mDayStr.Substring(0, 4));
-            int month = int.Parse(mDayStr.Substring(4, 2));
-            int day = int.Parse(mDayStr.Substring(6, 2));
+            long fileTime = 0;
+            if (mDayStr != "")
+            {
+                int year = int.Parse(mDayStr.Substring(0, 4));
+                int month = int.Parse(mDayStr.Substring(4, 2));
+                int day = int.Parse(mDayStr.Substring(6, 2));
 
-            DateTime dateTime = new DateTime(year, month, day);
-            write(dateTime.ToFileTime());
+                DateTime dateTime = new DateTime(year, month, day);
+                fileTime = dateTime.ToFileTime();
+            }
+            write(fileTime);
             write(mLastIn);
             write(mLastOut);
         }
