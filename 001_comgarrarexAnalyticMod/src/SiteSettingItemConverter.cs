@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Text;
 
 namespace com.garrarex.AnalyticMod
@@ -282,7 +283,7 @@ namespace com.garrarex.AnalyticMod
                 }
                 // Angles are converted to degrees for output. mHeight is written as stored. The
                 // format prints six decimals.
-                configBuilder.AppendFormat(kCalibration, calibrationMode,
+                configBuilder.AppendFormat(CultureInfo.InvariantCulture, kCalibration, calibrationMode,
                     Calibration.toDegree((float)calibration.mTilt), 
                     Calibration.toDegree((float)calibration.mRoll), 
                     Calibration.toDegree((float)calibration.mPan), 
@@ -305,7 +306,7 @@ namespace com.garrarex.AnalyticMod
 
                     // Classification Id, Name suffix and Position all use the list index, so
                     // reordering mClassObjs renumbers the classes.
-                    configBuilder.AppendFormat(kClassificationSettingsContent, i, "class" + i, 1, i,
+                    configBuilder.AppendFormat(CultureInfo.InvariantCulture, kClassificationSettingsContent, i, "class" + i, 1, i,
                         areaLowTh, areaHighTh, speedLowTh, speedHighTh);
                 }
                 configBuilder.AppendFormat(kClassificationSettingsFooter);
@@ -347,7 +348,7 @@ namespace com.garrarex.AnalyticMod
                 totalNode += 1;
             }
             configBuilder.AppendFormat("<Zone Id=\"{0}\" Name=\"{1}\" Type=\"1\" Style=\"{2}\" Color=\"{3}\" Display=\"0\" Enable=\"1\" TotalPoints=\"{4}\">\n", 
-                                        id, zone.mName, zone.mType, zone.mColor, totalNode);
+                                        id, System.Security.SecurityElement.Escape(zone.mName), zone.mType, zone.mColor, totalNode);
 
             for(int i = 0; i < zone.mNodes.Count; i++)
             {
