@@ -18,6 +18,7 @@ namespace com.garrarex.AnalyticMod
             /// Two slots used alternately, giving the frame before and after a count change.
             /// </summary>
             public Img[] mImgs = new Img[2];
+            public int mCurIdx = 0;
 
             public ImgSet()
             {
@@ -58,8 +59,8 @@ namespace com.garrarex.AnalyticMod
         Context mContext;
         ThreadManager mThreadManager;
         /// <summary>
-        /// mCurImgIdx is shared by all engines. One engine's update also flips which slot the other
-        /// engines write next.
+        /// mCurImgIdx is not used for slot selection; each ImgSet keeps its own current slot in
+        /// mCurIdx.
         /// </summary>
         int mCurImgIdx = 0;
         string mSaveDir;
@@ -95,13 +96,13 @@ namespace com.garrarex.AnalyticMod
         /// </summary>
         public void process( string xmlResult, AnalyticEngineWrapper engine, int engId, int camId, int w, int h, DateTime time )
         {
-            int otherIdx = getOtherImgIdx();
-            int curIdx = this.mCurImgIdx;
-
             if( mImgSets[engId] == null )
             {
                 mImgSets[engId] = new ImgSet();
             }
+
+            int curIdx = mImgSets[engId].mCurIdx;
+            int otherIdx = curIdx >= 1 ? 0 : 1;
 
             // Update ImgSet
             ImgSet.Img curImg = mImgSets[engId].mImgs[curIdx];
@@ -119,7 +120,7 @@ namespace com.garrarex.AnalyticMod
                 curImg.mH = h;
 
                 // Update img set
-                this.mCurImgIdx = otherIdx;
+                mImgSets[engId].mCurIdx = otherIdx;
             }
 
             // Save snapshot when count change.
@@ -191,6 +192,7 @@ namespace com.garrarex.AnalyticMod
                 string timeStr = imgSet.mImgs[i].mTime.ToString( "yyyyMMdd_HHmmss" );
                 string filePath = string.Format( "{0}{1}.jpg", engIdDir, timeStr );
                 img.Save( filePath, System.Drawing.Imaging.ImageFormat.Jpeg );
+                img.Dispose();
             }
         }
         
