@@ -78,9 +78,11 @@ namespace com.garrarex.AnalyticMod
                                 outResultCollection.mStatus = tempStatus;
                                 break;
                             case "objects":
-                                decodeObjects(xmlReader, outResultCollection);
+                                if (!xmlReader.IsEmptyElement)
+                                    decodeObjects(xmlReader, outResultCollection);
                                 break;
                             case "events":
+                                if (!xmlReader.IsEmptyElement)
                                 {
                                     decodeEvent(xmlReader, outResultCollection);
                                 }
@@ -170,7 +172,8 @@ namespace com.garrarex.AnalyticMod
                             }
                             break;
                         case "trail":
-                            decodeTrack(xmlReader, tObj.mTrack);
+                            if (!xmlReader.IsEmptyElement)
+                                decodeTrack(xmlReader, tObj.mTrack);
                             break;
                     }
                 }
