@@ -105,15 +105,15 @@ namespace CommonClass {
                 while ( countinue ) {
                     asynPullSignal.WaitOne();
                     try {
-                        // A false result ends the thread for good. An exception skips re-arming
-                        // the timer, so after an exception only forceRefresh wakes the thread
-                        // again.
+                        // A false result ends the thread for good. After an exception the timer
+                        // is re-armed, so the next pull is tried after the usual interval.
                         countinue = m_camImageManager.RefreshImage( m_ssuNum, m_ic, m_camImageManager.m_regImageSettingItem, m_camImageManager.m_settings ) == true;
 
                         if ( countinue == false ) {
                             return;
                         }
                     } catch ( Exception ) {
+                        m_patrolTimer.Change( ASYNC_PULL_INTERVAL_IN_MS, Timeout.Infinite );
                         continue;
                     }
                     m_patrolTimer.Change( ASYNC_PULL_INTERVAL_IN_MS, Timeout.Infinite );
@@ -165,6 +165,12 @@ namespace CommonClass {
             lock ( this.m_defaultImageDictionaryLockObject ) {
                 if ( !m_defaultImageDictionary.ContainsKey( ssu ) ) {
                     m_image = m_nullImage;
+
+                    lock ( this.m_asyncPullAgentListLockObject ) {
+                        if ( m_asynPullAgentList.ContainsKey( ssu ) ) {
+                            return;
+                        }
+                    }
 
                     // The first pull is delayed by a random 1 to 9 times the interval, so cameras
                     // first seen together do not all pull at once. For example, 180000 * 4 = 12
@@ -244,10 +250,14 @@ namespace CommonClass {
                 // Placeholder tokens for the URL template: one for the site part and one for site
                 // plus camera number.
                 string[,] ipmappings = { { "<#SSUIN#>", ssu.SSUINInString }, { "<#SSUINC#>", ssu.SSUINInString + ssu.CameraNumInString } };
+                string url = regImageSettingItem.url;
+                for ( int i = 0; i < ipmappings.GetLength( 0 ); i++ ) {
+                    url = url.Replace( ipmappings[i, 0], ipmappings[i, 1] );
+                }
                 AddSSUToSupportImageServerList( ssu );
                 // When the image server cannot supply the image, the image is fetched from the
                 // site directly.
-                if ( !images.DownloadImage( ic, ssu, string.Format( regImageSettingItem.url, ipmappings ), settings ) ) {
+                if ( !images.DownloadImage( ic, ssu, url, settings ) ) {
                     //no support Image Server, download from site directly
                     return RefreshImageFromSite( ssu );
                 } else {
@@ -279,7 +289,7 @@ namespace CommonClass {
             } catch ( Exception err ) {
                 AsyncLogWriter.logCatch( this, err );
                 // Rethrowing with "throw err" resets the stack trace. The agent loop catches the
-                // exception and stops re-arming its timer.
+                // exception and re-arms its timer.
                 throw err;
             }
         }
@@ -312,7 +322,7 @@ namespace CommonClass {
         /////////////// private member functions //////////
         private void UpdateImageSettings() {
             m_settings = new ImageServer.GetImage_settings();
-            string pathTemp = (string)(Microsoft.Win32.Registry.GetValue(Global.SETTINGS_REGISTRY_PATH, "AutoSaveTempPath", EnvironmentManager.GetTemporaryPath()));
+            string pathTemp = (string)(Microsoft.Win32.Registry.GetValue(Global.SETTINGS_REGISTRY_PATH, "AutoSaveTempPath", EnvironmentManager.GetTemporaryPath())) ?? EnvironmentManager.GetTemporaryPath();
             // An empty registry path falls back to the library's default image folder.
             m_settings.imageFilePath = (pathTemp.Length != 0 ? pathTemp : ImageServer.GetImage_settings.IMAGE_FILE_PATH_DEFAULT); //the save location
         }
