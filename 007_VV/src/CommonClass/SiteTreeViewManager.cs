@@ -464,7 +464,7 @@ namespace CommonClass {
                         node.Name = cam;
                         node.ImageIndex = node.SelectedImageIndex = Global.TREE_VIEW_ICON_CAMERA;
                         node.Tag = dataIndex;
-                        if ( saveName != "---" ) {
+                        if ( saveName.Length > 0 && saveName != "---" ) {
                             node.Text = saveName;
                             node.ForeColor = Color.Gray;
                         } else {
@@ -653,22 +653,22 @@ namespace CommonClass {
 
             private bool ProcessData() {
                 bool isDataChanged = false;
-                for ( int i = 0; i < COUNT; i++ ) {
+                for ( int i = 0; i < COUNT && this.stack.Count > 1; i++ ) {
                     String previousData = this.stack.Dequeue() as String;
-                    // Peek compares each line with the next one. Once the queue is empty, Peek
-                    // throws.
+                    // Peek compares each line with the next one; the loop stops at the last
+                    // line, so Peek never meets an empty queue.
                     String currentData = this.stack.Peek() as String;
                     if ( String.IsNullOrEmpty( previousData ) && String.IsNullOrEmpty( currentData ) ) {
                         continue;
                     } else if ( String.IsNullOrEmpty( previousData ) && String.IsNullOrEmpty( currentData ) == false ) {
                         isDataChanged = true;
-                        for ( int j = i; j < COUNT; j++ ) {
+                        for ( int j = i + 1; j < COUNT && this.stack.Count > 0; j++ ) {
                             this.stack.Dequeue();
                         }
                         break;
                     } else if ( previousData.Equals( currentData ) == false ) {
                         isDataChanged = true;
-                        for ( int j = i; j < COUNT; j++ ) {
+                        for ( int j = i + 1; j < COUNT && this.stack.Count > 0; j++ ) {
                             this.stack.Dequeue();
                         }
                         break;
