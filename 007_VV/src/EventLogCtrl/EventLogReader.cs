@@ -132,11 +132,11 @@ namespace EventLogCtrl
             {
                 // Closing first means reopening does not keep the earlier file open.
                 CloseReader();
-                // File.Open with only a mode opens read/write with no sharing, so the file stays
-                // locked until CloseReader. A missing file lands in the catch.
+                // File.Open opens read-only and lets other processes keep reading and writing the
+                // file until CloseReader. A missing file lands in the catch.
                 Console.WriteLine("EventLogReader OpenEventLog-begin");
                 //UTF-8
-                fileStream = System.IO.File.Open(filePath, FileMode.Open);
+                fileStream = System.IO.File.Open(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 streamReader = new StreamReader(fileStream, Encoding.UTF8);
                 Console.WriteLine("EventLogReader OpenEventLog-end");
                 return true;
