@@ -364,7 +364,10 @@ namespace JavaRemoteSetting
                     OpenSettingPage(m_destPath + Path.DirectorySeparatorChar + "GenSetting.html", m_need_reload);
                 }
             }
-            catch { }
+            catch (Exception e)
+            {
+                AsyncExceptionEvent(e);
+            }
         }
 
         private void AsyncExceptionEvent(Exception e)
