@@ -319,6 +319,10 @@ namespace JavaRemoteSetting
             {
                 throw new Exception("Setting Page Not Retrieved");
             }
+            if (!Path.GetFullPath(destPath).StartsWith(Path.GetFullPath(m_localPath + Path.DirectorySeparatorChar), StringComparison.OrdinalIgnoreCase))
+            {
+                throw new Exception("Invalid setting page folder '" + destPath + "'.");
+            }
             string tempPath = m_localPath + Path.DirectorySeparatorChar + LOCAL_TEMP_FOLDER;
             StreamReader htmlSr = new StreamReader(tempPath + Path.DirectorySeparatorChar + LOCAL_SETTING_PAGE_ORG);
 
@@ -491,6 +495,11 @@ namespace JavaRemoteSetting
             }
             string destPath = m_localPath + Path.DirectorySeparatorChar + model + Path.DirectorySeparatorChar + version;
 
+            if (!IsInsideFolder(m_localPath + Path.DirectorySeparatorChar + model, version))
+            {
+                throw new Exception("Invalid version '" + version + "'.");
+            }
+
             if (fileList != null)
             {
                 foreach (string file in fileList)
@@ -516,6 +525,7 @@ namespace JavaRemoteSetting
             }
             File.Copy(m_localPath + Path.DirectorySeparatorChar + LOCAL_TEMP_FOLDER + Path.DirectorySeparatorChar + LOCAL_SETTING_PAGE_ORG, destPath + Path.DirectorySeparatorChar + REMOTE_SETTING_PAGE,true);
 
+            m_asyncExceptionCount = 0;
             m_fileUpdater = new AsyncFileUpdater(this, destPath, remotePath, fileList, isReplaceExist);
             m_fileUpdater.Start();
         }
@@ -551,6 +561,10 @@ namespace JavaRemoteSetting
                     keyPoint = 0;
                 }
                 int valPoint = val.LastIndexOf(" ");
+                while (valPoint > 0 && val[valPoint - 1] == ',')
+                {
+                    valPoint = val.LastIndexOf(" ", valPoint - 1);
+                }
                 if (valPoint < 0)
                 {
                     valPoint = val.IndexOf(">");
@@ -665,7 +679,11 @@ namespace JavaRemoteSetting
                         }
                         catch (Exception)
                         {
-                            throw new Exception("Replaceing file failed. Cache files is locked");
+                            if (m_parent.asyncExceptionEvent != null)
+                            {
+                                m_parent.RaiseAsyncException(new Exception("Replaceing file failed. Cache files is locked"));
+                            }
+                            return;
                         }
                     }
                     else
@@ -733,6 +751,10 @@ namespace JavaRemoteSetting
                 {
                     if (m_isDownloadStarted)
                     {
+                        if (e.Error != null)
+                        {
+                            throw new Exception("Error Retrieving Setting Page Content Files", e.Error);
+                        }
                         int progress = (int)((double)(m_currentFileIndex + 1) / m_fileList.Length * 100);
                         if (m_parent.updateProgressChangedEvent != null)
                         {
