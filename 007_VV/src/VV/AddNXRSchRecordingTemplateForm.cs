@@ -90,6 +90,8 @@ namespace VV
             m_ic.OnUpdateNXRRecordingTemplateInfoAck += new IC.VVInfoClient.UpdateNXRRecordingTemplateInfoAck(m_ic_OnUpdateNXRRecordingTemplateInfoAck);
             m_updateNXRRecordingTemplateReceivedDel = new UpdateNXRRecordingTemplateReceivedDel(m_ic_OnUpdateNXRRecordingTemplateInfoAck);
 
+            this.FormClosed += new FormClosedEventHandler(UnsubscribeClientEvents);
+
             if (m_isEditMode)
             {
                 this.Text = LangTranslator.Translate("Edit a sureREC schedule recording template");
@@ -108,6 +110,13 @@ namespace VV
             this.Text = LangTranslator.Translate(this.Text);
 
             LangTranslator.TranslateAllControls(this.Controls);
+        }
+
+        private void UnsubscribeClientEvents(object sender, FormClosedEventArgs e)
+        {
+            m_ic.OnGetAllNXRSiteRecordingTemplateInfoReceivedEvent -= new IC.VVInfoClient.GetAllNXRSiteRecordingTemplateInfoReceivedEvent(m_ic_OnGetAllNXRSiteRecordingTemplateInfoReceivedEvent);
+            m_ic.OnInsertNXRRecordingTemplateInfoAck -= new IC.VVInfoClient.InsertNXRRecordingTemplateInfoAck(m_ic_OnInsertNXRRecordingTemplateInfoAck);
+            m_ic.OnUpdateNXRRecordingTemplateInfoAck -= new IC.VVInfoClient.UpdateNXRRecordingTemplateInfoAck(m_ic_OnUpdateNXRRecordingTemplateInfoAck);
         }
 
         private void m_ic_OnUpdateNXRRecordingTemplateInfoAck(object sender, bool isSuccess)
@@ -232,6 +241,7 @@ namespace VV
 
                             AddNewSetting(newSetting);
                             UpdateSchGUI();
+                            m_selectedScheduleID = -1;
                         }
                     }
                 }
@@ -507,6 +517,7 @@ namespace VV
                             AddNewSetting(newSetting);
 
                             UpdateSchGUI();
+                            m_selectedScheduleID = -1;
                         }
                     }
                 }
