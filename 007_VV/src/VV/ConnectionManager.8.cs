@@ -1613,9 +1613,8 @@ namespace VV
                         return sdkConnection.SDKIndex;
                     }
                 }
-                // When nothing matches, 0 is returned, which is also a valid index. Callers cannot
-                // tell "not found" from the first container.
-                return 0;
+                // When nothing matches, the not-found marker is returned.
+                return Global.SDK_INDEX_NOT_FOUND;
             }
         }
 

@@ -50,6 +50,10 @@ namespace VV
             // so camNum 1 maps to index 0 here and in the SDK lookups below.
             if (m_liveConnectionManager.GetIsACamInSiteConnected(siteID.ToString(), camNum - 1))
             {
+                if (m_liveConnectionManager.GetFirstSDKFromSiteIDAndCamNum(siteID.ToString(), camNum - 1) == Global.SDK_INDEX_NOT_FOUND)
+                {
+                    return;
+                }
                 VideoView currentVideoView = m_liveVideoViewManager.GetCurrentVideoView();
                 // When the current layout is not single-panel, it is kept as the base view so the
                 // multi-panel layout can later be restored after this single-camera view.
