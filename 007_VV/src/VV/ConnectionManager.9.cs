@@ -117,7 +117,7 @@ namespace VV {
                     if (sdkConnectionInfo.CurrentSiteID != "" && Convert.ToInt32(siteID) == Convert.ToInt32(sdkConnectionInfo.CurrentSiteID)
                         && sdkConnectionInfo.CurrentConnectionState == VV.SDKConnection.ConnectionState.Connected
                         && sdkConnectionInfo.CurrentRequestConnectionState == VV.SDKConnection.RequestConnectionState.None) {                   
-                        m_sdkContainer[i].SetVideoQuality(videoQuality);
+                        m_sdkContainer[sdkConnectionInfo.SDKIndex].SetVideoQuality(videoQuality);
                     }
                 }
             }
