@@ -568,9 +568,9 @@ namespace VV
                                                 }
                                                 else
                                                 {
-                                                    // globalEventType keeps its default of Alarm here,
-                                                    // so GetNumOfSiteWithEventType counts a site with
-                                                    // all events Normal as an Alarm site.
+                                                    // globalEventType keeps its default of Alarm here;
+                                                    // GetNumOfSiteWithEventType skips sites whose
+                                                    // status is Normal.
                                                     globalEventStatus = FenriNia.FenriNia.EventStatus.Normal;
                                                 }
                                             }
@@ -1258,8 +1258,7 @@ namespace VV
                                 {
                                     // The lock is released around each event so subscribers can
                                     // call back in. While it is released, siteObj and index i may
-                                    // go out of date; line 1131 still writes siteObj back at index
-                                    // i.
+                                    // go out of date, so both are looked up again afterwards.
                                     Monitor.Exit(m_lockReadWriteSiteInfoList);
                                     try
                                     {
@@ -1288,6 +1287,12 @@ namespace VV
                                             Monitor.Enter(m_lockReadWriteSiteInfoList);
                                         }
                                     }
+                                    i = m_siteInfoList.FindIndex(s => Convert.ToInt32(s.siteID) == Convert.ToInt32(connectionInfo.siteID));
+                                    if (i < 0)
+                                    {
+                                        break;
+                                    }
+                                    siteObj = m_siteInfoList[i];
                                 }
 
                                 // Applied even when the site was not in the Connecting state, so a
@@ -1450,7 +1455,8 @@ namespace VV
                 for (int i = 0; i < m_siteInfoList.Count; ++i)
                 {
                     SiteInfo siteObj = m_siteInfoList[i];
-                    if (siteObj.globalEventType == ConvertGlobalEventTypeToEventTypes(globalEventType))
+                    if ((siteObj.globalEventType == ConvertGlobalEventTypeToEventTypes(globalEventType))
+                        && (siteObj.globalEventStatus != FenriNia.FenriNia.EventStatus.Normal))
                     {
                         retVal++;
                     }
