@@ -153,6 +153,13 @@ namespace VV
         {
 
             toolStripProgressBar.Style = ProgressBarStyle.Blocks;
+            if (e.Error != null)
+            {
+                AsyncLogWriter.logCatch(this, e.Error);
+                MessageBox.Show(e.Error.Message, LangTranslationLib.LangTranslator.Translate("Database backup"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ChangeUIEnableProperty(true);
+                return;
+            }
                     MessageBox.Show(LangTranslationLib.LangTranslator.Translate("Full database has been backed up to ") + folderNametextBox.Text, LangTranslationLib.LangTranslator.Translate("Database backup"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     ChangeUIEnableProperty(true);
 
