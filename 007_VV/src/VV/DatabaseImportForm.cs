@@ -124,6 +124,11 @@ namespace VV
             catch (Exception exp)
             {
                 MelveTix.AsyncLogWriter.logCatch(this, exp);
+                toolStripProgressBar.Style = ProgressBarStyle.Blocks;
+                cancelBTN.Enabled = false;
+                okBTN.Enabled = true;
+                MessageBox.Show(LangTranslationLib.LangTranslator.Translate("Cannot import database") + Environment.NewLine + exp.Message,
+                    LangTranslationLib.LangTranslator.Translate("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
