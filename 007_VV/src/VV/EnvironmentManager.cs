@@ -795,12 +795,12 @@ public static void ScrollTreeViewWhenDragAndDrog(object sender, int x, int y)
 
   private struct PROCESS_BASIC_INFORMATION
   {
-   public int ExitStatus;
-   public int PebBaseAddress;
-   public int AffinityMask;
-   public int BasePriority;
-   public uint UniqueProcessId;
-   public uint InheritedFromUniqueProcessId;
+   public IntPtr ExitStatus;
+   public IntPtr PebBaseAddress;
+   public IntPtr AffinityMask;
+   public IntPtr BasePriority;
+   public IntPtr UniqueProcessId;
+   public IntPtr InheritedFromUniqueProcessId;
   }
 
   /// <summary>
