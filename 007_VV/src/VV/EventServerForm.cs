@@ -201,6 +201,16 @@ namespace VV
         List<HttpListenerContext> m_httpListenerClientContextList = new List<HttpListenerContext>();
         public void DoAcceptHttpClientCallback(IAsyncResult ar)
         {
+            try
+            {
+                HandleHttpClient(ar);
+            }
+            catch (Exception)
+            {
+            }
+        }
+        private void HandleHttpClient(IAsyncResult ar)
+        {
             if (mClosing)
                 return;
             HttpListener listener = (HttpListener)ar.AsyncState;
@@ -246,6 +256,12 @@ namespace VV
             if (myCollection.AllKeys.Contains("uuid"))
             {
                 uuid = myCollection.GetValues("uuid")[0];
+                if (uuid.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || (uuid.Length > 0 && uuid.Trim('.', ' ').Length == 0))
+                {
+                    httpClientContext.Response.StatusCode = 400;
+                    httpClientContext.Response.OutputStream.Close();
+                    return;
+                }
 
                 if (request.ContentType == "application/json" && uuid != "")
                 {
@@ -284,7 +300,7 @@ namespace VV
                             stream.Write(byteArray, 0, readLength);
                         }
                         fileSize = fileSize + readLength;
-                    } while (readLength == len);
+                    } while (readLength > 0);
 
                     stream.Close();
                     // rename to cam_x.jpg
@@ -658,7 +674,7 @@ namespace VV
         // Run behind when Close
         void EventServerForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = true;
+            e.Cancel = e.CloseReason != CloseReason.ApplicationExitCall && e.CloseReason != CloseReason.WindowsShutDown;
             this.Visible = false;
         }
         public void CloseApp()
