@@ -58,10 +58,13 @@ namespace VV
 
         private void EventStatusForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the form. The same instance, its events and its subscribers stay
-            // alive between shows.
-            e.Cancel = true;
-            this.Visible = false;
+            // Closing only hides the form, except on application exit or Windows shutdown. The same
+            // instance, its events and its subscribers stay alive between shows.
+            if (e.CloseReason != CloseReason.ApplicationExitCall && e.CloseReason != CloseReason.WindowsShutDown)
+            {
+                e.Cancel = true;
+                this.Visible = false;
+            }
         }
 
         public void ClearEvent()
