@@ -196,12 +196,12 @@ namespace VV.Face
                 faceInfo.mGender = BitConverter.ToInt16(frame_buf, index);
                 index += SHORT_SIZE;
                 faceInfo.mAge = BitConverter.ToInt16(frame_buf, index);
-                index += INT_SIZE;
-                faceInfo.mName = BitConverter.ToString(frame_buf, index, 128);
+                index += SHORT_SIZE;
+                faceInfo.mName = Encoding.UTF8.GetString(frame_buf, index, 128).Split('\0')[0];
                 index += 128;
-                faceInfo.mNumber = BitConverter.ToString(frame_buf, index, 128);
+                faceInfo.mNumber = Encoding.UTF8.GetString(frame_buf, index, 128).Split('\0')[0];
                 index += 128;
-                faceInfo.mTel = BitConverter.ToString(frame_buf, index, 64);
+                faceInfo.mTel = Encoding.UTF8.GetString(frame_buf, index, 64).Split('\0')[0];
 
                 mFace_info.Add(faceInfo);
 
