@@ -422,6 +422,11 @@ namespace VV
                     AddAllSiteToCompany(m_customerDetail[customerIndex].customerID, m_customerDetail[customerIndex].companyName);
                 }
             }
+            else
+            {
+                BeginInvoke(new SiteReceiveDel(m_ic_OnSiteReceivedEvent), new object[] { sender, siteobj });
+                return;
+            }
 
             // Selects the first site under the first company that has any sites. If no company has
             // sites, nothing is selected.
@@ -715,7 +720,7 @@ namespace VV
             // Closing is cancelled and the form is only hidden, so the same instance and its
             // extraction state are reused the next time it is shown. OnCloseEvent hides it the
             // same way.
-            e.Cancel = true;
+            e.Cancel = e.CloseReason != CloseReason.ApplicationExitCall && e.CloseReason != CloseReason.WindowsShutDown;
             Visible = false;
         }
 
