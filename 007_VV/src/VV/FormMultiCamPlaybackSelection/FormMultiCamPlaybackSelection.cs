@@ -115,6 +115,11 @@ namespace VV.FormMultiCamPlaybackSelection
                 cb.Tag = i;
                 flowLayoutPanelCamList.Controls.Add(cb);
             }
+
+            if (m_list.Count > 0)
+            {
+                checkBox_Click(flowLayoutPanelCamList.Controls[0], EventArgs.Empty);
+            }
         }
 
         private void checkBox_Click(object sender, EventArgs e){
