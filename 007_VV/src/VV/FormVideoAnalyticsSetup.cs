@@ -169,6 +169,7 @@ namespace VV
 
             // Rows are cleared so they are rebuilt with the current read-only flag. Each row's
             // buttons take that flag only when the row is created.
+            updateSiteInfoList();
             this.m_siteStatusListView.Items.Clear();
             UpdateSiteStatusLiveViewGUI();
 
@@ -310,6 +311,7 @@ namespace VV
                     {
                         logEvent = 9300;
                     }
+                    updateSiteInfoList();
                     m_ic.LogPeopleCountingOperation(logEvent,
                         m_siteInfoExItemList[frm.EngID].SiteInfo.mSerial,
                         DateTime.Now,
@@ -638,6 +640,10 @@ namespace VV
                     string camName = m_siteTreeViewManager.GetCameraName(siteObj.SiteID, siteInfoExItem.SiteInfo.mCamId);
                     AddARowInSiteList(groupName, siteObj.Name, camName, siteInfoExItem, insertRow);
 
+                }
+                else
+                {
+                    AddARowInSiteList(LangTranslator.Translate("Unknown"), siteInfoExItem.SiteInfo.mSerial, LangTranslator.Translate("CAM") + " " + siteInfoExItem.SiteInfo.mCamId.ToString(), siteInfoExItem, insertRow);
                 }
             }
 
