@@ -1675,7 +1675,10 @@ namespace VV
         {
             if (m_isDPtzEnabled)
             {
+                bool isPTZEnabled = m_isPTZEnabled;
+                m_isPTZEnabled = false;
                 btnDPTZ_Click(this, null);
+                m_isPTZEnabled = isPTZEnabled;
             }
             if (m_ptzClickEvent != null)
             {
@@ -2629,6 +2632,7 @@ namespace VV
                         ImageProcessing.ImageProcessing.ConvertBitmapToRawBuffer(bitmap, m_overlayBuffer);
                         m_sdkContainer.SetCustomLayer((short)m_sdkContainer.CamIndex, m_overlayBuffer,
                             (short)bitmap.Width, (short)bitmap.Height, SDKContainer.CustomLayerOrienModes.VideoFit);
+                        bitmap.Dispose();
                     }
                 }
                 // If an exception is thrown before this line, m_lastBitmapCount keeps its old
@@ -2931,7 +2935,10 @@ namespace VV
                     CreateCheckBoxVideoComment();
                 }
 
-                checkBoxVideoComment.Visible = display;
+                if (checkBoxVideoComment != null)
+                {
+                    checkBoxVideoComment.Visible = display;
+                }
             }
             else
             {
@@ -3036,6 +3043,10 @@ namespace VV
             if (m_needToDisplayVideoCommentIcon)
             {
                 CreateCheckBoxVideoComment();
+            }
+            if (checkBoxVideoComment == null)
+            {
+                return;
             }
             checkBoxVideoComment.Visible = m_needToDisplayVideoCommentIcon;
 
@@ -3163,7 +3174,10 @@ namespace VV
 
             if (m_isPTZEnabled)
             {
+                bool isDPtzEnabled = m_isDPtzEnabled;
+                m_isDPtzEnabled = false;
                 btnAPTZ_Click(this, null);
+                m_isDPtzEnabled = isDPtzEnabled;
             }
             ResetROI();
             OverlayROI();
