@@ -159,6 +159,12 @@ namespace VV
             catch (Exception ex)
             {
                 AsyncLogWriter.logCatch(this, ex);
+                this.BeginInvoke(new MethodInvoker(delegate
+                {
+                    this.genFilesProgressBar.Style = ProgressBarStyle.Blocks;
+                    System.Windows.Forms.MessageBox.Show(ex.Message);
+                    EnableGUI(true);
+                }));
             }
         }
 
@@ -420,8 +426,8 @@ namespace VV
                     AsyncLogWriter.logStatus(this, "--------------End--------------");
 
                     // RunWorkerAsync throws if the worker is still busy. The button is disabled
-                    // above and is only re-enabled in FinishHandle, so a second click cannot start
-                    // another run.
+                    // above and is only re-enabled in FinishHandle or after the worker fails, so a
+                    // second click cannot start another run.
                     this.m_backgroundWorker.RunWorkerAsync();
                 }
             }
