@@ -510,10 +510,9 @@ namespace VV
         public const string OSD_DISPLAY_POS_DATA = "OsdEnable";
         public const string OSD_DISPLAY_TRUE = "true";
         /// <summary>
-        /// Holds the same text as OSD_DISPLAY_TRUE, so a comparison against either constant gives
-        /// the same result.
+        /// Holds the disabled text, the counterpart of OSD_DISPLAY_TRUE.
         /// </summary>
-        public const string OSD_DISPLAY_FALSE = "true";
+        public const string OSD_DISPLAY_FALSE = "false";
         public const string CCC_AUTH = "Auth";
         public const string CCC_AUTH_AUTO_LOGIN = "AutoLogin";
         /// <summary>
