@@ -519,16 +519,16 @@ namespace VV
             else if ((ConnectionManager)sender == m_eventConnectionManager)
             {
                 type = GlobalConnectionManager.UnitTypes.Event;
-                // The event path is muted for a site while the live path has any SDK index for it.
-                if (m_liveConnectionManager.GetFirstSDKIndexOfASite(siteID) != -1)
+                // The event path is muted for a site while the live or dial-back path has any SDK index for it.
+                if ((m_liveConnectionManager.GetFirstSDKIndexOfASite(siteID) != -1) || (m_dialbackConnectionManager.GetFirstSDKIndexOfASite(siteID) != -1))
                     return false; 
             }
             else if ((ConnectionManager)sender == m_dialbackConnectionManager)
             {
                 type = GlobalConnectionManager.UnitTypes.Dialback;
-                // The dial-back path is muted if either the live or the event path has the site.
-                // It passes through only when it alone holds the site.
-                if ((m_liveConnectionManager.GetFirstSDKIndexOfASite(siteID) != -1) || (m_eventConnectionManager.GetFirstSDKIndexOfASite(siteID) != -1))
+                // The dial-back path is muted if the live path has the site.
+                // It passes through whenever the live path does not hold the site.
+                if (m_liveConnectionManager.GetFirstSDKIndexOfASite(siteID) != -1)
                     return false; 
             }
                 
