@@ -83,6 +83,7 @@ namespace VV
             m_alarmList = new ArrayList();
             m_newAlarmList = new ArrayList();
             m_isRequest = true;
+            m_isDelete = false;
 
             // m_initialgIndicator keeps the caller's object, while m_gIndicator gets copied
             // fields. Edits therefore change only the copy until a save. The alarm IDs are copied
@@ -151,7 +152,7 @@ namespace VV
                     }
                 }
 
-                if (e.CloseReason == CloseReason.UserClosing)
+                else if (e.CloseReason == CloseReason.UserClosing)
                 {
                     m_gIndicator = m_initialgIndicator;
                     m_gIndicator.alarmList = m_alarmList;
@@ -166,7 +167,7 @@ namespace VV
             }
             // The close is always cancelled and the form is only hidden, so the same instance is
             // reused by the next SetGlobalIndicatorObj call.
-            e.Cancel = true;
+            e.Cancel = e.CloseReason != CloseReason.ApplicationExitCall && e.CloseReason != CloseReason.WindowsShutDown;
 
             // These handlers are added again by each SetGlobalIndicatorObj call, so they must be
             // removed here or each later change would run them more than once. Removing with a new
@@ -352,6 +353,11 @@ namespace VV
             }
 
             if (m_initialgIndicator.size != m_gIndicator.size)
+            {
+                return true;
+            }
+
+            if (m_initialgIndicator.siteID != m_gIndicator.siteID)
             {
                 return true;
             }
