@@ -265,7 +265,7 @@ namespace VV
 
             }
 
-            if (e.CloseReason == CloseReason.UserClosing)
+            if (e.CloseReason == CloseReason.UserClosing && !CheckEditOrNot())
             {
                 m_sensor = m_initialSensorObj;
             }
