@@ -45,7 +45,7 @@ namespace VV
             // check if the item already exists in the list
             int idx = IL_find_serial_num(serial_num);
             // When the replaced site is the current one, IL_remove_item clears m_cur_serial_num,
-            // so the reselect below finds nothing and no site stays current.
+            // so it is kept aside and put back before the reselect below.
             ListViewItem new_item = IL_create_item(serial_num, site_name, ip, port);
             if (idx < 0)
             {
@@ -55,8 +55,10 @@ namespace VV
             else
             {
                 // replace the current entry
+                string cur_serial_num = m_cur_serial_num;
                 IL_remove_item(serial_num);
                 m_item_list.Items.Add(new_item);
+                m_cur_serial_num = cur_serial_num;
             }
             m_item_list.Sort();
 
@@ -260,9 +262,9 @@ namespace VV
             }
             else
             {
-                // This relies on the current site being the selected row whenever m_cur_serial_num
-                // is not empty.
-                idx = m_item_list.SelectedIndices[0];
+                // The current row is looked up by m_cur_serial_num, since a click on empty space
+                // clears the selection.
+                idx = IL_find_serial_num(m_cur_serial_num);
             }
 
             if (e.KeyCode == Keys.Up)
