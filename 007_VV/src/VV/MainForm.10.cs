@@ -41,9 +41,8 @@ namespace VV
             {
                 switch (this.m_globalConnectionManager.GetArmDisarmMode(siteID))
                 {
-                    // In hardware mode the arm button image is refreshed only when the site has a
-                    // built-in security switch. Without one, the switch controls are hidden and
-                    // the arm button keeps its previous image.
+                    // In hardware mode the arm button image always follows isArmed. Without a
+                    // built-in security switch, the switch controls are also hidden.
                     case SDKContainer.ArmDisarmMode.Hardware:
 
                         this.armScheduleStatusCheckBox.Visible = false;
@@ -56,7 +55,7 @@ namespace VV
                             this.securitySwitchStatusBtn.Visible = false;
                             this.toolStripButtonSiteSecuritySwitch.Visible = false;
                         }
-                        else if (isArmed)
+                        if (isArmed)
                         {
                             // Image changes are made under m_lockImage so that two controls never
                             // show different arm states if the shared images are touched
@@ -270,7 +269,7 @@ namespace VV
 
             if (this.m_siteMapViewerForm != null)
             {
-                if (this.m_siteSwitchDictionary != null)
+                if (this.m_siteSwitchDictionary != null && this.m_siteSwitchDictionary.ContainsKey(Convert.ToInt32(siteID)))
                 {
                     UInt32 allowedSwitchMask = this.m_siteSwitchDictionary[Convert.ToInt32(siteID)];
                     // On the map, a switch shows as enabled only when the unit reports it enabled
@@ -314,7 +313,7 @@ namespace VV
                 // one is loaded.
                 if (switchMask != null && switchID - 1 < switchMask.Length)
                 {
-                    if (this.m_siteSwitchDictionary != null)
+                    if (this.m_siteSwitchDictionary != null && this.m_siteSwitchDictionary.ContainsKey(Convert.ToInt32(siteID)))
                     {
                         UInt32 allowedSwitchMask = this.m_siteSwitchDictionary[Convert.ToInt32(siteID)];
                         this.switchCtrl.SetSwitchEnable(siteID, switchID - 1, isEnable && switchMask[switchID - 1] && (((allowedSwitchMask & (1 << (switchID - 1))) != 0)));
@@ -330,7 +329,7 @@ namespace VV
                 }
                 else
                 {
-                    if (this.m_siteSwitchDictionary != null)
+                    if (this.m_siteSwitchDictionary != null && this.m_siteSwitchDictionary.ContainsKey(Convert.ToInt32(siteID)))
                     {
                         UInt32 allowedSwitchMask = this.m_siteSwitchDictionary[Convert.ToInt32(siteID)];
                         this.switchCtrl.SetSwitchEnable(siteID, switchID - 1, isEnable && (((allowedSwitchMask & (1 << (switchID - 1))) != 0)));
@@ -407,6 +406,10 @@ namespace VV
             {
                 FenriNia.FenriNia.EventMatrix[][] eventMatrix = m_eventConnectionManager.GetEventMatrix(sdkIndex);
                 String siteID = m_eventConnectionManager.GetSiteIDFromSDK(sdkIndex);
+                // A window whose site ID is empty or not numeric has no event status to show.
+                Int32 siteNo;
+                if (!Int32.TryParse(siteID, out siteNo))
+                    return;
                 FenriNia.FenriNia.EventMatrix[][] analyticEventMatrix = null;
                 Boolean[] EnabledFeatures = null;
 
@@ -423,7 +426,7 @@ namespace VV
                 }
 
                 String[] camNames = m_siteTreeViewManager.GetCameraName(siteID);
-                this.m_eventVideoViewManager.SetAlarmSensorName(sdkIndex, m_globalConnectionManager.GetAlarmSensorName(Convert.ToInt32(siteID)));
+                this.m_eventVideoViewManager.SetAlarmSensorName(sdkIndex, m_globalConnectionManager.GetAlarmSensorName(siteNo));
                 this.m_eventVideoViewManager.SetCamName(sdkIndex, camNames);
                 this.m_eventVideoViewManager.UpdateEventStatus(sdkIndex, eventMatrix, analyticEventMatrix, EnabledFeatures);
 
@@ -516,7 +519,7 @@ namespace VV
 
                     analyticAlarmEngId = m_liveConnectionManager.getLastAnalyticAlarmEngId();
                 }
-                else
+                else if (m_videoAnalyticsManager != null)
                 {
                     analyticAlarmEngId = m_videoAnalyticsManager.GetEngIDBySiteInfo(siteID, camIndex);
                 }
