@@ -421,9 +421,9 @@ namespace VV
                         bool isEnabledLoitering = false;
                         bool isEnabledUnattended = false;
 
-                        // The camera ID is read through the live view manager, even though the SDK
-                        // index belongs to the event view.
-                        int engID = m_videoAnalyticsManager.GetEngIDBySiteInfo(siteID, m_liveVideoViewManager.GetCamIDFromSDKIndex(sdkIndex));
+                        // The camera ID is read through the event view manager, which owns the SDK
+                        // index.
+                        int engID = m_videoAnalyticsManager.GetEngIDBySiteInfo(siteID, m_eventVideoViewManager.GetCamIDFromSDKIndex(sdkIndex));
 
                         // A negative engine ID means no analytics engine for this camera. All
                         // analytics items then stay hidden.
