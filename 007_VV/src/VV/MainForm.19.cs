@@ -30,10 +30,10 @@ namespace VV
             // dialogs or copying files. Each path below either restarts the timer or ends the
             // disconnect-all mode.
             disconnectAllTimer.Stop();
-            bool isAllSiteCheckDisconnected = true;
+            bool isAllSiteCheckDisconnected = false;
             if (!m_isNeedToSkipSiteCheckDisconnect)
             {
-                if (m_siteCheckManager != null && m_siteCheckManager.IsAllTxerDisconnected())
+                if (m_siteCheckManager == null || m_siteCheckManager.IsAllTxerDisconnected())
                 {
                     isAllSiteCheckDisconnected = true;
                 }
@@ -759,7 +759,7 @@ namespace VV
         }
 
         /// <summary>
-        /// The result is in seconds. Both NeverTimeout and T0Sec give 0. Any value not listed falls
+        /// The result is in seconds. NeverTimeout gives -1 and T0Sec gives 0. Any value not listed falls
         /// back to 20 seconds.
         /// </summary>
         private int ConvertViewTimeOutSelectionToTimeInSecond(SystemSettingsForm.ViewTimeOutSelections viewTimeOutSelection)
@@ -767,7 +767,7 @@ namespace VV
             switch (viewTimeOutSelection)
             {
                 case SystemSettingsForm.ViewTimeOutSelections.NeverTimeout:
-                    return 0;
+                    return -1;
                 case SystemSettingsForm.ViewTimeOutSelections.T0Sec:
                     return 0;
                 case SystemSettingsForm.ViewTimeOutSelections.T10Sec:
@@ -797,6 +797,8 @@ namespace VV
                     return SystemSettingsForm.ViewTimeOutSelections.NeverTimeout;
                 case 0:
                     return SystemSettingsForm.ViewTimeOutSelections.T0Sec;
+                case 10:
+                    return SystemSettingsForm.ViewTimeOutSelections.T10Sec;
                 case 20:
                     return SystemSettingsForm.ViewTimeOutSelections.T20Sec;
                 case 60:
