@@ -661,7 +661,7 @@ namespace VV
             // that kind of site.
             if (m_eventConnectionManager.GetSDKType(m_selectedSDKInfo.selectedSDKIndex) == SDKContainer.Type.GarraRexOnvif)
             {
-                string siteId = m_liveConnectionManager.GetSiteIDFromSDK(m_selectedSDKInfo.selectedSDKIndex);
+                string siteId = m_eventConnectionManager.GetSiteIDFromSDK(m_selectedSDKInfo.selectedSDKIndex);
                 SiteType siteType = m_siteTreeViewManager.GetSiteTypeBySiteID(siteId);
                 ShowPtzPanelForm(siteType);
             }
