@@ -533,14 +533,10 @@ namespace VV
 
         private void UpdateShowingVideoCommentIcon()
         {
-            // Only turning the icon off is pushed to the views. Turning it on changes only the
-            // field here.
-            if (!m_enableVideoCommentIcon) 
-            {
-                m_liveVideoViewManager.SetShowVideoCommentIcon(m_enableVideoCommentIcon);
-                m_eventVideoViewManager.SetShowVideoCommentIcon(m_enableVideoCommentIcon);
-                m_playbackViewManager.SetShowVideoCommentIcon(m_enableVideoCommentIcon);
-            }
+            // Both turning the icon on and turning it off are pushed to the views.
+            m_liveVideoViewManager.SetShowVideoCommentIcon(m_enableVideoCommentIcon);
+            m_eventVideoViewManager.SetShowVideoCommentIcon(m_enableVideoCommentIcon);
+            m_playbackViewManager.SetShowVideoCommentIcon(m_enableVideoCommentIcon);
         }
 
         private void UpdateShowingCaptureIcon()
@@ -763,11 +759,10 @@ namespace VV
             connectionManager.GetSiteIDAndCamIDFromSDK(m_selectedSDKInfo.selectedSDKIndex, ref siteID, ref camID);
             m_remoteVideoSettingForm.SetSelectedSite(siteID, camID);
 
-            // If the site is not found, site.Name throws here and nothing in this method catches
-            // it.
+            // If the site is not found, an empty site name is shown.
             GarraRex.Objects.SiteObj site = m_siteTreeViewManager.GetSiteObjectBySiteID(siteID);
             string camName = m_siteTreeViewManager.GetCameraName(siteID, camID);
-            m_remoteVideoSettingForm.SetSelectedSiteName(site.Name, camName);
+            m_remoteVideoSettingForm.SetSelectedSiteName(site != null ? site.Name : string.Empty, camName);
             // Camera properties are requested before the modal dialog opens so that replies can
             // reach the form while it is shown.
             RequestExternalCamProperties(connectionManager, m_selectedSDKInfo.selectedSDKIndex, camID);
