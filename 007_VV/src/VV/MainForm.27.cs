@@ -118,8 +118,8 @@ namespace VV
                     }
 
                     // When no site matches, the address is tried against the SDK recorders. The
-                    // comparison uses the raw "IP:port" form. Because ":1024" was already stripped
-                    // from the request, a recorder on port 1024 cannot match here.
+                    // comparison uses the raw "IP:port" form of the request as given, before any
+                    // ":1024" normalisation.
                     if (!isSiteIDFound)
                     {
                         // the ID may be from the ID in one SDK
@@ -129,7 +129,7 @@ namespace VV
                         {
                             for (int i = 0; i < nxrs.Length; i++)
                             {
-                                if ((nxrs[i].IP + ":" + nxrs[i].port) == requestIP)
+                                if ((nxrs[i].IP + ":" + nxrs[i].port) == garraRexIP.Replace(" ", ""))
                                 {
                                     retrieveSDKID = nxrs[i].ID;
                                     isRequestRetrieveFromSDK = true;
