@@ -197,7 +197,7 @@ namespace VV
                     | m_globalConnectionManager.GetIsSupportFeature(siteID, FeatureList.GetFeatureCode(FeatureList.RecordingFeature.Support_EXTERNAL_REC)));
             #region NVR
             // For NVR, force recordingSelectedCamList[0] = true 
-            if (site.siteType == SiteType.NetworkVideoRecorders && serverRecordingSettings.isRecordingEnabled == true)
+            if (site != null && site.siteType == SiteType.NetworkVideoRecorders && serverRecordingSettings.isRecordingEnabled == true)
             {
                 // When an NVR is recording, camera 0 is forced on. The rec icon and the
                 // selected-camera scan further down then see at least one recording camera.
@@ -208,7 +208,7 @@ namespace VV
             // Get the sd card rec feature code
             #region Shared camera
             bool isSupportSDRec = (m_globalConnectionManager.GetIsSupportFeature(siteID, FeatureList.GetFeatureCode(FeatureList.RecordingFeature.Support_SD_CARD_REC)));
-            string serial = m_siteTreeViewManager.GetSiteObjectBySiteID(siteID).Serial_Num;
+            string serial = (site != null) ? site.Serial_Num : null;
             #endregion
 
             // Rec icons are drawn only when the option is enabled, but the overlay is refreshed
@@ -223,7 +223,7 @@ namespace VV
             #region Show Video Comment Buttons
             // Video comment icons change only on a fresh report. Reloads (isReload) leave them as
             // they are.
-            if (isSupportSureRec && serverRecordingSettings.isRecordingEnabled && !isReload)
+            if (site != null && isSupportSureRec && serverRecordingSettings.isRecordingEnabled && !isReload)
             {
                 GarraRex.Objects.NXR[] nxrObj = m_siteTreeViewManager.GetNXRObject();
                 if (nxrObj != null && nxrObj.Length > 0)
