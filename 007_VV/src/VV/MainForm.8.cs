@@ -138,6 +138,11 @@ namespace VV
                 // has no entry for this camera.
                 FenriNia.FenriNia.EventMatrix[][] eventMatrix = m_liveConnectionManager.GetEventMatrix(sdkIndex);
                 string siteID = m_liveConnectionManager.GetSiteIDFromSDK(sdkIndex);
+                // A window whose site ID is empty or not numeric, for example one with no site,
+                // has no event status to show.
+                int siteNo;
+                if (!int.TryParse(siteID, out siteNo))
+                    return;
                 FenriNia.FenriNia.EventMatrix[][] eventMatrixAnalytic = null;
                 bool[] enabledFeature = null;
                 if (m_videoAnalyticsManager != null)
@@ -151,9 +156,7 @@ namespace VV
                 }
                 string[] cameraName = m_siteTreeViewManager.GetCameraName(siteID);
 
-                // Convert.ToInt32 throws when siteID is empty or not numeric, for example when the
-                // window has no site.
-                m_liveVideoViewManager.SetAlarmSensorName(sdkIndex, m_globalConnectionManager.GetAlarmSensorName(Convert.ToInt32(siteID)));
+                m_liveVideoViewManager.SetAlarmSensorName(sdkIndex, m_globalConnectionManager.GetAlarmSensorName(siteNo));
                 m_liveVideoViewManager.SetCamName(sdkIndex, cameraName);
                 m_liveVideoViewManager.UpdateEventStatus(sdkIndex, eventMatrix, eventMatrixAnalytic, enabledFeature);
 
@@ -200,6 +203,7 @@ namespace VV
             ArrayList resetIdxArr = new ArrayList();
             // Analytic engines are looked up for camera indexes 0 to 15 only. A negative engine ID
             // means no engine, and that index is skipped.
+            if (m_videoAnalyticsManager != null)
             for (int i = 0; i < 16; i++)
             {
                 int engID = m_videoAnalyticsManager.GetEngIDBySiteInfo(siteID, i);
