@@ -329,9 +329,16 @@ namespace VV
                         }
 
                         // The stored splitter distance is applied as it is. A value the container
-                        // cannot accept makes the setter throw, which skips every setting after
-                        // this one.
-                        leftRightSplitContainer.SplitterDistance = Convert.ToInt32(theKey.GetValue("leftRightSplitterDistance", MIN_SIZE_FOR_LIVE_SELECTION));
+                        // cannot accept makes the setter throw, which is logged and loading goes
+                        // on with the next setting.
+                        try
+                        {
+                            leftRightSplitContainer.SplitterDistance = Convert.ToInt32(theKey.GetValue("leftRightSplitterDistance", MIN_SIZE_FOR_LIVE_SELECTION));
+                        }
+                        catch (Exception theSplitterException)
+                        {
+                            AsyncLogWriter.logCatch(this, theSplitterException);
+                        }
 
 
                         // The quality enum value is used directly as an index into the five menu
