@@ -690,12 +690,24 @@ namespace VV
                 return;
             }
 
-            // An existing form is reused: only its event matrix is reset for the newly selected
-            // site, while the sensor and camera lists set at creation are kept.
+            // An existing form is reused: its sensor and camera lists and its event matrix are
+            // reset for the newly selected site.
             if (m_eventSuspensionForm != null)
             {
+                m_eventSuspensionForm.SetSensorList(m_globalConnectionManager.GetAlarmSensorName(siteID));
+                CameraNameList[] reuseList = m_siteTreeViewManager.GetCameraNameList();
+                for (int i = 0; i < reuseList.Length; i++)
+                {
+                    if (Convert.ToInt32(reuseList[i].siteID) == siteID)
+                    {
+                        m_eventSuspensionForm.SetCameraNameList(reuseList[i].cameraNameList);
+                        m_eventSuspensionForm.SetInstalledCam(reuseList[i].cameraIsInstalled);
+                    }
+                }
                 m_eventSuspensionForm.ResetEventMatrix(m_globalConnectionManager.GetEventMatrix(siteID.ToString()), siteID);
+                DisableAllTopMost();
                 m_eventSuspensionForm.ShowDialog();
+                EnableAllTopMost();
                 return;
             }
 
