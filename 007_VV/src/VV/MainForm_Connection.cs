@@ -297,7 +297,9 @@ namespace VV
                         DeleteSiteWhenSiteDisonnect(siteID);
                         HandleDeleteSiteGroupWhenAllSiteDisconnected();
                         HandleDeleteNXRWhenAllSiteDisconnected();
-                        EditSiteWhenSiteDisonnect(siteID);
+                        // The edit dialog is modal, so it is posted rather than run inside the
+                        // Invoke that holds the connection manager's thread.
+                        BeginInvoke(new MethodInvoker(delegate { EditSiteWhenSiteDisonnect(siteID); }));
                     }
 
                     // Update Site Map
@@ -564,6 +566,10 @@ namespace VV
                 String title = "";
 
                 SiteObj siteObj = m_siteTreeViewManager.GetSiteObjectBySiteID(siteID);
+                if (siteObj == null)
+                {
+                    return;
+                }
                 String camName = m_siteTreeViewManager.GetCameraName(siteID, camIndex);
 
 
