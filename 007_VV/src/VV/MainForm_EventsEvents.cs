@@ -181,9 +181,9 @@ namespace VV
 
                         // Fill requestSDKConnection
                         RequestSDKConnection requestSDKConnection = new RequestSDKConnection();
-                        // The live panel's site and camera are reconnected in the event view with
-                        // SDKIndex 0; the live stream itself is not moved.
-                        requestSDKConnection.SDKIndex = 0;
+                        // The live panel's site and camera are reconnected in the event view into
+                        // the panel dropped onto; the live stream itself is not moved.
+                        requestSDKConnection.SDKIndex = sdkIndex;
                         requestSDKConnection.SiteID = siteID;
                         requestSDKConnection.CamIndex = camIndex;
                         siteIDArrayIndexList.Add(requestSDKConnection);
