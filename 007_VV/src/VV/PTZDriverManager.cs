@@ -69,8 +69,16 @@ namespace VV
 
                         // Name spans the bytes strictly between 0x80 and 0x81; with markers at 2
                         // and 7, it is bytes 3..6, length 4.
-                        driver.Name = Encoding.ASCII.GetString(bytes, index1 + 1, index2 - index1 - 1);
-                        driver.Code = Encoding.ASCII.GetString(bytes, index2 + 1, index3 - index2 - 1);
+                        if (index1 < index2 && index2 < index3)
+                        {
+                            driver.Name = Encoding.ASCII.GetString(bytes, index1 + 1, index2 - index1 - 1);
+                            driver.Code = Encoding.ASCII.GetString(bytes, index2 + 1, index3 - index2 - 1);
+                        }
+                        else
+                        {
+                            // An empty code tells the caller not to install the file.
+                            driver.Code = "";
+                        }
                     }
                 }
 
