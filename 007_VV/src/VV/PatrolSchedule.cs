@@ -46,6 +46,8 @@ namespace VV
         /// </summary>
         private AutoResetEvent m_autoResetEvent = new AutoResetEvent(false);
 
+        private readonly object m_patrolListLock = new object();
+
         private IC.VVInfoClient m_ic;
 
         private CommonClass.SiteTreeViewManager m_siteTreeViewManager;
@@ -176,11 +178,12 @@ namespace VV
         }
 
         /// <summary>
-        /// Resets all schedule data and flags. The running flag is cleared without signalling, so a
-        /// live loop only stops after its current wait expires.
+        /// Resets all schedule data and flags. Any running patrol thread is stopped first, so a
+        /// later RunPatrolSchedule starts a fresh thread.
         /// </summary>
         public void InitializeComponent()
         {
+            StopPatrolThread();
             m_patrolList.Clear();
             for (int intLoop = 0; intLoop < NO_OF_WEEKDAY; intLoop++)
             {
@@ -246,6 +249,7 @@ namespace VV
                 bool isPlayback = false;
                 bool isLastSiteID = false;
                 List<PatrolList> tempPatrolList = new List<PatrolList>();
+                List<PatrolList> dayPatrolList = new List<PatrolList>();
 
                 while (_isRunning)
                 {
@@ -259,12 +263,17 @@ namespace VV
                         // 0.
                         if (Convert.ToInt32(DateTime.Now.DayOfWeek) == 0)
                         {
-                            tempPatrolList = m_sevenDayPatrolListArray[6];
+                            dayPatrolList = m_sevenDayPatrolListArray[6];
                         }
                         else
                         {
-                            tempPatrolList = m_sevenDayPatrolListArray[intDayOfWeek - 1];
+                            dayPatrolList = m_sevenDayPatrolListArray[intDayOfWeek - 1];
                         }
+                    }
+
+                    lock (m_patrolListLock)
+                    {
+                        tempPatrolList = new List<PatrolList>(dayPatrolList);
                     }
 
                     for (int i = 0; i < tempPatrolList.Count; i++)
@@ -367,13 +376,13 @@ namespace VV
                         }
                         else //no schedule
                         {
-                            // Runs for every slot that does not cover now, not only when no slot
-                            // matches. A non-matching slot listed before the matching one can
-                            // clear and then reassign the active ID within the same pass.
-                            if (m_activeScheduleID != null)
+                            // Clears only when the last slot is reached without a match, so a
+                            // non-matching slot listed before the matching one does not clear it.
+                            if (m_activeScheduleID != null && i == tempPatrolList.Count - 1)
                             {
                                 m_prevAvtiveScheduleID = m_activeScheduleID;
                                 ResetActiveNodeID();
+                                strLastViewNodeID = "";
 
                                 if (OnActiveScheduleChangedEvent != null)
                                 {
@@ -408,9 +417,12 @@ namespace VV
         {
             AsyncLogWriter.logMessage(this, "Reload Patrol Schedule Data.");
             m_patrolList.Clear();
-            for (int intLoop = 0; intLoop < NO_OF_WEEKDAY; intLoop++)
+            lock (m_patrolListLock)
             {
-                m_sevenDayPatrolListArray[intLoop].Clear();
+                for (int intLoop = 0; intLoop < NO_OF_WEEKDAY; intLoop++)
+                {
+                    m_sevenDayPatrolListArray[intLoop].Clear();
+                }
             }
 
             m_ic.GetPatrolSchedule(groupID);
@@ -632,7 +644,10 @@ namespace VV
                 {
                     if (weekDayList[i])
                     {
-                        m_sevenDayPatrolListArray[i].Add(list);
+                        lock (m_patrolListLock)
+                        {
+                            m_sevenDayPatrolListArray[i].Add(list);
+                        }
                     }
                 }
 
