@@ -126,7 +126,7 @@ namespace VV
 
         /// <summary>
         /// Fetches all patrol tables in one blocking call, waiting up to BLOCKING_TIME ms, then
-        /// writes them out. If the fetch throws, it is only logged.
+        /// writes them out. If the fetch throws, it is logged and reported as a failure.
         /// </summary>
         void m_exportThread_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -137,6 +137,7 @@ namespace VV
             }
             catch (Exception ex)
             {
+                m_errorMsg = SiteAccountExportManager.ErrorMessage.ERR_PROCESS_FAIL;
                 AsyncLogWriter.logCatch(this, ex);
             }
         }
@@ -342,22 +343,6 @@ namespace VV
                     m_errorMsg = SiteAccountExportManager.ErrorMessage.ERR_NONE;
 
                     
-                   PatrolList[] tempPS = blockingVVIC.BlockingGetAllPatrolSchedule(BLOCKING_TIME,false);
-                   if (tempPS != null)
-                   {
-                       // The question is shown only when schedules already exist. Answering No
-                       // returns with ERR_NONE still set, so the completion reports success even
-                       // though nothing was imported.
-                       if (System.Windows.Forms.MessageBox.Show(LangTranslator.Translate("Are you sure?"), LangTranslator.Translate("Delete"), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
-                       {
-                           // delete the exist data in DB
-                           m_ic.DeleteAllPatrolScheduleData();
-                           }
-                       else
-                       {
-                           return;
-                       }
-                   }
                     string str = sr.ReadLine();
                     // The header line is exactly 25 characters: T1000, 1, Version and ***end***
                     // joined by tabs. A shorter first line makes Substring throw, which ends up as
@@ -381,6 +366,23 @@ namespace VV
                         m_errorMsg = SiteAccountExportManager.ErrorMessage.ERR_IMPORT_FILE_IS_WRONG_VERSION;
                         return;
                     }
+
+                   PatrolList[] tempPS = blockingVVIC.BlockingGetAllPatrolSchedule(BLOCKING_TIME,false);
+                   if (tempPS != null)
+                   {
+                       // The question is shown only when schedules already exist. Answering No
+                       // returns with ERR_NONE still set, so the completion reports success even
+                       // though nothing was imported.
+                       if (System.Windows.Forms.MessageBox.Show(LangTranslator.Translate("Are you sure?"), LangTranslator.Translate("Delete"), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
+                       {
+                           // delete the exist data in DB
+                           m_ic.DeleteAllPatrolScheduleData();
+                           }
+                       else
+                       {
+                           return;
+                       }
+                   }
 
                     // Reads to the end of the file. The stream is then rewound, and lines are
                     // skipped up to the first blank one so that reading continues just past the
@@ -425,6 +427,7 @@ namespace VV
                                 {
                                     string temp3 = str;
                                     str = sr.ReadLine();
+                                    if (str == null) break;
                                     str = temp3 + "\r\n" + str;
                                     words = str.Split(new char[] { '\t' });
                                 }
@@ -445,7 +448,8 @@ namespace VV
                                 else
                                 {
                                     // The group is matched by name. If no group has that name,
-                                    // info keeps its previous groupID.
+                                    // the row is skipped.
+                                    isFail = true;
                                     for (idx2 = 0; idx2 < groups.Length; idx2++)
                                     {
                                         if (groups[idx2].groupName == groupNameIfPatrolEnableSetting)
@@ -486,6 +490,7 @@ namespace VV
                                 {
                                     string temp2 = str;
                                     str = sr.ReadLine();
+                                    if (str == null) break;
                                     str = temp2 + "\r\n" + str;
                                     words = str.Split(new char[] { '\t' });
                                 }
@@ -509,6 +514,8 @@ namespace VV
                                 }
                                 else
                                 {
+                                    // A schedule whose group is not found is skipped.
+                                    isFailOnPatrolSchedule = true;
                                     for (idx2 = 0; idx2 < groups.Length; idx2++)
                                     {
                                         if (groups[idx2].groupName == groupNamePatrolSchedule)
@@ -560,6 +567,7 @@ namespace VV
                                     {
                                         string temp2 = str;
                                         str = sr.ReadLine();
+                                        if (str == null) break;
                                         str = temp2 + "\r\n" + str;
                                         words = str.Split(new char[] { '\t' });
                                     }
