@@ -590,6 +590,11 @@ namespace VV
 
         private void m_patrolSchedule_OnActiveScheduleChangedEvent(object sender, string activeScheduleID)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new MethodInvoker(UpdateActiveScheduleViewNode));
+                return;
+            }
             UpdateActiveScheduleViewNode();
         }
 
@@ -668,8 +673,8 @@ namespace VV
             patrolWeeklyScheduleGraphCtrl.SetSchedule(m_weeklyScheudleArrayList);
             patrolWeeklyScheduleGraphCtrl.UpdateSchedule();
 
-            // This can be reached from the active-schedule event off the UI thread. The list
-            // rebuild must run on the UI thread, so in that case it is posted with BeginInvoke.
+            // The list rebuild must run on the UI thread, so if this is reached off the UI thread
+            // it is posted with BeginInvoke.
             if (!InvokeRequired)
             {
                 UpdatePartrolScheduleListGUI(m_patrolList, m_selectedPatrolListID);
@@ -802,7 +807,7 @@ namespace VV
         {
             for (int i = 0; i < m_weeklyScheudleArrayList.Count; i++)
             {
-                if (m_patrolList.Count > 0 && Convert.ToInt32(m_patrolList[patrolScheduleTableListView.SelectedIndices[0]].ID) == ((WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.Schedule)m_weeklyScheudleArrayList[i]).ScheduleID)
+                if (m_patrolList.Count > 0 && patrolScheduleTableListView.SelectedIndices.Count > 0 && Convert.ToInt32(m_patrolList[patrolScheduleTableListView.SelectedIndices[0]].ID) == ((WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.Schedule)m_weeklyScheudleArrayList[i]).ScheduleID)
                 {
                     patrolWeeklyScheduleGraphCtrl_OnScheduleIsSelectedEvent(this, false, ((WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.Schedule)m_weeklyScheudleArrayList[i]));
                 }
