@@ -215,7 +215,7 @@ namespace VV
         /// <summary>
         /// Reverses the camera-to-box shift used in SetPlaybackThumbnail, taking a box Tag back to
         /// a camera number. With 8 cameras, Tag 8 to 11 gives 4 to 7; with 9, Tag 8 to 12 gives 5
-        /// to 9; with 12, Tag 7 to 13 gives 4 to 10. Any other Tag is returned as it is.
+        /// to 9; with 12, Tag 7 to 14 gives 4 to 11. Any other Tag is returned as it is.
         /// </summary>
         private int GetPreviewCamNum(PictureBox pictureBox)
         {
@@ -234,7 +234,7 @@ namespace VV
                     num -= 3;
                 }
             }
-            else if ((this.m_maxCamNum == 12) && ((num >= 7) && (num <= 13)))
+            else if ((this.m_maxCamNum == 12) && ((num >= 7) && (num <= 14)))
             {
                 num -= 3;
             }
