@@ -603,7 +603,7 @@ namespace VV
             this.tableLayoutPanelPreview.Controls.Add(this.panelPreviewImage30, 0, 4);
             this.tableLayoutPanelPreview.Controls.Add(this.panelPreviewImage23, 6, 3);
             this.tableLayoutPanelPreview.Controls.Add(this.panelPreviewImage22, 5, 3);
-            this.tableLayoutPanelPreview.Controls.Add(this.panelPreviewImage24, 8, 3);
+            this.tableLayoutPanelPreview.Controls.Add(this.panelPreviewImage24, 7, 3);
             this.tableLayoutPanelPreview.Controls.Add(this.panelPreviewImage17, 0, 3);
             this.tableLayoutPanelPreview.Controls.Add(this.panelPreviewImage16, 7, 2);
             this.tableLayoutPanelPreview.Controls.Add(this.panelPreviewImage15, 6, 2);
