@@ -84,7 +84,7 @@ namespace VV
                 // A box with no background gets the placeholder thumbnail.
                 if (((PictureBox)sender).BackgroundImage == null)
                 {
-                    e.Graphics.DrawImage(Properties.Resources.NoThumbnail, ((PictureBox)sender).Bounds);
+                    e.Graphics.DrawImage(Properties.Resources.NoThumbnail, ((PictureBox)sender).ClientRectangle);
                 }
 
                 // The time caption is drawn only when this slot's index label has text. It is
