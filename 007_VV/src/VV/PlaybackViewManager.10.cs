@@ -296,7 +296,7 @@ namespace VV
                         {
                             if (i == m_manualMultiSelectedCamMask[j])
                             {
-                                if (camRight[i] && m_garraRexAccountRight.camMask[i])
+                                if (camRight[i] && (m_garraRexAccountRight.camMask == null || m_garraRexAccountRight.camMask[i]))
                                     selectedCamList[i] = true;
                             }
                         }
