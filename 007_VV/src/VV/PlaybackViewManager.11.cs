@@ -763,13 +763,17 @@ namespace VV{
                 m_isConnectedNXR = true;
                 m_isGetNXRIDbySiteID = true;
 
+                if (camIndex != -1) {
+                    m_isSpecifiedNXRCamIndex = true;
+                    m_specifiedNXRCamIndex = camIndex;
+                }
                 string serial_num = m_siteTreeViewManager.GetSiteObjectBySiteID(siteID).Serial_Num;
                 m_ic.GetNXRIDbySiteSerialNo(serial_num, m_getNXRIDbySiteSerialNoReceivedDel);
             }
             else {
 
-                // -1 means no camera. The camera index is recorded only on the direct-site path,
-                // so the NXR path ignores camIndex.
+                // -1 means no camera. The camera index is recorded on both the NXR path and the
+                // direct-site path.
                 if (camIndex != -1) {
                     m_isSpecifiedNXRCamIndex = true;
                     m_specifiedNXRCamIndex = camIndex;

@@ -195,9 +195,13 @@ namespace VV
                 {
                     AsyncLogWriter.logMessage(this, "m_ic_OnGetNXRSiteRecordingInfoReceivedEvent, siteRecordingInfo.Coun=" + siteRecordingInfo.Count);
                     string serial_Num = this.m_siteTreeViewManager.GetSiteObjectBySiteID(this.m_siteIDGoingToConnect).Serial_Num;
+                    // A site camera asked for by StartLoadLog picks its own entry when the recorder has one.
+                    int siteID = Convert.ToInt32(this.m_siteIDGoingToConnect);
+                    int siteCamIndex = this.m_isSpecifiedNXRCamIndex ? this.m_specifiedNXRCamIndex : -1;
+                    bool hasSiteCam = siteCamIndex != -1 && siteRecordingInfo.Exists(r => r.SiteID == siteID && r.SiteCamIndex == siteCamIndex);
                     for (int i = 0; i < siteRecordingInfo.Count; i++)
                     {
-                        if (siteRecordingInfo[i].SiteID == Convert.ToInt32(this.m_siteIDGoingToConnect) || siteRecordingInfo[i].NXRSerialNum == serial_Num)
+                        if ((siteRecordingInfo[i].SiteID == siteID || siteRecordingInfo[i].NXRSerialNum == serial_Num) && (!hasSiteCam || siteRecordingInfo[i].SiteCamIndex == siteCamIndex))
                         {
                             flag = true;
                             AsyncLogWriter.logMessage(this, "m_ic_OnGetNXRSiteRecordingInfoReceivedEvent, siteRecordingInfo[i].NXRCamIndex=" + siteRecordingInfo[i].NXRCamIndex);
