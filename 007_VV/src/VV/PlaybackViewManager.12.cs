@@ -384,7 +384,7 @@ namespace VV
                     m_searchPlaybackTimeManager.EnableControl(false);
 
                     // The controls are disabled before the right check, so if the camera has no
-                    // right nothing starts and they stay disabled. The rights array must not be
+                    // right nothing starts and they are enabled again. The rights array must not be
                     // null here.
                     if (m_is100FrameModeRecording)
                     {
@@ -393,6 +393,11 @@ namespace VV
                         {
                             m_ic.LogUserOperation(GarraRex.Objects.UserOperation.PlaybackVideo, m_searchStartDateTime.ToString("dd/MM/yyyy HH:mm:ss"), m_siteIDGoingToConnect);
                             m_sdkContainer.StartPlayback(m_searchStartDateTime, (uint)(1 << m_actualCamIndexForSingleCamPlayback), SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
+                        }
+                        else
+                        {
+                            m_playbackLogCtrl.Enabled = true;
+                            m_searchPlaybackTimeManager.EnableControl(true);
                         }
                     }
                     else
