@@ -521,8 +521,6 @@ namespace VV
 
             m_sdkContainer.GetStreamingResolution(camIdx, ref viewWidth, ref viewHeight);
 
-            Bitmap overlayBitmap = new Bitmap(viewWidth, viewHeight);
-
             Bitmap combimedBitmap = m_frameOverlayManager[camIdx].CombinAllBitmaps();
 
             if (combimedBitmap == null)
@@ -541,6 +539,7 @@ namespace VV
             }
             ImageProcessing.ImageProcessing.ConvertBitmapToRawBuffer(combimedBitmap, m_overlayBuffer);
             m_sdkContainer.SetCustomLayer(Convert.ToInt16(camIdx), m_overlayBuffer, Convert.ToInt16(combimedBitmap.Width), Convert.ToInt16(combimedBitmap.Height), SDKContainer.CustomLayerOrienModes.VideoFit);
+            combimedBitmap.Dispose();
         }
 
         public int GetMaxNumOfCamAllowedToPlayback()
