@@ -840,10 +840,10 @@ namespace VV
                     
                     int width = m_playbackSdkPanel.Width;
                     int height = m_playbackSdkPanel.Height;
-                    // The level is read using the tile index idx, while the rest of this branch
-                    // uses camIdx. Level 0 restores the full view, and any other level zooms on
+                    // The level is read using camIdx, like the rest of this branch. Level 0
+                    // restores the full view, and any other level zooms on
                     // the centre.
-                    if (GetDPTZLevel(idx) == 0)
+                    if (GetDPTZLevel(camIdx) == 0)
                     {
                         DigitalZoomRestore(camIdx);
                     }
