@@ -222,7 +222,7 @@ namespace VV
                     // While not connected to an NXR, cameras that lost monitor rights are removed
                     // from the last requested list. This assumes the rights array is at least as
                     // long as that list.
-                    if (m_lastGetPlaybackThumbnailCamList != null)
+                    if (m_lastGetPlaybackThumbnailCamList != null && tempCamList != null)
                     {
                         for (int i = 0; i < m_lastGetPlaybackThumbnailCamList.Length; i++)
                         {
