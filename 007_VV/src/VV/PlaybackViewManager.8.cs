@@ -40,9 +40,9 @@ namespace VV
                                 {
                                     // Multi-cam indexes can span sections. The display slot is the
                                     // index modulo the section size. The name lookup offsets by
-                                    // section times section size plus the raw index.
+                                    // section times section size plus the display slot.
                                     m_sdkContainer.SetCamName(selectedMultiCamList[i] % Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR,
-                                        m_camNameListInNXR[(m_currentSelectedSection * Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR) + selectedMultiCamList[i]]);
+                                        m_camNameListInNXR[(m_currentSelectedSection * Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR) + (selectedMultiCamList[i] % Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR)]);
                                 }
                             }
                         }
@@ -157,8 +157,8 @@ namespace VV
                                 // While the selection dialog is being set up,
                                 // m_frmSelectPlaybackCam points at it under
                                 // m_lockFrmSelectPlaybackCam, so other threads that take the same
-                                // lock can reach the live form. The field is cleared again only
-                                // after OK.
+                                // lock can reach the live form. The field is cleared again once
+                                // the dialog closes or setup fails.
                                 Monitor.Enter(m_lockFrmSelectPlaybackCam);
                                 try
                                 {
@@ -214,6 +214,10 @@ namespace VV
                                 {
                                     flag = true;
                                     m_playbackLogCtrl.Enabled = true;
+                                    lock (this.m_lockFrmSelectPlaybackCam)
+                                    {
+                                        m_frmSelectPlaybackCam = null;
+                                    }
                                 }
                                 else
                                 {
@@ -252,6 +256,10 @@ namespace VV
                         catch (Exception exception)
                         {
                             AsyncLogWriter.logCatch(this, exception);
+                            lock (this.m_lockFrmSelectPlaybackCam)
+                            {
+                                m_frmSelectPlaybackCam = null;
+                            }
                         }
                         // Playback starts only after OK with at least one camera selected. A zero
                         // mask or a caught exception leaves the controls as they were.
