@@ -327,6 +327,7 @@ namespace VV
                             e.Cancel = true;
                             return;
                         }
+                        m_isRequest = false;
                     }
                     else
                     {
@@ -337,7 +338,7 @@ namespace VV
                 }
             }
 
-            if (e.CloseReason == CloseReason.UserClosing)
+            if (m_isRequest && e.CloseReason == CloseReason.UserClosing)
             {
                 // reset the value
                 m_preset = m_initialPresetObj;
