@@ -88,6 +88,7 @@ namespace VV.Recording
         /// </summary>
         private int m_prevSelectedNXRID = -1;
         private List<NXRSettingsManager> m_nxrSettingsManagerList = new List<NXRSettingsManager>();
+        private Dictionary<int, NXRSettingsManager> m_nxrSettingsManagerDic = new Dictionary<int, NXRSettingsManager>();
         private readonly object m_lockNXRObj = new object();
         private readonly object m_lockImage = new object();
         /// <summary>
@@ -366,7 +367,11 @@ namespace VV.Recording
                                 {
                                     Monitor.Enter(m_lockNXRSiteRecordingData, ref lockTaken);
 
-                                    m_nxrSettingsManagerList[i].AbortHttpRequest();
+                                    NXRSettingsManager settingsManager = FindSettingsManagerByNXRID(nxrid);
+                                    if (settingsManager != null)
+                                    {
+                                        settingsManager.AbortHttpRequest();
+                                    }
                                     m_isThreadEnable[nxrid] = false;
                                 }
                                 finally
@@ -393,7 +398,15 @@ namespace VV.Recording
                                     m_errorSatus.Remove(nxrid);
 
                                     m_enabledMonitorUnitList.Remove(nxrid);
-                                    m_nxrSettingsManagerList.Remove(m_nxrSettingsManagerList[i]);
+                                    NXRSettingsManager removedManager = FindSettingsManagerByNXRID(nxrid);
+                                    if (removedManager != null)
+                                    {
+                                        lock (m_nxrSettingsManagerDic)
+                                        {
+                                            m_nxrSettingsManagerList.Remove(removedManager);
+                                            m_nxrSettingsManagerDic.Remove(nxrid);
+                                        }
+                                    }
 
                                     m_autoResetEvent.Remove(nxrid);
 
@@ -836,7 +849,11 @@ namespace VV.Recording
                 {
                     if (Convert.ToInt32(m_nxrObjs[i].ID) == nxrID)
                     {
-                        m_nxrSettingsManagerList[i].AbortHttpRequest();
+                        NXRSettingsManager settingsManager = FindSettingsManagerByNXRID(nxrID);
+                        if (settingsManager != null)
+                        {
+                            settingsManager.AbortHttpRequest();
+                        }
                         break;
                     }
                 }
@@ -922,7 +939,11 @@ namespace VV.Recording
             {
                 LoginResultObj loginResult = new LoginResultObj();
                 NXRSettingsManager nxrSettingsManager = new NXRSettingsManager(m_siteTreeViewManager, m_ic, 4, -1, m_slinkManager);
-                m_nxrSettingsManagerList.Add(nxrSettingsManager);
+                lock (m_nxrSettingsManagerDic)
+                {
+                    m_nxrSettingsManagerList.Add(nxrSettingsManager);
+                    m_nxrSettingsManagerDic[Convert.ToInt32(nxr.ID)] = nxrSettingsManager;
+                }
 
                 int NXRNetworkErrorCounter = 0;
                 int NXRAuthenticationCounter = 0;
@@ -998,12 +1019,6 @@ namespace VV.Recording
                         bool isNetworkError = false;
                         bool isSiteError = false;
                         List<NXRSettingsManager.NXRSiteStatus> nxrSiteStatus = nxrSettingsManager.GetNXRStatusFromNXR(nxr, ref isSiteError, ref isNetworkError, ref loginResult);
-
-                        if (loginResult.IsNXRConnected && loginResult.LoginResultType == LoginResultObj.LoginResultTypes.Success && !isSiteError)
-                        {
-                            // do nothing
-                            continue;
-                        }
 
                         if (loginResult.IsNXRConnected)
                         {
@@ -1218,6 +1233,16 @@ namespace VV.Recording
             }
         }
 
+        private NXRSettingsManager FindSettingsManagerByNXRID(int nxrID)
+        {
+            lock (m_nxrSettingsManagerDic)
+            {
+                NXRSettingsManager manager;
+                m_nxrSettingsManagerDic.TryGetValue(nxrID, out manager);
+                return manager;
+            }
+        }
+
         /// <summary>
         /// Every panel control is cast to NXRStatusMonitorUnit, so the panel must hold only units.
         /// The method returns null when no unit matches.
@@ -1289,9 +1314,20 @@ namespace VV.Recording
                         {
                             // Each thread gets up to 5000 ms to leave after its wake, and one
                             // still running after that is aborted.
-                            if (!updateThread[Convert.ToInt32(m_nxrObjs[i].ID)].Join(5000))
+                            Thread pollThread = updateThread[Convert.ToInt32(m_nxrObjs[i].ID)];
+                            // The lock is released during the wait because a thread mid-pass
+                            // takes m_lockNXRObj before it reaches its loop check.
+                            Monitor.Exit(m_lockNXRObj);
+                            try
                             {
-                                updateThread[Convert.ToInt32(m_nxrObjs[i].ID)].Abort();
+                                if (!pollThread.Join(5000))
+                                {
+                                    pollThread.Abort();
+                                }
+                            }
+                            finally
+                            {
+                                Monitor.Enter(m_lockNXRObj);
                             }
                             updateThread[Convert.ToInt32(m_nxrObjs[i].ID)] = null;
                         }
@@ -1603,7 +1639,11 @@ namespace VV.Recording
                     {
                         if (Convert.ToInt32(m_nxrObjs[i].ID) == Convert.ToInt32(e.Node.Tag.ToString()))
                         {
-                            m_nxrSettingsManagerList[i].AbortHttpRequest();
+                            NXRSettingsManager settingsManager = FindSettingsManagerByNXRID(Convert.ToInt32(e.Node.Tag.ToString()));
+                            if (settingsManager != null)
+                            {
+                                settingsManager.AbortHttpRequest();
+                            }
                             break;
                         }
                     }
