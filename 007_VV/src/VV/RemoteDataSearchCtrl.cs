@@ -185,6 +185,12 @@ namespace VV
 				// UpdateSearchResult are accepted. It is cleared again if the request fails.
 				this.m_isRequestComportData = true;
 
+				// Old results are cleared and the panel disabled before the handler runs, so that
+				// results it reports are kept. Both are restored if the request fails.
+				List<SearchResultItem> previousResultItemList = new List<SearchResultItem>(this.m_searchResultItemList);
+				this.m_searchResultItemList.Clear();
+				ControlUIButtons(false);
+
 				bool isSuccess = false;
 				SDKContainer.SearchDataInfoTypes searchDataInfoType = SDKContainer.SearchDataInfoTypes.POS;
 				if (this.radioButtonPOS.Checked)
@@ -206,18 +212,19 @@ namespace VV
 				if (!isSuccess)
 				{
 					this.m_isRequestComportData = false;
+					this.m_searchResultItemList.Clear();
+					this.m_searchResultItemList.AddRange(previousResultItemList);
+					ControlUIButtons(true);
 					return;
 				}
 
-				// Old results are cleared only once the request is accepted. The panel stays
-				// disabled until UpdateListView re-enables it.
-				this.m_searchResultItemList.Clear();
-				ControlUIButtons(false);
+				// The panel stays disabled until UpdateListView re-enables it.
 
 			}
 			catch (Exception ex)
 			{
 				AsyncLogWriter.logCatch(this, ex);
+				ControlUIButtons(true);
 			}
 		}
 
