@@ -140,8 +140,8 @@ namespace VV
 
         private void btnApply_Click(object sender, EventArgs e)
         {
-            Int32 filterBitwiseValue = 0;
-            string filterText = "";
+            Int32 filterBitwiseValue = GetFilterMask();
+            string filterText = GetFilterText();
             
             // Equal start and end are rejected as well; the end must be strictly later.
             if (dateTimePickerEnd.Value.Subtract(dateTimePickerStart.Value) <= TimeSpan.FromSeconds(0))
