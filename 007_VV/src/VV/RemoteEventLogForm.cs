@@ -540,7 +540,7 @@ namespace VV {
                             // Part 1 is also tried as a feature code. When it decodes, State shows
                             // "Features", and in the two-part case the plate column shows the
                             // decoded words instead of the raw part.
-                            meta_string = meta_to_words(item_states[1]);
+                            meta_string = item_states.Length > 1 ? meta_to_words(item_states[1]) : "";
 
                             // Set so that the column widths can reveal the plate columns.
                             // EventListViewClick resets it before each page.
@@ -878,7 +878,7 @@ namespace VV {
                             {
                                 content = content + eventLog.date + delimiter;
                                 content = content + eventLog.time + delimiter;
-                                content = content + eventLog.state + delimiter;
+                                content = content + eventLog.channel + delimiter;
                                 content = content + eventLog.action + delimiter;
                             }
                             else if (m_eventLogType == TraceLogType.HDD_AVAILABLE)
@@ -891,8 +891,8 @@ namespace VV {
                                     content = content + eventLog.action + delimiter;
                                 }
                                 else {
-                                    content = content + eventLog.channel + delimiter;
-                                    content = content + eventLog.state + delimiter;
+                                    content = content + eventLog.channel + " " + eventLog.state + delimiter;
+                                    content = content + eventLog.action + delimiter;
                                 }
                             }
                             else if (m_eventLogType == TraceLogType.GUARD_EXPIRED)
@@ -1023,6 +1023,8 @@ namespace VV {
                                     else
                                     {
                                         content = content + eventLog.state + delimiter;
+                                        content += delimiter;
+                                        content += delimiter;
                                         content += delimiter;
                                     }
 
@@ -2141,7 +2143,7 @@ namespace VV {
         /// the next show. VisibleChanged empties the lists.
         /// </summary>
         private void remoteEventLogForm_FormClosed(object sender, FormClosingEventArgs e) {
-            e.Cancel = true;
+            e.Cancel = e.CloseReason != CloseReason.ApplicationExitCall && e.CloseReason != CloseReason.WindowsShutDown;
             Visible = false;
         }
 
