@@ -27,7 +27,8 @@ namespace VV
                     m_framePanelCtrl.SetDisplayDPTZIcon(true);
                 }
                 m_stateForCameraPropertiesForPTZ = PTZCameraPropertiesState.Obtained;
-                m_framePanelCtrl.setIsFinishCamPropertiesEventReceived();
+                if (m_framePanelCtrl != null)
+                    m_framePanelCtrl.setIsFinishCamPropertiesEventReceived();
                 if (m_stateForCameraPropertiesForSpotControl == CameraPropertiesStateSpotControl.NoRequest)
                 {
                     m_stateForCameraPropertiesForSpotControl = CameraPropertiesStateSpotControl.Requesting;
