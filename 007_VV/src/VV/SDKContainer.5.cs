@@ -89,7 +89,10 @@ namespace VV
                             //some okay images does not have footer info
                             using (var ms = new MemoryStream(a))
                             {
-                                imageNew = Image.FromStream(ms);
+                                using (var img = Image.FromStream(ms))
+                                {
+                                    imageNew = new Bitmap(img);
+                                }
 
                                 // dateTimeStr is fixed-width "HH:mm:ss dd/MM/yyyy", so each field
                                 // is read by offset: 0 hour, 3 minute, 6 second, 9 day, 12 month,
@@ -117,7 +120,10 @@ namespace VV
                             int imageLen = a.Length - footerSize;
                             using (var ms = new MemoryStream(a, 0, imageLen))
                             {
-                                imageNew = Image.FromStream(ms);
+                                using (var img = Image.FromStream(ms))
+                                {
+                                    imageNew = new Bitmap(img);
+                                }
 
                                 //10:36:35 08/10/2015
                                 int hour = int.Parse(dateTimeStr.Substring(0, 2));
@@ -432,7 +438,10 @@ namespace VV
                             //some okay images does not have footer info
                             using (var ms = new MemoryStream(a))
                             {
-                                imageNew = Image.FromStream(ms);
+                                using (var img = Image.FromStream(ms))
+                                {
+                                    imageNew = new Bitmap(img);
+                                }
 
                                 // Fixed offsets of "HH:mm:ss dd/MM/yyyy", with the day before the
                                 // month. A malformed string throws, the outer catch logs it, and
@@ -457,7 +466,10 @@ namespace VV
                             int imageLen = a.Length - footerSize;
                             using (var ms = new MemoryStream(a, 0, imageLen))
                             {
-                                imageNew = Image.FromStream(ms);
+                                using (var img = Image.FromStream(ms))
+                                {
+                                    imageNew = new Bitmap(img);
+                                }
 
                                 //10:36:35 08/10/2015
                                 int hour = int.Parse(dateTimeStr.Substring(0, 2));
@@ -961,7 +973,7 @@ namespace VV
                 // The camera name is looked up only for an index inside 0 to MAX_NUM_OF_CAMERA-1
                 // and once names have been received. Otherwise the data is still forwarded, as
                 // camera 0 with an empty name.
-                if (e.cam_num >= 0 && e.cam_num < Global.MAX_NUM_OF_CAMERA && m_camNameList != null)
+                if (e.cam_num >= 0 && e.cam_num < Global.MAX_NUM_OF_CAMERA && m_camNameList != null && e.cam_num < m_camNameList.Length)
                 {
                     this.iz(
                         m_sdkIndex,
