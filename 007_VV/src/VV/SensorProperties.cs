@@ -296,7 +296,7 @@ namespace VV
             if (clickedIndex >= imageList_Sensor.Images.Count - 4)
             {
                 comboBox_ID.Enabled = false;
-                m_sensor.specialType = (SensorObj.SpecialType)(clickedIndex - (imageList_Sensor.Images.Count - SENSOR_TYPE));
+                m_sensor.specialType = (SensorObj.SpecialType)(clickedIndex - (imageList_Sensor.Images.Count - 4) + 1);
             }
             else
             {
@@ -335,6 +335,7 @@ namespace VV
                         e.Cancel = true;
                         return;
                     } 
+                    m_isRequest = false;
                 }
                 else
                 {
@@ -344,9 +345,9 @@ namespace VV
             }
 
 
-            // Any close with reason UserClosing reports the initial object, whatever was chosen
-            // above.
-            if (e.CloseReason == CloseReason.UserClosing)
+            // A close with reason UserClosing reports the initial object unless the edits were
+            // saved above.
+            if (m_isRequest && e.CloseReason == CloseReason.UserClosing)
                 m_sensor = m_initialSensorObj;
 
             if (OnPropertyFormCloseEvent != null)
