@@ -16,6 +16,10 @@ namespace VV.SiteMapCtrl
         /// </summary>
         private ArrayList m_originalList = new ArrayList();
         private ArrayList m_changedList = new ArrayList();
+        /// <summary>
+        /// Group whose rights the left list currently holds.
+        /// </summary>
+        private string m_currentGroupID;
         public Access_Rights_Settings(IC.VVInfoClient ic)
         {
             InitializeComponent();
@@ -146,12 +150,13 @@ namespace VV.SiteMapCtrl
             { 
                 // The outer loop runs over m_siteMapobj, so rows follow the map order and each map
                 // is added at most once. Ids in the reply that match no known map are skipped.
-                // GroupID is indexed in step with siteMapID.
+                // GroupID is indexed in step with siteMapID. Ids are compared as numbers, since
+                // the maps' ids are zero-padded to 8 characters and the reply's are not.
                 for (int i = 0; i < m_siteMapobj.Length; i++)
                 {
                     for (int j = 0; j < siteMapID.Length; j++)
                     {
-                        if (siteMapID[j].Equals(m_siteMapobj[i].mapID))
+                        if (Convert.ToInt32(siteMapID[j]) == Convert.ToInt32(m_siteMapobj[i].mapID))
                         {
                             ListViewItem item = new ListViewItem(m_siteMapobj[i].name);
                             item.Name = m_siteMapobj[i].mapID;
@@ -189,6 +194,22 @@ namespace VV.SiteMapCtrl
         {
             if (e.IsSelected)
             {
+                // Unsaved moves belong to the previous group, so they are offered for saving
+                // before its rows are cleared.
+                if (addlist.Count > 0 || removelist.Count > 0)
+                {
+                    DialogResult dlgRes = MessageBox.Show(LangTranslationLib.LangTranslator.Translate("Site maps allowed to monitor have been changed, do you want to save?"), LangTranslationLib.LangTranslator.Translate("Site Map Right Setting"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    if (dlgRes == DialogResult.Yes)
+                    {
+                        Apply();
+                    }
+                    else
+                    {
+                        addlist.Clear();
+                        removelist.Clear();
+                    }
+                }
+                m_currentGroupID = e.Item.Name;
                 leftLSV.Items.Clear();
                 if (byGrpRBN.Checked)
                 {
@@ -454,7 +475,7 @@ namespace VV.SiteMapCtrl
                     {
                         inf_SiteGroupStruct.site_id = "0" + inf_SiteGroupStruct.site_id;
                     }
-                    inf_SiteGroupStruct.group_id = mainLSV.SelectedItems[0].Name;
+                    inf_SiteGroupStruct.group_id = m_currentGroupID;
                     m_changedList.Add(inf_SiteGroupStruct);
                 }
                 // Whatever the move buttons recorded is discarded here. The adds and removes sent
@@ -495,7 +516,7 @@ namespace VV.SiteMapCtrl
 
                 // Asks the server again for the saved rights, so the reply handler rebuilds
                 // m_originalList and the left list from the stored state.
-                m_ic.GetSiteMapAccessCtrlByGroupID(mainLSV.SelectedItems[0].Name);
+                m_ic.GetSiteMapAccessCtrlByGroupID(m_currentGroupID);
             }
             catch (Exception exp)
             {
@@ -513,6 +534,10 @@ namespace VV.SiteMapCtrl
         private void toLeftAllBtn_Click(object sender, EventArgs e)
         {
             if (this.rightLSV.Items.Count <= 0)
+            {
+                return;
+            }
+            if (mainLSV.SelectedItems.Count <= 0)
             {
                 return;
             }
@@ -563,6 +588,10 @@ namespace VV.SiteMapCtrl
         private void toRightAllBtn_Click(object sender, EventArgs e)
         {
             if (this.leftLSV.Items.Count <= 0)
+            {
+                return;
+            }
+            if (mainLSV.SelectedItems.Count <= 0)
             {
                 return;
             }
