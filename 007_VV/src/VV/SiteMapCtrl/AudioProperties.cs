@@ -126,6 +126,7 @@ namespace VV.SiteMapCtrl
             m_audio.size = s.size;
             m_audio.channel = s.channel;
             m_audio.showReferece = s.showReferece;
+            m_audio.type = s.type;
 
             nameTextBox.Text = s.name;
             m_audio.name = s.name;
@@ -227,9 +228,8 @@ namespace VV.SiteMapCtrl
                 }
             }
 
-            // A close reported as UserClosing hands back the initial object, whatever the prompt
-            // above chose.
-            if (e.CloseReason == CloseReason.UserClosing)
+            // A close reported as UserClosing with no kept edits hands back the initial object.
+            if (e.CloseReason == CloseReason.UserClosing && !CheckEditOrNot())
             {
                 m_audio = m_initialAudioObj;
             }
