@@ -563,11 +563,10 @@ namespace VV.SiteMapCtrl
                             // The count drops by the number of PA items removed. With 5 audio
                             // items of which 2 are type 2, the new list keeps those 2 and the
                             // count falls by 3. Clear() empties the list object passed in through
-                            // SetAudioList. The kept items are then held only in the new list
-                            // stored in this field.
+                            // SetAudioList. The kept items are then added back to that same list.
                             m_componentCount -= this.m_AudioObj.Count - audioList.Count;
                             this.m_AudioObj.Clear();
-                            this.m_AudioObj = audioList;
+                            this.m_AudioObj.AddRange(audioList);
                         }
                         else if ((ObjectIndex)componentsTreeView.SelectedNode.Tag == ObjectIndex.SPEAKER)
                         {
@@ -583,7 +582,7 @@ namespace VV.SiteMapCtrl
                             // kept, and the count falls by the number of type 2 items.
                             m_componentCount -= this.m_AudioObj.Count - audioList.Count;
                             this.m_AudioObj.Clear();
-                            this.m_AudioObj = audioList;
+                            this.m_AudioObj.AddRange(audioList);
                         }
                         else if ((ObjectIndex)componentsTreeView.SelectedNode.Tag == ObjectIndex.TEXT)
                         {
@@ -764,7 +763,7 @@ namespace VV.SiteMapCtrl
         {
             // Closing only hides the form, so the same instance and the lists it holds are kept
             // for the next time it is shown.
-            e.Cancel = true;
+            e.Cancel = e.CloseReason != CloseReason.ApplicationExitCall && e.CloseReason != CloseReason.WindowsShutDown;
             this.Visible = false;
         }
 
