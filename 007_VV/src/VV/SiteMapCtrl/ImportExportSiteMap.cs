@@ -326,12 +326,12 @@ namespace VV.SiteMapCtrl
             // calling reqSiteMap.
             m_ic.OnSiteMapReceivedEvent -= new IC.VVInfoClient.SiteMapReceivedEvent(m_ic_OnSiteMapReceivedEvent);
 
-            // A null result becomes a one-element array, so m_siteMapobj is never null once
+            // A null result becomes an empty array, so m_siteMapobj is never null once
             // m_isSiteMapObjReady is set.
             m_siteMapobj = ds; 
             if (m_siteMapobj == null)
             {
-                m_siteMapobj = new GarraRex.Objects.SiteMapObj[1];
+                m_siteMapobj = new GarraRex.Objects.SiteMapObj[0];
             }
             // Set last, after m_siteMapobj is assigned, so a worker that sees the flag also sees
             // the list.
