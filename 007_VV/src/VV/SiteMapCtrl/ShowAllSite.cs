@@ -36,8 +36,11 @@ namespace VV.SiteMapCtrl
         {
             // Cancelling the close and hiding keeps this instance, its tree and list contents, and
             // its subscribers alive for the next time it is shown.
-            e.Cancel = true;
-            Visible = false;
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Visible = false;
+            }
         }
         /// <summary>
         /// For setting Site ID and Site Name
