@@ -45,9 +45,12 @@ namespace VV.SiteMapCtrl
                     FileStream fs = new FileStream(filename, FileMode.Open);
 
                     System.Drawing.Image image;
-                    // Image.FromStream needs its stream open for the image's whole life. Closing
-                    // fs right after decoding can break later drawing of some formats.
-                    image = System.Drawing.Image.FromStream(fs);
+                    // Image.FromStream needs its stream open for the image's whole life. A copy
+                    // is kept so that fs can be closed right after decoding.
+                    using (System.Drawing.Image loaded = System.Drawing.Image.FromStream(fs))
+                    {
+                        image = new System.Drawing.Bitmap(loaded);
+                    }
                     fs.Close();
 
                     siteMapPictureBox.Image = image;
