@@ -296,9 +296,10 @@ namespace VV.SiteMapCtrl
             {
                 DialogResult = DialogResult.OK;
             }
-            // Cleared on every answer, including Cancel, so a later close does not ask about
-            // saving again.
-            m_isRequest = false;
+            // Cleared on Yes and No, so the closing form does not ask about saving again. Cancel
+            // keeps it, so a later close still asks.
+            if (res != DialogResult.Cancel)
+                m_isRequest = false;
         }
         #endregion
 
@@ -424,7 +425,8 @@ namespace VV.SiteMapCtrl
                     // sent back on save.
                     using (FileStream fs = new FileStream(filename, FileMode.Open))
                     {
-                        img = Image.FromStream(fs);
+                        using (Image tmp = Image.FromStream(fs))
+                            img = new Bitmap(tmp);
                     }
                     m_customImageList[index] = img;
                     m_customImageList[index].Tag = filename;
@@ -739,7 +741,9 @@ namespace VV.SiteMapCtrl
                     // not kept open.
                     using (FileStream fs = new FileStream(openFileDialog1.FileName, FileMode.OpenOrCreate))
                     {
-                        Image img = Image.FromStream(fs);
+                        Image img;
+                        using (Image tmp = Image.FromStream(fs))
+                            img = new Bitmap(tmp);
                         fs.Close();
                         // Pictures above 3840x2160 are refused before any size question is asked.
                         if (img.Width > 3840 || img.Height > 2160)
