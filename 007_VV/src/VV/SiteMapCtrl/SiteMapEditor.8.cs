@@ -716,7 +716,9 @@ namespace VV.SiteMapCtrl
                         {
                             try
                             {
-                                Image img = Image.FromStream(fs);
+                                Image img;
+                                using (Image src = Image.FromStream(fs))
+                                    img = new Bitmap(src);
                                 // The stream is closed before the checks that follow. The using
                                 // block disposes it again, which does no harm.
                                 fs.Close();
@@ -854,7 +856,7 @@ namespace VV.SiteMapCtrl
                 m_currentTransmitterObj = new SensorObj();
                 m_currentTransmitterObj.imageID = Convert.ToInt32(tsButton.Tag.ToString());                
             }
-            else if (m_editMode == EditMode.Edit && m_componentType == ObjectIndex.MOTION)
+            else if (m_editMode == EditMode.Edit && m_componentType == ObjectIndex.TRANSMITTER)
             {
                 m_currentTransmitterObj.imageID = Convert.ToInt32(tsButton.Tag);
             }
