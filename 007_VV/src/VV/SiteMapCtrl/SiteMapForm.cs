@@ -143,7 +143,8 @@ namespace VV.SiteMapCtrl
                     if (filename != "")
                     {
                         FileStream stream = new FileStream(filename, FileMode.Open);
-                        previewPictureBox.Image = Image.FromStream(stream);
+                        using (Image streamImage = Image.FromStream(stream))
+                            previewPictureBox.Image = new Bitmap(streamImage);
                         stream.Close();
                     }
                 }
@@ -177,7 +178,7 @@ namespace VV.SiteMapCtrl
             {
                 DataGridViewRow row = dataGridView_map.Rows[0];
                 m_siteMapManger.RequestPreviewImage(row.Cells[LangTranslator.Translate(MapTable.mapID)].Value.ToString());
-                previewPictureBox.Tag = row.Cells[MapTable.mapID].Value.ToString();
+                previewPictureBox.Tag = row.Cells[LangTranslator.Translate(MapTable.mapID)].Value.ToString();
                 // Row 0 and m_siteMapObj[0] are the same map only because both were filled in the
                 // same loop above.
                 m_currentMap = (SiteMapObj)m_siteMapObj[0];
@@ -463,6 +464,7 @@ namespace VV.SiteMapCtrl
                 newSiteMapForm.SetVideoViewObjList(m_siteMapManger.GetGroupVideoViewList());
                 newSiteMapForm.IsNewOrEdit(false);
                 newSiteMapForm.SetSiteMapObj(m_currentMap);
+                m_newSiteMapForm = newSiteMapForm;
                 newSiteMapForm.OnSiteMapEditorButtonClick += new NewSiteMapForm.SiteMapEditorButtonClick(form_OnSiteMapEditorButtonClick);
                 if (newSiteMapForm.ShowDialog() == DialogResult.OK)
                 {
@@ -474,7 +476,8 @@ namespace VV.SiteMapCtrl
         private void vvic_OnFileEvent(object sender, string filename)
         {
             FileStream stream = new FileStream(filename, FileMode.Open);
-            previewPictureBox.Image = Image.FromStream(stream);
+            using (Image streamImage = Image.FromStream(stream))
+                previewPictureBox.Image = new Bitmap(streamImage);
             stream.Close();
         }
 
@@ -514,7 +517,7 @@ namespace VV.SiteMapCtrl
                     if (messageBoxForm.ShowDialog() == DialogResult.OK)
                     {
                         m_siteMapManger.m_ic.DeleteSiteMap(m_currentMap.mapID);
-                        if (Convert.ToInt32(m_currentMap.siteID) > 0)// If existing map of one site is deleted, the site.siteMapID will be invaild.
+                        if (m_currentMap.siteID != string.Empty && Convert.ToInt32(m_currentMap.siteID) > 0)// If existing map of one site is deleted, the site.siteMapID will be invaild.
                         {
                             m_siteMapManger.m_ic.UpdateSiteMapIDinSiteTable(m_currentMap.siteID, "-1");
                         }
@@ -560,19 +563,19 @@ namespace VV.SiteMapCtrl
                 // default is set back to 0, and the other maps are not sent at all.
                 foreach (SiteMapObj obj in m_siteMapObj)//update all status of map
                 {
-                    // Only mapID and type are copied into temp. Every other field sent is the
-                    // value a new SiteMapObj holds.
+                    // Only mapID and type are copied into temp. Every other field sent is taken
+                    // from obj.
                     SiteMapObj temp = new SiteMapObj();
                     temp.mapID = obj.mapID;
                     if (m_currentMap.mapID.Equals(obj.mapID))//set default map
                     {
                         temp.type = 1;
-                        m_siteMapManger.m_ic.UpdateSiteMapInfo(temp.mapID, temp.siteID, temp.videoViewID, temp.videoViewType, temp.type, temp.name, temp.description);
+                        m_siteMapManger.m_ic.UpdateSiteMapInfo(temp.mapID, obj.siteID, obj.videoViewID, obj.videoViewType, temp.type, obj.name, obj.description);
                     }
                     else if (obj.type == 1)//return to common map
                     {
                         temp.type = 0;
-                        m_siteMapManger.m_ic.UpdateSiteMapInfo(temp.mapID, temp.siteID, temp.videoViewID, temp.videoViewType, temp.type, temp.name, temp.description);
+                        m_siteMapManger.m_ic.UpdateSiteMapInfo(temp.mapID, obj.siteID, obj.videoViewID, obj.videoViewType, temp.type, obj.name, obj.description);
                     }
                 }
             }
