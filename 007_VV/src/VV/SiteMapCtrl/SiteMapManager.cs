@@ -33,6 +33,7 @@ namespace VV.SiteMapCtrl
 		private SiteMapInsertEvent m_siteMapInsert = null;
 		private GVideoViewReceiveDel gVideoViewRecvDel;
 		private SiteMapCustomImageDataFileEvent m_siteMapCustomImageDataFile = null;
+		private int m_pendingPreviewRequests = 0;
 
 		public event BackgroundPicReceivedEvent OnBackgroundPicReceivedEvent
 		{
@@ -351,10 +352,10 @@ namespace VV.SiteMapCtrl
 		}
         private void m_ic_OnSiteMapPreviewFileEvent(object sender, string filename, string mapID)
 		{
-			// The handler is attached per request in RequestPreviewImage and detached on the first
-			// reply. Without this, every later preview would fire it once more for each earlier
-			// request.
-			m_ic.OnSiteMapPreviewFileEvent -= new VVInfoClient.SiteMapPreviewFileEvent(m_ic_OnSiteMapPreviewFileEvent);
+			// The handler is attached once in RequestPreviewImage while requests are outstanding
+			// and detached when the last outstanding reply arrives, so each reply fires it once.
+			if (Interlocked.Decrement(ref m_pendingPreviewRequests) == 0)
+				m_ic.OnSiteMapPreviewFileEvent -= new VVInfoClient.SiteMapPreviewFileEvent(m_ic_OnSiteMapPreviewFileEvent);
 
 			if (m_previewPicReceived != null)
 				m_previewPicReceived(sender, filename, mapID);
@@ -406,7 +407,8 @@ namespace VV.SiteMapCtrl
 
 		public void RequestPreviewImage(string siteMapID)
 		{
-			m_ic.OnSiteMapPreviewFileEvent += new VVInfoClient.SiteMapPreviewFileEvent(m_ic_OnSiteMapPreviewFileEvent);
+			if (Interlocked.Increment(ref m_pendingPreviewRequests) == 1)
+				m_ic.OnSiteMapPreviewFileEvent += new VVInfoClient.SiteMapPreviewFileEvent(m_ic_OnSiteMapPreviewFileEvent);
 			m_ic.GetSiteMapPreview(siteMapID);
 		}
 
@@ -424,16 +426,17 @@ namespace VV.SiteMapCtrl
 
 		public void RequestGroupVideoViewXMLFile(string viewID)
 		{
-			// This handler is attached on every request and never detached, because the handler
-			// here does not remove itself. Repeated requests therefore add copies to the client
-			// event. The same method is also passed as the reply delegate.
+			// At most one copy of this handler is attached to the client event; it is removed in
+			// Dispose. The same method is also passed as the reply delegate.
+			m_ic.OnVideoViewXMLFileReceivedEvent -= new VVInfoClient.VideoViewXMLFileReceivedEvent(m_ic_OnVideoViewXMLFileReceivedEvent);
 			m_ic.OnVideoViewXMLFileReceivedEvent += new VVInfoClient.VideoViewXMLFileReceivedEvent(m_ic_OnVideoViewXMLFileReceivedEvent);
 			m_ic.RequestGVideoViewFile(viewID, this.gVideoViewRecvDel);
 		}
 
 		public void RequestMyVideoViewXMLFile(string viewID)
 		{
-			// Attached on every request and never detached, as in RequestGroupVideoViewXMLFile.
+			// At most one copy is attached, as in RequestGroupVideoViewXMLFile.
+			m_ic.OnVideoViewXMLFileReceivedEvent -= new VVInfoClient.VideoViewXMLFileReceivedEvent(m_ic_OnVideoViewXMLFileReceivedEvent);
 			m_ic.OnVideoViewXMLFileReceivedEvent += new VVInfoClient.VideoViewXMLFileReceivedEvent(m_ic_OnVideoViewXMLFileReceivedEvent);
 			m_ic.RequestMyVideoViewFile(viewID);
 		}
@@ -644,6 +647,7 @@ namespace VV.SiteMapCtrl
 		{
 			m_ic.OnSiteMapInsertedEvent -= new VVInfoClient.SiteMapInsertedEvent(m_ic_OnSiteMapInsertedEvent);
 			m_ic.OnSiteMapCustomImageDataFileEvent -= new VVInfoClient.SiteMapCustomImageDataFileEvent(m_ic_OnSiteMapCustomImageDataFileEvent);
+			m_ic.OnVideoViewXMLFileReceivedEvent -= new VVInfoClient.VideoViewXMLFileReceivedEvent(m_ic_OnVideoViewXMLFileReceivedEvent);
 		}
 
 		/// <summary>
