@@ -482,10 +482,13 @@ namespace VV.SiteMapCtrl
                 // means no file came with the event.
                 if (filename != "" && historyGroupBox.Visible)
                 {
-                    // The stream is closed right after decoding. Each picture box gets a Clone, so
-                    // no box holds on to the file or shares the decoded image.
+                    // The stream is closed right after decoding, once a copy is made, since an
+                    // image from a stream needs it open. Each picture box gets a Clone, so no box
+                    // holds on to the file or shares the decoded image.
                     FileStream fileStream = new FileStream(filename, FileMode.Open);
-                    Image previewImage = Image.FromStream(fileStream);
+                    Image previewImage;
+                    using (Image streamImage = Image.FromStream(fileStream))
+                        previewImage = new Bitmap(streamImage);
                     fileStream.Close();
 
                     // The map ID is matched against the box Tags in order. Only the first box with
@@ -579,7 +582,7 @@ namespace VV.SiteMapCtrl
                     }
                 }
 
-                if (camImageTypeList.Count > 1)
+                if (camImageTypeList.Count > 1 && m_allSiteCameraImageInfo.Count > 1)
                 {
                     SiteCameraImageInfo secondInfo = m_allSiteCameraImageInfo[1];
 
