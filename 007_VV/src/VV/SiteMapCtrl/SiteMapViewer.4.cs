@@ -266,7 +266,10 @@ namespace VV.SiteMapCtrl
                     using (FileStream fs = new FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite))
                     {
                         // create background image
-                        m_backGroupImage = Image.FromStream(fs);
+                        using (Image streamImage = Image.FromStream(fs))
+                        {
+                            m_backGroupImage = new Bitmap(streamImage);
+                        }
                         fs.Close();
                     }
                     // m_lockImage guards the picture box image, which other code can read or
