@@ -314,7 +314,8 @@ namespace VV.SiteMapCtrl
                 return;
             }
 
-            // A new handler is added on every call, so repeated loads subscribe again.
+            // Any earlier handler is removed first, so repeated loads keep a single subscription.
+            m_ic.OnSiteMapCustomImageDataFileEvent -= new VVInfoClient.SiteMapCustomImageDataFileEvent(m_vvic_OnSiteMapCustomImageDataFileEvent);
             m_ic.OnSiteMapCustomImageDataFileEvent += new VVInfoClient.SiteMapCustomImageDataFileEvent(m_vvic_OnSiteMapCustomImageDataFileEvent);
             for (int i = 0; i < hasCustomImages.Length; i++)
             {
@@ -338,8 +339,9 @@ namespace VV.SiteMapCtrl
                     // The image is read inside the using block, so the file is closed once it has
                     // been read.
                     using (FileStream fs = new FileStream(filename, FileMode.Open))
+                    using (Image loadedImage = Image.FromStream(fs))
                     {
-                        customImage = Image.FromStream(fs);
+                        customImage = new Bitmap(loadedImage);
                     }
 
                     m_customImageList[index] = customImage;
@@ -356,8 +358,22 @@ namespace VV.SiteMapCtrl
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                AsyncLogWriter.logCatch(this, ex);
+                if (m_lastCustomImageIndex == index)
+                {
+                    try
+                    {
+                        LoadComponents();
+                        SetSiteMapComponentsInitilizeStatus();
+                        RefreshSiteMapPictureBox();
+                    }
+                    catch (Exception buildEx)
+                    {
+                        AsyncLogWriter.logCatch(this, buildEx);
+                    }
+                }
             }
         }
 
