@@ -370,10 +370,10 @@ namespace VV.SiteMapCtrl
                 {
                     Pen tempPen = new Pen(ChangeColorIndexToColor(rectobj.color), rectobj.Width);
 
-                    // The rectangle always starts at startPoint. Its width and height are absolute
-                    // differences, so an endpoint above or to the left of startPoint moves the
-                    // drawn box away from the spot the user dragged to.
-                    graphics.DrawRectangle(tempPen, new Rectangle(rectobj.startPoint.X, rectobj.startPoint.Y, Math.Abs(rectobj.endpoint.X - rectobj.startPoint.X), Math.Abs(rectobj.endpoint.Y - rectobj.startPoint.Y)));
+                    // The rectangle starts at the top-left corner of startPoint and endpoint. Its
+                    // width and height are absolute differences, so the drawn box covers the area
+                    // between the two points.
+                    graphics.DrawRectangle(tempPen, new Rectangle(Math.Min(rectobj.startPoint.X, rectobj.endpoint.X), Math.Min(rectobj.startPoint.Y, rectobj.endpoint.Y), Math.Abs(rectobj.endpoint.X - rectobj.startPoint.X), Math.Abs(rectobj.endpoint.Y - rectobj.startPoint.Y)));
 
                     // A style of -1 means an outline only. Styles 0 to 4 choose a fill colour at
                     // alpha 50 of 255, which is light enough to let the map show through.
@@ -398,7 +398,7 @@ namespace VV.SiteMapCtrl
                                 shadeBrush = new SolidBrush(System.Drawing.Color.FromArgb(50, Color.Yellow));
                                 break;
                         }
-                        graphics.FillRectangle(shadeBrush, new Rectangle(rectobj.startPoint.X, rectobj.startPoint.Y, Math.Abs(rectobj.endpoint.X - rectobj.startPoint.X), Math.Abs(rectobj.endpoint.Y - rectobj.startPoint.Y)));
+                        graphics.FillRectangle(shadeBrush, new Rectangle(Math.Min(rectobj.startPoint.X, rectobj.endpoint.X), Math.Min(rectobj.startPoint.Y, rectobj.endpoint.Y), Math.Abs(rectobj.endpoint.X - rectobj.startPoint.X), Math.Abs(rectobj.endpoint.Y - rectobj.startPoint.Y)));
                         shadeBrush.Dispose();
                     }
                     tempPen.Dispose();
