@@ -981,7 +981,12 @@ namespace VV.SiteMapCtrl
                     bool b = false;
                     OnGetIsAllowAudioControl(this, ref b, tempAo.siteID.ToString());
                     SetAudioEnable(tempAo.siteID.ToString(), b);
-                    SetPAOn(tempAo.siteID.ToString(), b);
+                    // SetPAOn only turns PA points on, so a site without the audio right has its
+                    // PA points turned off here.
+                    if (b)
+                        SetPAOn(tempAo.siteID.ToString(), b);
+                    else if (tempAo.type == 1)
+                        tempAo.active = false;
                     if (b)
                     {
                         tempAo.imageID = 0;
