@@ -275,6 +275,7 @@ namespace VV.SiteMapCtrl
             // Enter goes through the same checks as the OK button.
             if (e.KeyChar == '\r')
             {
+                e.Handled = true;
                 button_ok_Click(this, null);
             }
         }
