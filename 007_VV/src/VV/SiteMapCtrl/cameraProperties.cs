@@ -183,6 +183,7 @@ namespace VV.SiteMapCtrl
 
         private void cameraProperties_FormClosing(object sender, FormClosingEventArgs e)
         {
+            bool saved = false;
             if (m_isRequest && CheckEditOrNot())
             {
                 DialogResult result = MessageBox.Show(LangTranslator.Translate("Would you like to save the changes?"), LangTranslator.Translate("Camera Properties"), MessageBoxButtons.YesNo);
@@ -195,12 +196,13 @@ namespace VV.SiteMapCtrl
                         e.Cancel = true;
                         return;
                     }
+                    saved = true;
                 }
                 else
                     m_camera = m_initialCameraObj;
             }
-             // A user close reports the initial object, even after the save prompt above.
-             if (e.CloseReason == CloseReason.UserClosing)
+             // A user close reports the initial object, unless the changes were saved above.
+             if (e.CloseReason == CloseReason.UserClosing && !saved)
             {
                 m_camera = m_initialCameraObj;
             }   
