@@ -72,8 +72,11 @@ namespace VV
         {
             // Cancelling the close and hiding keeps this form alive, so it can be shown again
             // without being recreated.
-            e.Cancel = true;
-            this.Visible = false;
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Visible = false;
+            }
         }
         
 
