@@ -159,6 +159,27 @@ namespace VV
             {
                 AsyncLogWriter.logCatch(this, e);
             }
+
+            m_ic.OnAllOnlineSiteMatrixReceivedEvent -= new VVInfoClient.AllOnlineSiteMatrixReceivedEvent(m_ic_OnAllOnlineSiteMatrixReceivedEvent);
+            m_ic.OnGetSiteMatrixAckReceivedEvent -= new VVInfoClient.GetSiteMatrixAckReceivedEvent(m_ic_OnGetSiteMatrixAckReceivedEvent);
+            m_ic.OnGetAllOnlineSiteMatrixAckReceivedEvent -= new VVInfoClient.GetAllOnlineSiteMatrixAckReceivedEvent(m_ic_OnGetAllOnlineSiteMatrixAckReceivedEvent);
+            m_ic.OnSyncSiteMatrixAckReceivedEvent -= new VVInfoClient.SyncSiteMatrixAckReceivedEvent(m_ic_OnSyncSiteMatrixAckReceivedEvent);
+            m_ic.OnSiteMatrixUpdatedEvent -= new VVInfoClient.SiteMatrixUpdatedEvent(m_ic_OnSiteMatrixUpdatedEvent);
+            m_ic.OnVideoViewXMLFileReceivedEvent -= new VVInfoClient.VideoViewXMLFileReceivedEvent(m_ic_OnPatrolVideoViewXMLFileReceivedEvent);
+            m_ic.OnMatrixVideoViewXMLFileReceivedEvent -= new VVInfoClient.MatrixVideoViewXMLFileReceivedEvent(m_ic_OnMatrixVideoViewXMLFileReceivedEvent);
+            m_ic.OnSiteMatrixSpotSettingReceivedEvent -= new VVInfoClient.SiteMatrixSpotSettingReceivedEvent(m_ic_OnSiteMatrixSpotSettingReceivedEvent);
+            m_ic.OnFullScreenModeBroadcastMsgReceivedEvent -= new VVInfoClient.FullScreenModeBroadcastMsgReceivedEvent(m_ic_OnFullScreenModeBroadcastMsgReceivedEvent);
+            m_ic.OnXMLUpdatedBroadcastReceivedEvent -= new VVInfoClient.XMLUpdatedBroadcastReceivedEvent(m_ic_OnXMLUpdatedBroadcastReceivedEvent);
+            m_ic.OnPatrolScheduleBroadcastMsgReceivedEvent -= new VVInfoClient.PatrolScheduleBroadcastMsgReceivedEvent(m_ic_OnPatrolScheduleBroadcastMsgReceivedEvent);
+            m_ic.OnReferencePictureBroadcastReceivedEvent -= new VVInfoClient.ReferencePictureBroadcastReceivedEvent(m_ic_OnReferencePictureBroadcastReceivedEvent);
+            m_ic.OnSpotAssociationChangedBroadcastReceivedEvent -= new VVInfoClient.SpotAssociationChangedBroadcastReceivedEvent(m_ic_OnSpotAssociationChangedBroadcastReceivedEvent);
+            m_ic.OnReplyGetAllSiteConnectionErrorInAllSiteMatrixEvent -= new VVInfoClient.ReplyGetAllSiteConnectionErrorInAllSiteMatrixEvent(m_ic_OnReplyGetAllSiteConnectionErrorInAllSiteMatrixEvent);
+            m_ic.OnASiteConnectionErrorChangedInASiteMatrix -= new VVInfoClient.ASiteConnectionErrorChangedInASiteMatrix(m_ic_OnASiteConnectionErrorChangedInASiteMatrix);
+            m_ic.OnReplyGetAllSiteEventStatusInAllSiteMatrixEvent -= new VVInfoClient.ReplyGetAllSiteEventStatusInAllSiteMatrixEvent(m_ic_OnReplyGetAllSiteEventStatusInAllSiteMatrixEvent);
+            m_ic.OnASiteEventStatusChangedInASiteMatrix -= new VVInfoClient.ASiteEventStatusChangedInASiteMatrix(m_ic_OnASiteEventStatusChangedInASiteMatrix);
+            m_ic.OnCameraObjLogReceivedEvent -= new VVInfoClient.CameraObjLogReceivedEvent(m_ic_OnCameraObjLogReceivedEvent);
+            m_ic.OnCameraImageReceivedEvent -= new VVInfoClient.CameraImageReceivedEvent(m_ic_OnCameraImageReceivedEvent);
+            m_isFirstInit = true;
         }
 
         #region Action APIs
@@ -860,7 +881,10 @@ namespace VV
                                                                     // closed.
                                                                     using (FileStream fs = new FileStream(destFileName, FileMode.Open))
                                                                     {
-                                                                        img = System.Drawing.Image.FromStream(fs);
+                                                                        using (Image tmp = System.Drawing.Image.FromStream(fs))
+                                                                        {
+                                                                            img = new Bitmap(tmp);
+                                                                        }
                                                                     }
 
                                                                     m_siteMatrixModel.CamImagePool[image.SiteID][(int)image.ChannelID] = img;
@@ -918,6 +942,7 @@ namespace VV
                 }
                 catch
                 {
+                    Thread.Sleep(RETRIEVE_TIMEOUT);
                 }
             }
         }
@@ -931,9 +956,14 @@ namespace VV
 
             try
             {
-                if (m_xmlDeserializeQuery.Count > 0)
+                XMLQueryInfo info = null;
+                lock (m_lockReadWriteXmlDeserializeQuery)
                 {
-                    XMLQueryInfo info = m_xmlDeserializeQuery.Dequeue();
+                    if (m_xmlDeserializeQuery.Count > 0)
+                        info = m_xmlDeserializeQuery.Dequeue();
+                }
+                if (info != null)
+                {
 
                     // An empty file name is skipped without any model change.
                     if (info.m_filename == "")
@@ -1651,8 +1681,10 @@ namespace VV
                         m_siteMatrixModel.TableSiteMatrix[i].HighestEventStatusList.Clear();
                         foreach (SiteMatrixEventStatusObj obj in list)
                         {
-                            // Unlike the connection error reply, there is no empty check here. A
-                            // blank or non-numeric siteID throws and aborts the rest of the list.
+                            // As in the connection error reply, empty site IDs are skipped. A
+                            // non-numeric siteID throws and aborts the rest of the list.
+                            if (obj.siteID == String.Empty)
+                                continue;
                             obj.siteID = String.Format("{0:D8}", Convert.ToInt32(obj.siteID));
                             if (!m_siteMatrixModel.TableSiteMatrix[i].HighestEventStatusList.ContainsKey(obj.siteID))
                             {
@@ -1813,7 +1845,10 @@ namespace VV
                                         Image img = null;
                                         using (FileStream stream = new FileStream(destFileName, FileMode.Open, FileAccess.Read))
                                         {
-                                            img = Image.FromStream(stream);
+                                            using (Image tmp = Image.FromStream(stream))
+                                            {
+                                                img = new Bitmap(tmp);
+                                            }
                                         }
                                         lock (m_lockReadWriteCamObjPoolLock)
                                         {
