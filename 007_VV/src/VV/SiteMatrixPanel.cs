@@ -1493,6 +1493,7 @@ namespace VV
                                     {
                                         p.Position.X = x;
                                         p.Position.Y = y;
+                                        x += DEFAULT_MAP_MON_WIDTH + 20;
                                         // When the next position would reach the panel edge (45 px
                                         // selector width plus a 20 px margin), y moves down
                                         // another 60 px and x returns to 0.
@@ -1783,6 +1784,7 @@ namespace VV
                         }
                         else
                         {
+                            videoViewPanel.Enabled = true;
                             MonStatus monStatus = GetMonStatus(m_selectedPc, m_selectedMon);
                             bool isEnable = false;
                             if (monStatus == MonStatus.Loading)
@@ -3571,13 +3573,31 @@ namespace VV
                         string siteId = string.Format("{0:D8}", draggedNode.id);
                         numOfCameraForSpecifiedGroup = m_siteTreeViewManager.GetNumOfCameraForSiteNode(siteId);
                         // Fills consecutive slots from the target, one per camera, overwriting
-                        // occupied slots. Filling stops at an index of -1 or at the last slot.
+                        // occupied slots. Empty slots beyond the PC's remaining capacity are
+                        // skipped. Filling stops at an index of -1 or at the last slot.
+                        int freeSlot = MAX_NO_OF_CONNECTED_CAM_PER_PC - m_pcConnectionNo[m_selectedPc];
                         for (int j = 0; j < numOfCameraForSpecifiedGroup; j++)
                         {
                             int actualIndex = m_siteTreeViewManager.GetActualCameraIndex(siteId, j);
                             if (actualIndex == -1)
                             {
                                 break;
+                            }
+                            while (videoView.VideoPanels[myIndex].SiteID == "" && freeSlot <= 0)
+                            {
+                                myIndex++;
+                                if (myIndex >= videoView.Count)
+                                {
+                                    break;
+                                }
+                            }
+                            if (myIndex >= videoView.Count)
+                            {
+                                break;
+                            }
+                            if (videoView.VideoPanels[myIndex].SiteID == "")
+                            {
+                                freeSlot--;
                             }
                             videoView.VideoPanels[myIndex].SiteID = Convert.ToString(siteId);
                             videoView.VideoPanels[myIndex].CamIndex = actualIndex;
@@ -3609,8 +3629,9 @@ namespace VV
                         int k = 0;
                         numOfCameraForSpecifiedGroup = 0;
                         // Group sites are placed in list order, each camera in the next slot.
-                        // Filling stops once the slot index i reaches the PC's remaining count or
-                        // the end of the view.
+                        // Empty slots beyond the PC's remaining capacity are skipped, and filling
+                        // stops at the end of the view.
+                        int freeSlot = MAX_NO_OF_CONNECTED_CAM_PER_PC - m_pcConnectionNo[m_selectedPc];
                         while (k < sites.Count)
                         {
                             numOfCameraForSpecifiedGroup = m_siteTreeViewManager.GetNumOfCameraForSiteNode(sites[k]);
@@ -3621,15 +3642,31 @@ namespace VV
                                 {
                                     break;
                                 }
+                                while (videoView.VideoPanels[i].SiteID == "" && freeSlot <= 0)
+                                {
+                                    i++;
+                                    if (i >= videoView.Count)
+                                    {
+                                        break;
+                                    }
+                                }
+                                if (i >= videoView.Count)
+                                {
+                                    break;
+                                }
+                                if (videoView.VideoPanels[i].SiteID == "")
+                                {
+                                    freeSlot--;
+                                }
                                 videoView.VideoPanels[i].SiteID = Convert.ToString(sites[k]);
                                 videoView.VideoPanels[i].CamIndex = actualIndex;
                                 i++;
-                                if (i >= MAX_NO_OF_CONNECTED_CAM_PER_PC - m_pcConnectionNo[m_selectedPc] || i >= videoView.Count)
+                                if (i >= videoView.Count)
                                 {
                                     break;
                                 }
                             }
-                            if (i >= MAX_NO_OF_CONNECTED_CAM_PER_PC - m_pcConnectionNo[m_selectedPc] || i >= videoView.Count)
+                            if (i >= videoView.Count)
                             {
                                 break;
                             }
@@ -3738,7 +3775,7 @@ namespace VV
             SiteMatrixVideoViewCtrl ctrl = (SiteMatrixVideoViewCtrl)sender;
             ctrl.ShowRemoveButton();
 
-            if (m_siteMatrixModel.TableSiteMatrix == null || GetSelectedVideoView() == null)
+            if (m_siteMatrixModel == null || m_siteMatrixModel.TableSiteMatrix == null || GetSelectedVideoView() == null)
             {
                 return;
             }
