@@ -77,7 +77,7 @@ namespace VV
                     m_monitorPatrolScheduleList.Add(monitorPatrolSchedule);
                     // The running node ID is requested again for each received schedule. The reply
                     // comes back later as an ActiveNodeChange broadcast, which updates the entry
-                    // at m_activeNodeIndex.
+                    // for the same site matrix and monitor.
                     m_ic.GetSiteMatrixPatrolScheduleRunningNodeID(monitorPatrolSchedule.SiteMatrixID, monitorPatrolSchedule.MonitorID);
                     m_activeNodeIndex = m_monitorPatrolScheduleList.Count - 1;
                 }
@@ -140,10 +140,11 @@ namespace VV
                 if (msg.BroadcastCmd == BroadcastCommand.SiteMatrixPatrolScheduleActiveNodeChange)
                 {
                     // change active node
-                    if (m_monitorPatrolScheduleList.Count > 0 && m_monitorPatrolScheduleList[m_activeNodeIndex].ActivePatrolScheduleID != msg.RunningNodeID)
+                    MonitorPatrolSchedule target = m_monitorPatrolScheduleList.FirstOrDefault(s => s.SiteMatrixID == msg.SiteMatrixID && s.MonitorID == msg.MonitorID);
+                    if (target != null && target.ActivePatrolScheduleID != msg.RunningNodeID)
                     {
-                        m_monitorPatrolScheduleList[m_activeNodeIndex].PrevActivePatrolScheduleID = m_monitorPatrolScheduleList[m_activeNodeIndex].ActivePatrolScheduleID;
-                        m_monitorPatrolScheduleList[m_activeNodeIndex].ActivePatrolScheduleID = msg.RunningNodeID;
+                        target.PrevActivePatrolScheduleID = target.ActivePatrolScheduleID;
+                        target.ActivePatrolScheduleID = msg.RunningNodeID;
                     }
                     AsyncLogWriter.logMessage(this, "ActiveNodeChange, ID is " + msg.RunningNodeID);
                 }
@@ -190,6 +191,7 @@ namespace VV
                 monPSchedule.SiteMatrixID = siteMatrixID;
                 monPSchedule.MonitorID = monitorID;
                 m_monitorPatrolScheduleList.Add(monPSchedule);
+                m_activeNodeIndex = m_monitorPatrolScheduleList.Count - 1;
             }
         }
 
