@@ -103,12 +103,13 @@ namespace VV
             try
             {
                 // Blocks for up to BLOCKING_TIME milliseconds. If that fails, the exception is
-                // only logged and m_errorMsg keeps its earlier value.
+                // logged and m_errorMsg reports ERR_PROCESS_FAIL.
                 m_patrolData = blockingVVIC.BlockingGetSiteMatrixPatrolSchedule(BLOCKING_TIME);
                 writeToFile();
             }
             catch (Exception ex)
             {
+                m_errorMsg = SiteAccountExportManager.ErrorMessage.ERR_PROCESS_FAIL;
                 MelveTix.AsyncLogWriter.logCatch(this, ex);
             }
         }
@@ -380,7 +381,7 @@ namespace VV
                             // A description that contains a line break is split across physical
                             // lines. Following lines are joined back with CRLF until enough
                             // tab-separated fields are present. If end of file comes first,
-                            // ReadLine returns null and the loop never ends.
+                            // the joining stops and the row is reported as a format error.
                             if (Items.Length < lineCount)
                             {
                                 string tmp;
@@ -388,6 +389,7 @@ namespace VV
                                 {
                                     tmp = stringRead;
                                     stringRead = inFile.ReadLine();
+                                    if (stringRead == null) break;
                                     stringRead = tmp + "\r\n" + stringRead;
                                     Items = stringRead.Split('\t');
                                 }
@@ -570,6 +572,7 @@ namespace VV
                                 {
                                     tmp = stringRead;
                                     stringRead = inFile.ReadLine();
+                                    if (stringRead == null) break;
                                     stringRead = tmp + "\r\n" + stringRead;
                                     Items = stringRead.Split('\t');
                                 }
