@@ -77,8 +77,9 @@ namespace VV
             try
             {
                 using (MemoryStream memoryStream = new MemoryStream(byteArrayIn))
+                using (Image decoded = Image.FromStream(memoryStream))
                 {
-                    Image image = Image.FromStream(memoryStream);
+                    Image image = new Bitmap(decoded);
                     result = image;
                     return result;
                 }
@@ -103,9 +104,10 @@ namespace VV
         private void axGarraRex_VMS_nx_on_error(object sender, AxMeldeLin._DGarraRex_VMSEvents_nx_on_errorEvent e)
         {
             this.axGarraRex_VMS.nxc_connect = false;
-            // Failure is reported only while the countdown is still positive. Slot 2 stays null,
+            this.timerAcquireImage.Enabled = false;
+            // Failure is reported only while a request is still outstanding. Slot 2 stays null,
             // so the handler gets a null image, an empty path and false.
-            if (this.m_timerAcquireImageTimeout > 0 && this.OnImageReceivedEvent != null)
+            if (this.m_isupdating && this.OnImageReceivedEvent != null)
             {
                 this.m_isupdating = false;
                 SiteReferenceImageCacheCtrl.ImageReceivedEvent handler = this.OnImageReceivedEvent;
@@ -162,6 +164,11 @@ namespace VV
 					});
                     }
                 }
+                else if (this.OnImageReceivedEvent != null)
+                {
+                    this.m_isupdating = false;
+                    this.BeginInvoke(this.OnImageReceivedEvent, new object[] { this.m_sdkSiteId, this.m_camIndex, null, "", false });
+                }
                 // After any returned frame, even one that fails to decode, the connection is
                 // dropped and polling stops.
                 this.axGarraRex_VMS.nxc_connect = false;
@@ -181,6 +188,11 @@ namespace VV
                 array[3] = "";
                 array[4] = false;
                 base.BeginInvoke(handler, array);
+            }
+            if (this.m_timerAcquireImageTimeout <= 0)
+            {
+                this.axGarraRex_VMS.nxc_connect = false;
+                ((Timer)sender).Enabled = false;
             }
         }
 
