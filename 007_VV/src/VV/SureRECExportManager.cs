@@ -114,6 +114,7 @@ namespace VV
             }
             catch (Exception ex)
             {
+                m_errorMsg = SiteAccountExportManager.ErrorMessage.ERR_PROCESS_FAIL;
                 AsyncLogWriter.logCatch(this, ex);
             }
         }
@@ -447,6 +448,10 @@ namespace VV
                                                 // A non-empty username switches the server to
                                                 // advanced security mode.
                                                 checkNXR.isAdvancedSecurityMode = true;
+                                            }
+                                            else
+                                            {
+                                                checkNXR.isAdvancedSecurityMode = false;
                                             }
                                         }
 
