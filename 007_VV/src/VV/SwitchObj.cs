@@ -107,7 +107,7 @@ namespace VV
                 }
                 else
                 {
-                    imageID -= 4;
+                    imageID += 4;
                     active = true;
                 }
 
