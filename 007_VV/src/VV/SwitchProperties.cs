@@ -166,6 +166,7 @@ namespace VV
             // Keeps the caller's object untouched and edits a field-by-field copy. CheckEditOrNot
             // compares the two, and Cancel or No hands the original back.
             m_initialSwitchObj = s;
+            m_switch = new SwitchObj();
             m_switch.siteShortFont = s.siteShortFont;
             m_switch.active = s.active;
             m_switch.siteID = s.siteID;
@@ -264,7 +265,7 @@ namespace VV
                     m_switch = m_initialSwitchObj;
                 }
             }
-            if (e.CloseReason == CloseReason.UserClosing)
+            if (e.CloseReason == CloseReason.UserClosing && m_isRequest && !CheckEditOrNot())
             {
                 m_switch = m_initialSwitchObj;
             }
