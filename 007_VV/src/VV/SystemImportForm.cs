@@ -362,6 +362,7 @@ namespace VV
         private void ImportWX30Site()
         {
             string folderName = m_folderName;
+            m_currentImportComponent = UpdateList.WX30SITE;
             m_wX30ImportManager = new WX30ImportManager(m_ic, m_garraRexSDK, m_clientType, m_slinkManager);
             m_wX30ImportManager.OnWX30ImportFinishedEvent += new WX30ImportManager.WX30ImportFinishedEvent(m_wX30ImportManager_OnWX30ImportFinishedEvent);
             m_wX30ImportManager.OnWX30ImportEvent += new WX30ImportManager.WX30ImportEvent(m_wX30ImportManager_OnWX30ImportEvent);
@@ -830,7 +831,7 @@ namespace VV
             pathSelectionGroupBox.Enabled = enable;
             selectionGroupBox.Enabled = enable;
             okBTN.Enabled = enable;                  
-            cancelBTN.Enabled = enable;
+            cancelBTN.Enabled = !enable;
         }
 
         private void okBTN_Click(object sender, EventArgs e)
