@@ -278,6 +278,10 @@ namespace VV
                     }
                     return;
                 }
+                if (camId < 0 || camId >= n)
+                {
+                    return;
+                }
                 mEventGroup[camId].fireOnSysStateChangedCallback(camId, sysState, pUserHandle);
             }
 
