@@ -7,6 +7,7 @@ using GarraRex.Objects;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Text.RegularExpressions;
+using System.Security.Cryptography;
 using IC;
 using LangTranslationLib;
 using MelveTix;
@@ -550,9 +551,29 @@ namespace VV
             m_addAccountStatus = AddAccountStatus.ADS_USER;
             m_lastLoadedUser = newUserName;
             m_ic.LogUserOperation(UserOperation.AddUser);
-            m_ic.AddUser(newUserName, "000000", grpID);
+            m_ic.AddUser(newUserName, GenerateInitialPassword(), grpID);
             nameTXB.Focus();
             Init();
+        }
+
+        private static string GenerateInitialPassword()
+        {
+            const string upper = "ABCDEFGHJKLMNPQRSTUVWXYZ";
+            const string lower = "abcdefghijkmnopqrstuvwxyz";
+            const string digits = "23456789";
+            const string special = "@#$%";
+            string[] sets = { upper, lower, digits, special, upper, lower, digits, special, upper, lower };
+            byte[] buf = new byte[sets.Length];
+            using (RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider())
+            {
+                rng.GetBytes(buf);
+            }
+            char[] chars = new char[sets.Length];
+            for (int i = 0; i < sets.Length; i++)
+            {
+                chars[i] = sets[i][buf[i] % sets[i].Length];
+            }
+            return new string(chars);
         }
 
         /// <summary>
@@ -783,6 +804,8 @@ namespace VV
             m_ic.OnCameraAccessRightReceivedEvent -= new IC.VVInfoClient.CameraAccessRightReceivedEvent(m_ic_OnCameraAccessRightReceivedEvent);
             m_ic.OnSiteMapAccessCtrlReceivedEvent -= new IC.VVInfoClient.SiteMapAccessCtrlReceivedEvent(m_ic_OnSiteMapAccessCtrlReceivedEvent);
             m_ic.OnSiteMapReceivedEvent -= new IC.VVInfoClient.SiteMapReceivedEvent(m_ic_OnSiteMapReceivedEvent);
+            m_ic.OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent -= new VVInfoClient.GetUserGroupIndividualSwitchMonitoringRightReceivedEvent(m_ic_OnGetUserGroupIndividualSwitchMonitoringRightReceivedEvent);
+            m_ic.OnUpdateUserGroupIndividualSwitchMonitoringRightEvent -= new VVInfoClient.UpdateUserGroupIndividualSwitchMonitoringRightEvent(m_ic_OnUpdateUserGroupIndividualSwitchMonitoringRightEvent);
         }
 
         private void grpTRV_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
