@@ -318,6 +318,8 @@ namespace VV
         void m_importWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             try {
+                m_newGroup.Clear();
+                m_newUser.Clear();
                 m_isCallback = false;
                 m_groupDel = new GroupReceivedDel(m_ic_OnGroupReceivedEvent);
                 m_ic.GetGroup(m_groupDel);
