@@ -383,6 +383,7 @@ namespace VV
 
         private void disconnectHandle()
         {
+            VisibleAllLoginGUI(true);
             EnableAllControl(true);
             statusToolStripLbl.Text = m_errorMsg;
             statusToolStripLbl.ForeColor = System.Drawing.Color.Red;
