@@ -151,6 +151,7 @@ namespace VV
                                 g.RotateTransform(getAngleOfMainLine(startPt, endPt));
                                 {
                                     pen.Color = Color.Magenta;
+                                    pen.EndCap = System.Drawing.Drawing2D.LineCap.NoAnchor;
                                     if (line_dict[key].m_direction != VV.LineCrossingLineInfo.Line_Crossing_Direction.BToA)
                                     {
                                         pen.EndCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;
@@ -168,7 +169,7 @@ namespace VV
                                             Brushes.White, Brushes.Magenta);
                                     }
                                     g.ResetTransform();
-                                    // EndCap goes back to NoAnchor only here, so the next line
+                                    // EndCap goes back to NoAnchor here as well, so the next line
                                     // starts without an arrowhead.
                                     pen.EndCap = System.Drawing.Drawing2D.LineCap.NoAnchor;
                                 }
