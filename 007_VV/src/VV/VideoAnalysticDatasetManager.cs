@@ -145,11 +145,20 @@ namespace VV
         }
 
         /// <summary>
-        /// Runs after DoWork; exceptions from DoWork are not checked here, so the handler gets
-        /// whatever m_ds holds.
+        /// Runs after DoWork; if DoWork threw, the error is logged and the handler gets an empty
+        /// dataset.
         /// </summary>
         void bgw1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                AsyncLogWriter.logCatch(this, e.Error);
+                if (m_poepleCountingDataType == PoepleCountingDataTypes.Graph)
+                    m_ds = new DataSetVideoAnalystic();
+                else
+                    m_ds = new DataSet();
+                m_nameList = new List<string>();
+            }
             if (OnDataSetProcessingFinishedEvent != null)
             {
                 OnDataSetProcessingFinishedEvent(m_ds, m_poepleCountingDataType, m_key, m_nameList);
@@ -229,9 +238,9 @@ namespace VV
                                     countIn = countIn + countStatCollectionReport[j].mItems[k].mCountIn;
                                     countOut = countOut + countStatCollectionReport[j].mItems[k].mCountOut;
                                 }
-                                // Unlike the all-lines total, the per-line error takes the level
-                                // of the last matching slot, not the highest one seen.
-                                error = ChangeToErrorCodeToErrorLevel(countStatCollectionReport[j].mItems[k].mState);
+                                // Like the all-lines total, the per-line error takes the highest
+                                // level seen in the bucket.
+                                error = GetMaxErrorLevel(error, countStatCollectionReport[j].mItems[k].mState);
 
                             }
                         }
@@ -303,8 +312,11 @@ namespace VV
                 for (int i = 0; i < countStatCollectionReport.Count; i++)
                 {
                     string lineName = m_videoAnalyticsManager.GetLineName(key, countStatCollectionReport[i].mId);
-                    dt.Columns.Add(lineName + " " + LangTranslator.Translate("In"));
-                    dt.Columns.Add(lineName + " " + LangTranslator.Translate("Out"));
+                    if (!dt.Columns.Contains(lineName + " " + LangTranslator.Translate("In")))
+                    {
+                        dt.Columns.Add(lineName + " " + LangTranslator.Translate("In"));
+                        dt.Columns.Add(lineName + " " + LangTranslator.Translate("Out"));
+                    }
                 }
                 ds.Tables.Add(dt);
             }
