@@ -139,7 +139,6 @@ namespace VV.VideoAnalytics
                 {
                     // nothing changed
                     DialogResult = DialogResult.Cancel;
-                    Close();
                     return;
                 }
 
