@@ -458,14 +458,13 @@ namespace VV.VideoAnalytics
         }
         /// <summary>
         /// A negative engine id means a system wide error and is only passed on to subscribers. A
-        /// non-negative id that is not yet in the table makes the indexer throw
-        /// KeyNotFoundException.
+        /// non-negative id that is not yet in the table is also only passed on to subscribers.
         /// </summary>
         private void m_analyticMod_OnError(int engId, ErrorCode errCode)
         {
             if (m_isInitialized)
             {
-                if (engId >= 0)
+                if (engId >= 0 && m_siteInfoExItemList.ContainsKey(engId))
                     m_siteInfoExItemList[engId].ErrorCode = errCode;
                 if (Eh != null)
                 {
