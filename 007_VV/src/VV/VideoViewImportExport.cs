@@ -143,6 +143,10 @@ namespace VV
             }
             catch (Exception ex)
             {
+                if (m_errorCode == SiteAccountExportManager.ErrorMessage.ERR_NONE)
+                {
+                    m_errorCode = SiteAccountExportManager.ErrorMessage.ERR_PROCESS_FAIL;
+                }
                 throw ex;
             }
         }
@@ -443,6 +447,7 @@ namespace VV
         {
             try
             {
+                m_errorCode = SiteAccountExportManager.ErrorMessage.ERR_NONE;
                 m_filePath = filenPath;
                 m_siteObj = sites ;
                 m_videoViewNodes = vvNodes;
@@ -483,6 +488,10 @@ namespace VV
         {
             try
             {
+                if (m_isGroupVideoViewProcess)
+                {
+                    GetGroupNameList();
+                }
                 if (GetNewVideView(m_filePath + Path.DirectorySeparatorChar + FileName.DataTable))
                 {
                     AddNewVideView();
