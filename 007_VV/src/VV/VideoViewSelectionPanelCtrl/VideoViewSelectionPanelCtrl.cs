@@ -264,7 +264,7 @@ namespace VV.VideoViewSelectionPanelCtrl
             this.removeBtn.UseVisualStyleBackColor = false;
             this.removeBtn.MouseLeave += this.removeBtn_MouseLeave;
             this.removeBtn.Click += this.removeBtn_Click;
-            this.removeBtn.MouseHover += this.removeBtn_MouseHover;
+            this.removeBtn.MouseEnter += this.removeBtn_MouseHover;
             this.infoTextLabel.AllowDrop = true;
             this.infoTextLabel.BackColor = SystemColors.Control;
             this.infoTextLabel.Dock = DockStyle.Fill;
@@ -604,6 +604,7 @@ namespace VV.VideoViewSelectionPanelCtrl
                 base.Tag = value;
                 this.functionPanel.Tag = value;
                 this.infoTextLabel.Tag = value;
+                this.panelPreviewImage.Tag = value;
             }
         }
 
