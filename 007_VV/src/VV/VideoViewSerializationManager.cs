@@ -30,7 +30,7 @@ namespace VV
                 Directory.CreateDirectory(m_tempDataPath);
             }
 
-            string savedFileName = (m_tempDataPath + System.DateTime.Now.Millisecond.ToString() + ".xml");
+            string savedFileName = (m_tempDataPath + Guid.NewGuid().ToString("N") + ".xml");
             
              if (!m_videoViewSerialization.SerializeFile(savedFileName, videoView) )
              {
