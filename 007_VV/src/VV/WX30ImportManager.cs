@@ -537,8 +537,13 @@ namespace VV
         }
         private void m_siteInfoRequestManager_OnRequestGarraRexSiteInfoErrorReceivedEvent(string phone, string serialNum, SiteInfoRequestManager.SiteInfoError siteInfoError, short errorCode)
         {
-            // These log and progress lines dereference m_currentConnectingSite before the null
-            // check below, so they rely on a site being current.
+            // These log and progress lines dereference m_currentConnectingSite, so the handler
+            // returns first when no site is current.
+            if (m_currentConnectingSite == null)
+            {
+                MelveTix.AsyncLogWriter.logError(this, "WX30Import - m_siteInfoRequestManager_OnRequestGarraRexSiteInfoErrorReceivedEvent, no current site, phone=" + phone + "(" + errorCode + ")");
+                return;
+            }
             MelveTix.AsyncLogWriter.logMessage(this, "WX30Import - m_siteInfoRequestManager_OnRequestGarraRexSiteInfoErrorReceivedEvent, phone=" + phone + "(" + errorCode + "),m_currentConnectingSite.Phone=" + m_currentConnectingSite.Phone);
             MelveTix.AsyncLogWriter.logError(this, m_currentConnectingSite.Name + "," + m_currentConnectingSite.Phone + "," + GetErrorMessage(siteInfoError) + "(" + errorCode + ")");
 
@@ -547,8 +552,8 @@ namespace VV
                 OnWX30ImportEvent(this, "[" + m_connectSiteSiteQ.Count + "/" + m_totalSiteToImport + "]" + LangTranslator.Translate("Cannot add:") + " " + m_currentConnectingSite.Name + ":" + m_currentConnectingSite.Phone + ", error=" + GetErrorMessage(siteInfoError) + "(" + errorCode + ")");
             }
 
-            // As in the success handler, the queue always advances, but only a reply for the
-            // current site is added to the failed list.
+            // As in the success handler, the queue advances while a site is current, but only a
+            // reply for the current site is added to the failed list.
             if (m_currentConnectingSite != null && phone == m_currentConnectingSite.Phone)
             {
                 m_failedSiteList.Add(new FailedSite(m_currentConnectingSite.Phone, m_currentConnectingSite.Name, GetErrorMessage(siteInfoError)));
