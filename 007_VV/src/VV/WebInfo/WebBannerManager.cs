@@ -89,6 +89,7 @@ namespace VV.WebInfo
                                     || (m_lastBannerInfoList.Count > 0 && bannerInfoList[0].Version != m_lastBannerInfoList[0].Version))
                                 {
                                     m_lastBannerInfoList = bannerInfoList;
+                                    m_currentDisplayImageIndex = 0;
                                     
                                     //get files
                                     if (m_lastBannerInfoList.Count > 0)
@@ -344,7 +345,8 @@ namespace VV.WebInfo
             }
             else // display the next images
             {
-                if (File.Exists(m_tempPath + Path.DirectorySeparatorChar + m_lastBannerInfoList[m_currentDisplayImageIndex].FileName))
+                if (m_lastBannerInfoList[m_currentDisplayImageIndex].ExpireDateTime >= DateTime.Now
+                    && File.Exists(m_tempPath + Path.DirectorySeparatorChar + m_lastBannerInfoList[m_currentDisplayImageIndex].FileName))
                 {
                     if (OnDisplayAdvertisementEvent != null)
                     {
