@@ -68,13 +68,33 @@ namespace sureRECSetting
 
         public void OF_setMode(AdvRecSettingMode mode, bool isForce) {
             // By the time the prompt shows, OF_isChanged has already put the edits into the m_cur
-            // fields, so they carry over whichever answer is given; Yes only marks the dialog as
-            // updated.
+            // fields; No puts the active mode's fields back to their originals, Yes marks the
+            // dialog as updated and keeps the edits as the new originals.
             if (!isForce && OF_isChanged()) {
                 DialogResult dlgShow;
                 dlgShow = MessageBox.Show(LangTranslator.Translate("Save change setting?"), LangTranslator.Translate("Note"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dlgShow == DialogResult.Yes) {
                     OF_saveSetting();
+                    if (m_advRecSettingMode == AdvRecSettingMode.OnEventMode) {
+                        m_oriOnEventFRate = m_curOnEventFRate;
+                        m_oriOnEventFSize = m_curOnEventFSize;
+                        m_oriOnEventRecExt = m_curOnEventRecExt;
+                    }
+                    else {
+                        m_oriOnMotionFRate = m_curOnMotionFRate;
+                        m_oriOnMotionFSize = m_curOnMotionFSize;
+                        m_oriOnMotionRecExt = m_curOnMotionRecExt;
+                    }
+                }
+                else if (m_advRecSettingMode == AdvRecSettingMode.OnEventMode) {
+                    m_curOnEventFRate = m_oriOnEventFRate;
+                    m_curOnEventFSize = m_oriOnEventFSize;
+                    m_curOnEventRecExt = m_oriOnEventRecExt;
+                }
+                else {
+                    m_curOnMotionFRate = m_oriOnMotionFRate;
+                    m_curOnMotionFSize = m_oriOnMotionFSize;
+                    m_curOnMotionRecExt = m_oriOnMotionRecExt;
                 }
             }
                 
