@@ -104,6 +104,7 @@ namespace sureRECSetting
             {
                 base.ParentForm.FormClosing += new FormClosingEventHandler(this.ParentForm_FormClosing);
             }
+            base.OnLoad(e);
         }
 
         public delegate void BC_onClose(object sender);
