@@ -691,6 +691,9 @@ namespace sureRECSetting {
                                 password = nxrSiteRec.NXRPassword;
                                 userName = nxrSiteRec.NXRUserName;
                                 serialNum = nxrSiteRec.NXRSerialNum;
+                                //Decrypt password
+                                CommonClass.Encryption enc = new CommonClass.Encryption();
+                                password = enc.Decrypt(password);
                             }
                             // Same duplicate handling as for manual rows. The counter is static
                             // and only increases, so prefixes stay distinct across refreshes and
