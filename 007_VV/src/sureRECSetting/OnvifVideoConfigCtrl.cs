@@ -309,6 +309,7 @@ namespace sureRECSetting
       if (isSuccess)
       {
         m_onvifVideoConfigurationStreamCodecObj = videoConfigurationStreamCodecObj;
+        HandleOnvifFixedSettingsForCodecs();
         // Runs before UpdateGUIStreamCodec and GetVideoConfigRange so that both the displayed
         // lists and the range request use the corrected stream, codec and profile.
         CheckVideoCodecProfileCorrect();
