@@ -243,6 +243,7 @@ namespace sureRECSetting
                             AddNewSetting(newSetting);
                             //
                             UpdateSchGUI();
+                            m_selectedScheduleID = -1;
                         }
                     }
                 }
@@ -463,6 +464,7 @@ namespace sureRECSetting
                             AddNewSetting(newSetting);
                             //
                             UpdateSchGUI();
+                            m_selectedScheduleID = -1;
                         }
                     }
                 }
@@ -492,6 +494,7 @@ namespace sureRECSetting
                     {
                         // The graph's selected ScheduleID is used as a list index.
                         m_nxrSchSettingsList.RemoveAt(m_selectedScheduleID);
+                        m_selectedScheduleID = -1;
                     }
 
                     UpdateSchGUI();
@@ -519,6 +522,7 @@ namespace sureRECSetting
                 lock (m_lockNXRSchSettingsListReadWrite)
                 {
                     m_nxrSchSettingsList.Clear();
+                    m_selectedScheduleID = -1;
                 }
 
                 UpdateSchGUI();
