@@ -359,6 +359,10 @@ namespace sureRECSetting
             bool SF_isChanged()
             {
                 DataRow row = m_tarDataSet.TableRecording.Rows.Find(m_urlToBeEdit);
+                if (row == null)
+                {
+                    return false;
+                }
                 // The row holds the saved schedule and the control holds the edited one. Any
                 // difference in the text counts as a change, even an equivalent schedule.
                 string oriSchStr = (string)row[m_tarDataSet.TableRecording.ColSchStringColumn];
@@ -543,7 +547,10 @@ namespace sureRECSetting
         }
         private void FinishedEvent()
         {
-            m_talneRo.ReleaseDevice(m_identifier);
+            if (m_talneRo != null)
+            {
+                m_talneRo.ReleaseDevice(m_identifier);
+            }
         }
         private void m_talneRo_OnReleaseDeviceEvent(string identifier)
         {
