@@ -407,7 +407,7 @@ namespace sureRECSetting
                 recEntry.ConfigurationName = (string)row[m_sRecManualDataSet.TableRecording.ColConfigurationNameColumn];
                 recEntry.VideoCodec = SureRecTools.SC_videoCodecName2Int((string)row[m_sRecManualDataSet.TableRecording.ColVideoCodecColumn]);
                 recEntry.VideoCodecProfile = (string)row[m_sRecManualDataSet.TableRecording.ColVideoCodecProfileColumn];
-                recEntry.VideoQuality = Convert.ToInt32((string)row[m_sRecManualDataSet.TableRecording.ColVideoQualityColumn]);
+                recEntry.VideoQuality = SureRecTools.SC_name2VideoQuality((string)row[m_sRecManualDataSet.TableRecording.ColVideoQualityColumn]);
                 recEntry.VideoStream = (string)row[m_sRecManualDataSet.TableRecording.ColVideoStreamColumn];
             }
 
