@@ -475,7 +475,11 @@ namespace MelveTix
                     {
                         if (m_logQ[idx].Count > 0)
                         {
-                            String text = (String)m_logQ[idx].Dequeue();
+                            String text;
+                            lock (m_locker[idx])
+                            {
+                                text = (String)m_logQ[idx].Dequeue();
+                            }
                             if (text != null && text != string.Empty)
                             {
 
@@ -498,7 +502,11 @@ namespace MelveTix
                 {
                     if (m_logQ[idx].Count > 0)
                     {
-                        String text = (String)m_logQ[idx].Dequeue();
+                        String text;
+                        lock (m_locker[idx])
+                        {
+                            text = (String)m_logQ[idx].Dequeue();
+                        }
                         if (text != null && text != string.Empty)
                         {
 
@@ -631,7 +639,7 @@ namespace MelveTix
                     {
                         m_fileStream[fileStreamIdx].Seek(lastWritePos, SeekOrigin.Begin);
                         m_fileStream[fileStreamIdx].Write(enc.GetBytes(EMTPY_STRING), 0, enc.GetByteCount(EMTPY_STRING));
-                        lastWritePos = 0;
+                        lastWritePos = 10;
                     }
 
                     // seek to save position and write the status message
