@@ -501,10 +501,13 @@ namespace MelveTix
         private void AsyncLogWriterForm_FormClosing(object sender, FormClosingEventArgs e)
         {
 
-            // Closing is cancelled and the form only hides, so the instance and its writer thread
+            // A user close is cancelled and the form only hides, so the instance and its writer thread
             // stay alive. Hiding also stops the timer.
-            e.Cancel = true;
-            this.Visible = false;
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Visible = false;
+            }
         }
 
         private void showLiveConnectionInfoBtn_Click(object sender, EventArgs e)
