@@ -195,6 +195,12 @@ namespace DraleVo
             {
                 return;
             }
+            ushort port;
+            if (ushort.TryParse(this.m_port_ebox.Text, out port) == false)
+            {
+                MessageBox.Show(LangTranslator.Translate("Invalid Port format"));
+                return;
+            }
             // The edited item is compared with the snapshot that SetInfo stored.
             if (is_upnp_item_equals(m_upnp_item, item) == true)
             {
