@@ -529,9 +529,9 @@ namespace DraleVo
             }
             else
             {
-                // Assumes a row is selected whenever m_cur_serial_num is set. With no current
+                // The current row is looked up by m_cur_serial_num. With no current
                 // item, Down selects the first row and Up does nothing.
-                idx = m_item_list.SelectedIndices[0];
+                idx = IL_find_serial_num(m_cur_serial_num);
             }
             
             if (e.KeyCode == Keys.Up)
