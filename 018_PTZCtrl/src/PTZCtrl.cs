@@ -551,6 +551,8 @@ namespace PTZCtrl
             this.autobutton.Margin = new Padding(0);
             this.autobutton.ImageIndex = 0;
             this.autobutton.CheckedChanged += new EventHandler(autobutton_CheckedChanged);
+            this.autobutton.MouseUp += new MouseEventHandler(autobutton_MouseUp);
+            this.autobutton.MouseDown += new MouseEventHandler(autobutton_MouseDown);
             this.toolTip1.SetToolTip(this.autobutton, "Auto");
 
             this.morebutton = new Button();
