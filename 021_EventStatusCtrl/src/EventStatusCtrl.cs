@@ -97,9 +97,12 @@ namespace EventStatusCtrl
             if (m_eventDataTable.Rows.Count >= MAX_NUM_OF_ITEM_TO_DISPLAY)
             {
                 // Removing before adding keeps the table at most 100 rows. The list view may hold
-                // fewer items than the table when a filter is active, hence the count check.
+                // fewer items than the table when a filter is active, so the last item is removed
+                // only when it shows the removed row.
+                DataRow oldestRow = m_eventDataTable.Rows[0];
                 m_eventDataTable.Rows.RemoveAt(0);
-                if (eventStatusListView.Items.Count > 0)
+                if (eventStatusListView.Items.Count > 0 &&
+                    eventStatusListView.Items[eventStatusListView.Items.Count - 1].Tag == oldestRow)
                     eventStatusListView.Items.RemoveAt(eventStatusListView.Items.Count - 1);
             }
 
@@ -422,6 +425,7 @@ namespace EventStatusCtrl
         {
             ListViewItem itm = new ListViewItem();
             itm.Text = "";
+            itm.Tag = row;
             itm.SubItems.Add(row[1].ToString());
             itm.SubItems.Add(row[2].ToString());
             itm.SubItems.Add(row[3].ToString());
@@ -471,9 +475,9 @@ namespace EventStatusCtrl
 
         private FenriNia.FenriNia.EventTypes idx2Type(int idx)
         {
-            // Indexes 0–11 equal the enum value. Indexes 13–15 map to Intrusion and the two types
+            // Indexes 0–12 equal the enum value. Indexes 13–15 map to Intrusion and the two types
             // after it. Any other index selects All, so the list is unfiltered.
-            if (idx >= 0 && idx < 12)
+            if (idx >= 0 && idx <= 12)
             {
                 return (FenriNia.FenriNia.EventTypes)idx;
             }
