@@ -9,8 +9,8 @@ namespace GarraRex.NetworkManager
 		public GeneralEventActionDelay RetryDuration;
 
         /// <summary>
-        /// Only IP entries are compared. Both arrays are indexed by position j, so obj's Entry must
-        /// be at least as long as this one's. With isOnly1EntryCompare, the first IP match decides
+        /// Only IP entries are compared. Each IP entry of this info is looked up among all of obj's
+        /// entries. With isOnly1EntryCompare, the first IP match decides
         /// true.
         /// </summary>
         public bool IsRelativelyEquals(object obj, bool isOnly1EntryCompare)
@@ -23,7 +23,7 @@ namespace GarraRex.NetworkManager
 			for(int j=0; j<Entry.Length; j++)
 			{
 				flag = false;
-				if ( _obj.Entry[j].Type == DialBackEntryTypes.IP )
+				if ( Entry[j].Type == DialBackEntryTypes.IP )
 				{
 					for(int k=0; k<_obj.Entry.Length; k++)
 					{
