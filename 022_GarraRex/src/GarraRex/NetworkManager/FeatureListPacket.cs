@@ -136,8 +136,8 @@ namespace GarraRex.NetworkManager
 		public const uint SECURITY_SWITCH_TAMPER_EVT = 0x50013;
 		public const uint POWER_FAILURE_EVT = 0x50014;
 		public const uint SYSTEM_RESTART_EVT = 0x50015;
-		// Uses the alarm group value
-		public const uint OVERHEAT_EVT = 0x20016;
+		// Uses the event group value
+		public const uint OVERHEAT_EVT = 0x50016;
 
 		public const uint BUZZER_ACT = 0x50017;
 		public const uint SENDER_EMAIL = 0x50019;
