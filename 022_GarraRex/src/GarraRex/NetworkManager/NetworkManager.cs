@@ -624,12 +624,12 @@ namespace GarraRex.NetworkManager
         }
 
         /// <summary>
-        /// The len argument is ignored: the whole buffer is sent through the socket directly, not
+        /// Only the first len bytes of the buffer are sent through the socket directly, not
         /// through PacketSender.
         /// </summary>
         public bool Send(byte[] buffer, int len)
         {
-            return m_socketHandle.Send(buffer);
+            return m_socketHandle.Send(buffer.Take(len).ToArray());
         }
 
         /// <summary>
