@@ -108,6 +108,10 @@ namespace GarraRex.NetworkManager
                     Array.Copy(src, offset + 4, mc, 0, GetAbsML());
                     mlrc = src[offset + 4 + GetAbsML()];
                 }
+                else if (GetAbsML() > 0)
+                {
+                    mlrc = (byte)~CalculateMLRC();
+                }
             }
             catch (Exception ex)
             {
@@ -129,6 +133,10 @@ namespace GarraRex.NetworkManager
                 {
                     Array.Copy(src, 4, mc, 0, GetAbsML());
                     mlrc = src[4 + GetAbsML()];
+                }
+                else if (GetAbsML() > 0)
+                {
+                    mlrc = (byte)~CalculateMLRC();
                 }
             }
             catch (Exception ex)
