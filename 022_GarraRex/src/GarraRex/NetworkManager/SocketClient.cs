@@ -603,13 +603,21 @@ namespace GarraRex.NetworkManager
                 m_isDataSend = false;
                 lock(m_lockSocket)
                 {
+                    // The stream and client passed as state to BeginWrite. EndWrite must be called
+                    // on the same stream that started the write.
+                    object[] state = (object[])ar.AsyncState;
+                    NetworkStream stream = (NetworkStream)state[0];
+                    if (state[1] != m_tcpClient)
+                    {
+                        // The write belongs to an earlier connection; the current one is left alone.
+                        try { stream.EndWrite(ar); } catch { }
+                        return;
+                    }
+
                     // Checks m_handle, not the client. After Disconnect, Client was set to null
                     // while m_handle may still reference the old socket.
                     if (null != m_handle && m_handle.Connected)
                     {
-                        // The stream passed as state to BeginWrite. EndWrite must be called on the
-                        // same stream that started the write.
-                        NetworkStream stream = (NetworkStream)ar.AsyncState;
                         stream.EndWrite(ar);
                     }
                     else
@@ -648,7 +656,7 @@ namespace GarraRex.NetworkManager
                         m_isDataSend = true;
                         // The whole buffer is queued. Overlapping Sends are not serialized beyond
                         // this lock, so their completion order is up to the stream.
-                        m_tcpClient.GetStream().BeginWrite(buffer, 0, buffer.Length, new AsyncCallback(OnSendCallBack), m_tcpClient.GetStream());
+                        m_tcpClient.GetStream().BeginWrite(buffer, 0, buffer.Length, new AsyncCallback(OnSendCallBack), new object[] { m_tcpClient.GetStream(), m_tcpClient });
 
                         return true;
                     }
@@ -700,8 +708,8 @@ namespace GarraRex.NetworkManager
 
                     m_isDataRecv = true;
                     // The buffer is passed as state so the callback can hand the same array to
-                    // listeners.
-                    stream.BeginRead(buffer, 0, SOCKET_BUFFER_SIZE, new AsyncCallback(OnReceiveCallBack), buffer);
+                    // listeners, with the stream and client that started the read.
+                    stream.BeginRead(buffer, 0, SOCKET_BUFFER_SIZE, new AsyncCallback(OnReceiveCallBack), new object[] { buffer, stream, m_tcpClient });
                 }
                 else
                 {
@@ -758,6 +766,14 @@ namespace GarraRex.NetworkManager
                 int length = 0;
                 lock (m_lockSocket)
                 {                   
+                    object[] state = (object[])ar.AsyncState;
+                    if (state[2] != m_tcpClient)
+                    {
+                        // The read belongs to an earlier connection; the current one is left alone.
+                        try { ((NetworkStream)state[1]).EndRead(ar); } catch { }
+                        return;
+                    }
+
                     if (null != m_tcpClient)
                     {
                         NetworkStream stream = m_tcpClient.GetStream();
@@ -767,7 +783,7 @@ namespace GarraRex.NetworkManager
                             //fire user to decode
                             if (null != OnReceiveEvent)
                             {
-                                byte[] buffer = (byte[])ar.AsyncState;                           
+                                byte[] buffer = (byte[])state[0];
                                 // Listeners run inside m_lockSocket, and only the first length
                                 // bytes of the buffer are valid. Each read uses a new buffer, so a
                                 // listener may keep the array.
