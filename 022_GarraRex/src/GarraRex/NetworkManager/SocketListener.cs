@@ -99,13 +99,18 @@ namespace GarraRex.NetworkManager
                     // The lock and the null check keep a callback that fires after Close from
                     // using a released handle. Close waits for an in-progress callback to finish
                     // before releasing it.
-                    if (OnAcceptEvent != null && m_handle != null)
-                        OnAcceptEvent(this, m_handle.EndAccept(asyn));
-
-                    // Accepting is re-armed after each connection so the listener keeps accepting
-                    // until Close.
-                    if (m_handle != null)
-                        m_handle.BeginAccept(new AsyncCallback(OnAcceptEventCallBack), null);
+                    try
+                    {
+                        if (OnAcceptEvent != null && m_handle != null)
+                            OnAcceptEvent(this, m_handle.EndAccept(asyn));
+                    }
+                    finally
+                    {
+                        // Accepting is re-armed after each connection or failed accept so the
+                        // listener keeps accepting until Close.
+                        if (m_handle != null)
+                            m_handle.BeginAccept(new AsyncCallback(OnAcceptEventCallBack), null);
+                    }
                 }
             }
             catch (SocketException e)
