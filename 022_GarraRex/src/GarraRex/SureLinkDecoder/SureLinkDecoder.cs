@@ -326,6 +326,8 @@ namespace GarraRex.SureLinkDecoder
                     {
                         expireInfoResponseLine = m_sureLinkResponse.Substring(expiredInfoStartIndex, expiredInfoLength);
                         int expiredLinkIndex = expireInfoResponseLine.IndexOf("!");
+                        if (expiredLinkIndex < 0)
+                            expiredLinkIndex = expireInfoResponseLine.Length - 1;
                         expireLinkStr = expireInfoResponseLine.Substring(expiredLinkIndex + 1);
                         expireInfoResponseLine = expireInfoResponseLine.Substring(1, expiredLinkIndex);
                         m_expiredLink = expireLinkStr;
