@@ -660,11 +660,11 @@ namespace SS
 
         }
         /// <summary>
-        /// InitObjects is called here only when the settings held before this call were enabled.
+        /// InitObjects is called here only when the settings passed to this call are enabled.
         /// </summary>
         public void SetSchedule(ScheuledSiteCheckSettings scheduledSiteCheckSettings)
         {
-            if (m_scheduledSiteCheckSettings.enabled == true)
+            if (scheduledSiteCheckSettings.enabled == true)
             {
                 InitObjects();
             }
@@ -698,6 +698,11 @@ namespace SS
                     {
                         m_siteCheckList.Clear();
                         m_isManaulDisconnectSite = false;
+                        m_shouldStop = false;
+                        if (m_siteCheckBackgroundWorker != null && !m_siteCheckBackgroundWorker.IsBusy)
+                        {
+                            m_siteCheckBackgroundWorker.RunWorkerAsync();
+                        }
                     }
                 }
                 AsyncLogWriter.logMessage(this, "Get 3G list");
@@ -730,13 +735,14 @@ namespace SS
 
             if (ds.Tables.Count > 0)
             {
+                m_siteNetworkTypeInfoList.Clear();
                 for (int i = 0; i < ds.Tables["OtherSiteSettings"].Rows.Count; i++)
                 {
                     SiteNetworkTypeInfo snti = new SiteNetworkTypeInfo();
 
                     snti.SiteID = ds.Tables[0].Rows[i]["Site_ID"].ToString();
                     snti.SiteNetworkType = (SiteNetworkTypes)Convert.ToInt32(ds.Tables[0].Rows[i]["NetworkType"].ToString());
-                    // Entries are appended on each run and are not cleared.
+                    // Entries are rebuilt on each run from the latest reply.
                     m_siteNetworkTypeInfoList.Add(snti);
                 }
 
