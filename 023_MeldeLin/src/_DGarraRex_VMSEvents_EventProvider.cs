@@ -3086,7 +3086,13 @@ namespace MeldeLin
         ~_DGarraRex_VMSEvents_EventProvider()
         {
             // Takes no lock, unlike the add and remove methods.
-            ReleaseConnectionPoint();
+            try
+            {
+                ReleaseConnectionPoint();
+            }
+            catch (Exception)
+            {
+            }
         }
 
         /// <summary>
