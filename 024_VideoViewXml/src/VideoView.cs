@@ -309,8 +309,8 @@ namespace VideoViewXml
             }
 
             //cast floor the span / container to arbitrate position and expected size
-            minSquareWidth = (float)(Math.Floor(containerSize.Width * minSquareWidth) / containerSize.Width);
-            minSquareHeight = (float)(Math.Floor(containerSize.Height * minSquareHeight) / containerSize.Height); 
+            minSquareWidth = (float)(Math.Max(1.0, Math.Floor(containerSize.Width * minSquareWidth)) / containerSize.Width);
+            minSquareHeight = (float)(Math.Max(1.0, Math.Floor(containerSize.Height * minSquareHeight)) / containerSize.Height); 
 
             //loop the 'listed' data
             for (int i = 0; i < selectedVideoPanels.Count; i++)
@@ -461,6 +461,10 @@ namespace VideoViewXml
 
             // Every slot is cloned individually, so no VideoPanel instance is shared between the
             // two collections.
+            if (m_videoPanel == null)
+            {
+                return videoPanelCollection;
+            }
             videoPanelCollection.SetSize(m_videoPanel.Length);
             for (int i = 0; i < m_videoPanel.Length; i++)
             {
@@ -478,11 +482,11 @@ namespace VideoViewXml
         {
             // Collections of different lengths are never equal. After that, each slot is compared
             // in index order.
-            if (m_videoPanel.Length != other.m_videoPanel.Length)
+            if (Count != other.Count)
             {
                 return false;
             }
-            for (int i = 0; i < m_videoPanel.Length; i++)
+            for (int i = 0; i < Count; i++)
             {
                 if (!m_videoPanel[i].Equals(other.m_videoPanel[i]))
                 {
