@@ -101,8 +101,8 @@ namespace WelroNo
         {
             try
             {
-                // If nothing matches or the array is null, the name list chosen earlier stays in
-                // place.
+                // If nothing matches or the array is null, no name list is chosen for the site.
+                this.m_cameraNameList = null;
                 if (this.m_listsObjs != null)
                 {
                     for (int i = 0; i < this.m_listsObjs.Length; i++)
