@@ -249,6 +249,7 @@ namespace WelroNo
             m_ic.OnDeleteSiteACameraImageEvent += new IC.VVInfoClient.DeleteSiteACameraImageEvent(m_ic_OnDeleteSiteACameraImageEvent);
 
             m_tabControlMain.Click += new EventHandler(m_tabControlMain_Click);
+            this.Disposed += delegate { Dispose(); };
 
             m_getSiteCameraImageInfoDel = new GetSiteCameraImageInfoDel(m_ic_OnGetSiteCameraImageInfoEvent);
             m_getSiteACameraImageDataDel = new GetSiteACameraImageDataDel(m_ic_OnGetSiteACameraImageDataEvent);
