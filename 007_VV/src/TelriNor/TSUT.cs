@@ -165,8 +165,9 @@ namespace TelriNor
 		// tranlate detection state to tamper state
 		public EVT_TAMPER_STATE TSUT_get_temper_state( Int16 state)
 		{
-			// Exact 0 is handled first. Every other value goes on to the bit tests.
-			if (state == EVT_STATE_NORMAL)
+			// Exact 0 and not installed (-1) are handled first. Every other value goes on to the
+			// bit tests.
+			if (state == EVT_STATE_NORMAL || state == EVT_STATE_NOT_INSTALLED)
 				return EVT_TAMPER_STATE.EVT_NO_TEMPER;
 
 			if ((state & EVT_STATE_TAMPERING_MASK) > 0)
@@ -184,7 +185,7 @@ namespace TelriNor
 		// tranlate detection state to trigger state
 		public EVT_TRIGGER_STATE TSUT_get_trigger_state( Int16 state)
 		{
-			if (state == EVT_STATE_NORMAL)
+			if (state == EVT_STATE_NORMAL || state == EVT_STATE_NOT_INSTALLED)
 				return EVT_TRIGGER_STATE.EVT_NO_TRIGGER;
 
 			// Any odd state matches here. For example, state 3 gives 3 & 1 = 1, so it reports
