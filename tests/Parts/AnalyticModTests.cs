@@ -148,5 +148,55 @@ namespace Tests.Parts
                 Assert.Empty(module.licenseGetLicenseInfoList());
             });
         }
+
+        /// <summary>
+        /// The engine's result for a frame: a frame with nothing in view sends empty objects and
+        /// events elements, and an object may come with an empty trail; the counts after them
+        /// still reach the count store.
+        /// </summary>
+        [Fact]
+        public void ResultsWithEmptyElementsStillGiveTheirObjectsAndCounts()
+        {
+            const string counts = "<counts><count><name>00CountingIn</name><val>5</val></count><count><name>00CountingOut</name><val>2</val></count></counts>";
+            var empty = new ResultCollection();
+            Assert.True(XmlFunctions.parseXmlResult("<vca><vca_status>1</vca_status><objects/><events/>" + counts + "</vca>", empty));
+            Assert.Equal(new[] { "0 5 2" }, empty.mCounterResults.ConvertAll(c => c.mId + " " + c.mInCount + " " + c.mOutCount));
+
+            var trails = new ResultCollection();
+            XmlFunctions.parseXmlResult("<vca><objects><object><id>1</id><trail/></object><object><id>2</id></object></objects>" + counts + "</vca>", trails);
+            Assert.Equal(new[] { 1, 2 }, trails.mTObjs.ConvertAll(o => o.mId));
+            Assert.Single(trails.mCounterResults);
+        }
+
+        /// <summary>
+        /// The setting sent to the engine is XML with dot decimals whatever the machine's locale,
+        /// and a zone's name is written as the user typed it, quotes and ampersands included.
+        /// </summary>
+        [Fact]
+        public void EngineSettingIsWellFormedXmlWithDotDecimalsUnderACommaLocale()
+        {
+            var setting = new SiteSettingItem();
+            var zone = new ZoneObj { mName = "001Door \"A\" & B" };
+            zone.mNodes.Add(new NodeObj(10, 10));
+            zone.mNodes.Add(new NodeObj(200, 10));
+            setting.mCountingSettings.Add(new CountingSetting { mId = 1, mZone = zone, mCalbration = new CountingCalibrationObj { R = 40 } });
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            string xml;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                xml = SiteSettingItemConverter.settingToXml(setting, new[] { true, false, false, false, false });
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            var doc = new System.Xml.XmlDocument();
+            doc.LoadXml(xml);
+            Assert.Equal("001Door \"A\" & B", doc.SelectSingleNode("//Zone").Attributes["Name"].Value);
+            Assert.Matches(@"^\d+\.\d{6}$", doc.SelectSingleNode("//CalibrationSettings").Attributes["TiltAngle"].Value);
+            Assert.Equal("5.000000", doc.SelectSingleNode("//Classification/Area").Attributes["LowerThreshold"].Value);
+        }
     }
 }
