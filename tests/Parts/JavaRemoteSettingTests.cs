@@ -121,6 +121,23 @@ namespace Tests.Parts
             Assert.Contains("var property_cmd = \"http://127.0.0.1:" + port + "/web.conf;\"", File.ReadAllText(Path.Combine(page, "CX_Java.js")));
         }
 
+        /// <summary>
+        /// A setting page lists its content files separated by a comma and a space; each of them,
+        /// the last one too, is a file the cache must hold.
+        /// </summary>
+        [Fact]
+        public void PageInfoGivesEveryContentFileOfACommaAndSpaceList()
+        {
+            string cache = NewFolder();
+            Directory.CreateDirectory(Path.Combine(cache, "M1", "2.1.0"));
+            File.WriteAllText(Path.Combine(cache, "M1", "2.1.0", "Setting.html"), "<html>\n<!-- version: 2.1.0 content: CX_Java.js, CX_Applet.jar, CX_Lang.jar -->\n</html>\n");
+            var updater = new JavaSettingPageUpdater(null, cache, "127.0.0.1:80");
+
+            string[] files;
+            Assert.Equal("2.1.0", updater.GetSuitableVersion("M1", "3.0.0", out files));
+            Assert.Equal(new[] { "CX_Java.js", "CX_Applet.jar", "CX_Lang.jar" }, files);
+        }
+
         [Fact]
         public void ControllerAsksJavaToConnectToTheSiteAndReadsItsAnswer()
         {
