@@ -130,7 +130,7 @@ namespace VV
 
         private void SupportToolForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = true;
+            e.Cancel = e.CloseReason != CloseReason.ApplicationExitCall && e.CloseReason != CloseReason.WindowsShutDown;
             this.Visible = false;
         }
 
