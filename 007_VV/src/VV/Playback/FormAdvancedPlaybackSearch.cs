@@ -123,7 +123,7 @@ namespace VV.Playback
         {
             // Closing only hides the dialog, so one instance is reused and keeps its selections,
             // results and subscribers between showings.
-            e.Cancel = true;
+            e.Cancel = e.CloseReason != CloseReason.ApplicationExitCall && e.CloseReason != CloseReason.WindowsShutDown;
             this.Visible = false;
         }
 
