@@ -33,7 +33,7 @@ namespace VV.SiteMapCtrl
         {
             // Cancelling the close keeps the form alive, so it can be shown again without being
             // rebuilt.
-            e.Cancel = true;
+            e.Cancel = e.CloseReason != CloseReason.ApplicationExitCall && e.CloseReason != CloseReason.WindowsShutDown;
             m_siteMapObj.Clear();
             this.Visible = false;
             if (m_siteMapTable != null && m_siteMapTable.Visible)
