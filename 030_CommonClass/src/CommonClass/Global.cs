@@ -677,7 +677,7 @@ namespace CommonClass
 
         public const string OSD_DISPLAY_POS_DATA = "OsdEnable";
         public const string OSD_DISPLAY_TRUE = "true";
-        public const string OSD_DISPLAY_FALSE = "true";
+        public const string OSD_DISPLAY_FALSE = "false";
 
         //CCC License Entry
         public const string CCC_AUTH = "Auth";
