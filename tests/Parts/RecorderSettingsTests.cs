@@ -436,6 +436,47 @@ namespace Tests.Parts
             }
         }
 
+        /// <summary>A camera's picture posted with its event is stored whole, though it arrives in parts.</summary>
+        [Fact]
+        public void PostedPictureIsStoredWhole()
+        {
+            int port = Recorder.FreePort();
+            string uuid = "evt" + Guid.NewGuid().ToString("N");
+            byte[] picture = Enumerable.Range(0, 100000).Select(i => (byte)i).ToArray();
+            using (var form = new VV.EventServerForm())
+            {
+                try
+                {
+                    Assert.True(form.SetListen(true, port));
+                    var request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + port + "/eventServer/");
+                    request.Method = "POST";
+                    request.ContentType = "image/jpeg";
+                    request.Headers.Add("uuid", uuid);
+                    request.Headers.Add("cam_idx", "0");
+                    request.AllowWriteStreamBuffering = false;
+                    request.ContentLength = picture.Length;
+                    using (Stream stream = request.GetRequestStream())
+                    {
+                        // the upload reaches the server in two parts, as over a slow link
+                        stream.Write(picture, 0, 1000);
+                        stream.Flush();
+                        Thread.Sleep(500);
+                        stream.Write(picture, 1000, picture.Length - 1000);
+                    }
+                    IAsyncResult answer = request.BeginGetResponse(null, null);
+                    Shown.WaitFor(() => answer.IsCompleted);
+                    request.EndGetResponse(answer).Close();
+
+                    Assert.Equal(picture, File.ReadAllBytes(Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\eventServer\\" + uuid + "\\cam_0.jpg"));
+                }
+                finally
+                {
+                    form.CloseApp();
+                    try { Directory.Delete(Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\eventServer\\" + uuid, true); } catch (IOException) { }
+                }
+            }
+        }
+
         /// <summary>A port the program cannot open is refused with its message, and it does not listen.</summary>
         [Fact]
         public void OutOfRangePortIsRefused()
