@@ -250,6 +250,33 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// A file that is no patrol export is refused before the stored schedules are deleted,
+        /// even when the user agrees to replace them.
+        /// </summary>
+        [Fact]
+        public void ImportOfAFileOfAnotherKindKeepsTheStoredSchedules()
+        {
+            Start();
+            var patrol = new PatrolSchedule(m_ic, m_tree);
+            AddPatrol(patrol, "Night");
+            string file = Path.Combine(m_documents, "other.txt");
+            File.WriteAllText(file, "T9999\t1\tVersion\t***end***\r\n");
+            var import = new PatrolScheduleExportManager(m_ic);
+            int error = -1;
+            import.OnImportFinishedEvent += (sender, e) => error = e;
+            import.Import(file);
+            Shown.WaitFor(() => error != -1, 60);
+
+            bool received = false;
+            m_ic.OnPatrolScheduleReceivedEvent += (sender, ds, id) => received = true;
+            patrol.GetPatrolScheduleDataReady(m_groupID);
+            Shown.WaitFor(() => received);
+
+            Assert.Equal((int)SiteAccountExportManager.ErrorMessage.ERR_IMPORT_FILE_IS_INCORRECT, error);
+            Assert.Equal(new[] { "Night" }, patrol.m_patrolList.Select(p => p.desc));
+        }
+
+        /// <summary>
         /// The patrol scheduler as the System menu opens it: Add, a name, every day all day, the
         /// site, OK; then the form closes once the list shows what was saved.
         /// </summary>
