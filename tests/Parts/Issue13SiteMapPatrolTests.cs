@@ -166,6 +166,32 @@ namespace Tests.Parts
             Assert.Equal(new[] { "bitmap", "datafile", "preview" }, Directory.GetFiles(Path.Combine(m_documents, "sureSIGHTVV", "Sitemap", "00000002")).Select(Path.GetFileName).OrderBy(n => n));
         }
 
+        /// <summary>
+        /// A global sensor renamed, closed with the window's close button and saved at the prompt
+        /// comes back to the map under its new name.
+        /// </summary>
+        [Fact]
+        public void GlobalSensorRenamedAndSavedAtTheClosePromptKeepsItsNewName()
+        {
+            AnswerMessageBoxes();
+            SensorObj handedBack = null;
+            using (var form = new GlobalSensorProperties())
+            {
+                form.SetSiteNameList(new ArrayList { "Front gate" }, new ArrayList { 1 });
+                form.SetGlobalSensorObj(new SensorObj { name = "Door", siteID = 1 });
+                form.OnPropertyFormCloseEvent += (sender, e, delete, sensor) => handedBack = sensor;
+                form.Shown += (sender, e) =>
+                {
+                    Shown.Field<TextBox>(form, "nameTextBox").Text = "Back door";
+                    form.Close();
+                };
+                form.ShowDialog();
+            }
+
+            Assert.Equal(new[] { "Would you like to save the changes?" }, m_boxes);
+            Assert.Equal("Back door", handedBack.name);
+        }
+
         [Fact]
         public void ImportFromAFolderWithoutTheMapTableIsRefused()
         {
