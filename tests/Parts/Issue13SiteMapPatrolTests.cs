@@ -214,6 +214,90 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// siteMAP access rights: the map a group may see is listed when the group is selected.
+        /// </summary>
+        [Fact]
+        public void AccessRightsDialogListsTheMapsTheSelectedGroupMaySee()
+        {
+            Start();
+            MakeMap();
+            var form = new Access_Rights_Settings(m_ic);
+            ListView groups = Shown.Field<ListView>(form, "mainLSV"), allowed = Shown.Field<ListView>(form, "leftLSV");
+            string[] shown = null;
+            When(() => form.Visible && groups.Items.Count == 1, () =>
+            {
+                Shown.Pump(1000);
+                shown = allowed.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                form.Close();
+            });
+            form.ShowDialog();
+            Rethrow();
+
+            Assert.Equal(new[] { "Ground floor" }, shown);
+        }
+
+        /// <summary>
+        /// A map moved to a group is saved for that group when the user then selects another
+        /// group and answers Yes to the save prompt.
+        /// </summary>
+        [Fact]
+        public void MapMovedToAGroupIsSavedWhenAnotherGroupIsSelected()
+        {
+            Start();
+            MakeMap();
+            m_ic.AddGroup("Guards");
+            Shown.Pump(500);
+            var form = new Access_Rights_Settings(m_ic);
+            ListView groups = Shown.Field<ListView>(form, "mainLSV");
+            string guards = null;
+            When(() => form.Visible && groups.Items.Count == 2, () =>
+            {
+                guards = groups.Items[1].Name;
+                groups.Items[1].Selected = true;
+                Shown.Pump(1000);
+                Shown.Field<ListView>(form, "rightLSV").Items[0].Selected = true;
+                Shown.Field<Button>(form, "button_to_left").PerformClick();
+                groups.Items[0].Selected = true;
+                Shown.Pump(2000);
+                form.Close();
+            });
+            form.ShowDialog();
+            Rethrow();
+
+            string[] rights = null;
+            m_ic.OnSiteMapAccessCtrlReceivedEvent += (sender, maps, group) => rights = maps ?? new string[0];
+            m_ic.GetSiteMapAccessCtrlByGroupID(guards);
+            Shown.WaitFor(() => rights != null);
+            Assert.Equal(new[] { "1" }, rights);
+        }
+
+        /// <summary>
+        /// A sensor set to the tamper icon and closed with the window's close button is saved as
+        /// a tamper sensor when the user answers Yes to the save prompt.
+        /// </summary>
+        [Fact]
+        public void SensorClosedByTheWindowButtonIsSavedOnYes()
+        {
+            AnswerMessageBoxes();
+            var form = new SensorProperties();
+            form.SetSiteNameList(new ArrayList { "Front gate" }, new ArrayList { 1 });
+            form.SetIDList(null, 1);
+            form.SetSensorObj(new SensorObj { siteID = 1, sensorID = 1, name = "Door", siteShortFont = "FG" });
+            SensorObj saved = null;
+            form.OnPropertyFormCloseEvent += (sender, e, delete, sensor) => saved = sensor;
+            When(() => form.Visible, () =>
+            {
+                var type = Shown.Field<ToolStripDropDownButton>(form, "type_toolStripDropDownButton");
+                Invoke(type, "OnDropDownItemClicked", new ToolStripItemClickedEventArgs(type.DropDownItems[7]));
+                form.Close();
+            });
+            form.ShowDialog();
+            Rethrow();
+
+            Assert.Equal(SensorObj.SpecialType.SYSTEM_TAMPER, saved.specialType);
+        }
+
+        /// <summary>
         /// From the main window: System/Patrol scheduler saves a schedule of the site, which the
         /// toolbar's patrol button then reads back from the database and runs, and stops again.
         /// </summary>
