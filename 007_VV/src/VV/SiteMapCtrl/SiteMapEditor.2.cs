@@ -405,14 +405,13 @@ namespace VV.SiteMapCtrl
                 }
 
                 // m_rectObj stores shaded areas as LineObj values that use start and end points.
-                // The box is drawn from startPoint with absolute sizes. This is only correct when
-                // start is the top-left corner; otherwise the box appears shifted from where it
-                // was dragged.
+                // The box is drawn from the top-left corner of the two points with absolute sizes,
+                // so it covers the area between them whichever corner start is.
                 foreach (LineObj lineInfo in m_rectObj)//(rect x)
                 {
                     Pen p = new Pen(ChangeColorIndexToColor(lineInfo.color), lineInfo.Width);
 
-                    graphics.DrawRectangle(p, new Rectangle(lineInfo.startPoint.X, lineInfo.startPoint.Y, Math.Abs(lineInfo.endpoint.X - lineInfo.startPoint.X), Math.Abs(lineInfo.endpoint.Y - lineInfo.startPoint.Y)));
+                    graphics.DrawRectangle(p, new Rectangle(Math.Min(lineInfo.startPoint.X, lineInfo.endpoint.X), Math.Min(lineInfo.startPoint.Y, lineInfo.endpoint.Y), Math.Abs(lineInfo.endpoint.X - lineInfo.startPoint.X), Math.Abs(lineInfo.endpoint.Y - lineInfo.startPoint.Y)));
                     if (lineInfo.style != -1)
                     {
                         // The default black brush is replaced without disposal when the style
@@ -436,7 +435,7 @@ namespace VV.SiteMapCtrl
                                 bshBack = new SolidBrush(Color.FromArgb(50, Color.Yellow));
                                 break;
                         }
-                        graphics.FillRectangle(bshBack, new Rectangle(lineInfo.startPoint.X, lineInfo.startPoint.Y, Math.Abs(lineInfo.endpoint.X - lineInfo.startPoint.X), Math.Abs(lineInfo.endpoint.Y - lineInfo.startPoint.Y)));
+                        graphics.FillRectangle(bshBack, new Rectangle(Math.Min(lineInfo.startPoint.X, lineInfo.endpoint.X), Math.Min(lineInfo.startPoint.Y, lineInfo.endpoint.Y), Math.Abs(lineInfo.endpoint.X - lineInfo.startPoint.X), Math.Abs(lineInfo.endpoint.Y - lineInfo.startPoint.Y)));
                         bshBack.Dispose();
                     }
 
