@@ -479,12 +479,12 @@ namespace IC
                     if (File.Exists(imagePath))
                     {
                         Image image = null;
-                        // The stream is closed once Image.FromStream returns. GDI+ may still read
-                        // from its source stream later, so the image can fail once it is drawn or
-                        // saved.
+                        // GDI+ may read from an image's source stream later, so a copy is kept
+                        // and the stream is closed once it is made.
                         using (FileStream fs = new FileStream(imagePath, FileMode.Open))
+                        using (Image streamImage = Image.FromStream(fs))
                         {
-                            image = Image.FromStream(fs);
+                            image = new Bitmap(streamImage);
                         }
 
                         {
