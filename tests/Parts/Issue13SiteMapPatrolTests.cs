@@ -298,6 +298,26 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// The editor's component table, on the editor's audio list: deleting the PA group leaves
+        /// the audio reception items in that list, which the editor saves.
+        /// </summary>
+        [Fact]
+        public void DeletingThePaGroupKeepsTheAudioItemsInTheEditorsList()
+        {
+            var audio = new ArrayList { new AudioObj { type = 1, name = "Hall PA" }, new AudioObj { type = 2, name = "Gate mic" } };
+            using (var table = new ComponentTableForm())
+            {
+                table.SetAudioList(audio);
+                table.UpdateTreeViewComponentsList();
+                TreeView tree = Shown.Field<TreeView>(table, "componentsTreeView");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => Equals(n.Tag, SiteMapEditor.ObjectIndex.PA));
+                Invoke(table, "contextMenuStrip_component_ItemClicked", table, new ToolStripItemClickedEventArgs(Shown.Field<ToolStripMenuItem>(table, "deleteComp_toolStripMenuItem")));
+            }
+
+            Assert.Equal(new[] { "Gate mic" }, audio.Cast<AudioObj>().Select(a => a.name));
+        }
+
+        /// <summary>
         /// From the main window: System/Patrol scheduler saves a schedule of the site, which the
         /// toolbar's patrol button then reads back from the database and runs, and stops again.
         /// </summary>
