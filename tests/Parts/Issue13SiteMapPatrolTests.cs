@@ -318,6 +318,28 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// An audio point's properties closed with the title-bar button, the save prompt answered
+        /// Yes: the editor receives the edited name.
+        /// </summary>
+        [Fact]
+        public void AudioPropertiesClosedWithTheCloseBoxAndSavedKeepTheEdit()
+        {
+            AudioObj received = null;
+            using (var properties = new AudioProperties())
+            {
+                properties.SetSiteNameList(new ArrayList { "Front gate" }, new ArrayList { 1 });
+                properties.SetAudioObj(new AudioObj { siteID = 1, name = "Hall PA" });
+                properties.OnPropertyFormCloseEvent += (sender, e, delete, audio) => received = audio;
+                properties.Show();
+                Shown.Field<TextBox>(properties, "nameTextBox").Text = "Lobby PA";
+                AnswerMessageBoxes();
+                properties.Close();
+            }
+
+            Assert.Equal("Lobby PA", received.name);
+        }
+
+        /// <summary>
         /// From the main window: System/Patrol scheduler saves a schedule of the site, which the
         /// toolbar's patrol button then reads back from the database and runs, and stops again.
         /// </summary>
