@@ -252,6 +252,43 @@ namespace Tests.Parts
             ic.DisconnectLocalDatabase();
         }
 
+        /// <summary>
+        /// An automatic login whose stored user is gone is refused, and the login form then shows
+        /// its name and password boxes, so the user can log in by hand or exit.
+        /// </summary>
+        [Fact]
+        public void FailedAutomaticLoginShowsTheLoginControls()
+        {
+            var admin = new IC.VVInfoClient("sureSIGHTVV", 0);
+            IcStart.LogIn(admin, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
+            string stored = null;
+            admin.OnSystemSettingsReceivedEvent += (sender, settings) => stored = new CommonClass.Encryption().Decrypt(settings.First(s => s.type == "AutoLoginUserID").value);
+            admin.UpdateSystemSettings("Auth", "AutoLoginUserID", new CommonClass.Encryption().Encrypt("99"));
+            admin.GetSystemSettings();
+            Shown.WaitFor(() => stored == "99");
+            admin.DisconnectLocalDatabase();
+
+            var ic = new IC.VVInfoClient("sureSIGHTVV", 0);
+            using (var loginForm = new VV.UserLoginForm(ic, "", null))
+            {
+                var status = (ToolStripLabel)Shown.Field<object>(loginForm, "statusToolStripLbl");
+                bool shown = false;
+                DateTime end = DateTime.Now.AddSeconds(30);
+                using (Answer(() => loginForm, login =>
+                {
+                    shown = status.ForeColor == System.Drawing.Color.Red && login.Opacity > 0 && ((Button)Shown.Field<object>(login, "loginBtn")).Visible;
+                    if (shown || DateTime.Now > end)
+                        login.Close();
+                }, true))
+                {
+                    loginForm.ShowDialog();
+                }
+
+                Assert.True(shown);
+            }
+            ic.DisconnectLocalDatabase();
+        }
+
         private static DateTime s_loginAsked = DateTime.MaxValue;
 
         /// <summary>
