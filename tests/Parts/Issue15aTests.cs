@@ -165,6 +165,26 @@ namespace Tests.Parts
             Assert.Equal(new[] { "Gate", "Yard" }, trees.GetCameraName(site.SiteID).Take(2));
         }
 
+        /// <summary>
+        /// A siteMATRIX patrol schedule file whose last row was cut short ends its import with the
+        /// format error.
+        /// </summary>
+        [Fact]
+        public void SiteMatrixPatrolScheduleImportOfACutRowEndsWithTheFormatError()
+        {
+            string file = Path.Combine(m_documents, "SiteMatrixPatrolSchedule.txt");
+            File.WriteAllText(file, "T1000\t1\tVersion\t***end***\r\nT1001\t1\t1.00.00\t***end***\r\n\r\n" +
+                "T2000\t11\tdescription\t***end***\r\nT2001\t11\tMorning\t10", System.Text.Encoding.Unicode);
+            Type type = typeof(VV.MainForm).Assembly.GetType("VV.SiteMatrixPatrolScheduleExportManager");
+            object manager = Activator.CreateInstance(type, m_ic);
+            // the local database leaves some of its requests unanswered; each waits this long
+            type.GetField("BLOCKING_TIME", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(manager, 2000);
+            type.GetMethod("Import").Invoke(manager, new object[] { file });
+            var worker = (System.ComponentModel.BackgroundWorker)type.GetField("m_importThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(manager);
+            Shown.WaitFor(() => !worker.IsBusy);
+            Assert.Equal(SiteAccountExportManager.ErrorMessage.ERR_IMPORT_FILE_FORMATE_IS_INCORRECT, type.GetField("m_errorMsg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(manager));
+        }
+
         /// <summary>The site tree read again from the database, as the main window reloads it.</summary>
         private static void LoadTree(CommonClass.SiteTreeViewManager trees)
         {
