@@ -35,9 +35,7 @@ namespace CommonClass
             {
                 Directory.CreateDirectory(m_tempDataPath);
             }
-            // The file name is only the current millisecond (0 to 999), for example "427.xml". Two
-            // saves in the same millisecond of different seconds reuse the same file.
-            String m_mem_stream = m_tempDataPath + DateTime.Now.Millisecond.ToString()+".xml";
+            String m_mem_stream = m_tempDataPath + Guid.NewGuid().ToString("N")+".xml";
             if (!m_videoViewSerialization.SerializeFile(m_mem_stream, videoView))
             {
                 AsyncLogWriter.logError(this, "Cannot serialize file");
