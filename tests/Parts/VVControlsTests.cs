@@ -69,6 +69,21 @@ namespace Tests.Parts
             }
         }
 
+        [Fact]
+        public void FilteredEventListKeepsItsEventsWhenTheOldestStoredEventGoes()
+        {
+            var list = new EventStatusCtrl.EventStatusCtrl();
+            using (Shown.On(list))
+            {
+                Shown.Find<ComboBox>(list, "eventSelectionComboBox").SelectedIndex = (int)EventTypes.Alarm;
+                list.AddEvent(new DateTime(2020, 5, 1, 8, 0, 0), "Yard", EventTypes.VideoLoss, EventStatus.Normal, 2, "");
+                for (int i = 1; i <= 100; i++)
+                    list.AddEvent(new DateTime(2020, 5, 1, 8, 0, i % 60), "Gate", EventTypes.Alarm, EventStatus.Triggering, 0, "Door");
+
+                Assert.Equal(100, Shown.Find<ListView>(list, "eventStatusListView").Items.Count);
+            }
+        }
+
         /// <summary>A click on a check box, as its window reports one: it toggles the box, then tells its handlers.</summary>
         static string[] Texts(ListViewItem item)
         {
