@@ -221,6 +221,37 @@ namespace Tests.Parts
         /// The sureREC list that the menu opens is the recorder page of the site management form:
         /// it lists the stored recorder.
         /// </summary>
+        /// <summary>
+        /// A scheduled camera that is no site of the tree is listed with the password the
+        /// recorder keeps encrypted, in clear, as a manual one is.
+        /// </summary>
+        [Fact]
+        public void ScheduledCameraWithoutASiteIsListedWithItsPasswordInClear()
+        {
+            Type encryption = typeof(NXRSettingsManager).Assembly.GetType("CommonClass.Encryption");
+            var cam = m_recorder.Section("CAM_2");
+            cam["ip"] = "127.0.0.1:5009";
+            cam["username"] = "admin";
+            cam["pwd"] = (string)encryption.GetMethod("Encrypt").Invoke(Activator.CreateInstance(encryption), new object[] { "cam456" });
+            cam["svr_type"] = "0";
+            cam["rec"] = "5";
+            cam["fps"] = "0";
+            cam["res"] = "1";
+            cam["num_sch"] = "1";
+            cam["sch_1"] = "0,143,0,1,1";
+            var dc = new sureRECSetting.DataContainer();
+            dc.DC_setSiteTreeViewManager(m_siteTree);
+            dc.DC_setNxrSettingManager(m_nxrSettingsManager, m_ic);
+            using (var frame = new sureRECSetting.SureRecMainFrame(new TalneRo.TalneRo(new AxLanveLix.AxGarraRexOnvif())))
+            {
+                frame.SF_init(dc);
+                frame.Show();
+                Shown.WaitFor(() => dc.DC_isSRecSettingReady);
+                var row = dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording.Rows.Cast<System.Data.DataRow>().Single(r => (string)r["ColUrl"] == "127.0.0.1:5009");
+                Assert.Equal("cam456", (string)row["ColPwd"]);
+            }
+        }
+
         [Fact]
         public void SureRecListShowsTheStoredRecorder()
         {
