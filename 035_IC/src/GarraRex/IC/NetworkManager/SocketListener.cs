@@ -91,16 +91,22 @@ namespace GarraRex.IC.NetworkManager
                 {
                     // With no subscriber the pending connection is never ended, but accepting
                     // continues.
-                    if (OnAcceptEvent != null && m_handle != null)
+                    try
                     {
-                        m_workerSocket = new SocketClient(m_handle.EndAccept(asyn));
-                        OnAcceptEvent(this, m_workerSocket);
+                        if (OnAcceptEvent != null && m_handle != null)
+                        {
+                            m_workerSocket = new SocketClient(m_handle.EndAccept(asyn));
+                            OnAcceptEvent(this, m_workerSocket);
+                        }
                     }
-                    // Starting the next accept is what keeps the listener running; it stops once
-                    // Close has cleared the handle.
-                    if (m_handle != null)
+                    finally
                     {
-                        m_handle.BeginAccept(new AsyncCallback(OnAcceptEventCallBack), null);
+                        // Starting the next accept, also after a failed one, is what keeps the
+                        // listener running; it stops once Close has cleared the handle.
+                        if (m_handle != null)
+                        {
+                            m_handle.BeginAccept(new AsyncCallback(OnAcceptEventCallBack), null);
+                        }
                     }
                 }
             }
