@@ -95,6 +95,33 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// The first schedule that VV's settings give, already enabled, starts a siteCHECK at its
+        /// time.
+        /// </summary>
+        [Fact]
+        public void FirstEnabledScheduleStartsTheCheckAtItsTime()
+        {
+            new MelveTix.AsyncLogWriter();
+            var ic = new IC.VVInfoClient("sureSIGHTVV", 0);
+            IcStart.LogIn(ic, Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf"));
+            var manager = new SS.SiteCheckManager(ic, null);
+            manager.GlobalEnableSiteCheck(true);
+            manager.SetSiteCheckLicense(true);
+            DateTime now = DateTime.Now;
+            manager.SetSchedule(new SS.SiteCheckManager.ScheuledSiteCheckSettings { enabled = true, schedule = new[] { now, now.AddMinutes(1) } });
+            try
+            {
+                Shown.WaitFor(() => Shown.Field<DateTime>(manager, "m_scheduleDateTimeToDoSiteCheck") > now.AddMinutes(-1), 10);
+            }
+            finally
+            {
+                manager.SetSchedule(new SS.SiteCheckManager.ScheuledSiteCheckSettings { schedule = new DateTime[0] });
+                manager.Reset();
+                ic.DisconnectLocalDatabase();
+            }
+        }
+
+        /// <summary>
         /// With a language chosen (a language file in 029's format), the main window's
         /// translation reaches the main menu, which comes after the main tool strip and its logo
         /// label that has no text.
