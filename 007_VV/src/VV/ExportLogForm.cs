@@ -167,7 +167,7 @@ namespace VV
         {
             // Closing is cancelled and the form is hidden instead, so the caller can reuse this
             // instance and its last folder. Hiding also ends a modal ShowDialog.
-            e.Cancel = true;
+            e.Cancel = e.CloseReason != System.Windows.Forms.CloseReason.ApplicationExitCall && e.CloseReason != System.Windows.Forms.CloseReason.WindowsShutDown;
 
             progressBar.Style = System.Windows.Forms.ProgressBarStyle.Blocks;
             Visible = false;
