@@ -196,19 +196,7 @@ namespace VV.SiteMapCtrl
             {
                 // Unsaved moves belong to the previous group, so they are offered for saving
                 // before its rows are cleared.
-                if (addlist.Count > 0 || removelist.Count > 0)
-                {
-                    DialogResult dlgRes = MessageBox.Show(LangTranslationLib.LangTranslator.Translate("Site maps allowed to monitor have been changed, do you want to save?"), LangTranslationLib.LangTranslator.Translate("Site Map Right Setting"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                    if (dlgRes == DialogResult.Yes)
-                    {
-                        Apply();
-                    }
-                    else
-                    {
-                        addlist.Clear();
-                        removelist.Clear();
-                    }
-                }
+                AskToSaveMoves();
                 m_currentGroupID = e.Item.Name;
                 leftLSV.Items.Clear();
                 if (byGrpRBN.Checked)
@@ -338,11 +326,12 @@ namespace VV.SiteMapCtrl
 
             applyBTN.Enabled = true;
         }
-        #region
-        private void mainLSV_SelectedIndexChanged(object sender, EventArgs e)
+        /// <summary>
+        /// A non-empty add or remove list is the sign of unsaved moves. Answering No only
+        /// clears those lists, and the left list is refilled from the server reply.
+        /// </summary>
+        private void AskToSaveMoves()
         {
-            // A non-empty add or remove list is the sign of unsaved moves. Answering No only
-            // clears those lists, and the left list is refilled from the server reply.
             if (addlist.Count > 0 || removelist.Count > 0)
             {
                 DialogResult dlgRes = MessageBox.Show(LangTranslationLib.LangTranslator.Translate("Site maps allowed to monitor have been changed, do you want to save?"), LangTranslationLib.LangTranslator.Translate("Site Map Right Setting"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -355,8 +344,13 @@ namespace VV.SiteMapCtrl
                     addlist.Clear();
                     removelist.Clear();
                 }
-
             }
+        }
+
+        #region
+        private void mainLSV_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            AskToSaveMoves();
 
             richTextBox_Main.Clear();
 
