@@ -319,7 +319,7 @@ namespace JavaRemoteSetting
             {
                 throw new Exception("Setting Page Not Retrieved");
             }
-            if (!Path.GetFullPath(destPath).StartsWith(Path.GetFullPath(m_localPath + Path.DirectorySeparatorChar), StringComparison.OrdinalIgnoreCase))
+            if (!IsInsideFolder(m_localPath, destPath))
             {
                 throw new Exception("Invalid setting page folder '" + destPath + "'.");
             }
@@ -495,7 +495,7 @@ namespace JavaRemoteSetting
             }
             string destPath = m_localPath + Path.DirectorySeparatorChar + model + Path.DirectorySeparatorChar + version;
 
-            if (!IsInsideFolder(m_localPath + Path.DirectorySeparatorChar + model, version))
+            if (!IsInsideFolder(m_localPath + Path.DirectorySeparatorChar + model, destPath))
             {
                 throw new Exception("Invalid version '" + version + "'.");
             }
@@ -504,7 +504,7 @@ namespace JavaRemoteSetting
             {
                 foreach (string file in fileList)
                 {
-                    if (!IsInsideFolder(destPath, file))
+                    if (!IsInsideFolder(destPath, destPath + Path.DirectorySeparatorChar + file))
                     {
                         throw new Exception("Invalid content file name '" + file + "'.");
                     }
@@ -535,14 +535,14 @@ namespace JavaRemoteSetting
             m_fileUpdater.Cancel();
         }
 
-        private static bool IsInsideFolder(string folder, string fileName)
+        private static bool IsInsideFolder(string folder, string path)
         {
             string basePath = Path.GetFullPath(folder + Path.DirectorySeparatorChar);
             if (!basePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 basePath += Path.DirectorySeparatorChar;
             }
-            string fullPath = Path.GetFullPath(folder + Path.DirectorySeparatorChar + fileName);
+            string fullPath = Path.GetFullPath(path);
             return fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
         }
 
