@@ -50,7 +50,8 @@ namespace VV
             // so camNum 1 maps to index 0 here and in the SDK lookups below.
             if (m_liveConnectionManager.GetIsACamInSiteConnected(siteID.ToString(), camNum - 1))
             {
-                if (m_liveConnectionManager.GetFirstSDKFromSiteIDAndCamNum(siteID.ToString(), camNum - 1) == Global.SDK_INDEX_NOT_FOUND)
+                int sdkIndex = m_liveConnectionManager.GetFirstSDKFromSiteIDAndCamNum(siteID.ToString(), camNum - 1);
+                if (sdkIndex == Global.SDK_INDEX_NOT_FOUND)
                 {
                     return;
                 }
@@ -63,7 +64,7 @@ namespace VV
                     m_tempVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.view1x1);
                     // The temporary single-panel view shows the first SDK bound to this site and
                     // camera in its only panel.
-                    m_tempVideoView.VideoPanels[0].SDKIndex = m_liveConnectionManager.GetFirstSDKFromSiteIDAndCamNum(siteID.ToString(), camNum - 1);
+                    m_tempVideoView.VideoPanels[0].SDKIndex = sdkIndex;
                     m_liveVideoViewManager.DrawVideoView(m_liveConnectionManager.SetVideoViewSiteIDAndCamIndexBasedOnSDK(m_tempVideoView));
                 }
                 else
@@ -73,7 +74,7 @@ namespace VV
                     // the SDKs.
                     m_liveVideoViewManager.SetBaseVideoView(m_liveConnectionManager.SetVideoViewSiteIDAndCamIndexBasedOnSDK(m_liveVideoViewManager.GetBaseVideoView()));
                     m_tempVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.view1x1);
-                    m_tempVideoView.VideoPanels[0].SDKIndex = m_liveConnectionManager.GetFirstSDKFromSiteIDAndCamNum(siteID.ToString(), camNum - 1);
+                    m_tempVideoView.VideoPanels[0].SDKIndex = sdkIndex;
                     m_liveVideoViewManager.DrawVideoView(m_liveConnectionManager.SetVideoViewSiteIDAndCamIndexBasedOnSDK(m_tempVideoView));
                 }
             }
