@@ -3525,6 +3525,19 @@ namespace VV
             return counter;
         } // end of GetNumOfONVIFSiteHasBeenConnectedInAllMonitorOfSpecifiedPc
 
+        /// <summary>
+        /// The first slot from index on that a dropped camera may take: an occupied slot, or an
+        /// empty one while the PC has free connections left; videoView.Count when none is left.
+        /// </summary>
+        private static int NextDropSlot(VideoView videoView, int index, int freeSlot)
+        {
+            while (index < videoView.Count && videoView.VideoPanels[index].SiteID == "" && freeSlot <= 0)
+            {
+                index++;
+            }
+            return index;
+        }
+
         private void m_videoViewCtrlList_OnDragDropEvent(object sender, DragEventArgs e)
         {            
             // from tree
@@ -3583,14 +3596,7 @@ namespace VV
                             {
                                 break;
                             }
-                            while (videoView.VideoPanels[myIndex].SiteID == "" && freeSlot <= 0)
-                            {
-                                myIndex++;
-                                if (myIndex >= videoView.Count)
-                                {
-                                    break;
-                                }
-                            }
+                            myIndex = NextDropSlot(videoView, myIndex, freeSlot);
                             if (myIndex >= videoView.Count)
                             {
                                 break;
@@ -3642,14 +3648,7 @@ namespace VV
                                 {
                                     break;
                                 }
-                                while (videoView.VideoPanels[i].SiteID == "" && freeSlot <= 0)
-                                {
-                                    i++;
-                                    if (i >= videoView.Count)
-                                    {
-                                        break;
-                                    }
-                                }
+                                i = NextDropSlot(videoView, i, freeSlot);
                                 if (i >= videoView.Count)
                                 {
                                     break;
