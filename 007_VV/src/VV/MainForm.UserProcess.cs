@@ -690,33 +690,16 @@ namespace VV
                 return;
             }
 
-            // An existing form is reused: its sensor and camera lists and its event matrix are
-            // reset for the newly selected site.
-            if (m_eventSuspensionForm != null)
+            // The form is made once and reused; its sensor and camera lists and its event matrix
+            // are set for the newly selected site each time it is shown.
+            if (m_eventSuspensionForm == null)
             {
-                m_eventSuspensionForm.SetSensorList(m_globalConnectionManager.GetAlarmSensorName(siteID));
-                CameraNameList[] reuseList = m_siteTreeViewManager.GetCameraNameList();
-                for (int i = 0; i < reuseList.Length; i++)
-                {
-                    if (Convert.ToInt32(reuseList[i].siteID) == siteID)
-                    {
-                        m_eventSuspensionForm.SetCameraNameList(reuseList[i].cameraNameList);
-                        m_eventSuspensionForm.SetInstalledCam(reuseList[i].cameraIsInstalled);
-                    }
-                }
-                m_eventSuspensionForm.ResetEventMatrix(m_globalConnectionManager.GetEventMatrix(siteID.ToString()), siteID);
-                DisableAllTopMost();
-                m_eventSuspensionForm.ShowDialog();
-                EnableAllTopMost();
-                return;
+                m_eventSuspensionForm = new EventSuspensionMgrForm(m_ic);
+
+                m_eventSuspensionForm.OnUpdateEventSuspensionSettingEvent += new EventSuspensionMgrForm.UpdateEventSuspensionSettingEvent(m_eventSuspensionForm_OnUpdateEventSuspensionSettingEvent);
+                m_eventSuspensionForm.VisibleChanged += new EventHandler(m_eventSuspensionForm_VisibleChanged);
             }
-
-            m_eventSuspensionForm = new EventSuspensionMgrForm(m_ic);
-
-            m_eventSuspensionForm.OnUpdateEventSuspensionSettingEvent += new EventSuspensionMgrForm.UpdateEventSuspensionSettingEvent(m_eventSuspensionForm_OnUpdateEventSuspensionSettingEvent);
             m_eventSuspensionForm.SetSensorList(m_globalConnectionManager.GetAlarmSensorName(siteID));
-
-            m_eventSuspensionForm.VisibleChanged += new EventHandler(m_eventSuspensionForm_VisibleChanged);
 
             CameraNameList[] temp = m_siteTreeViewManager.GetCameraNameList();
 
