@@ -645,9 +645,9 @@ namespace FootageExtractionCtrl
                     if (i >= m_maxNumOfCam)
                         break;
 
-                    // m_camAccessRight is indexed without a null check, unlike
+                    // A null m_camAccessRight means every camera is accessible, as in
                     // radioButtonModeAllCam_Click.
-                    if ((m_selectedFootageExtractionInfo.CamSelectionList[i] == false) || (m_camAccessRight[i] == false))
+                    if ((m_selectedFootageExtractionInfo.CamSelectionList[i] == false) || ((m_camAccessRight != null) && (m_camAccessRight[i] == false)))
                     {
                         isSelectedAllCams = false;
                         break;

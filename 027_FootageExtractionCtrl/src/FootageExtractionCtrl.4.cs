@@ -542,7 +542,7 @@ namespace FootageExtractionCtrl
 					}
 
 					if (m_selectedFootageExtractionInfo.CamSelectionList[i] == false ||
-							m_camAccessRight[i] == false)
+							(m_camAccessRight != null && m_camAccessRight[i] == false))
 					{
 						load_all_cams = false;
 						break;
