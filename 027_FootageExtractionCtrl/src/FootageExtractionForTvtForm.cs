@@ -348,7 +348,8 @@ namespace FootageExtractionCtrl
             {
                 // When another entry follows, it is started right away by raising the start event
                 // for it. After the last entry the GUI returns to Searched.
-                if (m_selectedScheduleIndex + 1 < m_extractionManager.GetExtractionInfoList().Count)
+                if (m_selectedScheduleIndex + 1 < m_extractionManager.GetExtractionInfoList().Count
+                    && m_state != States.StoppingDownload)
                 {
                     m_selectedScheduleIndex++;
                     if (OnStartStopExtractionEvent != null)
@@ -356,7 +357,7 @@ namespace FootageExtractionCtrl
                         OnStartStopExtractionEvent(true, m_extractionManager.GetExtractionInfoList()[m_selectedScheduleIndex]);
                     }
                 }
-                else
+                else if (m_state != States.StoppingDownload)
                 {
                     UpdateGUIBasedOnState(States.Searched);
                     MessageBox.Show(LangTranslationLib.LangTranslator.Translate("Downloaded"), LangTranslationLib.LangTranslator.Translate("Information"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
