@@ -122,9 +122,9 @@ namespace LangTranslationLib
         private static string GetValue(string filePath, string sessionName, string valueName)
         {
             try {
-                // Read as UTF-16; StreamReader still follows a byte order mark if the file has
+                // Read as UTF-8; StreamReader still follows a byte order mark if the file has
                 // one.
-                using(TextReader tr=new StreamReader(filePath, Encoding.Unicode)) {
+                using(TextReader tr=new StreamReader(filePath, Encoding.UTF8)) {
                     string line="";
                     bool find=false;
                     while ((line=tr.ReadLine())!=null) {
@@ -181,8 +181,9 @@ namespace LangTranslationLib
                     m_currentLangeInformation=li;
                     // The built-in English entry has no file, so nothing is loaded for it.
                     if (li.filePath!="") {
-                        // The table is not cleared first, so keys loaded for an earlier language
-                        // stay in it.
+                        // The table is cleared first, so keys loaded for an earlier language
+                        // do not stay in it.
+                        m_translationTable.Clear();
                         LoadTranslationToMemory(li.filePath,LANG_TEXT_SESSION);
                     }
                     break;
