@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Threading;
 using IC;
 using GarraRex.Objects;
 using CalroZa;
@@ -17,6 +18,7 @@ namespace CommonClass
         GetSiteCameraImageInfoDel m_getSiteCameraImageInfoDel;
         GetSiteACameraImageDataDel m_getSiteACameraImageDataDel;
         GetNothingEventDel m_getNothingEventDel;
+        int m_pendingInfoCount;
         #endregion
 
         #region Enum
@@ -116,13 +118,14 @@ namespace CommonClass
 
         /// <summary>
         /// Starts a full refresh. Both dictionaries are emptied, and one image-info request goes
-        /// out per site that has at least one usable camera. A GetNothing request is queued after
-        /// them, and its handler raises OnGetAllSiteImageEvent.
+        /// out per site that has at least one usable camera. A GetNothing request is queued once
+        /// every info response has queued its data requests, and its handler raises OnGetAllSiteImageEvent.
         /// </summary>
         public void GetAllSiteImage(SiteObj[] siteObjList, CameraNameList[] cameraNameList)
         {
             SiteCamImageDictionary.Clear();
             DefaultImageDictionary.Clear();
+            m_pendingInfoCount = 1;
 
             for (int i = 0; i < siteObjList.Length; i++)
             {
@@ -151,13 +154,15 @@ namespace CommonClass
                         // either dictionary.
                         if (selectedCam > 0)
                         {
+                            Interlocked.Increment(ref m_pendingInfoCount);
                             m_ic.GetSiteCameraImageInfo(m_getSiteCameraImageInfoDel, siteObjList[i].SiteID, selectedCam, (UInt16)SortingType.MultiImage);
                         }
                     }
                 }
             }
 
-            m_ic.GetNothing(m_getNothingEventDel);
+            if (Interlocked.Decrement(ref m_pendingInfoCount) == 0)
+                m_ic.GetNothing(m_getNothingEventDel);
         }
 
         void m_ic_OnGetSiteCameraImageInfoEvent(List<SiteCameraImageInfo> siteCameraImageInfoList)
@@ -166,6 +171,9 @@ namespace CommonClass
             {
                 m_ic.GetSiteACameraImageData(m_getSiteACameraImageDataDel, siteCameraImageInfoList[i]);
             }
+
+            if (Interlocked.Decrement(ref m_pendingInfoCount) == 0)
+                m_ic.GetNothing(m_getNothingEventDel);
         }
 
         public void Close()
