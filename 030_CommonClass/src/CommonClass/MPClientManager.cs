@@ -87,16 +87,16 @@ namespace CommonClass
         public MPClientManager.States State
         {
             get { return m_state; }
-            // Raising the event goes through SynchronizationContext.Send, so the setting thread
-            // blocks until the UI thread has run ReportStateChanged. A repeated value is ignored
-            // and raises nothing.
+            // Raising the event goes through SynchronizationContext.Post, so the setting thread
+            // does not wait for the UI thread to run ReportStateChanged. A repeated value is
+            // ignored and raises nothing.
             set
             {
                 if (State != value)
                 {
                     m_state = value;
                     LogDebugInfo("State=" + m_state);
-                    m_uiContext.Send(new System.Threading.SendOrPostCallback(ReportStateChanged), new object[]{
+                    m_uiContext.Post(new System.Threading.SendOrPostCallback(ReportStateChanged), new object[]{
                         m_state
                     });
                 }
@@ -238,8 +238,8 @@ namespace CommonClass
         private CommonClass.MP.MPClientDll.OnLiveAudioReady mOnAudioReady;
         private CommonClass.MP.MPClientDll.OnEventReady mOnEventReady;
         /// <summary>
-        /// Starts signalled so that Disconnect does not wait when no worker has run. DoWork resets
-        /// it on entry and sets it in its finally block.
+        /// Starts signalled so that Disconnect does not wait when no worker has run. Connect resets
+        /// it before starting the worker, and DoWork sets it in its finally block.
         /// </summary>
         private System.Threading.ManualResetEvent m_waitForThread = new System.Threading.ManualResetEvent(true);
         
@@ -320,6 +320,7 @@ namespace CommonClass
         /// </summary>
         public void Disconnect()
         {
+            bool isTeardownOwner = false;
             try
             {
                 LogDebugInfo("Disconnect-Begin");
@@ -338,6 +339,7 @@ namespace CommonClass
                     // ResetVariables clears it again at the end so Connect can be called once
                     // more.
                     m_isCalledDisconnect = true;
+                    isTeardownOwner = true;
                 }
 
                 if (m_delayDisconnectTimer != null) m_delayDisconnectTimer.Stop();
@@ -429,11 +431,14 @@ namespace CommonClass
             }
             finally
             {
-                State = States.Disconnected;
-                // Runs after Disconnected is reported, so a new Connect starts with the flags
-                // cleared. Buffers and the native client object are kept and are freed only in
-                // Dispose.
-                ResetVariables();
+                if (isTeardownOwner)
+                {
+                    State = States.Disconnected;
+                    // Runs after Disconnected is reported, so a new Connect starts with the flags
+                    // cleared. Buffers and the native client object are kept and are freed only in
+                    // Dispose.
+                    ResetVariables();
+                }
                 LogDebugInfo("Disconnect-end");
             }
         }
@@ -526,6 +531,7 @@ namespace CommonClass
                     }
                     // RunWorkerAsync throws if the worker is still busy. The exception is caught
                     // and logged by the handler below, and no new connection starts.
+                    m_waitForThread.Reset();
                     m_backgroundWorker.RunWorkerAsync();
 
                 }
@@ -765,7 +771,7 @@ namespace CommonClass
                 }
 
                 // Pinned so the native decoder can write into the managed array through its
-                // address. The address is used again below for display after the handle is freed.
+                // address. It is pinned again below while the display reads it.
                 GCHandle hObject = GCHandle.Alloc(m_decodedLiveOutBuffer, GCHandleType.Pinned);
                 IntPtr pObject = hObject.AddrOfPinnedObject();
                 int getResult = 0;
@@ -800,7 +806,7 @@ namespace CommonClass
 
                 // The caller receives the encoded bytes copied from the native buffer, not the
                 // decoded pixels.
-                mOnFrameReadyOut(userHandle.ToInt64(), deviceId, bytes, imgSize, width, height, frameType, codec, isMissedFrame);
+                mOnFrameReadyOut(userHandle.ToInt64(), deviceId, bytes, bytes.Length, width, height, frameType, codec, isMissedFrame);
 
 
                 float aspectRatio = 0f;
@@ -819,7 +825,15 @@ namespace CommonClass
                 var dt = DateTime.Now;
                 if (m_displayMod != null)
                 {
-                    m_displayMod.FrameBufferFillFrame(FrameBuffer, (Int64)pObject, imgSize, width, height, aspectRatio, 1, dt.ToString("dd/MM/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
+                    hObject = GCHandle.Alloc(m_decodedLiveOutBuffer, GCHandleType.Pinned);
+                    try
+                    {
+                        m_displayMod.FrameBufferFillFrame(FrameBuffer, (Int64)hObject.AddrOfPinnedObject(), imgSize, width, height, aspectRatio, 1, dt.ToString("dd/MM/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
+                    }
+                    finally
+                    {
+                        hObject.Free();
+                    }
                     m_displayMod.setFrameBuffer(FrameBuffer);
                 }
                 if (m_overlayDisplayManager != null)
@@ -859,7 +873,7 @@ namespace CommonClass
                 int decodedLength = m_audioDecoder.PcmDecodeAudio((Int64)outAudioBufPt, audioBufSize, (Int64)pObject);
                 if (decodedLength > 0)
                 {
-                    m_audioPlayer.FillData((Int64)pObject, audioBufSize);
+                    m_audioPlayer.FillData((Int64)pObject, decodedLength);
                 }
                 hObject.Free();
             }
