@@ -1244,7 +1244,7 @@ namespace CommonClass
                                     bool postFailed = false;
                                     for (int j = 0; j < tempList.Count; j++)
                                     {
-                                        if (postString.Length < maxOfStrLen - tempList[j].Length)
+                                        if (postString == temp || postString.Length < maxOfStrLen - tempList[j].Length)
                                         {
                                             postString += tempList[j];
                                         }
@@ -1325,6 +1325,7 @@ namespace CommonClass
                 _isAuthorizedLogin = isAuthorizedLogin;
                 _currentReportProgressType = ReportProgressTypes.PostRecordingCamSettings;
                 this.BeginInvoke(new MethodInvoker(m_processingThread_ProgressChanged));
+                _processingType = ProcessingTypes.None;
             }
             catch (Exception ex)
             {
@@ -1355,6 +1356,7 @@ namespace CommonClass
                 _processingReturn = success;
                 _currentReportProgressType = ReportProgressTypes.PostNXRSettingFile;
                 this.BeginInvoke(new MethodInvoker(m_processingThread_ProgressChanged));
+                _processingType = ProcessingTypes.None;
             }
             catch (Exception ex)
             {
@@ -1369,6 +1371,7 @@ namespace CommonClass
                 _processingReturn = true;
                 _currentReportProgressType = ReportProgressTypes.PostNXRRecordingFile;
                 this.BeginInvoke(new MethodInvoker(m_processingThread_ProgressChanged));
+                _processingType = ProcessingTypes.None;
             }
             catch (Exception ex)
             {
