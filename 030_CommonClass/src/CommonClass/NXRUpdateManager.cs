@@ -361,6 +361,7 @@ namespace CommonClass
 
                                 if (m_currentNXR.isSupportLiveStream)
                                 {
+                                    m_nXRSiteRecordingInfoListCurrent = null;
                                     m_autoResetEventForUpdateEachNXR4.Reset();
                                     if (m_nXRSettingManager.PostNXRRecordingFiles(m_currentNXR))
                                     {
@@ -374,10 +375,13 @@ namespace CommonClass
                                 }
 
 
-                                m_autoResetEventForUpdateEachNXR6.Reset();
-                                CompareAndUpdateSiteDifferentForNXRAndSiteTable(m_currentNXR.ID);
-                                // Waits up to 50 s for every AddSite insert to be acknowledged.
-                                m_autoResetEventForUpdateEachNXR6.WaitOne(50000, false);
+                                if (m_nXRSiteRecordingInfoListCurrent != null)
+                                {
+                                    m_autoResetEventForUpdateEachNXR6.Reset();
+                                    CompareAndUpdateSiteDifferentForNXRAndSiteTable(m_currentNXR.ID);
+                                    // Waits up to 50 s for every AddSite insert to be acknowledged.
+                                    m_autoResetEventForUpdateEachNXR6.WaitOne(50000, false);
+                                }
                             }
                             m_autoResetEventForUpdateEachNXR3.Reset();
                             this.m_handlingBackgroundWorker.ReportProgress((int)ReportingStatus.FinishUpdateNXR);
