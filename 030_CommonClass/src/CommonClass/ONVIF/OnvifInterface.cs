@@ -134,7 +134,7 @@ namespace CommonClass.ONVIF
         public static extern int ONVIF_getVideoProfileToken1(int idx, int profileNum, StringBuilder outProfileToken, int tokenSize);
 
         [DllImport(OnvifInterface.kDllName)]
-        public static extern int ONVIF_getVideoProfileCodecInfo(int deviceId, [Out] VideoEncoderInfo encodecInfo, string profileToken);
+        public static extern int ONVIF_getVideoProfileCodecInfo(int deviceId, ref VideoEncoderInfo encodecInfo, string profileToken);
 
         [DllImport(OnvifInterface.kDllName)]
         public static extern int ONVIF_getVideoProfileInfo(int deviceId, ref VideoProfileInfo profileInfo, string profileToken);
@@ -1025,8 +1025,8 @@ namespace CommonClass.ONVIF
 
         public int sdk_StartLiveVideo(string profileToken, byte[] inFirstBuf, int inFirstBufSize, byte[] inFirstAudioBuf, int inFirstAudioBufSize)
         {
-            // Only the handle and flag check is locked; the native start call runs outside the
-            // lock, so a disconnect can still begin between the check and the call.
+            // The handle and flag check and the native start call run under the same lock, so a
+            // disconnect cannot begin between the check and the call.
             lock (m_lock)
             {
                 // Returns -1 without calling the library when there is no open handle or a
@@ -1035,8 +1035,8 @@ namespace CommonClass.ONVIF
                 {
                     return -1;
                 }
+                return ONVIF_startLive(mHandle, profileToken, inFirstBuf, inFirstBufSize, inFirstAudioBuf, inFirstAudioBufSize);
             }
-            return ONVIF_startLive(mHandle, profileToken, inFirstBuf, inFirstBufSize, inFirstAudioBuf, inFirstAudioBufSize);
         }
 
 
