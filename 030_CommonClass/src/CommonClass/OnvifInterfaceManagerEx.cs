@@ -247,6 +247,7 @@ namespace CommonClass
         private bool m_isCalledDisconnect = false;
         public void Disconnect()
         {
+            bool isOwner = false;
             try
             {
                 LogDebugInfo("Disconnect-Begin");
@@ -264,6 +265,7 @@ namespace CommonClass
                     else
                     {
                         m_isCalledDisconnect = true;
+                        isOwner = true;
                     }
                 }
 
@@ -358,10 +360,14 @@ namespace CommonClass
             }
             finally
             {
-                // Always runs, so the state reaches Disconnected and the flags are cleared even if
-                // a step fails. A repeated call that returned early also lands here.
-                State = States.Disconnected;
-                ResetVariables();
+                // Runs for the caller that owns the teardown, so the state reaches Disconnected
+                // and the flags are cleared even if a step fails. A repeated call that returned
+                // early leaves them alone.
+                if (isOwner)
+                {
+                    State = States.Disconnected;
+                    ResetVariables();
+                }
                 LogDebugInfo("Disconnect-end");
             }
         }
@@ -542,7 +548,7 @@ namespace CommonClass
                     LogDebugInfo("OnvifInterfaceManagerEx-m_backgroundWorker_DoWork-IsSupportPTZ=" + IsSupportPTZ);
 
                     // Enable event
-                    if (IsReconnect == false)
+                    if (isReconnect == false)
                     {
                         EnableEvent(true);
                         UpdateOnvifRelayStatus();
@@ -721,15 +727,19 @@ namespace CommonClass
                     }
                     // The decoded buffer only grows. 1920x1080 needs 8294400 bytes, and a smaller
                     // later frame reuses the larger buffer.
-                    if (m_decodedLiveOutBuffer == null || outW * outH * 4 > m_decodedLiveOutBuffer.Length)
+                    lock (m_globalLock)
                     {
-                        m_decodedLiveOutBuffer = new byte[outW * outH * 4];
+                        if (m_decodedLiveOutBuffer == null || outW * outH * 4 > m_decodedLiveOutBuffer.Length)
+                        {
+                            m_decodedLiveOutBuffer = new byte[outW * outH * 4];
+                            m_decodedWidth = 0;
+                            m_decodedHeight = 0;
+                        }
                     }
                 }
 
-                // pFrame is used after the handle is freed below, when the frame is filled into
-                // the display buffer, so that call reads through an address that is no longer
-                // pinned.
+                // pFrame is valid only while the handle below is held; the frame is pinned again
+                // when it is filled into the display buffer.
                 GCHandle hPinnedFrame = GCHandle.Alloc((m_videoMode != 2 ? m_decodedLiveOutBuffer : m_liveOutBuffer), GCHandleType.Pinned);
                 IntPtr pFrame = hPinnedFrame.AddrOfPinnedObject();
                 int isDecodeSuccess = 0;
@@ -737,7 +747,7 @@ namespace CommonClass
                 {
                     if (m_videoMode != 2)
                     {
-                        lock (m_lock)
+                        lock (m_globalLock)
                         {
                             if (mVideoDecoder != null)
                             {
@@ -809,10 +819,19 @@ namespace CommonClass
                         FrameBufferSize = fmSize;
                         FrameBuffer = DisplayMod.frameBufferNew(FrameBufferSize);
                     }
-                    m_displayMod.FrameBufferFillFrame(FrameBuffer,
-                                           (long)pFrame.ToInt64(), imgSize, width, height,
-                                           actVRatio, 1,
-                                           currDateTime.ToString("dd/MM/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
+                    hPinnedFrame = GCHandle.Alloc((m_videoMode != 2 ? m_decodedLiveOutBuffer : m_liveOutBuffer), GCHandleType.Pinned);
+                    pFrame = hPinnedFrame.AddrOfPinnedObject();
+                    try
+                    {
+                        m_displayMod.FrameBufferFillFrame(FrameBuffer,
+                                               (long)pFrame.ToInt64(), imgSize, width, height,
+                                               actVRatio, 1,
+                                               currDateTime.ToString("dd/MM/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
+                    }
+                    finally
+                    {
+                        hPinnedFrame.Free();
+                    }
                     DateTime dt = DateTime.Now;
                     m_displayMod.SetFrameBufferInfo(FrameBuffer, width, height, actVRatio, m_videoMode == 2 ? 6 : 1,
                         currDateTime.ToString("dd/MM/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture), codec,
