@@ -681,7 +681,8 @@ namespace CommonClass
 
         /// <summary>
         /// Rebuilds only the folder hierarchy, leaving out layouts. Parents are handled in the
-        /// order they first appear, so a folder whose parent has not been placed yet is dropped.
+        /// order they first appear, over several passes, so a folder whose parent has not been
+        /// placed yet is retried on a later pass.
         /// </summary>
         public void BuildTreeViewWithFolderNodesOnly(VideoViewNode[] videoViewNodes, TreeNode treeViewNode, RootViewListTreeViewType treeType)
         {
@@ -702,8 +703,11 @@ namespace CommonClass
                 }
                 catch { }
             }
+            List<int> placedIDs = new List<int>();
+            for (int pass = 0; pass < parentIDs.Count; pass++)
             for (int i = 0; i < parentIDs.Count; i++)
             {
+                if (placedIDs.Contains(parentIDs[i])) continue;
                 List<VideoViewNode> childNodes = GetChildeNodes(parentIDs[i].ToString(), videoViewNodes);
                 if (childNodes != null)
                 {
@@ -726,6 +730,8 @@ namespace CommonClass
                             }
                         }
                     }
+                    if (findNode == null && parentIDs[i] != 0) continue;
+                    placedIDs.Add(parentIDs[i]);
                     for (int j = 0; j < childNodes.Count; j++)
                     {
                         TreeNode node = new TreeNode(childNodes[j].name);
@@ -738,8 +744,7 @@ namespace CommonClass
 
                             if (findNode == null)
                             {
-                                // A child is attached to the top level only if its parent is 0;
-                                // otherwise it is skipped on this single pass.
+                                // A child is attached to the top level only if its parent is 0.
                                 if (Convert.ToInt32(childNodes[j].parentID) == 0)
                                 {
                                     treeViewNode.Nodes.Add(node);
@@ -891,17 +896,21 @@ namespace CommonClass
             } while (count > 0);
         }
         /// <summary>
-        /// Ids are compared as integers; a non-numeric parentID in any node throws.
+        /// Ids are compared as integers; a node whose parentID does not parse is skipped.
         /// </summary>
         private List<VideoViewNode> GetChildeNodes(string parentID, VideoViewNode[] videoViews)
         {
             List<VideoViewNode> childNodes = new List<VideoViewNode>();
             for (int i = 0; i < videoViews.Length; i++)
             {
-                if (Convert.ToInt32(videoViews[i].parentID) == Convert.ToInt32(parentID))
+                try
                 {
-                    childNodes.Add(videoViews[i]);
+                    if (Convert.ToInt32(videoViews[i].parentID) == Convert.ToInt32(parentID))
+                    {
+                        childNodes.Add(videoViews[i]);
+                    }
                 }
+                catch { }
             }
             return childNodes;
         }
@@ -1738,10 +1747,11 @@ namespace CommonClass
         {
             if (siteID == "") return;
             treeView.Nodes.Clear();
-            // The outer loop over sites does not filter by siteID. The tooltip uses m_siteObj[0]
-            // because the method returns on the first camera-list match.
+            // The outer loop skips every site but the requested one, whose details the tooltip
+            // shows.
             for (int i = 0; i < m_siteObj.Length; i++)
             {
+                if (m_siteObj[i] != GetSiteObjectBySiteID(siteID)) continue;
                 for (int j = 0; j < m_cameraNameList.Length; j++)
                 {
                     if (Convert.ToInt32(m_cameraNameList[j].siteID) == Convert.ToInt32(siteID))
@@ -1789,7 +1799,7 @@ namespace CommonClass
 
         /// <summary>
         /// Lists only installed, accessible and active cameras. Each node gets the site tag, not a
-        /// camera tag, and the tooltip site is m_siteObj[0].
+        /// camera tag, and the tooltip shows the requested site.
         /// </summary>
         public void BuildCamSelectionNodes(string siteID, TreeNode treeNode)
         {
@@ -1797,6 +1807,7 @@ namespace CommonClass
             treeNode.Nodes.Clear();
             for (int i = 0; i < m_siteObj.Length; i++)
             {
+                if (m_siteObj[i] != GetSiteObjectBySiteID(siteID)) continue;
                 for (int j = 0; j < m_cameraNameList.Length; j++)
                 {
                     if (Convert.ToInt32(m_cameraNameList[j].siteID) == Convert.ToInt32(siteID))
@@ -1817,7 +1828,7 @@ namespace CommonClass
                                     {
                                         camNode = new TreeNode(camName);
                                     }
-                                    camNode.Tag = BuildSiteNodeTag(m_siteObj[i].SiteID, RootSiteListTreeViewType.SiteList, false);
+                                    camNode.Tag = BuildSiteNodeTag(siteID, RootSiteListTreeViewType.SiteList, false);
                                     m_nodeTipBuilder.Length = 0;
                                     m_nodeTipBuilder.Append(SiteName + ' ');
                                     m_nodeTipBuilder.Append(m_siteObj[i].Name);
