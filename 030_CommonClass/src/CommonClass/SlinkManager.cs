@@ -87,6 +87,7 @@ namespace CommonClass
         public void setIsUseCache(bool isUse)
         {
             lock (mSlinkEngList) {
+                mIsUseCache = isUse;
                 for (int i = 0; i < mSlinkEngList.Count; i++) {
                     mSlinkEngList[i].mSlink.setIsUseCache(isUse);
                 }
@@ -96,6 +97,7 @@ namespace CommonClass
         public void setIsUseCacheInstance(bool isUse)
         {
             lock (mSlinkEngList) {
+                mIsUseCacheInstance = isUse;
                 for (int i = 0; i < mSlinkEngList.Count; i++) {
                     mSlinkEngList[i].mSlink.setIsUseCacheInstance(isUse);
                 }
