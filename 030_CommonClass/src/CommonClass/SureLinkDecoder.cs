@@ -89,12 +89,12 @@ namespace CommonClass
                     if (length < 512 && length > 0)
                     {
                         expiredInfo = response.Substring(startIndex, length);
-                        // With the value "Xabc!url", the link is "url" and the info is "abc!": the
-                        // first character is skipped and the "!" is kept. When there is no "!",
+                        // With the value "abc!url", the link is "url" and the info is "abc", the
+                        // text before the "!". When there is no "!",
                         // subIndex is -1 and the call below it throws, so false is returned.
                         int subIndex = expiredInfo.IndexOf("!");
                         expiredLink = expiredInfo.Substring(subIndex + 1);
-                        expiredInfo = expiredInfo.Substring(1, subIndex);
+                        expiredInfo = expiredInfo.Substring(0, subIndex);
                         return true;
                     }
                 }
