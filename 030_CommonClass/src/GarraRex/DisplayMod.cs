@@ -136,8 +136,10 @@ namespace GarraRex
         #endregion
 
 
-        [DllImport(kDllName)]
-        public static extern string getVersion();
+        [DllImport(kDllName, EntryPoint = "getVersion")]
+        static extern IntPtr getVersionPtr();
+
+        public static string getVersion() { return Marshal.PtrToStringAnsi(getVersionPtr()); }
 
         [DllImport(kDllName)]
         public static extern bool checkD3dCompatible(long hwnd);
@@ -322,6 +324,8 @@ namespace GarraRex
         /// the garbage collector cannot reclaim it while the engine may still call back.
         /// </summary>
         private OnMouseEvent mOnMouseEventCallback;
+
+        private OnPosLink mOnPosLinkCallback;
 
         /// <summary>
         /// The window handle is passed as a long. The returned engine handle is used by every later
@@ -520,6 +524,7 @@ namespace GarraRex
         public void posSetLinkCallback(OnPosLink callback, long user)
         {
             posSetLinkCallback(mHandle, callback, user);
+            mOnPosLinkCallback = callback;
         }
 
         public bool posGetMouseOverInfo(out int outType, StringBuilder outText, StringBuilder outLink)
