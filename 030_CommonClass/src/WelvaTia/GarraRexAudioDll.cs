@@ -19,7 +19,7 @@ namespace WelvaTia
         /// spellings such as "setVolumn". The C# method names can change freely.
         /// </summary>
         [DllImport(kDllName, EntryPoint = "getVersion")]
-        private static extern string getVersion();
+        private static extern IntPtr getVersion();
 
         [DllImport(kDllName, EntryPoint = "newAudioControlInstance")]
         private static extern long newAudioControlInstance(
@@ -88,7 +88,7 @@ namespace WelvaTia
         //              Public Function
         //
         ///////////////////////////////////////////////////////////////////
-        public string GetVersion() { return getVersion(); }
+        public string GetVersion() { return Marshal.PtrToStringAnsi(getVersion()); }
 
 
         ///////////////////////////////////////////////////////////////////
