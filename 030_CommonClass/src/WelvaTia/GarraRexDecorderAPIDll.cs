@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 namespace WelvaTia
@@ -7,7 +8,12 @@ namespace WelvaTia
         private const string kDllName = @"GarraRex_Decoder_Dll.dll";
 
         [DllImport(kDllName, EntryPoint="getVersion")]
-        private static extern string getVersion();
+        private static extern IntPtr getVersionPtr();
+
+        private static string getVersion()
+        {
+            return Marshal.PtrToStringAnsi(getVersionPtr());
+        }
 
         [DllImport(kDllName, EntryPoint="newVideoDecoderControlInstance")]
         private static extern long newVideoDecoderControlInstance(int idx);
@@ -73,7 +79,12 @@ namespace WelvaTia
         private const string kDllName = @"GarraRex_Decoder_Dll.dll";
 
         [DllImport(kDllName, EntryPoint = "getVersion")]
-        public static extern string getVersion();
+        private static extern IntPtr getVersionPtr();
+
+        public static string getVersion()
+        {
+            return Marshal.PtrToStringAnsi(getVersionPtr());
+        }
 
         [DllImport(kDllName, EntryPoint = "newAudioDecoderControlInstance")]
         private static extern long newAudioDecoderControlInstance(int idx);
