@@ -103,10 +103,10 @@ namespace SwitchCtrl {
             this.switchTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.switchTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.switchTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.switchTableLayoutPanel.Controls.Add(this.switch30CheckBox, 0, 7);
+            this.switchTableLayoutPanel.Controls.Add(this.switch30CheckBox, 1, 7);
             this.switchTableLayoutPanel.Controls.Add(this.switch29CheckBox, 0, 7);
-            this.switchTableLayoutPanel.Controls.Add(this.switch32CheckBox, 0, 7);
-            this.switchTableLayoutPanel.Controls.Add(this.switch31CheckBox, 0, 7);
+            this.switchTableLayoutPanel.Controls.Add(this.switch32CheckBox, 3, 7);
+            this.switchTableLayoutPanel.Controls.Add(this.switch31CheckBox, 2, 7);
             this.switchTableLayoutPanel.Controls.Add(this.switch28CheckBox, 3, 6);
             this.switchTableLayoutPanel.Controls.Add(this.switch27CheckBox, 2, 6);
             this.switchTableLayoutPanel.Controls.Add(this.switch26CheckBox, 1, 6);
@@ -119,10 +119,10 @@ namespace SwitchCtrl {
             this.switchTableLayoutPanel.Controls.Add(this.switch19CheckBox, 2, 4);
             this.switchTableLayoutPanel.Controls.Add(this.switch18CheckBox, 1, 4);
             this.switchTableLayoutPanel.Controls.Add(this.switch17CheckBox, 0, 4);
-            this.switchTableLayoutPanel.Controls.Add(this.switch14CheckBox, 0, 3);
+            this.switchTableLayoutPanel.Controls.Add(this.switch14CheckBox, 1, 3);
             this.switchTableLayoutPanel.Controls.Add(this.switch13CheckBox, 0, 3);
-            this.switchTableLayoutPanel.Controls.Add(this.switch16CheckBox, 0, 3);
-            this.switchTableLayoutPanel.Controls.Add(this.switch15CheckBox, 0, 3);
+            this.switchTableLayoutPanel.Controls.Add(this.switch16CheckBox, 3, 3);
+            this.switchTableLayoutPanel.Controls.Add(this.switch15CheckBox, 2, 3);
             this.switchTableLayoutPanel.Controls.Add(this.switch10CheckBox, 1, 2);
             this.switchTableLayoutPanel.Controls.Add(this.switch9CheckBox, 0, 2);
             this.switchTableLayoutPanel.Controls.Add(this.switch11CheckBox, 2, 2);
@@ -134,7 +134,7 @@ namespace SwitchCtrl {
             this.switchTableLayoutPanel.Controls.Add(this.switch3CheckBox, 2, 0);
             this.switchTableLayoutPanel.Controls.Add(this.switch4CheckBox, 3, 0);
             this.switchTableLayoutPanel.Controls.Add(this.switch1CheckBox, 0, 0);
-            this.switchTableLayoutPanel.Controls.Add(this.switch2CheckBox, 0, 0);
+            this.switchTableLayoutPanel.Controls.Add(this.switch2CheckBox, 1, 0);
             this.switchTableLayoutPanel.Location = new System.Drawing.Point(0, 0);
             this.switchTableLayoutPanel.Margin = new System.Windows.Forms.Padding(0);
             this.switchTableLayoutPanel.Name = "switchTableLayoutPanel";
