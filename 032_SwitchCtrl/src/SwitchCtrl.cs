@@ -136,13 +136,14 @@ namespace SwitchCtrl {
                             siteListComboBox.Items.RemoveAt(index);
                             m_siteList.Remove(siteID);
                             if (m_siteList.Count == 1) {
-                                m_siteID = siteID;
+                                foreach (object key in m_siteList.Keys) m_siteID = key.ToString();
                                 break;
                             }
                             else if (m_siteList.Count == 0) {
                                 ResetAllSwitch();
                                 break;
                             }
+                            break;
                         }
                     }
                 }
