@@ -151,6 +151,12 @@ namespace JavaRemoteSettingUtil.Common
                             if (OnReceived != null)
                                 OnReceived(str);
                         }
+                        else
+                        {
+                            Socket sck = m_sck;
+                            this.Disconnect();
+                            sck.Close();
+                        }
                     }
                 }
             }
