@@ -163,11 +163,17 @@ namespace EventIndicatorExCtrl
         /// <summary>
         /// Copies eventMatrix.Length entries into the stored array for eventType. A longer source
         /// throws IndexOutOfRangeException, and a shorter one leaves the remaining stored entries
-        /// as they were. The lock covers only the stored data; the label and picture box changes
-        /// run on whichever thread calls this.
+        /// as they were. A call from a thread other than the UI thread is passed to the UI thread
+        /// with Invoke, so the label and picture box changes always run there.
         /// </summary>
         public void UpdateEventStatusThreadSafe(FenriNia.FenriNia.EventTypes eventType, FenriNia.FenriNia.EventMatrix[] eventMatrix)
         {            
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => UpdateEventStatusThreadSafe(eventType, eventMatrix)));
+                return;
+            }
+
             lock (m_lockReadWriteEventMatrix)
             {
                 for (int i = 0; i < eventMatrix.Length; i++)
