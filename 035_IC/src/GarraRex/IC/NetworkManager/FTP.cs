@@ -151,8 +151,8 @@ namespace GarraRex.IC.NetworkManager
 
         }
         /// <summary>
-        /// Queues a transfer that names a file path but sets no stream. When it reaches upload(),
-        /// reading fs.ms.Length throws on the null stream.
+        /// Queues a transfer of the file at localPath + localName. The file is read into a stream
+        /// before the request is queued.
         /// </summary>
         public int uploadFile(String localPath, String localName, String remotePath, String remoteName)
         {
@@ -163,6 +163,7 @@ namespace GarraRex.IC.NetworkManager
             fs.localName = localName;
             fs.remotePath = remotePath;
             fs.remoteName = remoteName;
+            fs.ms = new MemoryStream(File.ReadAllBytes(localPath + localName));
             request.filestruct = fs;
             uploadqueue.Enqueue(request);
             if (uploadqueue.Count == 1)
