@@ -160,6 +160,7 @@ namespace GarraRex.IC.NetworkManager
             this.timer = new System.Timers.Timer();
             this.timer.Interval = 10;
             this.timer.Elapsed += new System.Timers.ElapsedEventHandler(this.timer_Elapsed);
+            this.timer.Start();
             
             this.reset();
         }
@@ -296,30 +297,6 @@ namespace GarraRex.IC.NetworkManager
                 if (this.sendFile(fileupload.buffer))  // PH 8 Sending << 
                 {
                     this.sendFtpHeaderPacket((byte)FTPRequest.FTP_MSG_HEAD_OKAY_FILE, fileupload.size); // PH 9 Sending << 
-                    // The finished request is taken off the head of the queue and moved to
-                    // waitinglist, where it waits for its response or a timeout. It is not added
-                    // again if it is already there as a resend.
-                    lock(this.uploadqueuelock)
-                    {
-                        FTPRequest firstreq = (FTPRequest) this.uploadqueue.Dequeue();  // dequeue < dequeue
-                        firstreq.senttime = DateTime.Now;
-                        if ( !this.retryhash.Contains(req) ) 
-                        {
-                            this.waitinglist.Add(firstreq);
-                        }
-
-                        // The next queued request is started recursively on the same thread. The
-                        // lock can be re-entered by that thread, so the nested lock does not
-                        // block. A long queue therefore means deep recursion.
-                        if ( this.uploadqueue.Count > 0 )
-                        {
-                            FTPRequest nextreq = (FTPRequest) this.uploadqueue.Peek();
-                            if ( nextreq != null ) 
-                            {
-                                upload(nextreq);
-                            }
-                        }
-                    }
                 }
 
             }
@@ -327,6 +304,30 @@ namespace GarraRex.IC.NetworkManager
             {
                 DebugLog.WriteExceptionLine(this, e.Message);
                 DebugLog.WriteExceptionLine(this, e.StackTrace);
+            }
+            // The request is taken off the head of the queue and moved to waitinglist, where it
+            // waits for its response or a timeout, also when its send failed. It is not added
+            // again if it is already there as a resend.
+            lock(this.uploadqueuelock)
+            {
+                FTPRequest firstreq = (FTPRequest) this.uploadqueue.Dequeue();  // dequeue < dequeue
+                firstreq.senttime = DateTime.Now;
+                if ( !this.retryhash.Contains(req) ) 
+                {
+                    this.waitinglist.Add(firstreq);
+                }
+
+                // The next queued request is started recursively on the same thread. The
+                // lock can be re-entered by that thread, so the nested lock does not
+                // block. A long queue therefore means deep recursion.
+                if ( this.uploadqueue.Count > 0 )
+                {
+                    FTPRequest nextreq = (FTPRequest) this.uploadqueue.Peek();
+                    if ( nextreq != null ) 
+                    {
+                        upload(nextreq);
+                    }
+                }
             }
         }
 
@@ -449,6 +450,8 @@ namespace GarraRex.IC.NetworkManager
                         DebugLog.WriteExceptionLine(this, e.Message);
                         DebugLog.WriteExceptionLine(this, e.StackTrace);
                     }
+                    this.receiveseqNum = 0;
+                    this.receivePos = 0;
                     this.receiving = true;
                     break;
                 case FTPRequest.FTP_UPLOAD_CMD_RESP:                // PH 12 << Receive
@@ -461,12 +464,12 @@ namespace GarraRex.IC.NetworkManager
                             //waitinglist
                             lock(this.uploadqueuelock)
                             {
-                                // The response is matched by local name, and only the first match
+                                // The response is matched by remote name, and only the first match
                                 // is removed. Two uploads with the same name in flight cannot be
                                 // told apart.
                                 for ( short i=0; i<waitinglist.Count; i++ )
                                 {
-                                    if ( waitinglist[i].filestruct.localName.Equals(filename) )
+                                    if ( waitinglist[i].filestruct.remoteName.Equals(filename) )
                                     {
                                         FTPRequest removing = waitinglist[i];
                                         waitinglist.RemoveAt(i);
@@ -553,6 +556,12 @@ namespace GarraRex.IC.NetworkManager
                     {
                         if (this.receiving)
                         {
+                            if (this.receivePos != this.receiveFileStruct.size)
+                            {
+                                DebugLog.WriteWarningLine(this, "Incomplete file!");
+                                this.resetReceive();
+                                break;
+                            }
                             // The response is sent before the buffer is handed to the application,
                             // so the sender clears its waiting entry even if the handler is slow
                             // or fails.
@@ -636,9 +645,10 @@ namespace GarraRex.IC.NetworkManager
                         TeleWinPacket pkt = new TeleWinPacket();
                         pkt.makeFtpDataPacket(seqNum, readBuff, readBuff.Length);
                         Packet packet = (Packet)pkt;                        
-                        // Unlike sendPacket, this does not retry a failed send. The chunk is
-                        // simply skipped and the receiver then sees a sequence gap.
-                        this.packetSender.SendPacket(packet);
+                        // Unlike sendPacket, this does not retry a failed send. A failed chunk
+                        // ends the send, so no completion header follows it.
+                        if (!this.packetSender.SendPacket(packet))
+                            return false;
 
                         seqNum++;
                         filePos += readBuff.Length;
