@@ -402,9 +402,9 @@ namespace GarraRex.IC.NetworkManager
                             {
                                 do
                                 {
-                                    // Each pass calls Send again from offset 0 with the full chunk
-                                    // length, whatever a previous Send wrote.
-                                    bytesSend = handle.Send(swapBuffer, 0, sendBufferLength, SocketFlags.None);
+                                    // Each pass sends the part of the chunk that a previous Send
+                                    // has not yet written.
+                                    bytesSend = handle.Send(swapBuffer, sendBufferLength - total, total, SocketFlags.None);
 
                                     // A zero-byte send is treated as a dead connection: the worker
                                     // stops and closes the socket.
@@ -457,9 +457,8 @@ namespace GarraRex.IC.NetworkManager
                 }
             }
 
-            // CloseSocket runs here on the worker thread. Its nested Close sees the worker still
-            // alive and waits in Join for itself, so the 5 s timeout ends with the thread aborting
-            // itself.
+            // CloseSocket runs here on the worker thread. Its nested Close sees that it is running
+            // on the worker and skips the Join and Abort.
             if (shouldCloseConnection == true)
             {
                 DebugLog.WriteLine(this, "Socket Error in thread");
@@ -477,7 +476,7 @@ namespace GarraRex.IC.NetworkManager
                 _shouldStop = true;
                 sendBufferEvent.Set();
 
-                if (workerThread.IsAlive)
+                if (workerThread.IsAlive && workerThread != Thread.CurrentThread)
                 {
                     sendBufferEvent.Set();
                     try
@@ -492,8 +491,12 @@ namespace GarraRex.IC.NetworkManager
                     sendBufferEvent.Set();
                 }
 
-                // Only the reference is dropped. The socket is never closed here, so callers that
-                // skip CloseSocket leave the socket open.
+                // The socket is closed here and the reference dropped, so callers that skip
+                // CloseSocket do not leave the socket open.
+                if (handle != null)
+                {
+                    handle.Close();
+                }
                 handle = null;
 
                 DebugLog.WriteLine(this, "Free socket resource.");
