@@ -113,9 +113,9 @@ namespace GarraRex.IC.NetworkManager
             catch (SocketException e)
             {
                 Console.WriteLine(e);
-                // m_workerSocket still holds the previously accepted client if EndAccept threw,
-                // and is null if nothing has been accepted yet.
-                m_workerSocket.Close();
+                // A failed accept leaves earlier clients untouched and is reported; the finally
+                // above has already started the next accept.
+                ThrowError(e.Message);
             }
             catch (Exception e)
             {
