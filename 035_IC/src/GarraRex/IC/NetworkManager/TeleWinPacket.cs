@@ -330,7 +330,7 @@ namespace GarraRex.IC.NetworkManager
                     DebugLog.WriteLine(this, "send: File Size Error!");
                     break;
                 default:
-                    this.ml = 0;
+                    DebugLog.WriteLine(this, "send: Status " + errorType);
                     break;
             }
             this.hlrc = this.CalculateHLRC();
