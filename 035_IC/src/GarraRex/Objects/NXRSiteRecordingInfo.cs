@@ -567,6 +567,12 @@ namespace GarraRex.Objects
             list.Add(para);
             para = new CmsMsg.Parameter("ConfigurationName", ConfigurationName.ToString());
             list.Add(para);
+            para = new CmsMsg.Parameter("ConnectionMode", ((int)ConnectionMode).ToString());
+            list.Add(para);
+            para = new CmsMsg.Parameter("ConnectionPort", ConnectionPort.ToString());
+            list.Add(para);
+            para = new CmsMsg.Parameter("ResolutionMode", ((int)ResolutionMode).ToString());
+            list.Add(para);
             
 
             // The schedule is replaceable through its setter, so it is checked for null before
