@@ -139,6 +139,10 @@ namespace GarraRex.Objects
                     this.StartDate = dateTime;
 
                 }
+                if (param.name.Equals("EventImagePort"))
+                {
+                    this.EventImagePort = Convert.ToInt32(param.value);
+                }
                 
             }
         }
