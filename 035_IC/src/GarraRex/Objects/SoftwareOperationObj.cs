@@ -49,8 +49,7 @@ namespace GarraRex.Objects
                 paramter = new CmsMsg.Parameter("Name", name);
                 parameters.Add(paramter);
             }
-            // ClientType is written but readCmsMsg never reads it back, so it stays empty after a
-            // round trip.
+            // ClientType is written here and read back by readCmsMsg.
             if (!clientType.Equals(string.Empty))
             {
                 paramter = new CmsMsg.Parameter("ClientType", clientType);
@@ -97,6 +96,10 @@ namespace GarraRex.Objects
                 if (p.name.Equals("Name") )
                 {
                     name = p.value; 
+                }
+                if (p.name.Equals("ClientType"))
+                {
+                    clientType = p.value;
                 }
 
 				if (p.name.Equals("Operation"))
