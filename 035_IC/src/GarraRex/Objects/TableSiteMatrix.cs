@@ -190,9 +190,8 @@ namespace GarraRex.Objects
             // starts whenever SiteMatrixID differs from the one being filled, so an ID that comes
             // back later produces a second entry.
             List<TableSiteMatrix> siteMatrixList = new List<TableSiteMatrix>();
-            // The first object already exists, so it is added at the end even when no rows match.
-            // A table with zero rows or no SiteMatrixID column still returns a list with one
-            // default object.
+            // The first object is added at the end only when a row has started it, so a table
+            // with zero rows or no SiteMatrixID column returns an empty list.
             TableSiteMatrix objSiteMatrix = new TableSiteMatrix();
             int currSiteMatrixID = 0;
             // -1 means no matrix has been started yet, which keeps the first matching row from
@@ -406,14 +405,17 @@ namespace GarraRex.Objects
                 }
 
                 // add the current object
-                siteMatrixList.Add(objSiteMatrix);
+                if (siteMatrixIndex != -1)
+                {
+                    siteMatrixList.Add(objSiteMatrix);
+                }
 
                 return siteMatrixList;
             }
             else
             {
-                // A null return means the DataSet had no tables. An empty table still returns a
-                // list with one object.
+                // A null return means the DataSet had no tables. An empty table returns an empty
+                // list.
                 return null;
             }
         }
@@ -476,15 +478,15 @@ namespace GarraRex.Objects
             parameter = new Parameter("M4Enable", Convert.ToInt32(m_mEnabled[3]).ToString());
             parameters.Add(parameter);
 
-            // Calling ToString on a null entry throws. Entries are null until they are assigned,
+            // A null entry is sent as an empty string. Entries are null until they are assigned,
             // for example on a new matrix with no names set.
-            parameter = new Parameter("M1Name", m_mName[0].ToString());
+            parameter = new Parameter("M1Name", m_mName[0] ?? string.Empty);
             parameters.Add(parameter);
-            parameter = new Parameter("M2Name", m_mName[1].ToString());
+            parameter = new Parameter("M2Name", m_mName[1] ?? string.Empty);
             parameters.Add(parameter);
-            parameter = new Parameter("M3Name", m_mName[2].ToString());
+            parameter = new Parameter("M3Name", m_mName[2] ?? string.Empty);
             parameters.Add(parameter);
-            parameter = new Parameter("M4Name", m_mName[3].ToString());
+            parameter = new Parameter("M4Name", m_mName[3] ?? string.Empty);
             parameters.Add(parameter);
 
             for (int i = 0; i < m_monitorProperties.Length; i++)
