@@ -286,7 +286,10 @@ namespace IC
             }
             // The view is re-sorted after each report so that light and time order hold
             // immediately, not only on the next status tick.
-            sitelistView.Sort();
+            if (sitelistView.InvokeRequired)
+                this.Invoke(new MethodInvoker(sitelistView.Sort));
+            else
+                sitelistView.Sort();
 
             if (OnPrintSitesEvent != null)
                 OnPrintSitesEvent(this,sitelistView,txconnobj);
