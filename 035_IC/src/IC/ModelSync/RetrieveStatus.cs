@@ -35,8 +35,8 @@ namespace IC.ModelSync
 
 
 		/// <summary>
-		/// TrySynchronize moves both NotRetrieved and NotRetrievedPrior to Retrieving, and only a
-		/// timeout moves Retrieving back to NotRetrieved. Retrieved never changes unless a Set
+		/// TrySynchronize moves both NotRetrieved and NotRetrievedPrior to Retrieving, and a
+		/// timeout hands Retrieving to a new caller with a fresh timestamp. Retrieved never changes unless a Set
 		/// method is called.
 		/// </summary>
 		public enum Status
@@ -135,16 +135,16 @@ namespace IC.ModelSync
 						break;
 
 					case RetrieveStatus.Status.Retrieving:
-						// A stalled retrieval is handed to the current caller: the status goes
-						// back to NotRetrieved, but that same caller gets NotRetrieved back and
-						// must retrieve, even though the stored state is not Retrieving.
+						// A stalled retrieval is handed to the current caller: the status stays
+						// Retrieving with a fresh timestamp, and that caller gets NotRetrieved
+						// back and must retrieve.
 						if (IsTimeout(timeout))
 						{
 							// Raised before the status is reset, so a handler still sees
 							// Retrieving. An exception from the handler leaves the status in
 							// Retrieving.
 							if (OnRetryEvent != null) OnRetryEvent(m_parentType, m_name);
-							m_status = RetrieveStatus.Status.NotRetrieved; 
+							m_status = RetrieveStatus.Status.Retrieving; m_timestamp = DateTime.Now;
 							rtn = RetrieveStatus.Status.NotRetrieved; 
 						}
 						else { rtn = RetrieveStatus.Status.Retrieving; }
