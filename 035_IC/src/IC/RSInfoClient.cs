@@ -259,6 +259,8 @@ namespace IC
             // under this msg_id is compared by Target against each subscribed handler, and only
             // the first handler with the same target object is invoked. Other subscribers never
             // see the reply.
+            if (OnSiteReceivedEvent == null)
+                return;
             Delegate[] invkList = OnSiteReceivedEvent.GetInvocationList();
             foreach (Delegate d in invkList)
             {
@@ -295,6 +297,8 @@ namespace IC
         {
             // Same routing rule as site replies: the msg_id returned by GetServer or GetServerByID
             // selects the stored delegate, and its Target picks which subscribed handler runs.
+            if (OnServerReceivedEvent == null)
+                return;
             Delegate[] invkList = OnServerReceivedEvent.GetInvocationList();
             //get the delegate function with correct signature to call.
             foreach (Delegate d in invkList)
