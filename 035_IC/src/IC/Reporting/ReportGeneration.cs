@@ -2336,6 +2336,7 @@ namespace IC.Reporting
                 }
                 catch
                 {
+                    return -9;
                 }
                 return 0;
             }
@@ -2928,6 +2929,8 @@ namespace IC.Reporting
         {
             CMSDS res = new CMSDS();
             String tableName = rtype.ToString();
+
+            tempds.Tables[0].TableName = tableName;
 
             CMSDS.SiteLogDataTable siteLog = (CMSDS.SiteLogDataTable)res.Tables["SiteLog"];
 
@@ -3529,6 +3532,13 @@ namespace IC.Reporting
                         string siteID = ds.Tables[0].Rows[m]["Site_ID"].ToString();
                         string camID = ds.Tables[0].Rows[m]["CamID"].ToString();
 
+                        if (siteID != string.Empty && dsLocation.Tables[0].Rows.Count == 0)
+                        {
+                            //delete the redundent records
+                            ds.Tables[0].Rows[m].Delete();
+                            continue;
+                        }
+
 
                         for (int k = 0; k < dsLocation.Tables[0].Rows.Count; k++)
                         {
@@ -3638,6 +3648,7 @@ namespace IC.Reporting
             }
             catch
             {
+                ds.Clear();
             }
 
             return ds;
