@@ -120,6 +120,14 @@ namespace IC
                     }
                 }
 
+                if (add == true)
+                {
+                    SQLString = m_sqlBuilder.insertCommand("NXRSchTemplate", Pars);
+                    sqlCompiler = new SqlCeCommand(SQLString, m_sqlConn);
+                    sqlCompiler.ExecuteNonQuery();
+                    sqlCompiler.Dispose();
+                }
+
             }
             catch (Exception e)
             {
@@ -247,6 +255,13 @@ namespace IC
                         Pars.Remove(par2);
                     }
 
+                }
+
+                if (update == true)
+                {
+                    SQLString = m_sqlBuilder.updateCommand("NXRSchTemplate", "NXRScheTemplateID", Pars);
+                    SCC = new SqlCeCommand(SQLString, m_sqlConn);
+                    SCC.ExecuteNonQuery();
                 }
             }
             catch (Exception e)
@@ -599,7 +614,7 @@ namespace IC
                         sqlString.Append(" , ");
                         sqlString.Append("Remark");
                         sqlString.Append(" = '");
-                        sqlString.Append(siteCameraImageInfo.Remark.ToString().Replace("'", "''"));
+                        sqlString.Append((siteCameraImageInfo.Remark ?? string.Empty).Replace("'", "''"));
                         sqlString.Append(" '");
                         sqlString.Append(" WHERE ");
                         sqlString.Append("SiteID");
