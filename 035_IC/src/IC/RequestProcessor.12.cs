@@ -89,6 +89,11 @@ namespace IC
                     trans.Dispose();
                     trans = null;
                 }
+                else
+                {
+                    trans.Dispose();
+                    trans = null;
+                }
 
                 if (doTrans)
                 {
@@ -184,6 +189,7 @@ namespace IC
                 if ((ds.Tables.Count > 0) && (Convert.ToInt32(ds.Tables[0].Rows[0][0]) == 0))
                 {
                     SqlCeCommand comm = new SqlCeCommand(sqlStr, m_sqlConn);
+                    comm.Transaction = trans;
 
                     sqlStr = "INSERT INTO ";
                     sqlStr += "SystemSettings(";
@@ -196,6 +202,7 @@ namespace IC
                     sqlStr += "Category,Type,Value) VALUES ('SiteCheck', 'RecordingStatusChecking', '1')";
                     comm.CommandText = sqlStr;
                     comm.ExecuteNonQuery();
+                    trans.Commit();
                 }
                
             }
@@ -203,6 +210,10 @@ namespace IC
             {
                 Console.WriteLine(ex.Message);
                 trans.Rollback();
+            }
+            finally
+            {
+                trans.Dispose();
             }
         }
 
@@ -351,6 +362,8 @@ namespace IC
                     {
                         for (int i = 0; i < ds.Tables["Camera"].Rows.Count; i++)
                         {
+                            try
+                            {
                             SiteCameraImageInfo siteCameraImageInfo = new SiteCameraImageInfo();
                             siteCameraImageInfo.CameraImageTypeIndex = 0; // first time always use camera Day as default
                             siteCameraImageInfo.MyCameraImageTypes = CameraImageTypes.CamDay; // first time always use camera day as default
@@ -382,6 +395,11 @@ namespace IC
                             if(CopyReferenceImageToNewLocation(siteCameraImageInfo.SiteID, siteCameraImageInfo.CamIndex, tempFileName, siteCameraImageInfo))
                             {
                                 updateSiteACameraImageDatabase(siteCameraImageInfo);
+                            }
+                            }
+                            catch (Exception rowEx)
+                            {
+                                DebugLog.WriteExceptionLine(this, rowEx);
                             }
                         }
                     }
