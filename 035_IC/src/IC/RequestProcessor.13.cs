@@ -36,8 +36,8 @@ namespace IC
         {
             try
             {
-                // Only securityMode is probed, so if Username already exists without securityMode
-                // the first ALTER throws and the catch skips every later group as well.
+                // securityMode is the probe for this group; Username is checked on its own since a
+                // failed earlier run may have added it without securityMode.
                 if (CheckIsColumnExistInTable("NXR", "securityMode") == false)
                 {
                     SqlCeCommand cmd;
@@ -47,8 +47,11 @@ namespace IC
                     // failure here stops the remaining statements.
                     str = "ALTER TABLE NXR";
                     str += @" ADD Username Nvarchar(50) Not NULL default ''";
-                    cmd = new SqlCeCommand(str, this.m_sqlConn);
-                    cmd.ExecuteNonQuery();
+                    if (CheckIsColumnExistInTable("NXR", "Username") == false)
+                    {
+                        cmd = new SqlCeCommand(str, this.m_sqlConn);
+                        cmd.ExecuteNonQuery();
+                    }
 
                     str = "ALTER TABLE NXR";
                     // NOT NULL columns need a default so that rows already in the table can take
@@ -79,9 +82,9 @@ namespace IC
                 }
 
                 
-                // Address1 stands probe for all eight columns of this group; Ref_Code is added
-                // before it, so a failure after Ref_Code leaves a table that this check will try
-                // to alter again.
+                // Address1 stands probe for this group; Ref_Code is added before it, so a failure
+                // after Ref_Code leaves a table that this check will try to alter again, and
+                // Ref_Code is therefore checked on its own.
                 if (CheckIsColumnExistInTable("NXR", "Address1") == false)
                 {
                     SqlCeCommand cmd;
@@ -89,8 +92,11 @@ namespace IC
                     
                     str = "ALTER TABLE NXR";
                     str += @" ADD Ref_Code [Nvarchar](16) Not NULL default ''";
-                    cmd = new SqlCeCommand(str, this.m_sqlConn);
-                    cmd.ExecuteNonQuery();
+                    if (CheckIsColumnExistInTable("NXR", "Ref_Code") == false)
+                    {
+                        cmd = new SqlCeCommand(str, this.m_sqlConn);
+                        cmd.ExecuteNonQuery();
+                    }
 
                     str = "ALTER TABLE NXR";
                     str += @" ADD Address1 [Nvarchar](200) Not NULL default ''";
