@@ -23,6 +23,7 @@ namespace IC
         {
             bool bAttemptRepair = false;
             bool bBadImage = false;
+            bool bFailed = false;
             string sqlconnstr = "";
             req.error.error_msg = string.Empty;
             try
@@ -30,7 +31,7 @@ namespace IC
                 string path = "";
                 string pass = "";
 
-                for (int i = 0; i < parameters.Count - 1; i++)
+                for (int i = 0; i < parameters.Count; i++)
                 {
                     GarraRex.CmsMsg.Parameter param = (GarraRex.CmsMsg.Parameter)parameters[i];
 
@@ -53,6 +54,10 @@ namespace IC
                     {
                         return -1;
                     }
+                }
+                else
+                {
+                    sqlconnstr = String.Format("DataSource=\"{0}\"; Password=\"{1}\"; Max Database Size = 4000; Max Buffer Size = 1024", path, pass);
                 }
 
                 m_sqlConn = new SqlCeConnection(sqlconnstr);
@@ -80,13 +85,16 @@ namespace IC
                     }
                     
                 }
+                bFailed = true;
                 DebugLog.WriteExceptionLineEx(this, sqlEx.Message, "ConnectToDB");
             }
             catch (Exception ex)
             {
+                bFailed = true;
                 DebugLog.WriteExceptionLineEx(this, ex.Message, "ConnectToDB");
             }
-            m_sqlConn.Close();
+            if (m_sqlConn != null)
+                m_sqlConn.Close();
 
             if (bBadImage)
             {
@@ -113,7 +121,7 @@ namespace IC
                     System.Console.WriteLine(exc2.Message);
                 }
             }
-            return 0;
+            return bFailed ? -1 : 0;
         }
 
         public bool checkuserlogin(ArrayList parameters, out string user_id, out string group_id)
