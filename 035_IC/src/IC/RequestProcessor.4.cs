@@ -753,7 +753,10 @@ public partial class RequestProcessor
 				}
 				
 			}
-			catch{ }
+			catch (Exception exception1)
+			{
+				ThrowException(exception1, req);
+			}
 		} 
 				
         /// <summary>Get user group indivicual switchmonitoring right</summary>
