@@ -743,6 +743,8 @@ namespace IC
                 cpuCounter.CategoryName = "Processor";
                 cpuCounter.CounterName = "% Processor Time";
                 cpuCounter.InstanceName = "_Total";
+                cpuCounter.NextValue();
+                System.Threading.Thread.Sleep(1000);
                 return cpuCounter.NextValue();
             }
             catch (Exception ex)
