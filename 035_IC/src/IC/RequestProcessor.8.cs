@@ -774,11 +774,10 @@ namespace IC
                     for (int i = 0; i < strClauses.Length; i++)
                     {
                         string strNewClause = strClauses[i].Trim();
-                        // CR and LF are replaced with NUL characters, not removed or turned into
-                        // spaces. Trim does not strip NUL, so a NUL between words reaches the SQL
-                        // text.
-                        strNewClause = strNewClause.Replace('\r', '\0');
-                        strNewClause = strNewClause.Replace('\n', '\0');
+                        // CR and LF are replaced with spaces, so a statement that spans several
+                        // lines keeps its words apart in the SQL text.
+                        strNewClause = strNewClause.Replace('\r', ' ');
+                        strNewClause = strNewClause.Replace('\n', ' ');
                         strNewClause = strNewClause.Trim();
                         // Blank pieces, such as the text after the final ';', are skipped.
                         if (!string.IsNullOrEmpty(strNewClause))
