@@ -46,6 +46,8 @@ namespace IC
                     catch { }
                     
 
+                    try
+                    {
                     string queryStr = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = \'NXR\'";
                     SqlCeDataAdapter adapter = new SqlCeDataAdapter(queryStr, m_sqlConn);
                     adapter.Fill(ds);
@@ -494,7 +496,7 @@ namespace IC
                         builder.Append(" ");
                         builder.Append("Customer");
                         builder.Append(" ");
-                        builder.Append("ADD COLUMN");
+                        builder.Append("ADD");
                         builder.Append(" ");
                         builder.Append("ThroughPut");
                         builder.Append(" ");
@@ -549,7 +551,9 @@ namespace IC
                     // The new version is recorded only after every step above has completed
                     // without throwing.
                     UpdateDatabaseVersion();
-
+                    }
+                    finally
+                    {
                     try
                     {
                         m_formUpgradeDatabase.Finish();
@@ -571,6 +575,7 @@ namespace IC
                         }
                     }
                     catch { }
+                    }
                 }
             }
             catch (Exception ex)
