@@ -187,7 +187,7 @@ namespace IC
                     break;
 
                 case "getPatrolSch":
-                    if (OnDataReceivedEvent != null) OnDataReceivedEvent(this, m_dataSet.Tables["Server"], msg_id);
+                    if (OnDataReceivedEvent != null) OnDataReceivedEvent(this, m_dataSet.Tables["PatrolSchedule"], msg_id);
                     break;
 
             }
