@@ -615,15 +615,16 @@ namespace IC
         }
 
         /// <summary>
-        /// Unlike the GetSite methods, msgid is not checked, and Add runs without a try. A negative
-        /// ID is stored and returned, and a repeated ID throws.
+        /// Like the GetSite methods, a negative msgid is returned without being stored. Add runs
+        /// without a try.
         /// </summary>
         public int GetCustomer(Delegate del)
         {
             if (del == null)
                 return (int)ErrorCodes.NullInfo;
             int msgid = m_ic.getCustomer();
-            m_delegateHash.Add(msgid, del);
+            if (msgid >= 0)
+                m_delegateHash.Add(msgid, del);
             return msgid;
         }
 
@@ -702,7 +703,8 @@ namespace IC
             ServerObj obj = new ServerObj();
             obj.ServerID = server_id;
             int msgid = m_ic.getServer(obj.convertToCmsMsgParameters());
-            m_delegateHash.Add(msgid, del);
+            if (msgid >= 0)
+                m_delegateHash.Add(msgid, del);
             return msgid;
         }
 
@@ -717,7 +719,8 @@ namespace IC
             if (del == null)
                 return (int)ErrorCodes.NullInfo;
             int msgid = m_ic.getServer(new ArrayList());
-            m_delegateHash.Add(msgid, del);
+            if (msgid >= 0)
+                m_delegateHash.Add(msgid, del);
             return msgid;
         }
         #endregion
@@ -976,7 +979,7 @@ namespace IC
         /// <summary>
         /// This overload reads a different registry key, and the clientID it reads is never used.
         /// It sends a SiteCheckObj containing only the site ID and the dial result through
-        /// logUserConn. user_id is checked but not sent. If the key is missing, the read throws.
+        /// logUserConn. user_id is checked but not sent. If the key is missing, the read is skipped.
         /// </summary>
         public int LogUserConnection(string site_id, string user_id, int siteCheckResult)
         {
@@ -985,7 +988,8 @@ namespace IC
 
             string clientID = string.Empty;
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\CMSIC", false))
-                clientID = (string)key.GetValue("SSClientID", "NULL");
+                if (key != null)
+                    clientID = (string)key.GetValue("SSClientID", "NULL");
 
             SiteCheckObj state = new SiteCheckObj();
             state.siteID = site_id;
