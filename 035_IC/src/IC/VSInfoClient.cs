@@ -320,6 +320,8 @@ namespace IC
         /// </summary>
         private void m_ic_OnSiteReceivedEvent(object sender, SiteObj[] siteobj, int msg_id)
         {
+            if (OnSiteReceivedEvent == null)
+                return;
             foreach (Delegate del in OnSiteReceivedEvent.GetInvocationList())
             {
                 Delegate locald = ((Delegate)m_delegateHash[msg_id]);
@@ -346,6 +348,8 @@ namespace IC
         /// </summary>
         private void m_ic_OnServerReceivedEvent(object sender, ServerObj[] serverobj, int msg_id)
         {
+            if (OnServerReceivedEvent == null)
+                return;
             foreach (Delegate del in OnServerReceivedEvent.GetInvocationList())
             {
                 Delegate locald = ((Delegate)m_delegateHash[msg_id]);
@@ -609,7 +613,8 @@ namespace IC
                 return ((int)VSIC.ErrorCode.VSNPrm);
 
             int msg_id = m_ic.getCustomer();
-            m_delegateHash.Add(msg_id, del);
+            if (msg_id >= 0)
+                m_delegateHash.Add(msg_id, del);
             return msg_id;
         }
 
@@ -708,7 +713,8 @@ namespace IC
             ServerObj obj = new ServerObj();
             obj.ServerID = server_id;
             int msg_id = m_ic.getServer(obj.convertToCmsMsgParameters());
-            m_delegateHash.Add(msg_id, del);
+            if (msg_id >= 0)
+                m_delegateHash.Add(msg_id, del);
             return msg_id;
         }
 
@@ -723,7 +729,8 @@ namespace IC
                 return ((int)VSIC.ErrorCode.VSNPrm);
 
             int msg_id = m_ic.getServer(new ArrayList());
-            m_delegateHash.Add(msg_id, del);
+            if (msg_id >= 0)
+                m_delegateHash.Add(msg_id, del);
             return msg_id;
         }
 
