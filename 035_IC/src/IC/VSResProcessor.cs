@@ -368,7 +368,7 @@ namespace IC
                                     }
                                     break;
                                 case "Security_Mode":
-                                    if (m_dataSet.Tables["Site"].Rows[j]["Security_Mode"] != null)
+                                    if (m_dataSet.Tables["Site"].Rows[j]["Security_Mode"] != DBNull.Value)
                                         siteobj[j].Security_mode = Convert.ToInt32(m_dataSet.Tables["Site"].Rows[j]["Security_Mode"]);
                                     break;
                                 case "Dev_Type":
@@ -376,7 +376,7 @@ namespace IC
                                         siteobj[j].Dev_Type = m_dataSet.Tables["Site"].Rows[j]["Dev_Type"].ToString().Trim();
                                     break;
                                 case "Deleted":
-                                    if (m_dataSet.Tables["Site"].Rows[j]["Deleted"] != null)
+                                    if (m_dataSet.Tables["Site"].Rows[j]["Deleted"] != DBNull.Value)
                                         siteobj[j].Deleted = Convert.ToInt32(m_dataSet.Tables["Site"].Rows[j]["Deleted"]);
                                     break;
                                 case "Address1":
