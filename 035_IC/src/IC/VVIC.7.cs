@@ -636,9 +636,10 @@ namespace IC
                         {
 
                             // The match uses the PatrolScheduleID of the first view in the reply's
-                            // schedule. Every schedule in the reply must therefore carry at least
-                            // one view, because an empty patrolViewList makes index 0 throw.
-                            if (m_monitorPatrolSchList[i].PatrolScheduleList[j].ID == monitorPatrolSch.PatrolScheduleList[k].patrolViewList[0].PatrolScheduleID)
+                            // schedule. A schedule in the reply with an empty patrolViewList is
+                            // skipped.
+                            if (monitorPatrolSch.PatrolScheduleList[k].patrolViewList.Count > 0 &&
+                                m_monitorPatrolSchList[i].PatrolScheduleList[j].ID == monitorPatrolSch.PatrolScheduleList[k].patrolViewList[0].PatrolScheduleID)
                             {
 
                                 // The list reference is shared, not copied. Later changes through
