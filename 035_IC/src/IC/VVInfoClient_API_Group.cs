@@ -186,7 +186,8 @@ namespace IC
                 VideoViewNode node = new VideoViewNode();
                 node.ID = string.Format("{0:D8}", Convert.ToInt32(id));
                 int transID = m_ic.requestGroupViewXMLFile(node.convertToCmsMsgParameters());
-                m_delegateHash.Add(transID, del);
+                if (transID > 0)
+                    m_delegateHash.Add(transID, del);
                 return transID;
             }
             else
@@ -217,7 +218,8 @@ namespace IC
                 tblMatirxVideoView.Node_ID = Convert.ToInt32(id);
 
                 int transID = m_ic.RequestMatrixVideoViewXMLFile(tblMatirxVideoView.convertToCmsMsgParameters());
-                m_delegateHash.Add(transID, del);
+                if (transID > 0)
+                    m_delegateHash.Add(transID, del);
                 
                 return transID;
             }
@@ -847,7 +849,8 @@ namespace IC
                 ArrayList ariParams = new ArrayList();
                 int transID = m_ic.getNXRWithDelegate(ariParams);
                 
-                m_delegateHash.Add(transID,del);
+                if (transID > 0)
+                    m_delegateHash.Add(transID,del);
 
                 return transID;
             }
