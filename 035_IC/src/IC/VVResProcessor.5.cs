@@ -439,8 +439,9 @@ namespace IC
                                     sites[r].Name = this.m_dataSet.Tables["Site"].Rows[r]["Name"].ToString().Trim();
                                     break;
                                 case "Deleted":
-                                    // The trimmed text is parsed. An empty value (DBNull) makes
-                                    // Convert.ToInt32 throw FormatException.
+                                    // The trimmed text is parsed. An empty value (DBNull) leaves
+                                    // Deleted at its default.
+                                    if (value == string.Empty) break;
                                     sites[r].Deleted = Convert.ToInt32(value);
                                     break;
                             }
@@ -698,14 +699,16 @@ namespace IC
                 #endregion
 
                 #region Build TreeView nodes objects
-                // Parents are handled in the order their IDs first appear in the rows. A child is
-                // attached only if its parent TreeNode already exists in the tree at this point.
-                // Children whose parent row comes later, or whose parent never shows up, are
-                // silently dropped. Reordering the rows can therefore change the tree.
+                // Parents are handled in the order their IDs first appear in the rows, over several
+                // passes. A parent whose TreeNode is not in the tree yet is retried on a later pass.
+                // Children whose parent never shows up are silently dropped.
+                ArrayList placedParents = new ArrayList();
+                for (int pass = 0; pass < parentNodes.Count; pass++)
                 foreach (int parentId in parentNodes)
                 {
-                    // GetChildeNodes calls Convert.ToInt32 on every row's parentID without a try.
-                    // Unlike the parent scan above, a non-numeric ParentID in any row throws here.
+                    if (placedParents.Contains(parentId)) continue;
+                    // GetChildeNodes skips rows whose ParentID does not parse as an integer, like
+                    // the parent scan above.
                     ArrayList childNodes = GetChildeNodes(parentId.ToString(), videoViewNodes);
                     if (childNodes == null) continue;
                     // Null means either the parent ID is the top level or its node has not been
@@ -732,6 +735,9 @@ namespace IC
                         }
                     }
                     #endregion
+
+                    if (parentNodeParent == null && parentId != 0) continue;
+                    placedParents.Add(parentId);
 
                     foreach (VideoViewNode child in childNodes)
                     {
@@ -776,12 +782,16 @@ namespace IC
             ArrayList childeNodes = new ArrayList();
             foreach (VideoViewNode v in videoViews)
             {
-                // Both sides are parsed as integers, so "00000005" and "5" match. A non-numeric
-                // parentID in any row throws FormatException.
-                if (Convert.ToInt32(v.parentID) == Convert.ToInt32(parentID))
+                // Both sides are parsed as integers, so "00000005" and "5" match. A row whose
+                // parentID does not parse is skipped.
+                try
                 {
-                    childeNodes.Add(v);
+                    if (Convert.ToInt32(v.parentID) == Convert.ToInt32(parentID))
+                    {
+                        childeNodes.Add(v);
+                    }
                 }
+                catch { }
             }
 
             return childeNodes;
