@@ -33,11 +33,11 @@ namespace IC
                 // site.
                 for (int i = 0; i < db.Tables["CameraAccess_Ctrl"].Rows.Count; i++)
                 {
-                    // The site key is taken untrimmed, while the name-list Site_ID is trimmed. The
-                    // two strings must therefore match exactly after trimming on one side only.
-                    // For example, an access row with "S01 " would not match a name row whose
+                    // The site key is trimmed, as the name-list Site_ID is. The two strings must
+                    // therefore match exactly after trimming on both sides.
+                    // For example, an access row with "S01 " matches a name row whose
                     // trimmed value is "S01".
-                    string siteID1 = db.Tables["CameraAccess_Ctrl"].Rows[i]["Site_ID"].ToString();
+                    string siteID1 = db.Tables["CameraAccess_Ctrl"].Rows[i]["Site_ID"].ToString().Trim();
                     // Convert.ToInt32 on the string form throws FormatException for a non-numeric
                     // or empty value, including DBNull, whose ToString is empty. It throws
                     // OverflowException for a number beyond the int range. Either exception aborts
