@@ -358,19 +358,21 @@ namespace IC
         }
 
         /// <summary>
-        /// Unlike most handlers here, this one calls its listener without a null check.
+        /// Like most handlers here, this one calls its listener only when one is attached.
         /// </summary>
         private void m_vwresProcessor_OnUserInfoReceivedEvent(object sender, GarraRex.Objects.UserInfoObj[] users, int msg_id)
         {
-            om(this, users, msg_id);
+            if (om != null)
+                om(this, users, msg_id);
         }
 
         /// <summary>
-        /// This handler also has no null check before calling its listener.
+        /// This handler also checks for a listener before calling it.
         /// </summary>
         private void m_vwresProcessor_OnAccessCtrlReceivedEvent(object sender, string[] site_ids, string[] group_ids, int msg_id)
         {
-            ok(this, site_ids, group_ids, msg_id);
+            if (ok != null)
+                ok(this, site_ids, group_ids, msg_id);
         }
 
         private void m_vwresProcessor_OnGroupReceivedEvent(object sender, string[] group_ids, string[] group_names, int msg_id)
