@@ -877,11 +877,11 @@ namespace IC
 					{
 						int ID = 0;
 						// Only the last parameter from index 2 onward decides ID. With fewer than
-						// three parameters, ID stays 0. Each element is handed to Convert.ToInt32
-						// as it is.
+						// three parameters, ID stays 0. The value of each element is handed to
+						// Convert.ToInt32.
 						for (int i = 2; i < parameters.Count; i++)
 						{
-							ID = Convert.ToInt32(parameters[i]);
+							ID = Convert.ToInt32(((Parameter)parameters[i]).value);
 						}
 						if (this.evnt_ackshowMIDISM != null)
 						{
