@@ -510,9 +510,12 @@ namespace IC
         /// </summary>
         void m_ic_OnEventSettingReceivedEvent(object sender, EventSettingObj[] eventSettings, int msg_id)
         {
-            // abb is dereferenced without a null check, so this throws NullReferenceException when
-            // a reply arrives while no handler is subscribed to OnEventSettingReceivedEvent.
-            System.Delegate[] dels = abb.GetInvocationList();
+            // abb is read once into a local; when no handler is subscribed to
+            // OnEventSettingReceivedEvent the reply is not delivered.
+            EventSettingReceivedEvent handlers = abb;
+            if (handlers == null)
+                return;
+            System.Delegate[] dels = handlers.GetInvocationList();
             foreach (System.Delegate del in dels)
             {
                 // The lookup is repeated for every subscriber, but its result depends only on
