@@ -68,7 +68,7 @@ namespace IC
             // whose Target matches the delegate stored for this msg_id in m_delegateHash is
             // invoked, so one reply reaches only the screen that asked for it even when several
             // screens subscribe.
-            Delegate[] dels = (OnMatrixVideoViewXMLFileReceivedEvent.GetInvocationList());
+            Delegate[] dels = (OnMatrixVideoViewXMLFileReceivedEvent == null ? new Delegate[0] : OnMatrixVideoViewXMLFileReceivedEvent.GetInvocationList());
 
             foreach (Delegate d in dels)
             {
@@ -179,7 +179,7 @@ namespace IC
         {
             // Same routing as the matrix video view reply. Here the ID is a string and msg_id is
             // not passed to the subscriber, so subscribers take three arguments.
-            Delegate[] dels = (OnVideoViewXMLFileReceivedEvent.GetInvocationList());
+            Delegate[] dels = (OnVideoViewXMLFileReceivedEvent == null ? new Delegate[0] : OnVideoViewXMLFileReceivedEvent.GetInvocationList());
 
             foreach (Delegate d in dels)
             {
@@ -299,7 +299,7 @@ namespace IC
         {
             // Routed by msg_id to the object that called GetIncludeDeletedSite. The subscriber
             // receives only (sender, site array).
-            Delegate[] dels = (OnIncludeDeletedSiteReceivedEvent.GetInvocationList());
+            Delegate[] dels = (OnIncludeDeletedSiteReceivedEvent == null ? new Delegate[0] : OnIncludeDeletedSiteReceivedEvent.GetInvocationList());
 
             foreach (Delegate d in dels)
             {
@@ -489,7 +489,7 @@ namespace IC
         {
             // Routed by msg_id to the requester. Unlike the site, server and customer replies,
             // msg_id is passed on as the fourth argument.
-            Delegate[] dels = (OnGroupReceivedEvent.GetInvocationList());
+            Delegate[] dels = (OnGroupReceivedEvent == null ? new Delegate[0] : OnGroupReceivedEvent.GetInvocationList());
 
             foreach (Delegate d in dels)
             {
@@ -629,9 +629,9 @@ namespace IC
             param_array.Add(new GarraRex.CmsMsg.Parameter("Serial_Num", serial_num));
 
             int message_id = m_ic.getSite(param_array);
-            // Hashtable.Add throws on a duplicate key, so message ids returned by m_ic must stay
-            // unique while their request is pending.
-            m_delegateHash.Add(message_id, del);
+            // A failure code (not above 0) is no message id, so no callback is stored for it.
+            if (message_id > 0)
+                m_delegateHash.Add(message_id, del);
             return message_id;
         }
         /// <summary>
@@ -703,7 +703,7 @@ namespace IC
         private void m_ic_OnCustomerReceivedEvent(object sender, List<CustomerObj> customerObjList, int msg_id)
         {
             // Routed by msg_id to the requester. Subscribers receive (sender, customer list).
-            Delegate[] dels = (OnCustomerReceivedEvent.GetInvocationList());
+            Delegate[] dels = (OnCustomerReceivedEvent == null ? new Delegate[0] : OnCustomerReceivedEvent.GetInvocationList());
 
             foreach (Delegate d in dels)
             {
@@ -760,7 +760,7 @@ namespace IC
             {
                 // Routed by msg_id to the object that registered through GetSite, GetAllSites,
                 // GetSiteByCustomer, GetSiteById or GetSiteBySerialNum.
-                Delegate[] dels = (OnSiteReceivedEvent.GetInvocationList());
+                Delegate[] dels = (OnSiteReceivedEvent == null ? new Delegate[0] : OnSiteReceivedEvent.GetInvocationList());
 
                 foreach (Delegate d in dels)
                 {
@@ -808,7 +808,7 @@ namespace IC
         {
             // Routed by msg_id to the object that called GetServer, GetServerByID or
             // GetFreeServer.
-            Delegate[] dels = (OnServerReceivedEvent.GetInvocationList());
+            Delegate[] dels = (OnServerReceivedEvent == null ? new Delegate[0] : OnServerReceivedEvent.GetInvocationList());
 
             foreach (Delegate d in dels)
             {
@@ -1178,7 +1178,8 @@ namespace IC
             {
                 int message_id = m_ic.getFreeServer(site_id);
 
-                m_delegateHash.Add(message_id, del);
+                if (message_id > 0)
+                    m_delegateHash.Add(message_id, del);
                 return message_id;
             }
             else
@@ -1214,7 +1215,8 @@ namespace IC
             {
                 int message_id = m_ic.getServer(new ArrayList());
 
-                m_delegateHash.Add(message_id, del);
+                if (message_id > 0)
+                    m_delegateHash.Add(message_id, del);
                 return message_id;
             }
             else
@@ -1238,7 +1240,8 @@ namespace IC
 	        {
 		        int message_id = m_ic.getServer(serverobj.convertToCmsMsgParameters());
 
-                m_delegateHash.Add(message_id, del);
+                if (message_id > 0)
+                    m_delegateHash.Add(message_id, del);
 		        return message_id;
 	        }
 	        else
@@ -1308,7 +1311,8 @@ namespace IC
                 // m_maxNumOfOnvifSiteAllowed.
                 int message_id = m_ic.getSiteByGroup(m_groupID, m_maxNumOfOnvifSiteAllowed);
                     
-                m_delegateHash.Add(message_id, del); 
+                if (message_id > 0)
+                    m_delegateHash.Add(message_id, del);
                 return message_id;
             }
             else
@@ -1333,7 +1337,8 @@ namespace IC
             // No login check is made. query is passed on unvalidated.
             int message_id = m_ic.getDataByQuery(query);
 
-            m_delegateHash.Add(message_id, del);
+            if (message_id > 0)
+                m_delegateHash.Add(message_id, del);
             return message_id;
             
         }
@@ -1354,7 +1359,8 @@ namespace IC
 
             int message_id = m_ic.getSystemInfo(query);
 
-            m_delegateHash.Add(message_id, del);
+            if (message_id > 0)
+                m_delegateHash.Add(message_id, del);
             return message_id;
         }
 
@@ -1380,7 +1386,8 @@ namespace IC
                 // An empty parameter list asks for every site.
                 int message_id = m_ic.getSite(new ArrayList());
 
-                m_delegateHash.Add(message_id, del);
+                if (message_id > 0)
+                    m_delegateHash.Add(message_id, del);
                 return message_id;
             }
             else
@@ -1405,7 +1412,8 @@ namespace IC
                 // m_ic_OnIncludeDeletedSiteReceivedEvent.
                 int message_id = m_ic.getIncludeDeletedSite(new ArrayList());
 
-                m_delegateHash.Add(message_id, del);
+                if (message_id > 0)
+                    m_delegateHash.Add(message_id, del);
                 return message_id;
             }
             else
@@ -1436,7 +1444,8 @@ namespace IC
                 param_array.Add(new GarraRex.CmsMsg.Parameter("Customer_ID", customer_id));
 
                 int message_id = m_ic.getSite(param_array);
-                m_delegateHash.Add(message_id, del);
+                if (message_id > 0)
+                    m_delegateHash.Add(message_id, del);
                 return message_id;
             }
             else
@@ -1463,7 +1472,8 @@ namespace IC
                     ArrayList param_array = new ArrayList();
                     param_array.Add(new GarraRex.CmsMsg.Parameter("Site_ID", site_id));
                     int message_id = m_ic.getSite(param_array);
-                    m_delegateHash.Add(message_id, del);
+                    if (message_id > 0)
+                        m_delegateHash.Add(message_id, del);
                     return message_id;
                 }
                 else
