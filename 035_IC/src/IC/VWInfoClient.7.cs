@@ -546,11 +546,10 @@ namespace IC
                 
                 int result = m_ic.requestGroupViewXMLFile(n.convertToCmsMsgParameters());                
                 // The integer returned by the request call is the key under which the callback is
-                // stored, so a later reply carrying that number can find it. Hashtable.Add throws
-                // if the same key is already present, so two pending requests that return the same
-                // number, or a repeated failure code, raise an exception here instead of replacing
-                // the callback.
-                m_delegateHash.Add(result, del);                
+                // stored, so a later reply carrying that number can find it. A failure code (not
+                // above 0) is no message id, so no callback is stored for it.
+                if (result > 0)
+                    m_delegateHash.Add(result, del);
 
                 return result;                
             }
@@ -1215,8 +1214,9 @@ namespace IC
 
                 int result = m_ic.getEventSettingRecord(alParam);
                 // The callback is keyed by the request result in the same way as in
-                // RequestGVideoViewFile, and a duplicate key makes Hashtable.Add throw.
-                m_delegateHash.Add(result, del);
+                // RequestGVideoViewFile; a failure code stores none.
+                if (result > 0)
+                    m_delegateHash.Add(result, del);
 
                 return result;
             }
