@@ -78,19 +78,16 @@ namespace IC
         }
 
         /// <summary>
-        /// The return value is whatever m_ic.DelViewList returns for the request.
+        /// The return value is whatever m_ic.GetToBeDeletedPatrolScheduleByView returns for the request.
         /// </summary>
         public int GetToBeDeletedPatrolScheduleByView(string viewID)
         {
             ArrayList list = new ArrayList();
             Parameter p1 = new Parameter("NodeID", viewID);
             list.Add(p1);
-            // This sends IsSite "1" with the view ID and goes through DelViewList, the same
-            // request as DelPatrolViewListBySiteID. Calling it deletes list entries; it does not
-            // only query them.
-            Parameter p2 = new Parameter("IsSite", "1");
-            list.Add(p2);
-            return m_ic.DelViewList(list);
+            // Only NodeID is sent, as for the site query below; this only queries the affected
+            // schedules.
+            return m_ic.GetToBeDeletedPatrolScheduleByView(list);
         }
 
         public int GetToBeDeletedPatrolScheduleBySite(string siteID) {
@@ -394,8 +391,9 @@ namespace IC
                 node.Node_ID = Convert.ToInt32(id);
                 int rID = m_ic.RequestMatrixVideoViewXMLFile(node.convertToCmsMsgParameters());
                 // The delegate is keyed by the request ID that m_ic returns, so the reply can be
-                // routed back to it. Hashtable.Add throws if that ID is already present.
-                m_delegateHash.Add(rID, del);
+                // routed back to it. A failure code (not above 0) stores none.
+                if (rID > 0)
+                    m_delegateHash.Add(rID, del);
                 return rID;
             }
             else
@@ -494,9 +492,9 @@ namespace IC
                 // Username and password are each passed through Encryption.Encrypt before they are
                 // sent.
                 int rID = m_ic.CheckIsAdminGroupUser(encryption.Encrypt(username), encryption.Encrypt(password));
-                // The delegate is stored under the returned request ID. A duplicate ID throws, is
-                // logged, and leads to a return of 0.
-                m_delegateHash.Add(rID, del);
+                // The delegate is stored under the returned request ID; a failure code stores none.
+                if (rID > 0)
+                    m_delegateHash.Add(rID, del);
                 return rID;
             }
             catch (Exception e1)
