@@ -263,7 +263,7 @@ namespace IC
 
 		public override void ProcessReport(byte[] buffer, string filename)
 		{
-			FileStream fs = new FileStream(filename, FileMode.OpenOrCreate);
+			FileStream fs = new FileStream(filename, FileMode.Create);
 			fs.Write(buffer, 0, buffer.Length);
 			fs.Close();
 
@@ -280,9 +280,11 @@ namespace IC
 					Directory.CreateDirectory(m_startUpPath + Path.DirectorySeparatorChar + "temp\\");
 				}
 				
-				FileStream fs = new FileStream(m_startUpPath + Path.DirectorySeparatorChar + @"temp\" + filename.Substring(filename.LastIndexOf(@"\")+1), FileMode.OpenOrCreate);
-				fs.Write(buffer, 0, buffer.Length);
-				fs.Close();
+				using (FileStream fs = new FileStream(m_startUpPath + Path.DirectorySeparatorChar + @"temp\" + filename.Substring(filename.LastIndexOf(@"\")+1), FileMode.Create))
+				{
+					fs.Write(buffer, 0, buffer.Length);
+					fs.Close();
+				}
 			}
 			catch (Exception ex)
 			{
