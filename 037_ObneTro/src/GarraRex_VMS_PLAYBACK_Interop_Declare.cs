@@ -4024,6 +4024,25 @@ namespace ObneTro {
         }
         
         public void Dispose() {
+            bool _lockTaken = false;
+            try {
+                System.Threading.Monitor.Enter(this, ref _lockTaken);
+                if ((this.m_ConnectionPoint != null)) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1)) {
+                        _DGarraRex_VMS_PLAYBACKEvents_SinkHelper sinkHelper = ((_DGarraRex_VMS_PLAYBACKEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally {
+                if (_lockTaken) {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
