@@ -79,8 +79,8 @@ namespace CydeBex
 
             // MeasureString finds how many characters and lines fit in MarginBounds. The body is
             // drawn in that same box, so each page and the substring stay in step.
-            e.Graphics.MeasureString(stringToPrint, this.Font, e.MarginBounds.Size, StringFormat.GenericTypographic, out charactersOnPage, out linesPerPage);
             StrFMT.SetTabStops(0, m_tabSpace);
+            e.Graphics.MeasureString(stringToPrint, this.Font, e.MarginBounds.Size, StrFMT, out charactersOnPage, out linesPerPage);
             e.Graphics.DrawString(stringToPrint, this.Font, Brushes.Black, e.MarginBounds, StrFMT);
             e.Graphics.DrawString(m_printDocument.DocumentName, new Font(this.Font.FontFamily, 12, FontStyle.Bold), Brushes.Red, e.PageBounds.Left + 50, e.PageBounds.Top + 50, StrFMT);
             e.Graphics.DrawString("Page : " + (m_currentPage), this.Font, Brushes.Black, e.PageBounds.Right - 150, e.PageBounds.Bottom - 50, StrFMT);
@@ -214,6 +214,7 @@ namespace CydeBex
         private void btnPrint_Click(object sender, EventArgs e)
         {
             m_currentPage = 1;
+            m_printDialog.Document = m_printDocument;
             m_printDialog.AllowSomePages = true;
             if (m_printDialog.ShowDialog() == DialogResult.OK)
             {
