@@ -24,7 +24,7 @@ namespace RemoteSetting
         public BrowserForm(string[] args)
         {
             InitializeComponent();
-            TryNavigate("abc");
+            TryNavigate("about:blank");
 
             if (args.Length >= 3)
             {
@@ -236,7 +236,7 @@ namespace RemoteSetting
 
         private void webBrowser_ProgressChanged(object sender, WebBrowserProgressChangedEventArgs e)
         {
-            if (e.CurrentProgress == e.MaximumProgress)
+            if (e.CurrentProgress == e.MaximumProgress || e.CurrentProgress < 0)
             {
                 browserTimeoutTimer.Enabled = false;
             }
