@@ -1055,9 +1055,14 @@ namespace QuariRo
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            _isStoppingReadDataBufferThread = true;
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                m_serialPort.Dispose();
             }
             base.Dispose(disposing);
         }
