@@ -53,13 +53,13 @@ namespace PopUpPanelCtrlEx
             for (int i = 0; i < screens.Length; i++)
             {
                 System.Windows.Forms.Screen scr = screens[i];
-                // Picks the first monitor whose horizontal span contains this control's Location.X
+                // Picks the first monitor whose horizontal span contains the pop-up window's X
                 // plus the margin. Only X is compared, so vertically stacked monitors are not told
-                // apart. With monitors at X=0 and X=1920, each 1920 wide, and Location.X=1850, the
+                // apart. With monitors at X=0 and X=1920, each 1920 wide, and window X=1850, the
                 // test point is 1950, so the second monitor is chosen.
-                if (scr.Bounds.X <= (long)this.Location.X + SCREEN_POSTITION_MARGIN_IN_PIXEL)
+                if (scr.Bounds.X <= (long)m_popUpFormEx.Location.X + SCREEN_POSTITION_MARGIN_IN_PIXEL)
                 {
-                    if (scr.Bounds.X + scr.Bounds.Width >= (long)this.Location.X + SCREEN_POSTITION_MARGIN_IN_PIXEL)
+                    if (scr.Bounds.X + scr.Bounds.Width >= (long)m_popUpFormEx.Location.X + SCREEN_POSTITION_MARGIN_IN_PIXEL)
                     {
                         // If no monitor matches, m_screen keeps its earlier value, which is null
                         // if no screen has been recorded yet.
