@@ -29,9 +29,9 @@ namespace GlobalEventIndicatorCtrl
                                                           diskUsagePictureBox, 
                                                           powerFailurePictureBox, 
                                                           overHeatPictureBox, 
-                                                          guardExpiredPictureBox,
                                                           cpuUsageHighPictureBox,
                                                           memoryLowPictureBox,
+                                                          guardExpiredPictureBox,
                                                           siteMatrixLostPictureBox,
                                                           siteMatrixEventEventPictureBox,
                                                           pictureBoxSureRecStatus,
@@ -910,12 +910,12 @@ namespace GlobalEventIndicatorCtrl
                     if (Convert.ToInt32(m_siteEventInfoList[i].siteID) == Convert.ToInt32(siteEventInfo.siteID))
                     {
                         bool bDifferent = false;
-                        // A stored entry without a matrix always counts as changed. IsEqual is
-                        // called on the incoming value, so its matrix sets the shape that is
-                        // compared.
+                        // A stored entry without a matrix, or with a matrix of another shape,
+                        // always counts as changed; only matrices of the same shape reach IsEqual.
                         if (m_siteEventInfoList[i].eventMatrix != null)
                         {
-                            if (!siteEventInfo.IsEqual(m_siteEventInfoList[i]))
+                            if (!HasSameShape(siteEventInfo.eventMatrix, m_siteEventInfoList[i].eventMatrix) ||
+                                !siteEventInfo.IsEqual(m_siteEventInfoList[i]))
                             {
                                 bDifferent = true;
                             }
@@ -935,6 +935,25 @@ namespace GlobalEventIndicatorCtrl
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// True when both matrices have the same number of rows and cells in each row.
+        /// </summary>
+        private static bool HasSameShape(FenriNia.FenriNia.EventMatrix[][] a, FenriNia.FenriNia.EventMatrix[][] b)
+        {
+            if (a.Length != b.Length)
+            {
+                return false;
+            }
+            for (int i = 0; i < a.Length; i++)
+            {
+                if (a[i].Length != b[i].Length)
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         /// <summary>
