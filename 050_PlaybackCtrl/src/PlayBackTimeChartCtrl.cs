@@ -255,6 +255,8 @@ namespace PlaybackCtrl
             g.Graphics.DrawString(DatetimeToString(m_currentDatetime), this.Font, Brushes.Black, (int)xStart, textMarginY);
 
             g.Render(e.Graphics);
+            g.Dispose();
+            cxt.Dispose();
         }
         #endregion
 
