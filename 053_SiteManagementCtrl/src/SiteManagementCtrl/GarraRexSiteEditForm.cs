@@ -191,6 +191,11 @@ namespace SiteManagementCtrl
         {
             garraRexSiteInfoCtrl.OnGarraRexEditFinishedEvent -= 
                         new GarraRexSiteInfoCtrl.GarraRexEditFinishedEvent(garraRexSiteInfoCtrl_OnGarraRexEditFinishedEvent);
+            garraRexSiteInfoCtrl.OnGarraRexStatusChangedEvent -=
+                        new GarraRexSiteInfoCtrl.GarraRexStatusChangedEvent(garraRexSiteInfoCtrl_OnGarraRexStatusChangedEvent);
+            garraRexSiteInfoCtrl.OnGarraRexEditFinishedForSureRECEvent -=
+                        new GarraRexSiteInfoCtrl.GarraRexEditFinishedForSureRECEvent(garraRexSiteInfoCtrl_OnGarraRexEditFinishedForSureRECEvent);
+            this.Dispose();
         }
 
         #endregion
