@@ -262,9 +262,8 @@ namespace SiteManagementCtrl
                                 }
                                 this.m_deviceInfo.getNearestH264ResIdx(ResWidth, ResHeight, ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_MAX_RES_TOTAL, ref this.m_siteOnvifProfile.LiveStreamVideoConfigIdx, ref this.m_siteOnvifProfile.LiveStreamHDVideoProfileIdx, this.m_siteOnvifProfile.RecStreamVideoConfigIdx, -1);
                             }
-                            // An error is reported only when neither a recording nor a live
-                            // configuration was found.
-                            if (this.m_siteOnvifProfile.RecStreamVideoConfigIdx < 0 && this.m_siteOnvifProfile.LiveStreamVideoConfigIdx < 0)
+                            // An error is reported when no recording configuration was found.
+                            if (this.m_siteOnvifProfile.RecStreamVideoConfigIdx < 0)
                             {
                                 this.m_syncContext.Post(new SendOrPostCallback(this.ReportError), null);
                             }
