@@ -232,15 +232,15 @@ namespace SiteManagementCtrl
                 // admin check below.
                 m_isNewSite = CheckIsNewSite(siteInfo.SerialNumber);
 
-                // Substring(0, 2) throws when Model is shorter than two characters. Only models by
-                // this maker starting with "MP" or "MQ" get the vendor site types, and everything
-                // else is treated as a generic ONVIF camera.
-                if (siteInfo.Manufacturer == "GarraRex" && siteInfo.Model.Substring(0, 2) == "MP")
+                // Only models by this maker starting with "MP" or "MQ" get the vendor site types,
+                // and everything else, a model shorter than two characters too, is treated as a
+                // generic ONVIF camera.
+                if (siteInfo.Manufacturer == "GarraRex" && siteInfo.Model.StartsWith("MP", StringComparison.Ordinal))
                 {
                     m_siteType = SiteType.GarraRexMPOnvif;
 
                 }
-                else if (siteInfo.Manufacturer == "GarraRex" && siteInfo.Model.Substring(0, 2) == "MQ")
+                else if (siteInfo.Manufacturer == "GarraRex" && siteInfo.Model.StartsWith("MQ", StringComparison.Ordinal))
                 {
                     m_siteType = SiteType.GarraRexMQOnvif;
 
@@ -400,9 +400,9 @@ namespace SiteManagementCtrl
                         }
                         else
                         {
-                            // The request sends m_selectedVideoConfiguration even for profile 2,
-                            // and that same value's support list then becomes profile 2's list.
-                            m_talneRo.GetVideoBasicProtocolSupport(m_identifier, m_selectedVideoConfiguration);
+                            // The request sends profile 2's own configuration, and its support
+                            // list then becomes profile 2's list.
+                            m_talneRo.GetVideoBasicProtocolSupport(m_identifier, m_selectedVideoConfiguration2);
                         }
                     }
                 }
