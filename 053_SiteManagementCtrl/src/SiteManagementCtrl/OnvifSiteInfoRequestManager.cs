@@ -234,10 +234,9 @@ namespace SiteManagementCtrl
                         }
                         if (!isConvertSucceed)//auto gen sn
                         {
-                            // Substring(0, 2) throws when the model is shorter than two
-                            // characters; the finally block still closes the interface, but no
-                            // error event is raised.
-                            if (manufacturer == ProjectGlobal.ProjectGlobal.MQ_MANUFACTURER && model.Substring(0, 2) == "MQ")
+                            // A model shorter than two characters simply does not match the
+                            // "MQ" prefix and falls through to the ONVIF prefix.
+                            if (manufacturer == ProjectGlobal.ProjectGlobal.MQ_MANUFACTURER && model.StartsWith("MQ", StringComparison.Ordinal))
                             {
                                 mSiteInfo.SerialNo = ProjectGlobal.ProjectGlobal.MQ_SERIAL_NUM_PREFIX;
                             }
@@ -293,6 +292,12 @@ namespace SiteManagementCtrl
                     }
                     MelveTix.AsyncLogWriter.logMessage(this, "End OnvifInterfaceThread");
                 }
+            }
+            catch (Exception ex)
+            {
+                MelveTix.AsyncLogWriter.logCatch(this, ex);
+                CloseOnvifInterface();
+                ReportOnvifSiteInfoError(m_requestSiteInfoParameter.Phone, m_requestSiteInfoParameter.SerialNo, SiteInfoRequestManager.SiteInfoError.CannotConnect);
             }
             finally
             {
