@@ -95,8 +95,8 @@ namespace SiteManagementCtrl
 
             m_ic.OnSiteInsertedEvent += new VVInfoClient.SiteInsertedEvent(m_ic_OnSiteInsertedEvent);
             m_ic.OnSiteUpdatedEvent += new VVInfoClient.SiteUpdatedEvent(m_ic_OnSiteUpdatedEvent);
-            // This is a one-shot 200 ms timer (AutoReset false). It is stopped whenever a database
-            // callback advances the queue.
+            // This is a one-shot 200 ms timer (AutoReset false), started when a save is refused and
+            // so no database callback will advance the queue. It is stopped whenever one does.
             m_addSiteTimer.Interval = 200;
             m_addSiteTimer.AutoReset = false;
             m_addSiteTimer.Elapsed += new ElapsedEventHandler(m_addSiteTimer_Elapsed);
@@ -374,7 +374,8 @@ namespace SiteManagementCtrl
             if (m_addingGarraRexSiteQ.Count > 0)
             {
                 m_addingGarraRexSiteItem = m_addingGarraRexSiteQ.Dequeue();
-                AddSiteToDB(m_addingGarraRexSiteItem.SiteObj);
+                if (AddSiteToDB(m_addingGarraRexSiteItem.SiteObj) < 0)
+                    m_addSiteTimer.Start();
             }
             else if (m_addingOnvifSiteQ.Count > 0)
             {
@@ -382,17 +383,19 @@ namespace SiteManagementCtrl
                 // ONVIF sites are saved with Dev_Type "0", whatever the caller set.
                 m_addingOnvifSiteItem.SiteObj.Dev_Type = "0";
                 int ret = AddSiteToDB(m_addingOnvifSiteItem.SiteObj);
-                // A negative result is logged, but the item stays in the adding slot. Only the
-                // insert callback or the timer moves the queue on.
+                // A negative result is logged; no insert callback follows it, so the timer moves
+                // the queue on.
                 if (ret < 0)
                 {
                     MelveTix.AsyncLogWriter.logError(this, "Add Next Site call AddSiteToDB, result code:" + ret);
+                    m_addSiteTimer.Start();
                 }                   
             }
             else if (m_updatingGarraRexSiteQ.Count > 0)
             {
                 m_updatingGarraRexSiteItem = m_updatingGarraRexSiteQ.Dequeue();
-                UpdateSiteToDB(m_updatingGarraRexSiteItem.SiteObj);
+                if (UpdateSiteToDB(m_updatingGarraRexSiteItem.SiteObj) < 0)
+                    m_addSiteTimer.Start();
             }
             else if (m_updatingOnvifSiteQ.Count > 0)
             {
@@ -402,6 +405,7 @@ namespace SiteManagementCtrl
                 if (ret < 0)
                 {
                     MelveTix.AsyncLogWriter.logError(this, "Add Next Site call AddSiteToDB, result code:" + ret);
+                    m_addSiteTimer.Start();
                 }
             }
             else {
