@@ -657,7 +657,7 @@ namespace LanreTia
 
             GetNodeInfo(e.Node.Tag, ref nodeInfo);
 
-            NodeTypes nodeType = NodeTypes.User;
+            NodeTypes nodeType = nodeInfo.NodeType;
 
 
             if (m_imageBeforeText != null)
