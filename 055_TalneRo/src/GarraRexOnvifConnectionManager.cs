@@ -72,7 +72,7 @@ namespace TalneRo
             // The video-profile step runs only when the device info is from this manufacturer and
             // the model starts with "MP". Any other device, or a failed query, is treated as a
             // failed connect.
-            if (isSuccess && siteInfo.Manufacturer == "GarraRex" && siteInfo.Model.Substring(0, 2) == "MP")
+            if (isSuccess && siteInfo.Manufacturer == "GarraRex" && siteInfo.Model.StartsWith("MP", StringComparison.Ordinal))
             {
                if (m_garraRexOnvifContainer != null)
                {
@@ -532,6 +532,7 @@ namespace TalneRo
                // On success the configuration is queried again, and the ConnectSite command stays
                // queued for that reply. This handler checks only the command type, not the
                // expected function.
+               this.UpdateCommandSdkLastFunctionName(identifier, cmdType, OnvifKeyword.kVideoConfiguration);
                m_garraRexOnvifContainer.GetVideoConfiguration(identifier);
             }
             else
