@@ -962,16 +962,6 @@ namespace TalneRo
             }
             #endregion ***** "Remove preset point" error *****
 
-            #region ***** "Get Timeout and Socket Error" error *****
-            else if (e.key == "" || e.error == 28 || e.error == -13 || e.error == -16)
-            {
-                if (this.OnOtherErrorEvent != null)
-                {
-                    OnOtherErrorEvent(e.identifier, new OnvifErrorInfo(e.error));
-                }
-            }
-            #endregion ***** "Get Timeout and Socket Error" error *****
-
             #region ***** "Get users" error *****
             else if (e.key == "DeviceGetUsers")
             {
@@ -1031,6 +1021,16 @@ namespace TalneRo
                 }
             }
             #endregion ***** "Get Video Basic Protocol Support" error *****
+
+            #region ***** "Get Timeout and Socket Error" error *****
+            else if (e.key == "" || e.error == 28 || e.error == -13 || e.error == -16)
+            {
+                if (this.OnOtherErrorEvent != null)
+                {
+                    OnOtherErrorEvent(e.identifier, new OnvifErrorInfo(e.error));
+                }
+            }
+            #endregion ***** "Get Timeout and Socket Error" error *****
         }
         #endregion ***** Callback *****
 
@@ -1970,7 +1970,7 @@ namespace TalneRo
         }
 
         /// <summary>
-        /// Unlike the methods above, these treat only 0 as failure, so negative error codes return
+        /// Unlike the methods above, this treats only 0 as failure, so negative error codes return
         /// true.
         /// </summary>
         public bool GetIsVideoDecoderReady(string identifier)
@@ -1988,7 +1988,7 @@ namespace TalneRo
         public bool RecallPresetPoint(string identifier, int presetPointIndex)
         {
             short resultCode = this.ToSet(identifier, OnvifKeyword.kPTZPresetPositionGO, presetPointIndex.ToString());
-            if (resultCode == 0)
+            if (resultCode < 0)
             {
                 return false;
             }
@@ -1999,7 +1999,7 @@ namespace TalneRo
         public bool SetPresetPoint(string identifier, int presetPointIndex)
         {
             short resultCode = this.ToSet(identifier, OnvifKeyword.kPTZPresetPositionSet, presetPointIndex.ToString());
-            if (resultCode == 0)
+            if (resultCode < 0)
             {
                 return false;
             }
@@ -2010,7 +2010,7 @@ namespace TalneRo
         public bool RemovePresetPoint(string identifier, int presetPointIndex)
         {
             short resultCode = this.ToSet(identifier, OnvifKeyword.kPTZPresetRemove, presetPointIndex.ToString());
-            if (resultCode == 0)
+            if (resultCode < 0)
             {
                 return false;
             }
@@ -2021,7 +2021,7 @@ namespace TalneRo
         public bool CreateUser(string identifier, UserAccountObj userAccountObj)
         {
             short resultCode = this.ToSet(identifier, "DeviceUserCreate", userAccountObj.GetCreateUserAccountParameters());
-            if (resultCode == 0)
+            if (resultCode < 0)
             {
                 return false;
             }
@@ -2032,7 +2032,7 @@ namespace TalneRo
         public bool DeleteUser(string identifier, UserAccountObj userAccountObj)
         {
             short resultCode = this.ToSet(identifier, "DeviceUserDelete", userAccountObj.GetDeleteUserAccountParameters());
-            if (resultCode == 0)
+            if (resultCode < 0)
             {
                 return false;
             }
@@ -2043,7 +2043,7 @@ namespace TalneRo
         public bool ModifyUser(string identifier, UserAccountObj userAccountObj)
         {
             short resultCode = this.ToSet(identifier, "DeviceUserModify", userAccountObj.GetEditUserAccountParameters());
-            if (resultCode == 0)
+            if (resultCode < 0)
             {
                 return false;
             }
@@ -2054,7 +2054,7 @@ namespace TalneRo
         public bool GetUser(string identifier)
         {
             short resultCode = this.ToRequest(identifier, "DeviceGetUsers", string.Empty);
-            if (resultCode == 0)
+            if (resultCode < 0)
             {
                 return false;
             }
@@ -2065,7 +2065,7 @@ namespace TalneRo
         public bool SetRTSPPort(string identifier, int port)
         {
             short resultCode = this.ToSet(identifier, "VideoSetRTSPport", port.ToString());
-            if (resultCode == 0)
+            if (resultCode < 0)
             {
                 return false;
             }
