@@ -48,7 +48,7 @@ namespace TalneRo
         /// chains on two cameras affect each other's retry decision.
         /// </summary>
         private int m_numOfOnvifVideoConfigurationCreationRetried;
-        private VideoConfigurationStreamCodecObj m_videoConfigurationStreamCodecObj;
+        private Dictionary<string, VideoConfigurationStreamCodecObj> m_videoConfigurationStreamCodecObjs = new Dictionary<string, VideoConfigurationStreamCodecObj>();
 
         public event GetOnvifDeviceConfigInfoEvent OnGetOnvifDeviceConfigInfoEvent;
         public event GetDeviceInfoEvent OnGetDeviceInfoEvent;
@@ -86,10 +86,10 @@ namespace TalneRo
         /// </summary>
         private Dictionary<string, OnvifSettingFileSettings> FixedOnvifSettings = new Dictionary<string, OnvifSettingFileSettings>();
         /// <summary>
-        /// This is shared as well. CreateVideoConfiguration and an empty profile list both
-        /// overwrite it, and GetVideoResolution uses whatever name was set last.
+        /// One name per camera. CreateVideoConfiguration and an empty profile list set it, and
+        /// GetVideoResolution uses the camera's last one (the default name before any).
         /// </summary>
-        private string m_createVideoConfigName = OnvifKeyword.DEFAULT_ONVIF_PROFILE_NAME;
+        private Dictionary<string, string> m_createVideoConfigNames = new Dictionary<string, string>();
         /// <summary>
         /// This object is shared across all cameras and is never cleared. A report for one camera
         /// can carry fields left over from an earlier camera whose request failed.
@@ -318,7 +318,7 @@ namespace TalneRo
                     // Incrementing before the recreate marks this as the retry attempt. The create
                     // handler then gives up on the next failure instead of resetting again.
                     m_numOfOnvifVideoConfigurationCreationRetried++;
-                    m_garraRexOnvifContainer.CreateVideoConfiguration(identifier, m_createVideoConfigName);
+                    m_garraRexOnvifContainer.CreateVideoConfiguration(identifier, GetCreateVideoConfigName(identifier));
                 }
                 else
                 {
@@ -342,7 +342,7 @@ namespace TalneRo
                 if (isSuccess)
                 {
                     m_numOfOnvifVideoConfigurationCreationRetried++;
-                    m_garraRexOnvifContainer.CreateVideoConfiguration(identifier, m_createVideoConfigName);
+                    m_garraRexOnvifContainer.CreateVideoConfiguration(identifier, GetCreateVideoConfigName(identifier));
                 }
                 else
                 {
@@ -354,9 +354,8 @@ namespace TalneRo
 
         private void m_garraRexOnvifContainer_OnCreateVideoConfigurationEvent(string identifier, bool isSuccess, OnvifErrorInfo errorInfo)
         {
-            // This handler serves three chains that all create a profile named by
-            // m_createVideoConfigName: explicit create, get-config with no profiles, and video
-            // config reset.
+            // This handler serves three chains that all create a profile under the camera's
+            // create name: explicit create, get-config with no profiles, and video config reset.
             if (CheckIsCorrectCommand(identifier, CommandTypes.CreateVideoConfig) || CheckIsCorrectCommand(identifier, CommandTypes.GetOnvifVideoConfig) || CheckIsCorrectCommand(identifier, CommandTypes.SetVideoConfigReset))
             {
                 LogError(isSuccess, identifier, "m_garraRexOnvifContainer_OnCreateVideoConfigurationEvent", errorInfo);
@@ -365,7 +364,7 @@ namespace TalneRo
                     // Success clears the retry count and continues the default-profile chain:
                     // create, then stream/codec, then range detail, then set configuration.
                     m_numOfOnvifVideoConfigurationCreationRetried = 0;
-                    m_garraRexOnvifContainer.GetVideoConfigurationStreamCodec(identifier, m_createVideoConfigName);
+                    m_garraRexOnvifContainer.GetVideoConfigurationStreamCodec(identifier, GetCreateVideoConfigName(identifier));
                 }
                 else
                 {
@@ -543,16 +542,17 @@ namespace TalneRo
                 LogError(isSuccess, identifier, "m_garraRexOnvifContainer_OnGetVideoConfigurationStreamCodecEvent", errorInfo);
                 // The result is kept so the range-details step can fill in the stream and profile
                 // for the new configuration.
-                m_videoConfigurationStreamCodecObj = videoConfigurationStreamCodecObj;
+                m_videoConfigurationStreamCodecObjs[identifier] = videoConfigurationStreamCodecObj;
                 // The range request below indexes VideoStreamList[0] and the chosen codec's
-                // ProfileList[0]. Only the codec list is checked to be non-empty.
-                if (isSuccess && (videoConfigurationStreamCodecObj.VideoCodecList.Count > 0))
+                // ProfileList[0], so both are checked to be non-empty.
+                if (isSuccess && (videoConfigurationStreamCodecObj.VideoCodecList.Count > 0) && (videoConfigurationStreamCodecObj.VideoStreamList.Count > 0)
+                    && (videoConfigurationStreamCodecObj.VideoCodecList[GetCodecNum(identifier, videoConfigurationStreamCodecObj)].ProfileList.Count > 0))
                 {
                     int codecNum = 0;
                     // A fixed codec setting for this camera's model can steer the choice away from
                     // the first codec. Otherwise index 0 is used.
                     codecNum=GetCodecNum(identifier, videoConfigurationStreamCodecObj);
-                    m_garraRexOnvifContainer.GetVideoConfigurationRangeDetail(identifier, m_createVideoConfigName, videoConfigurationStreamCodecObj.VideoStreamList[0], videoConfigurationStreamCodecObj.VideoCodecList[codecNum].Codec, videoConfigurationStreamCodecObj.VideoCodecList[codecNum].ProfileList[0]);
+                    m_garraRexOnvifContainer.GetVideoConfigurationRangeDetail(identifier, GetCreateVideoConfigName(identifier), videoConfigurationStreamCodecObj.VideoStreamList[0], videoConfigurationStreamCodecObj.VideoCodecList[codecNum].Codec, videoConfigurationStreamCodecObj.VideoCodecList[codecNum].ProfileList[0]);
                 }
                 else
                 {
@@ -598,16 +598,16 @@ namespace TalneRo
                     // is truncated.
                     int quality = (int)(videoConfigurationRangeDetails.MaxQuality - videoConfigurationRangeDetails.MinQuality) / 2;
                     OnvifVideoConfigurationDetailObj newOnvifVideoConfigurationDetailObj = new OnvifVideoConfigurationDetailObj();
-                    // CodecProfile always comes from the first codec in the list, even when
-                    // GetCodecNum picked another codec for the range request. So the profile may
-                    // not belong to VideoCodec, which is taken from the range details.
-                    newOnvifVideoConfigurationDetailObj.CodecProfile = m_videoConfigurationStreamCodecObj.VideoCodecList[0].ProfileList[0];
+                    // CodecProfile comes from the codec that GetCodecNum picked for the range
+                    // request, so it belongs to VideoCodec, which is taken from the range details.
+                    VideoConfigurationStreamCodecObj streamCodecObj = m_videoConfigurationStreamCodecObjs[identifier];
+                    newOnvifVideoConfigurationDetailObj.CodecProfile = streamCodecObj.VideoCodecList[GetCodecNum(identifier, streamCodecObj)].ProfileList[0];
 
                     newOnvifVideoConfigurationDetailObj.FrameRate = frameRate;
-                    newOnvifVideoConfigurationDetailObj.Name = m_createVideoConfigName;
+                    newOnvifVideoConfigurationDetailObj.Name = GetCreateVideoConfigName(identifier);
                     newOnvifVideoConfigurationDetailObj.Quality = quality;
                     newOnvifVideoConfigurationDetailObj.VideoCodec = videoConfigurationRangeDetails.VideoCodec;
-                    newOnvifVideoConfigurationDetailObj.VideoStream = m_videoConfigurationStreamCodecObj.VideoStreamList[0];
+                    newOnvifVideoConfigurationDetailObj.VideoStream = streamCodecObj.VideoStreamList[0];
 
                     m_garraRexOnvifContainer.SetVideoConfiguration(identifier, newOnvifVideoConfigurationDetailObj);
                 }
@@ -684,8 +684,8 @@ namespace TalneRo
                     if (videoConfig.Count == 0)
                     {
                         m_numOfOnvifVideoConfigurationCreationRetried = 0;
-                        m_createVideoConfigName = OnvifKeyword.DEFAULT_ONVIF_PROFILE_NAME;
-                        m_garraRexOnvifContainer.CreateVideoConfiguration(identifier, m_createVideoConfigName);
+                        m_createVideoConfigNames[identifier] = OnvifKeyword.DEFAULT_ONVIF_PROFILE_NAME;
+                        m_garraRexOnvifContainer.CreateVideoConfiguration(identifier, OnvifKeyword.DEFAULT_ONVIF_PROFILE_NAME);
                     }
                     else
                     {
@@ -984,8 +984,8 @@ namespace TalneRo
         }
 
         /// <summary>
-        /// This resets the shared retry count and profile name before queueing. The container's
-        /// create reply then drives the chain in the handlers above.
+        /// This resets the shared retry count and the camera's profile name before queueing. The
+        /// container's create reply then drives the chain in the handlers above.
         /// </summary>
         public bool CreateVideoConfiguration(string identifier, string videoConfigName)
         {
@@ -994,9 +994,9 @@ namespace TalneRo
                 // This must run before the request is sent, so the first failure triggers the
                 // reset-and-retry instead of giving up.
                 m_numOfOnvifVideoConfigurationCreationRetried = 0;
-                m_createVideoConfigName = videoConfigName;
+                m_createVideoConfigNames[identifier] = videoConfigName;
                 AddCommand(new Commands(identifier, CommandTypes.CreateVideoConfig, "VideoConfigurationCreate", true));
-                m_garraRexOnvifContainer.CreateVideoConfiguration(identifier, m_createVideoConfigName);
+                m_garraRexOnvifContainer.CreateVideoConfiguration(identifier, videoConfigName);
             }
             return true; 
         }
@@ -1100,6 +1100,12 @@ namespace TalneRo
             return onvifSettingsFilesManager.GetOnvifSettingFileSettings(manufacturer, model);
         }
 
+        private string GetCreateVideoConfigName(string identifier)
+        {
+            string name;
+            return m_createVideoConfigNames.TryGetValue(identifier, out name) ? name : OnvifKeyword.DEFAULT_ONVIF_PROFILE_NAME;
+        }
+
         /// <summary>
         /// Returns the index of the first codec the camera offers that appears in the fixed codec
         /// list for its model. Underscores in the fixed names are compared as dots, and the
@@ -1145,9 +1151,9 @@ namespace TalneRo
             lock (m_lockCallCommand)
             {
                 AddCommand(new Commands(identifier, CommandTypes.GetVideoResolution, "VideoConfigResolutionsDetail", true));
-                // This uses the last created or defaulted profile name, not a name the caller
-                // supplies.
-                m_garraRexOnvifContainer.GetVideoResolution(identifier, m_createVideoConfigName);
+                // This uses this camera's last created or defaulted profile name, not a name the
+                // caller supplies.
+                m_garraRexOnvifContainer.GetVideoResolution(identifier, GetCreateVideoConfigName(identifier));
             }
             return true;
         }
