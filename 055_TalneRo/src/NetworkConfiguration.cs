@@ -19,6 +19,8 @@ namespace TalneRo
         {
             m_networkInterface = networkInterfaceObj;
             m_dnsObj = dnsObj;
+            m_hostName = new HostName();
+            parser = new OnvifDataParser();
         }
 
         public NetworkInterface NetworkInterfaces
@@ -94,9 +96,8 @@ namespace TalneRo
         {
             try
             {
-                // Only the parameterless constructor creates the parser and the host name; on an
-                // instance from the other constructor this throws, and the exception is logged and
-                // swallowed.
+                // Both constructors create the parser and the host name; any exception thrown
+                // while reading is logged and swallowed.
                 parser.SetData(callbackData);
                 int startIndex = 1;
                 int requestId = parser.GetDataInt(startIndex++);
