@@ -1575,7 +1575,8 @@ namespace RenroVex
         /// <returns></returns>
         public bool ReverseAZoneInOutDirectionDirection()
         {
-            if (mInfo.mSelectedZoneId < 0 || mInfo.mSelectedType != SiteSettingItem.kCountingId)
+            if (mInfo.mSelectedZoneId < 0 || mInfo.mSelectedType != SiteSettingItem.kCountingId
+                || mInfo.mSelectedZoneId >= mInfo.mSiteSetting.mCountingSettings.Count)
             {
                 return false;
             }
@@ -1699,8 +1700,8 @@ namespace RenroVex
                     for (float x = startX; x <= endX; x += curX)
                     {
                         // The branch test looks at the previous step, not at x. Only the initial
-                        // 0.1 falls in (-0.8, 0.8), so 0.5 is used exactly once.
-                        if (curX > -0.8f && curX < 0.8f)
+                        // 0.1 falls in (-0.8, 0.5), so 0.5 is used exactly once.
+                        if (curX > -0.8f && curX < 0.5f)
                             curX = 0.5f;
                         else if ((endX - x) < 10)
                             curX = 50 - x;
@@ -1835,7 +1836,7 @@ namespace RenroVex
                     {
                         // As with the horizontal loop, only the first step uses 0.5, which is set
                         // after the line at startZ has been drawn. Every later step is 10.
-                        if (curDelta > -2f && curDelta < 2f)
+                        if (curDelta > -2f && curDelta < 0.5f)
                             curDelta = 0.5f;
                         else
                             curDelta = 10;
