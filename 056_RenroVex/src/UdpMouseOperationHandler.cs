@@ -108,6 +108,10 @@ namespace RenroVex
             }
             else
             {
+                if (e.Button == MouseButtons.Middle)
+                {
+                    mRefCalRoll = mInfo.mSiteSetting.mCalibration.mRoll;
+                }
                 //*-- zone
                 bool isHitZoneFound = false;
                 int hitNodeId = -1;
