@@ -32,5 +32,21 @@ namespace Tests.Parts
             LangTranslator.SetCurrentLanguageCodePage(LangTranslator.DEFAULT_CODEPAGE);
             Assert.Equal("Open", LangTranslator.Translate("Open"));
         }
+
+        [Fact]
+        public void Utf8LanguageFileIsListedAndTranslates()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "lng" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "hr.lng"),
+                "[Info]\r\nCodePage\t10082\r\nVersion\t1\r\nSample\tHrvatski\r\n[Text]\r\nClose\tZatvori\r\n", new UTF8Encoding(false));
+            LangTranslator.SetWorkingDirectory(dir);
+            LangTranslator.GetAllLanguageInformation();
+            Assert.True(LangTranslator.IsCodePageExisting("10082"));
+
+            LangTranslator.SetCurrentLanguageCodePage("10082");
+            Assert.Equal("Zatvori", LangTranslator.Translate("Close"));
+            LangTranslator.SetCurrentLanguageCodePage(LangTranslator.DEFAULT_CODEPAGE);
+        }
     }
 }
