@@ -101,6 +101,40 @@ namespace Tests.Parts
         }
 
         [Fact]
+        public void TvtReportArrivingAfterStopStartsNoFurtherEntry()
+        {
+            string dir = NewFolder();
+            var form = new FootageExtractionForTvtForm(Point.Empty, new Size(800, 600));
+            form.init(new SiteObj { SiteID = "7", Name = "Yard", Serial_Num = "TV9" });
+            form.SetDataRepositoryPath(dir, FootageExtractionForTvtForm.m_dataFileName);
+            form.SetDefaultFootageExtractionStoragePath(dir);
+            form.SetRecordingStartTime(new DateTime(2021, 3, 4));
+            var started = new List<Tvt.TvtFootageExtractionInfo>();
+            form.OnStartStopExtractionEvent += (start, info) => { if (start) started.Add(info); };
+
+            form.Show();
+            try
+            {
+                form.AddSearchedResult(new List<Tvt.TvtRecLog> {
+                    new Tvt.TvtRecLog("7", new DateTime(2021, 3, 4, 8, 0, 0), new DateTime(2021, 3, 4, 9, 0, 0), 0),
+                    new Tvt.TvtRecLog("7", new DateTime(2021, 3, 4, 10, 0, 0), new DateTime(2021, 3, 4, 11, 0, 0), 1) });
+                foreach (ListViewItem item in Shown.Find<ListView>(form, "listViewRecLog").Items)
+                    item.Checked = true;
+                Shown.Find<Button>(form, "btnAddRecLog").PerformClick();
+                Shown.Find<Button>(form, "btnStartExtraction").PerformClick();
+                Shown.Find<Button>(form, "btnStopExtraction").PerformClick();
+                var boxes = Shown.Answering(() => form.UpdateExtractionStatus(Tvt.TvtFootageExtractionInfo.TvtFootageExtractionStates.Finished, 100));
+                Assert.Equal(new[] { "Stopped" }, boxes);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+
+            Assert.Single(started);
+        }
+
+        [Fact]
         public void ResumeFormReportsTheChosenOption()
         {
             using (var form = new FootageExtractionResumeForm(Point.Empty, new Size(800, 600)))
