@@ -304,6 +304,25 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// A camera whose schedule entries are more than one request to the recorder holds is
+        /// posted in one request of its own.
+        /// </summary>
+        [Fact]
+        public void CameraWithMoreSchedulesThanOneRequestHoldsIsPosted()
+        {
+            var camera = new NXRSiteRecordingInfo { NXRCamIndex = 0 };
+            for (int day = 0; day < 7; day++)
+                for (int slot = 0; slot < 10; slot++)
+                    camera.SiteCamSchedule.NXRScheduleList.Add((day * 144 + slot * 14) + "," + (day * 144 + slot * 14 + 6) + ",0,1,1");
+            bool? posted = null;
+            m_nxrSettingsManager.OnPostRecordingCamSettingsEvent += (result, isAuthorizedLogin) => posted = result;
+            Assert.True(m_nxrSettingsManager.PostRecordingCamSettings(m_siteTree.GetNXRObject()[0], new List<NXRSiteRecordingInfo> { camera }));
+            Shown.WaitFor(() => posted != null);
+            Assert.True(posted);
+            Assert.Equal("70", m_recorder.Section("CAM_1")["num_sch"]);
+        }
+
+        /// <summary>
         /// A template added from the settings frame's template list, with one schedule entry, is
         /// stored through IC and listed with its schedule when the list is read back.
         /// </summary>
