@@ -44,7 +44,9 @@ namespace CommonClass
         private const string kDllName = "GarraRex_sureLINK.dll";
 
         [DllImport(kDllName, EntryPoint = "getVersion")]
-        public static extern string getVersion();
+        private static extern IntPtr getVersionPtr();
+
+        public static string getVersion() { return Marshal.PtrToStringAnsi(getVersionPtr()); }
 
         public delegate void OnResolveDone(int slinkLastError, int urlType, string ip, int port, long user);
 
