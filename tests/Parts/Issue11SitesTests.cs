@@ -269,6 +269,27 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// Relay switches: a site that leaves a list of three goes alone, and the one left after
+        /// the next takes the switch updates.
+        /// </summary>
+        [Fact]
+        public void SwitchPanelKeepsTheSiteThatStays()
+        {
+            var switches = new SwitchCtrl.SwitchCtrl();
+            using (Shown.On(switches))
+            {
+                switches.AddSiteToList("1", "Front gate");
+                switches.AddSiteToList("2", "Back gate");
+                switches.AddSiteToList("3", "Yard");
+                switches.RemoveSiteFromList("2");
+                switches.RemoveSiteFromList("1");
+                switches.SetSwitchEnable("3", 0, true);
+
+                Assert.True(Shown.Field<CheckBox>(switches, "switch1CheckBox").Enabled);
+            }
+        }
+
+        /// <summary>
         /// Add, edit and delete a site group: an empty name is refused with the program's own
         /// message; the group added, renamed, then deleted shows so in the site tree.
         /// </summary>
