@@ -112,6 +112,18 @@ namespace Tests.Parts
         }
 
         [Fact]
+        public void SwitchesStandInNumberOrderFourToARow()
+        {
+            var switches = new SwitchCtrl.SwitchCtrl();
+            using (Shown.On(switches))
+            {
+                var panel = Shown.Field<TableLayoutPanel>(switches, "switchTableLayoutPanel");
+                for (int i = 0; i < 32; i++)
+                    Assert.Equal(new TableLayoutPanelCellPosition(i % 4, i / 4), panel.GetPositionFromControl(Shown.Field<CheckBox>(switches, "switch" + (i + 1) + "CheckBox")));
+            }
+        }
+
+        [Fact]
         public void PlaybackEventIndicatorListsTheChannelsInTheStateItIsGiven()
         {
             var indicator = new EventIndicatorExCtrl.EventIndicatorExCtrl2();
