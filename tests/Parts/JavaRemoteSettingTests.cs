@@ -139,6 +139,32 @@ namespace Tests.Parts
         }
 
         [Fact]
+        public void ControllerSeesJavaCloseTheLink()
+        {
+            var java = new TcpListener(IPAddress.Loopback, 0);
+            java.Start();
+            var controller = new JavaSettingPageController();
+            try
+            {
+                controller.ConnectToJava(((IPEndPoint)java.LocalEndpoint).Port);
+                using (TcpClient client = java.AcceptTcpClient())
+                {
+                    for (int wait = 0; wait < 50 && !controller.IsConnectedToJava; wait++)
+                        Thread.Sleep(20);
+                    Assert.True(controller.IsConnectedToJava);
+                }
+                for (int wait = 0; wait < 100 && controller.IsConnectedToJava; wait++)
+                    Thread.Sleep(20);
+                Assert.False(controller.IsConnectedToJava);
+            }
+            finally
+            {
+                controller.Close();
+                java.Stop();
+            }
+        }
+
+        [Fact]
         public void ControllerAsksJavaToConnectToTheSiteAndReadsItsAnswer()
         {
             var java = new TcpListener(IPAddress.Loopback, 0);
