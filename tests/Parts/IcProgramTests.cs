@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Data.SqlServerCe;
 using System.Diagnostics;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -252,6 +254,38 @@ namespace Tests.Parts
             finally
             {
                 ic.DisconnectLocalDatabase();
+            }
+        }
+
+        /// <summary>
+        /// A people-counting record of a site is not shown to a group that holds no camera right
+        /// at all.
+        /// </summary>
+        [Fact]
+        public void PeopleCountingLogOfASiteIsHiddenFromAGroupWithoutCameraRights()
+        {
+            string database = Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf");
+            using (var cn = new SqlCeConnection(String.Format("DataSource=\"{0}\"", database)))
+            {
+                cn.Open();
+                var site = new SqlCeCommand("INSERT INTO Site (Serial_Num, Reg_Code, Name) VALUES (@serial, '', 'Front gate')", cn);
+                site.Parameters.AddWithValue("@serial", "GX0001");
+                site.ExecuteNonQuery();
+                var log = new SqlCeCommand("INSERT INTO PeoCountLog (SerialNo, CenterDateTime, Status, CamID) VALUES (@serial, @time, 0, 0)", cn);
+                log.Parameters.AddWithValue("@serial", "GX0001");
+                log.Parameters.AddWithValue("@time", DateTime.Now);
+                log.ExecuteNonQuery();
+
+                var parameters = new System.Collections.ArrayList
+                {
+                    new GarraRex.CmsMsg.Parameter("StartDateTime", "20000101 00:00:00"),
+                    new GarraRex.CmsMsg.Parameter("EndDateTime", "20991231 23:59:59"),
+                    new GarraRex.CmsMsg.Parameter("CurrentLoginGroup", "1"),
+                    new GarraRex.CmsMsg.Parameter("SortOrder", "CenterDateTime ASC"),
+                };
+                DataSet logs = new IC.Reporting.ReportGeneration().GetPeopleCountingLog(parameters, cn);
+
+                Assert.Empty(logs.Tables["PeoCountLog"].Rows);
             }
         }
 
