@@ -289,6 +289,31 @@ namespace Tests.Parts
             }
         }
 
+        /// <summary>
+        /// A database of an older version is upgraded on the first connection: it then holds the
+        /// program's version.
+        /// </summary>
+        [Fact]
+        public void OlderDatabaseIsUpgradedToTheProgramsVersion()
+        {
+            string database = Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf");
+            using (var cn = new SqlCeConnection(String.Format("DataSource=\"{0}\"", database)))
+            {
+                cn.Open();
+                new SqlCeCommand("UPDATE Version SET DBVersion = '1.50.00'", cn).ExecuteNonQuery();
+            }
+            ICControl.IsConnectedDatabaseBefore = false;
+            Connect().DisconnectLocalDatabase();
+
+            using (var cn = new SqlCeConnection(String.Format("DataSource=\"{0}\"", database)))
+            {
+                cn.Open();
+                var version = new DataSet();
+                new SqlCeDataAdapter("SELECT DBVersion FROM Version", cn).Fill(version);
+                Assert.Equal(ProjectGlobal.ProjectGlobal.SOFTWARE_VERSION_FOR_LITE_AND_BUSINESS, version.Tables[0].Rows[0][0].ToString().TrimEnd(' '));
+            }
+        }
+
         /// <summary>A client of the program's type connected to the local database, as MainForm connects it.</summary>
         private VVInfoClient Connect()
         {
