@@ -104,7 +104,8 @@ namespace IC
             // The ID is registered only after the request is sent. A reply is routed only if its
             // ID is in m_delegateHash by the time the receive handler looks it up.
             int msgID = m_ic.getSite(arrPara);
-            m_delegateHash.Add(msgID, del);
+            if (msgID > 0)
+                m_delegateHash.Add(msgID, del);
             return msgID;
         }
 
@@ -116,7 +117,8 @@ namespace IC
         {
             if (del == null) return (int)(IC.ReturnCode.eINVALID_PARAMETER);
             int msgID = m_ic.GetSiteMatrixLostList();
-            m_delegateHash.Add(msgID, del);
+            if (msgID > 0)
+                m_delegateHash.Add(msgID, del);
             return msgID;
         }
 
@@ -636,7 +638,8 @@ namespace IC
             if (m_userLoggedIn)
             {
                 int msgID=m_ic.getFreeServer(site_id);
-                m_delegateHash.Add(msgID, del);
+                if (msgID > 0)
+                    m_delegateHash.Add(msgID, del);
                 return msgID;
             }
             else return ((int)IC.ReturnCode.eUSER_NOT_LOGIN);
@@ -672,7 +675,8 @@ namespace IC
                 // An empty parameter list asks for every server. GetServerByID narrows the same
                 // request.
                 int msgID = m_ic.getServer(new ArrayList());
-                m_delegateHash.Add(msgID, del);
+                if (msgID > 0)
+                    m_delegateHash.Add(msgID, del);
                 return msgID;
             }
             else return (int)IC.ReturnCode.eUSER_NOT_LOGIN;
@@ -691,7 +695,8 @@ namespace IC
             if (m_userLoggedIn)
             {
                 int msgID = m_ic.getServer(serverobj.convertToCmsMsgParameters());
-                m_delegateHash.Add(msgID, del);
+                if (msgID > 0)
+                    m_delegateHash.Add(msgID, del);
                 return msgID;
             }
             else return (int)IC.ReturnCode.eUSER_NOT_LOGIN;
@@ -745,7 +750,8 @@ namespace IC
             if (m_userLoggedIn)
             {
                 int msgID = m_ic.GetNothing();
-                m_delegateHash.Add(msgID, del);
+                if (msgID > 0)
+                    m_delegateHash.Add(msgID, del);
                 return msgID;
             }
             else return (int)IC.ReturnCode.eUSER_NOT_LOGIN;
@@ -763,7 +769,8 @@ namespace IC
             if (m_userLoggedIn)
             {
                 int msgID = m_ic.getSiteByGroup(m_groupID, m_maxNumOfOnvifSiteAllowed, false);
-                m_delegateHash.Add(msgID, del);
+                if (msgID > 0)
+                    m_delegateHash.Add(msgID, del);
                 return msgID;
             }
             else return (int)IC.ReturnCode.eUSER_NOT_LOGIN;
@@ -775,7 +782,8 @@ namespace IC
             if (m_userLoggedIn)
             {
                 int msgID = m_ic.getSiteByGroup(m_groupID, m_maxNumOfOnvifSiteAllowed, isFilterSureRecV3Type);
-                m_delegateHash.Add(msgID, del);
+                if (msgID > 0)
+                    m_delegateHash.Add(msgID, del);
                 return msgID;
             }
             else return (int)IC.ReturnCode.eUSER_NOT_LOGIN;
@@ -808,7 +816,8 @@ namespace IC
         {
             if (del == null) return (int)(IC.ReturnCode.eINVALID_PARAMETER);
             int msgID = m_ic.getDataByQuery(query);
-            m_delegateHash.Add(msgID, del);
+            if (msgID > 0)
+                m_delegateHash.Add(msgID, del);
             return msgID;
         }
 
@@ -816,7 +825,8 @@ namespace IC
         {
                 if (del == null) return (int)(IC.ReturnCode.eINVALID_PARAMETER);
                 int msgID = m_ic.getSystemInfo(query);
-                m_delegateHash.Add(msgID, del);
+                if (msgID > 0)
+                    m_delegateHash.Add(msgID, del);
                 return msgID;
         }
 
@@ -842,7 +852,8 @@ namespace IC
                 // An empty parameter list means no filter, so every site on the server is returned
                 // rather than just the group's.
                 int msgID = m_ic.getSite(new ArrayList());
-                m_delegateHash.Add(msgID, del);
+                if (msgID > 0)
+                    m_delegateHash.Add(msgID, del);
                 return msgID;
             }
             else return (int)IC.ReturnCode.eUSER_NOT_LOGIN;
@@ -859,7 +870,8 @@ namespace IC
             if (m_userLoggedIn)
             {
                 int msgID = m_ic.getIncludeDeletedSite(new ArrayList());
-                m_delegateHash.Add(msgID, del);
+                if (msgID > 0)
+                    m_delegateHash.Add(msgID, del);
                 return msgID;
             }
             else return (int)IC.ReturnCode.eUSER_NOT_LOGIN;
@@ -879,7 +891,8 @@ namespace IC
                 ArrayList arrPara = new ArrayList();
                 arrPara.Add(new Parameter("Customer_ID", customer_id));
                 int msgID = m_ic.getSite(arrPara);
-                m_delegateHash.Add(msgID, del);
+                if (msgID > 0)
+                    m_delegateHash.Add(msgID, del);
                 return msgID;
             }
             else return (int)IC.ReturnCode.eUSER_NOT_LOGIN;
@@ -903,7 +916,8 @@ namespace IC
                     ArrayList arrPara = new ArrayList();
                     arrPara.Add(new Parameter("Site_ID", site_id));
                     int msgID = m_ic.getSite(arrPara);
-                    m_delegateHash.Add(msgID, del);
+                    if (msgID > 0)
+                        m_delegateHash.Add(msgID, del);
                     return msgID;
                 }
                 else return (int)IC.ReturnCode.eUSER_NOT_LOGIN;
