@@ -413,9 +413,10 @@ namespace IC
                 msgparams.Add(param);
 
                 int msgid = m_ic.getSiteCameraImageInfo(msgparams);
-                // Add throws if msgid is already a key. A failure code coming back from m_ic a
-                // second time while its earlier entry is still pending would also collide here.
-                m_delegateHash.Add(msgid, del);
+                // Add throws if msgid is already a key. A failure code from m_ic is not stored, so
+                // a repeated failure cannot collide here.
+                if (msgid > 0)
+                    m_delegateHash.Add(msgid, del);
 
                 return msgid;
             }
@@ -492,7 +493,8 @@ namespace IC
                             // the local hit goes through the same delegate-hash routing as a
                             // server reply.
                             int msgid = m_ic.getSiteACameraImageData(null);
-                            m_delegateHash.Add(msgid, del);
+                            if (msgid > 0)
+                                m_delegateHash.Add(msgid, del);
 
                             // This calls the reply handler directly, on the caller's thread. The
                             // caller's delegate must already be subscribed to fg for the image to
@@ -505,7 +507,8 @@ namespace IC
                     else
                     {
                         int msgid = m_ic.getSiteACameraImageData(siteCameraImageInfo.convertToCmsMsgParameters());
-                        m_delegateHash.Add(msgid, del);
+                        if (msgid > 0)
+                            m_delegateHash.Add(msgid, del);
 
                         return msgid;
                     }
@@ -584,7 +587,8 @@ namespace IC
                     SaveImage(image, imagePath);
 
                     int msgid = m_ic.updateSiteACameraImage(imagePath, siteCameraImageInfo.convertToCmsMsgParameters());
-                    m_delegateHash.Add(msgid, del);
+                    if (msgid > 0)
+                        m_delegateHash.Add(msgid, del);
 
                     return msgid;
                 }
@@ -633,7 +637,8 @@ namespace IC
             try
             {
                 int msgid = m_ic.deleteSiteACameraImage(siteCameraImageInfo.convertToCmsMsgParameters());
-                m_delegateHash.Add(msgid, del);
+                if (msgid > 0)
+                    m_delegateHash.Add(msgid, del);
 
                 return msgid;
             }
@@ -706,7 +711,8 @@ namespace IC
             if (m_userLoggedIn)
             {
                 int msgid = m_ic.GetUserGroupIndividualSwitchMonitoringRight(groupID);
-                m_delegateHash.Add(msgid, del);
+                if (msgid > 0)
+                    m_delegateHash.Add(msgid, del);
 
                 return msgid;
             }
@@ -727,7 +733,8 @@ namespace IC
             if (m_userLoggedIn)
             {
                 int msgid = m_ic.UpdateUserGroupIndividualSwitchMonitoringRight(groupID, updatedSiteSwitchMaskDic);
-                m_delegateHash.Add(msgid, del);
+                if (msgid > 0)
+                    m_delegateHash.Add(msgid, del);
 
                 return msgid;
             }
@@ -749,7 +756,8 @@ namespace IC
             if (m_userLoggedIn)
             {
                 int msgid = m_ic.getGroup();
-                m_delegateHash.Add(msgid, del);
+                if (msgid > 0)
+                    m_delegateHash.Add(msgid, del);
                 return msgid;
             }
 
@@ -1002,7 +1010,8 @@ namespace IC
             if (m_userLoggedIn)
             {
                 int msgid = m_ic.getCustomer();
-                m_delegateHash.Add(msgid, del);
+                if (msgid > 0)
+                    m_delegateHash.Add(msgid, del);
                 return msgid;
             }
 
