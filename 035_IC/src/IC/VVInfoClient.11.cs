@@ -135,7 +135,8 @@ namespace IC
                 parameters.Add(p);
 
                 int reqNo = this.m_ic.getEventSettingRecord(parameters);
-                this.m_delegateHash.Add(reqNo, del);
+                if (reqNo > 0)
+                    this.m_delegateHash.Add(reqNo, del);
                 return reqNo;
             }
             else
