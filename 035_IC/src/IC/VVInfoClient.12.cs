@@ -458,7 +458,8 @@ namespace IC
                 int messageId = m_ic.GetNXRSiteRecordingInfo(parameterList);
                 // The callback is stored under the returned message id. The reply carrying that id
                 // can then be matched to its callback.
-                m_delegateHash.Add(messageId, del);
+                if (messageId > 0)
+                    m_delegateHash.Add(messageId, del);
                 return messageId;
             }
             else
@@ -479,7 +480,8 @@ namespace IC
             {
                 ArrayList parameterList = new ArrayList();
                 int messageId = m_ic.GetAllNXRSiteRecordingInfo(parameterList);
-                m_delegateHash.Add(messageId, del);
+                if (messageId > 0)
+                    m_delegateHash.Add(messageId, del);
                 return messageId;
             }
             else
@@ -509,7 +511,8 @@ namespace IC
                 // The list created above is replaced by the object's own parameter list.
                 parameterList = siteRecordingInfo.ConvertToCMSMsg();
                 int messageId = m_ic.InsertNXRSiteRecordingInfo(parameterList);
-                m_delegateHash.Add(messageId, del);
+                if (messageId > 0)
+                    m_delegateHash.Add(messageId, del);
                 return messageId;
             }
             else
@@ -536,7 +539,8 @@ namespace IC
                 ArrayList parameterList = new ArrayList();
                 parameterList = siteRecordingInfo.ConvertToCMSMsg();
                 int messageId = m_ic.UpdateNXRSiteRecordingInfo(parameterList);
-                m_delegateHash.Add(messageId, del);
+                if (messageId > 0)
+                    m_delegateHash.Add(messageId, del);
                 return messageId;
             }
             else
@@ -585,7 +589,8 @@ namespace IC
 
                 // An empty list passes validation and still sends a request with no parameters.
                 int messageId = m_ic.UpdateNXRSiteRecordingInfo(batchParameterList);
-                m_delegateHash.Add(messageId, del);
+                if (messageId > 0)
+                    m_delegateHash.Add(messageId, del);
                 return messageId;
             }
             else
@@ -614,7 +619,8 @@ namespace IC
                 // This sends through the delete-all call, with the single NXR_ID parameter
                 // attached.
                 int messageId = m_ic.DeleteAllNXRSiteRecordingInfo(parameterList);
-                m_delegateHash.Add(messageId, del);
+                if (messageId > 0)
+                    m_delegateHash.Add(messageId, del);
                 return messageId;
             }
             else
@@ -636,7 +642,8 @@ namespace IC
                 // An empty parameter list is what selects every row for deletion.
                 ArrayList parameterList = new ArrayList();
                 int messageId = m_ic.DeleteAllNXRSiteRecordingInfo(parameterList);
-                m_delegateHash.Add(messageId, del);
+                if (messageId > 0)
+                    m_delegateHash.Add(messageId, del);
                 return messageId;
             }
             else
@@ -657,7 +664,8 @@ namespace IC
             {
                 ArrayList parameterList = new ArrayList();
                 int messageId = m_ic.GetAllNXRSiteRecordingTemplateInfo(parameterList);
-                m_delegateHash.Add(messageId, del);
+                if (messageId > 0)
+                    m_delegateHash.Add(messageId, del);
                 return messageId;
             }
             else
@@ -683,7 +691,8 @@ namespace IC
                 Parameter p = new Parameter(ParameterName.NXRScheTemplateID.ToString(), NXRScheduleTemplateID.ToString());
                 parameterList.Add(p);
                 int messageId = m_ic.GetNXRSiteRecordingTemplateInfo(parameterList);
-                m_delegateHash.Add(messageId, del);
+                if (messageId > 0)
+                    m_delegateHash.Add(messageId, del);
                 return messageId;
             }
             else
@@ -706,7 +715,8 @@ namespace IC
                 ArrayList parameterList = new ArrayList();
                 parameterList = templateInfo.ConvertToCMSMsg();
                 int messageId = m_ic.InsertNXRRecordingTemplateInfo(parameterList);
-                m_delegateHash.Add(messageId, del);
+                if (messageId > 0)
+                    m_delegateHash.Add(messageId, del);
                 return messageId;
             }
             else
@@ -729,7 +739,8 @@ namespace IC
                 ArrayList parameterList = new ArrayList();
                 parameterList = templateInfo.ConvertToCMSMsg();
                 int messageId = m_ic.UpdateNXRRecordingTemplateInfo(parameterList);
-                m_delegateHash.Add(messageId, del);
+                if (messageId > 0)
+                    m_delegateHash.Add(messageId, del);
                 return messageId;
             }
             else
@@ -753,7 +764,8 @@ namespace IC
                 Parameter p = new Parameter(ParameterName.NXRScheTemplateID.ToString(), NXRScheduleTemplateID.ToString());
                 parameterList.Add(p);
                 int messageId = m_ic.DeleteNXRRecordingTemplateInfo(parameterList);
-                m_delegateHash.Add(messageId, del);
+                if (messageId > 0)
+                    m_delegateHash.Add(messageId, del);
                 return messageId;
             }
             else
@@ -774,7 +786,8 @@ namespace IC
             {
                 ArrayList parameterList = new ArrayList();
                 int messageId = m_ic.DeleteAllNXRRecordingTemplateInfo(parameterList);
-                m_delegateHash.Add(messageId, del);
+                if (messageId > 0)
+                    m_delegateHash.Add(messageId, del);
                 return messageId;
             }
             else
@@ -798,7 +811,8 @@ namespace IC
                 Parameter p = new Parameter(ParameterName.SiteID.ToString(), siteID.ToString());
                 parameterList.Add(p);
                 int messageId = m_ic.GetNXRIDbySiteID(parameterList);
-                m_delegateHash.Add(messageId, del);
+                if (messageId > 0)
+                    m_delegateHash.Add(messageId, del);
                 return messageId;
             }
             else
@@ -825,7 +839,8 @@ namespace IC
                 Parameter p = new Parameter("NXRSerialNum", serialNo);
                 parameterList.Add(p);
                 int messageId = m_ic.GetNXRIDbySiteSerialNo(parameterList);
-                m_delegateHash.Add(messageId, del);
+                if (messageId > 0)
+                    m_delegateHash.Add(messageId, del);
                 return messageId;
             }
             else
