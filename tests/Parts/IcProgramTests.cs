@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlServerCe;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -312,6 +313,52 @@ namespace Tests.Parts
                 new SqlCeDataAdapter("SELECT DBVersion FROM Version", cn).Fill(version);
                 Assert.Equal(ProjectGlobal.ProjectGlobal.SOFTWARE_VERSION_FOR_LITE_AND_BUSINESS, version.Tables[0].Rows[0][0].ToString().TrimEnd(' '));
             }
+        }
+
+        /// <summary>
+        /// A folder moved into a folder made after it stays inside that folder, both in the
+        /// group's tree that the client builds and in the folder tree that VV's save dialog shows.
+        /// </summary>
+        [Fact]
+        public void FolderMovedIntoALaterFolderStaysInsideIt()
+        {
+            VVInfoClient ic = Connect();
+            string groupId = null, made = null, tree = null;
+            VideoViewNode[] nodes = null;
+            ic.OnUserLoginEvent += (sender, user, group) => groupId = group;
+            ic.OnGroupVideoViewInsertedEvent += (sender, id) => made = id;
+            ic.OnGroupVideoViewReceivedEvent += (sender, received) => nodes = received;
+            ic.OnGroupVideoViewTreeViewReceivedEvent += (sender, received) => tree = Describe(received.Nodes);
+            try
+            {
+                ic.UserLogin("administrator", "000000");
+                Shown.WaitFor(() => groupId != null);
+                Func<string, string> folder = name =>
+                {
+                    made = null;
+                    ic.AddGroupTreeNode(name, VideoViewNodeType.Folder, "0", groupId);
+                    Shown.WaitFor(() => made != null);
+                    return made;
+                };
+                string inner = folder("Inner"), outer = folder("Outer");
+                ic.UpdateGroupTreeNode(inner, "Inner", VideoViewNodeType.Folder, outer, groupId);
+                ic.requestGroupTree(groupId);
+                Shown.WaitFor(() => tree != null);
+
+                Assert.Equal("Outer(Inner())", tree);
+                var folders = new TreeNode();
+                new CommonClass.SiteTreeViewManager(ic).BuildTreeViewWithFolderNodesOnly(nodes, folders, CommonClass.SiteTreeViewManager.RootViewListTreeViewType.GroupViews);
+                Assert.Equal("Outer(Inner())", Describe(folders.Nodes));
+            }
+            finally
+            {
+                ic.DisconnectLocalDatabase();
+            }
+        }
+
+        private static string Describe(TreeNodeCollection nodes)
+        {
+            return string.Join(",", nodes.Cast<TreeNode>().Select(n => n.Text + "(" + Describe(n.Nodes) + ")"));
         }
 
         /// <summary>A client of the program's type connected to the local database, as MainForm connects it.</summary>
