@@ -894,9 +894,9 @@ namespace IC
                 // The request is sent first because the key for the callback is the id that this
                 // call returns.
                 int invokeID = m_ic.getGroup();
-                // If the same invoke id is already registered, Add throws instead of replacing the
-                // earlier callback.
-                m_delegateHash.Add(invokeID, del);
+                // A failure code (not above 0) is no invoke id, so no callback is stored for it.
+                if (invokeID > 0)
+                    m_delegateHash.Add(invokeID, del);
                 return invokeID;
             }
             else
@@ -1161,7 +1161,8 @@ namespace IC
             if (m_userLoggedIn)
             {
                 int invokeID = m_ic.getCustomer();
-                m_delegateHash.Add(invokeID, del);
+                if (invokeID > 0)
+                    m_delegateHash.Add(invokeID, del);
                 return invokeID;
             }
             else
