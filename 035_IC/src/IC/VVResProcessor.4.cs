@@ -36,7 +36,7 @@ namespace IC
 		#region Overwrite Events
 		public override void ProcessReport(byte[] buffer, string filename)
 		{
-			FileStream f = new FileStream(filename, FileMode.OpenOrCreate);
+			FileStream f = new FileStream(filename, FileMode.Create);
 			f.Write(buffer, 0, buffer.Length);
 			f.Close();
             if (OnReportEvent != null)
@@ -54,7 +54,7 @@ namespace IC
                 }
 
 				// Save the received file.
-                using (FileStream fs = new FileStream(m_startUpPath + System.IO.Path.DirectorySeparatorChar + @"temp\" + filename.Substring(filename.LastIndexOf(@"\") + 1), FileMode.OpenOrCreate))
+                using (FileStream fs = new FileStream(m_startUpPath + System.IO.Path.DirectorySeparatorChar + @"temp\" + filename.Substring(filename.LastIndexOf(@"\") + 1), FileMode.Create))
 				{
 					fs.Write(buffer, 0, buffer.Length);
 				}
