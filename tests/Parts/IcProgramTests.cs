@@ -361,6 +361,20 @@ namespace Tests.Parts
             return string.Join(",", nodes.Cast<TreeNode>().Select(n => n.Text + "(" + Describe(n.Nodes) + ")"));
         }
 
+        /// <summary>
+        /// A file the server sends again, now shorter, replaces the copy saved from the first.
+        /// </summary>
+        [Fact]
+        public void FileReceivedAgainShorterReplacesTheSavedCopy()
+        {
+            var processor = new VVResProcessor();
+            processor.SetStartUpPath(m_documents);
+            processor.ResponseProcessing(@"GroupVideoView\view_1.xml", System.Text.Encoding.ASCII.GetBytes("<View Name=\"Entrance and car park\"/>"));
+            processor.ResponseProcessing(@"GroupVideoView\view_1.xml", System.Text.Encoding.ASCII.GetBytes("<View Name=\"Entrance\"/>"));
+
+            Assert.Equal("<View Name=\"Entrance\"/>", File.ReadAllText(Path.Combine(m_documents, "temp", "view_1.xml")));
+        }
+
         /// <summary>A client of the program's type connected to the local database, as MainForm connects it.</summary>
         private VVInfoClient Connect()
         {
