@@ -157,6 +157,26 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// Sites stored in one go, the first of which IC refuses (it has no password): the next
+        /// one is still stored and the store reports that it has finished.
+        /// </summary>
+        [Fact]
+        public void SitesQueuedAfterARefusedOneAreStillStored()
+        {
+            Tree();
+            bool finished = false;
+            using (var manager = new SiteManagementCtrl.SiteManager(new SiteManagementCtrl.SiteInfoRequestManager(m_siteManagementControl, new CommonClass.SlinkManager()), m_ic, m_siteManagementControl, null, "1", 4, new SiteObj[0]))
+            {
+                manager.OnAddSiteFinishedEvent += () => finished = true;
+                var sites = new[] { new SiteObj { Name = "Front gate", Phone = "127.0.0.1:1024", Serial_Num = "GX0001", Password = "" }, new SiteObj { Name = "Back door", Phone = "127.0.0.2:1024", Serial_Num = "GX0002", Password = "1234" } }
+                    .Select(site => new SiteManagementCtrl.GarraRexSiteItem(site, SiteManagementCtrl.SiteInfoState.AddSite, 0, new[] { "CAM 1" }) { NumOfInstalledCam = 1, CameraInstalled = new[] { true } });
+                manager.AddUpdateSiteToDB(sites.ToList(), new List<SiteManagementCtrl.OnvifSiteItem>(), new List<SiteManagementCtrl.GarraRexSiteItem>(), new List<SiteManagementCtrl.OnvifSiteItem>());
+                Shown.WaitFor(() => finished);
+            }
+            Assert.Equal(new[] { "Back door" }, StoredSites().Select(s => s.Name));
+        }
+
+        /// <summary>
         /// Edit a site: the edit form reads the recorder (four cameras behind the stand-in), and the
         /// new name and camera list are stored as the main form stores them.
         /// </summary>
