@@ -206,6 +206,26 @@ namespace Tests.Parts
             Assert.Equal(2, looks.Distinct().Count());
         }
 
+        /// <summary>A site's events reported for one camera, then for four: the second report is kept.</summary>
+        [Fact]
+        public void GlobalIndicatorKeepsASiteReportWithMoreCameras()
+        {
+            var global = new GlobalEventIndicatorCtrl.GlobalEventIndicatorCtrl();
+            global.Init(16, 4, 2);
+            global.addSiteEventInfo(new GlobalEventIndicatorCtrl.GlobalEventIndicatorCtrl.SiteEventInfo { siteID = "5" });
+            foreach (int cameras in new[] { 1, 4 })
+            {
+                var site = new GlobalEventIndicatorCtrl.GlobalEventIndicatorCtrl.SiteEventInfo { siteID = "5", eventMatrix = new EventMatrix[16][] };
+                for (int i = 0; i < 16; i++)
+                    site.eventMatrix[i] = new EventMatrix[cameras];
+                site.eventMatrix[(int)EventTypes.Alarm][cameras - 1].status = EventStatus.Triggering;
+                global.updateSiteEventInfo(site);
+            }
+
+            var stored = Shown.Field<List<GlobalEventIndicatorCtrl.GlobalEventIndicatorCtrl.SiteEventInfo>>(global, "m_siteEventInfoList").Single();
+            Assert.Equal(EventStatus.Triggering, stored.eventMatrix[(int)EventTypes.Alarm][3].status);
+        }
+
         [Fact]
         public void PlaybackButtonsRaiseThePlayCommandsInTurn()
         {
