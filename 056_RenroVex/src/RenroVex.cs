@@ -355,7 +355,8 @@ namespace RenroVex
         {
             // mSelectedZoneId is used as an index into the counting list, so renaming works only
             // for a selected counting zone.
-            if (mInfo.mSelectedZoneId < 0 || mInfo.mSelectedType != SiteSettingItem.kCountingId)
+            if (mInfo.mSelectedZoneId < 0 || mInfo.mSelectedType != SiteSettingItem.kCountingId
+                || mInfo.mSelectedZoneId >= mInfo.mSiteSetting.mCountingSettings.Count)
             {
                 return false;
             }
