@@ -208,5 +208,22 @@ namespace Tests.Parts
             Assert.Equal("cam3 set VideoConfigurationCreate " + OnvifKeyword.DEFAULT_ONVIF_PROFILE_NAME, device.Sent[3]);
             Assert.Equal(2, lists.Count);
         }
+
+        /// <summary>
+        /// A camera offering no video stream for the new default profile: the list is reported as
+        /// failed.
+        /// </summary>
+        [Fact]
+        public void CameraWithNoStreamForTheDefaultProfileReportsTheListFailed()
+        {
+            var lists = new List<bool>();
+            talneRo.OnGetVideoConfigurationEvent += (id, ok, configs) => lists.Add(ok);
+
+            talneRo.GetVideoConfig("cam1", GarraRex.Objects.OnvifOperationModes.Advanced);
+            device.Answer("cam1", "VideoConfiguration", "1[sep]0");
+            device.Answer("cam1", "VideoConfigurationCreate", "0[sep]1");
+            device.Answer("cam1", "VideoConfigurationStreamCodec", "1[sep]0[sep]1[sep]H264[sep]1[sep]Main");
+            Assert.Equal(new[] { false }, lists);
+        }
     }
 }
