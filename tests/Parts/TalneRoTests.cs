@@ -225,5 +225,28 @@ namespace Tests.Parts
             device.Answer("cam1", "VideoConfigurationStreamCodec", "1[sep]0[sep]1[sep]H264[sep]1[sep]Main");
             Assert.Equal(new[] { false }, lists);
         }
+
+        /// <summary>
+        /// Connecting an advanced camera that has no video profile: the default one is made, and
+        /// the connect goes on to live view.
+        /// </summary>
+        [Fact]
+        public void CameraWithoutProfileConnectsOnceTheDefaultIsMade()
+        {
+            var connects = new List<ConnectionStatus>();
+            talneRo.OnConnectEvent += (id, ok, status, info) => connects.Add(status);
+            var config = new GarraRex.Objects.OnvifConfiguration { Name = OnvifKeyword.DEFAULT_ONVIF_PROFILE_NAME, OnvifOperationMode = GarraRex.Objects.OnvifOperationModes.Advanced };
+
+            talneRo.Connect("cam1", config, "101", true, "admin", "secret", 0, false);
+            device.Answer("cam1", "DeviceCreate", "0[sep]1");
+            device.Answer("cam1", "VideoConfiguration", "1[sep]0");
+            device.Answer("cam1", "VideoConfigurationCreate", "0[sep]1");
+            device.Answer("cam1", "VideoConfigurationStreamCodec", "1[sep]1[sep]Main[sep]1[sep]H264[sep]1[sep]Main");
+            device.Answer("cam1", "VideoConfigurationRangeDetail", "1[sep]1[sep]10[sep]1[sep]H264[sep]0[sep]0[sep]1[sep]25[sep]0[sep]0[sep]0");
+            device.Answer("cam1", "VideoConfigurationSet", "0[sep]1");
+            device.Answer("cam1", "VideoConfiguration", "1[sep]1[sep]" + OnvifKeyword.DEFAULT_ONVIF_PROFILE_NAME);
+            device.Answer("cam1", "PTZConfiguration", "1[sep]0");
+            Assert.Equal(ConnectionStatus.Connected, Assert.Single(connects));
+        }
     }
 }
