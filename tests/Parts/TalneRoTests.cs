@@ -248,5 +248,19 @@ namespace Tests.Parts
             device.Answer("cam1", "PTZConfiguration", "1[sep]0");
             Assert.Equal(ConnectionStatus.Connected, Assert.Single(connects));
         }
+
+        /// <summary>
+        /// The camera's HTTP error on the protocol-support query goes to that query's listener.
+        /// </summary>
+        [Fact]
+        public void HttpErrorOnProtocolSupportQueryIsReportedToItsListener()
+        {
+            var answers = new List<bool>();
+            talneRo.OnGetVideoBasicProtocolSupportEvent += (id, ok, error, list) => answers.Add(ok);
+
+            talneRo.GetVideoBasicProtocolSupport("cam1", "Main");
+            device.Fail("cam1", "VideoBasicProtocolSupport", (short)OnvifKeyword.OnvifError.kErrorHTTPError);
+            Assert.Equal(new[] { false }, answers);
+        }
     }
 }
