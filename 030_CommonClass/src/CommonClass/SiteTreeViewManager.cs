@@ -1749,9 +1749,10 @@ namespace CommonClass
             treeView.Nodes.Clear();
             // The outer loop skips every site but the requested one, whose details the tooltip
             // shows.
+            SiteObj site = GetSiteObjectBySiteID(siteID);
             for (int i = 0; i < m_siteObj.Length; i++)
             {
-                if (m_siteObj[i] != GetSiteObjectBySiteID(siteID)) continue;
+                if (m_siteObj[i] != site) continue;
                 for (int j = 0; j < m_cameraNameList.Length; j++)
                 {
                     if (Convert.ToInt32(m_cameraNameList[j].siteID) == Convert.ToInt32(siteID))
@@ -1805,9 +1806,10 @@ namespace CommonClass
         {
             if (siteID == "") return;
             treeNode.Nodes.Clear();
+            SiteObj site = GetSiteObjectBySiteID(siteID);
             for (int i = 0; i < m_siteObj.Length; i++)
             {
-                if (m_siteObj[i] != GetSiteObjectBySiteID(siteID)) continue;
+                if (m_siteObj[i] != site) continue;
                 for (int j = 0; j < m_cameraNameList.Length; j++)
                 {
                     if (Convert.ToInt32(m_cameraNameList[j].siteID) == Convert.ToInt32(siteID))
