@@ -166,6 +166,29 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// The settings frame as the user menu opens it, shown once it has read the recorder's
+        /// settings into dc.
+        /// </summary>
+        private sureRECSetting.SureRecMainFrame OpenSettingsFrame(sureRECSetting.DataContainer dc)
+        {
+            dc.DC_setSiteTreeViewManager(m_siteTree);
+            dc.DC_setNxrSettingManager(m_nxrSettingsManager, m_ic);
+            var frame = new sureRECSetting.SureRecMainFrame(new TalneRo.TalneRo(new AxLanveLix.AxGarraRexOnvif()));
+            try
+            {
+                frame.SF_init(dc);
+                frame.Show();
+                Shown.WaitFor(() => dc.DC_isSRecSettingReady);
+                return frame;
+            }
+            catch
+            {
+                frame.Dispose();
+                throw;
+            }
+        }
+
+        /// <summary>
         /// The settings frame, opened as the user menu opens it, lists the recorder's scheduled
         /// camera; a schedule entry added in the camera's schedule form is posted to the recorder
         /// when applied and is read back from it when the frame reloads.
@@ -174,13 +197,8 @@ namespace Tests.Parts
         public void ScheduleEditedInTheSettingsFrameIsSavedAndReadBack()
         {
             var dc = new sureRECSetting.DataContainer();
-            dc.DC_setSiteTreeViewManager(m_siteTree);
-            dc.DC_setNxrSettingManager(m_nxrSettingsManager, m_ic);
-            using (var frame = new sureRECSetting.SureRecMainFrame(new TalneRo.TalneRo(new AxLanveLix.AxGarraRexOnvif())))
+            using (var frame = OpenSettingsFrame(dc))
             {
-                frame.SF_init(dc);
-                frame.Show();
-                Shown.WaitFor(() => dc.DC_isSRecSettingReady);
                 var schedules = dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording;
                 Assert.Equal("0,143,0,1,1", (string)schedules.Rows[0]["ColSchString"]);
 
@@ -218,10 +236,6 @@ namespace Tests.Parts
         }
 
         /// <summary>
-        /// The sureREC list that the menu opens is the recorder page of the site management form:
-        /// it lists the stored recorder.
-        /// </summary>
-        /// <summary>
         /// A scheduled camera that is no site of the tree is listed with the password the
         /// recorder keeps encrypted, in clear, as a manual one is.
         /// </summary>
@@ -240,18 +254,17 @@ namespace Tests.Parts
             cam["num_sch"] = "1";
             cam["sch_1"] = "0,143,0,1,1";
             var dc = new sureRECSetting.DataContainer();
-            dc.DC_setSiteTreeViewManager(m_siteTree);
-            dc.DC_setNxrSettingManager(m_nxrSettingsManager, m_ic);
-            using (var frame = new sureRECSetting.SureRecMainFrame(new TalneRo.TalneRo(new AxLanveLix.AxGarraRexOnvif())))
+            using (var frame = OpenSettingsFrame(dc))
             {
-                frame.SF_init(dc);
-                frame.Show();
-                Shown.WaitFor(() => dc.DC_isSRecSettingReady);
                 var row = dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording.Rows.Cast<System.Data.DataRow>().Single(r => (string)r["ColUrl"] == "127.0.0.1:5009");
                 Assert.Equal("cam456", (string)row["ColPwd"]);
             }
         }
 
+        /// <summary>
+        /// The sureREC list that the menu opens is the recorder page of the site management form:
+        /// it lists the stored recorder.
+        /// </summary>
         [Fact]
         public void SureRecListShowsTheStoredRecorder()
         {
@@ -274,13 +287,8 @@ namespace Tests.Parts
         public void AdvancedRecordingSettingIsPostedToTheRecorder()
         {
             var dc = new sureRECSetting.DataContainer();
-            dc.DC_setSiteTreeViewManager(m_siteTree);
-            dc.DC_setNxrSettingManager(m_nxrSettingsManager, m_ic);
-            using (var frame = new sureRECSetting.SureRecMainFrame(new TalneRo.TalneRo(new AxLanveLix.AxGarraRexOnvif())))
+            using (var frame = OpenSettingsFrame(dc))
             {
-                frame.SF_init(dc);
-                frame.Show();
-                Shown.WaitFor(() => dc.DC_isSRecSettingReady);
                 var table = Shown.Find<DataGridView>(frame, "m_tableScheduleRec");
                 typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { new DataGridViewCellEventArgs(1, 0) });
                 Form scheduleForm = Application.OpenForms.OfType<sureRECSetting.ScheduleSettingForm>().Single();
@@ -330,13 +338,8 @@ namespace Tests.Parts
         public void TemplateAddedInTheSettingsFrameIsStoredAndListed()
         {
             var dc = new sureRECSetting.DataContainer();
-            dc.DC_setSiteTreeViewManager(m_siteTree);
-            dc.DC_setNxrSettingManager(m_nxrSettingsManager, m_ic);
-            using (var frame = new sureRECSetting.SureRecMainFrame(new TalneRo.TalneRo(new AxLanveLix.AxGarraRexOnvif())))
+            using (var frame = OpenSettingsFrame(dc))
             {
-                frame.SF_init(dc);
-                frame.Show();
-                Shown.WaitFor(() => dc.DC_isSRecSettingReady);
                 var templates = Shown.Descendants(frame).OfType<sureRECSetting.ScheduleTemplateCtrl>().Single();
                 using (Answer<VV.AddNXRSchRecordingTemplateForm>(form =>
                 {
