@@ -23,6 +23,21 @@ namespace Tests.Parts
             return dir;
         }
 
+        /// <summary>
+        /// The TVT extraction form of site 7 "Yard" (TV9), recording from 4 March 2021, storing in
+        /// dir and listing in started each entry it starts.
+        /// </summary>
+        private static FootageExtractionForTvtForm NewTvtForm(string dir, List<Tvt.TvtFootageExtractionInfo> started)
+        {
+            var form = new FootageExtractionForTvtForm(Point.Empty, new Size(800, 600));
+            form.init(new SiteObj { SiteID = "7", Name = "Yard", Serial_Num = "TV9" });
+            form.SetDataRepositoryPath(dir, FootageExtractionForTvtForm.m_dataFileName);
+            form.SetDefaultFootageExtractionStoragePath(dir);
+            form.SetRecordingStartTime(new DateTime(2021, 3, 4));
+            form.OnStartStopExtractionEvent += (start, info) => { if (start) started.Add(info); };
+            return form;
+        }
+
         [Fact]
         public void ScheduleAddedToTheListIsSavedWithItsProgressAndFoundIncompleteOnReload()
         {
@@ -67,13 +82,8 @@ namespace Tests.Parts
         public void TvtSearchResultQueuedWithinTheSearchWindowStartsAndShowsProgress()
         {
             string dir = NewFolder();
-            var form = new FootageExtractionForTvtForm(Point.Empty, new Size(800, 600));
-            form.init(new SiteObj { SiteID = "7", Name = "Yard", Serial_Num = "TV9" });
-            form.SetDataRepositoryPath(dir, FootageExtractionForTvtForm.m_dataFileName);
-            form.SetDefaultFootageExtractionStoragePath(dir);
-            form.SetRecordingStartTime(new DateTime(2021, 3, 4));
             var started = new List<Tvt.TvtFootageExtractionInfo>();
-            form.OnStartStopExtractionEvent += (start, info) => { if (start) started.Add(info); };
+            var form = NewTvtForm(dir, started);
 
             form.Show();
             try
@@ -104,13 +114,8 @@ namespace Tests.Parts
         public void TvtReportArrivingAfterStopStartsNoFurtherEntry()
         {
             string dir = NewFolder();
-            var form = new FootageExtractionForTvtForm(Point.Empty, new Size(800, 600));
-            form.init(new SiteObj { SiteID = "7", Name = "Yard", Serial_Num = "TV9" });
-            form.SetDataRepositoryPath(dir, FootageExtractionForTvtForm.m_dataFileName);
-            form.SetDefaultFootageExtractionStoragePath(dir);
-            form.SetRecordingStartTime(new DateTime(2021, 3, 4));
             var started = new List<Tvt.TvtFootageExtractionInfo>();
-            form.OnStartStopExtractionEvent += (start, info) => { if (start) started.Add(info); };
+            var form = NewTvtForm(dir, started);
 
             form.Show();
             try
