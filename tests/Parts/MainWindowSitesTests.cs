@@ -9,15 +9,15 @@ using Xunit;
 namespace Tests.Parts
 {
     /// <summary>
-    /// VV's sites (issue 21) from its main window, run as Program runs it and logged in as the
+    /// VV's sites from its main window, run as Program runs it and logged in as the
     /// administrator, on a copy of the database that IC's start made, the recorders behind the
     /// ActiveX stand-in.
     /// </summary>
     [Collection("Forms")]
-    public class Issue21SitesTests : OwnDocuments
+    public class MainWindowSitesTests : OwnDocuments
     {
 
-        public Issue21SitesTests(IcStart start) : base(start)
+        public MainWindowSitesTests(IcStart start) : base(start)
         {
         }
 

@@ -11,19 +11,19 @@ using Xunit;
 namespace Tests.Parts
 {
     /// <summary>
-    /// VV's system screens (issue 15, first half) as the main window opens them: each on a client
+    /// VV's system screens as the main window opens them: each on a client
     /// of IC's local database that the IC start made, logged in as the administrator, with the
     /// common documents of this process pointed at a folder of each test's own.
     /// </summary>
     [Collection("Forms")]
-    public class Issue15aTests : IDisposable, IClassFixture<IcStart>
+    public class SystemScreensTests : IDisposable, IClassFixture<IcStart>
     {
         private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
         private readonly object m_previousDocuments;
         private VVInfoClient m_ic;
         private readonly System.Collections.Generic.List<string> m_answered = new System.Collections.Generic.List<string>();
 
-        public Issue15aTests(IcStart start)
+        public SystemScreensTests(IcStart start)
         {
             m_previousDocuments = start.UseDocuments(m_documents);
             // The forms' background workers report back on the UI thread, as in the program.

@@ -14,12 +14,12 @@ using Xunit;
 namespace Tests.Parts
 {
     /// <summary>
-    /// VV's playback view (issue 12): the playback view manager given its controls, SDK container,
+    /// VV's playback view: the playback view manager given its controls, SDK container,
     /// site tree and IC client as VV's main form gives them, on a copy of the database IC.exe makes
     /// with one site of four cameras, the recorder behind the ActiveX stand-in.
     /// </summary>
     [Collection("Forms")]
-    public class Issue12PlaybackTests : IDisposable, IClassFixture<IcStart>
+    public class PlaybackTests : IDisposable, IClassFixture<IcStart>
     {
         private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
         private readonly object m_previousDocuments;
@@ -33,7 +33,7 @@ namespace Tests.Parts
         private int m_logsRead;
         private static bool m_passwordAsked;
 
-        public Issue12PlaybackTests(IcStart start)
+        public PlaybackTests(IcStart start)
         {
             m_previousDocuments = start.UseDocuments(m_documents);
             new MelveTix.AsyncLogWriter();

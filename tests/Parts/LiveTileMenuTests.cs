@@ -11,14 +11,14 @@ using Xunit;
 namespace Tests.Parts
 {
     /// <summary>
-    /// The live tile's menu (issue 26): its recorder items, which the first commit offers for the
+    /// The live tile's menu: its recorder items, which the first commit offers for the
     /// recorder sites that every added site is, reached as a user reaches them, by a right click
     /// on a connected tile of VV's main window.
     /// </summary>
     [Collection("Forms")]
-    public class Issue26LiveMenuTests : OwnDocuments
+    public class LiveTileMenuTests : OwnDocuments
     {
-        public Issue26LiveMenuTests(IcStart start) : base(start)
+        public LiveTileMenuTests(IcStart start) : base(start)
         {
         }
 
@@ -69,7 +69,7 @@ namespace Tests.Parts
                 Shown.WaitFor(() => Connected(main, 8));
 
                 Choose(main, 0, "siteVideoQualityToolStripMenuItem", "siteVideoQualityLowToolStripMenuItem");
-                lowSent = Enumerable.Range(0, 8).Select(panel => ComControlStandIn.CallsTo(Issue20InputTests.Tile(main, panel))
+                lowSent = Enumerable.Range(0, 8).Select(panel => ComControlStandIn.CallsTo(VideoInputTests.Tile(main, panel))
                     .Count(call => call.Key == "TS_set_quality" && (short)call.Value[0] == 0)).ToArray();
                 Choose(main, 1, "toolStripMenuItemLiveVideoRatio", "toolStripMenuItemVideoRatio4To3");
                 firstSite = Checked(main, 3, "siteVideoQualityLowToolStripMenuItem", "toolStripMenuItemVideoRatio4To3");
@@ -114,7 +114,7 @@ namespace Tests.Parts
         private static ContextMenuStrip Open(MainForm main, int panel)
         {
             var menu = Shown.Field<ContextMenuStrip>(main, "liveVideoPanelContextMenuStrip");
-            Issue20InputTests.RightClick(main, panel);
+            VideoInputTests.RightClick(main, panel);
             Shown.WaitFor(() => menu.Visible);
             return menu;
         }

@@ -13,13 +13,13 @@ namespace Tests.Parts
 {
     /// <summary>
     /// VV's siteCHECK report, language, full database import, full screen and questionnaire
-    /// (issue 22, items 6 to 9), run from the logged-in main window on a copy of the database that
+    /// run from the logged-in main window on a copy of the database that
     /// IC's start made, in common documents of each test's own.
     /// </summary>
     [Collection("Forms")]
-    public class Issue22SystemTests : OwnDocuments
+    public class SiteCheckLanguageAndFullScreenTests : OwnDocuments
     {
-        public Issue22SystemTests(IcStart start) : base(start)
+        public SiteCheckLanguageAndFullScreenTests(IcStart start) : base(start)
         {
         }
 

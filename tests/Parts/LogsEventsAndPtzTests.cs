@@ -16,20 +16,20 @@ using Xunit;
 namespace Tests.Parts
 {
     /// <summary>
-    /// The second half of issue 15's jobs (logs and reports, events and alarms, PTZ, arm, dialback,
-    /// aux port, snapshots and reference images, video settings, on-screen data, comments, video
-    /// analytics), on IC's local database (a copy of the one IC.exe makes) and a recorder behind
+    /// VV's jobs of logs and reports, events and alarms, PTZ, arm, dialback,
+    /// aux port, snapshots and reference images, video settings, on-screen data, comments and video
+    /// analytics, on IC's local database (a copy of the one IC.exe makes) and a recorder behind
     /// the ActiveX stand-in, with the forms and managers made and joined as VV's main form makes
     /// and joins them.
     /// </summary>
     [Collection("Forms")]
-    public class Issue15EventsTests : IDisposable, IClassFixture<IcStart>
+    public class LogsEventsAndPtzTests : IDisposable, IClassFixture<IcStart>
     {
         private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
         private readonly object m_previousDocuments;
         private readonly List<IDisposable> m_disposables = new List<IDisposable>();
 
-        public Issue15EventsTests(IcStart start)
+        public LogsEventsAndPtzTests(IcStart start)
         {
             m_previousDocuments = start.UseDocuments(m_documents);
         }

@@ -11,18 +11,19 @@ using Xunit;
 namespace Tests.Parts
 {
     /// <summary>
-    /// Issue 22's screens: VV's main window as Program runs it, the administrator logged in and
+    /// Connection profiles, the global event panel, the local report and the snapshot forms:
+    /// VV's main window as Program runs it, the administrator logged in and
     /// one site of one camera connected (the recorder behind the ActiveX stand-in), on a copy of
     /// the database IC.exe makes, in common documents of each test's own; and the forms the main
     /// window opens.
     /// </summary>
     [Collection("Forms")]
-    public class Issue22ScreensTests : OwnDocuments
+    public class ProfilesPanelsAndReportTests : OwnDocuments
     {
         private MainForm m_form;
         private string m_siteID;
 
-        public Issue22ScreensTests(IcStart start) : base(start)
+        public ProfilesPanelsAndReportTests(IcStart start) : base(start)
         {
         }
 

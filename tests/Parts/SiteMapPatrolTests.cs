@@ -20,7 +20,7 @@ namespace Tests.Parts
     /// cameras.
     /// </summary>
     [Collection("Forms")]
-    public class Issue13SiteMapPatrolTests : IDisposable, IClassFixture<IcStart>
+    public class SiteMapPatrolTests : IDisposable, IClassFixture<IcStart>
     {
         private readonly string m_documents = Path.Combine(Path.GetTempPath(), "i13docs" + Path.GetRandomFileName());
         private readonly object m_previousDocuments;
@@ -32,7 +32,7 @@ namespace Tests.Parts
         private string m_groupID, m_siteID;
         private readonly ImageList m_images = new ImageList(), m_bigImages = new ImageList();
 
-        public Issue13SiteMapPatrolTests(IcStart start)
+        public SiteMapPatrolTests(IcStart start)
         {
             m_previousDocuments = start.UseDocuments(m_documents);
         }

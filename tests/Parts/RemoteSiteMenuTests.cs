@@ -12,18 +12,18 @@ using Xunit;
 namespace Tests.Parts
 {
     /// <summary>
-    /// Issue 26's Remote site menu (Log, Playback video, Extract video) in VV's main window as
+    /// The Remote site menu (Log, Playback video, Extract video) in VV's main window as
     /// Program runs it: two sites of the stand-in recorder's four cameras, stored as the add-site
     /// dialog stores them and connected, one of them selected as a user selects it; each item,
     /// enabled by the main window for the selected recorder site, acts on that site.
     /// </summary>
     [Collection("Forms")]
-    public class Issue26RemoteSiteMenuTests : OwnDocuments
+    public class RemoteSiteMenuTests : OwnDocuments
     {
         private MainForm m_form;
         private readonly List<string> m_siteIDs = new List<string>();
 
-        public Issue26RemoteSiteMenuTests(IcStart start) : base(start)
+        public RemoteSiteMenuTests(IcStart start) : base(start)
         {
         }
 

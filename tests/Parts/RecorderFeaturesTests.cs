@@ -13,15 +13,15 @@ using Xunit;
 namespace Tests.Parts
 {
     /// <summary>
-    /// Issue 20's jobs that the recorder's features and answers open (its PTZ camera, audio,
+    /// The jobs that the recorder's features and answers open (its PTZ camera, audio,
     /// relays, arming, event suspension, video settings and digital zoom), run from VV's main
     /// window with a site connected through the ActiveX stand-in, as its user runs them.
     /// </summary>
     [Collection("Forms")]
-    public class Issue20RecorderTests : OwnDocuments
+    public class RecorderFeaturesTests : OwnDocuments
     {
 
-        public Issue20RecorderTests(IcStart start) : base(start)
+        public RecorderFeaturesTests(IcStart start) : base(start)
         {
         }
 
@@ -213,7 +213,7 @@ namespace Tests.Parts
             List<string> calls = null;
             bool[] enabled = null;
             int reopened = 0;
-            VVStartTests.RunWithASite(main => Issue26LiveMenuTests.Connected(main, 1), (main, siteID) =>
+            VVStartTests.RunWithASite(main => LiveTileMenuTests.Connected(main, 1), (main, siteID) =>
             {
                 Func<Form> read = () => Application.OpenForms.OfType<RemoteVideoSettingsForm>().FirstOrDefault(form => form.Controls.OfType<Button>().First(b => b.Text == "Save").Enabled);
                 Func<Form, TrackBar> brightness = form => form.Controls.OfType<TrackBar>().Single(bar => (VideoSettings.VideoSettingsTypes)bar.Tag == VideoSettings.VideoSettingsTypes.Brightness);
@@ -226,7 +226,7 @@ namespace Tests.Parts
                     form.CancelButton.PerformClick();
                 }))
                 {
-                    Issue26LiveMenuTests.Choose(main, 0, "liveVideoSettingsToolStripMenuItem");
+                    LiveTileMenuTests.Choose(main, 0, "liveVideoSettingsToolStripMenuItem");
                 }
                 using (VVStartTests.Answer(read, form =>
                 {
@@ -234,7 +234,7 @@ namespace Tests.Parts
                     form.CancelButton.PerformClick();
                 }))
                 {
-                    Issue26LiveMenuTests.Choose(main, 0, "liveVideoSettingsToolStripMenuItem");
+                    LiveTileMenuTests.Choose(main, 0, "liveVideoSettingsToolStripMenuItem");
                 }
                 calls = Calls(main, "TS_set_video_brightness_ex", "TS_save_change");
             });

@@ -15,12 +15,12 @@ using Xunit;
 namespace Tests.Parts
 {
     /// <summary>
-    /// VV's sites and live view (issue 11): the dialogs, managers and IC client made and joined as
+    /// VV's sites and live view: the dialogs, managers and IC client made and joined as
     /// VV's main form makes and joins them, on a copy of the database IC.exe makes, the recorders
     /// behind the ActiveX stand-in.
     /// </summary>
     [Collection("Forms")]
-    public class Issue11SitesTests : IDisposable, IClassFixture<IcStart>
+    public class SitesAndLiveViewTests : IDisposable, IClassFixture<IcStart>
     {
         private readonly string m_documents = Path.Combine(Path.GetTempPath(), "vvdocs" + Path.GetRandomFileName());
         private readonly object m_previousDocuments;
@@ -29,7 +29,7 @@ namespace Tests.Parts
         private readonly CommonClass.SiteTreeViewManager m_siteTree;
         private readonly AxObneTro.AxGarraRex_VMS_PLAYBACK m_siteManagementControl = new AxObneTro.AxGarraRex_VMS_PLAYBACK();
 
-        public Issue11SitesTests(IcStart start)
+        public SitesAndLiveViewTests(IcStart start)
         {
             m_previousDocuments = start.UseDocuments(m_documents);
             new MelveTix.AsyncLogWriter();

@@ -13,13 +13,13 @@ using Xunit;
 namespace Tests.Parts
 {
     /// <summary>
-    /// Keys, mouse buttons and drops on the recorders' video (issue 20) in VV's main form as
+    /// Keys, mouse buttons and drops on the recorders' video in VV's main form as
     /// Program runs it, logged in as the administrator with a site stored in IC's database; the
     /// recorders' windows are the ActiveX stand-in's, which take the input as the X server hands
     /// it to them.
     /// </summary>
     [Collection("Forms")]
-    public class Issue20InputTests : OwnDocuments
+    public class VideoInputTests : OwnDocuments
     {
         private const int WM_KEYDOWN = 0x100, WM_KEYUP = 0x101, WM_CHAR = 0x102, WM_RBUTTONDOWN = 0x204, WM_RBUTTONUP = 0x205;
         private const int VK_ESCAPE = 0x1B;
@@ -29,7 +29,7 @@ namespace Tests.Parts
         private string m_siteID;
         private DateTime m_playClicked;
 
-        public Issue20InputTests(IcStart start) : base(start)
+        public VideoInputTests(IcStart start) : base(start)
         {
         }
 
