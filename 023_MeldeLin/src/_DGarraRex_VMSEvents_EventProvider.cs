@@ -37,7 +37,7 @@ namespace MeldeLin
             // If the container does not offer this interface, FindConnectionPoint throws. Both
             // fields stay as they were, so the next add tries the lookup again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) connectionPoint;
+            this.m_ConnectionPoint = connectionPoint;
             // A fresh list is started here. Init only runs while m_ConnectionPoint is null, and
             // the paired clearing keeps the list null at that point too.
             this.m_aEventSinkHelpers = new ArrayList();
@@ -121,7 +121,7 @@ namespace MeldeLin
                             // The connection point is released once no sink is advised on it. The
                             // next add finds m_ConnectionPoint null and calls Init to look it up
                             // again on the same container.
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             // Both fields are cleared together, so the list is null exactly when
                             // no connection point is held. Removes then return at once, and the
@@ -176,7 +176,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -226,7 +226,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -275,7 +275,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -325,7 +325,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -375,7 +375,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -425,7 +425,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -473,7 +473,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -523,7 +523,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -573,7 +573,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -622,7 +622,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -670,7 +670,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -719,7 +719,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -768,7 +768,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -817,7 +817,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -865,7 +865,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -914,7 +914,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -964,7 +964,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1012,7 +1012,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1062,7 +1062,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1112,7 +1112,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1161,7 +1161,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1209,7 +1209,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1259,7 +1259,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1307,7 +1307,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1355,7 +1355,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1403,7 +1403,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1452,7 +1452,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1501,7 +1501,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1549,7 +1549,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1599,7 +1599,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1648,7 +1648,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1696,7 +1696,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1746,7 +1746,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1795,7 +1795,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1845,7 +1845,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1895,7 +1895,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1944,7 +1944,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -1994,7 +1994,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2043,7 +2043,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2091,7 +2091,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2141,7 +2141,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2189,7 +2189,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2237,7 +2237,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2287,7 +2287,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2335,7 +2335,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2384,7 +2384,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2432,7 +2432,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2482,7 +2482,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2531,7 +2531,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2579,7 +2579,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2628,7 +2628,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2676,7 +2676,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2725,7 +2725,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2773,7 +2773,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2822,7 +2822,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2872,7 +2872,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2920,7 +2920,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -2970,7 +2970,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -3019,7 +3019,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -3069,7 +3069,7 @@ namespace MeldeLin
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         if (1 == count)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -3119,7 +3119,7 @@ namespace MeldeLin
                 }
                 // Drops this wrapper's reference to the connection point. Clearing the field
                 // afterwards lets a later add call Init again.
-                Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 this.m_ConnectionPoint = null;
             }
         }
