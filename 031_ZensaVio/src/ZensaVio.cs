@@ -98,7 +98,7 @@ namespace ZensaVio
             // FindConnectionPoint throws if the control does not expose this interface. Both
             // fields then stay null, and the add that called Init fails too.
             m_ConnectionPointContainer.FindConnectionPoint(ref m_ctg, out pCP);
-            m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             // A fresh list replaces any earlier one. This is only reached while no handlers are
             // attached, so nothing is lost.
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
