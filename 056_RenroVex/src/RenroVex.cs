@@ -279,8 +279,7 @@ namespace RenroVex
 
         private void contextMenuStripControl_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            bool b = this.setupMenu();
-            if (!b)
+            if (!this.setupMenu())
             {
                 e.Cancel = true;
             }
