@@ -379,13 +379,13 @@ namespace RenroVex
 
         public bool ReverseSelectedZoneCountingLineInOutDirection()
         {
-            bool b = mUdpDataPresentPanel.ReverseAZoneInOutDirectionDirection();
+            bool reversed = mUdpDataPresentPanel.ReverseAZoneInOutDirectionDirection();
             // The host is notified only when the panel reports that a direction was reversed.
-            if (b)
+            if (reversed)
             {
                 TriggerUdpXmlSettingsChangedEvent();
             }
-            return b;
+            return reversed;
         }
 
         public void UpdateGui()
