@@ -372,7 +372,7 @@ namespace FootageExtractionCtrl
                     // AllCam and SelectedCam share a fixed upper limit of 4700 MB for the size
                     // selector. Quick mode uses m_maxFootageExtractionSizeForQuickModeInMB
                     // instead.
-                    numericUpDownMemorySize.Maximum = 4700;
+                    numericUpDownMemorySize.Maximum = DEFAULT_MAX_EXTRACTION_SIZE_IN_MB;
                     lblMaxExtractionSize.Text = LangTranslator.Translate("Max:") + " " + DEFAULT_MAX_EXTRACTION_SIZE_IN_MB + "MB";                     
                 }
                 else
@@ -380,7 +380,7 @@ namespace FootageExtractionCtrl
                     if (m_selectedFootageExtractionInfo.ExtractionMode == FootageExtractionManager.FootageExtractionMode.SelectedCam)
                     {
                         radioButtonModeSelectedCam.Checked = true;                        
-                        numericUpDownMemorySize.Maximum = 4700;
+                        numericUpDownMemorySize.Maximum = DEFAULT_MAX_EXTRACTION_SIZE_IN_MB;
                         lblMaxExtractionSize.Text = LangTranslator.Translate("Max:") + " " + DEFAULT_MAX_EXTRACTION_SIZE_IN_MB + "MB";                                                  
                     }
                     else
@@ -405,9 +405,9 @@ namespace FootageExtractionCtrl
                 numericUpDownStartTimeMin.Value = m_selectedFootageExtractionInfo.SearchStartDateTime.Minute;
 
                 // Update end datetime       
-                if (m_selectedFootageExtractionInfo.SearchStartDateTime.AddDays(1).CompareTo(dateTimePickerEndDateTimeDate.MinDate) >= 0)
+                if (m_selectedFootageExtractionInfo.SearchStartDateTime.AddDays(DEFAULT_MAX_EXTRACTION_END_DATE_TIME_IN_DAY).CompareTo(dateTimePickerEndDateTimeDate.MinDate) >= 0)
                 {
-                    dateTimePickerEndDateTimeDate.MaxDate = m_selectedFootageExtractionInfo.SearchStartDateTime.AddDays(1);
+                    dateTimePickerEndDateTimeDate.MaxDate = m_selectedFootageExtractionInfo.SearchStartDateTime.AddDays(DEFAULT_MAX_EXTRACTION_END_DATE_TIME_IN_DAY);
                     // For a start of 10:00, the end picker allows 10:01 up to 10:00 the next day,
                     // so the range is at most 24 hours.
                     dateTimePickerEndDateTimeDate.MinDate = m_selectedFootageExtractionInfo.SearchStartDateTime.AddMinutes(1);
@@ -417,7 +417,7 @@ namespace FootageExtractionCtrl
                     // This branch leaves MinDate one minute before the start, not one minute after
                     // it as the branch above does.
                     dateTimePickerEndDateTimeDate.MinDate = m_selectedFootageExtractionInfo.SearchStartDateTime.AddMinutes(-1);
-                    dateTimePickerEndDateTimeDate.MaxDate = m_selectedFootageExtractionInfo.SearchStartDateTime.AddDays(1);
+                    dateTimePickerEndDateTimeDate.MaxDate = m_selectedFootageExtractionInfo.SearchStartDateTime.AddDays(DEFAULT_MAX_EXTRACTION_END_DATE_TIME_IN_DAY);
                 }
 
                 // Update password protection checkbox        

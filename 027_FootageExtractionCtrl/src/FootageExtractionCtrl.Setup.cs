@@ -34,7 +34,7 @@ namespace FootageExtractionCtrl
         private FootageExtractionErrorEvent ShowGuiErrorMessageRequested { get { return OnFootageExtractionErrorEvent; } }
         private CloseEvent ExitFromFootageExtractionForm { get { return OnCloseEvent; } }
         private readonly object m_lockFootageExtractionList = new object();
-        private uint m_maxFootageExtractionSizeForQuickModeInMB = 650;
+        private uint m_maxFootageExtractionSizeForQuickModeInMB = DEFAULT_MAX_EXTRACTION_SIZE_FOR_QUICK_MODE_IN_MB;
         private string m_defaultFootageExtractionStorageFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + Path.DirectorySeparatorChar + "FootageExtraction";
         private FootageExtractionManager.FootageExtractionInfo m_selectedFootageExtractionInfo = new FootageExtractionManager.FootageExtractionInfo();
         private DateTime m_recordingLogRangeStartDateTime = DateTime.Now;
@@ -61,7 +61,7 @@ namespace FootageExtractionCtrl
 
             //setup numeric box
             numericUpDownMemorySize.Minimum = 1;
-            numericUpDownMemorySize.Maximum = 4700;
+            numericUpDownMemorySize.Maximum = DEFAULT_MAX_EXTRACTION_SIZE_IN_MB;
             numericUpDownPeriodLength.Minimum = 1;
             numericUpDownPeriodLength.Maximum = DEFAULT_MAX_EXTRACTION_LEN_IN_MIN;
 
