@@ -510,7 +510,7 @@ namespace MelveTix
                         if (text != null && text != string.Empty)
                         {
 
-                            if ((idx != (short)ALW_QUEUE_LOG_LOCKER) || (idx != ALW_QUEUE_LOG_WDT))
+                            if ((idx != ALW_QUEUE_LOG_LOCKER) || (idx != ALW_QUEUE_LOG_WDT))
                             {
                                 this.WriteToGUI(text);
                             }
@@ -552,34 +552,34 @@ namespace MelveTix
                 switch (i)
                 {
 
-                    case (short)ALW_QUEUE_LOG_PROGRAM_STATUS:
+                    case ALW_QUEUE_LOG_PROGRAM_STATUS:
                         WriteToTextInCyclicMode(i, text);
                         break;
-                    case (short)ALW_QUEUE_LOG_MESSAGE:
+                    case ALW_QUEUE_LOG_MESSAGE:
                         WriteToTextInCyclicMode(i, text);
                         break;
-                    case (short)ALW_QUEUE_LOG_CATCH:
+                    case ALW_QUEUE_LOG_CATCH:
                         WriteToTextInCyclicMode(i, text);
                         break;
-                    case (short)ALW_QUEUE_LOG_ERROR:
+                    case ALW_QUEUE_LOG_ERROR:
                         WriteToTextInCyclicMode(i, text);
                         break;
-                    case (short)ALW_QUEUE_LOG_EVENT_IMAGE:
+                    case ALW_QUEUE_LOG_EVENT_IMAGE:
                         WriteToTextInCyclicMode(i, text);
                         break;
-                    case (short)ALW_QUEUE_LOG_EVENT_IMAGE_ERROR:
+                    case ALW_QUEUE_LOG_EVENT_IMAGE_ERROR:
                         WriteToTextInCyclicMode(i, text);
                         break;
-                    case (short)ALW_QUEUE_LOG_LOCKER:
+                    case ALW_QUEUE_LOG_LOCKER:
                         WriteToTextInCyclicMode(i, text);
                         break;
-                    case (short)ALW_QUEUE_LOG_WDT:
+                    case ALW_QUEUE_LOG_WDT:
                         WriteToTextInCyclicMode(i, text);
                         break;
-                    case (short)ALW_QUEUE_LOG_COM_PORT:
+                    case ALW_QUEUE_LOG_COM_PORT:
                         WriteToTextInCyclicMode(i, text);
                         break;
-                    case (short)ALW_QUEUE_LOG_PEOPLE_COUNTING_NAME:
+                    case ALW_QUEUE_LOG_PEOPLE_COUNTING_NAME:
                         WriteToTextInCyclicMode(i, text);
                         break;
                     default:
