@@ -340,7 +340,7 @@ namespace MelveTix
                     m_checkBoxItem[i].Tag = i;
                     // Setting Checked in code does not raise Click, so loading the mask sends
                     // nothing back to the writer.
-                    if (((1 << i) & (int)filterMask) > 0)
+                    if (((1 << i) & filterMask) > 0)
                     {
                         m_checkBoxItem[i].Checked = true;
                     }
