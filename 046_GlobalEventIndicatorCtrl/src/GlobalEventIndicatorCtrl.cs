@@ -1671,7 +1671,7 @@ namespace GlobalEventIndicatorCtrl
                                             currentSTEventStatus = EventStatusIcon.Triggering;
                                             lock (m_lockImage)
                                             {
-                                                systemTamperPictureBox.BackgroundImage = (Image)m_systemTamperImageList[EventStatusIcon.Triggering.GetHashCode()];
+                                                systemTamperPictureBox.BackgroundImage = m_systemTamperImageList[EventStatusIcon.Triggering.GetHashCode()];
                                             }
                                         }
                                     }
@@ -1682,7 +1682,7 @@ namespace GlobalEventIndicatorCtrl
                                             currentSTEventStatus = EventStatusIcon.Normal;
                                             lock (m_lockImage)
                                             {
-                                                systemTamperPictureBox.BackgroundImage = (Image)m_systemTamperImageList[EventStatusIcon.Normal.GetHashCode()];
+                                                systemTamperPictureBox.BackgroundImage = m_systemTamperImageList[EventStatusIcon.Normal.GetHashCode()];
                                             }
                                         }
                                     }
@@ -1696,7 +1696,7 @@ namespace GlobalEventIndicatorCtrl
                                         currentSTEventStatus = EventStatusIcon.Triggered;
                                         lock (m_lockImage)
                                         {
-                                            systemTamperPictureBox.BackgroundImage = (Image)m_systemTamperImageList[EventStatusIcon.Triggered.GetHashCode()];
+                                            systemTamperPictureBox.BackgroundImage = m_systemTamperImageList[EventStatusIcon.Triggered.GetHashCode()];
                                         }
                                     }
                                 }
@@ -1707,7 +1707,7 @@ namespace GlobalEventIndicatorCtrl
                                         currentSTEventStatus = EventStatusIcon.Normal;
                                         lock (m_lockImage)
                                         {
-                                            systemTamperPictureBox.BackgroundImage = (Image)m_systemTamperImageList[EventStatusIcon.Normal.GetHashCode()];
+                                            systemTamperPictureBox.BackgroundImage = m_systemTamperImageList[EventStatusIcon.Normal.GetHashCode()];
                                         }
                                     }
                                 }
@@ -1727,7 +1727,7 @@ namespace GlobalEventIndicatorCtrl
                                                 currentAlarmEventStatus = EventStatusIcon.Tampering;
                                                 lock (m_lockImage)
                                                 {
-                                                    alarmPictureBox.BackgroundImage = (Image)m_alarmImageList[EventStatusIcon.Tampering.GetHashCode()];
+                                                    alarmPictureBox.BackgroundImage = m_alarmImageList[EventStatusIcon.Tampering.GetHashCode()];
                                                 }
                                             }
                                         }
@@ -1738,7 +1738,7 @@ namespace GlobalEventIndicatorCtrl
                                                 currentAlarmEventStatus = EventStatusIcon.Normal;
                                                 lock (m_lockImage)
                                                 {
-                                                    alarmPictureBox.BackgroundImage = (Image)m_alarmImageList[EventStatusIcon.Normal.GetHashCode()];
+                                                    alarmPictureBox.BackgroundImage = m_alarmImageList[EventStatusIcon.Normal.GetHashCode()];
                                                 }
                                             }
                                         }
@@ -1752,7 +1752,7 @@ namespace GlobalEventIndicatorCtrl
                                                 currentAlarmEventStatus = EventStatusIcon.Triggering;
                                                 lock (m_lockImage)
                                                 {
-                                                    alarmPictureBox.BackgroundImage = (Image)m_alarmImageList[EventStatusIcon.Triggering.GetHashCode()];
+                                                    alarmPictureBox.BackgroundImage = m_alarmImageList[EventStatusIcon.Triggering.GetHashCode()];
                                                 }    
                                             }
                                         }
@@ -1763,7 +1763,7 @@ namespace GlobalEventIndicatorCtrl
                                                 currentAlarmEventStatus = EventStatusIcon.Normal;
                                                 lock (m_lockImage)
                                                 {
-                                                    alarmPictureBox.BackgroundImage = (Image)m_alarmImageList[EventStatusIcon.Normal.GetHashCode()];
+                                                    alarmPictureBox.BackgroundImage = m_alarmImageList[EventStatusIcon.Normal.GetHashCode()];
                                                 }
                                             }
                                         }
@@ -1777,7 +1777,7 @@ namespace GlobalEventIndicatorCtrl
                                                 currentAlarmEventStatus = EventStatusIcon.Tampered;
                                                 lock (m_lockImage)
                                                 {
-                                                    alarmPictureBox.BackgroundImage = (Image)m_alarmImageList[EventStatusIcon.Tampered.GetHashCode()];
+                                                    alarmPictureBox.BackgroundImage = m_alarmImageList[EventStatusIcon.Tampered.GetHashCode()];
                                                 }
                                             }
                                         }
@@ -1788,7 +1788,7 @@ namespace GlobalEventIndicatorCtrl
                                                 currentAlarmEventStatus = EventStatusIcon.Normal;
                                                 lock (m_lockImage)
                                                 {
-                                                    alarmPictureBox.BackgroundImage = (Image)m_alarmImageList[EventStatusIcon.Normal.GetHashCode()];
+                                                    alarmPictureBox.BackgroundImage = m_alarmImageList[EventStatusIcon.Normal.GetHashCode()];
                                                 }
                                             }
                                         }
@@ -1800,7 +1800,7 @@ namespace GlobalEventIndicatorCtrl
                                             currentAlarmEventStatus = EventStatusIcon.Triggered;
                                             lock (m_lockImage)
                                             {
-                                                alarmPictureBox.BackgroundImage = (Image)m_alarmImageList[EventStatusIcon.Triggered.GetHashCode()];
+                                                alarmPictureBox.BackgroundImage = m_alarmImageList[EventStatusIcon.Triggered.GetHashCode()];
                                             }
                                         }
                                     }
@@ -1811,7 +1811,7 @@ namespace GlobalEventIndicatorCtrl
                                             currentAlarmEventStatus = EventStatusIcon.Normal;
                                             lock (m_lockImage)
                                             {
-                                                alarmPictureBox.BackgroundImage = (Image)m_alarmImageList[EventStatusIcon.Normal.GetHashCode()];
+                                                alarmPictureBox.BackgroundImage = m_alarmImageList[EventStatusIcon.Normal.GetHashCode()];
                                             }
                                         }
                                     }
@@ -1937,7 +1937,7 @@ namespace GlobalEventIndicatorCtrl
                                                 {
                                                     // Disk looks are read from the ImageList itself
                                                     // rather than from a cached List.
-                                                    diskUsagePictureBox.BackgroundImage = (Image)diskUsageImageList.Images[EventStatusIcon.Triggering.GetHashCode()];
+                                                    diskUsagePictureBox.BackgroundImage = diskUsageImageList.Images[EventStatusIcon.Triggering.GetHashCode()];
                                                 }
                                             }
                                         }
@@ -1948,7 +1948,7 @@ namespace GlobalEventIndicatorCtrl
                                                 currentDUEventStatus = EventStatusIcon.Normal;
                                                 lock (m_lockImage)
                                                 {
-                                                    diskUsagePictureBox.BackgroundImage = (Image)diskUsageImageList.Images[EventStatusIcon.Normal.GetHashCode()];
+                                                    diskUsagePictureBox.BackgroundImage = diskUsageImageList.Images[EventStatusIcon.Normal.GetHashCode()];
                                                 }
                                             }
                                         }
@@ -1960,7 +1960,7 @@ namespace GlobalEventIndicatorCtrl
                                             currentDUEventStatus = EventStatusIcon.Triggered;
                                             lock (m_lockImage)
                                             {
-                                                diskUsagePictureBox.BackgroundImage = (Image)diskUsageImageList.Images[EventStatusIcon.Triggered.GetHashCode()];
+                                                diskUsagePictureBox.BackgroundImage = diskUsageImageList.Images[EventStatusIcon.Triggered.GetHashCode()];
                                             }
                                         }
                                     }
@@ -1971,7 +1971,7 @@ namespace GlobalEventIndicatorCtrl
                                             currentDUEventStatus = EventStatusIcon.Normal;
                                             lock (m_lockImage)
                                             {
-                                                diskUsagePictureBox.BackgroundImage = (Image)diskUsageImageList.Images[EventStatusIcon.Normal.GetHashCode()];
+                                                diskUsagePictureBox.BackgroundImage = diskUsageImageList.Images[EventStatusIcon.Normal.GetHashCode()];
                                             }
                                         }
                                     }
@@ -2111,7 +2111,7 @@ namespace GlobalEventIndicatorCtrl
                                                     // Network-loss images come straight from the
                                                     // resource properties, so this icon does not depend
                                                     // on any list order.
-                                                    networkLossPictureBox.BackgroundImage = (Image)global::GlobalEventIndicatorCtrl.Properties.Resources.network_loss_triggering;
+                                                    networkLossPictureBox.BackgroundImage = global::GlobalEventIndicatorCtrl.Properties.Resources.network_loss_triggering;
                                                 }
                                             }
                                         }
@@ -2122,7 +2122,7 @@ namespace GlobalEventIndicatorCtrl
                                                 currentNLEventStatus = EventStatusIcon.Normal;
                                                 lock (m_lockImage)
                                                 {
-                                                    networkLossPictureBox.BackgroundImage = (Image)global::GlobalEventIndicatorCtrl.Properties.Resources.network_loss_off;
+                                                    networkLossPictureBox.BackgroundImage = global::GlobalEventIndicatorCtrl.Properties.Resources.network_loss_off;
                                                 }
                                             }
                                         }
@@ -2134,7 +2134,7 @@ namespace GlobalEventIndicatorCtrl
                                             currentNLEventStatus = EventStatusIcon.Triggered;
                                             lock (m_lockImage)
                                             {
-                                                networkLossPictureBox.BackgroundImage = (Image)global::GlobalEventIndicatorCtrl.Properties.Resources.network_loss_triggered;
+                                                networkLossPictureBox.BackgroundImage = global::GlobalEventIndicatorCtrl.Properties.Resources.network_loss_triggered;
                                             }
                                         }
                                     }
@@ -2145,7 +2145,7 @@ namespace GlobalEventIndicatorCtrl
                                             currentNLEventStatus = EventStatusIcon.Normal;
                                             lock (m_lockImage)
                                             {
-                                                networkLossPictureBox.BackgroundImage = (Image)global::GlobalEventIndicatorCtrl.Properties.Resources.network_loss_off;
+                                                networkLossPictureBox.BackgroundImage = global::GlobalEventIndicatorCtrl.Properties.Resources.network_loss_off;
                                             }
                                         }
                                     }
@@ -2166,7 +2166,7 @@ namespace GlobalEventIndicatorCtrl
                                 currentCPUUsageEventStatus = MonitorEventStatusIcon.Triggering;
                                 lock (m_lockImage)
                                 {
-                                    cpuUsageHighPictureBox.BackgroundImage = (Image)m_cpuUsageImageList[MonitorEventStatusIcon.Triggering.GetHashCode()];
+                                    cpuUsageHighPictureBox.BackgroundImage = m_cpuUsageImageList[MonitorEventStatusIcon.Triggering.GetHashCode()];
                                 }
                             }
                         }
@@ -2177,7 +2177,7 @@ namespace GlobalEventIndicatorCtrl
                                 currentCPUUsageEventStatus = MonitorEventStatusIcon.Normal;
                                 lock (m_lockImage)
                                 {
-                                    cpuUsageHighPictureBox.BackgroundImage = (Image)m_cpuUsageImageList[MonitorEventStatusIcon.Normal.GetHashCode()];
+                                    cpuUsageHighPictureBox.BackgroundImage = m_cpuUsageImageList[MonitorEventStatusIcon.Normal.GetHashCode()];
                                 }
                             }
                         }
@@ -2189,7 +2189,7 @@ namespace GlobalEventIndicatorCtrl
                             currentCPUUsageEventStatus = MonitorEventStatusIcon.Normal;
                             lock (m_lockImage)
                             {
-                                cpuUsageHighPictureBox.BackgroundImage = (Image)m_cpuUsageImageList[MonitorEventStatusIcon.Normal.GetHashCode()];
+                                cpuUsageHighPictureBox.BackgroundImage = m_cpuUsageImageList[MonitorEventStatusIcon.Normal.GetHashCode()];
                             }
                         }
                     }
@@ -2204,7 +2204,7 @@ namespace GlobalEventIndicatorCtrl
                                 currentMemUsageEventStatus = MonitorEventStatusIcon.Triggering;
                                 lock (m_lockImage)
                                 {
-                                    memoryLowPictureBox.BackgroundImage = (Image)m_memoryUsageImageList[MonitorEventStatusIcon.Triggering.GetHashCode()];
+                                    memoryLowPictureBox.BackgroundImage = m_memoryUsageImageList[MonitorEventStatusIcon.Triggering.GetHashCode()];
                                 }
                             }
                         }
@@ -2215,7 +2215,7 @@ namespace GlobalEventIndicatorCtrl
                                 currentMemUsageEventStatus = MonitorEventStatusIcon.Normal;
                                 lock (m_lockImage)
                                 {
-                                    memoryLowPictureBox.BackgroundImage = (Image)m_memoryUsageImageList[MonitorEventStatusIcon.Normal.GetHashCode()];
+                                    memoryLowPictureBox.BackgroundImage = m_memoryUsageImageList[MonitorEventStatusIcon.Normal.GetHashCode()];
                                 }
                             }
                         }
@@ -2227,7 +2227,7 @@ namespace GlobalEventIndicatorCtrl
                             currentMemUsageEventStatus = MonitorEventStatusIcon.Normal;
                             lock (m_lockImage)
                             {
-                                memoryLowPictureBox.BackgroundImage = (Image)m_memoryUsageImageList[MonitorEventStatusIcon.Normal.GetHashCode()];
+                                memoryLowPictureBox.BackgroundImage = m_memoryUsageImageList[MonitorEventStatusIcon.Normal.GetHashCode()];
                             }
                         }
                     }
