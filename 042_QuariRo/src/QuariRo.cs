@@ -274,14 +274,14 @@ namespace QuariRo
                     }
                     // Checksum is the byte sum modulo 0x100. DM2 includes the header byte: 02 01
                     // 05 00 sums to 0x08. Pelco-D skips it: FF 01 00 04 20 00 gives 0x25.
-                    m_dataBuffer[checkSumPos] = (byte) (checkSum%(int) 0x100);
+                    m_dataBuffer[checkSumPos] = (byte) (checkSum% 0x100);
                     break;
                 case PTZProtocol.PelcoD:
                     for (int i = headerPos + 1; i < checkSumPos; i++)
                     {
                         checkSum += m_dataBuffer[i];
                     }
-                    m_dataBuffer[checkSumPos] = (byte) (checkSum%(int) 0x100);
+                    m_dataBuffer[checkSumPos] = (byte) (checkSum% 0x100);
                     break;
                 default:
                     return;
@@ -316,7 +316,7 @@ namespace QuariRo
                             calCheckSum += m_dataBuffer[i];
                         }
 
-                        if (gotCheckSum == (calCheckSum%(int) 0x100))
+                        if (gotCheckSum == (calCheckSum% 0x100))
                         {
                             return true;
                         }
@@ -327,7 +327,7 @@ namespace QuariRo
                             calCheckSum += m_dataBuffer[i];
                         }
 
-                        if (gotCheckSum == (calCheckSum%(int) 0x100))
+                        if (gotCheckSum == (calCheckSum% 0x100))
                         {
                             return true;
                         }
@@ -346,15 +346,15 @@ namespace QuariRo
             switch (m_currentPTZProtocol)
             {
                 case PTZProtocol.DM2:
-                    return (byte) 0x02;
+                    return 0x02;
                 case PTZProtocol.PelcoD:
-                    return (byte) 0xFF;
+                    return 0xFF;
                 case PTZProtocol.PelcoP:
-                    return (byte) 0xFF;
+                    return 0xFF;
                 default:
                     break;
             }
-            return (byte) 0x02;
+            return 0x02;
         }
 
         private int GetProtocolAddressPositionAfterHeader()
