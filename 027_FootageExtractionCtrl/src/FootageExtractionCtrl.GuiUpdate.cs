@@ -446,7 +446,7 @@ namespace FootageExtractionCtrl
 
                 // The frame interval is assigned after the panel is shown or hidden. It must lie
                 // within the control's Minimum..Maximum, or NumericUpDown throws.
-                numericUpDownQuickModeFrameInSecond.Value = (decimal)m_selectedFootageExtractionInfo.FrameInSecond;  
+                numericUpDownQuickModeFrameInSecond.Value = m_selectedFootageExtractionInfo.FrameInSecond;  
                 numericUpDownMemorySize.Value = m_selectedFootageExtractionInfo.SearchSizeInMB;
                 textBoxEstimatedEndDateTime.Text = m_selectedFootageExtractionInfo.SearchEndDateTime.ToString(DEFAULT_DATE_TIME_STRING_FORMAT_WITHOUT_SECOND);
 

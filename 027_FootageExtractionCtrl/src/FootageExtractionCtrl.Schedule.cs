@@ -325,7 +325,7 @@ namespace FootageExtractionCtrl
 			StringBuilder sb = new StringBuilder();
 			String strMsgBoxTitle = String.Empty;
 
-			if (freespace <= (UInt32)info.ExtractionSizeInMB)
+			if (freespace <= info.ExtractionSizeInMB)
 			{
 				sb.Append(LangTranslator.Translate("The free space of the chosen folder is less than the footage size!"));
 				sb.Append(Environment.NewLine);
