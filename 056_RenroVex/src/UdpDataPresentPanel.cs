@@ -488,7 +488,7 @@ namespace RenroVex
         {
             if (m_extraText != "")
             {
-                DrawOutlineText(g, m_extraText, new Font(Font.FontFamily, 12), new PointF((float)m_extraTextLocation.X, (float)m_extraTextLocation.Y),
+                DrawOutlineText(g, m_extraText, new Font(Font.FontFamily, 12), new PointF(m_extraTextLocation.X, m_extraTextLocation.Y),
                Color.FromArgb(128, Color.Black), mInfo.mImgScnRect.X, mInfo.mImgScnRect.Y);
             }
         }
@@ -509,7 +509,7 @@ namespace RenroVex
             List<int> outEvents = new List<int>();
             for (int i = 0; i < events.Count; i++)
             {
-                if ((EventState)events[i].mState == EventState.kTriggering)
+                if (events[i].mState == EventState.kTriggering)
                 {
                     inEvents.Add(events[i].mObjId);
                 }
@@ -1008,7 +1008,7 @@ namespace RenroVex
 
             zonePen.Width = ZONE_DEFAULT_LINE_SIZE;
             Color c = Color.FromArgb(zone.mColor);
-            Color c2 = Color.FromArgb(trans, (int)c.R, (int)c.G, (int)c.B);
+            Color c2 = Color.FromArgb(trans, c.R, c.G, c.B);
             zonePen.Color = c2;
             if (mInfo.mSelectedZone == zone)
             {
@@ -1238,7 +1238,7 @@ namespace RenroVex
                     gPath.AddString(text, font.FontFamily, (int)font.Style, font.Size, pt, StringFormat.GenericTypographic);
                     using (GraphicsPath outline = (GraphicsPath)gPath.Clone())
                     {
-                        oPen.Width = (float)outlineW;
+                        oPen.Width = outlineW;
                         outline.Widen(oPen);
 
                         g.FillPath(Brushes.Yellow, outline);

@@ -52,16 +52,16 @@ namespace RenroVex
         /// Calibration angles are kept in radians, so these limits are converted once here. Height
         /// has no unit conversion and is clamped to 1..50.
         /// </summary>
-        float kTiltMax = (float)Calibration.toRadian(90);
-        float kTiltMin = (float)Calibration.toRadian(0);
-        float kPanMax = (float)Calibration.toRadian(90);
-        float kPanMin = (float)Calibration.toRadian(-90);
-        float kRollMax = (float)Calibration.toRadian(15);
-        float kRollMin = (float)Calibration.toRadian(-15);
+        float kTiltMax = Calibration.toRadian(90);
+        float kTiltMin = Calibration.toRadian(0);
+        float kPanMax = Calibration.toRadian(90);
+        float kPanMin = Calibration.toRadian(-90);
+        float kRollMax = Calibration.toRadian(15);
+        float kRollMin = Calibration.toRadian(-15);
         float kHeightMax = 50;
         float kHeightMin = 1;
-        float kFovMax = (float)Calibration.toRadian(160);
-        float kFovMin = (float)Calibration.toRadian(10);
+        float kFovMax = Calibration.toRadian(160);
+        float kFovMin = Calibration.toRadian(10);
 
         public UdpMouseOperationHandler(Control owner)
         {
