@@ -332,7 +332,7 @@ namespace WelroNo
             // The camera is selected by a one-bit mask: camIndex 0 gives 0x0001 and camIndex 3
             // gives 0x0008. The cast to ushort leaves a set bit only for camIndex 0 to 15; at 16
             // the shifted value 0x10000 becomes 0.
-            m_ic.GetSiteCameraImageInfo(m_getSiteCameraImageInfoDel, m_siteID, (ushort)(0x01 << m_camIndex), (ushort)((int)GarraRex.Objects.CameraAccessRightTypes.StaticCamera));
+            m_ic.GetSiteCameraImageInfo(m_getSiteCameraImageInfoDel, m_siteID, (ushort)(0x01 << m_camIndex), (ushort)GarraRex.Objects.CameraAccessRightTypes.StaticCamera);
         }
 
         private TabPage CreateATabPage(TabPageTypes type)
