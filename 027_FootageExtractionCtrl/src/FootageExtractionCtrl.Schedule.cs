@@ -645,7 +645,7 @@ namespace FootageExtractionCtrl
 						}
 
 						StringBuilder newContent = new StringBuilder();
-						String rex1 = "";
+						String changedLine = "";
 						String[] lines = File.ReadAllLines(dirPathGlued + Path.DirectorySeparatorChar + "AUTORUN.INF");
 						foreach (String line in lines)
 						{
@@ -653,8 +653,8 @@ namespace FootageExtractionCtrl
 							// InfoPlayer.exe instead. All other lines are copied unchanged.
 							if (line.Contains("open=TPPlayer.exe"))
 							{
-								rex1 = line.Replace("TPPlayer.exe", "InfoPlayer.exe");
-								newContent.Append(rex1 + Environment.NewLine);
+								changedLine = line.Replace("TPPlayer.exe", "InfoPlayer.exe");
+								newContent.Append(changedLine + Environment.NewLine);
 							}
 							else
 							{
