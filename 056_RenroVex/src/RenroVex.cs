@@ -295,10 +295,10 @@ namespace RenroVex
             {
                 if ((ToolStripMenuItem)sender == colorMenus[i])
                 {
-                    ZoneObj zz = mInfo.mSelectedZone;
-                    if (zz != null)
+                    ZoneObj selectedZone = mInfo.mSelectedZone;
+                    if (selectedZone != null)
                     {
-                        zz.mColor = Info.kIColorList[i];
+                        selectedZone.mColor = Info.kIColorList[i];
                         mUdpDataPresentPanel.InvalidateGui();
                         TriggerUdpXmlSettingsChangedEvent();
                     }
