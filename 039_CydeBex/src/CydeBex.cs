@@ -51,8 +51,8 @@ namespace CydeBex
             {
                 if ((control.Name == "toolStrip1") && (control.GetType() == typeof(ToolStrip)))
                 {
-                    ToolStrip control1 = (ToolStrip)control;
-                    foreach (ToolStripItem tsbtn in control1.Items)
+                    ToolStrip previewToolStrip = (ToolStrip)control;
+                    foreach (ToolStripItem tsbtn in previewToolStrip.Items)
                     {
                         if (tsbtn.Name == "printToolStripButton")
                         {
