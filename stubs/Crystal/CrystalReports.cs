@@ -1,6 +1,6 @@
 // Plain stand-in for the Crystal Reports runtime (namespaces CrystalDecisions.*), a report engine
 // and renderer that no package registry serves and that is not rebuilt here. It holds only what
-// 007_VV's three report classes (SystemLog/CrystalReport*.cs) and their cache wrappers use, so that
+// VV's three report classes (SystemLog/CrystalReport*.cs) and their cache wrappers use, so that
 // they compile and run: a report names its layout, and keeps the sections and parameter fields
 // that a loaded layout would give. This stand-in loads no layout and renders nothing, so both
 // stay empty.

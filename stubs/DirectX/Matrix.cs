@@ -1,5 +1,5 @@
 // Stand-in for the vector and matrix maths of Managed DirectX (namespace Microsoft.DirectX), which
-// no package registry serves. Only what 056_RenroVex calls, worked out with standard linear algebra
+// no package registry serves. Only what RenroVex calls, worked out with standard linear algebra
 // in DirectX's conventions: row vectors multiplied on the left (v * M, translation in the fourth
 // row), a left-handed view, and projections that map depth to 0..1.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the EXListView list control (namespace EXControls), which no package registry
-// serves. Written from its callers (052_SiteCheckReportCtrl, 007_VV's video-analytics pages): a
+// serves. Written from its callers (SiteCheckReportCtrl, VV's video-analytics pages): a
 // ListView in details view whose cells may show a row of images or hold a control. Only the
 // members the callers use; the rest is ListView's own.
 using System.Collections;

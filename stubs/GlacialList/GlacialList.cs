@@ -1,5 +1,5 @@
 // Stand-in for the GlacialList list control (namespace GlacialComponents.Controls), which no
-// package registry serves. Written from its callers (027_FootageExtractionCtrl): a ListView in
+// package registry serves. Written from its callers (FootageExtractionCtrl): a ListView in
 // details view whose rows are GLItems, whose cells are GLSubItems that may hold a control, and
 // which draws its rows in the colours the callers set. Only the members the callers use.
 using System.Collections;

@@ -1,5 +1,5 @@
 // Stand-in for the DbTreeView control of the Nomad.Controls library, which no package registry
-// serves. Its callers (007_VV's main form) use only TreeView's own members; the control is a
+// serves. Its callers (VV's main form) use only TreeView's own members; the control is a
 // double-buffered TreeView, so that trees whose node images change often do not flicker.
 using System.Windows.Forms;
 
