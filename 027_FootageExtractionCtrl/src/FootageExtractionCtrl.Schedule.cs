@@ -69,15 +69,15 @@ namespace FootageExtractionCtrl
 				// check any incomepleted footage extraction task
 				if (m_footageExtractionManager.GetIsAnyIncompletedFootageExtractionSchedule())
 				{
-					if (AskUserConfirmToContinueIncompletedFootageExtaction != null)
+					if (OnFootageExtractionResumedEvent != null)
 					{
-						AskUserConfirmToContinueIncompletedFootageExtaction(this, m_currentSiteObj.SiteID);
+						OnFootageExtractionResumedEvent(this, m_currentSiteObj.SiteID);
 					}
 				}
-				else if (AskUserConfirmToResetStatusOfApparentStatusFootageExtractionList != null &&
+				else if (OnFootageExtractionStartedEvent != null &&
 							glacialListExtractionList.Items.Count != 0)
 				{
-					AskUserConfirmToResetStatusOfApparentStatusFootageExtractionList(this, m_currentSiteObj.SiteID);
+					OnFootageExtractionStartedEvent(this, m_currentSiteObj.SiteID);
 				}
 
 				// just call begin add footage extraction
@@ -122,9 +122,9 @@ namespace FootageExtractionCtrl
 					// The stop handling runs before the pause event is raised.
 					HandleFootageExtractionStoppedEvent(true);
 
-					if (AskUserConfirmToPauseCurrentFootageExtractionSchedule != null)
+					if (OnFootageExtractionPausedEvent != null)
 					{
-						AskUserConfirmToPauseCurrentFootageExtractionSchedule(this, m_currentSiteObj.SiteID);
+						OnFootageExtractionPausedEvent(this, m_currentSiteObj.SiteID);
 					}
 				}
 			}
@@ -150,11 +150,11 @@ namespace FootageExtractionCtrl
 			}
 
 			// start to get info from server
-			if (BeginGetFootageExtractionInfo != null)
+			if (OnAddScheduleEvent != null)
 			{
 				// SiteID is stamped only when a handler is attached.
 				m_selectedFootageExtractionInfo.SiteID = m_currentSiteObj.SiteID;
-				BeginGetFootageExtractionInfo(this, m_selectedFootageExtractionInfo, true);
+				OnAddScheduleEvent(this, m_selectedFootageExtractionInfo, true);
 			}
 		}
 
@@ -255,10 +255,10 @@ namespace FootageExtractionCtrl
 			CurrentFootageExtractionFormStatus = FootageExtractionFormStatus.GettingExtractionInfo;
 
 			// start to get info from server
-			if (BeginGetFootageExtractionInfo != null)
+			if (OnAddScheduleEvent != null)
 			{
 				m_selectedFootageExtractionInfo.SiteID = m_currentSiteObj.SiteID;
-				BeginGetFootageExtractionInfo(this, m_selectedFootageExtractionInfo, false);
+				OnAddScheduleEvent(this, m_selectedFootageExtractionInfo, false);
 			}
 		}
 		#endregion
@@ -398,9 +398,9 @@ namespace FootageExtractionCtrl
 
 		public void ShowGuiErrorMessage(FootageExtractionManager.Error error)
 		{
-			if (ShowGuiErrorMessageRequested != null)
+			if (OnFootageExtractionErrorEvent != null)
 			{
-				ShowGuiErrorMessageRequested(this, m_currentSiteObj.SiteID, error);
+				OnFootageExtractionErrorEvent(this, m_currentSiteObj.SiteID, error);
 			}
 		}
 
@@ -598,9 +598,9 @@ namespace FootageExtractionCtrl
 		{
 			if (glacialListExtractionList.SelectedIndicies.Count > 0)
 			{
-				if (AskUserConfirmToRemoveCurrentSelectedFootageExtrationSchedule != null)
+				if (OnRemovedScheduleEvent != null)
 				{
-					AskUserConfirmToRemoveCurrentSelectedFootageExtrationSchedule(this, m_currentSiteObj.SiteID);
+					OnRemovedScheduleEvent(this, m_currentSiteObj.SiteID);
 				}
 
 				// The folder path is read from the selected row before
@@ -751,9 +751,9 @@ namespace FootageExtractionCtrl
 						}
 					}
 
-					if (AskUserConfirmToRemoveAllFootageExtractionInfo != null)
+					if (OnFootageExtractionFinishedEvent != null)
 					{
-						AskUserConfirmToRemoveAllFootageExtractionInfo(this, m_selectedFootageExtractionInfo.SiteID);
+						OnFootageExtractionFinishedEvent(this, m_selectedFootageExtractionInfo.SiteID);
 					}
 
 					// The list is cleared whether or not the user opened the folder.
@@ -808,7 +808,7 @@ namespace FootageExtractionCtrl
 		/// The pause event is raised before the delete prompt, and that prompt defaults to No. Any
 		/// path that does not delete the schedule, and every status other than Extracting,
 		/// WaitingForConvertion and WaitingForExtraction, leaves the form through
-		/// ExitFromFootageExtractionForm.
+		/// OnCloseEvent.
 		/// </summary>
 		private void btnCancelExtraction_Click(object sender, EventArgs e)
 		{
@@ -827,18 +827,18 @@ namespace FootageExtractionCtrl
 				if (MessageBox.Show(msg, LangTranslator.Translate("Warning"),
 						MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
 				{
-					if (AskUserConfirmToPauseCurrentFootageExtractionSchedule != null)
+					if (OnFootageExtractionPausedEvent != null)
 					{
-						AskUserConfirmToPauseCurrentFootageExtractionSchedule(this, m_currentSiteObj.SiteID);
+						OnFootageExtractionPausedEvent(this, m_currentSiteObj.SiteID);
 					}
 
 					if (MessageBox.Show(LangTranslator.Translate("Do you want to delete the current footage extraction schedule?"),
 																		LangTranslator.Translate("Warning"),
 																		MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 					{
-						if (AskUserConfirmToDeleteCurrentFootageExtractionSchedule != null)
+						if (OnFootageExtractionCancelledEvent != null)
 						{
-							AskUserConfirmToDeleteCurrentFootageExtractionSchedule(this, m_currentSiteObj.SiteID);
+							OnFootageExtractionCancelledEvent(this, m_currentSiteObj.SiteID);
 						}
 						HandleFootageExtractionStoppedEvent(true);
 
@@ -864,9 +864,9 @@ namespace FootageExtractionCtrl
 																		LangTranslator.Translate("Note"),
 																		MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 					{
-						if (AskUserConfirmToDeleteCurrentFootageExtractionSchedule != null)
+						if (OnFootageExtractionCancelledEvent != null)
 						{
-							AskUserConfirmToDeleteCurrentFootageExtractionSchedule(this, m_currentSiteObj.SiteID);
+							OnFootageExtractionCancelledEvent(this, m_currentSiteObj.SiteID);
 						}
 						// The status is not changed here because no extraction is running. Only
 						// the paused event is raised.
@@ -898,16 +898,16 @@ namespace FootageExtractionCtrl
 			}
 
 			if (doCallback == true &&
-					ExitFromFootageExtractionForm != null)
+					OnCloseEvent != null)
 			{
-				ExitFromFootageExtractionForm(this);
+				OnCloseEvent(this);
 			}
 		}
 
 		/// <summary>
 		/// When a pause is requested on a site without resume support and the schedule is still
 		/// Preparing, the status becomes WaitingForStopAtPreparingWithoutResumeFeature and
-		/// HandleFootageExtractionPaused is not raised. With isPausedOnly false, or an empty list,
+		/// OnFootageExtractionStoppedEvent is not raised. With isPausedOnly false, or an empty list,
 		/// no status is set here and only the event is raised.
 		/// </summary>
 		private void HandleFootageExtractionStoppedEvent(Boolean isPausedOnly)
@@ -932,9 +932,9 @@ namespace FootageExtractionCtrl
 				}
 			}
 
-			if (HandleFootageExtractionPaused != null)
+			if (OnFootageExtractionStoppedEvent != null)
 			{
-				HandleFootageExtractionPaused(this, isPausedOnly);
+				OnFootageExtractionStoppedEvent(this, isPausedOnly);
 			}
 		}
 

@@ -22,17 +22,6 @@ namespace FootageExtractionCtrl
         public event FootageExtractionCancelledEvent OnFootageExtractionCancelledEvent;
         public event FootageExtractionErrorEvent OnFootageExtractionErrorEvent;
         public event CloseEvent OnCloseEvent;
-        // The code raises the events under these names; the host subscribes to the On... events.
-        private AddScheduleEvent BeginGetFootageExtractionInfo { get { return OnAddScheduleEvent; } }
-        private RemovedScheduleEvent AskUserConfirmToRemoveCurrentSelectedFootageExtrationSchedule { get { return OnRemovedScheduleEvent; } }
-        private FootageExtractionStoppedEvent HandleFootageExtractionPaused { get { return OnFootageExtractionStoppedEvent; } }
-        private FootageExtractionFinishedEvent AskUserConfirmToRemoveAllFootageExtractionInfo { get { return OnFootageExtractionFinishedEvent; } }
-        private FootageExtractionStartedEvent AskUserConfirmToResetStatusOfApparentStatusFootageExtractionList { get { return OnFootageExtractionStartedEvent; } }
-        private FootageExtractionPausedEvent AskUserConfirmToPauseCurrentFootageExtractionSchedule { get { return OnFootageExtractionPausedEvent; } }
-        private FootageExtractionResumedEvent AskUserConfirmToContinueIncompletedFootageExtaction { get { return OnFootageExtractionResumedEvent; } }
-        private FootageExtractionCancelledEvent AskUserConfirmToDeleteCurrentFootageExtractionSchedule { get { return OnFootageExtractionCancelledEvent; } }
-        private FootageExtractionErrorEvent ShowGuiErrorMessageRequested { get { return OnFootageExtractionErrorEvent; } }
-        private CloseEvent ExitFromFootageExtractionForm { get { return OnCloseEvent; } }
         private readonly object m_lockFootageExtractionList = new object();
         private uint m_maxFootageExtractionSizeForQuickModeInMB = DEFAULT_MAX_EXTRACTION_SIZE_FOR_QUICK_MODE_IN_MB;
         private string m_defaultFootageExtractionStorageFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + Path.DirectorySeparatorChar + "FootageExtraction";
