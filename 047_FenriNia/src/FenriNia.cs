@@ -46,7 +46,7 @@ namespace FenriNia
             //a broadcast that only tells of a change, the next flag
             Updated = 16,
 
-            //the names the site-connection list (035's ICListView) reads as an active event
+            //the names the site-connection list (IC's ICListView) reads as an active event
             TRIGGERING = Triggering,
             TRIGGERED = Triggered,
             TRIGGERRED = Triggered,
@@ -56,7 +56,7 @@ namespace FenriNia
             MEDICALTRIGGERING = Triggering,
             PanicAlarmTriggered = Triggered,
 
-            //the names the event status list (021) reads: an open contact triggers, a close clears
+            //the names the event status list (EventStatusCtrl) reads: an open contact triggers, a close clears
             Close = Normal,
             Open = Triggering,
             RestoreOpen = Triggered,
@@ -65,7 +65,7 @@ namespace FenriNia
             Restoration = 32,
             DbRestoration = 64,
 
-            //the names the playback event indicator (034) reads; BUTT is its "no entry" mark
+            //the names the playback event indicator (EventIndicatorExCtrl) reads; BUTT is its "no entry" mark
             EVENT_STATUS_NONE = Normal,
             EVENT_STATUS_START_TRIGERRING = Triggering,
             EVENT_STATUS_ONGOING_TRIGERRING = Triggering,
@@ -76,7 +76,7 @@ namespace FenriNia
             EVENT_STATUS_END_TRIGGERED = Triggered,
             EVENT_STATUS_BUTT = Uninstalled,
 
-            //the variants the global event indicator (046) counts with triggering or triggered
+            //the variants the global event indicator (GlobalEventIndicatorCtrl) counts with triggering or triggered
             TamperingIgnore = 128,
             TamperingFaulty = 256,
             TamperingDeactivated = 512,
@@ -88,7 +88,7 @@ namespace FenriNia
             TE_EVENT_STATUS_IDLE = 0,
             TE_EVENT_STATUS_CANCELED = 5,
 
-            //the names VV's event manager (007) reads: a source that is not there, an alarm
+            //the names VV's event manager reads: a source that is not there, an alarm
             //still waiting for its acknowledgement and one that has cleared but waits too
             NotAvailable = Uninstalled,
             Pending = Triggering,
@@ -100,7 +100,7 @@ namespace FenriNia
             PendingWithSitePollingFail = 16384,
             ACKAlarm = 32768,
 
-            //the names the event suspension screen (007) reads: the test statuses of a sensor and
+            //the names the event suspension screen (VV) reads: the test statuses of a sensor and
             //a suspended alarm, and the names of the analytic alarm list, where an alarm that
             //has ended is reset
             TESTBEGIN = 65536,
@@ -110,7 +110,7 @@ namespace FenriNia
             EVENT_TRIGGERED = Triggering,
             EVENT_RESET = Triggered,
 
-            //the further sensor and panel statuses the site map viewer (007) tells apart, each a
+            //the further sensor and panel statuses the site map viewer (VV) tells apart, each a
             //value of its own
             DISABLED = 0x100001,
             TRIGGERING_NO_ALARM = 0x100002,
@@ -128,7 +128,7 @@ namespace FenriNia
             INACTIVE_ARMED = 0x10000E,
             INACTIVE_DISARMED = 0x10000F,
             INACTIVE_DISENGAGED = 0x100010,
-            //the triggered variants VV's site connection list (007) reads: an alarm that asks for
+            //the triggered variants VV's site connection list reads: an alarm that asks for
             //a printout, a text message or both (the list itself marks an alarm with a trouble
             //sensor with both)
             NeedToPrint = 1048576,
@@ -194,7 +194,7 @@ namespace FenriNia
             //a transmitter broadcast event that no sensor raised, outside both ranges
             ScheduleMaintenance = 2000,
 
-            //the names the event status list (021) reads
+            //the names the event status list (EventStatusCtrl) reads
             All = MaxTxerEvent,
             InputNO = 17,
             MotionDetect = Motion,
@@ -204,7 +204,7 @@ namespace FenriNia
             Unattended = UnattendedObj,
             AudioAnalysis = Tamper,
 
-            //the names the playback event indicator (034) reads, in the order of the values 0 to 15
+            //the names the playback event indicator (EventIndicatorExCtrl) reads, in the order of the values 0 to 15
             EVENT_ALARM_OUT = ArmDisarmTamper,
             EVENT_TILT = SecuritySwitchTamper,
             EVENT_ALARM = Alarm,
@@ -223,7 +223,7 @@ namespace FenriNia
             EVENT_NETWORK_LOSS = NetworkLoss,
             EVENT_NUMBER_OF = MaxTxerEvent,
 
-            //the names the global event indicator (046) walks, one for each value 0 to 15
+            //the names the global event indicator (GlobalEventIndicatorCtrl) walks, one for each value 0 to 15
             ArmDisarmTamperTriggeringTypeEventID = ArmDisarmTamper,
             SecuritySwitchTamperTypeEventID = SecuritySwitchTamper,
             AlarmSensorTriggeringTypeEventID = Alarm,
@@ -258,7 +258,7 @@ namespace FenriNia
             TE_EVENT_MATRIX_NSA = 30,
             MAX_NUM_OF_EVENTS = 31,
 
-            //the names VV's event manager (007) reads, by the rows of its 16-row matrix: the
+            //the names VV's event manager reads, by the rows of its 16-row matrix: the
             //alarm sensors (Burglar is the Alarm row), the other sensor rows 3 and 4, four
             //relays in row 5, two enclosures in row 6, eight line-outs in row 11, one source
             //in each of the others
@@ -278,7 +278,7 @@ namespace FenriNia
             CentralPlugIn = 14,
             GlobalEventIndicator = 15,
 
-            //the names the event status window and the analytic alarm list (007) read
+            //the names the event status window and the analytic alarm list (VV) read
             SENSOR = Alarm,
             TYPE_FLOW = Counting,
             TYPE_INTRUSION = Intrusion,
