@@ -190,24 +190,24 @@ namespace GlobalEventIndicatorCtrl
             /// </summary>
             public SiteEventInfo Clone()
             {
-                SiteEventInfo tmp = new SiteEventInfo();
+                SiteEventInfo copy = new SiteEventInfo();
                 try
                 {
                     // If this.eventMatrix is null, this line throws first, so the copy comes back
                     // with a null ID and a null matrix. The exception is only written to the
                     // console.
-                    tmp.eventMatrix = new FenriNia.FenriNia.EventMatrix[this.eventMatrix.Length][];
-                    tmp.siteID = this.siteID;
-                    tmp.sdkIndex = this.sdkIndex;
-                    tmp.camIndex = this.camIndex;
+                    copy.eventMatrix = new FenriNia.FenriNia.EventMatrix[this.eventMatrix.Length][];
+                    copy.siteID = this.siteID;
+                    copy.sdkIndex = this.sdkIndex;
+                    copy.camIndex = this.camIndex;
 
                     for (int i = 0; i < this.eventMatrix.Length; i++)
                     {
-                        tmp.eventMatrix[i] = new FenriNia.FenriNia.EventMatrix[this.eventMatrix[i].Length];
+                        copy.eventMatrix[i] = new FenriNia.FenriNia.EventMatrix[this.eventMatrix[i].Length];
                         for (int j = 0; j < this.eventMatrix[i].Length; j++)
                         {
-                            tmp.eventMatrix[i][j].eventDateTime = this.eventMatrix[i][j].eventDateTime;
-                            tmp.eventMatrix[i][j].status = this.eventMatrix[i][j].status;
+                            copy.eventMatrix[i][j].eventDateTime = this.eventMatrix[i][j].eventDateTime;
+                            copy.eventMatrix[i][j].status = this.eventMatrix[i][j].status;
                         }
                     }
                 }
@@ -216,7 +216,7 @@ namespace GlobalEventIndicatorCtrl
                     Console.WriteLine(e.Message);
                 }
                 // Returned even after an exception, possibly only partly filled.
-                return tmp;
+                return copy;
             }
         }
 
