@@ -96,7 +96,7 @@ namespace DraleVo
 
         private Boolean check_detail_list ()
         {
-            int temp;
+            int refresh_rate;
 
             if ( m_serial_num_label.Text.Equals("") ) {
 
@@ -132,11 +132,11 @@ namespace DraleVo
                 // The combo box also accepts typed text, so only the four listed intervals in
                 // minutes are let through. Anything else is sent to the same error message by the
                 // throw.
-                temp = Convert.ToInt16( m_slink_refresh_rate_ebox.Text );
-                if ( temp == 15
-                    || temp == 30
-                    || temp == 45
-                    || temp == 60 )  {
+                refresh_rate = Convert.ToInt16( m_slink_refresh_rate_ebox.Text );
+                if ( refresh_rate == 15
+                    || refresh_rate == 30
+                    || refresh_rate == 45
+                    || refresh_rate == 60 )  {
 
                 } else {
 
@@ -155,42 +155,42 @@ namespace DraleVo
 
         private GARRAREX_NETWORK_CONFIG.UPNP_ITEM get_edited_item ()
         {
-            GARRAREX_NETWORK_CONFIG.UPNP_ITEM temp = new GARRAREX_NETWORK_CONFIG.UPNP_ITEM ();
+            GARRAREX_NETWORK_CONFIG.UPNP_ITEM edited_item = new GARRAREX_NETWORK_CONFIG.UPNP_ITEM ();
 
             // An empty serial number is the failure marker that apply_setting checks for.
-            temp.m_serial_num = "";
+            edited_item.m_serial_num = "";
             if ( m_serial_num_label.Text.Equals("") ) {
 
-                return temp;
+                return edited_item;
             }
 
-            temp.m_serial_num        = m_serial_num_label.Text;
-            temp.m_site_name         = m_site_name_ebox.Text;
-            temp.m_model_name        = m_model_name_label.Text;
-            temp.m_ip                = m_ip_ebox.Text;
-            temp.m_netmask           = m_netmask_ebox.Text;
-            temp.m_gateway           = m_gateway_ebox.Text;
-            temp.m_dns1              = m_dns1_ebox.Text;
-            temp.m_dns2              = m_dns2_ebox.Text;
-            temp.m_surelink_enable   = (short)(m_slink_checkbox.Checked ? 1 : 0);
-            temp.m_surelink_addr     = m_slink_addr_ebox.Text;
+            edited_item.m_serial_num        = m_serial_num_label.Text;
+            edited_item.m_site_name         = m_site_name_ebox.Text;
+            edited_item.m_model_name        = m_model_name_label.Text;
+            edited_item.m_ip                = m_ip_ebox.Text;
+            edited_item.m_netmask           = m_netmask_ebox.Text;
+            edited_item.m_gateway           = m_gateway_ebox.Text;
+            edited_item.m_dns1              = m_dns1_ebox.Text;
+            edited_item.m_dns2              = m_dns2_ebox.Text;
+            edited_item.m_surelink_enable   = (short)(m_slink_checkbox.Checked ? 1 : 0);
+            edited_item.m_surelink_addr     = m_slink_addr_ebox.Text;
             // The domains are not editable here and are copied from the original, so they never
             // count as a change.
-            temp.m_surelink_domain1  = m_originItem.m_surelink_domain1;
-            temp.m_surelink_domain2  = m_originItem.m_surelink_domain2;
+            edited_item.m_surelink_domain1  = m_originItem.m_surelink_domain1;
+            edited_item.m_surelink_domain2  = m_originItem.m_surelink_domain2;
 
             // check_detail_list has already accepted both values before apply_setting calls this.
             try {
-                temp.m_port = Convert.ToUInt16  ( m_port_ebox.Text );
-                temp.m_surelink_refresh_time = Convert.ToInt16 ( m_slink_refresh_rate_ebox.Text);
+                edited_item.m_port = Convert.ToUInt16  ( m_port_ebox.Text );
+                edited_item.m_surelink_refresh_time = Convert.ToInt16 ( m_slink_refresh_rate_ebox.Text);
             } catch (Exception) {
                 ;
             }
 
-            temp.m_ip_mode  = (short)(m_ip_dhcp_enable.Checked ? 0 : 1);
-            temp.m_dns_mode = (short)(m_dns_dhcp_enable.Checked ? 0 : 1);
+            edited_item.m_ip_mode  = (short)(m_ip_dhcp_enable.Checked ? 0 : 1);
+            edited_item.m_dns_mode = (short)(m_dns_dhcp_enable.Checked ? 0 : 1);
 
-            return temp;
+            return edited_item;
         }
 
         private Boolean is_upnp_item_equals (GARRAREX_NETWORK_CONFIG.UPNP_ITEM item1, GARRAREX_NETWORK_CONFIG.UPNP_ITEM item2)
