@@ -18,10 +18,10 @@ namespace AxObneTro {
             // Handlers go through custom accessors rather than a field-like event. Delegate
             // combination keeps every addition, so attaching the same handler twice means it runs
             // twice per notification.
-            add { q += value; }
+            add { TS_on_recording_info_changedEvent += value; }
             // Removal takes off only the last matching occurrence. Removing a handler that was
             // never attached leaves the list as it was and does not throw.
-            remove { q -= value; }
+            remove { TS_on_recording_info_changedEvent -= value; }
         }
         
         /// <summary>
@@ -31,16 +31,16 @@ namespace AxObneTro {
             // Mouse notifications use a control-specific handler type rather than EventHandler.
             // Subscribers must match that delegate signature, so the compiler rejects a plain
             // EventHandler here.
-            add { r += value; }
-            remove { r -= value; }
+            add { TS_on_mouse_left_button_downEvent += value; }
+            remove { TS_on_mouse_left_button_downEvent -= value; }
         }
         
         /// <summary>
         /// Raised when the control's TS_on_100_fps_recording_received method is called.
         /// </summary>
         public event _DGarraRex_VMS_PLAYBACKEvents_TS_on_100_fps_recording_receivedEventHandler TS_on_100_fps_recording_received {
-            add { s += value; }
-            remove { s -= value; }
+            add { TS_on_100_fps_recording_receivedEvent += value; }
+            remove { TS_on_100_fps_recording_receivedEvent -= value; }
         }
         
         /// <summary>
@@ -49,24 +49,24 @@ namespace AxObneTro {
         public event _DGarraRex_VMS_PLAYBACKEvents_TS_on_armed_state_changedEventHandler TS_on_armed_state_changed {
             // Arming and security-switch changes are separate events, each stored apart, so
             // listening to one does not deliver the other.
-            add { t += value; }
-            remove { t -= value; }
+            add { TS_on_armed_state_changedEvent += value; }
+            remove { TS_on_armed_state_changedEvent -= value; }
         }
         
         /// <summary>
         /// Raised when the control's TS_on_security_switch_state_changed method is called.
         /// </summary>
         public event _DGarraRex_VMS_PLAYBACKEvents_TS_on_security_switch_state_changedEventHandler TS_on_security_switch_state_changed {
-            add { u += value; }
-            remove { u -= value; }
+            add { TS_on_security_switch_state_changedEvent += value; }
+            remove { TS_on_security_switch_state_changedEvent -= value; }
         }
         
         /// <summary>
         /// Raised when the control's TS_on_hdd_info_received method is called.
         /// </summary>
         public event _DGarraRex_VMS_PLAYBACKEvents_TS_on_hdd_info_receivedEventHandler TS_on_hdd_info_received {
-            add { v += value; }
-            remove { v -= value; }
+            add { TS_on_hdd_info_receivedEvent += value; }
+            remove { TS_on_hdd_info_receivedEvent -= value; }
         }
         
         /// <summary>
@@ -75,40 +75,40 @@ namespace AxObneTro {
         public event System.EventHandler TS_on_pa_wav_finished {
             // Parameterless notifications use System.EventHandler. The control reports no data of
             // its own through these events.
-            add { z += value; }
-            remove { z -= value; }
+            add { TS_on_pa_wav_finishedEvent += value; }
+            remove { TS_on_pa_wav_finishedEvent -= value; }
         }
         
         /// <summary>
         /// Raised when the control's TS_on_mouse_right_button_down method is called.
         /// </summary>
         public event _DGarraRex_VMS_PLAYBACKEvents_TS_on_mouse_right_button_downEventHandler TS_on_mouse_right_button_down {
-            add { aa += value; }
-            remove { aa -= value; }
+            add { TS_on_mouse_right_button_downEvent += value; }
+            remove { TS_on_mouse_right_button_downEvent -= value; }
         }
         
         /// <summary>
         /// Raised when the control's TS_on_fullscreen_stopped method is called.
         /// </summary>
         public event System.EventHandler TS_on_fullscreen_stopped {
-            add { ab += value; }
-            remove { ab -= value; }
+            add { TS_on_fullscreen_stoppedEvent += value; }
+            remove { TS_on_fullscreen_stoppedEvent -= value; }
         }
         
         /// <summary>
         /// Raised when the control's TS_on_setting_saved method is called.
         /// </summary>
         public event _DGarraRex_VMS_PLAYBACKEvents_TS_on_setting_savedEventHandler TS_on_setting_saved {
-            add { ac += value; }
-            remove { ac -= value; }
+            add { TS_on_setting_savedEvent += value; }
+            remove { TS_on_setting_savedEvent -= value; }
         }
         
         /// <summary>
         /// Raised when the control's TS_on_remote_pa_status_received method is called.
         /// </summary>
         public event _DGarraRex_VMS_PLAYBACKEvents_TS_on_remote_pa_status_receivedEventHandler TS_on_remote_pa_status_received {
-            add { ad += value; }
-            remove { ad -= value; }
+            add { TS_on_remote_pa_status_receivedEvent += value; }
+            remove { TS_on_remote_pa_status_receivedEvent -= value; }
         }
         
         /// <summary>
@@ -117,8 +117,8 @@ namespace AxObneTro {
         public event _DGarraRex_VMS_PLAYBACKEvents_TS_on_playback_eventEventHandler TS_on_playback_event {
             // Each event keeps its own handler list. Detaching from one event never affects
             // another, even when the signatures match.
-            add { ae += value; }
-            remove { ae -= value; }
+            add { TS_on_playback_eventEvent += value; }
+            remove { TS_on_playback_eventEvent -= value; }
         }
         
         /// <summary>
@@ -127,64 +127,64 @@ namespace AxObneTro {
         public event System.EventHandler TS_event_matrix_on_initialization_finished {
             // Matrix and action initialization are separate events. A subscriber that needs both
             // must attach to each one.
-            add { af += value; }
-            remove { af -= value; }
+            add { TS_event_matrix_on_initialization_finishedEvent += value; }
+            remove { TS_event_matrix_on_initialization_finishedEvent -= value; }
         }
         
         /// <summary>
         /// Raised when the control's TS_event_action_on_initialization_finished method is called.
         /// </summary>
         public event System.EventHandler TS_event_action_on_initialization_finished {
-            add { ag += value; }
-            remove { ag -= value; }
+            add { TS_event_action_on_initialization_finishedEvent += value; }
+            remove { TS_event_action_on_initialization_finishedEvent -= value; }
         }
         
         /// <summary>
         /// Raised when the control's TS_on_check_hdd_list_result method is called.
         /// </summary>
         public event _DGarraRex_VMS_PLAYBACKEvents_TS_on_check_hdd_list_resultEventHandler TS_on_check_hdd_list_result {
-            add { ah += value; }
-            remove { ah -= value; }
+            add { TS_on_check_hdd_list_resultEvent += value; }
+            remove { TS_on_check_hdd_list_resultEvent -= value; }
         }
         
         /// <summary>
         /// Raised when the control's TS_on_arm_schedule_initialized method is called.
         /// </summary>
         public event System.EventHandler TS_on_arm_schedule_initialized {
-            add { ai += value; }
-            remove { ai -= value; }
+            add { TS_on_arm_schedule_initializedEvent += value; }
+            remove { TS_on_arm_schedule_initializedEvent -= value; }
         }
         
         /// <summary>
         /// Raised when the control's TS_on_3g_usb_modem_info_received method is called.
         /// </summary>
         public event _DGarraRex_VMS_PLAYBACKEvents_TS_on_3g_usb_modem_info_receivedEventHandler TS_on_3g_usb_modem_info_received {
-            add { aj += value; }
-            remove { aj -= value; }
+            add { TS_on_3g_usb_modem_info_receivedEvent += value; }
+            remove { TS_on_3g_usb_modem_info_receivedEvent -= value; }
         }
         
         /// <summary>
         /// Raised when the control's TS_on_account_info method is called.
         /// </summary>
         public event _DGarraRex_VMS_PLAYBACKEvents_TS_on_account_infoEventHandler TS_on_account_info {
-            add { ak += value; }
-            remove { ak -= value; }
+            add { TS_on_account_infoEvent += value; }
+            remove { TS_on_account_infoEvent -= value; }
         }
         
         /// <summary>
         /// Raised when the control's TS_on_cam_name_received method is called.
         /// </summary>
         public event _DGarraRex_VMS_PLAYBACKEvents_TS_on_cam_name_receivedEventHandler TS_on_cam_name_received {
-            add { al += value; }
-            remove { al -= value; }
+            add { TS_on_cam_name_receivedEvent += value; }
+            remove { TS_on_cam_name_receivedEvent -= value; }
         }
         
         /// <summary>
         /// Raised when the control's TS_on_mouse_left_double_click method is called.
         /// </summary>
         public event _DGarraRex_VMS_PLAYBACKEvents_TS_on_mouse_left_double_clickEventHandler TS_on_mouse_left_double_click {
-            add { am += value; }
-            remove { am -= value; }
+            add { TS_on_mouse_left_double_clickEvent += value; }
+            remove { TS_on_mouse_left_double_clickEvent -= value; }
         }
         
         /// <summary>
@@ -193,8 +193,8 @@ namespace AxObneTro {
         public event _DGarraRex_VMS_PLAYBACKEvents_TS_on_com_port_run_time_data_receivedEventHandler TS_on_com_port_run_time_data_received {
             // Serial-port data arrives through its own handler type. Handlers are called in the
             // order they were attached, as with any combined delegate.
-            add { an += value; }
-            remove { an -= value; }
+            add { TS_on_com_port_run_time_data_receivedEvent += value; }
+            remove { TS_on_com_port_run_time_data_receivedEvent -= value; }
         }
     }
 }

@@ -17,27 +17,27 @@ namespace AxObneTro
 
         private System.Windows.Forms.AxHost.ConnectionPointCookie cookie = null;
 
-        private EventHandler ag;
-        private EventHandler af;
-        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_100_fps_recording_receivedEventHandler s;
-        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_3g_usb_modem_info_receivedEventHandler aj;
-        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_account_infoEventHandler ak;
-        private EventHandler ai;
-        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_armed_state_changedEventHandler t;
-        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_cam_name_receivedEventHandler al;
-        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_check_hdd_list_resultEventHandler ah;
-        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_com_port_run_time_data_receivedEventHandler an;
-        private EventHandler ab;
-        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_hdd_info_receivedEventHandler v;
-        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_mouse_left_button_downEventHandler r;
-        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_mouse_left_double_clickEventHandler am;
-        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_mouse_right_button_downEventHandler aa;
-        private EventHandler z;
-        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_playback_eventEventHandler ae;
-        private EventHandler q;
-        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_remote_pa_status_receivedEventHandler ad;
-        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_security_switch_state_changedEventHandler u;
-        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_setting_savedEventHandler ac;
+        private EventHandler TS_event_action_on_initialization_finishedEvent;
+        private EventHandler TS_event_matrix_on_initialization_finishedEvent;
+        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_100_fps_recording_receivedEventHandler TS_on_100_fps_recording_receivedEvent;
+        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_3g_usb_modem_info_receivedEventHandler TS_on_3g_usb_modem_info_receivedEvent;
+        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_account_infoEventHandler TS_on_account_infoEvent;
+        private EventHandler TS_on_arm_schedule_initializedEvent;
+        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_armed_state_changedEventHandler TS_on_armed_state_changedEvent;
+        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_cam_name_receivedEventHandler TS_on_cam_name_receivedEvent;
+        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_check_hdd_list_resultEventHandler TS_on_check_hdd_list_resultEvent;
+        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_com_port_run_time_data_receivedEventHandler TS_on_com_port_run_time_data_receivedEvent;
+        private EventHandler TS_on_fullscreen_stoppedEvent;
+        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_hdd_info_receivedEventHandler TS_on_hdd_info_receivedEvent;
+        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_mouse_left_button_downEventHandler TS_on_mouse_left_button_downEvent;
+        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_mouse_left_double_clickEventHandler TS_on_mouse_left_double_clickEvent;
+        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_mouse_right_button_downEventHandler TS_on_mouse_right_button_downEvent;
+        private EventHandler TS_on_pa_wav_finishedEvent;
+        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_playback_eventEventHandler TS_on_playback_eventEvent;
+        private EventHandler TS_on_recording_info_changedEvent;
+        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_remote_pa_status_receivedEventHandler TS_on_remote_pa_status_receivedEvent;
+        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_security_switch_state_changedEventHandler TS_on_security_switch_state_changedEvent;
+        private _DGarraRex_VMS_PLAYBACKEvents_TS_on_setting_savedEventHandler TS_on_setting_savedEvent;
 
         public AxGarraRex_VMS_PLAYBACK()
             : base("13849697-ca12-4d78-8f9d-9bf65f61127d")
@@ -717,107 +717,107 @@ namespace AxObneTro
 
         internal void RaiseOnTS_on_recording_info_changed(object sender, EventArgs e)
         {
-            if (q != null) q(sender, e);
+            if (TS_on_recording_info_changedEvent != null) TS_on_recording_info_changedEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_mouse_left_button_down(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_mouse_left_button_downEvent e)
         {
-            if (r != null) r(sender, e);
+            if (TS_on_mouse_left_button_downEvent != null) TS_on_mouse_left_button_downEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_100_fps_recording_received(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_100_fps_recording_receivedEvent e)
         {
-            if (s != null) s(sender, e);
+            if (TS_on_100_fps_recording_receivedEvent != null) TS_on_100_fps_recording_receivedEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_armed_state_changed(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_armed_state_changedEvent e)
         {
-            if (t != null) t(sender, e);
+            if (TS_on_armed_state_changedEvent != null) TS_on_armed_state_changedEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_security_switch_state_changed(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_security_switch_state_changedEvent e)
         {
-            if (u != null) u(sender, e);
+            if (TS_on_security_switch_state_changedEvent != null) TS_on_security_switch_state_changedEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_hdd_info_received(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_hdd_info_receivedEvent e)
         {
-            if (v != null) v(sender, e);
+            if (TS_on_hdd_info_receivedEvent != null) TS_on_hdd_info_receivedEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_pa_wav_finished(object sender, EventArgs e)
         {
-            if (z != null) z(sender, e);
+            if (TS_on_pa_wav_finishedEvent != null) TS_on_pa_wav_finishedEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_mouse_right_button_down(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_mouse_right_button_downEvent e)
         {
-            if (aa != null) aa(sender, e);
+            if (TS_on_mouse_right_button_downEvent != null) TS_on_mouse_right_button_downEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_fullscreen_stopped(object sender, EventArgs e)
         {
-            if (ab != null) ab(sender, e);
+            if (TS_on_fullscreen_stoppedEvent != null) TS_on_fullscreen_stoppedEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_setting_saved(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_setting_savedEvent e)
         {
-            if (ac != null) ac(sender, e);
+            if (TS_on_setting_savedEvent != null) TS_on_setting_savedEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_remote_pa_status_received(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_remote_pa_status_receivedEvent e)
         {
-            if (ad != null) ad(sender, e);
+            if (TS_on_remote_pa_status_receivedEvent != null) TS_on_remote_pa_status_receivedEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_playback_event(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_playback_eventEvent e)
         {
-            if (ae != null) ae(sender, e);
+            if (TS_on_playback_eventEvent != null) TS_on_playback_eventEvent(sender, e);
         }
 
         internal void RaiseOnTS_event_matrix_on_initialization_finished(object sender, EventArgs e)
         {
-            if (af != null) af(sender, e);
+            if (TS_event_matrix_on_initialization_finishedEvent != null) TS_event_matrix_on_initialization_finishedEvent(sender, e);
         }
 
         internal void RaiseOnTS_event_action_on_initialization_finished(object sender, EventArgs e)
         {
-            if (ag != null) ag(sender, e);
+            if (TS_event_action_on_initialization_finishedEvent != null) TS_event_action_on_initialization_finishedEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_check_hdd_list_result(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_check_hdd_list_resultEvent e)
         {
-            if (ah != null) ah(sender, e);
+            if (TS_on_check_hdd_list_resultEvent != null) TS_on_check_hdd_list_resultEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_arm_schedule_initialized(object sender, EventArgs e)
         {
-            if (ai != null) ai(sender, e);
+            if (TS_on_arm_schedule_initializedEvent != null) TS_on_arm_schedule_initializedEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_3g_usb_modem_info_received(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_3g_usb_modem_info_receivedEvent e)
         {
-            if (aj != null) aj(sender, e);
+            if (TS_on_3g_usb_modem_info_receivedEvent != null) TS_on_3g_usb_modem_info_receivedEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_account_info(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_account_infoEvent e)
         {
-            if (ak != null) ak(sender, e);
+            if (TS_on_account_infoEvent != null) TS_on_account_infoEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_cam_name_received(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_cam_name_receivedEvent e)
         {
-            if (al != null) al(sender, e);
+            if (TS_on_cam_name_receivedEvent != null) TS_on_cam_name_receivedEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_mouse_left_double_click(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_mouse_left_double_clickEvent e)
         {
-            if (am != null) am(sender, e);
+            if (TS_on_mouse_left_double_clickEvent != null) TS_on_mouse_left_double_clickEvent(sender, e);
         }
 
         internal void RaiseOnTS_on_com_port_run_time_data_received(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_com_port_run_time_data_receivedEvent e)
         {
-            if (an != null) an(sender, e);
+            if (TS_on_com_port_run_time_data_receivedEvent != null) TS_on_com_port_run_time_data_receivedEvent(sender, e);
         }
 
         public event _DGarraRex_VMS_PLAYBACKEvents_nxm_on_mouse_moveEventHandler nxm_on_mouse_move;
