@@ -12,14 +12,14 @@ namespace AxWelveFen {
         internal void RaiseOnTS_on_remote_pa_status_received(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_remote_pa_status_receivedEvent e) {
             // The null test makes raising a no-op while the field is unset, instead of throwing
             // NullReferenceException.
-            if ((this.ad != null)) {
-                this.ad(sender, e);
+            if ((this.TS_on_remote_pa_status_receivedEvent != null)) {
+                this.TS_on_remote_pa_status_receivedEvent(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_playback_event(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_playback_eventEvent e) {
-            if ((this.ae != null)) {
-                this.ae(sender, e);
+            if ((this.TS_on_playback_eventEvent != null)) {
+                this.TS_on_playback_eventEvent(sender, e);
             }
         }
         
@@ -28,56 +28,56 @@ namespace AxWelveFen {
         /// learns only that the notification happened.
         /// </summary>
         internal void RaiseOnTS_event_matrix_on_initialization_finished(object sender, System.EventArgs e) {
-            if ((this.af != null)) {
-                this.af(sender, e);
+            if ((this.TS_event_matrix_on_initialization_finishedEvent != null)) {
+                this.TS_event_matrix_on_initialization_finishedEvent(sender, e);
             }
         }
         
         internal void RaiseOnTS_event_action_on_initialization_finished(object sender, System.EventArgs e) {
-            if ((this.ag != null)) {
-                this.ag(sender, e);
+            if ((this.TS_event_action_on_initialization_finishedEvent != null)) {
+                this.TS_event_action_on_initialization_finishedEvent(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_check_hdd_list_result(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_check_hdd_list_resultEvent e) {
-            if ((this.ah != null)) {
-                this.ah(sender, e);
+            if ((this.TS_on_check_hdd_list_resultEvent != null)) {
+                this.TS_on_check_hdd_list_resultEvent(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_arm_schedule_initialized(object sender, System.EventArgs e) {
-            if ((this.ai != null)) {
-                this.ai(sender, e);
+            if ((this.TS_on_arm_schedule_initializedEvent != null)) {
+                this.TS_on_arm_schedule_initializedEvent(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_3g_usb_modem_info_received(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_3g_usb_modem_info_receivedEvent e) {
-            if ((this.aj != null)) {
-                this.aj(sender, e);
+            if ((this.TS_on_3g_usb_modem_info_receivedEvent != null)) {
+                this.TS_on_3g_usb_modem_info_receivedEvent(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_account_info(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_account_infoEvent e) {
-            if ((this.ak != null)) {
-                this.ak(sender, e);
+            if ((this.TS_on_account_infoEvent != null)) {
+                this.TS_on_account_infoEvent(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_cam_name_received(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_cam_name_receivedEvent e) {
-            if ((this.al != null)) {
-                this.al(sender, e);
+            if ((this.TS_on_cam_name_receivedEvent != null)) {
+                this.TS_on_cam_name_receivedEvent(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_mouse_left_double_click(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_mouse_left_double_clickEvent e) {
-            if ((this.am != null)) {
-                this.am(sender, e);
+            if ((this.TS_on_mouse_left_double_click != null)) {
+                this.TS_on_mouse_left_double_click(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_com_port_run_time_data_received(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_com_port_run_time_data_receivedEvent e) {
-            if ((this.an != null)) {
-                this.an(sender, e);
+            if ((this.TS_on_com_port_run_time_data_received != null)) {
+                this.TS_on_com_port_run_time_data_received(sender, e);
             }
         }
         
@@ -86,110 +86,110 @@ namespace AxWelveFen {
         /// event objects with short ones.
         /// </summary>
         internal void RaiseOnnxm_on_mouse_move(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_nxm_on_mouse_moveEvent e) {
-            if ((this.ao != null)) {
-                this.ao(sender, e);
+            if ((this.nxm_on_mouse_move != null)) {
+                this.nxm_on_mouse_move(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_osd_link_clicked(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_osd_link_clickedEvent e) {
-            if ((this.ap != null)) {
-                this.ap(sender, e);
+            if ((this.TS_on_osd_link_clicked != null)) {
+                this.TS_on_osd_link_clicked(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_time_sync_info_received(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_time_sync_info_receivedEvent e) {
-            if ((this.aq != null)) {
-                this.aq(sender, e);
+            if ((this.TS_on_time_sync_info_received != null)) {
+                this.TS_on_time_sync_info_received(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_event_suspension_received_event(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_event_suspension_received_eventEvent e) {
-            if ((this.ar != null)) {
-                this.ar(sender, e);
+            if ((this.TS_on_event_suspension_received_event != null)) {
+                this.TS_on_event_suspension_received_event(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_footage_extraction_protection_enable_received_event(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_footage_extraction_protection_enable_received_eventEvent e) {
-            if ((this.at != null)) {
-                this.at(sender, e);
+            if ((this.TS_on_footage_extraction_protection_enable_received_event != null)) {
+                this.TS_on_footage_extraction_protection_enable_received_event(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_cam_name_long_received(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_cam_name_long_receivedEvent e) {
-            if ((this.au != null)) {
-                this.au(sender, e);
+            if ((this.TS_on_cam_name_long_received != null)) {
+                this.TS_on_cam_name_long_received(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_audio_source_settings_received(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_audio_source_settings_receivedEvent e) {
-            if ((this.av != null)) {
-                this.av(sender, e);
+            if ((this.TS_on_audio_source_settings_received != null)) {
+                this.TS_on_audio_source_settings_received(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_search_com_port_data_file_generated(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_search_com_port_data_file_generatedEvent e) {
-            if ((this.aw != null)) {
-                this.aw(sender, e);
+            if ((this.TS_on_search_com_port_data_file_generated != null)) {
+                this.TS_on_search_com_port_data_file_generated(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_request_playback_thumbnail_event(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_request_playback_thumbnail_eventEvent e) {
-            if ((this.ax != null)) {
-                this.ax(sender, e);
+            if ((this.TS_on_request_playback_thumbnail_event != null)) {
+                this.TS_on_request_playback_thumbnail_event(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_playback_thumbnail_received_event(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_playback_thumbnail_received_eventEvent e) {
-            if ((this.ay != null)) {
-                this.ay(sender, e);
+            if ((this.TS_on_playback_thumbnail_received_event != null)) {
+                this.TS_on_playback_thumbnail_received_event(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_playback_thumbnail_receive_ended_event(object sender, System.EventArgs e) {
-            if ((this.az != null)) {
-                this.az(sender, e);
+            if ((this.TS_on_playback_thumbnail_receive_ended_event != null)) {
+                this.TS_on_playback_thumbnail_receive_ended_event(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_mouse_left_up(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_mouse_left_upEvent e) {
-            if ((this.ba != null)) {
-                this.ba(sender, e);
+            if ((this.TS_on_mouse_left_up != null)) {
+                this.TS_on_mouse_left_up(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_request_current_duplicated_rec_disk(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_request_current_duplicated_rec_diskEvent e) {
-            if ((this.bb != null)) {
-                this.bb(sender, e);
+            if ((this.TS_on_request_current_duplicated_rec_disk != null)) {
+                this.TS_on_request_current_duplicated_rec_disk(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_associated_fisheye_changed(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_associated_fisheye_changedEvent e) {
-            if ((this.bc != null)) {
-                this.bc(sender, e);
+            if ((this.TS_on_associated_fisheye_changed != null)) {
+                this.TS_on_associated_fisheye_changed(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_intrusion_area_received(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_intrusion_area_receivedEvent e) {
-            if ((this.bd != null)) {
-                this.bd(sender, e);
+            if ((this.TS_on_intrusion_area_received != null)) {
+                this.TS_on_intrusion_area_received(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_missing_object_area_received(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEvent e) {
-            if ((this.be != null)) {
-                this.be(sender, e);
+            if ((this.TS_on_missing_object_area_receivedEvent != null)) {
+                this.TS_on_missing_object_area_receivedEvent(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_line_crossing_line_received(object sender, _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEvent e) {
-            if ((this.bf != null)) {
-                this.bf(sender, e);
+            if ((this.TS_on_line_crossing_line_receivedEvent != null)) {
+                this.TS_on_line_crossing_line_receivedEvent(sender, e);
             }
         }
         
         internal void RaiseOnTS_on_finish_camera_properties_event_received(object sender, System.EventArgs e) {
-            if ((this.bg != null)) {
-                this.bg(sender, e);
+            if ((this.TS_on_finish_camera_properties_event_receivedEvent != null)) {
+                this.TS_on_finish_camera_properties_event_receivedEvent(sender, e);
             }
         }
     }

@@ -17,10 +17,10 @@ namespace AxWelveFen
         /// </summary>
         public event _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_recording_infoEventHandler TS_on_recording_info
         {
-            add { p += value; }
-            // Removing a handler that was never added leaves p unchanged rather than throwing.
-            // Removing the last one leaves p null, so any code that invokes it must handle null.
-            remove { p -= value; }
+            add { TS_on_recording_infoEvent += value; }
+            // Removing a handler that was never added leaves the list unchanged rather than throwing.
+            // Removing the last one leaves the list null, so any code that invokes it must handle null.
+            remove { TS_on_recording_infoEvent -= value; }
         }
         
         /// <summary>
@@ -30,38 +30,38 @@ namespace AxWelveFen
         /// </summary>
         public event System.EventHandler TS_on_recording_info_changed
         {
-            add { q += value; }
-            remove { q -= value; }
+            add { TS_on_recording_info_changedEvent += value; }
+            remove { TS_on_recording_info_changedEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_mouse_left_button_downEventHandler TS_on_mouse_left_button_down
         {
-            add { r += value; }
-            remove { r -= value; }
+            add { TS_on_mouse_left_button_downEvent += value; }
+            remove { TS_on_mouse_left_button_downEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_100_fps_recording_receivedEventHandler TS_on_100_fps_recording_received
         {
-            add { s += value; }
-            remove { s -= value; }
+            add { TS_on_100_fps_recording_receivedEvent += value; }
+            remove { TS_on_100_fps_recording_receivedEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_armed_state_changedEventHandler TS_on_armed_state_changed
         {
-            add { t += value; }
-            remove { t -= value; }
+            add { TS_on_armed_state_changedEvent += value; }
+            remove { TS_on_armed_state_changedEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_security_switch_state_changedEventHandler TS_on_security_switch_state_changed
         {
-            add { u += value; }
-            remove { u -= value; }
+            add { TS_on_security_switch_state_changedEvent += value; }
+            remove { TS_on_security_switch_state_changedEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_hdd_info_receivedEventHandler TS_on_hdd_info_received
         {
-            add { v += value; }
-            remove { v -= value; }
+            add { TS_on_hdd_info_receivedEvent += value; }
+            remove { TS_on_hdd_info_receivedEvent -= value; }
         }
         
         /// <summary>
@@ -70,80 +70,80 @@ namespace AxWelveFen
         /// </summary>
         public event System.EventHandler TS_on_pa_wav_finished
         {
-            add { z += value; }
-            remove { z -= value; }
+            add { TS_on_pa_wav_finishedEvent += value; }
+            remove { TS_on_pa_wav_finishedEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_mouse_right_button_downEventHandler TS_on_mouse_right_button_down
         {
-            add { aa += value; }
-            remove { aa -= value; }
+            add { TS_on_mouse_right_button_downEvent += value; }
+            remove { TS_on_mouse_right_button_downEvent -= value; }
         }
         
         public event System.EventHandler TS_on_fullscreen_stopped
         {
-            add { ab += value; }
-            remove { ab -= value; }
+            add { TS_on_fullscreen_stoppedEvent += value; }
+            remove { TS_on_fullscreen_stoppedEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_setting_savedEventHandler TS_on_setting_saved
         {
-            add { ac += value; }
-            remove { ac -= value; }
+            add { TS_on_setting_savedEvent += value; }
+            remove { TS_on_setting_savedEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_remote_pa_status_receivedEventHandler TS_on_remote_pa_status_received
         {
-            add { ad += value; }
-            remove { ad -= value; }
+            add { TS_on_remote_pa_status_receivedEvent += value; }
+            remove { TS_on_remote_pa_status_receivedEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_playback_eventEventHandler TS_on_playback_event
         {
-            add { ae += value; }
-            remove { ae -= value; }
+            add { TS_on_playback_eventEvent += value; }
+            remove { TS_on_playback_eventEvent -= value; }
         }
         
         public event System.EventHandler TS_event_matrix_on_initialization_finished
         {
-            add { af += value; }
-            remove { af -= value; }
+            add { TS_event_matrix_on_initialization_finishedEvent += value; }
+            remove { TS_event_matrix_on_initialization_finishedEvent -= value; }
         }
         
         public event System.EventHandler TS_event_action_on_initialization_finished
         {
-            add { ag += value; }
-            remove { ag -= value; }
+            add { TS_event_action_on_initialization_finishedEvent += value; }
+            remove { TS_event_action_on_initialization_finishedEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_check_hdd_list_resultEventHandler TS_on_check_hdd_list_result
         {
-            add { ah += value; }
-            remove { ah -= value; }
+            add { TS_on_check_hdd_list_resultEvent += value; }
+            remove { TS_on_check_hdd_list_resultEvent -= value; }
         }
         
         public event System.EventHandler TS_on_arm_schedule_initialized
         {
-            add { ai += value; }
-            remove { ai -= value; }
+            add { TS_on_arm_schedule_initializedEvent += value; }
+            remove { TS_on_arm_schedule_initializedEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_3g_usb_modem_info_receivedEventHandler TS_on_3g_usb_modem_info_received
         {
-            add { aj += value; }
-            remove { aj -= value; }
+            add { TS_on_3g_usb_modem_info_receivedEvent += value; }
+            remove { TS_on_3g_usb_modem_info_receivedEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_account_infoEventHandler TS_on_account_info
         {
-            add { ak += value; }
-            remove { ak -= value; }
+            add { TS_on_account_infoEvent += value; }
+            remove { TS_on_account_infoEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_cam_name_receivedEventHandler TS_on_cam_name_received
         {
-            add { al += value; }
-            remove { al -= value; }
+            add { TS_on_cam_name_receivedEvent += value; }
+            remove { TS_on_cam_name_receivedEvent -= value; }
         }
     }
 }

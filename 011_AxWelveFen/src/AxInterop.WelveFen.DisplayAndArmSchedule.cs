@@ -11,7 +11,7 @@ namespace AxWelveFen {
                 // Take one snapshot of the current invocation list. If another thread replaces the
                 // field before the exchange below, the loop runs again with the newer value
                 // instead of overwriting it.
-                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler eh = this.be;
+                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler eh = this.TS_on_missing_object_area_receivedEvent;
                 _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler eh2;
                 do {
                     eh2 = eh;
@@ -22,13 +22,13 @@ namespace AxWelveFen {
                     // CompareExchange writes eh3 only if the field still equals eh2, and always
                     // returns what the field held. A returned value that differs from eh2 means
                     // another thread won the race, so the loop retries with that value.
-                    eh = System.Threading.Interlocked.CompareExchange(ref this.be, eh3, eh2);
+                    eh = System.Threading.Interlocked.CompareExchange(ref this.TS_on_missing_object_area_receivedEvent, eh3, eh2);
                 } while (((object)eh != (object)eh2));
             }
             // Removal follows the same retry pattern as add, so a concurrent add is never dropped
             // by a remove that started from an older snapshot.
             remove {
-                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler eh = this.be;
+                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler eh = this.TS_on_missing_object_area_receivedEvent;
                 _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler eh2;
                 do {
                     eh2 = eh;
@@ -37,7 +37,7 @@ namespace AxWelveFen {
                     // succeeds, so removing an unknown handler is harmless. Removing the only
                     // handler leaves null in the field.
                     _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler eh3 = ((_DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler)(System.Delegate.Remove(((System.Delegate)eh2), ((System.Delegate)value))));
-                    eh = System.Threading.Interlocked.CompareExchange(ref this.be, eh3, eh2);
+                    eh = System.Threading.Interlocked.CompareExchange(ref this.TS_on_missing_object_area_receivedEvent, eh3, eh2);
                 } while (((object)eh != (object)eh2));
             }
         }
@@ -49,7 +49,7 @@ namespace AxWelveFen {
         /// </summary>
         public event _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler TS_on_line_crossing_line_received {
             add {
-                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler eh = this.bf;
+                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler eh = this.TS_on_line_crossing_line_receivedEvent;
                 _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler eh2;
                 do {
                     eh2 = eh;
@@ -58,18 +58,18 @@ namespace AxWelveFen {
                     _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler eh3 = ((_DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler)(System.Delegate.Combine(((System.Delegate)eh2), ((System.Delegate)value))));
                     // The exchange succeeds only if bf is unchanged since the read. Otherwise the
                     // loop retries with the value that another thread published.
-                    eh = System.Threading.Interlocked.CompareExchange(ref this.bf, eh3, eh2);
+                    eh = System.Threading.Interlocked.CompareExchange(ref this.TS_on_line_crossing_line_receivedEvent, eh3, eh2);
                 } while (((object)eh != (object)eh2));
             }
             remove {
-                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler eh = this.bf;
+                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler eh = this.TS_on_line_crossing_line_receivedEvent;
                 _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler eh2;
                 do {
                     eh2 = eh;
                     // Remove of a handler that is not present returns the list unchanged. Removing
                     // the last one yields null.
                     _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler eh3 = ((_DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler)(System.Delegate.Remove(((System.Delegate)eh2), ((System.Delegate)value))));
-                    eh = System.Threading.Interlocked.CompareExchange(ref this.bf, eh3, eh2);
+                    eh = System.Threading.Interlocked.CompareExchange(ref this.TS_on_line_crossing_line_receivedEvent, eh3, eh2);
                 } while (((object)eh != (object)eh2));
             }
         }
@@ -80,7 +80,7 @@ namespace AxWelveFen {
         /// </summary>
         public event System.EventHandler TS_on_finish_camera_properties_event_received {
             add {
-                System.EventHandler eh = this.bg;
+                System.EventHandler eh = this.TS_on_finish_camera_properties_event_receivedEvent;
                 System.EventHandler eh2;
                 do {
                     eh2 = eh;
@@ -88,18 +88,18 @@ namespace AxWelveFen {
                     // A mismatch between the returned value and eh2 means a concurrent change
                     // happened, and the loop repeats until this thread's combine is the one
                     // published.
-                    eh = System.Threading.Interlocked.CompareExchange(ref this.bg, eh3, eh2);
+                    eh = System.Threading.Interlocked.CompareExchange(ref this.TS_on_finish_camera_properties_event_receivedEvent, eh3, eh2);
                 } while (((object)eh != (object)eh2));
             }
             remove {
-                System.EventHandler eh = this.bg;
+                System.EventHandler eh = this.TS_on_finish_camera_properties_event_receivedEvent;
                 System.EventHandler eh2;
                 do {
                     eh2 = eh;
                     System.EventHandler eh3 = ((System.EventHandler)(System.Delegate.Remove(((System.Delegate)eh2), ((System.Delegate)value))));
                     // The retry loop guarantees that a concurrent add to bg is never overwritten
                     // by this removal.
-                    eh = System.Threading.Interlocked.CompareExchange(ref this.bg, eh3, eh2);
+                    eh = System.Threading.Interlocked.CompareExchange(ref this.TS_on_finish_camera_properties_event_receivedEvent, eh3, eh2);
                 } while (((object)eh != (object)eh2));
             }
         }

@@ -1200,7 +1200,7 @@ namespace AxWelveFen
         /// </summary>
         private _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_recording_infoEventHandler TS_on_recording_infoEvent;
 
-        private EventHandler simpleEventHandler1;
+        private EventHandler TS_on_recording_info_changedEvent;
 
         private _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_mouse_left_button_downEventHandler TS_on_mouse_left_button_downEvent;
 
@@ -1212,11 +1212,11 @@ namespace AxWelveFen
 
         private _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_hdd_info_receivedEventHandler TS_on_hdd_info_receivedEvent;
 
-        private EventHandler simpleEventHandler2;
+        private EventHandler TS_on_pa_wav_finishedEvent;
 
         private _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_mouse_right_button_downEventHandler TS_on_mouse_right_button_downEvent;
 
-        private EventHandler simpleEventHandler3;
+        private EventHandler TS_on_fullscreen_stoppedEvent;
 
         private _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_setting_savedEventHandler TS_on_setting_savedEvent;
 
@@ -1224,13 +1224,13 @@ namespace AxWelveFen
 
         private _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_playback_eventEventHandler TS_on_playback_eventEvent;
 
-        private EventHandler simpleEventHandler4;
+        private EventHandler TS_event_matrix_on_initialization_finishedEvent;
 
-        private EventHandler simpleEventHandler5;
+        private EventHandler TS_event_action_on_initialization_finishedEvent;
 
         private _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_check_hdd_list_resultEventHandler TS_on_check_hdd_list_resultEvent;
 
-        private EventHandler simpleEventHandler6;
+        private EventHandler TS_on_arm_schedule_initializedEvent;
 
         private _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_3g_usb_modem_info_receivedEventHandler TS_on_3g_usb_modem_info_receivedEvent;
 
@@ -1262,7 +1262,7 @@ namespace AxWelveFen
 
         private _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_playback_thumbnail_received_eventEventHandler TS_on_playback_thumbnail_received_eventEvent;
 
-        private EventHandler simpleEventHandler7;
+        private EventHandler TS_on_playback_thumbnail_receive_ended_eventEvent;
 
         private _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_mouse_left_upEventHandler TS_on_mouse_left_upEvent;
 
@@ -1276,7 +1276,7 @@ namespace AxWelveFen
 
         private _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler TS_on_line_crossing_line_receivedEvent;
 
-        private EventHandler simpleEventHandler8;
+        private EventHandler TS_on_finish_camera_properties_event_receivedEvent;
 
     }
 
