@@ -14,26 +14,26 @@ namespace AxTordaRex
         /// </summary>
         public event _DGarraRex_VMS_PROEvents_nxm_on_left_double_clickEventHandler nxm_on_left_double_click
         {
-            add { j += value; }
-            remove { j -= value; }
+            add { nxm_on_left_double_clickEvent += value; }
+            remove { nxm_on_left_double_clickEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_nxm_on_right_double_clickEventHandler nxm_on_right_double_click
         {
-            add { k += value; }
-            remove { k -= value; }
+            add { nxm_on_right_double_clickEvent += value; }
+            remove { nxm_on_right_double_clickEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_nx_on_eventEventHandler nx_on_event
         {
-            add { l += value; }
-            remove { l -= value; }
+            add { nx_on_eventEvent += value; }
+            remove { nx_on_eventEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_nxm_on_drag_enterEventHandler nxm_on_drag_enter
         {
-            add { m += value; }
-            remove { m -= value; }
+            add { nxm_on_drag_enterEvent += value; }
+            remove { nxm_on_drag_enterEvent -= value; }
         }
         
         /// <summary>
@@ -42,62 +42,62 @@ namespace AxTordaRex
         /// </summary>
         public event System.EventHandler nxm_on_drag_leave
         {
-            add { n += value; }
-            remove { n -= value; }
+            add { nxm_on_drag_leaveEvent += value; }
+            remove { nxm_on_drag_leaveEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_nxm_on_drag_dropEventHandler nxm_on_drag_drop
         {
-            add { o += value; }
-            remove { o -= value; }
+            add { nxm_on_drag_dropEvent += value; }
+            remove { nxm_on_drag_dropEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_TS_on_video_mirroringEventHandler TS_on_video_mirroring
         {
-            add { p += value; }
-            remove { p -= value; }
+            add { ts_on_video_mirroringEvent += value; }
+            remove { ts_on_video_mirroringEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_TS_on_video_exposureEventHandler TS_on_video_exposure
         {
-            add { q += value; }
-            remove { q -= value; }
+            add { ts_on_video_exposureEvent += value; }
+            remove { ts_on_video_exposureEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_TS_on_video_white_balanceEventHandler TS_on_video_white_balance
         {
-            add { r += value; }
-            remove { r -= value; }
+            add { ts_on_video_white_balanceEvent += value; }
+            remove { ts_on_video_white_balanceEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_TS_on_video_flicker_less_controlEventHandler TS_on_video_flicker_less_control
         {
-            add { s += value; }
-            remove { s -= value; }
+            add { ts_on_video_flicker_less_controlEvent += value; }
+            remove { ts_on_video_flicker_less_controlEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_TS_on_video_iris_controlEventHandler TS_on_video_iris_control
         {
-            add { t += value; }
-            remove { t -= value; }
+            add { ts_on_video_iris_controlEvent += value; }
+            remove { ts_on_video_iris_controlEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_nxm_on_mouse_moveEventHandler nxm_on_mouse_move
         {
-            add { u += value; }
-            remove { u -= value; }
+            add { nxm_on_mouse_moveEvent += value; }
+            remove { nxm_on_mouse_moveEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_TS_on_security_switch_state_changedEventHandler TS_on_security_switch_state_changed
         {
-            add { v += value; }
-            remove { v -= value; }
+            add { ts_on_security_switch_state_changedEvent += value; }
+            remove { ts_on_security_switch_state_changedEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_TS_on_armed_state_changedEventHandler TS_on_armed_state_changed
         {
-            add { z += value; }
-            remove { z -= value; }
+            add { ts_on_armed_state_changedEvent += value; }
+            remove { ts_on_armed_state_changedEvent -= value; }
         }
         
         /// <summary>
@@ -105,32 +105,32 @@ namespace AxTordaRex
         /// </summary>
         public event System.EventHandler nxm_on_mouse_leave
         {
-            add { aa += value; }
-            remove { aa -= value; }
+            add { Eventnxm_on_mouse_leaveEvent += value; }
+            remove { Eventnxm_on_mouse_leaveEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_TS_on_associated_camEventHandler TS_on_associated_cam
         {
-            add { ab += value; }
-            remove { ab -= value; }
+            add { ts_on_associated_camEvent += value; }
+            remove { ts_on_associated_camEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_TS_on_video_sharpnessEventHandler TS_on_video_sharpness
         {
-            add { ac += value; }
-            remove { ac -= value; }
+            add { ts_on_video_sharpnessEvent += value; }
+            remove { ts_on_video_sharpnessEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_TS_on_camera_bcsEventHandler TS_on_camera_bcs
         {
-            add { ad += value; }
-            remove { ad -= value; }
+            add { ts_on_camera_bcsEvent += value; }
+            remove { ts_on_camera_bcsEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_TS_on_account_infoEventHandler TS_on_account_info
         {
-            add { ae += value; }
-            remove { ae -= value; }
+            add { ts_on_account_infoEvent += value; }
+            remove { ts_on_account_infoEvent -= value; }
         }
         
         /// <summary>
@@ -139,20 +139,20 @@ namespace AxTordaRex
         /// </summary>
         public event System.EventHandler TS_on_pa_wav_finished
         {
-            add { af += value; }
-            remove { af -= value; }
+            add { EventTS_on_pa_wav_finishedEvent += value; }
+            remove { EventTS_on_pa_wav_finishedEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_TS_on_log_file_finishedEventHandler TS_on_log_file_finished
         {
-            add { ag += value; }
-            remove { ag -= value; }
+            add { ts_on_log_file_finishedEvent += value; }
+            remove { ts_on_log_file_finishedEvent -= value; }
         }
         
         public event _DGarraRex_VMS_PROEvents_TS_on_recording_infoEventHandler TS_on_recording_info
         {
-            add { ah += value; }
-            remove { ah -= value; }
+            add { ts_on_recording_infoEvent += value; }
+            remove { ts_on_recording_infoEvent -= value; }
         }
     }
 }

@@ -522,89 +522,89 @@ namespace AxTordaRex
         /// </summary>
         internal void RaiseOnnx_on_system_state_changed(object sender, _DGarraRex_VMS_PROEvents_nx_on_system_state_changedEvent e)
         {
-            if ((this.a != null))
+            if ((this.nx_on_system_state_changedEvent != null))
             {
-                this.a(sender, e);
+                this.nx_on_system_state_changedEvent(sender, e);
             }
         }
 
         internal void RaiseOnnx_on_error(object sender, _DGarraRex_VMS_PROEvents_nx_on_errorEvent e)
         {
-            if ((this.b != null))
+            if ((this.nx_on_errorEvent != null))
             {
-                this.b(sender, e);
+                this.nx_on_errorEvent(sender, e);
             }
         }
 
         internal void RaiseOnnx_on_switch_changed(object sender, _DGarraRex_VMS_PROEvents_nx_on_switch_changedEvent e)
         {
-            if ((this.c != null))
+            if ((this.nx_on_switch_changedEvent != null))
             {
-                this.c(sender, e);
+                this.nx_on_switch_changedEvent(sender, e);
             }
         }
 
         internal void RaiseOnnxm_on_left_down(object sender, _DGarraRex_VMS_PROEvents_nxm_on_left_downEvent e)
         {
-            if ((this.d != null))
+            if ((this.nxm_on_left_downEvent != null))
             {
-                this.d(sender, e);
+                this.nxm_on_left_downEvent(sender, e);
             }
         }
 
         internal void RaiseOnnxm_on_right_down(object sender, _DGarraRex_VMS_PROEvents_nxm_on_right_downEvent e)
         {
-            if ((this.f != null))
+            if ((this.nxm_on_right_downEvent != null))
             {
-                this.f(sender, e);
+                this.nxm_on_right_downEvent(sender, e);
             }
         }
 
         internal void RaiseOnnxm_on_left_up(object sender, _DGarraRex_VMS_PROEvents_nxm_on_left_upEvent e)
         {
-            if ((this.g != null))
+            if ((this.nxm_on_left_upEvent != null))
             {
-                this.g(sender, e);
+                this.nxm_on_left_upEvent(sender, e);
             }
         }
 
         internal void RaiseOnnxm_on_right_up(object sender, _DGarraRex_VMS_PROEvents_nxm_on_right_upEvent e)
         {
-            if ((this.i != null))
+            if ((this.nxm_on_right_upEvent != null))
             {
-                this.i(sender, e);
+                this.nxm_on_right_upEvent(sender, e);
             }
         }
 
         internal void RaiseOnnxm_on_left_double_click(object sender, _DGarraRex_VMS_PROEvents_nxm_on_left_double_clickEvent e)
         {
-            if ((this.j != null))
+            if ((this.nxm_on_left_double_clickEvent != null))
             {
-                this.j(sender, e);
+                this.nxm_on_left_double_clickEvent(sender, e);
             }
         }
 
         internal void RaiseOnnxm_on_right_double_click(object sender, _DGarraRex_VMS_PROEvents_nxm_on_right_double_clickEvent e)
         {
-            if ((this.k != null))
+            if ((this.nxm_on_right_double_clickEvent != null))
             {
-                this.k(sender, e);
+                this.nxm_on_right_double_clickEvent(sender, e);
             }
         }
 
         internal void RaiseOnnx_on_event(object sender, _DGarraRex_VMS_PROEvents_nx_on_eventEvent e)
         {
-            if ((this.l != null))
+            if ((this.nx_on_eventEvent != null))
             {
-                this.l(sender, e);
+                this.nx_on_eventEvent(sender, e);
             }
         }
 
         internal void RaiseOnnxm_on_drag_enter(object sender, _DGarraRex_VMS_PROEvents_nxm_on_drag_enterEvent e)
         {
-            if ((this.m != null))
+            if ((this.nxm_on_drag_enterEvent != null))
             {
-                this.m(sender, e);
+                this.nxm_on_drag_enterEvent(sender, e);
             }
         }
 
@@ -613,25 +613,25 @@ namespace AxTordaRex
         /// </summary>
         internal void RaiseOnnxm_on_drag_leave(object sender, EventArgs e)
         {
-            if ((this.n != null))
+            if ((this.nxm_on_drag_leaveEvent != null))
             {
-                this.n(sender, e);
+                this.nxm_on_drag_leaveEvent(sender, e);
             }
         }
 
         internal void RaiseOnnxm_on_drag_drop(object sender, _DGarraRex_VMS_PROEvents_nxm_on_drag_dropEvent e)
         {
-            if ((this.o != null))
+            if ((this.nxm_on_drag_dropEvent != null))
             {
-                this.o(sender, e);
+                this.nxm_on_drag_dropEvent(sender, e);
             }
         }
 
         internal void RaiseOnTS_on_video_mirroring(object sender, _DGarraRex_VMS_PROEvents_TS_on_video_mirroringEvent e)
         {
-            if ((this.p != null))
+            if ((this.ts_on_video_mirroringEvent != null))
             {
-                this.p(sender, e);
+                this.ts_on_video_mirroringEvent(sender, e);
             }
         }
     }

@@ -14,41 +14,41 @@ namespace AxTordaRex
         {
             // Subscribing the same handler twice adds it twice, and it is then invoked twice per
             // event.
-            add { bd = (_DGarraRex_VMS_PROEvents_TS_on_audio_source_settings_receivedEventHandler)System.Delegate.Combine(bd, value); }
+            add { ts_on_audio_source_settings_receivedEvent = (_DGarraRex_VMS_PROEvents_TS_on_audio_source_settings_receivedEventHandler)System.Delegate.Combine(ts_on_audio_source_settings_receivedEvent, value); }
             // Remove takes off only the last matching entry, so a handler added twice must be
             // removed twice. Removing a handler that was never added leaves the field unchanged,
             // and removing the last one sets it back to null.
-            remove { bd = (_DGarraRex_VMS_PROEvents_TS_on_audio_source_settings_receivedEventHandler)System.Delegate.Remove(bd, value); }
+            remove { ts_on_audio_source_settings_receivedEvent = (_DGarraRex_VMS_PROEvents_TS_on_audio_source_settings_receivedEventHandler)System.Delegate.Remove(ts_on_audio_source_settings_receivedEvent, value); }
         }
         public event _DGarraRex_VMS_PROEvents_nxm_on_drag_overEventHandler nxm_on_drag_over
         {
-            add { be = (_DGarraRex_VMS_PROEvents_nxm_on_drag_overEventHandler)System.Delegate.Combine(be, value); }
-            remove { be = (_DGarraRex_VMS_PROEvents_nxm_on_drag_overEventHandler)System.Delegate.Remove(be, value); }
+            add { nxm_on_drag_overEvent = (_DGarraRex_VMS_PROEvents_nxm_on_drag_overEventHandler)System.Delegate.Combine(nxm_on_drag_overEvent, value); }
+            remove { nxm_on_drag_overEvent = (_DGarraRex_VMS_PROEvents_nxm_on_drag_overEventHandler)System.Delegate.Remove(nxm_on_drag_overEvent, value); }
         }
         public event _DGarraRex_VMS_PROEvents_TS_on_download_ptz_driver_completedEventHandler TS_on_download_ptz_driver_completed
         {
-            add { bf = (_DGarraRex_VMS_PROEvents_TS_on_download_ptz_driver_completedEventHandler)System.Delegate.Combine(bf, value); }
-            remove { bf = (_DGarraRex_VMS_PROEvents_TS_on_download_ptz_driver_completedEventHandler)System.Delegate.Remove(bf, value); }
+            add { ts_on_download_ptz_driver_completedEvent = (_DGarraRex_VMS_PROEvents_TS_on_download_ptz_driver_completedEventHandler)System.Delegate.Combine(ts_on_download_ptz_driver_completedEvent, value); }
+            remove { ts_on_download_ptz_driver_completedEvent = (_DGarraRex_VMS_PROEvents_TS_on_download_ptz_driver_completedEventHandler)System.Delegate.Remove(ts_on_download_ptz_driver_completedEvent, value); }
         }
         public event _DGarraRex_VMS_PROEvents_TS_on_associated_fisheye_changedEventHandler TS_on_associated_fisheye_changed
         {
-            add { bg = (_DGarraRex_VMS_PROEvents_TS_on_associated_fisheye_changedEventHandler)System.Delegate.Combine(bg, value); }
-            remove { bg = (_DGarraRex_VMS_PROEvents_TS_on_associated_fisheye_changedEventHandler)System.Delegate.Remove(bg, value); }
+            add { ts_on_associated_fisheye_changedEvent = (_DGarraRex_VMS_PROEvents_TS_on_associated_fisheye_changedEventHandler)System.Delegate.Combine(ts_on_associated_fisheye_changedEvent, value); }
+            remove { ts_on_associated_fisheye_changedEvent = (_DGarraRex_VMS_PROEvents_TS_on_associated_fisheye_changedEventHandler)System.Delegate.Remove(ts_on_associated_fisheye_changedEvent, value); }
         }
         public event _DGarraRex_VMS_PROEvents_TS_on_intrusion_area_receivedEventHandler TS_on_intrusion_area_received
         {
-            add { bh = (_DGarraRex_VMS_PROEvents_TS_on_intrusion_area_receivedEventHandler)System.Delegate.Combine(bh, value); }
-            remove { bh = (_DGarraRex_VMS_PROEvents_TS_on_intrusion_area_receivedEventHandler)System.Delegate.Remove(bh, value); }
+            add { ts_on_intrusion_area_receivedEvent = (_DGarraRex_VMS_PROEvents_TS_on_intrusion_area_receivedEventHandler)System.Delegate.Combine(ts_on_intrusion_area_receivedEvent, value); }
+            remove { ts_on_intrusion_area_receivedEvent = (_DGarraRex_VMS_PROEvents_TS_on_intrusion_area_receivedEventHandler)System.Delegate.Remove(ts_on_intrusion_area_receivedEvent, value); }
         }
         public event _DGarraRex_VMS_PROEvents_TS_on_missing_object_area_receivedEventHandler TS_on_missing_object_area_received
         {
-            add { bi = (_DGarraRex_VMS_PROEvents_TS_on_missing_object_area_receivedEventHandler)System.Delegate.Combine(bi, value); }
-            remove { bi = (_DGarraRex_VMS_PROEvents_TS_on_missing_object_area_receivedEventHandler)System.Delegate.Remove(bi, value); }
+            add { ts_on_missing_object_area_receivedEvent = (_DGarraRex_VMS_PROEvents_TS_on_missing_object_area_receivedEventHandler)System.Delegate.Combine(ts_on_missing_object_area_receivedEvent, value); }
+            remove { ts_on_missing_object_area_receivedEvent = (_DGarraRex_VMS_PROEvents_TS_on_missing_object_area_receivedEventHandler)System.Delegate.Remove(ts_on_missing_object_area_receivedEvent, value); }
         }
         public event _DGarraRex_VMS_PROEvents_TS_on_line_crossing_line_receivedEventHandler TS_on_line_crossing_line_received
         {
-            add { bj = (_DGarraRex_VMS_PROEvents_TS_on_line_crossing_line_receivedEventHandler)System.Delegate.Combine(bj, value); }
-            remove { bj = (_DGarraRex_VMS_PROEvents_TS_on_line_crossing_line_receivedEventHandler)System.Delegate.Remove(bj, value); }
+            add { ts_on_line_crossing_line_receivedEvent = (_DGarraRex_VMS_PROEvents_TS_on_line_crossing_line_receivedEventHandler)System.Delegate.Combine(ts_on_line_crossing_line_receivedEvent, value); }
+            remove { ts_on_line_crossing_line_receivedEvent = (_DGarraRex_VMS_PROEvents_TS_on_line_crossing_line_receivedEventHandler)System.Delegate.Remove(ts_on_line_crossing_line_receivedEvent, value); }
         }
         /// <summary>
         /// This event uses the plain EventHandler type, unlike the others, so it carries only
@@ -56,23 +56,23 @@ namespace AxTordaRex
         /// </summary>
         public event EventHandler TS_on_finish_camera_properties_event_received
         {
-            add { bk = (EventHandler)System.Delegate.Combine(bk, value); }
-            remove { bk = (EventHandler)System.Delegate.Remove(bk, value); }
+            add { EventTS_on_finish_camera_properties_event_receivedEvent = (EventHandler)System.Delegate.Combine(EventTS_on_finish_camera_properties_event_receivedEvent, value); }
+            remove { EventTS_on_finish_camera_properties_event_receivedEvent = (EventHandler)System.Delegate.Remove(EventTS_on_finish_camera_properties_event_receivedEvent, value); }
         }
         public event _DGarraRex_VMS_PROEvents_TS_on_min_software_version_receivedEventHandler TS_on_min_software_version_received
         {
-            add { bl = (_DGarraRex_VMS_PROEvents_TS_on_min_software_version_receivedEventHandler)System.Delegate.Combine(bl, value); }
-            remove { bl = (_DGarraRex_VMS_PROEvents_TS_on_min_software_version_receivedEventHandler)System.Delegate.Remove(bl, value); }
+            add { ts_on_min_software_version_receivedEvent = (_DGarraRex_VMS_PROEvents_TS_on_min_software_version_receivedEventHandler)System.Delegate.Combine(ts_on_min_software_version_receivedEvent, value); }
+            remove { ts_on_min_software_version_receivedEvent = (_DGarraRex_VMS_PROEvents_TS_on_min_software_version_receivedEventHandler)System.Delegate.Remove(ts_on_min_software_version_receivedEvent, value); }
         }
         public event _DGarraRex_VMS_PROEvents_TS_on_playback_thumbnail_received_eventEventHandler TS_on_playback_thumbnail_received_event
         {
-            add { bm = (_DGarraRex_VMS_PROEvents_TS_on_playback_thumbnail_received_eventEventHandler)System.Delegate.Combine(bm, value); }
-            remove { bm = (_DGarraRex_VMS_PROEvents_TS_on_playback_thumbnail_received_eventEventHandler)System.Delegate.Remove(bm, value); }
+            add { ts_on_playback_thumbnail_received_eventEvent = (_DGarraRex_VMS_PROEvents_TS_on_playback_thumbnail_received_eventEventHandler)System.Delegate.Combine(ts_on_playback_thumbnail_received_eventEvent, value); }
+            remove { ts_on_playback_thumbnail_received_eventEvent = (_DGarraRex_VMS_PROEvents_TS_on_playback_thumbnail_received_eventEventHandler)System.Delegate.Remove(ts_on_playback_thumbnail_received_eventEvent, value); }
         }
         public event _DGarraRex_VMS_PROEvents_TS_on_va_enabled_changedEventHandler TS_on_va_enabled_changed
         {
-            add { bn = (_DGarraRex_VMS_PROEvents_TS_on_va_enabled_changedEventHandler)System.Delegate.Combine(bn, value); }
-            remove { bn = (_DGarraRex_VMS_PROEvents_TS_on_va_enabled_changedEventHandler)System.Delegate.Remove(bn, value); }
+            add { ts_on_va_enabled_changedEvent = (_DGarraRex_VMS_PROEvents_TS_on_va_enabled_changedEventHandler)System.Delegate.Combine(ts_on_va_enabled_changedEvent, value); }
+            remove { ts_on_va_enabled_changedEvent = (_DGarraRex_VMS_PROEvents_TS_on_va_enabled_changedEventHandler)System.Delegate.Remove(ts_on_va_enabled_changedEvent, value); }
         }
         public virtual short TS_add_patrol(short cam_id, short preset_id)
         {
