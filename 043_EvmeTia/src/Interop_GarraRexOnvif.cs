@@ -154,7 +154,7 @@ namespace EvmeTia
         public void add_TOonRequestReceived(_DGarraRexOnvifSureSightProEvents_TOonRequestReceivedEventHandler eventHandler)
         {
             _DGarraRexOnvifSureSightProEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -166,14 +166,14 @@ namespace EvmeTia
                     this.Init();
                 }
                 helper = new _DGarraRexOnvifSureSightProEvents_SinkHelper();
-                num = 0;
+                cookie = 0;
                 // Each added handler gets its own sink and cookie, so one control event reaches
                 // every sink once, and each sink forwards it only through the single delegate
                 // stored below. Advise runs before that delegate is stored, so an event fired in
                 // between finds a null delegate and is dropped. If Advise throws, the helper is
                 // never added to the list.
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_TOonRequestReceivedDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -239,7 +239,7 @@ namespace EvmeTia
         public void add_TOonError(_DGarraRexOnvifSureSightProEvents_TOonErrorEventHandler eventHandler)
         {
             _DGarraRexOnvifSureSightProEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -249,9 +249,9 @@ namespace EvmeTia
                     this.Init();
                 }
                 helper = new _DGarraRexOnvifSureSightProEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_TOonErrorDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -309,7 +309,7 @@ namespace EvmeTia
         public void add_TOonErrorCode(_DGarraRexOnvifSureSightProEvents_TOonErrorCodeEventHandler eventHandler)
         {
             _DGarraRexOnvifSureSightProEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -319,9 +319,9 @@ namespace EvmeTia
                     this.Init();
                 }
                 helper = new _DGarraRexOnvifSureSightProEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_TOonErrorCodeDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -379,7 +379,7 @@ namespace EvmeTia
         public void add_TOonFrameReceived(_DGarraRexOnvifSureSightProEvents_TOonFrameReceivedEventHandler eventHandler)
         {
             _DGarraRexOnvifSureSightProEvents_SinkHelper helper;
-            int num;
+            int cookie;
             bool lockTaken = false;
             try
             {
@@ -389,9 +389,9 @@ namespace EvmeTia
                     this.Init();
                 }
                 helper = new _DGarraRexOnvifSureSightProEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_TOonFrameReceivedDelegate = eventHandler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
