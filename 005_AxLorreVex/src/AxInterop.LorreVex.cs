@@ -153,8 +153,7 @@ namespace AxLorreVex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TEUPNP_connect", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TEUPNP_connect();
-            return retVal;
+            return this.ocx.TEUPNP_connect();
         }
         
         public virtual short TEUPNP_disconnect()
@@ -163,8 +162,7 @@ namespace AxLorreVex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TEUPNP_disconnect", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TEUPNP_disconnect();
-            return retVal;
+            return this.ocx.TEUPNP_disconnect();
         }
         
         public virtual short TEUPNP_refresh()
@@ -173,8 +171,7 @@ namespace AxLorreVex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TEUPNP_refresh", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TEUPNP_refresh();
-            return retVal;
+            return this.ocx.TEUPNP_refresh();
         }
         
         /// <summary>
@@ -187,8 +184,7 @@ namespace AxLorreVex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TEUPNP_set_factory_default", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TEUPNP_set_factory_default(serial_num, reg_code);
-            return retVal;
+            return this.ocx.TEUPNP_set_factory_default(serial_num, reg_code);
         }
         
         public virtual short TEUPNP_set_reset_password(string serial_num, string reg_code)
@@ -197,8 +193,7 @@ namespace AxLorreVex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TEUPNP_set_reset_password", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TEUPNP_set_reset_password(serial_num, reg_code);
-            return retVal;
+            return this.ocx.TEUPNP_set_reset_password(serial_num, reg_code);
         }
         
         /// <summary>
@@ -211,8 +206,7 @@ namespace AxLorreVex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TEUPNP_set_info", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TEUPNP_set_info(serial_num, password, site_name, model_name, ip_mode, ip, port, netmask, gateway, dns_mode, dns1, dns2, surelink_enable, surelink_addr, surelink_refresh_time, surelink_domain1, surelink_domain2);
-            return retVal;
+            return this.ocx.TEUPNP_set_info(serial_num, password, site_name, model_name, ip_mode, ip, port, netmask, gateway, dns_mode, dns1, dns2, surelink_enable, surelink_addr, surelink_refresh_time, surelink_domain1, surelink_domain2);
         }
         
         /// <summary>
@@ -225,8 +219,7 @@ namespace AxLorreVex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TEUPNP_get_info", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TEUPNP_get_info(serial_num, ref site_name, ref model_name, ref ip_mode, ref ip, ref port, ref netmask, ref gateway, ref dns_mode, ref dns1, ref dns2, ref surelink_enable, ref surelink_addr, ref surelink_refresh_time, ref surelink_domain1, ref surelink_domain2, ref sup_factoryDefault, ref sup_pwdReset);
-            return retVal;
+            return this.ocx.TEUPNP_get_info(serial_num, ref site_name, ref model_name, ref ip_mode, ref ip, ref port, ref netmask, ref gateway, ref dns_mode, ref dns1, ref dns2, ref surelink_enable, ref surelink_addr, ref surelink_refresh_time, ref surelink_domain1, ref surelink_domain2, ref sup_factoryDefault, ref sup_pwdReset);
         }
 
         /// <summary>
