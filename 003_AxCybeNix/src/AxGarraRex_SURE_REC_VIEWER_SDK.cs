@@ -560,57 +560,49 @@ namespace AxCybeNix
         public virtual System.Int16 TS_set_pa_setting(System.Int16 channel)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_pa_setting", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_pa_setting(channel);
-            return retVal;
+            return ocx.TS_set_pa_setting(channel);
         }
 
         public virtual System.Int16 nxp_program_preset(System.Int16 cam_id, System.Int16 preset_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxp_program_preset", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxp_program_preset(cam_id, preset_id);
-            return retVal;
+            return ocx.nxp_program_preset(cam_id, preset_id);
         }
 
         public virtual System.Int16 TS_wiper_start(System.Int16 cam_index)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_wiper_start", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_wiper_start(cam_index);
-            return retVal;
+            return ocx.TS_wiper_start(cam_index);
         }
 
         public virtual System.Int16 TS_wiper_stop(System.Int16 cam_index)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_wiper_stop", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_wiper_stop(cam_index);
-            return retVal;
+            return ocx.TS_wiper_stop(cam_index);
         }
 
         public virtual System.Int16 TS_washer_start(System.Int16 cam_index)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_washer_start", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_washer_start(cam_index);
-            return retVal;
+            return ocx.TS_washer_start(cam_index);
         }
 
         public virtual System.Int16 TS_washer_stop(System.Int16 cam_index)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_washer_stop", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_washer_stop(cam_index);
-            return retVal;
+            return ocx.TS_washer_stop(cam_index);
         }
 
         public virtual System.Int16 TS_add_patrol(System.Int16 cam_id, System.Int16 preset_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_add_patrol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_add_patrol(cam_id, preset_id);
-            return retVal;
+            return ocx.TS_add_patrol(cam_id, preset_id);
         }
 
         public virtual System.Int16 TS_del_patrol(System.Int16 cam_id, System.Int16 preset_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_del_patrol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_del_patrol(cam_id, preset_id);
-            return retVal;
+            return ocx.TS_del_patrol(cam_id, preset_id);
         }
 
         /// <summary>
@@ -626,15 +618,13 @@ namespace AxCybeNix
         public virtual System.Int16 TS_select_cam(ushort is_selected)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_select_cam", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_select_cam(is_selected);
-            return retVal;
+            return ocx.TS_select_cam(is_selected);
         }
 
         public virtual System.Int16 TS_get_streaming_resolution_with_cam_id(System.Int16 cam_id, ref System.Int16 w, ref System.Int16 h)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_streaming_resolution_with_cam_id", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_streaming_resolution_with_cam_id(cam_id, ref w, ref h);
-            return retVal;
+            return ocx.TS_get_streaming_resolution_with_cam_id(cam_id, ref w, ref h);
         }
 
         public virtual void TS_req_external_camera_properties_with_cam_id_feature_id(ushort cam_id, ushort feature_id)
@@ -683,15 +673,13 @@ namespace AxCybeNix
         public virtual System.Int16 TS_set_custom_layer(System.Int16 cam_id, object buffer, System.Int16 layer_w, System.Int16 layer_h, System.Int16 orien_mode)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_custom_layer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_custom_layer(cam_id, buffer, layer_w, layer_h, orien_mode);
-            return retVal;
+            return ocx.TS_set_custom_layer(cam_id, buffer, layer_w, layer_h, orien_mode);
         }
 
         public virtual System.Int16 TS_clear_custom_layer(System.Int16 cam_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_clear_custom_layer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_clear_custom_layer(cam_id);
-            return retVal;
+            return ocx.TS_clear_custom_layer(cam_id);
         }
 
         /// <summary>
@@ -701,15 +689,13 @@ namespace AxCybeNix
         public virtual System.Int16 TS_send_data_storage_protocol(byte searchDataInfoType, ushort camIndex, int year, int mon, int day, int hour, int min, int sec, int millisec, int dataLen, string data, ushort encoding)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_send_data_storage_protocol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_send_data_storage_protocol(searchDataInfoType, camIndex, year, mon, day, hour, min, sec, millisec, dataLen, data, encoding);
-            return retVal;
+            return ocx.TS_send_data_storage_protocol(searchDataInfoType, camIndex, year, mon, day, hour, min, sec, millisec, dataLen, data, encoding);
         }
 
         public virtual System.Int16 TS_set_video_day_night_mode(System.Int16 value)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_day_night_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_video_day_night_mode(value);
-            return retVal;
+            return ocx.TS_set_video_day_night_mode(value);
         }
 
         /// <summary>
@@ -718,36 +704,31 @@ namespace AxCybeNix
         public virtual System.Int16 TS_set_my_temp_throughput_control(int throughputValueIn100bps)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_my_temp_throughput_control", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_my_temp_throughput_control(throughputValueIn100bps);
-            return retVal;
+            return ocx.TS_set_my_temp_throughput_control(throughputValueIn100bps);
         }
 
         public virtual System.Int16 TS_get_video_sense_up_feature()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_video_sense_up_feature", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_video_sense_up_feature();
-            return retVal;
+            return ocx.TS_get_video_sense_up_feature();
         }
 
         public virtual System.Int16 TS_set_video_sense_up_feature(System.Int16 value)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_sense_up_feature", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_video_sense_up_feature(value);
-            return retVal;
+            return ocx.TS_set_video_sense_up_feature(value);
         }
 
         public virtual System.Int16 TS_get_video_auto_iris_sensitivity()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_video_auto_iris_sensitivity", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_video_auto_iris_sensitivity();
-            return retVal;
+            return ocx.TS_get_video_auto_iris_sensitivity();
         }
 
         public virtual System.Int16 TS_set_video_auto_iris_sensitivity(System.Int16 value)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_auto_iris_sensitivity", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_video_auto_iris_sensitivity(value);
-            return retVal;
+            return ocx.TS_set_video_auto_iris_sensitivity(value);
         }
 
         /// <summary>
@@ -757,8 +738,7 @@ namespace AxCybeNix
         public virtual object TS_get_current_cam_image(System.Int16 cam_index, ref System.Int16 out_rtn_code, ref System.Int16 out_w, ref System.Int16 out_h, ref System.Int32 out_img_size, ref string out_date_time)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_current_cam_image", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            object retVal = ocx.TS_get_current_cam_image(cam_index, ref out_rtn_code, ref out_w, ref out_h, ref out_img_size, ref out_date_time);
-            return retVal;
+            return ocx.TS_get_current_cam_image(cam_index, ref out_rtn_code, ref out_w, ref out_h, ref out_img_size, ref out_date_time);
         }
 
         public virtual void TS_req_external_camera_properties()
@@ -902,15 +882,13 @@ namespace AxCybeNix
         public virtual System.Int16 TS_get_is_basic_admin_user(ref System.Int16 is_basic_admin_user)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_is_basic_admin_user", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_is_basic_admin_user(ref is_basic_admin_user);
-            return retVal;
+            return ocx.TS_get_is_basic_admin_user(ref is_basic_admin_user);
         }
 
         public virtual System.Int16 TS_get_pa_setting()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_pa_setting", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_pa_setting();
-            return retVal;
+            return ocx.TS_get_pa_setting();
         }
 
         /// <summary>
@@ -926,36 +904,31 @@ namespace AxCybeNix
         public virtual System.Int16 TS_set_overlay_icon_list(System.Int16 icon_list_id, string fname)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_overlay_icon_list", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_overlay_icon_list(icon_list_id, fname);
-            return retVal;
+            return ocx.TS_set_overlay_icon_list(icon_list_id, fname);
         }
 
         public virtual System.Int16 TS_enable_overlay_icon(System.Int16 cam_id, System.Int16 icon_id, System.Int16 icon_list_id, System.Int16 x, System.Int16 y, bool is_flash)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_enable_overlay_icon", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_enable_overlay_icon(cam_id, icon_id, icon_list_id, x, y, is_flash);
-            return retVal;
+            return ocx.TS_enable_overlay_icon(cam_id, icon_id, icon_list_id, x, y, is_flash);
         }
 
         public virtual System.Int16 TS_disable_overlay_icon(System.Int16 cam_id, System.Int16 icon_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_disable_overlay_icon", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_disable_overlay_icon(cam_id, icon_id);
-            return retVal;
+            return ocx.TS_disable_overlay_icon(cam_id, icon_id);
         }
 
         public virtual System.Int16 TS_get_com_port_setting(System.Int16 type)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_com_port_setting", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_com_port_setting(type);
-            return retVal;
+            return ocx.TS_get_com_port_setting(type);
         }
 
         public virtual System.Int16 TS_set_com_port_setting(System.Int16 type, System.Int16 bitWiseEnable)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_com_port_setting", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_com_port_setting(type, bitWiseEnable);
-            return retVal;
+            return ocx.TS_set_com_port_setting(type, bitWiseEnable);
         }
 
         /// <summary>
@@ -965,50 +938,43 @@ namespace AxCybeNix
         public virtual System.Int16 TS_get_com_port_data(System.Int16 type, string start_date_time, string end_date_time, string search_keyword, ulong cam_mask, ushort searchFilterMask, string target_path)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_com_port_data", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_com_port_data(type, start_date_time, end_date_time, search_keyword, cam_mask, searchFilterMask, target_path);
-            return retVal;
+            return ocx.TS_get_com_port_data(type, start_date_time, end_date_time, search_keyword, cam_mask, searchFilterMask, target_path);
         }
 
         public virtual System.Int16 TS_start_dialback_standby(System.Int16 port, System.Int16 type)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_start_dialback_standby", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_start_dialback_standby(port, type);
-            return retVal;
+            return ocx.TS_start_dialback_standby(port, type);
         }
 
         public virtual System.Int16 TS_stop_dialback_standby()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_stop_dialback_standby", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_stop_dialback_standby();
-            return retVal;
+            return ocx.TS_stop_dialback_standby();
         }
 
         public virtual System.Int16 TS_set_quality(System.Int16 quality)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_quality", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_quality(quality);
-            return retVal;
+            return ocx.TS_set_quality(quality);
         }
 
         public virtual System.Int16 TS_get_quality(ref System.Int16 quality)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_quality", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_quality(ref quality);
-            return retVal;
+            return ocx.TS_get_quality(ref quality);
         }
 
         public virtual System.Int16 TS_get_current_frame_datetime(ref string datetime_str)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_current_frame_datetime", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_current_frame_datetime(ref datetime_str);
-            return retVal;
+            return ocx.TS_get_current_frame_datetime(ref datetime_str);
         }
 
         public virtual System.Int16 TS_set_dial_video_server_info(string site_id, string user_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_dial_video_server_info", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_dial_video_server_info(site_id, user_id);
-            return retVal;
+            return ocx.TS_set_dial_video_server_info(site_id, user_id);
         }
 
         /// <summary>
@@ -1018,8 +984,7 @@ namespace AxCybeNix
         public virtual System.Int16 TS_set_mx_digital_zoom(double source_x_ratio, double source_y_ratio, double dest_x_ratio, double dest_y_ratio, byte zoom_ratio)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_mx_digital_zoom", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_mx_digital_zoom(source_x_ratio, source_y_ratio, dest_x_ratio, dest_y_ratio, zoom_ratio);
-            return retVal;
+            return ocx.TS_set_mx_digital_zoom(source_x_ratio, source_y_ratio, dest_x_ratio, dest_y_ratio, zoom_ratio);
         }
 
         /// <summary>
@@ -1028,8 +993,7 @@ namespace AxCybeNix
         public virtual System.Int16 TS_set_mx_digital_zoom_offset(System.Int16 delta_x_percent, System.Int16 delta_y_percent)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_mx_digital_zoom_offset", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_mx_digital_zoom_offset(delta_x_percent, delta_y_percent);
-            return retVal;
+            return ocx.TS_set_mx_digital_zoom_offset(delta_x_percent, delta_y_percent);
         }
 
         /// <summary>
@@ -1039,8 +1003,7 @@ namespace AxCybeNix
         public virtual System.Int16 TS_request_available_mx_digital_zoom_ratio()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_request_available_mx_digital_zoom_ratio", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_request_available_mx_digital_zoom_ratio();
-            return retVal;
+            return ocx.TS_request_available_mx_digital_zoom_ratio();
         }
 
         public virtual void TS_get_digital_zoom_border_size(ref System.Int16 border_w, ref System.Int16 border_h)
@@ -1052,15 +1015,13 @@ namespace AxCybeNix
         public virtual System.Int16 TS_convert_mx_pixel_into_ratio(System.Int16 screen_x_pixel, System.Int16 screen_y_pixel, ref double screen_x_ratio, ref double screen_y_ratio, ref System.Int16 video_x_percent, ref System.Int16 video_y_percent)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_convert_mx_pixel_into_ratio", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_convert_mx_pixel_into_ratio(screen_x_pixel, screen_y_pixel, ref screen_x_ratio, ref screen_y_ratio, ref video_x_percent, ref video_y_percent);
-            return retVal;
+            return ocx.TS_convert_mx_pixel_into_ratio(screen_x_pixel, screen_y_pixel, ref screen_x_ratio, ref screen_y_ratio, ref video_x_percent, ref video_y_percent);
         }
 
         public virtual System.Int16 TS_get_streaming_resolution(ref System.Int16 w, ref System.Int16 h)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_streaming_resolution", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_streaming_resolution(ref w, ref h);
-            return retVal;
+            return ocx.TS_get_streaming_resolution(ref w, ref h);
         }
 
         /// <summary>
@@ -1070,29 +1031,25 @@ namespace AxCybeNix
         public virtual System.Int16 TS_send_aux_data_out(object aux_data, int aux_data_size)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_send_aux_data_out", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_send_aux_data_out(aux_data, aux_data_size);
-            return retVal;
+            return ocx.TS_send_aux_data_out(aux_data, aux_data_size);
         }
 
         public virtual System.Int16 TS_send_aux_data_delay(int delay_time)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_send_aux_data_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_send_aux_data_delay(delay_time);
-            return retVal;
+            return ocx.TS_send_aux_data_delay(delay_time);
         }
 
         public virtual System.Int16 TS_get_ptz_id(ref string ptzIDList)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_ptz_id", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_ptz_id(ref ptzIDList);
-            return retVal;
+            return ocx.TS_get_ptz_id(ref ptzIDList);
         }
 
         public virtual System.Int16 TS_get_event_suspension()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_event_suspension", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_event_suspension();
-            return retVal;
+            return ocx.TS_get_event_suspension();
         }
 
         /// <summary>
@@ -1102,22 +1059,19 @@ namespace AxCybeNix
         public virtual System.Int16 TS_set_event_suspension(System.Int16 mode, System.Int16 numOfEvent, string eventIDArray, string souceIDArray, string suspensionTimeArray)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_event_suspension", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_event_suspension(mode, numOfEvent, eventIDArray, souceIDArray, suspensionTimeArray);
-            return retVal;
+            return ocx.TS_set_event_suspension(mode, numOfEvent, eventIDArray, souceIDArray, suspensionTimeArray);
         }
 
         public virtual System.Int16 TS_ptz_aux_cmd_send(System.Int16 cam_id, System.Int16 aux_id, System.Int16 isStart)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_ptz_aux_cmd_send", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_ptz_aux_cmd_send(cam_id, aux_id, isStart);
-            return retVal;
+            return ocx.TS_ptz_aux_cmd_send(cam_id, aux_id, isStart);
         }
 
         public virtual System.Int16 TS_get_ptz_aux_name(System.Int16 cam_id, System.Int16 aux_id, ref string aux_name)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_ptz_aux_name", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_ptz_aux_name(cam_id, aux_id, ref aux_name);
-            return retVal;
+            return ocx.TS_get_ptz_aux_name(cam_id, aux_id, ref aux_name);
         }
 
         /// <summary>
@@ -1127,64 +1081,55 @@ namespace AxCybeNix
         public virtual System.Int16 TS_request_hdd_status()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_request_hdd_status", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_request_hdd_status();
-            return retVal;
+            return ocx.TS_request_hdd_status();
         }
 
         public virtual System.Int16 TS_set_display_site_name_only(System.Int16 display_site_name_only)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_display_site_name_only", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_display_site_name_only(display_site_name_only);
-            return retVal;
+            return ocx.TS_set_display_site_name_only(display_site_name_only);
         }
 
         public virtual System.Int16 TS_set_live_resolution_mode(System.Int16 lanMode, System.Int16 bbMode, System.Int16 nbMode)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_live_resolution_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_live_resolution_mode(lanMode, bbMode, nbMode);
-            return retVal;
+            return ocx.TS_set_live_resolution_mode(lanMode, bbMode, nbMode);
         }
 
         public virtual System.Int16 TS_get_switch_name(System.Int16 sw_id, ref string sw_name)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_switch_name", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_switch_name(sw_id, ref sw_name);
-            return retVal;
+            return ocx.TS_get_switch_name(sw_id, ref sw_name);
         }
 
         public virtual System.Int16 TS_get_alarm_name(System.Int16 id, ref string name)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_alarm_name", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_alarm_name(id, ref name);
-            return retVal;
+            return ocx.TS_get_alarm_name(id, ref name);
         }
 
         public virtual System.Int16 TS_get_video_day_night_mode()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_video_day_night_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_video_day_night_mode();
-            return retVal;
+            return ocx.TS_get_video_day_night_mode();
         }
 
         public virtual System.Int16 TS_set_video_iris_control(System.Int16 value)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_iris_control", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_video_iris_control(value);
-            return retVal;
+            return ocx.TS_set_video_iris_control(value);
         }
 
         public virtual System.Int16 nxa_start_audio()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxa_start_audio", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxa_start_audio();
-            return retVal;
+            return ocx.nxa_start_audio();
         }
 
         public virtual System.Int16 nxa_stop_audio()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxa_stop_audio", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxa_stop_audio();
-            return retVal;
+            return ocx.nxa_stop_audio();
         }
 
         /// <summary>
@@ -1194,78 +1139,67 @@ namespace AxCybeNix
         public virtual System.Int16 TS_get_is_support_feature(int id, ref System.Int16 is_supported)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_is_support_feature", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_is_support_feature(id, ref is_supported);
-            return retVal;
+            return ocx.TS_get_is_support_feature(id, ref is_supported);
         }
 
         public virtual System.Int16 TS_recall_preset(System.Int16 cam_id, System.Int16 preset_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_recall_preset", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_recall_preset(cam_id, preset_id);
-            return retVal;
+            return ocx.TS_recall_preset(cam_id, preset_id);
         }
 
         public virtual System.Int16 TS_set_working_path(string full_path)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_working_path", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_working_path(full_path);
-            return retVal;
+            return ocx.TS_set_working_path(full_path);
         }
 
         public virtual System.Int16 TS_get_arm_disarm_status(ref System.Int16 is_armed, ref System.Int16 is_enabled)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_arm_disarm_status", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_arm_disarm_status(ref is_armed, ref is_enabled);
-            return retVal;
+            return ocx.TS_get_arm_disarm_status(ref is_armed, ref is_enabled);
         }
 
         public virtual System.Int16 nxp_get_ptz_cam_state(System.Int16 cam_id, ref System.Int16 state)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxp_get_ptz_cam_state", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxp_get_ptz_cam_state(cam_id, ref state);
-            return retVal;
+            return ocx.nxp_get_ptz_cam_state(cam_id, ref state);
         }
 
         public virtual System.Int16 TS_set_osd_text(System.Int16 color, System.Int16 bg_color)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_osd_text", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_osd_text(color, bg_color);
-            return retVal;
+            return ocx.TS_set_osd_text(color, bg_color);
         }
 
         public virtual System.Int16 TS_get_video_sharpness()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_video_sharpness", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_video_sharpness();
-            return retVal;
+            return ocx.TS_get_video_sharpness();
         }
 
         public virtual System.Int16 TS_set_video_sharpness(System.Int16 value)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_sharpness", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_video_sharpness(value);
-            return retVal;
+            return ocx.TS_set_video_sharpness(value);
         }
 
         public virtual System.Int16 TS_set_video_brightness(System.Int16 cam_index, int value)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_brightness", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_video_brightness(cam_index, value);
-            return retVal;
+            return ocx.TS_set_video_brightness(cam_index, value);
         }
 
         public virtual System.Int16 TS_set_video_contrast(System.Int16 cam_index, int value)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_contrast", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_video_contrast(cam_index, value);
-            return retVal;
+            return ocx.TS_set_video_contrast(cam_index, value);
         }
 
         public virtual System.Int16 TS_set_video_saturation(System.Int16 cam_index, int value)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_saturation", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_video_saturation(cam_index, value);
-            return retVal;
+            return ocx.TS_set_video_saturation(cam_index, value);
         }
 
         /// <summary>
@@ -1275,22 +1209,19 @@ namespace AxCybeNix
         public virtual System.Int16 TS_save_change()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_save_change", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_save_change();
-            return retVal;
+            return ocx.TS_save_change();
         }
 
         public virtual System.Int16 TS_get_windows_BCS()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_windows_BCS", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_windows_BCS();
-            return retVal;
+            return ocx.TS_get_windows_BCS();
         }
 
         public virtual System.Int16 TS_request_trace_log(System.Int16 log_type, System.Int16 page_num, string logPath)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_request_trace_log", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_request_trace_log(log_type, page_num, logPath);
-            return retVal;
+            return ocx.TS_request_trace_log(log_type, page_num, logPath);
         }
 
         /// <summary>
@@ -1300,22 +1231,19 @@ namespace AxCybeNix
         public virtual System.Int16 TS_start_recording(string cam_list)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_start_recording", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_start_recording(cam_list);
-            return retVal;
+            return ocx.TS_start_recording(cam_list);
         }
 
         public virtual System.Int16 TS_stop_recording()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_stop_recording", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_stop_recording();
-            return retVal;
+            return ocx.TS_stop_recording();
         }
 
         public virtual System.Int16 TS_get_hdd_status(ref System.Int16 status)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_hdd_status", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_hdd_status(ref status);
-            return retVal;
+            return ocx.TS_get_hdd_status(ref status);
         }
 
         /// <summary>
@@ -1324,22 +1252,19 @@ namespace AxCybeNix
         public virtual System.Int16 TS_request_recording_info()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_request_recording_info", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_request_recording_info();
-            return retVal;
+            return ocx.TS_request_recording_info();
         }
 
         public virtual System.Int16 TS_start_scheduled_recording()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_start_scheduled_recording", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_start_scheduled_recording();
-            return retVal;
+            return ocx.TS_start_scheduled_recording();
         }
 
         public virtual System.Int16 TS_stop_scheduled_recording()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_stop_scheduled_recording", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_stop_scheduled_recording();
-            return retVal;
+            return ocx.TS_stop_scheduled_recording();
         }
 
         /// <summary>
@@ -1348,43 +1273,37 @@ namespace AxCybeNix
         public virtual System.Int16 TS_request_is_100fps_recording()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_request_is_100fps_recording", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_request_is_100fps_recording();
-            return retVal;
+            return ocx.TS_request_is_100fps_recording();
         }
 
         public virtual System.Int16 TS_get_arm_mode(ref System.Int16 arm_mode)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_arm_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_arm_mode(ref arm_mode);
-            return retVal;
+            return ocx.TS_get_arm_mode(ref arm_mode);
         }
 
         public virtual System.Int16 TS_get_arm_schedule_state(ref System.Int16 state)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_arm_schedule_state", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_arm_schedule_state(ref state);
-            return retVal;
+            return ocx.TS_get_arm_schedule_state(ref state);
         }
 
         public virtual System.Int16 TS_set_arm_schedule_state(System.Int16 state)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_arm_schedule_state", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_arm_schedule_state(state);
-            return retVal;
+            return ocx.TS_set_arm_schedule_state(state);
         }
 
         public virtual System.Int16 TS_set_software_arm_state(System.Int16 state)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_software_arm_state", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_software_arm_state(state);
-            return retVal;
+            return ocx.TS_set_software_arm_state(state);
         }
 
         public virtual System.Int16 TS_get_security_switch_status(ref System.Int16 is_locked, ref System.Int16 is_enabled)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_security_switch_status", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_security_switch_status(ref is_locked, ref is_enabled);
-            return retVal;
+            return ocx.TS_get_security_switch_status(ref is_locked, ref is_enabled);
         }
 
         /// <summary>
@@ -1394,134 +1313,115 @@ namespace AxCybeNix
         public virtual System.Int16 TS_set_digital_zoom(double source_x_ratio, double source_y_ratio, double dest_x_ratio, double dest_y_ratio, System.Int16 ratio_percent, System.Int16 is_animated, System.Int16 show_border)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_digital_zoom", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_digital_zoom(source_x_ratio, source_y_ratio, dest_x_ratio, dest_y_ratio, ratio_percent, is_animated, show_border);
-            return retVal;
+            return ocx.TS_set_digital_zoom(source_x_ratio, source_y_ratio, dest_x_ratio, dest_y_ratio, ratio_percent, is_animated, show_border);
         }
 
         public virtual System.Int16 TS_get_digital_zoom()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_digital_zoom", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_digital_zoom();
-            return retVal;
+            return ocx.TS_get_digital_zoom();
         }
 
         public virtual System.Int16 TS_get_mx_digital_zoom(ref System.Int16 center_x_percent, ref System.Int16 center_y_percent, ref byte zoom_ratio)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_mx_digital_zoom", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_mx_digital_zoom(ref center_x_percent, ref center_y_percent, ref zoom_ratio);
-            return retVal;
+            return ocx.TS_get_mx_digital_zoom(ref center_x_percent, ref center_y_percent, ref zoom_ratio);
         }
 
         public virtual System.Int16 nxp_pan_tilt_stop(System.Int16 cam_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxp_pan_tilt_stop", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxp_pan_tilt_stop(cam_id);
-            return retVal;
+            return ocx.nxp_pan_tilt_stop(cam_id);
         }
 
         public virtual System.Int16 nxp_zoom_start(System.Int16 cam_id, System.Int16 direction)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxp_zoom_start", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxp_zoom_start(cam_id, direction);
-            return retVal;
+            return ocx.nxp_zoom_start(cam_id, direction);
         }
 
         public virtual System.Int16 nxp_zoom_stop(System.Int16 cam_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxp_zoom_stop", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxp_zoom_stop(cam_id);
-            return retVal;
+            return ocx.nxp_zoom_stop(cam_id);
         }
 
         public virtual System.Int16 nxp_recall_preset(System.Int16 cam_id, System.Int16 preset_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxp_recall_preset", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxp_recall_preset(cam_id, preset_id);
-            return retVal;
+            return ocx.nxp_recall_preset(cam_id, preset_id);
         }
 
         public virtual System.Int16 nxp_focus_start(System.Int16 cam_id, System.Int16 action)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxp_focus_start", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxp_focus_start(cam_id, action);
-            return retVal;
+            return ocx.nxp_focus_start(cam_id, action);
         }
 
         public virtual System.Int16 nxp_focus_stop(System.Int16 cam_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxp_focus_stop", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxp_focus_stop(cam_id);
-            return retVal;
+            return ocx.nxp_focus_stop(cam_id);
         }
 
         public virtual System.Int16 nxp_iris_start(System.Int16 cam_id, System.Int16 action)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxp_iris_start", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxp_iris_start(cam_id, action);
-            return retVal;
+            return ocx.nxp_iris_start(cam_id, action);
         }
 
         public virtual System.Int16 nxp_iris_stop(System.Int16 cam_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxp_iris_stop", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxp_iris_stop(cam_id);
-            return retVal;
+            return ocx.nxp_iris_stop(cam_id);
         }
 
         public virtual System.Int16 nxp_auto_pan_start(System.Int16 cam_id, System.Int16 speed_level)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxp_auto_pan_start", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxp_auto_pan_start(cam_id, speed_level);
-            return retVal;
+            return ocx.nxp_auto_pan_start(cam_id, speed_level);
         }
 
         public virtual System.Int16 nxp_auto_pan_stop(System.Int16 cam_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxp_auto_pan_stop", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxp_auto_pan_stop(cam_id);
-            return retVal;
+            return ocx.nxp_auto_pan_stop(cam_id);
         }
 
         public virtual System.Int16 nxp_patrol_start(System.Int16 cam_id, System.Int16 patrol_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxp_patrol_start", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxp_patrol_start(cam_id, patrol_id);
-            return retVal;
+            return ocx.nxp_patrol_start(cam_id, patrol_id);
         }
 
         public virtual System.Int16 nxp_patrol_stop(System.Int16 cam_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxp_patrol_stop", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxp_patrol_stop(cam_id);
-            return retVal;
+            return ocx.nxp_patrol_stop(cam_id);
         }
 
         public virtual System.Int16 nxp_get_ptz_status(ref System.Int16 status, ref string protocol_code)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxp_get_ptz_status", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxp_get_ptz_status(ref status, ref protocol_code);
-            return retVal;
+            return ocx.nxp_get_ptz_status(ref status, ref protocol_code);
         }
 
         public virtual System.Int16 nx_set_working_path(string full_path)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nx_set_working_path", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nx_set_working_path(full_path);
-            return retVal;
+            return ocx.nx_set_working_path(full_path);
         }
 
         public virtual System.Int16 nxa_start_pa_wav_file(string wav_filename)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxa_start_pa_wav_file", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxa_start_pa_wav_file(wav_filename);
-            return retVal;
+            return ocx.nxa_start_pa_wav_file(wav_filename);
         }
 
         public virtual System.Int16 nxa_stop_pa_wav_file()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxa_stop_pa_wav_file", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxa_stop_pa_wav_file();
-            return retVal;
+            return ocx.nxa_stop_pa_wav_file();
         }
 
         /// <summary>
@@ -1531,8 +1431,7 @@ namespace AxCybeNix
         public virtual object nxadv_get_image_variant(ref System.Int16 out_rtn_code, ref System.Int16 out_w, ref System.Int16 out_h, ref System.Int32 out_img_size, ref string out_date_time)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxadv_get_image_variant", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            object retVal = ocx.nxadv_get_image_variant(ref out_rtn_code, ref out_w, ref out_h, ref out_img_size, ref out_date_time);
-            return retVal;
+            return ocx.nxadv_get_image_variant(ref out_rtn_code, ref out_w, ref out_h, ref out_img_size, ref out_date_time);
         }
 
         /// <summary>
@@ -1542,8 +1441,7 @@ namespace AxCybeNix
         public virtual System.Int16 TS_set_var(string fn, string arg)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_var", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_var(fn, arg);
-            return retVal;
+            return ocx.TS_set_var(fn, arg);
         }
 
         /// <summary>
@@ -1552,22 +1450,19 @@ namespace AxCybeNix
         public virtual System.Int16 TS_get_var(string fn, ref string arg)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_var", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_var(fn, ref arg);
-            return retVal;
+            return ocx.TS_get_var(fn, ref arg);
         }
 
         public virtual System.Int16 nxadv_set_request_stream_res(System.Int16 mode)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxadv_set_request_stream_res", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxadv_set_request_stream_res(mode);
-            return retVal;
+            return ocx.nxadv_set_request_stream_res(mode);
         }
 
         public virtual System.Int16 nxadv_get_requested_stream_res(ref System.Int16 mode)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxadv_get_requested_stream_res", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxadv_get_requested_stream_res(ref mode);
-            return retVal;
+            return ocx.nxadv_get_requested_stream_res(ref mode);
         }
 
         /// <summary>
@@ -1576,78 +1471,67 @@ namespace AxCybeNix
         public virtual object TS_get_image_variant(ref System.Int16 out_rtn_code, ref System.Int16 out_cam_id, ref System.Int16 out_w, ref System.Int16 out_h, ref System.Int32 out_img_size, ref string out_date_time)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_image_variant", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            object retVal = ocx.TS_get_image_variant(ref out_rtn_code, ref out_cam_id, ref out_w, ref out_h, ref out_img_size, ref out_date_time);
-            return retVal;
+            return ocx.TS_get_image_variant(ref out_rtn_code, ref out_cam_id, ref out_w, ref out_h, ref out_img_size, ref out_date_time);
         }
 
         public virtual System.Int16 TS_clear_event()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_clear_event", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_clear_event();
-            return retVal;
+            return ocx.TS_clear_event();
         }
 
         public virtual System.Int16 TS_get_video_mirroring()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_video_mirroring", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_video_mirroring();
-            return retVal;
+            return ocx.TS_get_video_mirroring();
         }
 
         public virtual System.Int16 TS_get_video_exposure()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_video_exposure", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_video_exposure();
-            return retVal;
+            return ocx.TS_get_video_exposure();
         }
 
         public virtual System.Int16 TS_get_video_white_balance()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_video_white_balance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_video_white_balance();
-            return retVal;
+            return ocx.TS_get_video_white_balance();
         }
 
         public virtual System.Int16 TS_get_video_flicker_less_control()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_video_flicker_less_control", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_video_flicker_less_control();
-            return retVal;
+            return ocx.TS_get_video_flicker_less_control();
         }
 
         public virtual System.Int16 TS_get_video_iris_control()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_video_iris_control", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_get_video_iris_control();
-            return retVal;
+            return ocx.TS_get_video_iris_control();
         }
 
         public virtual System.Int16 TS_set_video_mirroring(System.Int16 isLeftRight, System.Int16 isTopDown)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_mirroring", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_video_mirroring(isLeftRight, isTopDown);
-            return retVal;
+            return ocx.TS_set_video_mirroring(isLeftRight, isTopDown);
         }
 
         public virtual System.Int16 TS_set_video_exposure(System.Int16 value)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_exposure", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_video_exposure(value);
-            return retVal;
+            return ocx.TS_set_video_exposure(value);
         }
 
         public virtual System.Int16 TS_set_video_white_balance(System.Int16 value)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_white_balance", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_video_white_balance(value);
-            return retVal;
+            return ocx.TS_set_video_white_balance(value);
         }
 
         public virtual System.Int16 TS_set_video_flicker_less_control(System.Int16 value)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_flicker_less_control", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.TS_set_video_flicker_less_control(value);
-            return retVal;
+            return ocx.TS_set_video_flicker_less_control(value);
         }
 
         /// <summary>
@@ -1667,8 +1551,7 @@ namespace AxCybeNix
         public virtual System.Int16 nxp_pan_tilt_start(System.Int16 cam_id, System.Int16 direction, System.Int16 speed_level)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("nxp_pan_tilt_start", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            System.Int16 retVal = ocx.nxp_pan_tilt_start(cam_id, direction, speed_level);
-            return retVal;
+            return ocx.nxp_pan_tilt_start(cam_id, direction, speed_level);
         }
         #endregion
 
