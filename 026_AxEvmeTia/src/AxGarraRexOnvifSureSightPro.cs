@@ -186,8 +186,7 @@ namespace AxEvmeTia
             {
                 throw new AxHost.InvalidActiveXStateException("TORequest", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TORequest(identifier, key, arg);
-            return retVal;
+            return this.ocx.TORequest(identifier, key, arg);
         }
 
         /// <summary>
@@ -200,8 +199,7 @@ namespace AxEvmeTia
             {
                 throw new AxHost.InvalidActiveXStateException("TOSet", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TOSet(identifier, key, data);
-            return retVal;
+            return this.ocx.TOSet(identifier, key, data);
         }
 
         public virtual string TOVersion()
@@ -210,8 +208,7 @@ namespace AxEvmeTia
             {
                 throw new AxHost.InvalidActiveXStateException("TOVersion", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TOVersion();
-            return retVal;
+            return this.ocx.TOVersion();
         }
 
         /// <summary>
@@ -224,8 +221,7 @@ namespace AxEvmeTia
             {
                 throw new AxHost.InvalidActiveXStateException("TORequestDeviceDiscovery", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.TORequestDeviceDiscovery(key, data);
-            return retVal;
+            return this.ocx.TORequestDeviceDiscovery(key, data);
         }
         
         /// <summary>
