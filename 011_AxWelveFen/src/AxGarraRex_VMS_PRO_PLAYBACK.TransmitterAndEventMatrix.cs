@@ -21,8 +21,7 @@ namespace AxWelveFen
             // The component writes its result into weekdays through the ref parameter. Whatever
             // the caller passed in may be replaced, so callers should read the string only after
             // checking the returned code.
-            short re = ocx.TS_arm_schedule_get_weekdays(slot, ref weekdays);
-            return re;
+            return ocx.TS_arm_schedule_get_weekdays(slot, ref weekdays);
         }
 
         /// <summary>
@@ -45,8 +44,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_arm_schedule_get_start_datetime", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_arm_schedule_get_start_datetime(slot, ref start_datetime);
-            return re;
+            return ocx.TS_arm_schedule_get_start_datetime(slot, ref start_datetime);
         }
 
         public virtual short TS_arm_schedule_set_stop_datetime(short slot, string stop_datetime)
@@ -55,8 +53,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_arm_schedule_set_stop_datetime", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_arm_schedule_set_stop_datetime(slot, stop_datetime);
-            return re;
+            return ocx.TS_arm_schedule_set_stop_datetime(slot, stop_datetime);
         }
 
         public virtual short TS_arm_schedule_get_stop_datetime(short slot, ref string stop_datetime)
@@ -65,8 +62,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_arm_schedule_get_stop_datetime", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_arm_schedule_get_stop_datetime(slot, ref stop_datetime);
-            return re;
+            return ocx.TS_arm_schedule_get_stop_datetime(slot, ref stop_datetime);
         }
 
         /// <summary>
@@ -79,8 +75,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_get_transmitter_name", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_get_transmitter_name(ref name);
-            return re;
+            return ocx.TS_get_transmitter_name(ref name);
         }
 
         public virtual short TS_get_serial_num(ref string serial_num)
@@ -89,8 +84,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_get_serial_num", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_get_serial_num(ref serial_num);
-            return re;
+            return ocx.TS_get_serial_num(ref serial_num);
         }
 
         public virtual short TS_get_model(ref string model)
@@ -99,8 +93,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_get_model", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_get_model(ref model);
-            return re;
+            return ocx.TS_get_model(ref model);
         }
 
         public virtual short TS_get_firmware_version(ref string ver)
@@ -109,8 +102,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_get_firmware_version", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_get_firmware_version(ref ver);
-            return re;
+            return ocx.TS_get_firmware_version(ref ver);
         }
 
         /// <summary>
@@ -123,8 +115,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_restart_transmitter", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_restart_transmitter();
-            return re;
+            return ocx.TS_restart_transmitter();
         }
 
         /// <summary>
@@ -137,8 +128,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_restore_factory_setting", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_restore_factory_setting();
-            return re;
+            return ocx.TS_restore_factory_setting();
         }
 
         public virtual short TS_get_alarm_name(short id, ref string name)
@@ -147,8 +137,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_get_alarm_name", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_get_alarm_name(id, ref name);
-            return re;
+            return ocx.TS_get_alarm_name(id, ref name);
         }
 
         public virtual short TS_33x_set_sequential_enable(short is_enable)
@@ -157,8 +146,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_33x_set_sequential_enable", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_33x_set_sequential_enable(is_enable);
-            return re;
+            return ocx.TS_33x_set_sequential_enable(is_enable);
         }
 
         /// <summary>
@@ -171,8 +159,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_33x_set_screen_mode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_33x_set_screen_mode(screen_mode);
-            return re;
+            return ocx.TS_33x_set_screen_mode(screen_mode);
         }
 
         public virtual short TS_33x_set_page_num(short page_num)
@@ -181,8 +168,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_33x_set_page_num", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_33x_set_page_num(page_num);
-            return re;
+            return ocx.TS_33x_set_page_num(page_num);
         }
 
         public virtual short TS_request_3g_usb_modem()
@@ -191,8 +177,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_request_3g_usb_modem", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_request_3g_usb_modem();
-            return re;
+            return ocx.TS_request_3g_usb_modem();
         }
 
         /// <summary>
@@ -205,8 +190,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_set_3g_usb_modem_info", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_set_3g_usb_modem_info(is_enable, mode, apn_1, apn_2, dial_no1, dial_no2, profile);
-            return re;
+            return ocx.TS_set_3g_usb_modem_info(is_enable, mode, apn_1, apn_2, dial_no1, dial_no2, profile);
         }
 
         public virtual short TS_set_playback_type(short type)
@@ -215,8 +199,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_set_playback_type", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_set_playback_type(type);
-            return re;
+            return ocx.TS_set_playback_type(type);
         }
 
         /// <summary>
@@ -229,8 +212,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_start_playback_nearest_with_specified_cam", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_start_playback_nearest_with_specified_cam(start_time, stop_time, camID, playbackMode);
-            return re;
+            return ocx.TS_start_playback_nearest_with_specified_cam(start_time, stop_time, camID, playbackMode);
         }
 
         public virtual short TS_request_cam_name()
@@ -239,8 +221,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_request_cam_name", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_request_cam_name();
-            return re;
+            return ocx.TS_request_cam_name();
         }
 
         /// <summary>
@@ -253,8 +234,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_get_current_frame_datetime", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_get_current_frame_datetime(ref datetime_str);
-            return re;
+            return ocx.TS_get_current_frame_datetime(ref datetime_str);
         }
 
         /// <summary>
@@ -271,8 +251,7 @@ namespace AxWelveFen
             // Arguments are forwarded in the exact order of the component's signature. Several
             // neighbouring parameters share a type, so swapping two of them would still compile
             // but would send the wrong values.
-            short re = ocx.TS_set_digital_zoom(cam_id, center_x_ratio, center_y_ratio, dest_x_ratio, dest_y_ratio, ratio_percent, is_animated, show_border);
-            return re;
+            return ocx.TS_set_digital_zoom(cam_id, center_x_ratio, center_y_ratio, dest_x_ratio, dest_y_ratio, ratio_percent, is_animated, show_border);
         }
 
         public virtual short TS_get_digital_zoom(short cam_id)
@@ -281,8 +260,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_get_digital_zoom", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_get_digital_zoom(cam_id);
-            return re;
+            return ocx.TS_get_digital_zoom(cam_id);
         }
 
         /// <summary>
@@ -295,8 +273,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_get_digital_zoom_offset", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_get_digital_zoom_offset(cam_id, ref offset_x_ratio, ref offset_y_ratio);
-            return re;
+            return ocx.TS_get_digital_zoom_offset(cam_id, ref offset_x_ratio, ref offset_y_ratio);
         }
 
         /// <summary>
@@ -325,8 +302,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_set_overlay_icon_list", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_set_overlay_icon_list(icon_list_id, fname);
-            return re;
+            return ocx.TS_set_overlay_icon_list(icon_list_id, fname);
         }
 
         /// <summary>
@@ -339,8 +315,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_enable_overlay_icon", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_enable_overlay_icon(cam_id, icon_id, icon_list_id, x, y, is_flash);
-            return re;
+            return ocx.TS_enable_overlay_icon(cam_id, icon_id, icon_list_id, x, y, is_flash);
         }
 
         /// <summary>
@@ -353,8 +328,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_disable_overlay_icon", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_disable_overlay_icon(cam_id, icon_id);
-            return re;
+            return ocx.TS_disable_overlay_icon(cam_id, icon_id);
         }
 
         public virtual short TS_set_site_name(string site_name)
@@ -363,8 +337,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_set_site_name", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_set_site_name(site_name);
-            return re;
+            return ocx.TS_set_site_name(site_name);
         }
 
         public virtual short TS_request_time_sync_info()
@@ -373,8 +346,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_request_time_sync_info", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_request_time_sync_info();
-            return re;
+            return ocx.TS_request_time_sync_info();
         }
 
         /// <summary>
@@ -390,8 +362,7 @@ namespace AxWelveFen
             }
             // The eight arguments are forwarded in the component's order, including both server
             // strings and the country name. Nothing is trimmed or checked here.
-            short re = ocx.TS_set_time_sync_info(is_enabled, time_zone_sign, time_zone_hour, time_zone_minute, time_zone_index, primary_server, secondary_server, country_name);
-            return re;
+            return ocx.TS_set_time_sync_info(is_enabled, time_zone_sign, time_zone_hour, time_zone_minute, time_zone_index, primary_server, secondary_server, country_name);
         }
 
         public virtual short TS_get_event_suspension()
@@ -400,8 +371,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_get_event_suspension", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_get_event_suspension();
-            return re;
+            return ocx.TS_get_event_suspension();
         }
 
         /// <summary>
@@ -415,8 +385,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_set_event_suspension", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_set_event_suspension(mode, numOfEvent, eventIDArray, sourceIDArray, delayTimeArray);
-            return re;
+            return ocx.TS_set_event_suspension(mode, numOfEvent, eventIDArray, sourceIDArray, delayTimeArray);
         }
 
         public virtual short TS_get_footage_extraction_protection()
@@ -425,8 +394,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_get_footage_extraction_protection", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_get_footage_extraction_protection();
-            return re;
+            return ocx.TS_get_footage_extraction_protection();
         }
 
         public virtual short TS_set_footage_extraction_protection(short enable)
@@ -435,8 +403,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_set_footage_extraction_protection", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_set_footage_extraction_protection(enable);
-            return re;
+            return ocx.TS_set_footage_extraction_protection(enable);
         }
 
         /// <summary>
@@ -449,8 +416,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_set_footage_extraction_password", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_set_footage_extraction_password(password);
-            return re;
+            return ocx.TS_set_footage_extraction_password(password);
         }
 
         public virtual short TS_set_display_site_name_only(short display_site_name_only)
@@ -459,8 +425,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_set_display_site_name_only", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_set_display_site_name_only(display_site_name_only);
-            return re;
+            return ocx.TS_set_display_site_name_only(display_site_name_only);
         }
 
         /// <summary>
@@ -491,8 +456,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_get_is_basic_admin_user", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_get_is_basic_admin_user(ref is_basic_admin_user);
-            return re;
+            return ocx.TS_get_is_basic_admin_user(ref is_basic_admin_user);
         }
 
         /// <summary>
@@ -504,8 +468,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_get_streaming_resolution_with_cam_id", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_get_streaming_resolution_with_cam_id(cam_id, ref w, ref h);
-            return re;
+            return ocx.TS_get_streaming_resolution_with_cam_id(cam_id, ref w, ref h);
         }
 
         public virtual short TS_set_specified_playback_cam_option(short option)
@@ -514,8 +477,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_set_specified_playback_cam_option", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_set_specified_playback_cam_option(option);
-            return re;
+            return ocx.TS_set_specified_playback_cam_option(option);
         }
 
         /// <summary>
@@ -539,8 +501,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_request_cam_name_long", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_request_cam_name_long();
-            return re;
+            return ocx.TS_request_cam_name_long();
         }
 
         public virtual short TS_event_matrix_set_security_switch_tamper_type(short type)
@@ -549,8 +510,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_set_security_switch_tamper_type", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_set_security_switch_tamper_type(type);
-            return re;
+            return ocx.TS_event_matrix_set_security_switch_tamper_type(type);
         }
 
         /// <summary>
@@ -563,8 +523,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_get_system_tamper_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_get_system_tamper_enabled(ref is_enabled);
-            return re;
+            return ocx.TS_event_matrix_get_system_tamper_enabled(ref is_enabled);
         }
 
         public virtual short TS_event_matrix_set_system_tamper_enabled(short is_enabled)
@@ -573,8 +532,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_set_system_tamper_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_set_system_tamper_enabled(is_enabled);
-            return re;
+            return ocx.TS_event_matrix_set_system_tamper_enabled(is_enabled);
         }
 
         public virtual short TS_event_matrix_get_system_tamper_sensor_type(ref short type)
@@ -583,8 +541,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_get_system_tamper_sensor_type", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_get_system_tamper_sensor_type(ref type);
-            return re;
+            return ocx.TS_event_matrix_get_system_tamper_sensor_type(ref type);
         }
 
         public virtual short TS_event_matrix_set_system_tamper_sensor_type(short type)
@@ -593,8 +550,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_set_system_tamper_sensor_type", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_set_system_tamper_sensor_type(type);
-            return re;
+            return ocx.TS_event_matrix_set_system_tamper_sensor_type(type);
         }
 
         public virtual short TS_event_matrix_get_power_failure_enabled(ref short is_enabled)
@@ -603,8 +559,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_get_power_failure_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_get_power_failure_enabled(ref is_enabled);
-            return re;
+            return ocx.TS_event_matrix_get_power_failure_enabled(ref is_enabled);
         }
 
         public virtual short TS_event_matrix_set_power_failure_enabled(short is_enabled)
@@ -613,8 +568,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_set_power_failure_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_set_power_failure_enabled(is_enabled);
-            return re;
+            return ocx.TS_event_matrix_set_power_failure_enabled(is_enabled);
         }
 
         public virtual short TS_event_matrix_get_power_failure_sensor_type(ref short type)
@@ -623,8 +577,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_get_power_failure_sensor_type", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_get_power_failure_sensor_type(ref type);
-            return re;
+            return ocx.TS_event_matrix_get_power_failure_sensor_type(ref type);
         }
 
         public virtual short TS_event_matrix_set_power_failure_sensor_type(short type)
@@ -633,8 +586,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_set_power_failure_sensor_type", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_set_power_failure_sensor_type(type);
-            return re;
+            return ocx.TS_event_matrix_set_power_failure_sensor_type(type);
         }
 
         public virtual short TS_event_matrix_get_overheat_enabled(ref short is_enabled)
@@ -643,8 +595,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_get_overheat_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_get_overheat_enabled(ref is_enabled);
-            return re;
+            return ocx.TS_event_matrix_get_overheat_enabled(ref is_enabled);
         }
 
         public virtual short TS_event_matrix_set_overheat_enabled(short is_enabled)
@@ -653,8 +604,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_set_overheat_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_set_overheat_enabled(is_enabled);
-            return re;
+            return ocx.TS_event_matrix_set_overheat_enabled(is_enabled);
         }
 
         public virtual short TS_event_matrix_get_hard_disk_available_enabled(ref short is_enabled)
@@ -663,8 +613,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_get_hard_disk_available_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_get_hard_disk_available_enabled(ref is_enabled);
-            return re;
+            return ocx.TS_event_matrix_get_hard_disk_available_enabled(ref is_enabled);
         }
 
         public virtual short TS_event_matrix_set_hard_disk_available_enabled(short is_enabled)
@@ -673,8 +622,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_set_hard_disk_available_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_set_hard_disk_available_enabled(is_enabled);
-            return re;
+            return ocx.TS_event_matrix_set_hard_disk_available_enabled(is_enabled);
         }
 
         public virtual short TS_event_matrix_get_arm_disarm_associate_switch_enabled(ref short is_enabled)
@@ -683,8 +631,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_get_arm_disarm_associate_switch_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_get_arm_disarm_associate_switch_enabled(ref is_enabled);
-            return re;
+            return ocx.TS_event_matrix_get_arm_disarm_associate_switch_enabled(ref is_enabled);
         }
 
         public virtual short TS_event_matrix_set_arm_disarm_associate_switch_enabled(short is_enabled)
@@ -693,8 +640,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_set_arm_disarm_associate_switch_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_set_arm_disarm_associate_switch_enabled(is_enabled);
-            return re;
+            return ocx.TS_event_matrix_set_arm_disarm_associate_switch_enabled(is_enabled);
         }
 
         public virtual short TS_event_matrix_get_security_switch_associate_switch_enabled(ref short is_enabled)
@@ -703,8 +649,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_get_security_switch_associate_switch_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_get_security_switch_associate_switch_enabled(ref is_enabled);
-            return re;
+            return ocx.TS_event_matrix_get_security_switch_associate_switch_enabled(ref is_enabled);
         }
 
         public virtual short TS_event_matrix_set_security_switch_associate_switch_enabled(short is_enabled)
@@ -713,8 +658,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_set_security_switch_associate_switch_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_set_security_switch_associate_switch_enabled(is_enabled);
-            return re;
+            return ocx.TS_event_matrix_set_security_switch_associate_switch_enabled(is_enabled);
         }
 
         public virtual short TS_event_matrix_get_disk_usage_warning_level_enabled(ref short is_enabled)
@@ -723,8 +667,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_get_disk_usage_warning_level_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_get_disk_usage_warning_level_enabled(ref is_enabled);
-            return re;
+            return ocx.TS_event_matrix_get_disk_usage_warning_level_enabled(ref is_enabled);
         }
 
         public virtual short TS_event_matrix_set_disk_usage_warning_level_enabled(short is_enabled)
@@ -733,8 +676,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_set_disk_usage_warning_level_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_set_disk_usage_warning_level_enabled(is_enabled);
-            return re;
+            return ocx.TS_event_matrix_set_disk_usage_warning_level_enabled(is_enabled);
         }
 
         /// <summary>
@@ -747,8 +689,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_get_disk_usage_warning_level_percentage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_get_disk_usage_warning_level_percentage(ref percentage);
-            return re;
+            return ocx.TS_event_matrix_get_disk_usage_warning_level_percentage(ref percentage);
         }
 
         public virtual short TS_event_matrix_set_disk_usage_warning_level_percentage(short percentage)
@@ -757,8 +698,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_matrix_set_disk_usage_warning_level_percentage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_matrix_set_disk_usage_warning_level_percentage(percentage);
-            return re;
+            return ocx.TS_event_matrix_set_disk_usage_warning_level_percentage(percentage);
         }
 
         /// <summary>
@@ -772,8 +712,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_action_get_recording_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_action_get_recording_enabled(event_id, source_id, ref enabled);
-            return re;
+            return ocx.TS_event_action_get_recording_enabled(event_id, source_id, ref enabled);
         }
 
         /// <summary>
@@ -786,8 +725,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_action_get_recording_associated_cam_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_action_get_recording_associated_cam_enabled(event_id, source_id, cam_id, ref enabled);
-            return re;
+            return ocx.TS_event_action_get_recording_associated_cam_enabled(event_id, source_id, cam_id, ref enabled);
         }
 
         public virtual short TS_event_action_get_recording_mode(short event_id, short source_id, ref short mode)
@@ -796,8 +734,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_action_get_recording_mode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_action_get_recording_mode(event_id, source_id, ref mode);
-            return re;
+            return ocx.TS_event_action_get_recording_mode(event_id, source_id, ref mode);
         }
 
         public virtual short TS_event_action_get_recording_action_delay(short event_id, short source_id, ref short duration)
@@ -806,8 +743,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_action_get_recording_action_delay", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_action_get_recording_action_delay(event_id, source_id, ref duration);
-            return re;
+            return ocx.TS_event_action_get_recording_action_delay(event_id, source_id, ref duration);
         }
 
         public virtual short TS_event_action_get_switch_enabled(short event_id, short source_id, ref short enabled)
@@ -816,8 +752,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_action_get_switch_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_action_get_switch_enabled(event_id, source_id, ref enabled);
-            return re;
+            return ocx.TS_event_action_get_switch_enabled(event_id, source_id, ref enabled);
         }
 
         /// <summary>
@@ -830,8 +765,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_action_get_switch_associate_switch_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_action_get_switch_associate_switch_enabled(event_id, source_id, switch_id, ref enabled);
-            return re;
+            return ocx.TS_event_action_get_switch_associate_switch_enabled(event_id, source_id, switch_id, ref enabled);
         }
 
         public virtual short TS_event_action_get_dial_back_enabled(short event_id, short source_id, ref short enabled)
@@ -840,8 +774,7 @@ namespace AxWelveFen
             {
                 throw new AxHost.InvalidActiveXStateException("TS_event_action_get_dial_back_enabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short re = ocx.TS_event_action_get_dial_back_enabled(event_id, source_id, ref enabled);
-            return re;
+            return ocx.TS_event_action_get_dial_back_enabled(event_id, source_id, ref enabled);
         }
     }
 }

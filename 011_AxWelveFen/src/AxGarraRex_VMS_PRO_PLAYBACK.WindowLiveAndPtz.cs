@@ -25,8 +25,7 @@ namespace AxWelveFen
 			}
 			// The ref arguments are written only by the control. When the null check throws, x and
 			// y keep the values the caller passed in.
-			short retVal = this.ocx.TS_get_window_pos(cam_id, ref x, ref y);
-			return retVal;
+			return this.ocx.TS_get_window_pos(cam_id, ref x, ref y);
 		}
 		
 		public virtual short TS_close_window(short cam_id)
@@ -35,8 +34,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_close_window", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_close_window(cam_id);
-			return retVal;
+			return this.ocx.TS_close_window(cam_id);
 		}
 		
 		/// <summary>
@@ -49,8 +47,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_set_window_state", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_set_window_state(cam_id, window_state);
-			return retVal;
+			return this.ocx.TS_set_window_state(cam_id, window_state);
 		}
 		
 		public virtual short TS_get_window_state(short cam_id, ref short window_state)
@@ -59,8 +56,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_get_window_state", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_get_window_state(cam_id, ref window_state);
-			return retVal;
+			return this.ocx.TS_get_window_state(cam_id, ref window_state);
 		}
 		
 		/// <summary>
@@ -72,8 +68,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_set_res_mode", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_set_res_mode(cam_id, res_mode);
-			return retVal;
+			return this.ocx.TS_set_res_mode(cam_id, res_mode);
 		}
 		
 		public virtual short TS_get_res_mode(short cam_id, ref short res_mode)
@@ -82,8 +77,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_get_res_mode", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_get_res_mode(cam_id, ref res_mode);
-			return retVal;
+			return this.ocx.TS_get_res_mode(cam_id, ref res_mode);
 		}
 		
 		/// <summary>
@@ -95,8 +89,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_set_quality", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_set_quality(quality);
-			return retVal;
+			return this.ocx.TS_set_quality(quality);
 		}
 		
 		public virtual short TS_get_quality(ref short quality)
@@ -105,8 +98,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_get_quality", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_get_quality(ref quality);
-			return retVal;
+			return this.ocx.TS_get_quality(ref quality);
 		}
 		
 		/// <summary>
@@ -118,8 +110,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_get_window_size", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_get_window_size(cam_id, ref width, ref height);
-			return retVal;
+			return this.ocx.TS_get_window_size(cam_id, ref width, ref height);
 		}
 		
 		/// <summary>
@@ -132,8 +123,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_set_always_on_top", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_set_always_on_top(cam_id, is_enabled);
-			return retVal;
+			return this.ocx.TS_set_always_on_top(cam_id, is_enabled);
 		}
 		
 		/// <summary>
@@ -145,8 +135,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_start_live", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_start_live();
-			return retVal;
+			return this.ocx.TS_start_live();
 		}
 		
 		/// <summary>
@@ -159,8 +148,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_start_playback", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_start_playback(start_time, stop_time);
-			return retVal;
+			return this.ocx.TS_start_playback(start_time, stop_time);
 		}
 		
 		/// <summary>
@@ -173,8 +161,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_get_system_state", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_get_system_state(ref state);
-			return retVal;
+			return this.ocx.TS_get_system_state(ref state);
 		}
 		
 		/// <summary>
@@ -186,8 +173,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_get_cam_name", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_get_cam_name(id, ref cam_name);
-			return retVal;
+			return this.ocx.TS_get_cam_name(id, ref cam_name);
 		}
 		
 		/// <summary>
@@ -199,8 +185,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_get_cam_num", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_get_cam_num(ref cam_num);
-			return retVal;
+			return this.ocx.TS_get_cam_num(ref cam_num);
 		}
 		
 		/// <summary>
@@ -213,8 +198,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_initialize", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_initialize(str);
-			return retVal;
+			return this.ocx.TS_initialize(str);
 		}
 		
 		/// <summary>
@@ -228,8 +212,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_release_ctrl", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_release_ctrl();
-			return retVal;
+			return this.ocx.TS_release_ctrl();
 		}
 		
 		public virtual short TS_stop_live()
@@ -238,8 +221,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_stop_live", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_stop_live();
-			return retVal;
+			return this.ocx.TS_stop_live();
 		}
 		
 		public virtual short TS_stop_playback()
@@ -248,8 +230,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_stop_playback", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_stop_playback();
-			return retVal;
+			return this.ocx.TS_stop_playback();
 		}
 		
 		/// <summary>
@@ -262,8 +243,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_auto_arrange", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_auto_arrange();
-			return retVal;
+			return this.ocx.TS_auto_arrange();
 		}
 		
 		/// <summary>
@@ -276,8 +256,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_auto_create_windows", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_auto_create_windows(cam_num);
-			return retVal;
+			return this.ocx.TS_auto_create_windows(cam_num);
 		}
 		
 		/// <summary>
@@ -290,8 +269,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_get_event_state", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_get_event_state(eventid, srcID, ref state);
-			return retVal;
+			return this.ocx.TS_get_event_state(eventid, srcID, ref state);
 		}
 		
 		/// <summary>
@@ -304,8 +282,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_request_trace_log", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_request_trace_log(log_type, page_num, logpath);
-			return retVal;
+			return this.ocx.TS_request_trace_log(log_type, page_num, logpath);
 		}
 		
 		/// <summary>
@@ -318,8 +295,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_get_trace_log_num", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_get_trace_log_num(log_type, ref log_num);
-			return retVal;
+			return this.ocx.TS_get_trace_log_num(log_type, ref log_num);
 		}
 		
 		/// <summary>
@@ -332,8 +308,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_connect_advance", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_connect_advance(url, type, username, pwd, tx_serial, tx_reg_code);
-			return retVal;
+			return this.ocx.TS_connect_advance(url, type, username, pwd, tx_serial, tx_reg_code);
 		}
 		
 		/// <summary>
@@ -346,8 +321,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_start_pa_wav_file", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_start_pa_wav_file(wav_filename);
-			return retVal;
+			return this.ocx.TS_start_pa_wav_file(wav_filename);
 		}
 		
 		public virtual short TS_stop_pa_wav_file()
@@ -356,8 +330,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_stop_pa_wav_file", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_stop_pa_wav_file();
-			return retVal;
+			return this.ocx.TS_stop_pa_wav_file();
 		}
 		
 		public virtual short TS_start_audio()
@@ -366,8 +339,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_start_audio", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_start_audio();
-			return retVal;
+			return this.ocx.TS_start_audio();
 		}
 		
 		public virtual short TS_stop_audio()
@@ -376,8 +348,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_stop_audio", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_stop_audio();
-			return retVal;
+			return this.ocx.TS_stop_audio();
 		}
 		
 		public virtual short TS_start_pa()
@@ -386,8 +357,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_start_pa", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_start_pa();
-			return retVal;
+			return this.ocx.TS_start_pa();
 		}
 		
 		public virtual short TS_stop_pa()
@@ -396,8 +366,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_stop_pa", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_stop_pa();
-			return retVal;
+			return this.ocx.TS_stop_pa();
 		}
 		
 		/// <summary>
@@ -409,8 +378,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_select_audio_channel", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_select_audio_channel(channel);
-			return retVal;
+			return this.ocx.TS_select_audio_channel(channel);
 		}
 		
 		public virtual short TS_get_audio_channel_num(ref short au_ch_num)
@@ -419,8 +387,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_get_audio_channel_num", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_get_audio_channel_num(ref au_ch_num);
-			return retVal;
+			return this.ocx.TS_get_audio_channel_num(ref au_ch_num);
 		}
 		
 		/// <summary>
@@ -432,8 +399,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_set_audio_volume", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_set_audio_volume(vol);
-			return retVal;
+			return this.ocx.TS_set_audio_volume(vol);
 		}
 		
 		/// <summary>
@@ -446,8 +412,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_pan_tilt_start", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_pan_tilt_start(cam_id, direction, speed_level);
-			return retVal;
+			return this.ocx.TS_pan_tilt_start(cam_id, direction, speed_level);
 		}
 		
 		public virtual short TS_pan_tilt_stop(short cam_id)
@@ -456,8 +421,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_pan_tilt_stop", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_pan_tilt_stop(cam_id);
-			return retVal;
+			return this.ocx.TS_pan_tilt_stop(cam_id);
 		}
 		
 		/// <summary>
@@ -469,8 +433,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_zoom_start", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_zoom_start(cam_id, direction);
-			return retVal;
+			return this.ocx.TS_zoom_start(cam_id, direction);
 		}
 		
 		public virtual short TS_zoom_stop(short cam_id)
@@ -479,8 +442,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_zoom_stop", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_zoom_stop(cam_id);
-			return retVal;
+			return this.ocx.TS_zoom_stop(cam_id);
 		}
 		
 		public virtual short TS_recall_preset(short cam_id, short preset_id)
@@ -489,8 +451,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_recall_preset", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_recall_preset(cam_id, preset_id);
-			return retVal;
+			return this.ocx.TS_recall_preset(cam_id, preset_id);
 		}
 		
 		/// <summary>
@@ -502,8 +463,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_focus_start", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_focus_start(cam_id, action);
-			return retVal;
+			return this.ocx.TS_focus_start(cam_id, action);
 		}
 		
 		public virtual short TS_focus_stop(short cam_id)
@@ -512,8 +472,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_focus_stop", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_focus_stop(cam_id);
-			return retVal;
+			return this.ocx.TS_focus_stop(cam_id);
 		}
 		
 		/// <summary>
@@ -525,8 +484,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_iris_start", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_iris_start(cam_id, action);
-			return retVal;
+			return this.ocx.TS_iris_start(cam_id, action);
 		}
 		
 		public virtual short TS_iris_stop(short cam_id)
@@ -535,8 +493,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_iris_stop", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_iris_stop(cam_id);
-			return retVal;
+			return this.ocx.TS_iris_stop(cam_id);
 		}
 		
 		/// <summary>
@@ -548,8 +505,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_auto_pan_start", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_auto_pan_start(cam_id, speed_level);
-			return retVal;
+			return this.ocx.TS_auto_pan_start(cam_id, speed_level);
 		}
 		
 		public virtual short TS_auto_pan_stop(short cam_id)
@@ -558,8 +514,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_auto_pan_stop", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_auto_pan_stop(cam_id);
-			return retVal;
+			return this.ocx.TS_auto_pan_stop(cam_id);
 		}
 		
 		/// <summary>
@@ -571,8 +526,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_patrol_start", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_patrol_start(cam_id, patrol_id);
-			return retVal;
+			return this.ocx.TS_patrol_start(cam_id, patrol_id);
 		}
 		
 		public virtual short TS_patrol_stop(short cam_id)
@@ -581,8 +535,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_patrol_stop", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_patrol_stop(cam_id);
-			return retVal;
+			return this.ocx.TS_patrol_stop(cam_id);
 		}
 		
 		/// <summary>
@@ -595,8 +548,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_get_ptz_status", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_get_ptz_status(ref status, ref protocol_code);
-			return retVal;
+			return this.ocx.TS_get_ptz_status(ref status, ref protocol_code);
 		}
 		
 		public virtual short TS_get_ptz_cam_state(short cam_id, ref short state)
@@ -605,8 +557,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_get_ptz_cam_state", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_get_ptz_cam_state(cam_id, ref state);
-			return retVal;
+			return this.ocx.TS_get_ptz_cam_state(cam_id, ref state);
 		}
 		
 		/// <summary>
@@ -618,8 +569,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_get_switch_name", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_get_switch_name(sw_id, ref sw_name);
-			return retVal;
+			return this.ocx.TS_get_switch_name(sw_id, ref sw_name);
 		}
 		
 		/// <summary>
@@ -632,8 +582,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_set_user_define_video_res", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_set_user_define_video_res(cam_id, w, h);
-			return retVal;
+			return this.ocx.TS_set_user_define_video_res(cam_id, w, h);
 		}
 		
 		public virtual short TS_get_user_define_video_res(short cam_id, ref short w, ref short h)
@@ -642,8 +591,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_get_user_define_video_res", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_get_user_define_video_res(cam_id, ref w, ref h);
-			return retVal;
+			return this.ocx.TS_get_user_define_video_res(cam_id, ref w, ref h);
 		}
 		
 		/// <summary>
@@ -656,8 +604,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_start_fullscreen", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_start_fullscreen();
-			return retVal;
+			return this.ocx.TS_start_fullscreen();
 		}
 		
 		public virtual short TS_stop_fullscreen()
@@ -666,8 +613,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_stop_fullscreen", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_stop_fullscreen();
-			return retVal;
+			return this.ocx.TS_stop_fullscreen();
 		}
 		
 		/// <summary>
@@ -679,8 +625,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_set_video_aspect_ratio", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_set_video_aspect_ratio(mode);
-			return retVal;
+			return this.ocx.TS_set_video_aspect_ratio(mode);
 		}
 		
 		/// <summary>
@@ -693,8 +638,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_auto_arrange_s", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_auto_arrange_s(cam_list, arrange_mode, x, y, w, h);
-			return retVal;
+			return this.ocx.TS_auto_arrange_s(cam_list, arrange_mode, x, y, w, h);
 		}
 		
 		/// <summary>
@@ -707,8 +651,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_auto_create_windows_s", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_auto_create_windows_s(cam_list, arrange_mode, x, y, w, h);
-			return retVal;
+			return this.ocx.TS_auto_create_windows_s(cam_list, arrange_mode, x, y, w, h);
 		}
 		
 		/// <summary>
@@ -720,8 +663,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_set_dial_video_server_info", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_set_dial_video_server_info(site_id, user_id);
-			return retVal;
+			return this.ocx.TS_set_dial_video_server_info(site_id, user_id);
 		}
 		
 		/// <summary>
@@ -734,8 +676,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_force_disconnect", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_force_disconnect();
-			return retVal;
+			return this.ocx.TS_force_disconnect();
 		}
 		
 		/// <summary>
@@ -747,8 +688,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_clear_event", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_clear_event();
-			return retVal;
+			return this.ocx.TS_clear_event();
 		}
 		
 		/// <summary>
@@ -762,8 +702,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_request_recording_log", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_request_recording_log(start_date_time, log_type, number_of_log, target_path);
-			return retVal;
+			return this.ocx.TS_request_recording_log(start_date_time, log_type, number_of_log, target_path);
 		}
 		
 		/// <summary>
@@ -776,8 +715,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_start_dialback_standby", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_start_dialback_standby(port, type);
-			return retVal;
+			return this.ocx.TS_start_dialback_standby(port, type);
 		}
 		
 		/// <summary>
@@ -789,8 +727,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_stop_dialback_standby", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_stop_dialback_standby();
-			return retVal;
+			return this.ocx.TS_stop_dialback_standby();
 		}
 		
 		/// <summary>
@@ -802,8 +739,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_set_alarm_sensor_type", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_set_alarm_sensor_type(sensor_id, type);
-			return retVal;
+			return this.ocx.TS_set_alarm_sensor_type(sensor_id, type);
 		}
 		
 		/// <summary>
@@ -816,8 +752,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_set_event_enable", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_set_event_enable(event_id, source_id, is_enabled);
-			return retVal;
+			return this.ocx.TS_set_event_enable(event_id, source_id, is_enabled);
 		}
 		
 		/// <summary>
@@ -832,8 +767,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_get_image", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_get_image(ref output_img_buffer, input_image_buffer_size, ref out_cam_id, ref out_w, ref out_h, ref out_img_size, ref out_date_time);
-			return retVal;
+			return this.ocx.TS_get_image(ref output_img_buffer, input_image_buffer_size, ref out_cam_id, ref out_w, ref out_h, ref out_img_size, ref out_date_time);
 		}
 		
 		/// <summary>
@@ -846,8 +780,7 @@ namespace AxWelveFen
 			{
 				throw new AxHost.InvalidActiveXStateException("TS_get_arm_disarm_status", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			short retVal = this.ocx.TS_get_arm_disarm_status(ref is_armed);
-			return retVal;
+			return this.ocx.TS_get_arm_disarm_status(ref is_armed);
 		}
 
 

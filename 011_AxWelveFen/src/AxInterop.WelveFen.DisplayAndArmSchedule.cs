@@ -114,8 +114,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_display_handle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_video_display_handle(handle);
-            return retVal;
+            return this.ocx.TS_set_video_display_handle(handle);
         }
         
         /// <summary>
@@ -126,16 +125,14 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_custom_layer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_custom_layer(cam_id, buffer, layer_w, layer_h, orien_mode);
-            return retVal;
+            return this.ocx.TS_set_custom_layer(cam_id, buffer, layer_w, layer_h, orien_mode);
         }
         
         public virtual short TS_clear_custom_layer(short cam_id) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_clear_custom_layer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_clear_custom_layer(cam_id);
-            return retVal;
+            return this.ocx.TS_clear_custom_layer(cam_id);
         }
         
         /// <summary>
@@ -146,8 +143,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_com_port_data", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_com_port_data(type, start_date_time, end_date_time, search_keyword, cam_mask, searchFilterMask, target_path);
-            return retVal;
+            return this.ocx.TS_get_com_port_data(type, start_date_time, end_date_time, search_keyword, cam_mask, searchFilterMask, target_path);
         }
         
         /// <summary>
@@ -158,16 +154,14 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_send_data_storage_protocol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_send_data_storage_protocol(searchDataInfoType, camIndex, year, mon, day, hour, min, sec, millisec, dataLen, data, encoding);
-            return retVal;
+            return this.ocx.TS_send_data_storage_protocol(searchDataInfoType, camIndex, year, mon, day, hour, min, sec, millisec, dataLen, data, encoding);
         }
         
         public virtual short TS_start_footage_extraction_with_resume(short backup_mode, string begin_date_time, string end_date_time, uint size, string cam_list, string target_full_path, short option, int frame_in_second) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_start_footage_extraction_with_resume", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_start_footage_extraction_with_resume(backup_mode, begin_date_time, end_date_time, size, cam_list, target_full_path, option, frame_in_second);
-            return retVal;
+            return this.ocx.TS_start_footage_extraction_with_resume(backup_mode, begin_date_time, end_date_time, size, cam_list, target_full_path, option, frame_in_second);
         }
         
         /// <summary>
@@ -178,8 +172,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_last_serial_num", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_last_serial_num(ref serial_num);
-            return retVal;
+            return this.ocx.TS_get_last_serial_num(ref serial_num);
         }
         
         /// <summary>
@@ -191,8 +184,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_playback_thumbnail", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retVal = this.ocx.TS_get_playback_thumbnail(cam_num, ref out_rtn_code, ref cam_date_time, ref cam_name, ref cam_image_size, ref cam_image_type, ref cam_resolution, ref type, ref face_id);
-            return retVal;
+            return this.ocx.TS_get_playback_thumbnail(cam_num, ref out_rtn_code, ref cam_date_time, ref cam_name, ref cam_image_size, ref cam_image_type, ref cam_resolution, ref type, ref face_id);
         }
         
         /// <summary>
@@ -203,24 +195,21 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_request_playback_thumbnail", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_request_playback_thumbnail(mode, cam_mask, date_time, end_date_time, type, max, filter);
-            return retVal;
+            return this.ocx.TS_request_playback_thumbnail(mode, cam_mask, date_time, end_date_time, type, max, filter);
         }
         
         public virtual short TS_set_cam_name(short cam_num, string cam_name) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_cam_name", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_cam_name(cam_num, cam_name);
-            return retVal;
+            return this.ocx.TS_set_cam_name(cam_num, cam_name);
         }
         
         public virtual short TS_set_digital_rect_zoom(short cam_id, double left, double top, double right, double bottom) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_digital_rect_zoom", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_digital_rect_zoom(cam_id, left, top, right, bottom);
-            return retVal;
+            return this.ocx.TS_set_digital_rect_zoom(cam_id, left, top, right, bottom);
         }
         
         /// <summary>
@@ -245,24 +234,21 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_playback_forward_ex", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_playback_forward_ex(type);
-            return retVal;
+            return this.ocx.TS_playback_forward_ex(type);
         }
         
         public virtual short TS_set_video_aspect_ratio_mode(short mode) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_aspect_ratio_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_video_aspect_ratio_mode(mode);
-            return retVal;
+            return this.ocx.TS_set_video_aspect_ratio_mode(mode);
         }
         
         public virtual short TS_set_enable_quad_decode(short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_enable_quad_decode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_enable_quad_decode(enabled);
-            return retVal;
+            return this.ocx.TS_set_enable_quad_decode(enabled);
         }
         
         public virtual void TS_set_fisheye_viewing_mode(short cam_id, short mode) {
@@ -280,8 +266,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_key_value", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_key_value(key, v1, v2, v3, v4, v5, v6, v7, v8, v9, v10, v11, v12, v13, v14, v15, v16);
-            return retVal;
+            return this.ocx.TS_set_key_value(key, v1, v2, v3, v4, v5, v6, v7, v8, v9, v10, v11, v12, v13, v14, v15, v16);
         }
         
         public virtual void TS_set_is_show_object_info(short is_show) {
@@ -315,8 +300,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_email_password", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_set_email_password(password);
-            return retVal;
+            return this.ocx.TS_event_action_set_email_password(password);
         }
         
         /// <summary>
@@ -327,80 +311,70 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_email_authentication_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_get_email_authentication_enabled(ref is_enabled);
-            return retVal;
+            return this.ocx.TS_event_action_get_email_authentication_enabled(ref is_enabled);
         }
         
         public virtual short TS_event_action_set_email_authentication_enabled(short is_enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_email_authentication_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_set_email_authentication_enabled(is_enabled);
-            return retVal;
+            return this.ocx.TS_event_action_set_email_authentication_enabled(is_enabled);
         }
         
         public virtual short TS_event_action_get_email_retry_count(ref short count) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_email_retry_count", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_get_email_retry_count(ref count);
-            return retVal;
+            return this.ocx.TS_event_action_get_email_retry_count(ref count);
         }
         
         public virtual short TS_event_action_set_email_retry_count(short count) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_email_retry_count", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_set_email_retry_count(count);
-            return retVal;
+            return this.ocx.TS_event_action_set_email_retry_count(count);
         }
         
         public virtual short TS_event_action_get_email_server_timeout(ref short duration) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_email_server_timeout", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_get_email_server_timeout(ref duration);
-            return retVal;
+            return this.ocx.TS_event_action_get_email_server_timeout(ref duration);
         }
         
         public virtual short TS_event_action_set_email_server_timeout(short duration) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_email_server_timeout", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_set_email_server_timeout(duration);
-            return retVal;
+            return this.ocx.TS_event_action_set_email_server_timeout(duration);
         }
         
         public virtual short TS_event_action_get_buzzer_post_alarm(ref short duration) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_buzzer_post_alarm", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_get_buzzer_post_alarm(ref duration);
-            return retVal;
+            return this.ocx.TS_event_action_get_buzzer_post_alarm(ref duration);
         }
         
         public virtual short TS_event_action_set_buzzer_post_alarm(short duration) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_buzzer_post_alarm", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_set_buzzer_post_alarm(duration);
-            return retVal;
+            return this.ocx.TS_event_action_set_buzzer_post_alarm(duration);
         }
         
         public virtual short TS_event_action_get_buzzer_action_delay(ref short duration) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_buzzer_action_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_get_buzzer_action_delay(ref duration);
-            return retVal;
+            return this.ocx.TS_event_action_get_buzzer_action_delay(ref duration);
         }
         
         public virtual short TS_event_action_set_buzzer_action_delay(short duration) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_buzzer_action_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_set_buzzer_action_delay(duration);
-            return retVal;
+            return this.ocx.TS_event_action_set_buzzer_action_delay(duration);
         }
         
         /// <summary>
@@ -412,72 +386,63 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_initialize_setting", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_initialize_setting();
-            return retVal;
+            return this.ocx.TS_event_action_initialize_setting();
         }
         
         public virtual short TS_event_action_change_setting() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_change_setting", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_change_setting();
-            return retVal;
+            return this.ocx.TS_event_action_change_setting();
         }
         
         public virtual short TS_event_action_get_sms_action_delay(ref short duration) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_sms_action_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_get_sms_action_delay(ref duration);
-            return retVal;
+            return this.ocx.TS_event_action_get_sms_action_delay(ref duration);
         }
         
         public virtual short TS_event_action_get_sms_phone_num(ref string phone_num) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_sms_phone_num", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_get_sms_phone_num(ref phone_num);
-            return retVal;
+            return this.ocx.TS_event_action_get_sms_phone_num(ref phone_num);
         }
         
         public virtual short TS_event_action_get_sms_no_of_action(ref short num) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_sms_no_of_action", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_get_sms_no_of_action(ref num);
-            return retVal;
+            return this.ocx.TS_event_action_get_sms_no_of_action(ref num);
         }
         
         public virtual short TS_event_action_set_sms_action_delay(short duration) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_sms_action_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_set_sms_action_delay(duration);
-            return retVal;
+            return this.ocx.TS_event_action_set_sms_action_delay(duration);
         }
         
         public virtual short TS_event_action_set_sms_phone_num(string phone_num) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_sms_phone_num", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_set_sms_phone_num(phone_num);
-            return retVal;
+            return this.ocx.TS_event_action_set_sms_phone_num(phone_num);
         }
         
         public virtual short TS_event_action_set_sms_no_of_action(short num) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_sms_no_of_action", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_action_set_sms_no_of_action(num);
-            return retVal;
+            return this.ocx.TS_event_action_set_sms_no_of_action(num);
         }
         
         public virtual short TS_set_video_module(short value) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_module", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_video_module(value);
-            return retVal;
+            return this.ocx.TS_set_video_module(value);
         }
         
         /// <summary>
@@ -488,8 +453,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_var", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_var(fn, arg);
-            return retVal;
+            return this.ocx.TS_set_var(fn, arg);
         }
         
         /// <summary>
@@ -499,16 +463,14 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_var", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_var(fn, ref arg);
-            return retVal;
+            return this.ocx.TS_get_var(fn, ref arg);
         }
         
         public virtual short TS_request_check_hdd_list() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_request_check_hdd_list", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_request_check_hdd_list();
-            return retVal;
+            return this.ocx.TS_request_check_hdd_list();
         }
         
         /// <summary>
@@ -519,96 +481,84 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_arm_disarm_arm_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_arm_disarm_arm_mode(arm_mode);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_arm_disarm_arm_mode(arm_mode);
         }
         
         public virtual short TS_event_matrix_get_arm_disarm_arm_mode(ref short arm_mode) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_arm_disarm_arm_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_arm_disarm_arm_mode(ref arm_mode);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_arm_disarm_arm_mode(ref arm_mode);
         }
         
         public virtual short TS_event_matrix_set_motion_zone_type(short cam_id, short zone_type) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_motion_zone_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_motion_zone_type(cam_id, zone_type);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_motion_zone_type(cam_id, zone_type);
         }
         
         public virtual short TS_event_matrix_get_motion_zone_type(short cam_id, ref short zone_type) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_motion_zone_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_motion_zone_type(cam_id, ref zone_type);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_motion_zone_type(cam_id, ref zone_type);
         }
         
         public virtual short TS_event_matrix_set_motion_entry_delay(short cam_id, short entry_delay) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_motion_entry_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_motion_entry_delay(cam_id, entry_delay);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_motion_entry_delay(cam_id, entry_delay);
         }
         
         public virtual short TS_event_matrix_get_motion_entry_delay(short cam_id, ref short entry_delay) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_motion_entry_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_motion_entry_delay(cam_id, ref entry_delay);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_motion_entry_delay(cam_id, ref entry_delay);
         }
         
         public virtual short TS_event_matrix_set_motion_exit_delay(short cam_id, short exit_delay) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_motion_exit_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_motion_exit_delay(cam_id, exit_delay);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_motion_exit_delay(cam_id, exit_delay);
         }
         
         public virtual short TS_event_matrix_get_motion_exit_delay(short cam_id, ref short exit_delay) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_motion_exit_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_motion_exit_delay(cam_id, ref exit_delay);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_motion_exit_delay(cam_id, ref exit_delay);
         }
         
         public virtual short TS_get_arm_schedule_state(ref short state) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_arm_schedule_state", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_arm_schedule_state(ref state);
-            return retVal;
+            return this.ocx.TS_get_arm_schedule_state(ref state);
         }
         
         public virtual short TS_get_arm_mode(ref short arm_mode) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_arm_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_arm_mode(ref arm_mode);
-            return retVal;
+            return this.ocx.TS_get_arm_mode(ref arm_mode);
         }
         
         public virtual short TS_set_arm_schedule_state(short state) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_arm_schedule_state", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_arm_schedule_state(state);
-            return retVal;
+            return this.ocx.TS_set_arm_schedule_state(state);
         }
         
         public virtual short TS_set_software_arm_state(short state) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_software_arm_state", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_software_arm_state(state);
-            return retVal;
+            return this.ocx.TS_set_software_arm_state(state);
         }
         
         /// <summary>
@@ -619,16 +569,14 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_arm_schedule_initialize_setting", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_arm_schedule_initialize_setting();
-            return retVal;
+            return this.ocx.TS_arm_schedule_initialize_setting();
         }
         
         public virtual short TS_arm_schedule_change_setting() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_arm_schedule_change_setting", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_arm_schedule_change_setting();
-            return retVal;
+            return this.ocx.TS_arm_schedule_change_setting();
         }
         
         /// <summary>
@@ -639,32 +587,28 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_arm_schedule_set_empty_flag", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_arm_schedule_set_empty_flag(slot, empty);
-            return retVal;
+            return this.ocx.TS_arm_schedule_set_empty_flag(slot, empty);
         }
         
         public virtual short TS_arm_schedule_get_empty_flag(short slot, ref short empty) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_arm_schedule_get_empty_flag", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_arm_schedule_get_empty_flag(slot, ref empty);
-            return retVal;
+            return this.ocx.TS_arm_schedule_get_empty_flag(slot, ref empty);
         }
         
         public virtual short TS_arm_schedule_set_type(short slot, short type) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_arm_schedule_set_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_arm_schedule_set_type(slot, type);
-            return retVal;
+            return this.ocx.TS_arm_schedule_set_type(slot, type);
         }
         
         public virtual short TS_arm_schedule_get_type(short slot, ref short type) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_arm_schedule_get_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_arm_schedule_get_type(slot, ref type);
-            return retVal;
+            return this.ocx.TS_arm_schedule_get_type(slot, ref type);
         }
         
         /// <summary>
@@ -674,8 +618,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_arm_schedule_set_weekdays", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_arm_schedule_set_weekdays(slot, weekdays);
-            return retVal;
+            return this.ocx.TS_arm_schedule_set_weekdays(slot, weekdays);
         }
     }
 }

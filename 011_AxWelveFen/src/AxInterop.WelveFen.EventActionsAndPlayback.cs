@@ -17,22 +17,19 @@ namespace AxWelveFen {
             }
             // The enabled value the caller passes in reaches the control as well, because ref is
             // two-way. The result only comes back through the same variable.
-            short _ret_val = this.ocx.TS_event_action_get_email_enabled(event_id, source_id, ref enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_email_enabled(event_id, source_id, ref enabled);
         }
         public virtual short TS_event_action_get_buzzer_enabled(short event_id, short source_id, ref short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_buzzer_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_buzzer_enabled(event_id, source_id, ref enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_buzzer_enabled(event_id, source_id, ref enabled);
         }
         public virtual short TS_event_action_get_event_led_enabled(short event_id, short source_id, ref short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_event_led_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_event_led_enabled(event_id, source_id, ref enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_event_led_enabled(event_id, source_id, ref enabled);
         }
         /// <summary>
         /// The associated-camera flag here is per event and source. The four-argument variant below
@@ -42,8 +39,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_live_associated_cam_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_live_associated_cam_enabled(event_id, source_id, ref enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_live_associated_cam_enabled(event_id, source_id, ref enabled);
         }
         /// <summary>
         /// This takes an extra cam_id compared with the per-event getter above it, so each camera
@@ -53,8 +49,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_live_associated_cam_associate_cam_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_live_associated_cam_associate_cam_enabled(event_id, source_id, cam_id, ref enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_live_associated_cam_associate_cam_enabled(event_id, source_id, cam_id, ref enabled);
         }
         /// <summary>
         /// PTZ enablement is per event and source. The preset number is a separate call.
@@ -63,15 +58,13 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_ptz_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_ptz_enabled(event_id, source_id, ref enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_ptz_enabled(event_id, source_id, ref enabled);
         }
         public virtual short TS_event_action_get_ptz_associate_cam_enabled(short event_id, short source_id, short cam_id, ref short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_ptz_associate_cam_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_ptz_associate_cam_enabled(event_id, source_id, cam_id, ref enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_ptz_associate_cam_enabled(event_id, source_id, cam_id, ref enabled);
         }
         /// <summary>
         /// The preset number comes back through num. No range is checked here.
@@ -80,15 +73,13 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_ptz_preset_number", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_ptz_preset_number(event_id, source_id, ref num);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_ptz_preset_number(event_id, source_id, ref num);
         }
         public virtual short TS_event_action_get_sms_enabled(short event_id, short source_id, ref short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_sms_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_sms_enabled(event_id, source_id, ref enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_sms_enabled(event_id, source_id, ref enabled);
         }
         /// <summary>
         /// The spot alarm flag is per event and source. Individual cameras use the associate_cam
@@ -98,15 +89,13 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_spot_alarm_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_spot_alarm_enabled(event_id, source_id, ref enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_spot_alarm_enabled(event_id, source_id, ref enabled);
         }
         public virtual short TS_event_action_get_spot_alarm_associate_cam_enabled(short event_id, short source_id, short cam_id, ref short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_spot_alarm_associate_cam_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_spot_alarm_associate_cam_enabled(event_id, source_id, cam_id, ref enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_spot_alarm_associate_cam_enabled(event_id, source_id, cam_id, ref enabled);
         }
         /// <summary>
         /// A setter passes enabled by value, so unlike the matching getter it needs no prior
@@ -116,15 +105,13 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_recording_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_recording_enabled(event_id, source_id, enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_recording_enabled(event_id, source_id, enabled);
         }
         public virtual short TS_event_action_set_recording_associated_cam_enabled(short event_id, short source_id, short cam_id, short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_recording_associated_cam_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_recording_associated_cam_enabled(event_id, source_id, cam_id, enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_recording_associated_cam_enabled(event_id, source_id, cam_id, enabled);
         }
         /// <summary>
         /// mode is forwarded as a raw short. This wrapper defines no named set of allowed values.
@@ -133,8 +120,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_recording_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_recording_mode(event_id, source_id, mode);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_recording_mode(event_id, source_id, mode);
         }
         /// <summary>
         /// The duration goes to the control as given, including zero or negative values, because no
@@ -144,15 +130,13 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_recording_action_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_recording_action_delay(event_id, source_id, duration);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_recording_action_delay(event_id, source_id, duration);
         }
         public virtual short TS_event_action_set_switch_enabled(short event_id, short source_id, short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_switch_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_switch_enabled(event_id, source_id, enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_switch_enabled(event_id, source_id, enabled);
         }
         /// <summary>
         /// switch_id picks one switch under the event and source, the same way cam_id picks a
@@ -162,15 +146,13 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_switch_associate_switch_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_switch_associate_switch_enabled(event_id, source_id, switch_id, enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_switch_associate_switch_enabled(event_id, source_id, switch_id, enabled);
         }
         public virtual short TS_event_action_set_dial_back_enabled(short event_id, short source_id, short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_dial_back_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_dial_back_enabled(event_id, source_id, enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_dial_back_enabled(event_id, source_id, enabled);
         }
         /// <summary>
         /// This sets the per-event email flag. The recipient addresses themselves are set by
@@ -180,50 +162,43 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_email_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_email_enabled(event_id, source_id, enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_email_enabled(event_id, source_id, enabled);
         }
         public virtual short TS_event_action_set_buzzer_enabled(short event_id, short source_id, short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_buzzer_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_buzzer_enabled(event_id, source_id, enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_buzzer_enabled(event_id, source_id, enabled);
         }
         public virtual short TS_event_action_set_event_led_enabled(short event_id, short source_id, short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_event_led_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_event_led_enabled(event_id, source_id, enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_event_led_enabled(event_id, source_id, enabled);
         }
         public virtual short TS_event_action_set_live_associated_cam_enabled(short event_id, short source_id, short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_live_associated_cam_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_live_associated_cam_enabled(event_id, source_id, enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_live_associated_cam_enabled(event_id, source_id, enabled);
         }
         public virtual short TS_event_action_set_live_associated_cam_associate_cam_enabled(short event_id, short source_id, short cam_id, short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_live_associated_cam_associate_cam_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_live_associated_cam_associate_cam_enabled(event_id, source_id, cam_id, enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_live_associated_cam_associate_cam_enabled(event_id, source_id, cam_id, enabled);
         }
         public virtual short TS_event_action_set_ptz_enabled(short event_id, short source_id, short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_ptz_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_ptz_enabled(event_id, source_id, enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_ptz_enabled(event_id, source_id, enabled);
         }
         public virtual short TS_event_action_set_ptz_associate_cam_enabled(short event_id, short source_id, short cam_id, short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_ptz_associate_cam_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_ptz_associate_cam_enabled(event_id, source_id, cam_id, enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_ptz_associate_cam_enabled(event_id, source_id, cam_id, enabled);
         }
         /// <summary>
         /// The preset number is sent unchecked, and zero and negative values pass through.
@@ -232,29 +207,25 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_ptz_preset_number", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_ptz_preset_number(event_id, source_id, num);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_ptz_preset_number(event_id, source_id, num);
         }
         public virtual short TS_event_action_set_sms_enabled(short event_id, short source_id, short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_sms_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_sms_enabled(event_id, source_id, enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_sms_enabled(event_id, source_id, enabled);
         }
         public virtual short TS_event_action_set_spot_alarm_enabled(short event_id, short source_id, short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_spot_alarm_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_spot_alarm_enabled(event_id, source_id, enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_spot_alarm_enabled(event_id, source_id, enabled);
         }
         public virtual short TS_event_action_set_spot_alarm_associate_cam_enabled(short event_id, short source_id, short cam_id, short enabled) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_spot_alarm_associate_cam_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_spot_alarm_associate_cam_enabled(event_id, source_id, cam_id, enabled);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_spot_alarm_associate_cam_enabled(event_id, source_id, cam_id, enabled);
         }
         /// <summary>
         /// This is keyed by entry rather than by event and source. The type is written back through
@@ -264,8 +235,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_dial_back_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_dial_back_type(entry, ref type);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_dial_back_type(entry, ref type);
         }
         /// <summary>
         /// Both ip and port are ref, so the caller's variables are overwritten with what the
@@ -277,8 +247,7 @@ namespace AxWelveFen {
             }
             // The ip string the caller passes in is also handed to the control, not just received
             // from it. A null string compiles, and its handling is left to the control.
-            short _ret_val = this.ocx.TS_event_action_get_dial_back_network_ip_port(entry_id, ref ip, ref port);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_dial_back_network_ip_port(entry_id, ref ip, ref port);
         }
         /// <summary>
         /// The ip text and port go to the control unchanged, with no format or range check in this
@@ -288,8 +257,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_dial_back_network_ip_port", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_dial_back_network_ip_port(entry_id, ip, port);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_dial_back_network_ip_port(entry_id, ip, port);
         }
         /// <summary>
         /// The phone number is exchanged as a string through ref, so the caller's variable is
@@ -299,8 +267,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_dial_back_modem_phone_num", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_dial_back_modem_phone_num(entry_id, ref phone_num);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_dial_back_modem_phone_num(entry_id, ref phone_num);
         }
         /// <summary>
         /// The phone number text is forwarded with no validation here.
@@ -309,8 +276,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_dial_back_modem_phone_num", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_dial_back_modem_phone_num(entry_id, phone_num);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_dial_back_modem_phone_num(entry_id, phone_num);
         }
         /// <summary>
         /// Only an entry id is sent. There is no enabled flag, so turning dial-back back on has to
@@ -320,8 +286,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_dial_back_disabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_dial_back_disabled(entry_id);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_dial_back_disabled(entry_id);
         }
         /// <summary>
         /// Like the disable call, this sends only the entry id and carries no address or number.
@@ -330,8 +295,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_dial_back_null_modem", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_dial_back_null_modem(entry_id);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_dial_back_null_modem(entry_id);
         }
         /// <summary>
         /// Email addresses are stored per entry_id. The sender address below has no entry and is a
@@ -341,8 +305,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_email_address", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_email_address(entry_id, ref address);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_email_address(entry_id, ref address);
         }
         /// <summary>
         /// The address is forwarded per entry with no format check here.
@@ -351,8 +314,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_email_address", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_email_address(entry_id, address);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_email_address(entry_id, address);
         }
         /// <summary>
         /// This takes no id, so there is one sender address for the whole control, not one per
@@ -362,15 +324,13 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_sender_address", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_sender_address(ref address);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_sender_address(ref address);
         }
         public virtual short TS_event_action_set_sender_address(string address) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_sender_address", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_sender_address(address);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_sender_address(address);
         }
         /// <summary>
         /// This and the other id-less duration getters and setters act on one global value each,
@@ -380,8 +340,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_switch_latch_post_alarm", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_switch_latch_post_alarm(ref duration);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_switch_latch_post_alarm(ref duration);
         }
         /// <summary>
         /// This duration applies globally, with no event or source id.
@@ -390,22 +349,19 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_switch_latch_post_alarm", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_switch_latch_post_alarm(duration);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_switch_latch_post_alarm(duration);
         }
         public virtual short TS_event_action_get_switch_action_delay(ref short duration) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_switch_action_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_switch_action_delay(ref duration);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_switch_action_delay(ref duration);
         }
         public virtual short TS_event_action_set_switch_action_delay(short duration) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_switch_action_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_switch_action_delay(duration);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_switch_action_delay(duration);
         }
         /// <summary>
         /// The retry count is a single global short. Its range is decided by the control.
@@ -414,22 +370,19 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_dial_back_retry_count", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_dial_back_retry_count(ref count);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_dial_back_retry_count(ref count);
         }
         public virtual short TS_event_action_set_dial_back_retry_count(short count) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_dial_back_retry_count", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_dial_back_retry_count(count);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_dial_back_retry_count(count);
         }
         public virtual short TS_event_action_get_dial_back_redial_duration(ref short duration) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_dial_back_redial_duration", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_dial_back_redial_duration(ref duration);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_dial_back_redial_duration(ref duration);
         }
         /// <summary>
         /// This is a single global redial duration, forwarded unchecked.
@@ -438,15 +391,13 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_dial_back_redial_duration", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_dial_back_redial_duration(duration);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_dial_back_redial_duration(duration);
         }
         public virtual short TS_event_action_get_email_action_delay(ref short duration) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_email_action_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_email_action_delay(ref duration);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_email_action_delay(ref duration);
         }
         /// <summary>
         /// This global email delay is separate from the per-event recording delay set above.
@@ -455,8 +406,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_email_action_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_email_action_delay(duration);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_email_action_delay(duration);
         }
         /// <summary>
         /// The count is returned through num. A value of zero or less is passed along without
@@ -466,8 +416,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_email_no_of_action", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_email_no_of_action(ref num);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_email_no_of_action(ref num);
         }
         /// <summary>
         /// num is forwarded without a range check.
@@ -476,8 +425,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_email_no_of_action", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_email_no_of_action(num);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_email_no_of_action(num);
         }
         /// <summary>
         /// The SMTP server address is a single setting with no entry id.
@@ -486,8 +434,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_email_smtp_address", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_email_smtp_address(ref address);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_email_smtp_address(ref address);
         }
         /// <summary>
         /// The SMTP address string is forwarded without validation.
@@ -496,8 +443,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_email_smtp_address", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_email_smtp_address(address);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_email_smtp_address(address);
         }
         /// <summary>
         /// The username is a single global value, exchanged as a string.
@@ -506,15 +452,13 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_email_username", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_email_username(ref username);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_email_username(ref username);
         }
         public virtual short TS_event_action_set_email_username(string username) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_set_email_username", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_set_email_username(username);
-            return _ret_val;
+            return this.ocx.TS_event_action_set_email_username(username);
         }
         /// <summary>
         /// The password comes back as a plain managed string in the caller's variable, and nothing
@@ -524,8 +468,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_action_get_email_password", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_event_action_get_email_password(ref password);
-            return _ret_val;
+            return this.ocx.TS_event_action_get_email_password(ref password);
         }
         /// <summary>
         /// Returns the image as a plain object with no cast or conversion here, so the caller must
@@ -540,8 +483,7 @@ namespace AxWelveFen {
             // Argument order must match the control's signature exactly. All six ref values are of
             // different kinds (code, camera, width, height, size, time), and a swap would still
             // compile whenever two of them share a type.
-            object _ret_val = this.ocx.TS_get_image_variant(ref out_rtn_code, ref out_cam_id, ref out_w, ref out_h, ref out_img_size, ref out_date_time);
-            return _ret_val;
+            return this.ocx.TS_get_image_variant(ref out_rtn_code, ref out_cam_id, ref out_w, ref out_h, ref out_img_size, ref out_date_time);
         }
         /// <summary>
         /// Both times are strings that go to the control unparsed. Their format, and whether stop
@@ -551,8 +493,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_start_playback_nearest", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_start_playback_nearest(start_time, stop_time);
-            return _ret_val;
+            return this.ocx.TS_start_playback_nearest(start_time, stop_time);
         }
         /// <summary>
         /// Playback controls take no arguments and act on whatever playback is current in the
@@ -563,29 +504,25 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_playback_forward", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_playback_forward();
-            return _ret_val;
+            return this.ocx.TS_playback_forward();
         }
         public virtual short TS_playback_pause() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_playback_pause", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_playback_pause();
-            return _ret_val;
+            return this.ocx.TS_playback_pause();
         }
         public virtual short TS_playback_backward() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_playback_backward", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_playback_backward();
-            return _ret_val;
+            return this.ocx.TS_playback_backward();
         }
         public virtual short TS_playback_play() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_playback_play", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_playback_play();
-            return _ret_val;
+            return this.ocx.TS_playback_play();
         }
         /// <summary>
         /// This returns the control's string directly and, unlike the other methods, has no status
@@ -595,8 +532,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_version", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.TS_version();
-            return _ret_val;
+            return this.ocx.TS_version();
         }
         /// <summary>
         /// cam_list is a single string that names several cameras. Its separator format is defined
@@ -606,8 +542,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_window_state_s", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_set_window_state_s(cam_list, window_state);
-            return _ret_val;
+            return this.ocx.TS_set_window_state_s(cam_list, window_state);
         }
         /// <summary>
         /// The region is given as four shorts, so each coordinate and size is limited to
@@ -617,8 +552,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_start_fullscreen_fixed_rgn", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_start_fullscreen_fixed_rgn(x, y, w, h);
-            return _ret_val;
+            return this.ocx.TS_start_fullscreen_fixed_rgn(x, y, w, h);
         }
         /// <summary>
         /// This acts on one camera by id. The _s variants take a list string instead.
@@ -627,15 +561,13 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_show_window", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_show_window(cam_id);
-            return _ret_val;
+            return this.ocx.TS_show_window(cam_id);
         }
         public virtual short TS_hide_window(short cam_id) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_hide_window", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_hide_window(cam_id);
-            return _ret_val;
+            return this.ocx.TS_hide_window(cam_id);
         }
         /// <summary>
         /// This is the list form of show_window. An empty or null list is forwarded as is.
@@ -644,15 +576,13 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_show_window_s", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_show_window_s(cam_list);
-            return _ret_val;
+            return this.ocx.TS_show_window_s(cam_list);
         }
         public virtual short TS_hide_window_s(string cam_list) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_hide_window_s", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_hide_window_s(cam_list);
-            return _ret_val;
+            return this.ocx.TS_hide_window_s(cam_list);
         }
         /// <summary>
         /// This only sends the request. Its return value is the request's status, not the log range
@@ -662,8 +592,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_request_recording_log_range", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_request_recording_log_range();
-            return _ret_val;
+            return this.ocx.TS_request_recording_log_range();
         }
         /// <summary>
         /// Two values come back in one call through is_enabled and mode. Both are ref, so both must
@@ -673,8 +602,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_event_setting_status", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_get_event_setting_status(event_id, source_id, ref is_enabled, ref mode);
-            return _ret_val;
+            return this.ocx.TS_get_event_setting_status(event_id, source_id, ref is_enabled, ref mode);
         }
         /// <summary>
         /// This takes no arguments and asks the control to reload its settings. Values read before
@@ -684,8 +612,7 @@ namespace AxWelveFen {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_reload_setting", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short _ret_val = this.ocx.TS_reload_setting();
-            return _ret_val;
+            return this.ocx.TS_reload_setting();
         }
     }
 }

@@ -28,8 +28,7 @@ namespace AxWelveFen
             // callers must read it themselves. The seven arguments go across in this exact order
             // with no range or null check, so a swapped begin and end time or a bad path reaches
             // the control as given.
-            short retVal = this.ocx.TS_start_footage_extraction(backup_mode, begin_date_time, end_date_time, size, cam_list, target_full_path, frame_in_second);
-            return retVal;
+            return this.ocx.TS_start_footage_extraction(backup_mode, begin_date_time, end_date_time, size, cam_list, target_full_path, frame_in_second);
         }
 
         /// <summary>
@@ -45,8 +44,7 @@ namespace AxWelveFen
             }
             // cam_list is an untyped string given straight to the control. Its format and whether
             // it may be empty are not checked in this wrapper.
-            short retVal = this.ocx.TS_start_recording(cam_list);
-            return retVal;
+            return this.ocx.TS_start_recording(cam_list);
         }
 
         /// <summary>
@@ -61,8 +59,7 @@ namespace AxWelveFen
             }
             // This call takes no camera list, so it applies to whatever recording the control is
             // running at the time.
-            short retVal = this.ocx.TS_stop_recording();
-            return retVal;
+            return this.ocx.TS_stop_recording();
         }
 
         /// <summary>
@@ -77,8 +74,7 @@ namespace AxWelveFen
             }
             // This call returns only a status. The recording information itself is not handed back
             // through this method.
-            short retVal = this.ocx.TS_request_recording_info();
-            return retVal;
+            return this.ocx.TS_request_recording_info();
         }
 
         /// <summary>
@@ -91,8 +87,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_start_scheduled_recording", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_start_scheduled_recording();
-            return retVal;
+            return this.ocx.TS_start_scheduled_recording();
         }
 
         /// <summary>
@@ -105,8 +100,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_stop_scheduled_recording", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_stop_scheduled_recording();
-            return retVal;
+            return this.ocx.TS_stop_scheduled_recording();
         }
 
         /// <summary>
@@ -120,8 +114,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_arm_disarm_sensor_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_arm_disarm_sensor_type(type);
-            return retVal;
+            return this.ocx.TS_set_arm_disarm_sensor_type(type);
         }
 
         /// <summary>
@@ -135,8 +128,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_security_switch_sensor_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_security_switch_sensor_type(type);
-            return retVal;
+            return this.ocx.TS_set_security_switch_sensor_type(type);
         }
 
         /// <summary>
@@ -150,8 +142,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_recording_quality", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_recording_quality(quality);
-            return retVal;
+            return this.ocx.TS_set_recording_quality(quality);
         }
 
         /// <summary>
@@ -165,8 +156,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_recording_resolution", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_recording_resolution(resolution);
-            return retVal;
+            return this.ocx.TS_set_recording_resolution(resolution);
         }
 
         /// <summary>
@@ -180,8 +170,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_recording_disc_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_recording_disc_mode(mode);
-            return retVal;
+            return this.ocx.TS_set_recording_disc_mode(mode);
         }
 
         /// <summary>
@@ -196,8 +185,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_audio_recording", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_audio_recording(channel, quality);
-            return retVal;
+            return this.ocx.TS_set_audio_recording(channel, quality);
         }
 
         /// <summary>
@@ -211,8 +199,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_recording_time_lapse_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_recording_time_lapse_mode(mode);
-            return retVal;
+            return this.ocx.TS_set_recording_time_lapse_mode(mode);
         }
 
         /// <summary>
@@ -229,8 +216,7 @@ namespace AxWelveFen
             // The value at mode is filled in by the control through the ref argument. Read it only
             // when the returned status says the call worked, because on failure it may still hold
             // the caller's original value.
-            short retVal = this.ocx.TS_get_recording_disc_mode(ref mode);
-            return retVal;
+            return this.ocx.TS_get_recording_disc_mode(ref mode);
         }
 
         /// <summary>
@@ -244,8 +230,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_recording_time_lapse_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_recording_time_lapse_mode(ref mode);
-            return retVal;
+            return this.ocx.TS_get_recording_time_lapse_mode(ref mode);
         }
 
         /// <summary>
@@ -259,8 +244,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_recording_quality", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_recording_quality(ref quality);
-            return retVal;
+            return this.ocx.TS_get_recording_quality(ref quality);
         }
 
         /// <summary>
@@ -274,8 +258,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_recording_resolution", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_recording_resolution(ref resolution);
-            return retVal;
+            return this.ocx.TS_get_recording_resolution(ref resolution);
         }
 
         /// <summary>
@@ -292,8 +275,7 @@ namespace AxWelveFen
             }
             // Both outputs are written through ref arguments in a single call, so channel and
             // quality always come from the same query.
-            short retVal = this.ocx.TS_get_audio_recording_settings(ref channel, ref quality);
-            return retVal;
+            return this.ocx.TS_get_audio_recording_settings(ref channel, ref quality);
         }
 
         /// <summary>
@@ -310,8 +292,7 @@ namespace AxWelveFen
             }
             // The feature id is an int, while every other id in this class is a short. The answer
             // comes back through is_supported, not through the returned status.
-            short retVal = this.ocx.TS_get_is_support_feature(id, ref is_supported);
-            return retVal;
+            return this.ocx.TS_get_is_support_feature(id, ref is_supported);
         }
 
         /// <summary>
@@ -326,8 +307,7 @@ namespace AxWelveFen
             }
             // This call also returns only a status, with no output argument, so the answer is not
             // delivered through this return value.
-            short retVal = this.ocx.TS_request_is_100fps_recording();
-            return retVal;
+            return this.ocx.TS_request_is_100fps_recording();
         }
 
         /// <summary>
@@ -343,8 +323,7 @@ namespace AxWelveFen
             }
             // The disk status is written through the ref argument, and the returned value is the
             // call's own result.
-            short retVal = this.ocx.TS_get_hdd_status(ref status);
-            return retVal;
+            return this.ocx.TS_get_hdd_status(ref status);
         }
 
         /// <summary>
@@ -359,8 +338,7 @@ namespace AxWelveFen
             }
             // This call takes no arguments, so it acts on whatever extraction the control
             // currently has running.
-            short retVal = this.ocx.TS_stop_footage_extraction();
-            return retVal;
+            return this.ocx.TS_stop_footage_extraction();
         }
 
         /// <summary>
@@ -375,8 +353,7 @@ namespace AxWelveFen
             }
             // This call returns only a status. Any disk details are not given back through this
             // method.
-            short retVal = this.ocx.TS_request_hdd_info();
-            return retVal;
+            return this.ocx.TS_request_hdd_info();
         }
 
         /// <summary>
@@ -392,8 +369,7 @@ namespace AxWelveFen
             }
             // is_mute is a short flag passed through unchanged, so any value, not just 0 or 1,
             // reaches the control.
-            short retVal = this.ocx.TS_mute_audio(is_mute);
-            return retVal;
+            return this.ocx.TS_mute_audio(is_mute);
         }
 
         /// <summary>
@@ -407,8 +383,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_pa_level", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_pa_level(ref level);
-            return retVal;
+            return this.ocx.TS_get_pa_level(ref level);
         }
 
         /// <summary>
@@ -422,8 +397,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_audio_level", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_audio_level(ref level);
-            return retVal;
+            return this.ocx.TS_get_audio_level(ref level);
         }
 
         /// <summary>
@@ -440,8 +414,7 @@ namespace AxWelveFen
             }
             // Width and height come back as shorts through ref arguments, which limits each of
             // them to 32767.
-            short retVal = this.ocx.TS_get_streaming_resolution(ref w, ref h);
-            return retVal;
+            return this.ocx.TS_get_streaming_resolution(ref w, ref h);
         }
 
         /// <summary>
@@ -458,8 +431,7 @@ namespace AxWelveFen
             }
             // fps is a float passed by ref, unlike the short outputs elsewhere in this class, so
             // the caller must declare a float and not a short.
-            short retVal = this.ocx.TS_get_frame_rate(id, ref fps);
-            return retVal;
+            return this.ocx.TS_get_frame_rate(id, ref fps);
         }
 
         /// <summary>
@@ -476,8 +448,7 @@ namespace AxWelveFen
             }
             // The two colors are short codes passed straight through. No value is checked or
             // translated here.
-            short retVal = this.ocx.TS_set_osd_text(color, bg_color);
-            return retVal;
+            return this.ocx.TS_set_osd_text(color, bg_color);
         }
 
         /// <summary>
@@ -493,8 +464,7 @@ namespace AxWelveFen
             }
             // The path is passed through as given. The wrapper does not check that it exists or
             // that it can be written to.
-            short retVal = this.ocx.TS_set_working_path(full_path);
-            return retVal;
+            return this.ocx.TS_set_working_path(full_path);
         }
 
         /// <summary>
@@ -509,8 +479,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_alarm_sensor_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_alarm_sensor_type(sensor_id, ref type);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_alarm_sensor_type(sensor_id, ref type);
         }
 
         /// <summary>
@@ -526,8 +495,7 @@ namespace AxWelveFen
             // This call takes no arguments. Settings given to the set calls of the event matrix
             // are applied through the control, and whether they need this call to take effect is
             // up to the control.
-            short retVal = this.ocx.TS_event_matrix_change_event_setting();
-            return retVal;
+            return this.ocx.TS_event_matrix_change_event_setting();
         }
 
         /// <summary>
@@ -541,8 +509,7 @@ namespace AxWelveFen
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_initialize_event_setting", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // This call takes no arguments and returns only the control's status.
-            short retVal = this.ocx.TS_event_matrix_initialize_event_setting();
-            return retVal;
+            return this.ocx.TS_event_matrix_initialize_event_setting();
         }
 
         /// <summary>
@@ -557,8 +524,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_alarm_sensor_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_alarm_sensor_type(sensor_id, type);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_alarm_sensor_type(sensor_id, type);
         }
 
         /// <summary>
@@ -573,8 +539,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_alarm_tamper_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_alarm_tamper_type(sensor_id, ref type);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_alarm_tamper_type(sensor_id, ref type);
         }
 
         /// <summary>
@@ -589,8 +554,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_alarm_tamper_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_alarm_tamper_type(sensor_id, type);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_alarm_tamper_type(sensor_id, type);
         }
 
         /// <summary>
@@ -605,8 +569,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_alarm_zone_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_alarm_zone_type(sensor_id, ref type);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_alarm_zone_type(sensor_id, ref type);
         }
 
         /// <summary>
@@ -621,8 +584,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_alarm_zone_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_alarm_zone_type(sensor_id, type);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_alarm_zone_type(sensor_id, type);
         }
 
         /// <summary>
@@ -637,8 +599,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_alarm_entry_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_alarm_entry_delay(sensor_id, ref duration);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_alarm_entry_delay(sensor_id, ref duration);
         }
 
         /// <summary>
@@ -654,8 +615,7 @@ namespace AxWelveFen
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_alarm_entry_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The duration is a short passed through without any unit or range check.
-            short retVal = this.ocx.TS_event_matrix_set_alarm_entry_delay(sensor_id, duration);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_alarm_entry_delay(sensor_id, duration);
         }
 
         /// <summary>
@@ -670,8 +630,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_alarm_exit_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_alarm_exit_delay(sensor_id, ref duration);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_alarm_exit_delay(sensor_id, ref duration);
         }
 
         /// <summary>
@@ -687,8 +646,7 @@ namespace AxWelveFen
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_alarm_exit_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // This takes the same short duration, with no check, as the entry delay setter.
-            short retVal = this.ocx.TS_event_matrix_set_alarm_exit_delay(sensor_id, duration);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_alarm_exit_delay(sensor_id, duration);
         }
 
         /// <summary>
@@ -705,8 +663,7 @@ namespace AxWelveFen
             }
             // is_enabled is a short flag, not a bool, and the wrapper passes on whatever value it
             // is given.
-            short retVal = this.ocx.TS_event_matrix_set_alarm_enabled(sensor_id, is_enabled);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_alarm_enabled(sensor_id, is_enabled);
         }
 
         /// <summary>
@@ -721,8 +678,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_alarm_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_alarm_enabled(sensor_id, ref is_enabled);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_alarm_enabled(sensor_id, ref is_enabled);
         }
 
         /// <summary>
@@ -739,8 +695,7 @@ namespace AxWelveFen
             }
             // The name comes back through a ref string. The value passed in may be replaced, so
             // callers should not rely on the reference they sent being kept.
-            short retVal = this.ocx.TS_event_matrix_get_alarm_sensor_name(sensor_id, ref name);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_alarm_sensor_name(sensor_id, ref name);
         }
 
         /// <summary>
@@ -757,8 +712,7 @@ namespace AxWelveFen
             }
             // The name is passed straight through. Length limits or empty-name handling, if there
             // are any, are left to the control.
-            short retVal = this.ocx.TS_event_matrix_set_alarm_sensor_name(sensor_id, name);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_alarm_sensor_name(sensor_id, name);
         }
 
         /// <summary>
@@ -773,8 +727,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_motion_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_motion_enabled(cam_id, ref is_enabled);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_motion_enabled(cam_id, ref is_enabled);
         }
 
         /// <summary>
@@ -789,8 +742,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_motion_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_motion_enabled(cam_id, is_enabled);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_motion_enabled(cam_id, is_enabled);
         }
 
         /// <summary>
@@ -805,8 +757,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_motion_sensitivity_level", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_motion_sensitivity_level(cam_id, ref level);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_motion_sensitivity_level(cam_id, ref level);
         }
 
         /// <summary>
@@ -821,8 +772,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_motion_sensitivity_level", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_motion_sensitivity_level(cam_id, level);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_motion_sensitivity_level(cam_id, level);
         }
 
         /// <summary>
@@ -837,8 +787,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_motion_light_sensitivity_level", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_motion_light_sensitivity_level(cam_id, ref level);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_motion_light_sensitivity_level(cam_id, ref level);
         }
 
         /// <summary>
@@ -853,8 +802,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_motion_light_sensitivity_level", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_motion_light_sensitivity_level(cam_id, level);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_motion_light_sensitivity_level(cam_id, level);
         }
 
         /// <summary>
@@ -869,8 +817,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_motion_area_sensitivity_level", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_motion_area_sensitivity_level(cam_id, ref area);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_motion_area_sensitivity_level(cam_id, ref area);
         }
 
         /// <summary>
@@ -885,8 +832,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_motion_area_sensitivity_level", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_motion_area_sensitivity_level(cam_id, area);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_motion_area_sensitivity_level(cam_id, area);
         }
 
         /// <summary>
@@ -905,8 +851,7 @@ namespace AxWelveFen
             }
             // row and column pick one cell of the motion grid for cam_id. They are not
             // range-checked here.
-            short retVal = this.ocx.TS_event_matrix_get_motion_region_cell_enabled(cam_id, row, column, ref is_enabled);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_motion_region_cell_enabled(cam_id, row, column, ref is_enabled);
         }
 
         /// <summary>
@@ -925,8 +870,7 @@ namespace AxWelveFen
             }
             // This sets one cell per call, so a whole region takes one call for each row and
             // column pair.
-            short retVal = this.ocx.TS_event_matrix_set_motion_region_cell_enabled(cam_id, row, column, is_enabled);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_motion_region_cell_enabled(cam_id, row, column, is_enabled);
         }
 
         /// <summary>
@@ -941,8 +885,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_video_loss_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_video_loss_enabled(cam_id, ref is_enabled);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_video_loss_enabled(cam_id, ref is_enabled);
         }
 
         /// <summary>
@@ -957,8 +900,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_video_loss_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_video_loss_enabled(cam_id, is_enabled);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_video_loss_enabled(cam_id, is_enabled);
         }
 
         /// <summary>
@@ -972,8 +914,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_arm_disarm_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_arm_disarm_enabled(ref is_enabled);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_arm_disarm_enabled(ref is_enabled);
         }
 
         /// <summary>
@@ -987,8 +928,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_arm_disarm_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_arm_disarm_enabled(is_enabled);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_arm_disarm_enabled(is_enabled);
         }
 
         /// <summary>
@@ -1002,8 +942,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_arm_disarm_sensor_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_arm_disarm_sensor_type(ref type);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_arm_disarm_sensor_type(ref type);
         }
 
         /// <summary>
@@ -1017,8 +956,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_arm_disarm_sensor_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_arm_disarm_sensor_type(type);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_arm_disarm_sensor_type(type);
         }
 
         /// <summary>
@@ -1032,8 +970,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_arm_disarm_tamper_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_arm_disarm_tamper_type(ref type);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_arm_disarm_tamper_type(ref type);
         }
 
         /// <summary>
@@ -1047,8 +984,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_arm_disarm_tamper_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_arm_disarm_tamper_type(type);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_arm_disarm_tamper_type(type);
         }
 
         /// <summary>
@@ -1062,8 +998,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_security_switch_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_security_switch_enabled(ref is_enabled);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_security_switch_enabled(ref is_enabled);
         }
 
         /// <summary>
@@ -1077,8 +1012,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_security_switch_enabled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_security_switch_enabled(is_enabled);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_security_switch_enabled(is_enabled);
         }
 
         /// <summary>
@@ -1092,8 +1026,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_security_switch_sensor_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_security_switch_sensor_type(ref type);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_security_switch_sensor_type(ref type);
         }
 
         /// <summary>
@@ -1107,8 +1040,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_set_security_switch_sensor_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_set_security_switch_sensor_type(type);
-            return retVal;
+            return this.ocx.TS_event_matrix_set_security_switch_sensor_type(type);
         }
 
         /// <summary>
@@ -1122,8 +1054,7 @@ namespace AxWelveFen
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_event_matrix_get_security_switch_tamper_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_event_matrix_get_security_switch_tamper_type(ref type);
-            return retVal;
+            return this.ocx.TS_event_matrix_get_security_switch_tamper_type(ref type);
         }
 
         /// <summary>
@@ -1158,8 +1089,7 @@ namespace AxWelveFen
             }
             // Position and mode values are shorts. A caller holding int coordinates must cast
             // them, and a value above 32767 will wrap or fail at that cast rather than here.
-            short retVal = this.ocx.TS_create_window(cam_id, x, y, res_mode, enable_state, display_mode);
-            return retVal;
+            return this.ocx.TS_create_window(cam_id, x, y, res_mode, enable_state, display_mode);
         }
 
         /// <summary>
@@ -1182,8 +1112,7 @@ namespace AxWelveFen
             }
             // The password and both registration strings are passed through exactly as given.
             // Nothing here trims them, checks them for empty or null, or keeps a copy of them.
-            short retVal = this.ocx.TS_connect(url, type, pwd, tx_serial, tx_reg_code);
-            return retVal;
+            return this.ocx.TS_connect(url, type, pwd, tx_serial, tx_reg_code);
         }
 
         /// <summary>
@@ -1199,8 +1128,7 @@ namespace AxWelveFen
             // The status comes back only as the control's short result. Nothing in this wrapper
             // tracks whether a connection was open, so calling it twice still reaches the control
             // both times.
-            short retVal = this.ocx.TS_disconnect();
-            return retVal;
+            return this.ocx.TS_disconnect();
         }
 
         /// <summary>
@@ -1216,8 +1144,7 @@ namespace AxWelveFen
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_install_state", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // install_state is written through the ref argument for the cam_id given.
-            short retVal = this.ocx.TS_get_install_state(cam_id, ref install_state);
-            return retVal;
+            return this.ocx.TS_get_install_state(cam_id, ref install_state);
         }
 
         /// <summary>
@@ -1235,8 +1162,7 @@ namespace AxWelveFen
             }
             // This call only moves the window for the given cam_id. Whether that window must
             // already exist is left to the control.
-            short retVal = this.ocx.TS_set_window_pos(cam_id, x, y);
-            return retVal;
+            return this.ocx.TS_set_window_pos(cam_id, x, y);
         }
     }
 }
