@@ -22,8 +22,7 @@ namespace AxTordaRex
             }
             // The status from the control is returned untouched. This wrapper never interprets or
             // maps it, so any error handling belongs to the caller.
-            short retVal = this.ocx.TS_set_frame_rate(frame_rate);
-            return retVal;
+            return this.ocx.TS_set_frame_rate(frame_rate);
         }
 
         /// <summary>
@@ -36,8 +35,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_visible", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_visible(visible);
-            return retVal;
+            return this.ocx.TS_set_visible(visible);
         }
 
         /// <summary>
@@ -53,8 +51,7 @@ namespace AxTordaRex
             // The returned object is not a status. The call's result code comes back through
             // out_rtn_code, so check that before using the returned object or any of the other ref
             // values.
-            object retVal = this.ocx.TS_get_playback_thumbnail(cam_num, ref out_rtn_code, ref cam_date_time, ref cam_name, ref cam_image_size, ref cam_image_type, ref cam_resolution, ref type, ref face_id);
-            return retVal;
+            return this.ocx.TS_get_playback_thumbnail(cam_num, ref out_rtn_code, ref cam_date_time, ref cam_name, ref cam_image_size, ref cam_image_type, ref cam_resolution, ref type, ref face_id);
         }
 
         /// <summary>
@@ -106,8 +103,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_stop_recording", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_stop_recording();
-            return retVal;
+            return this.ocx.TS_stop_recording();
         }
 
         /// <summary>
@@ -120,8 +116,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_hdd_status", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_hdd_status(ref status);
-            return retVal;
+            return this.ocx.TS_get_hdd_status(ref status);
         }
 
         /// <summary>
@@ -133,8 +128,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_request_recording_info", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_request_recording_info();
-            return retVal;
+            return this.ocx.TS_request_recording_info();
         }
 
         public virtual short TS_start_scheduled_recording()
@@ -143,8 +137,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_start_scheduled_recording", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_start_scheduled_recording();
-            return retVal;
+            return this.ocx.TS_start_scheduled_recording();
         }
 
         public virtual short TS_stop_scheduled_recording()
@@ -153,8 +146,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_stop_scheduled_recording", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_stop_scheduled_recording();
-            return retVal;
+            return this.ocx.TS_stop_scheduled_recording();
         }
 
         /// <summary>
@@ -166,8 +158,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_request_is_100fps_recording", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_request_is_100fps_recording();
-            return retVal;
+            return this.ocx.TS_request_is_100fps_recording();
         }
 
         /// <summary>
@@ -179,8 +170,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_arm_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_arm_mode(ref arm_mode);
-            return retVal;
+            return this.ocx.TS_get_arm_mode(ref arm_mode);
         }
 
         /// <summary>
@@ -193,8 +183,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_arm_schedule_state", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_arm_schedule_state(ref state);
-            return retVal;
+            return this.ocx.TS_get_arm_schedule_state(ref state);
         }
 
         /// <summary>
@@ -206,8 +195,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_arm_schedule_state", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_arm_schedule_state(state);
-            return retVal;
+            return this.ocx.TS_set_arm_schedule_state(state);
         }
 
         /// <summary>
@@ -220,8 +208,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_software_arm_state", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_software_arm_state(state);
-            return retVal;
+            return this.ocx.TS_set_software_arm_state(state);
         }
 
 
@@ -232,8 +219,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_security_switch_status", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_security_switch_status(ref is_locked, ref is_enabled);
-            return retVal;
+            return this.ocx.TS_get_security_switch_status(ref is_locked, ref is_enabled);
         }
 
 
@@ -247,8 +233,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_digital_zoom", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_digital_zoom(source_x_ratio, source_y_ratio, dest_x_ratio, dest_y_ratio, ratio_percent, is_animated, show_border);
-            return retVal;
+            return this.ocx.TS_set_digital_zoom(source_x_ratio, source_y_ratio, dest_x_ratio, dest_y_ratio, ratio_percent, is_animated, show_border);
         }
 
         public virtual short TS_get_digital_zoom()
@@ -257,8 +242,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_digital_zoom", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_digital_zoom();
-            return retVal;
+            return this.ocx.TS_get_digital_zoom();
         }
 
         /// <summary>
@@ -271,8 +255,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_mx_digital_zoom", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_mx_digital_zoom(ref center_x_percent, ref center_y_percent, ref zoom_ratio);
-            return retVal;
+            return this.ocx.TS_get_mx_digital_zoom(ref center_x_percent, ref center_y_percent, ref zoom_ratio);
         }
 
         /// <summary>
@@ -301,8 +284,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_overlay_icon_list", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_overlay_icon_list(icon_list_id, fname);
-            return retVal;
+            return this.ocx.TS_set_overlay_icon_list(icon_list_id, fname);
         }
 
         /// <summary>
@@ -315,8 +297,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_enable_overlay_icon", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_enable_overlay_icon(cam_id, icon_id, icon_list_id, x, y, is_flash);
-            return retVal;
+            return this.ocx.TS_enable_overlay_icon(cam_id, icon_id, icon_list_id, x, y, is_flash);
         }
 
         public virtual short TS_disable_overlay_icon(short cam_id, short icon_id)
@@ -325,8 +306,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_disable_overlay_icon", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_disable_overlay_icon(cam_id, icon_id);
-            return retVal;
+            return this.ocx.TS_disable_overlay_icon(cam_id, icon_id);
         }
         public virtual short TS_get_com_port_setting(short type)
         {
@@ -334,8 +314,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_com_port_setting", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_com_port_setting(type);
-            return retVal;
+            return this.ocx.TS_get_com_port_setting(type);
         }
 
         /// <summary>
@@ -348,8 +327,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_com_port_setting", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_com_port_setting(type, bitWiseEnable);
-            return retVal;
+            return this.ocx.TS_set_com_port_setting(type, bitWiseEnable);
         }
 
         /// <summary>
@@ -363,8 +341,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_com_port_data", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_com_port_data(type, start_date_time, end_date_time, search_keyword, cam_mask, searchFilterMask, target_path);
-            return retVal;
+            return this.ocx.TS_get_com_port_data(type, start_date_time, end_date_time, search_keyword, cam_mask, searchFilterMask, target_path);
         }
 
         /// <summary>
@@ -376,8 +353,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_start_dialback_standby", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_start_dialback_standby(port, type);
-            return retVal;
+            return this.ocx.TS_start_dialback_standby(port, type);
         }
 
         public virtual short TS_stop_dialback_standby()
@@ -386,8 +362,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_stop_dialback_standby", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_stop_dialback_standby();
-            return retVal;
+            return this.ocx.TS_stop_dialback_standby();
         }
 
         public virtual short TS_set_quality(short quality)
@@ -396,8 +371,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_quality", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_quality(quality);
-            return retVal;
+            return this.ocx.TS_set_quality(quality);
         }
 
         /// <summary>
@@ -409,8 +383,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_quality", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_quality(ref quality);
-            return retVal;
+            return this.ocx.TS_get_quality(ref quality);
         }
 
         /// <summary>
@@ -423,8 +396,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_current_frame_datetime", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_current_frame_datetime(ref datetime_str);
-            return retVal;
+            return this.ocx.TS_get_current_frame_datetime(ref datetime_str);
         }
 
         /// <summary>
@@ -436,8 +408,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_dial_video_server_info", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_dial_video_server_info(site_id, user_id);
-            return retVal;
+            return this.ocx.TS_set_dial_video_server_info(site_id, user_id);
         }
 
         /// <summary>
@@ -450,8 +421,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_mx_digital_zoom", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_mx_digital_zoom(source_x_ratio, source_y_ratio, dest_x_ratio, dest_y_ratio, zoom_ratio);
-            return retVal;
+            return this.ocx.TS_set_mx_digital_zoom(source_x_ratio, source_y_ratio, dest_x_ratio, dest_y_ratio, zoom_ratio);
         }
 
         /// <summary>
@@ -464,8 +434,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_mx_digital_zoom_offset", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_mx_digital_zoom_offset(delta_x_percent, delta_y_percent);
-            return retVal;
+            return this.ocx.TS_set_mx_digital_zoom_offset(delta_x_percent, delta_y_percent);
         }
 
         /// <summary>
@@ -478,8 +447,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_request_available_mx_digital_zoom_ratio", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_request_available_mx_digital_zoom_ratio();
-            return retVal;
+            return this.ocx.TS_request_available_mx_digital_zoom_ratio();
         }
 
         /// <summary>
@@ -506,8 +474,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_convert_mx_pixel_into_ratio", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_convert_mx_pixel_into_ratio(screen_x_pixel, screen_y_pixel, ref screen_x_ratio, ref screen_y_ratio, ref video_x_percent, ref video_y_percent);
-            return retVal;
+            return this.ocx.TS_convert_mx_pixel_into_ratio(screen_x_pixel, screen_y_pixel, ref screen_x_ratio, ref screen_y_ratio, ref video_x_percent, ref video_y_percent);
         }
 
         /// <summary>
@@ -519,8 +486,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_streaming_resolution", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_streaming_resolution(ref w, ref h);
-            return retVal;
+            return this.ocx.TS_get_streaming_resolution(ref w, ref h);
         }
 
         /// <summary>
@@ -533,8 +499,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_send_aux_data_out", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_send_aux_data_out(aux_data, aux_data_size);
-            return retVal;
+            return this.ocx.TS_send_aux_data_out(aux_data, aux_data_size);
         }
 
         public virtual short TS_send_aux_data_delay(int delay_time)
@@ -543,8 +508,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_send_aux_data_delay", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_send_aux_data_delay(delay_time);
-            return retVal;
+            return this.ocx.TS_send_aux_data_delay(delay_time);
         }
 
         /// <summary>
@@ -556,8 +520,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_ptz_id", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_ptz_id(ref ptzIDList);
-            return retVal;
+            return this.ocx.TS_get_ptz_id(ref ptzIDList);
         }
 
         public virtual short TS_get_event_suspension()
@@ -568,8 +531,7 @@ namespace AxTordaRex
             }
             // This getter's short return is the value or status from the control. No ref argument
             // is involved.
-            short retval = this.ocx.TS_get_event_suspension();
-            return retval;
+            return this.ocx.TS_get_event_suspension();
         }
 
         /// <summary>
@@ -584,8 +546,7 @@ namespace AxTordaRex
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_event_suspension", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The status is passed back unchecked, like every other status in this class.
-            short retval = this.ocx.TS_set_event_suspension(mode, numOfEvent, eventIDArray, souceIDArray, suspensionTimeArray);
-            return retval;
+            return this.ocx.TS_set_event_suspension(mode, numOfEvent, eventIDArray, souceIDArray, suspensionTimeArray);
         }
 
         public virtual short TS_ptz_aux_cmd_send(short cam_id, short aux_id, short isStart)
@@ -594,8 +555,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_ptz_aux_cmd_send", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_ptz_aux_cmd_send(cam_id, aux_id, isStart);
-            return retVal;
+            return this.ocx.TS_ptz_aux_cmd_send(cam_id, aux_id, isStart);
         }
 
         /// <summary>
@@ -607,8 +567,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_ptz_aux_name", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_ptz_aux_name(cam_id, aux_id, ref aux_name);
-            return retVal;
+            return this.ocx.TS_get_ptz_aux_name(cam_id, aux_id, ref aux_name);
         }
 
         /// <summary>
@@ -621,8 +580,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_request_hdd_status", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_request_hdd_status();
-            return retVal;
+            return this.ocx.TS_request_hdd_status();
         }
 
         public virtual short TS_set_display_site_name_only(short display_site_name_only)
@@ -631,8 +589,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_display_site_name_only", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_display_site_name_only(display_site_name_only);
-            return retVal;
+            return this.ocx.TS_set_display_site_name_only(display_site_name_only);
         }
 
         /// <summary>
@@ -645,8 +602,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_live_resolution_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_live_resolution_mode(lanMode, bbMode, nbMode);
-            return retVal;
+            return this.ocx.TS_set_live_resolution_mode(lanMode, bbMode, nbMode);
         }
 
         /// <summary>
@@ -659,8 +615,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_switch_name", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_switch_name(sw_id, ref sw_name);
-            return retVal;
+            return this.ocx.TS_get_switch_name(sw_id, ref sw_name);
         }
 
         /// <summary>
@@ -673,8 +628,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_alarm_name", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_alarm_name(id, ref name);
-            return retVal;
+            return this.ocx.TS_get_alarm_name(id, ref name);
         }
 
         public virtual short TS_get_video_day_night_mode()
@@ -683,8 +637,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_video_day_night_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_video_day_night_mode();
-            return retVal;
+            return this.ocx.TS_get_video_day_night_mode();
         }
 
         public virtual short TS_set_video_day_night_mode(short value)
@@ -693,8 +646,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_day_night_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_video_day_night_mode(value);
-            return retVal;
+            return this.ocx.TS_set_video_day_night_mode(value);
         }
 
         /// <summary>
@@ -707,8 +659,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_my_temp_throughput_control", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_my_temp_throughput_control(throughputValueIn100bps);
-            return retVal;
+            return this.ocx.TS_set_my_temp_throughput_control(throughputValueIn100bps);
         }
 
         public virtual short TS_get_video_sense_up_feature()
@@ -717,8 +668,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_video_sense_up_feature", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_video_sense_up_feature();
-            return retVal;
+            return this.ocx.TS_get_video_sense_up_feature();
         }
 
         public virtual short TS_set_video_sense_up_feature(short value)
@@ -727,8 +677,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_sense_up_feature", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_video_sense_up_feature(value);
-            return retVal;
+            return this.ocx.TS_set_video_sense_up_feature(value);
         }
 
         public virtual short TS_get_video_auto_iris_sensitivity()
@@ -737,8 +686,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_video_auto_iris_sensitivity", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_get_video_auto_iris_sensitivity();
-            return retVal;
+            return this.ocx.TS_get_video_auto_iris_sensitivity();
         }
 
         public virtual short TS_set_video_auto_iris_sensitivity(short value)
@@ -747,8 +695,7 @@ namespace AxTordaRex
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_auto_iris_sensitivity", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal = this.ocx.TS_set_video_auto_iris_sensitivity(value);
-            return retVal;
+            return this.ocx.TS_set_video_auto_iris_sensitivity(value);
         }
 
         public virtual object TS_get_current_cam_image(short cam_index, ref short out_rtn_code, ref short out_w, ref short out_h, ref int out_img_size, ref string out_date_time)
@@ -760,8 +707,7 @@ namespace AxTordaRex
             // As with TS_get_playback_thumbnail, the status comes back through out_rtn_code and
             // the returned object is the payload. Here out_img_size is a signed int, whereas the
             // thumbnail call's cam_image_size is uint.
-            object retVal = this.ocx.TS_get_current_cam_image(cam_index, ref out_rtn_code, ref out_w, ref out_h, ref out_img_size, ref out_date_time);
-            return retVal;
+            return this.ocx.TS_get_current_cam_image(cam_index, ref out_rtn_code, ref out_w, ref out_h, ref out_img_size, ref out_date_time);
         }
         /// <summary>
         /// This returns void, so the caller gets neither a status nor any property values from this

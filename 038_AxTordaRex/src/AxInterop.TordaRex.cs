@@ -81,14 +81,12 @@ namespace AxTordaRex
             // before anything reaches the control. Keep the name string equal to the member name,
             // because it is the only clue the exception carries.
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_add_patrol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_add_patrol(cam_id, preset_id);
-            return result;
+            return ocx.TS_add_patrol(cam_id, preset_id);
         }
         public virtual short TS_del_patrol(short cam_id, short preset_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_del_patrol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_del_patrol(cam_id, preset_id);
-            return result;
+            return ocx.TS_del_patrol(cam_id, preset_id);
         }
         /// <summary>
         /// The two ref arguments are passed by reference to the control, so on return they hold
@@ -106,8 +104,7 @@ namespace AxTordaRex
         public virtual short TS_select_cam(ushort is_selected)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_select_cam", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_select_cam(is_selected);
-            return result;
+            return ocx.TS_select_cam(is_selected);
         }
         /// <summary>
         /// The width and height come back through ref, while the short return value is the
@@ -116,8 +113,7 @@ namespace AxTordaRex
         public virtual short TS_get_streaming_resolution_with_cam_id(short cam_id, ref short w, ref short h)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_streaming_resolution_with_cam_id", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_get_streaming_resolution_with_cam_id(cam_id, ref w, ref h);
-            return result;
+            return ocx.TS_get_streaming_resolution_with_cam_id(cam_id, ref w, ref h);
         }
         public virtual void TS_req_external_camera_properties_with_cam_id_feature_id(ushort cam_id, ushort feature_id)
         {
@@ -168,14 +164,12 @@ namespace AxTordaRex
         public virtual short TS_set_custom_layer(short cam_id, object buffer, short layer_w, short layer_h, short orien_mode)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_custom_layer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_set_custom_layer(cam_id, buffer, layer_w, layer_h, orien_mode);
-            return result;
+            return ocx.TS_set_custom_layer(cam_id, buffer, layer_w, layer_h, orien_mode);
         }
         public virtual short TS_clear_custom_layer(short cam_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_clear_custom_layer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_clear_custom_layer(cam_id);
-            return result;
+            return ocx.TS_clear_custom_layer(cam_id);
         }
         /// <summary>
         /// The date and time go across as separate integer fields, with no validation here. dataLen
@@ -185,32 +179,27 @@ namespace AxTordaRex
         public virtual short TS_send_data_storage_protocol(byte searchDataInfoType, ushort camIndex, int year, int mon, int day, int hour, int min, int sec, int millisec, int dataLen, string data, ushort encoding)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_send_data_storage_protocol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_send_data_storage_protocol(searchDataInfoType, camIndex, year, mon, day, hour, min, sec, millisec, dataLen, data, encoding);
-            return result;
+            return ocx.TS_send_data_storage_protocol(searchDataInfoType, camIndex, year, mon, day, hour, min, sec, millisec, dataLen, data, encoding);
         }
         public virtual short TS_get_ptz_is_support(short type, short sub_code, short sub_type)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_ptz_is_support", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_get_ptz_is_support(type, sub_code, sub_type);
-            return result;
+            return ocx.TS_get_ptz_is_support(type, sub_code, sub_type);
         }
         public virtual short TS_ptz_get_is_patrol_support_dwell(short patrol_id)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_ptz_get_is_patrol_support_dwell", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_ptz_get_is_patrol_support_dwell(patrol_id);
-            return result;
+            return ocx.TS_ptz_get_is_patrol_support_dwell(patrol_id);
         }
         public virtual short TS_select_pa_channel(short pa_channel)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_select_pa_channel", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_select_pa_channel(pa_channel);
-            return result;
+            return ocx.TS_select_pa_channel(pa_channel);
         }
         public virtual short TS_set_sdk_main_type(short type)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_sdk_main_type", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_set_sdk_main_type(type);
-            return result;
+            return ocx.TS_set_sdk_main_type(type);
         }
         /// <summary>
         /// The four edges are doubles forwarded in left, top, right, bottom order. Swapping them
@@ -219,14 +208,12 @@ namespace AxTordaRex
         public virtual short TS_set_digital_rect_zoom(double left, double top, double right, double bottom)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_digital_rect_zoom", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_set_digital_rect_zoom(left, top, right, bottom);
-            return result;
+            return ocx.TS_set_digital_rect_zoom(left, top, right, bottom);
         }
         public virtual short TS_get_serial_num(ref string serial_num)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_serial_num", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_get_serial_num(ref serial_num);
-            return result;
+            return ocx.TS_get_serial_num(ref serial_num);
         }
         /// <summary>
         /// The frame count is returned as uint. Callers doing arithmetic on it should allow for
@@ -235,8 +222,7 @@ namespace AxTordaRex
         public virtual uint TS_get_frame_count()
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_frame_count", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            uint result = ocx.TS_get_frame_count();
-            return result;
+            return ocx.TS_get_frame_count();
         }
         /// <summary>
         /// The mask is forwarded as a raw uint, so any combination of bits reaches the control
@@ -270,8 +256,7 @@ namespace AxTordaRex
         public virtual short TS_download_ptz_driver(string local_path)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_download_ptz_driver", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_download_ptz_driver(local_path);
-            return result;
+            return ocx.TS_download_ptz_driver(local_path);
         }
         /// <summary>
         /// This takes no arguments and returns nothing, so any failure has to surface from the
@@ -285,8 +270,7 @@ namespace AxTordaRex
         public virtual short TS_set_video_aspect_ratio_mode(short mode)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_video_aspect_ratio_mode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_set_video_aspect_ratio_mode(mode);
-            return result;
+            return ocx.TS_set_video_aspect_ratio_mode(mode);
         }
         /// <summary>
         /// status is passed by value here, so nothing the control does with it is visible to the
@@ -295,8 +279,7 @@ namespace AxTordaRex
         public virtual short TS_get_external_cam_feature_status(short cam_id, short feature_id, short status)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_get_external_cam_feature_status", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_get_external_cam_feature_status(cam_id, feature_id, status);
-            return result;
+            return ocx.TS_get_external_cam_feature_status(cam_id, feature_id, status);
         }
         /// <summary>
         /// The x and y coordinates are int, while the ids are short. Values beyond short range are
@@ -314,8 +297,7 @@ namespace AxTordaRex
         public virtual short TS_set_enable_quad_decode(short enabled)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_enable_quad_decode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_set_enable_quad_decode(enabled);
-            return result;
+            return ocx.TS_set_enable_quad_decode(enabled);
         }
         public virtual void TS_global_request()
         {
@@ -334,8 +316,7 @@ namespace AxTordaRex
         public virtual short TS_set_key_value(short key, short v1, short v2, short v3, short v4, short v5, short v6, short v7, short v8, short v9, short v10, short v11, short v12, short v13, short v14, short v15, short v16)
         {
             if (ocx == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TS_set_key_value", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            short result = ocx.TS_set_key_value(key, v1, v2, v3, v4, v5, v6, v7, v8, v9, v10, v11, v12, v13, v14, v15, v16);
-            return result;
+            return ocx.TS_set_key_value(key, v1, v2, v3, v4, v5, v6, v7, v8, v9, v10, v11, v12, v13, v14, v15, v16);
         }
     }
 }
