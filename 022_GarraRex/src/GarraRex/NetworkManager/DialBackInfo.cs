@@ -19,10 +19,10 @@ namespace GarraRex.NetworkManager
 			if ( null == _obj || null == _obj.Entry )
 				return false;
 
-			bool flag;
+			bool isEntryFound;
 			for(int j=0; j<Entry.Length; j++)
 			{
-				flag = false;
+				isEntryFound = false;
 				if ( Entry[j].Type == DialBackEntryTypes.IP )
 				{
 					for(int k=0; k<_obj.Entry.Length; k++)
@@ -34,14 +34,14 @@ namespace GarraRex.NetworkManager
 						{
 							if (isOnly1EntryCompare)
 								return true;
-							flag = true;
+							isEntryFound = true;
 							break;
 						}
 					}
 					
 					// Each IP entry checked here must appear somewhere in obj's entries, with the
 					// same address, port and extra info.
-					if ( !flag )
+					if ( !isEntryFound )
 						return false;
 				}
 			}
