@@ -860,7 +860,7 @@ namespace SS
                             }
                             else
                             {
-                                if (enabledDBEntry < (int)m_numOfVSConnected)
+                                if (enabledDBEntry < m_numOfVSConnected)
                                 {
                                     m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResult.WarningDueToLessDialBackEntry;
                                 }
