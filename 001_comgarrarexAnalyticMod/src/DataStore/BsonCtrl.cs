@@ -159,8 +159,7 @@ namespace com.garrarex.AnalyticMod.DataStore
 
         public int getTotalLineNumber ()
         {
-            int num = mRawLines.Count;
-            return num;
+            return mRawLines.Count;
         }
 
         private bool parseLine (string line, ref string key, ref string val)
