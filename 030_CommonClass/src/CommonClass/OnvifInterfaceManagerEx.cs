@@ -1308,10 +1308,10 @@ namespace CommonClass
         {
             if (m_dll != null)
             {
-                int num = m_dll.sdk_getNumOfRelay();
-                if (num >= 0)
+                int relayCount = m_dll.sdk_getNumOfRelay();
+                if (relayCount >= 0)
                 {
-                    return num;
+                    return relayCount;
                 }
             }
             return 0;
@@ -1419,8 +1419,8 @@ namespace CommonClass
             try
             {
                 // The count from the device is capped at the 32 slots held here.
-                int num = Math.Min(GetNumOfRelay(), m_onvifRelayStatus.Length);
-                for (int i = 0; i < num; i++)
+                int relayCount = Math.Min(GetNumOfRelay(), m_onvifRelayStatus.Length);
+                for (int i = 0; i < relayCount; i++)
                 {
                     int mode = 0;
                     int delayTime = 0;
