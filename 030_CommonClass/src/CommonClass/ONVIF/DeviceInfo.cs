@@ -86,8 +86,7 @@ namespace CommonClass.ONVIF
 
         public bool getVideoProfileOption(int profilesIdx, ref VideoProfileOptions info)
         {
-            bool flag = mMediaOptionList.TryGetValue(profilesIdx, out info);
-            return flag;
+            return mMediaOptionList.TryGetValue(profilesIdx, out info);
         }
 
         public int getVideoProfileOptionCount()
@@ -116,8 +115,7 @@ namespace CommonClass.ONVIF
 
         public bool getMediaProfile(int profilesIdx, ref VideoProfileInfo info)
         {
-            bool flag = mMediaInfoList.TryGetValue(profilesIdx, out info);
-            return flag;
+            return mMediaInfoList.TryGetValue(profilesIdx, out info);
         }
 
         public int getMediaProfileCount()
