@@ -292,32 +292,32 @@ namespace CommonClass
             ArrayList arrayList = new ArrayList();
             for (int i = 0; i < schedules.Count; i++)
             {
-                string text = (string)schedules[i];
-                string[] array = text.Split(new char[]
+                string scheduleText = schedules[i];
+                string[] fields = scheduleText.Split(new char[]
 				{
 					','
 				});
                 int index = i + 1;
                 // Only the time of day is used. The fixed base date just gives AddMinutes
                 // something to add to.
-                DateTime now = new DateTime(2000, 1, 1, 0, 0, 0);
-                DateTime now2 = new DateTime(2000, 1, 1, 0, 0, 0);
+                DateTime startTime = new DateTime(2000, 1, 1, 0, 0, 0);
+                DateTime endTime = new DateTime(2000, 1, 1, 0, 0, 0);
                 // The field value modulo the units per day gives the slot, and the slot times
                 // MINUTE_PER_UNIT gives the minutes. For example, if a day held 48 units of 30
                 // minutes, value 50 is slot 2, which is 01:00.
-                now = now.AddMinutes((double)((Convert.ToInt32(array[0]) % (NXRSettingsManager.MINUTE_PER_DAY / NXRSettingsManager.MINUTE_PER_UNIT)) * NXRSettingsManager.MINUTE_PER_UNIT));
+                startTime = startTime.AddMinutes((double)((Convert.ToInt32(fields[0]) % (NXRSettingsManager.MINUTE_PER_DAY / NXRSettingsManager.MINUTE_PER_UNIT)) * NXRSettingsManager.MINUTE_PER_UNIT));
                 // The end is the end of the last unit, hence the +1. A range ending on the last
                 // unit of a day wraps to 00:00: with 48 units, value 47 gives 48 % 48 = 0.
-                now2 = now2.AddMinutes((double)(((Convert.ToInt32(array[1]) + 1) % (NXRSettingsManager.MINUTE_PER_DAY / NXRSettingsManager.MINUTE_PER_UNIT)) * NXRSettingsManager.MINUTE_PER_UNIT));
+                endTime = endTime.AddMinutes((double)(((Convert.ToInt32(fields[1]) + 1) % (NXRSettingsManager.MINUTE_PER_DAY / NXRSettingsManager.MINUTE_PER_UNIT)) * NXRSettingsManager.MINUTE_PER_UNIT));
                 // The weekday comes from the end field. Integer division gives the day number,
                 // which the mapping below turns into a weekday; with 48 units, 50 / 48 = 1, which
                 // is Sunday.
-                WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY weekday = (NXRSchRecordingTemplateCtrl.ConvertNXRScheduleWeekDayToWeeklyScheduleWeekDay(Convert.ToInt32(array[1]) / (NXRSettingsManager.MINUTE_PER_DAY / NXRSettingsManager.MINUTE_PER_UNIT)));
-                NXRSettingsManager.ScheduleTypes scheduleType = new NXRSettingsManager.ScheduleTypes(Convert.ToInt32(array[4]));
+                WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY weekday = (NXRSchRecordingTemplateCtrl.ConvertNXRScheduleWeekDayToWeeklyScheduleWeekDay(Convert.ToInt32(fields[1]) / (NXRSettingsManager.MINUTE_PER_DAY / NXRSettingsManager.MINUTE_PER_UNIT)));
+                NXRSettingsManager.ScheduleTypes scheduleType = new NXRSettingsManager.ScheduleTypes(Convert.ToInt32(fields[4]));
 
                 Color col = Color.Yellow;
                 string stToolTipInfo = "";
-                string stToolTipInfoText = "Schedule " + (index + 1).ToString() + ": " + now.ToString("HH:mm") + " - " + now2.ToString("HH:mm");
+                string stToolTipInfoText = "Schedule " + (index + 1).ToString() + ": " + startTime.ToString("HH:mm") + " - " + endTime.ToString("HH:mm");
                 bool bFirst = true;
                 // Later types override the colour: Event (Yellow) over Motion (Lime) over Normal
                 // (Blue). No type leaves Yellow.
@@ -352,13 +352,13 @@ namespace CommonClass
                     stToolTipInfo += "All events";
                 }
 
-                NXRRecordingFrameRate frameRate = (NXRRecordingFrameRate)Convert.ToInt32(array[3]);
+                NXRRecordingFrameRate frameRate = (NXRRecordingFrameRate)Convert.ToInt32(fields[3]);
                 stToolTipInfo += "\n";
                 // Shows the enum member name, or the bare number when the value has no named
                 // member.
                 stToolTipInfo += frameRate.ToString();
 
-                WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.Schedule schedule = new WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.Schedule(index, weekday, now, now2, col, stToolTipInfoText, stToolTipInfo, false);
+                WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.Schedule schedule = new WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.Schedule(index, weekday, startTime, endTime, col, stToolTipInfoText, stToolTipInfo, false);
                 arrayList.Add(schedule);
             }
             return arrayList;
