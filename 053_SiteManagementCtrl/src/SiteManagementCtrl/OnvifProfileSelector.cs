@@ -179,8 +179,8 @@ namespace SiteManagementCtrl
                     string mModel = "";
                     string mFirmware = "";
                     string mSerialNumber = "";
-                    int num = this.m_onvifInterface.sdk_GetDevicesInfo(ref mManufacturer, ref mModel, ref mFirmware, ref mSerialNumber);
-                    if (num != 0)
+                    int sdkResult = this.m_onvifInterface.sdk_GetDevicesInfo(ref mManufacturer, ref mModel, ref mFirmware, ref mSerialNumber);
+                    if (sdkResult != 0)
                     {
                         MelveTix.AsyncLogWriter.logMessage(this, "No getDevicesInfo?");
                         this.m_syncContext.Post(new SendOrPostCallback(this.ReportError), null);
@@ -196,37 +196,37 @@ namespace SiteManagementCtrl
                         }
                         this.m_siteobj.OnvifConfig.Manufacturer = mManufacturer;
                         this.m_siteobj.Model = mModel;
-                        int num2 = this.m_onvifInterface.sdk_MediaGetNumOfProfiles();
-                        MelveTix.AsyncLogWriter.logMessage(this, "numOfProfiles=" + num2);
-                        if (num2 <= 0)
+                        int profileCount = this.m_onvifInterface.sdk_MediaGetNumOfProfiles();
+                        MelveTix.AsyncLogWriter.logMessage(this, "numOfProfiles=" + profileCount);
+                        if (profileCount <= 0)
                         {
                             MelveTix.AsyncLogWriter.logMessage(this, "No profile?");
                             this.m_syncContext.Post(new SendOrPostCallback(this.ReportError), null);
                         }
                         else
                         {
-                            int num3 = 0;
+                            int profileResult = 0;
                             // Every profile is cached in m_deviceInfo by its index, and the cache
                             // is filled before the result is checked. A failed read of info or
                             // options for any single profile aborts the whole search with an
                             // error. The finally block still closes the interface.
-                            for (int i = 0; i < num2; i++)
+                            for (int i = 0; i < profileCount; i++)
                             {
                                 string profileToken = "";
                                 this.m_onvifInterface.sdk_MediaGetProfileToken(i, ref profileToken);
                                 OnvifInterface.VideoProfileInfo ppinfo = default(OnvifInterface.VideoProfileInfo);
-                                num3 = this.m_onvifInterface.sdk_MediaGetProfileInfo(profileToken, ref ppinfo);
+                                profileResult = this.m_onvifInterface.sdk_MediaGetProfileInfo(profileToken, ref ppinfo);
                                 this.m_deviceInfo.addOrUpdateMediaProfile(i, ppinfo);
-                                if (num3 != 0)
+                                if (profileResult != 0)
                                 {
                                     MelveTix.AsyncLogWriter.logMessage(this, "No profile?");
                                     this.m_syncContext.Post(new SendOrPostCallback(this.ReportError), null);
                                     return;
                                 }
                                 OnvifInterface.VideoProfileOptions ppoption = default(OnvifInterface.VideoProfileOptions);
-                                num3 = this.m_onvifInterface.sdk_MediaGetProfileOptions(profileToken, ref ppoption);
+                                profileResult = this.m_onvifInterface.sdk_MediaGetProfileOptions(profileToken, ref ppoption);
                                 this.m_deviceInfo.addOrUpdateVideoProfileOption(i, ppoption);
-                                if (num3 != 0)
+                                if (profileResult != 0)
                                 {
                                     MelveTix.AsyncLogWriter.logMessage(this, "No profile?");
                                     this.m_syncContext.Post(new SendOrPostCallback(this.ReportError), null);
@@ -283,51 +283,51 @@ namespace SiteManagementCtrl
                                 // The frame rate is the device maximum capped by the per-type
                                 // limit. For example, a device maximum of 30 with a limit of 25
                                 // gives 25, while a device maximum of 15 stays 15.
-                                int num4 = option.mH264FrameRateRangeMax;
-                                int num5 = ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_MAX_FRAME_RATE_ALLOW;
+                                int frameRate = option.mH264FrameRateRangeMax;
+                                int maxFrameRate = ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_MAX_FRAME_RATE_ALLOW;
                                 if (this.m_siteType == GarraRex.Objects.SiteType.GarraRexMPOnvif)
                                 {
-                                    num5 = ProjectGlobal.ProjectGlobal.MP_PROFILE_MAX_FRAME_RATE_ALLOW;
+                                    maxFrameRate = ProjectGlobal.ProjectGlobal.MP_PROFILE_MAX_FRAME_RATE_ALLOW;
                                 }
-                                if (num4 > num5)
+                                if (frameRate > maxFrameRate)
                                 {
-                                    num4 = num5;
+                                    frameRate = maxFrameRate;
                                 }
-                                int num6 = option.mH264GovRangeMax;
-                                if (num6 > ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_EXPECTED_GOP)
+                                int gop = option.mH264GovRangeMax;
+                                if (gop > ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_EXPECTED_GOP)
                                 {
-                                    num6 = ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_EXPECTED_GOP;
+                                    gop = ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_EXPECTED_GOP;
                                 }
-                                int num7 = 0;
-                                int num8 = 0;
+                                int quality = 0;
+                                int bitRate = 0;
                                 // The width at the HD option index is the one used to compute the
                                 // bit rate.
-                                int num9 = option.mH264ResWidthArr[this.m_siteOnvifProfile.RecStreamHDVideoProfileIdx];
+                                int resWidth = option.mH264ResWidthArr[this.m_siteOnvifProfile.RecStreamHDVideoProfileIdx];
                                 if (this.m_siteType == GarraRex.Objects.SiteType.GarraRexMPOnvif)
                                 {
-                                    num7 = ProjectGlobal.ProjectGlobal.MP_VIDEO_QUALITY;
-                                    num8 = CalroZa.EnvironmentManager.GetONVIFBitRate(true, ProjectGlobal.ProjectGlobal.MP_VIDEO_QUALITY, num9, num4);
+                                    quality = ProjectGlobal.ProjectGlobal.MP_VIDEO_QUALITY;
+                                    bitRate = CalroZa.EnvironmentManager.GetONVIFBitRate(true, ProjectGlobal.ProjectGlobal.MP_VIDEO_QUALITY, resWidth, frameRate);
                                 }
                                 else
                                 {
                                     // Quality is set just above the middle of the device range.
                                     // For example, a maximum of 10 gives 10 / 2 + 1 = 6, and a
                                     // maximum of 5 gives 3 through integer division.
-                                    num7 = option.mQualityRangeMax / 2 + 1;
-                                    num8 = CalroZa.EnvironmentManager.GetONVIFBitRate(true, ProjectGlobal.ProjectGlobal.ONVIF_VIDEO_QUALITY, num9, num4);
+                                    quality = option.mQualityRangeMax / 2 + 1;
+                                    bitRate = CalroZa.EnvironmentManager.GetONVIFBitRate(true, ProjectGlobal.ProjectGlobal.ONVIF_VIDEO_QUALITY, resWidth, frameRate);
                                 }
                                 // The profile is written back only when a field differs, so a
                                 // camera that already matches receives no set call. A failed write
                                 // aborts with an error.
-                                if (pinfo.mVideoResWidth != option.mH264ResWidthArr[this.m_siteOnvifProfile.RecStreamHDVideoProfileIdx] || pinfo.mVideoResHeight != option.mH264ResHeightArr[this.m_siteOnvifProfile.RecStreamHDVideoProfileIdx] || pinfo.mVideoBRlimit != num8 || pinfo.mVideoQuality != num7 || pinfo.mVideoFR != num4)
+                                if (pinfo.mVideoResWidth != option.mH264ResWidthArr[this.m_siteOnvifProfile.RecStreamHDVideoProfileIdx] || pinfo.mVideoResHeight != option.mH264ResHeightArr[this.m_siteOnvifProfile.RecStreamHDVideoProfileIdx] || pinfo.mVideoBRlimit != bitRate || pinfo.mVideoQuality != quality || pinfo.mVideoFR != frameRate)
                                 {
                                     pinfo.mVideoResWidth = option.mH264ResWidthArr[this.m_siteOnvifProfile.RecStreamHDVideoProfileIdx];
                                     pinfo.mVideoResHeight = option.mH264ResHeightArr[this.m_siteOnvifProfile.RecStreamHDVideoProfileIdx];
-                                    pinfo.mVideoBRlimit = num8;
-                                    pinfo.mVideoQuality = num7;
-                                    pinfo.mVideoFR = num4;
-                                    num = this.m_onvifInterface.sdk_MediaSetProfileInfo(pinfo.mProfileToken, ref pinfo);
-                                    if (num != 0)
+                                    pinfo.mVideoBRlimit = bitRate;
+                                    pinfo.mVideoQuality = quality;
+                                    pinfo.mVideoFR = frameRate;
+                                    sdkResult = this.m_onvifInterface.sdk_MediaSetProfileInfo(pinfo.mProfileToken, ref pinfo);
+                                    if (sdkResult != 0)
                                     {
                                         this.m_syncContext.Post(new SendOrPostCallback(this.ReportError), null);
                                         return;
@@ -367,45 +367,45 @@ namespace SiteManagementCtrl
                                     this.m_deviceInfo.getMediaProfile(this.m_siteOnvifProfile.LiveStreamVideoConfigIdx, ref pinfo2);
                                     OnvifInterface.VideoProfileOptions option2 = default(OnvifInterface.VideoProfileOptions);
                                     this.m_deviceInfo.getVideoProfileOption(this.m_siteOnvifProfile.LiveStreamVideoConfigIdx, ref option2);
-                                    int num10 = option2.mH264FrameRateRangeMax;
-                                    int num11 = ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_MAX_FRAME_RATE_ALLOW;
+                                    int liveFrameRate = option2.mH264FrameRateRangeMax;
+                                    int liveMaxFrameRate = ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_MAX_FRAME_RATE_ALLOW;
                                     if (this.m_siteType == GarraRex.Objects.SiteType.GarraRexMPOnvif)
                                     {
-                                        num11 = ProjectGlobal.ProjectGlobal.MP_PROFILE_MAX_FRAME_RATE_ALLOW;
+                                        liveMaxFrameRate = ProjectGlobal.ProjectGlobal.MP_PROFILE_MAX_FRAME_RATE_ALLOW;
                                     }
-                                    if (num10 > num11)
+                                    if (liveFrameRate > liveMaxFrameRate)
                                     {
-                                        num10 = num11;
+                                        liveFrameRate = liveMaxFrameRate;
                                     }
-                                    int num12 = option2.mH264GovRangeMax;
-                                    if (num12 > ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_EXPECTED_GOP)
+                                    int liveGop = option2.mH264GovRangeMax;
+                                    if (liveGop > ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_EXPECTED_GOP)
                                     {
-                                        num12 = ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_EXPECTED_GOP;
+                                        liveGop = ProjectGlobal.ProjectGlobal.ONVIF_PROFILE_EXPECTED_GOP;
                                     }
-                                    int num13 = 0;
-                                    int num14 = 0;
+                                    int liveQuality = 0;
+                                    int liveBitRate = 0;
                                     // The bit rate for the live stream is derived from the width
                                     // at the live option index.
-                                    int num15 = option2.mH264ResWidthArr[this.m_siteOnvifProfile.LiveStreamHDVideoProfileIdx];
+                                    int liveResWidth = option2.mH264ResWidthArr[this.m_siteOnvifProfile.LiveStreamHDVideoProfileIdx];
                                     if (this.m_siteType == GarraRex.Objects.SiteType.GarraRexMPOnvif)
                                     {
-                                        num13 = ProjectGlobal.ProjectGlobal.MP_VIDEO_QUALITY;
-                                        num14 = CalroZa.EnvironmentManager.GetONVIFBitRate(true, ProjectGlobal.ProjectGlobal.MP_VIDEO_QUALITY, num15, num10);
+                                        liveQuality = ProjectGlobal.ProjectGlobal.MP_VIDEO_QUALITY;
+                                        liveBitRate = CalroZa.EnvironmentManager.GetONVIFBitRate(true, ProjectGlobal.ProjectGlobal.MP_VIDEO_QUALITY, liveResWidth, liveFrameRate);
                                     }
                                     else
                                     {
-                                        num13 = option2.mQualityRangeMax / 2 + 1;
-                                        num14 = CalroZa.EnvironmentManager.GetONVIFBitRate(true, ProjectGlobal.ProjectGlobal.ONVIF_VIDEO_QUALITY, num15, num10);
+                                        liveQuality = option2.mQualityRangeMax / 2 + 1;
+                                        liveBitRate = CalroZa.EnvironmentManager.GetONVIFBitRate(true, ProjectGlobal.ProjectGlobal.ONVIF_VIDEO_QUALITY, liveResWidth, liveFrameRate);
                                     }
-                                    if (pinfo2.mVideoResWidth != option2.mH264ResWidthArr[this.m_siteOnvifProfile.LiveStreamHDVideoProfileIdx] || pinfo2.mVideoResHeight != option2.mH264ResHeightArr[this.m_siteOnvifProfile.LiveStreamHDVideoProfileIdx] || pinfo2.mVideoBRlimit != num14 || pinfo2.mVideoQuality != num13 || pinfo2.mVideoFR != num10)
+                                    if (pinfo2.mVideoResWidth != option2.mH264ResWidthArr[this.m_siteOnvifProfile.LiveStreamHDVideoProfileIdx] || pinfo2.mVideoResHeight != option2.mH264ResHeightArr[this.m_siteOnvifProfile.LiveStreamHDVideoProfileIdx] || pinfo2.mVideoBRlimit != liveBitRate || pinfo2.mVideoQuality != liveQuality || pinfo2.mVideoFR != liveFrameRate)
                                     {
                                         pinfo2.mVideoResWidth = option2.mH264ResWidthArr[this.m_siteOnvifProfile.LiveStreamHDVideoProfileIdx];
                                         pinfo2.mVideoResHeight = option2.mH264ResHeightArr[this.m_siteOnvifProfile.LiveStreamHDVideoProfileIdx];
-                                        pinfo2.mVideoBRlimit = num14;
-                                        pinfo2.mVideoQuality = num13;
-                                        pinfo2.mVideoFR = num10;
-                                        num = this.m_onvifInterface.sdk_MediaSetProfileInfo(pinfo2.mProfileToken, ref pinfo2);
-                                        if (num != 0)
+                                        pinfo2.mVideoBRlimit = liveBitRate;
+                                        pinfo2.mVideoQuality = liveQuality;
+                                        pinfo2.mVideoFR = liveFrameRate;
+                                        sdkResult = this.m_onvifInterface.sdk_MediaSetProfileInfo(pinfo2.mProfileToken, ref pinfo2);
+                                        if (sdkResult != 0)
                                         {
                                             this.m_syncContext.Post(new SendOrPostCallback(this.ReportError), null);
                                             return;
