@@ -1119,16 +1119,16 @@ namespace TalneRo
                 OnvifSettingFileSettings FixedOnvifSetting = FixedOnvifSettings[identifier];
                 if (FixedOnvifSetting != null && FixedOnvifSetting.IsCodecFixed)
                 {
-                    for (int num = 0; num < videoConfigurationStreamCodecObj.VideoCodecList.Count; num++)
+                    for (int codecIdx = 0; codecIdx < videoConfigurationStreamCodecObj.VideoCodecList.Count; codecIdx++)
                     {
-                        for (int num2 = 0; num2 < FixedOnvifSetting.CodecList.Count; num2++)
+                        for (int fixedCodecIdx = 0; fixedCodecIdx < FixedOnvifSetting.CodecList.Count; fixedCodecIdx++)
                         {
                             // For example, a fixed entry written with underscores matches a camera
                             // codec whose text uses dots, regardless of case.
-                            if (videoConfigurationStreamCodecObj.VideoCodecList[num].Codec.ToString().ToUpper() ==
-                                FixedOnvifSetting.CodecList[num2].ToString().Replace('_', '.').ToUpper())
+                            if (videoConfigurationStreamCodecObj.VideoCodecList[codecIdx].Codec.ToString().ToUpper() ==
+                                FixedOnvifSetting.CodecList[fixedCodecIdx].ToString().Replace('_', '.').ToUpper())
                             {
-                                return num;
+                                return codecIdx;
                             }
                         }
                     }
