@@ -303,21 +303,21 @@ namespace com.garrarex.AnalyticMod
                         {
                             setItemStat( nearBeginItem, nearEndItem, type, ref retItem );
 
-                            uint a, b;
-                            a = nearBeginItem.mCountIn;
-                            b = nearEndItem.mCountIn;
+                            uint beginCount, endCount;
+                            beginCount = nearBeginItem.mCountIn;
+                            endCount = nearEndItem.mCountIn;
                             // If a counter went down, for example after a reset, the difference is
                             // left at 0 so the unsigned subtraction can't wrap.
-                            if( b > a )
+                            if( endCount > beginCount )
                             {
-                                retItem.mCountIn = b - a;
+                                retItem.mCountIn = endCount - beginCount;
                             }
 
-                            a = nearBeginItem.mCountOut;
-                            b = nearEndItem.mCountOut;
-                            if( b > a )
+                            beginCount = nearBeginItem.mCountOut;
+                            endCount = nearEndItem.mCountOut;
+                            if( endCount > beginCount )
                             {
-                                retItem.mCountOut = b - a;
+                                retItem.mCountOut = endCount - beginCount;
                             }
                         }
                     }
