@@ -218,7 +218,7 @@ namespace SiteManagementCtrl
             this.labelSerialNo.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.labelSerialNo.Location = new System.Drawing.Point(169, 151);
             this.labelSerialNo.Name = "labelSerialNo";
-            this.labelSerialNo.Size = new System.Drawing.Size(MAX_SITE_IP_HISTORY, 13);
+            this.labelSerialNo.Size = new System.Drawing.Size(10, 13);
             this.labelSerialNo.TabIndex = 262;
             this.labelSerialNo.Text = "-";
             // 
@@ -228,7 +228,7 @@ namespace SiteManagementCtrl
             this.labelModel.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.labelModel.Location = new System.Drawing.Point(494, 123);
             this.labelModel.Name = "labelModel";
-            this.labelModel.Size = new System.Drawing.Size(MAX_SITE_IP_HISTORY, 13);
+            this.labelModel.Size = new System.Drawing.Size(10, 13);
             this.labelModel.TabIndex = 261;
             this.labelModel.Text = "-";
             // 
@@ -238,7 +238,7 @@ namespace SiteManagementCtrl
             this.labelManufacturer.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.labelManufacturer.Location = new System.Drawing.Point(169, 123);
             this.labelManufacturer.Name = "labelManufacturer";
-            this.labelManufacturer.Size = new System.Drawing.Size(MAX_SITE_IP_HISTORY, 13);
+            this.labelManufacturer.Size = new System.Drawing.Size(10, 13);
             this.labelManufacturer.TabIndex = 257;
             this.labelManufacturer.Text = "-";
             // 
@@ -656,7 +656,7 @@ namespace SiteManagementCtrl
             //
             this.progressBarProfile2.Location = new System.Drawing.Point(287, 51);
             this.progressBarProfile2.Name = "progressBarProfile2";
-            this.progressBarProfile2.Size = new System.Drawing.Size(166, MAX_SITE_IP_HISTORY);
+            this.progressBarProfile2.Size = new System.Drawing.Size(166, 10);
             this.progressBarProfile2.Style = ProgressBarStyle.Marquee;
             this.progressBarProfile2.TabIndex = 181;
             this.progressBarProfile2.Visible = false;
@@ -752,7 +752,7 @@ namespace SiteManagementCtrl
             //
             this.progressBarProfile1.Location = new System.Drawing.Point(95, 51);
             this.progressBarProfile1.Name = "progressBarProfile1";
-            this.progressBarProfile1.Size = new System.Drawing.Size(166, MAX_SITE_IP_HISTORY);
+            this.progressBarProfile1.Size = new System.Drawing.Size(166, 10);
             this.progressBarProfile1.Style = ProgressBarStyle.Marquee;
             this.progressBarProfile1.TabIndex = 180;
             this.progressBarProfile1.Visible = false;
@@ -1093,7 +1093,7 @@ namespace SiteManagementCtrl
             this.textBox_reference_code.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.textBox_reference_code.Location = new System.Drawing.Point(161, 117);
             this.textBox_reference_code.Margin = new Padding(3, 4, 3, 4);
-            this.textBox_reference_code.MaxLength = MAX_SITE_IP_HISTORY;
+            this.textBox_reference_code.MaxLength = 10;
             this.textBox_reference_code.Name = "textBox_reference_code";
             this.textBox_reference_code.Size = new System.Drawing.Size(144, 21);
             this.textBox_reference_code.TabIndex = 226;
