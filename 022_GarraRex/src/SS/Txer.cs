@@ -870,7 +870,7 @@ namespace SS
                         if (m_checkingOption.EnableNotEnoughDialBackRetryCountChecking)
                         {
                             // A retry count of 1 or 2 warns; 0 is left unchecked.
-                            if (interDialBackInfo.RetryCount < GeneralEventActionCount.E3 && interDialBackInfo.RetryCount != GeneralEventActionCount.NoLimit) //Do not check if retry count = 0
+                            if ((int)interDialBackInfo.RetryCount < SiteCheckManager.MIN_NUM_OF_DIAL_BACK_RETRY_COUNT && interDialBackInfo.RetryCount != GeneralEventActionCount.NoLimit) //Do not check if retry count = 0
                             {
                                 m_siteCheckWarningCode = m_siteCheckWarningCode | (int)SiteCheckResult.WarningDueToLessDialBackRetryCount;
                             }
