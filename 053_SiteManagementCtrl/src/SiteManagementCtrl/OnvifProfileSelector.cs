@@ -26,28 +26,28 @@ namespace SiteManagementCtrl
             // so no subscriber is lost.
             add
             {
-                OnvifProfileSelector.ErrorEvent errorEvent = this.m_errorEvent;
-                OnvifProfileSelector.ErrorEvent errorEvent2;
+                OnvifProfileSelector.ErrorEvent currentHandler = this.m_errorEvent;
+                OnvifProfileSelector.ErrorEvent expectedHandler;
                 do
                 {
-                    errorEvent2 = errorEvent;
-                    OnvifProfileSelector.ErrorEvent value2 = (OnvifProfileSelector.ErrorEvent)Delegate.Combine(errorEvent2, value);
-                    errorEvent = Interlocked.CompareExchange<OnvifProfileSelector.ErrorEvent>(ref this.m_errorEvent, value2, errorEvent2);
+                    expectedHandler = currentHandler;
+                    OnvifProfileSelector.ErrorEvent updatedHandler = (OnvifProfileSelector.ErrorEvent)Delegate.Combine(expectedHandler, value);
+                    currentHandler = Interlocked.CompareExchange<OnvifProfileSelector.ErrorEvent>(ref this.m_errorEvent, updatedHandler, expectedHandler);
                 }
-                while ((object)errorEvent != (object)errorEvent2);
+                while ((object)currentHandler != (object)expectedHandler);
             }
             // Same retry loop as add, so a concurrent add or remove is never overwritten.
             remove
             {
-                OnvifProfileSelector.ErrorEvent errorEvent = this.m_errorEvent;
-                OnvifProfileSelector.ErrorEvent errorEvent2;
+                OnvifProfileSelector.ErrorEvent currentHandler = this.m_errorEvent;
+                OnvifProfileSelector.ErrorEvent expectedHandler;
                 do
                 {
-                    errorEvent2 = errorEvent;
-                    OnvifProfileSelector.ErrorEvent value2 = (OnvifProfileSelector.ErrorEvent)Delegate.Remove(errorEvent2, value);
-                    errorEvent = Interlocked.CompareExchange<OnvifProfileSelector.ErrorEvent>(ref this.m_errorEvent, value2, errorEvent2);
+                    expectedHandler = currentHandler;
+                    OnvifProfileSelector.ErrorEvent updatedHandler = (OnvifProfileSelector.ErrorEvent)Delegate.Remove(expectedHandler, value);
+                    currentHandler = Interlocked.CompareExchange<OnvifProfileSelector.ErrorEvent>(ref this.m_errorEvent, updatedHandler, expectedHandler);
                 }
-                while ((object)errorEvent != (object)errorEvent2);
+                while ((object)currentHandler != (object)expectedHandler);
             }
         }
 
@@ -59,28 +59,28 @@ namespace SiteManagementCtrl
             // never lost.
             add
             {
-                OnvifProfileSelector.OnvifConfigReceivedEvent OnvifConfigReceivedEvent = this.m_onvifConfigReceivedEvent;
-                OnvifProfileSelector.OnvifConfigReceivedEvent OnvifConfigReceivedEvent2;
+                OnvifProfileSelector.OnvifConfigReceivedEvent currentHandler = this.m_onvifConfigReceivedEvent;
+                OnvifProfileSelector.OnvifConfigReceivedEvent expectedHandler;
                 do
                 {
-                    OnvifConfigReceivedEvent2 = OnvifConfigReceivedEvent;
-                    OnvifProfileSelector.OnvifConfigReceivedEvent value2 = (OnvifProfileSelector.OnvifConfigReceivedEvent)Delegate.Combine(OnvifConfigReceivedEvent2, value);
-                    OnvifConfigReceivedEvent = Interlocked.CompareExchange<OnvifProfileSelector.OnvifConfigReceivedEvent>(ref this.m_onvifConfigReceivedEvent, value2, OnvifConfigReceivedEvent2);
+                    expectedHandler = currentHandler;
+                    OnvifProfileSelector.OnvifConfigReceivedEvent updatedHandler = (OnvifProfileSelector.OnvifConfigReceivedEvent)Delegate.Combine(expectedHandler, value);
+                    currentHandler = Interlocked.CompareExchange<OnvifProfileSelector.OnvifConfigReceivedEvent>(ref this.m_onvifConfigReceivedEvent, updatedHandler, expectedHandler);
                 }
-                while ((object)OnvifConfigReceivedEvent != (object)OnvifConfigReceivedEvent2);
+                while ((object)currentHandler != (object)expectedHandler);
             }
             // Retries until the removal is applied to the current delegate.
             remove
             {
-                OnvifProfileSelector.OnvifConfigReceivedEvent OnvifConfigReceivedEvent = this.m_onvifConfigReceivedEvent;
-                OnvifProfileSelector.OnvifConfigReceivedEvent OnvifConfigReceivedEvent2;
+                OnvifProfileSelector.OnvifConfigReceivedEvent currentHandler = this.m_onvifConfigReceivedEvent;
+                OnvifProfileSelector.OnvifConfigReceivedEvent expectedHandler;
                 do
                 {
-                    OnvifConfigReceivedEvent2 = OnvifConfigReceivedEvent;
-                    OnvifProfileSelector.OnvifConfigReceivedEvent value2 = (OnvifProfileSelector.OnvifConfigReceivedEvent)Delegate.Remove(OnvifConfigReceivedEvent2, value);
-                    OnvifConfigReceivedEvent = Interlocked.CompareExchange<OnvifProfileSelector.OnvifConfigReceivedEvent>(ref this.m_onvifConfigReceivedEvent, value2, OnvifConfigReceivedEvent2);
+                    expectedHandler = currentHandler;
+                    OnvifProfileSelector.OnvifConfigReceivedEvent updatedHandler = (OnvifProfileSelector.OnvifConfigReceivedEvent)Delegate.Remove(expectedHandler, value);
+                    currentHandler = Interlocked.CompareExchange<OnvifProfileSelector.OnvifConfigReceivedEvent>(ref this.m_onvifConfigReceivedEvent, updatedHandler, expectedHandler);
                 }
-                while ((object)OnvifConfigReceivedEvent != (object)OnvifConfigReceivedEvent2);
+                while ((object)currentHandler != (object)expectedHandler);
             }
         }
 
