@@ -27,29 +27,29 @@ namespace CommonClass
             // retries with the newer value, so concurrent subscriptions are not lost.
             add
             {
-                MouseDropOnWeekDayEvent mouseDropOnWeekDayEvent = this.mouseDropOnWeekDayHandler;
-                MouseDropOnWeekDayEvent mouseDropOnWeekDayEvent2;
+                MouseDropOnWeekDayEvent currentHandler = this.mouseDropOnWeekDayHandler;
+                MouseDropOnWeekDayEvent expectedHandler;
                 do
                 {
-                    mouseDropOnWeekDayEvent2 = mouseDropOnWeekDayEvent;
-                    MouseDropOnWeekDayEvent value2 = (MouseDropOnWeekDayEvent)Delegate.Combine(mouseDropOnWeekDayEvent2, value);
-                    mouseDropOnWeekDayEvent = Interlocked.CompareExchange<MouseDropOnWeekDayEvent>(ref this.mouseDropOnWeekDayHandler, value2, mouseDropOnWeekDayEvent2);
+                    expectedHandler = currentHandler;
+                    MouseDropOnWeekDayEvent updatedHandler = (MouseDropOnWeekDayEvent)Delegate.Combine(expectedHandler, value);
+                    currentHandler = Interlocked.CompareExchange<MouseDropOnWeekDayEvent>(ref this.mouseDropOnWeekDayHandler, updatedHandler, expectedHandler);
                 }
-                while ((object)mouseDropOnWeekDayEvent != (object)mouseDropOnWeekDayEvent2);
+                while ((object)currentHandler != (object)expectedHandler);
             }
             // Same retry loop as add, using Remove. Removing a handler that is not subscribed
             // leaves the list as it was.
             remove
             {
-                MouseDropOnWeekDayEvent mouseDropOnWeekDayEvent = this.mouseDropOnWeekDayHandler;
-                MouseDropOnWeekDayEvent mouseDropOnWeekDayEvent2;
+                MouseDropOnWeekDayEvent currentHandler = this.mouseDropOnWeekDayHandler;
+                MouseDropOnWeekDayEvent expectedHandler;
                 do
                 {
-                    mouseDropOnWeekDayEvent2 = mouseDropOnWeekDayEvent;
-                    MouseDropOnWeekDayEvent value2 = (MouseDropOnWeekDayEvent)Delegate.Remove(mouseDropOnWeekDayEvent2, value);
-                    mouseDropOnWeekDayEvent = Interlocked.CompareExchange<MouseDropOnWeekDayEvent>(ref this.mouseDropOnWeekDayHandler, value2, mouseDropOnWeekDayEvent2);
+                    expectedHandler = currentHandler;
+                    MouseDropOnWeekDayEvent updatedHandler = (MouseDropOnWeekDayEvent)Delegate.Remove(expectedHandler, value);
+                    currentHandler = Interlocked.CompareExchange<MouseDropOnWeekDayEvent>(ref this.mouseDropOnWeekDayHandler, updatedHandler, expectedHandler);
                 }
-                while ((object)mouseDropOnWeekDayEvent != (object)mouseDropOnWeekDayEvent2);
+                while ((object)currentHandler != (object)expectedHandler);
             }
         }
 
@@ -109,25 +109,25 @@ namespace CommonClass
         {
             add
             {
-                ScheduleIsSelectedEvent scheduleIsSelectedEvent = this.scheduleIsSelectedHandler;
-                ScheduleIsSelectedEvent scheduleIsSelectedEvent2;
+                ScheduleIsSelectedEvent currentHandler = this.scheduleIsSelectedHandler;
+                ScheduleIsSelectedEvent expectedHandler;
                 do
                 {
-                    scheduleIsSelectedEvent2 = scheduleIsSelectedEvent;
-                    ScheduleIsSelectedEvent value2 = (ScheduleIsSelectedEvent)Delegate.Combine(scheduleIsSelectedEvent2, value);
-                    scheduleIsSelectedEvent = Interlocked.CompareExchange<ScheduleIsSelectedEvent>(ref this.scheduleIsSelectedHandler, value2, scheduleIsSelectedEvent2);
-                } while ((object)scheduleIsSelectedEvent != (object)scheduleIsSelectedEvent2);
+                    expectedHandler = currentHandler;
+                    ScheduleIsSelectedEvent updatedHandler = (ScheduleIsSelectedEvent)Delegate.Combine(expectedHandler, value);
+                    currentHandler = Interlocked.CompareExchange<ScheduleIsSelectedEvent>(ref this.scheduleIsSelectedHandler, updatedHandler, expectedHandler);
+                } while ((object)currentHandler != (object)expectedHandler);
             }
             remove
             {
-                ScheduleIsSelectedEvent scheduleIsSelectedEvent = this.scheduleIsSelectedHandler;
-                ScheduleIsSelectedEvent scheduleIsSelectedEvent2;
+                ScheduleIsSelectedEvent currentHandler = this.scheduleIsSelectedHandler;
+                ScheduleIsSelectedEvent expectedHandler;
                 do
                 {
-                    scheduleIsSelectedEvent2 = scheduleIsSelectedEvent;
-                    ScheduleIsSelectedEvent value2 = (ScheduleIsSelectedEvent)Delegate.Remove(scheduleIsSelectedEvent2, value);
-                    scheduleIsSelectedEvent = Interlocked.CompareExchange<ScheduleIsSelectedEvent>(ref this.scheduleIsSelectedHandler, value2, scheduleIsSelectedEvent2);
-                } while ((object)scheduleIsSelectedEvent != (object)scheduleIsSelectedEvent2);
+                    expectedHandler = currentHandler;
+                    ScheduleIsSelectedEvent updatedHandler = (ScheduleIsSelectedEvent)Delegate.Remove(expectedHandler, value);
+                    currentHandler = Interlocked.CompareExchange<ScheduleIsSelectedEvent>(ref this.scheduleIsSelectedHandler, updatedHandler, expectedHandler);
+                } while ((object)currentHandler != (object)expectedHandler);
             }
         }
 
