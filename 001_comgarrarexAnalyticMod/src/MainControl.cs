@@ -71,7 +71,7 @@ namespace com.garrarex.AnalyticMod
 
             // Licence loading and site mapping run on a worker thread; the loop is started first
             // and idles until sites and licences exist.
-            if ((int)mInfoSystem.mSystemState == (int)SystemState.kIdle)
+            if (mInfoSystem.mSystemState == SystemState.kIdle)
             {
                 mThreadManager.add(performInit, "Init", null);
                 mInfoSystem.setSystemState(SystemState.kInitialing);
