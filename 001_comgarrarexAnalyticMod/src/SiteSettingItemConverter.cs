@@ -271,7 +271,7 @@ namespace com.garrarex.AnalyticMod
                     {
                         // mTilt is held in radians. A tilt of 31 degrees or more selects mode 4,
                         // and anything lower selects mode 3.
-                        if ((float)calibration.mTilt >= Calibration.toRadian(31))
+                        if (calibration.mTilt >= Calibration.toRadian(31))
                         {
                             calibrationMode = 4;
                         }
@@ -284,11 +284,11 @@ namespace com.garrarex.AnalyticMod
                 // Angles are converted to degrees for output. mHeight is written as stored. The
                 // format prints six decimals.
                 configBuilder.AppendFormat(CultureInfo.InvariantCulture, kCalibration, calibrationMode,
-                    Calibration.toDegree((float)calibration.mTilt), 
-                    Calibration.toDegree((float)calibration.mRoll), 
-                    Calibration.toDegree((float)calibration.mPan), 
+                    Calibration.toDegree(calibration.mTilt), 
+                    Calibration.toDegree(calibration.mRoll), 
+                    Calibration.toDegree(calibration.mPan), 
                     calibration.mHeight, 
-                    Calibration.toDegree((float)calibration.mFov));
+                    Calibration.toDegree(calibration.mFov));
 
                 // classification settting
                 List<ClassObj> classObjs = calibration.mClassObjs;
