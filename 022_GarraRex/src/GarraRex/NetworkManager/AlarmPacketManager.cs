@@ -242,19 +242,19 @@ namespace GarraRex.NetworkManager
                         }
 
                         // Alarm Event 항목 별로 보관.
-                        m_currentEventMatrix[(int)alarmPacket.GetEventType()][alarmPacket.GetEventSource()].eventDateTime = alarmPacket.GetEventDateTime();
-                        m_currentEventMatrix[(int)alarmPacket.GetEventType()][alarmPacket.GetEventSource()].status = (EventStatus)alarmPacket.GetEventStatus();
+                        m_currentEventMatrix[alarmPacket.GetEventType()][alarmPacket.GetEventSource()].eventDateTime = alarmPacket.GetEventDateTime();
+                        m_currentEventMatrix[alarmPacket.GetEventType()][alarmPacket.GetEventSource()].status = (EventStatus)alarmPacket.GetEventStatus();
                         // The previous matrix exists only for change detection. The current date
                         // and status are always overwritten, but listeners hear about a source
                         // only when its status differs from the last one reported. A repeated
                         // identical status raises no event.
-                        if (m_previousEventMatrix[(int)alarmPacket.GetEventType()][alarmPacket.GetEventSource()].status != m_currentEventMatrix[(int)alarmPacket.GetEventType()][alarmPacket.GetEventSource()].status)
+                        if (m_previousEventMatrix[alarmPacket.GetEventType()][alarmPacket.GetEventSource()].status != m_currentEventMatrix[alarmPacket.GetEventType()][alarmPacket.GetEventSource()].status)
                         {
                             // Copy before raising the event, so a handler that reads back through
                             // GetEventMatrix sees current and previous in agreement, and a
                             // reentrant packet with the same status does not fire twice.
-                            m_previousEventMatrix[(int)alarmPacket.GetEventType()][alarmPacket.GetEventSource()].status = m_currentEventMatrix[(int)alarmPacket.GetEventType()][alarmPacket.GetEventSource()].status;
-                            m_previousEventMatrix[(int)alarmPacket.GetEventType()][alarmPacket.GetEventSource()].eventDateTime = m_currentEventMatrix[(int)alarmPacket.GetEventType()][alarmPacket.GetEventSource()].eventDateTime;
+                            m_previousEventMatrix[alarmPacket.GetEventType()][alarmPacket.GetEventSource()].status = m_currentEventMatrix[alarmPacket.GetEventType()][alarmPacket.GetEventSource()].status;
+                            m_previousEventMatrix[alarmPacket.GetEventType()][alarmPacket.GetEventSource()].eventDateTime = m_currentEventMatrix[alarmPacket.GetEventType()][alarmPacket.GetEventSource()].eventDateTime;
                             if (OnEventStatusPacketDataReceiveEven != null)
                             {
                                 OnEventStatusPacketDataReceiveEven(this, (EventTypes)alarmPacket.GetEventType(), alarmPacket.GetEventSource());
