@@ -303,8 +303,7 @@ namespace LangTranslationLib
             }
             // A null menu is ignored.
             if (control!=null) {
-                ContextMenuStrip menuStrip=(ContextMenuStrip)control;
-                foreach(ToolStripItem toolStripItem in menuStrip.Items) {
+                foreach(ToolStripItem toolStripItem in control.Items) {
                     TranslateMenuStrip(toolStripItem);
                 }
             }
