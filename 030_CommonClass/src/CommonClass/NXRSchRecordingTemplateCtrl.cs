@@ -182,7 +182,7 @@ namespace CommonClass
             ArrayList arrayList = new ArrayList();
             for (int i = 0; i < nxrSchSettingsList.Count; i++)
             {
-                NXRSettingsManager.NXRSchSettings nXRSchSettings = (NXRSettingsManager.NXRSchSettings)nxrSchSettingsList[i];
+                NXRSettingsManager.NXRSchSettings nXRSchSettings = nxrSchSettingsList[i];
                 for (int j = 0; j < nXRSchSettings.WeekdayList.Count; j++)
                 {
                     Color col = Color.Yellow;
@@ -305,10 +305,10 @@ namespace CommonClass
                 // The field value modulo the units per day gives the slot, and the slot times
                 // MINUTE_PER_UNIT gives the minutes. For example, if a day held 48 units of 30
                 // minutes, value 50 is slot 2, which is 01:00.
-                startTime = startTime.AddMinutes((double)((Convert.ToInt32(fields[0]) % (NXRSettingsManager.MINUTE_PER_DAY / NXRSettingsManager.MINUTE_PER_UNIT)) * NXRSettingsManager.MINUTE_PER_UNIT));
+                startTime = startTime.AddMinutes((Convert.ToInt32(fields[0]) % (NXRSettingsManager.MINUTE_PER_DAY / NXRSettingsManager.MINUTE_PER_UNIT)) * NXRSettingsManager.MINUTE_PER_UNIT);
                 // The end is the end of the last unit, hence the +1. A range ending on the last
                 // unit of a day wraps to 00:00: with 48 units, value 47 gives 48 % 48 = 0.
-                endTime = endTime.AddMinutes((double)(((Convert.ToInt32(fields[1]) + 1) % (NXRSettingsManager.MINUTE_PER_DAY / NXRSettingsManager.MINUTE_PER_UNIT)) * NXRSettingsManager.MINUTE_PER_UNIT));
+                endTime = endTime.AddMinutes(((Convert.ToInt32(fields[1]) + 1) % (NXRSettingsManager.MINUTE_PER_DAY / NXRSettingsManager.MINUTE_PER_UNIT)) * NXRSettingsManager.MINUTE_PER_UNIT);
                 // The weekday comes from the end field. Integer division gives the day number,
                 // which the mapping below turns into a weekday; with 48 units, 50 / 48 = 1, which
                 // is Sunday.
