@@ -1745,7 +1745,7 @@ namespace CommonClass
                         }
                         m_httpWebResponse = null;
 
-                        IAsyncResult result2 = (IAsyncResult)BeginGetResponse(appRequest);
+                        IAsyncResult result2 = BeginGetResponse(appRequest);
 
                         // this line implements the timeout, if there is a timeout, the callback fires and the request becomes aborted
                         ThreadPool.RegisterWaitForSingleObject(result2.AsyncWaitHandle, new WaitOrTimerCallback(TimeoutCallback), appRequest, DEFAULT_TIME_OUT_TIME, true);
