@@ -824,7 +824,7 @@ namespace CommonClass
                     try
                     {
                         m_displayMod.FrameBufferFillFrame(FrameBuffer,
-                                               (long)pFrame.ToInt64(), imgSize, width, height,
+                                               pFrame.ToInt64(), imgSize, width, height,
                                                actVRatio, 1,
                                                currDateTime.ToString("dd/MM/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                     }
