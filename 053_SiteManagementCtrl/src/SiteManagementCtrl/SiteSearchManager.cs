@@ -512,7 +512,7 @@ namespace SiteManagementCtrl
                 this.m_tvtSdk = new TvtDvrSdk();
             // The delegate is kept in a field so the native SDK's callback target is not
             // garbage-collected during discovery.
-            m_tvtSdk.sdk_DiscoverDeviceStart((int)10, this.mOnDeviceDiscoveryReady, 0);
+            m_tvtSdk.sdk_DiscoverDeviceStart(10, this.mOnDeviceDiscoveryReady, 0);
         }
         public bool SearchSites(SiteType siteType)
         {
