@@ -591,7 +591,7 @@ namespace TalneRo
                 if (isSuccess)
                 {
                     // Frame rate is set to the camera's maximum, truncated to an int.
-                    int frameRate = (int)videoConfigurationRangeDetails.MaxFrameRate;
+                    int frameRate = videoConfigurationRangeDetails.MaxFrameRate;
                     // Quality is half the width of the range, not its midpoint. For example,
                     // MinQuality 1 and MaxQuality 10 give (10 - 1) / 2 = 4, where the midpoint
                     // would be 5.5. Because the int cast applies before the division, the result
