@@ -435,7 +435,7 @@ namespace GarraRex.NetworkManager
         {
             try
             {
-                RequestSetupPacket requestSetupPacket = new RequestSetupPacket((byte)RequestSetupPacket.TYPE_VERSION_INFO, uuid); // VERSION INFO
+                RequestSetupPacket requestSetupPacket = new RequestSetupPacket(RequestSetupPacket.TYPE_VERSION_INFO, uuid); // VERSION INFO
                 m_packetSender.SendPacket(requestSetupPacket);
             }
             catch (Exception ex)
