@@ -149,7 +149,7 @@ namespace com.garrarex.AnalyticMod
         public Color getColor(int alpha)
         {
             Color color = Color.FromArgb(mColor);
-            Color colorWithAlpha = Color.FromArgb(alpha, (int)color.R, (int)color.G, (int)color.B);
+            Color colorWithAlpha = Color.FromArgb(alpha, color.R, color.G, color.B);
             return colorWithAlpha;
         }
 
