@@ -32,7 +32,7 @@ namespace GarraRex.NetworkManager
         /// </summary>
         public SelectCameraPacket()
         {
-            this.pid = 83;
+            this.pid = SWITCH_VIDEO_PACKET_PID;
             this.hlrc = CalculateHLRC();
         }
 
@@ -43,7 +43,7 @@ namespace GarraRex.NetworkManager
         public SelectCameraPacket(int selectedCams)
         {
             // Single-camera form: ML is 1 and mc[0] holds the camera number directly.
-            this.pid = 83;
+            this.pid = SWITCH_VIDEO_PACKET_PID;
             this.ml = (byte)1;
             this.mc[0] = (byte)selectedCams;
             this.hlrc = CalculateHLRC();
@@ -58,7 +58,7 @@ namespace GarraRex.NetworkManager
         {
             // List form: mc[0] is 0 and the selected cameras follow as 1-based numbers, so ML is
             // the count plus 1. The mask must have at least MAX_NUM_OF_CAMERA entries.
-            this.pid = 83;
+            this.pid = SWITCH_VIDEO_PACKET_PID;
 
             int count = 0;
             for (int i = 0; i < SS.Global.MAX_NUM_OF_CAMERA; i++)
