@@ -218,7 +218,7 @@ namespace GarraRex.NetworkManager
                 AlarmPacket alarmPacket = new AlarmPacket(buffer, 0, buffer.Length);
 
                 // Packet 확인.
-                if (alarmPacket.IsValidPacket() == 0)
+                if (alarmPacket.IsValidPacket() == Packet.VALID_PACKET)
                 {
                     UInt16 packetType = alarmPacket.GetPacketType();
 
@@ -226,7 +226,7 @@ namespace GarraRex.NetworkManager
                     // other valid packet still reaches the two listener events below. The source
                     // bound here is the largest row size, so sources within it can still be out of
                     // range for smaller rows.
-                    if ((packetType == 6) && (alarmPacket.GetEventType() < Convert.ToUInt16(EventTypes.MAX_NUM_OF_EVENTS)) && (alarmPacket.GetEventSource() < Global.MAX_NUM_OF_SENSOR) && alarmPacket.IsLiveEventStatus())
+                    if ((packetType == AlarmPacket.TYPE_EVENT_STATUS) && (alarmPacket.GetEventType() < Convert.ToUInt16(EventTypes.MAX_NUM_OF_EVENTS)) && (alarmPacket.GetEventSource() < Global.MAX_NUM_OF_SENSOR) && alarmPacket.IsLiveEventStatus())
                     {
                         if (alarmPacket.GetEventType() < 0 || alarmPacket.GetEventType() >= (Int32)EventTypes.MAX_NUM_OF_EVENTS)
                         {

@@ -158,7 +158,7 @@ namespace GarraRex.NetworkManager
 
                 // A reply is decoded only when IsValidPacket returns zero. Any other result drops
                 // the buffer silently, and OnDecodedDataReceiveEvent is not raised for it.
-                if (requestSetupPacket.IsValidPacket() == 0)
+                if (requestSetupPacket.IsValidPacket() == Packet.VALID_PACKET)
                 {
                     switch (requestSetupPacket.GetPacketType())
                     {

@@ -110,7 +110,7 @@ namespace GarraRex.NetworkManager
           new SelectAudioPacket(buffer, 0, buffer.Length);
 		
         // Invalid packets are dropped silently. The stored mask and both events stay unchanged.
-        if(packetManager.IsValidPacket() == 0)
+        if(packetManager.IsValidPacket() == Packet.VALID_PACKET)
         {
           m_selectedAudioMask = packetManager.GetSelectedAudioChannel();
           m_isLiveAudio = packetManager.GetIsLiveAudio();

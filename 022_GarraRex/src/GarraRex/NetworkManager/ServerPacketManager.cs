@@ -454,7 +454,7 @@ namespace GarraRex.NetworkManager
 
                 // Only packets for which IsValidPacket returns 0 are dispatched. All others are
                 // dropped without notice.
-                if (packet.IsValidPacket() == 0)
+                if (packet.IsValidPacket() == Packet.VALID_PACKET)
                 {
                     // Only types 0x11 and 0x1A are consumed here. Every other type, including
                     // those handled below, is also passed raw to OnDecodedDataReceiveEvent
