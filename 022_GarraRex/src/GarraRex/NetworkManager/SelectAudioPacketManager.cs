@@ -106,14 +106,14 @@ namespace GarraRex.NetworkManager
       {	  
 	      // The buffer is parsed from offset 0 over its full length, so it must hold exactly one
 	      // packet.
-	      SelectAudioPacket packetManager = 
+	      SelectAudioPacket selectAudioPacket = 
           new SelectAudioPacket(buffer, 0, buffer.Length);
 		
         // Invalid packets are dropped silently. The stored mask and both events stay unchanged.
-        if(packetManager.IsValidPacket() == Packet.VALID_PACKET)
+        if(selectAudioPacket.IsValidPacket() == Packet.VALID_PACKET)
         {
-          m_selectedAudioMask = packetManager.GetSelectedAudioChannel();
-          m_isLiveAudio = packetManager.GetIsLiveAudio();
+          m_selectedAudioMask = selectAudioPacket.GetSelectedAudioChannel();
+          m_isLiveAudio = selectAudioPacket.GetIsLiveAudio();
 
           MelveTix.AsyncLogWriter.logMessage(this,
             "Select audio packet is received: " + m_selectedAudioMask);
