@@ -2407,10 +2407,10 @@ namespace CommonClass
                             m_nodeTipBuilder.Append(m_siteObj[j].remarks);
 
                             siteNode.ToolTipText = m_nodeTipBuilder.ToString();
-                            for (int i2 = 0; i2 < 32; i2++)
+                            for (int switchIdx = 0; switchIdx < ProjectGlobal.ProjectGlobal.MAX_NUM_OF_SWITCH; switchIdx++)
                             {
-                                TreeNode switchNode = new TreeNode(LangTranslator.Translate("Switch") + " " + (i2 + 1).ToString());
-                                switchNode.Name = i2.ToString();
+                                TreeNode switchNode = new TreeNode(LangTranslator.Translate("Switch") + " " + (switchIdx + 1).ToString());
+                                switchNode.Name = switchIdx.ToString();
                                 switchNode.Tag = Convert.ToInt32(m_siteObj[j].SiteID);
                                 siteNode.Nodes.Add(switchNode);
                             }
