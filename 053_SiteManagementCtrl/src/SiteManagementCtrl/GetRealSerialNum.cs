@@ -148,9 +148,9 @@ namespace SiteManagementCtrl
         private void TvtOnSystemStateChangedInMainThread(Object state)
         {
             // On Main thread
-            int state2 = Convert.ToInt32(state);
+            int sysState = Convert.ToInt32(state);
 
-            switch (state2)
+            switch (sysState)
             {
                 // Disconnected is the only state that advances to the next site, whether the
                 // config was read or the connection dropped.
