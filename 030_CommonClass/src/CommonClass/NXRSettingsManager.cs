@@ -1745,10 +1745,10 @@ namespace CommonClass
                         }
                         m_httpWebResponse = null;
 
-                        IAsyncResult result2 = BeginGetResponse(appRequest);
+                        IAsyncResult asyncResult = BeginGetResponse(appRequest);
 
                         // this line implements the timeout, if there is a timeout, the callback fires and the request becomes aborted
-                        ThreadPool.RegisterWaitForSingleObject(result2.AsyncWaitHandle, new WaitOrTimerCallback(TimeoutCallback), appRequest, DEFAULT_TIME_OUT_TIME, true);
+                        ThreadPool.RegisterWaitForSingleObject(asyncResult.AsyncWaitHandle, new WaitOrTimerCallback(TimeoutCallback), appRequest, DEFAULT_TIME_OUT_TIME, true);
                         m_autoResetEventBlockGetResponse.WaitOne();
 
                         if (m_httpWebResponse != null)
