@@ -120,9 +120,7 @@ namespace SiteManagementCtrl
         /// </summary>
         private void m_bwVideoConfig_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            int i = e.ProgressPercentage;
-
-            if (i == 0)
+            if (e.ProgressPercentage == 0)
             {
                 comboBoxVideoConfig.Text = m_selectedVideoConfiguration;
                 comboBoxVideoConfig2.Text = m_selectedVideoConfiguration2;
