@@ -378,8 +378,7 @@ namespace com.garrarex.AnalyticMod
 
         public string getEventItemKey( EventItem eventItem )
         {
-            string ret = string.Format( "{0}_{1}_{2}", eventItem.mObjId, eventItem.mFeatureId, eventItem.mEventId );
-            return ret;
+            return string.Format( "{0}_{1}_{2}", eventItem.mObjId, eventItem.mFeatureId, eventItem.mEventId );
         }
 
         private static int kMaxEventIdNum = 3;
