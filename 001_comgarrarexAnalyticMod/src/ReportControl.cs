@@ -472,8 +472,7 @@ namespace com.garrarex.AnalyticMod
                     break;
             }
             // Week and month leave totalSpan at 0, so they always give 1.
-            int ret = (int)totalSpan + 1;
-            return ret;
+            return (int)totalSpan + 1;
         }
     }
 }
