@@ -162,8 +162,7 @@ namespace com.garrarex.AnalyticMod
                 // XML without a counts element compares as an empty string.
                 return "";
             }
-            string ret = xmlResult.Substring( keyBegin, keyEnd - keyBegin + "</counts>".Length );
-            return ret;
+            return xmlResult.Substring( keyBegin, keyEnd - keyBegin + "</counts>".Length );
         }
 
         /// <summary>
