@@ -98,8 +98,7 @@ namespace CommonClass.ONVIF
             // bound on the version string it writes.
             StringBuilder ver = new StringBuilder(255);
             ONVIF_getVersion(ver);
-            string str = ver.ToString();
-            return str;
+            return ver.ToString();
 
         }
         #endregion
