@@ -182,7 +182,7 @@ namespace CommonClass
         /// </summary>
         public void StartUpdateNXR(bool isNeedTpCheckLastUpdateTime)
         {
-            if (m_NxrUpdateStatus == NxrStatus.None) // NextWhenRSDKB-163  // Symptom: once user press Update button, application call Login API for each IPCam of the NXR.
+            if (m_NxrUpdateStatus == NxrStatus.None)
             {
                 this.m_isNeedTpCheckLastUpdateTime = isNeedTpCheckLastUpdateTime;
                 this.m_NXRList = null;
@@ -195,7 +195,7 @@ namespace CommonClass
         /// </summary>
         public void StartUpdateNXR(NXR nXR, bool isNeedTpCheckLastUpdateTime)
         {
-            if (this.m_NxrUpdateStatus == NxrStatus.None) // NextWhenRSDKB-163
+            if (this.m_NxrUpdateStatus == NxrStatus.None)
             {
                 this.m_isNeedTpCheckLastUpdateTime = isNeedTpCheckLastUpdateTime;
                 this.m_NXRList = new List<NXR>();
@@ -404,7 +404,7 @@ namespace CommonClass
         {
             // Callbacks that arrive once the run has ended are dropped and no longer touch the
             // shared state.
-            if (m_NxrUpdateStatus != NxrStatus.None) // NextWhenRSDKB-163
+            if (m_NxrUpdateStatus != NxrStatus.None)
             {
                 m_loginResultObj = loginResultObj;
                 if (loginResultObj.LoginResultType == LoginResultObj.LoginResultTypes.Success)
@@ -431,7 +431,7 @@ namespace CommonClass
 
         void nxrSettingManager_OnPostRecordingFileReceivedEvent(List<NXRSiteRecordingInfo> nXRSiteRecordingInfoList)
         {
-            if (m_NxrUpdateStatus != NxrStatus.None) // NextWhenRSDKB-163
+            if (m_NxrUpdateStatus != NxrStatus.None)
             {
                 this.m_nXRSiteRecordingInfoListCurrent = nXRSiteRecordingInfoList;              
 
