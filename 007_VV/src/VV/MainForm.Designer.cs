@@ -759,11 +759,11 @@ namespace VV
             // viewSelectionCtrl
             // 
             this.viewSelectionCtrl.BackColor = System.Drawing.Color.White;
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
-            InitializeComponentPart6();
+            InitializeSitePanel();
+            InitializeVideoDisplay();
+            InitializeVideoPanelMenus();
+            InitializePtzMenuAndToolbar();
+            InitializeMainMenu();
         }
 
         #endregion

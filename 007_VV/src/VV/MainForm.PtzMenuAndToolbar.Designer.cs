@@ -13,7 +13,7 @@ namespace VV
         /// <summary>
         /// Shared click handlers tell items apart by Tag: zero-based index, -1 stops patrol.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializePtzMenuAndToolbar()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.liveSpotVideoSettingsToolStripMenuItem.Image = global::VV.Properties.Resources._1245728737_brightness_plus;

@@ -15,7 +15,7 @@ namespace VV
         /// Only configures side-panel controls; each field it touches must already be constructed
         /// before calling.
         /// </summary>
-        void InitializeComponentPart2()
+        void InitializeSitePanel()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 

@@ -7,7 +7,7 @@ namespace VV
         /// video menu, the playback panels and their site tree, the sequential mode box, and the
         /// connection profile tree's menu.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeVideoDisplay()
         {
             // 
             // videoDisplayTabControl

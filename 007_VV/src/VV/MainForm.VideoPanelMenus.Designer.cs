@@ -6,7 +6,7 @@ namespace VV
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeVideoPanelMenus()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.toolStripMenuItemDefaultConnectionProfile.Text = "Mark as default connection profile";
