@@ -514,13 +514,13 @@ namespace VV
                 {
                     SiteObj selectedSiteObj = m_siteTreeViewManager.GetSiteObjectBySiteID(siteID);
                     SiteObj[] siteList;
-                    List<SiteObj> list;
+                    List<SiteObj> siteObjList;
 
                     //General interface edit site
                     {
                         siteList = m_siteTreeViewManager.GetSiteObjs(true);
-                        list = new System.Collections.Generic.List<SiteObj>(siteList);
-                        using (SiteManagementCtrl.OnvifSiteEditForm onvifSiteEditForm = new SiteManagementCtrl.OnvifSiteEditForm(m_talneRo, selectedSiteObj, list, Global.SETTINGS_REGISTRY_PATH))
+                        siteObjList = new System.Collections.Generic.List<SiteObj>(siteList);
+                        using (SiteManagementCtrl.OnvifSiteEditForm onvifSiteEditForm = new SiteManagementCtrl.OnvifSiteEditForm(m_talneRo, selectedSiteObj, siteObjList, Global.SETTINGS_REGISTRY_PATH))
                         {
                             m_siteToBeEditSync.Remove(Convert.ToInt32(siteID));
 

@@ -296,19 +296,19 @@ namespace VV
         {
             short nextPercent = currentZoomPercent;
             int totalcnt = m_digitalZoomLevelPreset.Length; 
-            for (int b = 0; b < totalcnt; b++)
+            for (int presetIndex = 0; presetIndex < totalcnt; presetIndex++)
             {
                 // The presets are searched in array order, and the first one strictly greater than
                 // the current level wins, so the array is expected to be in ascending order. At or
                 // above the largest preset nothing matches: the level stays the same and the
                 // stored index keeps its old value.
-                if(m_digitalZoomLevelPreset[b] > currentZoomPercent)
+                if(m_digitalZoomLevelPreset[presetIndex] > currentZoomPercent)
                 {
-                    nextPercent = m_digitalZoomLevelPreset[b];
+                    nextPercent = m_digitalZoomLevelPreset[presetIndex];
                     // Side effect that callers rely on: the matched preset index is written to
                     // m_currentDigitalZoomLevelIndex, and DigitalZoomNext passes that field
                     // straight to SetDPTZLevel.
-                    m_currentDigitalZoomLevelIndex = b;
+                    m_currentDigitalZoomLevelIndex = presetIndex;
                     break;
                 }
             }
@@ -324,16 +324,16 @@ namespace VV
         {
             short nextPercent = currentZoomPercent;
             int totalcnt = m_digitalZoomLevelPreset.Length;
-            for (int b = 0; b < totalcnt; b++)
+            for (int presetIndex = 0; presetIndex < totalcnt; presetIndex++)
             {
                     // Integer division snaps the current level up to the next whole hundred before
                     // matching a preset. For example, 150 gives 250 / 100 * 100 = 200, and 200
                     // gives 300. If no preset equals the result, the level stays where it is and
                     // the stored level index is left unchanged.
-                    if((currentZoomPercent + 100)/100 * 100 == m_digitalZoomLevelPreset[b])
+                    if((currentZoomPercent + 100)/100 * 100 == m_digitalZoomLevelPreset[presetIndex])
                     {
-                        nextPercent = m_digitalZoomLevelPreset[b];
-                        m_currentDigitalZoomLevelIndex = b;
+                        nextPercent = m_digitalZoomLevelPreset[presetIndex];
+                        m_currentDigitalZoomLevelIndex = presetIndex;
                         break;
                     }
             }
@@ -349,15 +349,15 @@ namespace VV
         {
             short nextPercent = currentZoomPercent;
             int totalcnt = m_digitalZoomLevelPreset.Length;
-            for (int b = 0; b < totalcnt; b++)
+            for (int presetIndex = 0; presetIndex < totalcnt; presetIndex++)
             {
                     // Same snapping, but downwards. For example, 250 gives 150 / 100 * 100 = 100,
                     // and 100 gives 0, which only matches if a preset of 0 exists. With no match,
                     // the current level is returned and the stored index is not touched.
-                    if((currentZoomPercent - 100)/100 * 100 == m_digitalZoomLevelPreset[b])
+                    if((currentZoomPercent - 100)/100 * 100 == m_digitalZoomLevelPreset[presetIndex])
                     {
-                        nextPercent = m_digitalZoomLevelPreset[b];
-                        m_currentDigitalZoomLevelIndex = b;
+                        nextPercent = m_digitalZoomLevelPreset[presetIndex];
+                        m_currentDigitalZoomLevelIndex = presetIndex;
                         break;
                     }
             }

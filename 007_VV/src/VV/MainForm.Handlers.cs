@@ -535,17 +535,17 @@ namespace VV
                 {
                     return;
                 }
-                string text = siteObj.Name;
+                string tipText = siteObj.Name;
                 if (!string.IsNullOrEmpty(siteObj.Phone))
                 {
-                    text += "\n" + siteObj.Phone;
+                    tipText += "\n" + siteObj.Phone;
                 }
                 if (!string.IsNullOrEmpty(siteObj.Serial_Num))
                 {
-                    text += "\n" + siteObj.Serial_Num;
+                    tipText += "\n" + siteObj.Serial_Num;
                 }
                 Point point = liveSiteSelectionTreeViewTreeView.PointToClient(Cursor.Position);
-                mainToolTip.Show(text, liveSiteSelectionTreeViewTreeView, point.X + 16, point.Y + 16, 5000);
+                mainToolTip.Show(tipText, liveSiteSelectionTreeViewTreeView, point.X + 16, point.Y + 16, 5000);
             }
             catch (Exception ex)
             {

@@ -332,18 +332,18 @@ namespace VV
             if (videoViewID != "")
             {
                 UpdateFrameRate(videoView);
-                bool flag = false;
+                bool hasAccessRight = false;
                 // The view is applied only if at least one access right is true. An empty rights
                 // array counts as no rights.
                 for (int i = 0; i < videoViewAccessRight.Length; i++)
                 {
                     if (videoViewAccessRight[i] == true)
                     {
-                        flag = true;
+                        hasAccessRight = true;
                         break;
                     }
                 }
-                if (flag == true)
+                if (hasAccessRight == true)
                 {
                     if (m_isSiteMapEnabled == true && m_siteMapViewerForm != null)
                     {

@@ -689,17 +689,17 @@ namespace VV
             DisableAllTopMost();
 
             var customers = m_siteTreeViewManager.GetCustomers();
-            List<GarraRex.Objects.CustomerObj> list = new List<GarraRex.Objects.CustomerObj>();
+            List<GarraRex.Objects.CustomerObj> customerList = new List<GarraRex.Objects.CustomerObj>();
             // The dialog takes its own customer objects, so each customer record is copied into a
             // CustomerObj.
             for (int i = 0; i < customers.Length; i++)
             {
-                GarraRex.Objects.CustomerObj obj = new GarraRex.Objects.CustomerObj();
-                obj.CompanyName = customers[i].companyName;
-                obj.ID = customers[i].customerID;
-                obj.MaxThroughPut = customers[i].maxThroughput;
+                GarraRex.Objects.CustomerObj customerObj = new GarraRex.Objects.CustomerObj();
+                customerObj.CompanyName = customers[i].companyName;
+                customerObj.ID = customers[i].customerID;
+                customerObj.MaxThroughPut = customers[i].maxThroughput;
 
-                list.Add(obj);
+                customerList.Add(customerObj);
             }
 
             using (SiteManagementCtrl.FormAddSiteManually frm = new SiteManagementCtrl.FormAddSiteManually(
@@ -711,7 +711,7 @@ namespace VV
                 true,
                 Global.SETTINGS_REGISTRY_PATH,
                 m_databaseUserControlRights.IsAdminGroupUser(),
-                list,
+                customerList,
                 m_nXRUpdateManager,
                 m_nxrSettingsManager,
                 m_slinkManager))

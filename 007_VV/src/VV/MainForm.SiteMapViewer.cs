@@ -90,22 +90,22 @@ namespace VV
                 }
                 else
                 {
-                    bool flag = false;
-                    int num = 0;
-                    while (num < treeNodeBySiteID.Nodes.Count)
+                    bool isCameraFound = false;
+                    int nodeIndex = 0;
+                    while (nodeIndex < treeNodeBySiteID.Nodes.Count)
                     {
                         // Tree child positions may differ from camera numbers, so each child
                         // position is mapped to its actual 0-based camera index before it is
                         // compared with the 1-based camNum.
-                        if ((m_siteTreeViewManager.GetActualCameraIndex(siteID.ToString(), num) + 1) == camNum)
+                        if ((m_siteTreeViewManager.GetActualCameraIndex(siteID.ToString(), nodeIndex) + 1) == camNum)
                         {
-                            flag = true;
-                            this.liveSiteSelectionTreeViewTreeView.SelectedNode = treeNodeBySiteID.Nodes[num];
+                            isCameraFound = true;
+                            this.liveSiteSelectionTreeViewTreeView.SelectedNode = treeNodeBySiteID.Nodes[nodeIndex];
                             break;
                         }
-                        num++;
+                        nodeIndex++;
                     }
-                    if (!flag)
+                    if (!isCameraFound)
                     {
                         MessageBox.Show(LangTranslator.Translate(Global.SSS_NO_CAMERA_ON_THAT_MAP), LangTranslator.Translate("Error"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;

@@ -262,8 +262,8 @@ namespace VV
                 {
                     if (DataKey != null)
                     {
-                        string str = DataKey.GetValue(ProjectGlobal.ProjectGlobal.RUNNING_STATUS, ProjectGlobal.ProjectGlobal.RUNNING_STATUS_MANUAL_STOP).ToString();
-                        if (str == ProjectGlobal.ProjectGlobal.RUNNING_STATUS_MANUAL_STOP)
+                        string runningStatus = DataKey.GetValue(ProjectGlobal.ProjectGlobal.RUNNING_STATUS, ProjectGlobal.ProjectGlobal.RUNNING_STATUS_MANUAL_STOP).ToString();
+                        if (runningStatus == ProjectGlobal.ProjectGlobal.RUNNING_STATUS_MANUAL_STOP)
                         {
                             return true;
                         }

@@ -493,12 +493,12 @@ namespace VV
                 m_siteGroupToBeDeletedSync = new ArrayList();
             }
 
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
                 // The Enter overload with a ref flag lets the finally block release the lock only
                 // if it was actually taken.
-                System.Threading.Monitor.Enter(m_siteGroupToBeDeletedSync.SyncRoot, ref flag);
+                System.Threading.Monitor.Enter(m_siteGroupToBeDeletedSync.SyncRoot, ref lockTaken);
 
                 if (!m_siteGroupToBeDeletedSync.Contains(Convert.ToInt32(groupID)))
                 {
@@ -507,7 +507,7 @@ namespace VV
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                     System.Threading.Monitor.Exit(m_siteGroupToBeDeletedSync.SyncRoot);
             }
         }
@@ -539,10 +539,10 @@ namespace VV
                     m_siteToBeDeleteSync = new ArrayList();
                 }
 
-                bool flag = false;
+                bool lockTaken = false;
                 try
                 {
-                    System.Threading.Monitor.Enter(m_siteToBeDeleteSync.SyncRoot, ref flag);
+                    System.Threading.Monitor.Enter(m_siteToBeDeleteSync.SyncRoot, ref lockTaken);
                     if (!m_siteToBeDeleteSync.Contains(Convert.ToInt32(siteID)))
                     {
                         m_siteToBeDeleteSync.Add(Convert.ToInt32(siteID));
@@ -550,7 +550,7 @@ namespace VV
                 }
                 finally
                 {
-                    if (flag)
+                    if (lockTaken)
                         System.Threading.Monitor.Exit(m_siteToBeDeleteSync.SyncRoot);
                 }
             }
@@ -583,10 +583,10 @@ namespace VV
                         m_siteToBeEditSync = new ArrayList();
                     }
 
-                    bool flag = false;
+                    bool lockTaken = false;
                     try
                     {
-                        System.Threading.Monitor.Enter(m_siteToBeEditSync.SyncRoot, ref flag);
+                        System.Threading.Monitor.Enter(m_siteToBeEditSync.SyncRoot, ref lockTaken);
                         if (!m_siteToBeEditSync.Contains(Convert.ToInt32(siteID)))
                         {
                             m_siteToBeEditSync.Add(Convert.ToInt32(siteID));
@@ -594,7 +594,7 @@ namespace VV
                     }
                     finally
                     {
-                        if (flag)
+                        if (lockTaken)
                             System.Threading.Monitor.Exit(m_siteToBeEditSync.SyncRoot);
                     }
                 }

@@ -417,21 +417,21 @@ namespace VV
                 // Masking is applied only when the sixth entry of m_POSOSDSetting equals 1; any
                 // other value takes every snapshot unmasked.
                 bool displayMasking = m_POSOSDSetting[6] == 1;
-                object obj = null;
+                object imageObject = null;
                 if (referenceImageType == ReferenceImageType.SaveLiveToDB ||
                     referenceImageType == ReferenceImageType.SaveLiveToPC ||
                     referenceImageType == ReferenceImageType.SaveLiveToDBAsRef)
-                    obj = m_liveConnectionManager.GetVariantImage((short)m_requestingReferencePictureNum, ref dataSize, ref width, ref height, ref timestamp, ref osdString, m_requestingReferencePictureSDKID, ref channel, ref maskSize, ref pixelMapObject, displayMasking);
+                    imageObject = m_liveConnectionManager.GetVariantImage((short)m_requestingReferencePictureNum, ref dataSize, ref width, ref height, ref timestamp, ref osdString, m_requestingReferencePictureSDKID, ref channel, ref maskSize, ref pixelMapObject, displayMasking);
                 else if (referenceImageType == ReferenceImageType.SaveEventToDB ||
                     referenceImageType == ReferenceImageType.SaveEventToPC ||
                     referenceImageType == ReferenceImageType.SaveEventToDBAsRef)
-                    obj = m_eventConnectionManager.GetVariantImage((short)m_requestingReferencePictureNum, ref dataSize, ref width, ref height, ref timestamp, ref osdString, m_requestingReferencePictureSDKID, ref channel, ref maskSize, ref pixelMapObject, displayMasking);
+                    imageObject = m_eventConnectionManager.GetVariantImage((short)m_requestingReferencePictureNum, ref dataSize, ref width, ref height, ref timestamp, ref osdString, m_requestingReferencePictureSDKID, ref channel, ref maskSize, ref pixelMapObject, displayMasking);
                 else if (referenceImageType == ReferenceImageType.SavePlayBackToPC)
-                    obj = m_playbackViewManager.GetVariantImage((short)m_requestingReferencePictureNum, ref dataSize, ref width, ref height, ref timestamp, ref osdString, ref channel, ref maskSize, ref pixelMapObject, displayMasking);
+                    imageObject = m_playbackViewManager.GetVariantImage((short)m_requestingReferencePictureNum, ref dataSize, ref width, ref height, ref timestamp, ref osdString, ref channel, ref maskSize, ref pixelMapObject, displayMasking);
                 // A negative dataSize is a status code rather than a length, so only a
                 // non-negative size together with a non-null image object counts as a frame to
                 // decode.
-                if (dataSize >= 0 && obj != null)
+                if (dataSize >= 0 && imageObject != null)
                 {
                     SiteObj siteObj = m_siteTreeViewManager.GetSiteObjectBySiteID(m_requestingReferencePictureSiteID);
                     Image img = null;
@@ -442,22 +442,22 @@ namespace VV
                         // image, others send raw pixels that must be wrapped with the right pixel
                         // format, and the wrong choice gives a garbled bitmap.
                         if (siteObj.siteType == SiteType.SDK_DeviceServer)
-                            img = byteArrayToImage((byte[])obj);
+                            img = byteArrayToImage((byte[])imageObject);
 
                         else if (Helper.IsTVTSdkSerialNo(siteObj.Serial_Num))
                         {
                             // With hardware Direct3D decoding the raw buffer holds 32-bit ARGB
                             // pixels; in every other mode it holds 24-bit RGB.
                             if (m_currentVideoMode == SDKContainer.VideoMode.Direct3D_HW_Decode)
-                                img = CalroZa.EnvironmentManager.CreateBitmapFromRawDataBuffer((byte[])obj, width, height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                                img = CalroZa.EnvironmentManager.CreateBitmapFromRawDataBuffer((byte[])imageObject, width, height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                             else
-                                img = CalroZa.EnvironmentManager.CreateBitmapFromRawDataBuffer((byte[])obj, width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                                img = CalroZa.EnvironmentManager.CreateBitmapFromRawDataBuffer((byte[])imageObject, width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                         }
                         else if (siteObj.siteType == SiteType.SDK_HTTP || siteObj.siteType == SiteType.SDK_WATCHDOG_SERVER)
-                            img = CalroZa.EnvironmentManager.CreateBitmapFromRawDataBuffer((byte[])obj, width, height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
+                            img = CalroZa.EnvironmentManager.CreateBitmapFromRawDataBuffer((byte[])imageObject, width, height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                         else
                         {
-                            img = byteArrayToImage((byte[])obj);
+                            img = byteArrayToImage((byte[])imageObject);
                             if (displayMasking)
                             {
                                 Bitmap bmpMask = CalroZa.EnvironmentManager.CreateBitmapFromRawDataBuffer((byte[])pixelMapObject, channel, maskSize, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
@@ -524,7 +524,7 @@ namespace VV
 
                     }
                     else
-                        img = byteArrayToImage((byte[])obj);
+                        img = byteArrayToImage((byte[])imageObject);
 
                     if (img != null)
                     {
