@@ -464,11 +464,11 @@ namespace VV
             }
         }
 
-        private void m_liveVideoViewManager_OnOsdLinkClickedEvent(object sender, Int32 sdkIndex, String type, String str)
+        private void m_liveVideoViewManager_OnOsdLinkClickedEvent(object sender, Int32 sdkIndex, String type, String linkTarget)
         {
             // Links in the on-screen display are opened with the system's default application for
             // the string.
-            EnvironmentManager.OpenWithPredefinedApp(str);
+            EnvironmentManager.OpenWithPredefinedApp(linkTarget);
         }
 
 

@@ -682,9 +682,9 @@ namespace VV
             // Only the first panel bound to the selected tile that has a site is used. Empty
             // panels are skipped so that no command goes to an unassigned slot.
             int cnt = videoView.Count;
-            for (int c = 0; c < cnt; c++)
+            for (int panelIndex = 0; panelIndex < cnt; panelIndex++)
             {
-                VideoViewXml.VideoPanel videoPanel = videoView.VideoPanels[c];
+                VideoViewXml.VideoPanel videoPanel = videoView.VideoPanels[panelIndex];
                 if (videoPanel.SDKIndex == selectedSDKIndex && videoPanel.SiteID != String.Empty)
                 {
                     connMan.PresetPointClickEvent(selectedSDKIndex, videoPanel.CamIndex + 1, presetPointID + 1, SDKContainer.PresetControlTypes.Recall);
@@ -738,9 +738,9 @@ namespace VV
             GetManagerBySelectedSDKInfo(out vvMan, out connMan);
             GetVideoViewBySelectedSDKInfo(out videoView);
             int cnt = videoView.Count;
-            for (int c = 0; c < cnt; c++)
+            for (int panelIndex = 0; panelIndex < cnt; panelIndex++)
             {
-                VideoViewXml.VideoPanel videoPanel = videoView.VideoPanels[c];
+                VideoViewXml.VideoPanel videoPanel = videoView.VideoPanels[panelIndex];
                 if (videoPanel.SDKIndex == selectedSDKIndex && videoPanel.SiteID != String.Empty)
                 {
                     if (patrolIndex == -1)
@@ -774,9 +774,9 @@ namespace VV
             GetManagerBySelectedSDKInfo(out vvMan, out connMan);
             GetVideoViewBySelectedSDKInfo(out videoView);
             int cnt = videoView.Count;
-            for (int c = 0; c < cnt; c++)
+            for (int panelIndex = 0; panelIndex < cnt; panelIndex++)
             {
-                VideoViewXml.VideoPanel videoPanel = videoView.VideoPanels[c];
+                VideoViewXml.VideoPanel videoPanel = videoView.VideoPanels[panelIndex];
                 if (videoPanel.SDKIndex == selectedSDKIndex)
                 {
                     connMan.GetPTZSupportFeature(selectedSDKIndex, videoPanel.CamIndex, (short)type, subCode, subType, ref isSupportFunction);
@@ -884,9 +884,9 @@ namespace VV
             GetManagerBySelectedSDKInfo(out vvMan, out connMan);
             GetVideoViewBySelectedSDKInfo(out videoView);
             int cnt = videoView.Count;
-            for (int c = 0; c < cnt; c++)
+            for (int panelIndex = 0; panelIndex < cnt; panelIndex++)
             {
-                VideoViewXml.VideoPanel videoPanel = videoView.VideoPanels[c];
+                VideoViewXml.VideoPanel videoPanel = videoView.VideoPanels[panelIndex];
                 if (videoPanel.SDKIndex == selectedSDKIndex)
                 {
                     for (int auxCount2 = 0; auxCount2 < auxMenuItems.Length; auxCount2++)
@@ -931,9 +931,9 @@ namespace VV
             GetManagerBySelectedSDKInfo(out vvMan, out connMan);
             GetVideoViewBySelectedSDKInfo(out videoView);
             int cnt = videoView.Count;
-            for (int c = 0; c < cnt; c++)
+            for (int panelIndex = 0; panelIndex < cnt; panelIndex++)
             {
-                VideoViewXml.VideoPanel videoPanel = videoView.VideoPanels[c];
+                VideoViewXml.VideoPanel videoPanel = videoView.VideoPanels[panelIndex];
                 if (videoPanel.SDKIndex == selectedSDKIndex && videoPanel.SiteID != String.Empty)
                 {
                     // Auto pan runs at the pan speed picked in the speed menu.

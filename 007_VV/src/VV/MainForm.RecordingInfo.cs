@@ -525,10 +525,10 @@ namespace VV
         {
             if (!m_audioControlManager.GetIsSupportMultiPA(siteID))
             {
-                bool ret = m_audioControlManager.SetPAWavStart(siteID,
+                bool isStarted = m_audioControlManager.SetPAWavStart(siteID,
                 m_preRecordedAudioFilePath[wavIndex], (short)channelIndex);
 
-                if (ret == false)
+                if (isStarted == false)
                 {
                     // A failed start is reported with a message box that hides itself.
                     AutoHideMessageBox msgForm = new AutoHideMessageBox(this.Location, this.Size, LangTranslator.Translate("Error"), LangTranslator.Translate("The wave file cannot be played"), 5, false);

@@ -701,16 +701,16 @@ namespace VV
             }
             m_eventSuspensionForm.SetSensorList(m_globalConnectionManager.GetAlarmSensorName(siteID));
 
-            CameraNameList[] temp = m_siteTreeViewManager.GetCameraNameList();
+            CameraNameList[] cameraNameLists = m_siteTreeViewManager.GetCameraNameList();
 
             // Every entry matching the site sets the camera list, so if several entries share a
             // site ID the last one wins.
-            for (int i = 0; i < temp.Length; i++)
+            for (int i = 0; i < cameraNameLists.Length; i++)
             {
-                if (Convert.ToInt32(temp[i].siteID) == siteID)
+                if (Convert.ToInt32(cameraNameLists[i].siteID) == siteID)
                 {
-                    m_eventSuspensionForm.SetCameraNameList(temp[i].cameraNameList);
-                    m_eventSuspensionForm.SetInstalledCam(temp[i].cameraIsInstalled);
+                    m_eventSuspensionForm.SetCameraNameList(cameraNameLists[i].cameraNameList);
+                    m_eventSuspensionForm.SetInstalledCam(cameraNameLists[i].cameraIsInstalled);
                 }
             }
             m_eventSuspensionForm.ResetEventMatrix(m_globalConnectionManager.GetEventMatrix(siteID.ToString()), siteID);
