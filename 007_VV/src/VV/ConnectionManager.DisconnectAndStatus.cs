@@ -49,7 +49,7 @@ namespace VV
                                 {
                                     for (index = 0; index < m_redialSiteList.Count; index++)
                                     {
-                                        RedialSiteInfo redialInfo = (RedialSiteInfo)m_redialSiteList[index];
+                                        RedialSiteInfo redialInfo = m_redialSiteList[index];
                                         if (redialInfo.sdkIndex == sdkConn.SDKIndex)
                                         {
                                             m_redialSiteList.Remove(redialInfo);
@@ -63,7 +63,7 @@ namespace VV
                             {
                                 for (index = 0; index < m_sdkConnectionErrorInfoList.Count; index++)
                                 {
-                                    SDKConnectionErrorInfo sdkConnErrInfo = (SDKConnectionErrorInfo)m_sdkConnectionErrorInfoList[index];
+                                    SDKConnectionErrorInfo sdkConnErrInfo = m_sdkConnectionErrorInfoList[index];
                                     // Site IDs are compared as integers, so strings like "007" and
                                     // "7" count as the same site. A non-numeric ID throws, and the
                                     // catch at the end of the method logs it, so UpdateConnection
@@ -197,7 +197,7 @@ namespace VV
                 {
                     for (int i = 0; i < m_sdkConnectionErrorInfoList.Count; i++)
                     {
-                        SDKConnectionErrorInfo sdkConnErrInfo = (SDKConnectionErrorInfo)m_sdkConnectionErrorInfoList[i];
+                        SDKConnectionErrorInfo sdkConnErrInfo = m_sdkConnectionErrorInfoList[i];
                         if (Convert.ToInt32(sdkConnErrInfo.siteID) == Convert.ToInt32(siteID))
                         {
                             m_sdkConnectionErrorInfoList.Remove(sdkConnErrInfo);
@@ -292,7 +292,7 @@ namespace VV
                 {
                     for (int i = 0; i < m_sdkConnectionErrorInfoList.Count; i++)
                     {
-                        SDKConnectionErrorInfo sdkConnErrInfo = (SDKConnectionErrorInfo)m_sdkConnectionErrorInfoList[i];
+                        SDKConnectionErrorInfo sdkConnErrInfo = m_sdkConnectionErrorInfoList[i];
                         if (Convert.ToInt32(sdkConnErrInfo.siteID) == Convert.ToInt32(siteID))
                         {
                             m_sdkConnectionErrorInfoList.Remove(sdkConnErrInfo);
@@ -391,7 +391,7 @@ namespace VV
                                     // one for each slot is removed.
                                     for (index = 0; index < m_redialSiteList.Count; index++)
                                     {
-                                        RedialSiteInfo redialInfo = (RedialSiteInfo)m_redialSiteList[index];
+                                        RedialSiteInfo redialInfo = m_redialSiteList[index];
                                         if (redialInfo.sdkIndex == sdkConn.SDKIndex)
                                         {
                                             m_redialSiteList.Remove(redialInfo);
@@ -405,7 +405,7 @@ namespace VV
                             {
                                 for (index = 0; index < m_sdkConnectionErrorInfoList.Count; index++)
                                 {
-                                    SDKConnectionErrorInfo sdkConnErrInfo = (SDKConnectionErrorInfo)m_sdkConnectionErrorInfoList[index];
+                                    SDKConnectionErrorInfo sdkConnErrInfo = m_sdkConnectionErrorInfoList[index];
                                     if (Convert.ToInt32(sdkConnErrInfo.siteID) == Convert.ToInt32(sdkConn.CurrentSiteID))
                                     {
                                         m_sdkConnectionErrorInfoList.Remove(sdkConnErrInfo);

@@ -72,7 +72,7 @@ namespace VV
 
             if (sdkIndex != Global.SDK_INDEX_NOT_FOUND)
             {
-                videoSettings = m_sdkContainer[sdkIndex].GetVideoSettings(videoSettingsType, (UInt16)camIndex);
+                videoSettings = m_sdkContainer[sdkIndex].GetVideoSettings(videoSettingsType, camIndex);
             }
 
             return videoSettings;
