@@ -522,7 +522,7 @@ namespace VV
         {
             // The context menu is offered only when no patrol schedule is running and only on
             // nodes that carry a Tag. The node is selected first so the menu actions act on it.
-            if (this.CheckPatrolScheduleIsRunning() == false && ((object)e.Button).Equals(MouseButtons.Right))
+            if (this.CheckPatrolScheduleIsRunning() == false && e.Button.Equals(MouseButtons.Right))
             {
                 liveViewListTreeView.SelectedNode = e.Node;
                 TreeNode node = e.Node;

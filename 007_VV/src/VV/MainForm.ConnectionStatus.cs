@@ -45,7 +45,7 @@ namespace VV
                 // start-up are dropped rather than queued.
                 if (Created)
                 {
-                    Invoke(new UpdateConnectionStatusChangedDelegate(HandleConnectionStatusChanged), new object[] { (Int32)type, siteID, camIndex, (SDKConnection.ConnectionState)connectionState, sdkIndex });
+                    Invoke(new UpdateConnectionStatusChangedDelegate(HandleConnectionStatusChanged), new object[] { (Int32)type, siteID, camIndex, connectionState, sdkIndex });
                 }
             }
             catch (Exception ex)
@@ -386,9 +386,9 @@ namespace VV
             {
                 // Adding only when absent keeps the queue free of duplicates, so each group is
                 // deleted once.
-                if (!m_siteGroupToBeDeletedSync.Contains((Int32)Convert.ToInt32(customerID)))
+                if (!m_siteGroupToBeDeletedSync.Contains(Convert.ToInt32(customerID)))
                 {
-                    m_siteGroupToBeDeletedSync.Add((Int32)Convert.ToInt32(customerID));
+                    m_siteGroupToBeDeletedSync.Add(Convert.ToInt32(customerID));
                 }
             }
         }
@@ -412,9 +412,9 @@ namespace VV
             }
             lock (m_nxrToBeDeletedSync)
             {
-                if (!m_nxrToBeDeletedSync.Contains((Int32)Convert.ToInt32(nxrID)))
+                if (!m_nxrToBeDeletedSync.Contains(Convert.ToInt32(nxrID)))
                 {
-                    m_nxrToBeDeletedSync.Add((Int32)Convert.ToInt32(nxrID));
+                    m_nxrToBeDeletedSync.Add(Convert.ToInt32(nxrID));
                 }
             }
         }

@@ -259,7 +259,7 @@ namespace VV {
                     m_asyncLogWriterForm = new AsyncLogWriterForm();
                     m_asyncLogWriterForm.SetLogPath(m_commonDocumentsPath + Path.DirectorySeparatorChar + "sureSIGHTVV");
                     m_asyncLogWriterForm.OnCustomDebugFunctionEvent += m_asyncLogWriterForm_OnCustomDebugFunctionEvent;
-                    ((Control)m_asyncLogWriterForm).Visible = false;
+                    m_asyncLogWriterForm.Visible = false;
                     m_asyncLogWriterForm.StartLogWriter();
                     AsyncLogWriter.logStatus(this, "Startup sureSIGHT" + Global.SoftwareModel + " " + Global.SOFTWARE_SUB_NAME + "Version= " + Global.SOFTWARE_VERSION);
 
@@ -429,13 +429,13 @@ namespace VV {
                         ((System.ComponentModel.ISupportInitialize)m_liveAxGarraRex_VMS[i]).EndInit();
                         m_liveSdkContainer[i].InitCallBack();
                         m_liveSdkContainer[i].SetUseDirect3D(m_currentVideoMode);
-                        ((Control)m_liveAxGarraRex_VMS[i]).AllowDrop = true;
+                        m_liveAxGarraRex_VMS[i].AllowDrop = true;
                     }
 
                     // dialback
                     foreach (AxMeldeLin.AxGarraRex_VMS dialbackSdk in m_dialbackAxGarraRex_VMS) {
                         ((System.ComponentModel.ISupportInitialize)dialbackSdk).BeginInit();
-                        ((Control)dialbackSdk).Dock = DockStyle.Fill;
+                        dialbackSdk.Dock = DockStyle.Fill;
                         dialbackPanel.Controls.Add(dialbackSdk);
                     }
 
@@ -445,7 +445,7 @@ namespace VV {
                         ((System.ComponentModel.ISupportInitialize)m_dialbackAxGarraRex_VMS[i]).EndInit();
                         m_dialbackSdkContainer[i].InitCallBack();
                         m_dialbackSdkContainer[i].SetUseDirect3D(m_currentVideoMode);
-                        ((Control)m_dialbackAxGarraRex_VMS[i]).AllowDrop = false;
+                        m_dialbackAxGarraRex_VMS[i].AllowDrop = false;
                     }
 
                     m_playbackSdkContainer.InitCallBack();
@@ -603,7 +603,7 @@ namespace VV {
                         if (result < 0) {
                             AsyncLogWriter.logMessage(this, "Set live video sdk to use direct 3D error=" + result.ToString());
                         }
-                        ((Control)m_eventAxGarraRex_VMS[i]).AllowDrop = true;
+                        m_eventAxGarraRex_VMS[i].AllowDrop = true;
                     }
 
                     m_liveVideoViewManager.UnitType = VideoViewManager.UnitTypes.Live;
@@ -633,34 +633,34 @@ namespace VV {
                     // expandable panels
                     liveViewTreeExpandablePanelCtrl.SetImageIdx(0);
                     liveViewTreeExpandablePanelCtrl.SetTitle("Sites");
-                    liveViewTreeExpandablePanelCtrl.AddControl(tabControlLiveSelection, new Size(MIN_SIZE_FOR_LIVE_SELECTION, 600), (Image)null);
+                    liveViewTreeExpandablePanelCtrl.AddControl(tabControlLiveSelection, new Size(MIN_SIZE_FOR_LIVE_SELECTION, 600), null);
                     liveViewTreeExpandablePanelCtrl.Expanded = true;
 
                     liveAudioExpandablePanelCtrl.SetImageIdx(3);
                     liveAudioExpandablePanelCtrl.SetTitle("Audio and P.A");
-                    liveAudioExpandablePanelCtrl.AddControl(audioCtrl, new Size(250, MIN_SIZE_FOR_LIVE_AUDIO), (Image)null);
+                    liveAudioExpandablePanelCtrl.AddControl(audioCtrl, new Size(250, MIN_SIZE_FOR_LIVE_AUDIO), null);
                     liveAudioExpandablePanelCtrl.Expanded = false;
 
                     globalEventStatusExpandablePanelCtrl.SetImageIdx(2);
                     globalEventStatusExpandablePanelCtrl.SetTitle("Events");
-                    globalEventStatusExpandablePanelCtrl.AddControl(globalEventIndicatorCtrl, new Size(250, MIN_SIZE_FOR_LIVE_GLOBAL_EVENT_STATUS), (Image)null);
+                    globalEventStatusExpandablePanelCtrl.AddControl(globalEventIndicatorCtrl, new Size(250, MIN_SIZE_FOR_LIVE_GLOBAL_EVENT_STATUS), null);
                     globalEventStatusExpandablePanelCtrl.Expanded = false;
 
                     siteStatusExpandablePanelCtrl.SetImageIdx(1);
                     siteStatusExpandablePanelCtrl.SetTitle("Connection info");
-                    siteStatusExpandablePanelCtrl.AddControl(siteStatusAndConnectionTableLayoutPanel, new Size(250, 500), (Image)null);
+                    siteStatusExpandablePanelCtrl.AddControl(siteStatusAndConnectionTableLayoutPanel, new Size(250, 500), null);
                     siteStatusExpandablePanelCtrl.Expanded = false;
 
                     liveSwitchExpandablePanelCtrl.SetImageIdx(4);
                     liveSwitchExpandablePanelCtrl.SetTitle("Switches");
-                    liveSwitchExpandablePanelCtrl.AddControl(switchCtrl, new Size(250, 150), (Image)null);
+                    liveSwitchExpandablePanelCtrl.AddControl(switchCtrl, new Size(250, 150), null);
                     liveSwitchExpandablePanelCtrl.Expanded = false;
 
                     playbackTreeViewAndEventTabControl.Dock = DockStyle.Fill;
                     playbackTreeViewExpandablePanelCtrl.SetImageIdx(5);
                     playbackTreeViewExpandablePanelCtrl.ShowExpandUI = false;
                     playbackTreeViewExpandablePanelCtrl.SetTitle("Playback site list");
-                    playbackTreeViewExpandablePanelCtrl.AddControl(playbackTreeViewAndEventTabControl, new Size(MIN_SIZE_FOR_LIVE_SELECTION, 600), (Image)null);
+                    playbackTreeViewExpandablePanelCtrl.AddControl(playbackTreeViewAndEventTabControl, new Size(MIN_SIZE_FOR_LIVE_SELECTION, 600), null);
                     playbackTreeViewExpandablePanelCtrl.Expanded = false;
 
                     m_searchPlaybackTimeManager.Dock = DockStyle.Fill;
@@ -668,7 +668,7 @@ namespace VV {
                     toolStripLabelSelectedSiteName.Visible = false;
                     toolStripSeparatorSiteInfo.Visible = false;
                     m_searchPlaybackTimeManager.Dock = DockStyle.Top;
-                    ((Control)playbackEventIndicatorExCtrl).Dock = DockStyle.Top;
+                    playbackEventIndicatorExCtrl.Dock = DockStyle.Top;
                     playbackEventTabPage.Controls.Add(m_searchPlaybackTimeManager);
                     playbackEventTabPage.Controls.Add(viewSelectionCtrl);
                     playbackEventTabPage.Controls.Add(playbackEventIndicatorExCtrl);

@@ -813,8 +813,8 @@ namespace VV
             // audioSettings do not affect.
             audioCtrl.AddSiteToList( siteID,
                 m_siteTreeViewManager.GetSiteName( siteID ),
-                ( int )audioSettings.maxAudioChannel,
-                ( int )audioSettings.maxPAChannel,
+                audioSettings.maxAudioChannel,
+                audioSettings.maxPAChannel,
                 50,
                 audioSettings.isPAUsingByOthers,
                 supportAudioControlRight,
@@ -1013,7 +1013,7 @@ namespace VV
                                                                short y )
         {
             // Stored so a later context menu action can use the spot that was right-clicked.
-            m_last_sdk_right_click_pos = new Point( ( int )x, ( int )y );
+            m_last_sdk_right_click_pos = new Point( x, y );
 
             // Both branches hide zoom-in and disable restore, so the condition has no effect on
             // the result.

@@ -1001,7 +1001,7 @@ namespace VV
             ToolStripMenuItem[] menuItems = new ToolStripMenuItem[] { ptzDwellShortestToolStripMenuItem, ptzDwellShortToolStripMenuItem, ptzptzDwellMiddleToolStripMenuItem, ptzDwellLongToolStripMenuItem, ptzDwellLongestToolStripMenuItem };
             for (int i = 0; i < menuItems.Length; i++)
             {
-                menuItems[i].Checked = sender == (object)menuItems[i];
+                menuItems[i].Checked = sender == menuItems[i];
                 if (menuItems[i].Checked)
                 {
                     m_currentLivePTZDewellLevel = (SDKContainer.PTZDwellLevel)i;
@@ -1145,11 +1145,11 @@ namespace VV
         private void toolStripMenuItemPBVideoRatio_Click(object sender, EventArgs e)
         {
             DisplayVideoRatio ratio = DisplayVideoRatio.Auto;
-            if (sender == (object)toolStripMenuItemPBVideoRatio16To9)
+            if (sender == toolStripMenuItemPBVideoRatio16To9)
             {
                 ratio = DisplayVideoRatio.R16To9;
             }
-            else if (sender == (object)toolStripMenuItemPBVideoRatio4To3)
+            else if (sender == toolStripMenuItemPBVideoRatio4To3)
             {
                 ratio = DisplayVideoRatio.R4To3;
             }

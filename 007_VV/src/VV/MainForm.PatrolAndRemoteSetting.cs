@@ -914,7 +914,7 @@ namespace VV
                 {
                     using (SiteManagementCtrl.OnvifSiteInfoRequestManager onvifInfoRequestManager = new SiteManagementCtrl.OnvifSiteInfoRequestManager(SynchronizationContext.Current))
                     {
-                        using (SiteManagementCtrl.GarraRexSiteEditForm frm = new SiteManagementCtrl.GarraRexSiteEditForm(vmsInfoRequestManager, tvtInfoRequestManager, onvifInfoRequestManager, siteObj, siteList, Global.SETTINGS_REGISTRY_PATH, (GarraRex.Objects.NXR)null, nxrList, addNXRManager))
+                        using (SiteManagementCtrl.GarraRexSiteEditForm frm = new SiteManagementCtrl.GarraRexSiteEditForm(vmsInfoRequestManager, tvtInfoRequestManager, onvifInfoRequestManager, siteObj, siteList, Global.SETTINGS_REGISTRY_PATH, null, nxrList, addNXRManager))
                         {
                             // On OK, the edit is logged and the site and its camera names are
                             // saved before the live tree is reloaded from the database, so the

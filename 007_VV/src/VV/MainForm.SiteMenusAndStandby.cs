@@ -415,7 +415,7 @@ namespace VV
                 }
                 // The layout is chosen by the number of requested cameras, and panel j receives
                 // camera j. This assumes the chosen view has at least that many panels.
-                VideoViewXml.VideoView requestedVideoView = VideoViewXml.VideoViewCollections.GetSuitableVideoViewBasedOnNumOfSiteNeeded((int)requestSDKConnectionAry.Count);
+                VideoViewXml.VideoView requestedVideoView = VideoViewXml.VideoViewCollections.GetSuitableVideoViewBasedOnNumOfSiteNeeded(requestSDKConnectionAry.Count);
                 for (int j = 0; j < requestSDKConnectionAry.Count; j++)
                 {
                     requestedVideoView.VideoPanels[j].SiteID = ((RequestSDKConnection)(requestSDKConnectionAry[j])).SiteID;

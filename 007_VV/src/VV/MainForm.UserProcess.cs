@@ -262,12 +262,12 @@ namespace VV
                             }
                             else
                             {
-                                tempImage = m_camImageManager.DefaultImageDictionary[Convert.ToInt32(currentSiteId)] as Image;
+                                tempImage = m_camImageManager.DefaultImageDictionary[Convert.ToInt32(currentSiteId)];
                             }
                         }
                         else
                         {
-                            tempImage = m_camImageManager.DefaultImageDictionary[Convert.ToInt32(currentSiteId)] as Image;
+                            tempImage = m_camImageManager.DefaultImageDictionary[Convert.ToInt32(currentSiteId)];
                         }
 
                         if (tempImage != null)
@@ -490,7 +490,7 @@ namespace VV
                 }
                 if (m_camImageManager.DefaultImageDictionary.ContainsKey(Convert.ToInt32(currentSiteId)))
                 {
-                    Image tempImage = m_camImageManager.DefaultImageDictionary[Convert.ToInt32(currentSiteId)] as Image;
+                    Image tempImage = m_camImageManager.DefaultImageDictionary[Convert.ToInt32(currentSiteId)];
                     if (tempImage != null)
                     {
 

@@ -32,14 +32,14 @@ namespace VV
         {
             // A click from a hidden button is ignored, so a switch to the view that is already
             // showing does nothing; the visible button is always the one for the other view.
-            if (sender == (object)liveViewToolStripButton)
+            if (sender == liveViewToolStripButton)
             { 
                 if (!liveViewToolStripButton.Visible)
                 {
                     return;
                 }
             }
-            else if (sender == (object)playbackViewToolStripButton)
+            else if (sender == playbackViewToolStripButton)
             {
                 if (!playbackViewToolStripButton.Visible)
                 {
@@ -47,7 +47,7 @@ namespace VV
                 }
             }
 
-            if (sender == (object)liveViewToolStripButton)
+            if (sender == liveViewToolStripButton)
             {
                 // Live video display is turned on before the toolbar and tabs change, so the live
                 // panel is showing video once the live tab is selected.
@@ -134,7 +134,7 @@ namespace VV
                                     }
                         }
             }
-            else if (sender == (object)playbackViewToolStripButton)
+            else if (sender == playbackViewToolStripButton)
             {
                 // Going back to playback cancels a pending disconnect so the playback connections
                 // are kept.

@@ -465,7 +465,7 @@ namespace VV
                                 // height, so this is the mask's aspect ratio inverted, e.g. a
                                 // 64x48 mask gives 64/48 = 1.333.
                                 float maskRatioInv = (float)channel / (float)maskSize;
-                                short blendWidth = (short)0, blendHeight = 0;
+                                short blendWidth = 0, blendHeight = 0;
                                 // widthTemp is the height the frame would need at the mask's
                                 // aspect ratio (e.g. width 704 / 1.333 = 528); heightTemp is the
                                 // width it would need (e.g. height 480 * 1.333 = 640).
