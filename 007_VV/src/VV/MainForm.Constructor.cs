@@ -422,7 +422,7 @@ namespace VV {
                     m_liveConnectionManager = new ConnectionManager(m_ic, m_liveSdkContainer, m_videoAnalyticsManager, ConnectionManager.UnitTypes.Live, m_siteTreeViewManager, m_roiManager);
                     // Style 1 is the initial live layout; it matches the auto view checkbox at
                     // index 1, which starts checked.
-                    m_liveVideoViewManager = new VideoViewManager(liveVideoDisplayPanel, m_liveSdkContainer, (VideoViewXml.VideoViewStyles.Style)1, VideoViewManager.UnitTypes.Live, m_siteTreeViewManager, m_videoCommentHistoryManager, m_videoAnalyticsManager, liveVideoAndFacePanel);
+                    m_liveVideoViewManager = new VideoViewManager(liveVideoDisplayPanel, m_liveSdkContainer, VideoViewXml.VideoViewStyles.Style.view2x2, VideoViewManager.UnitTypes.Live, m_siteTreeViewManager, m_videoCommentHistoryManager, m_videoAnalyticsManager, liveVideoAndFacePanel);
                     m_liveVideoViewManager.SetPerformanceMode(m_livePerformanceMode1to4Cam, m_livePerformanceMode5to9Cam, m_livePerformanceMode10to16Cam, m_livePerformanceMode17to25Cam, m_livePerformanceMode26to36Cam, m_livePerformanceMode37to64Cam);
 
                     for (int i = 0; i < m_liveAxGarraRex_VMS.Length; i++) {
@@ -592,7 +592,7 @@ namespace VV {
                     }
 
                     m_eventConnectionManager = new ConnectionManager(m_ic, m_eventSdkContainer, m_videoAnalyticsManager, ConnectionManager.UnitTypes.Event, m_siteTreeViewManager, m_roiManager);
-                    m_eventVideoViewManager = new VideoViewManager(eventVideoDisplayPanel, m_eventSdkContainer, (VideoViewXml.VideoViewStyles.Style)0, VideoViewManager.UnitTypes.Event, m_siteTreeViewManager, m_videoCommentHistoryManager, m_videoAnalyticsManager, eventVideoDisplayPanel);
+                    m_eventVideoViewManager = new VideoViewManager(eventVideoDisplayPanel, m_eventSdkContainer, VideoViewXml.VideoViewStyles.Style.view1x1, VideoViewManager.UnitTypes.Event, m_siteTreeViewManager, m_videoCommentHistoryManager, m_videoAnalyticsManager, eventVideoDisplayPanel);
 
                     for (int i = 0; i < m_eventAxGarraRex_VMS.Length; i++) {
                         ((System.ComponentModel.ISupportInitialize)m_eventAxGarraRex_VMS[i]).EndInit();
