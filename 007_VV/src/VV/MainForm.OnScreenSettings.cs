@@ -52,13 +52,13 @@ namespace VV
                         // The array slots map to fixed names: 0 color, 1 font size, 2
                         // transparency, 3 region, 4 timeout, 5 background, 6 show on snapshot.
                         // LoadPOSSettings and the change handlers use the same indexes.
-                        myKey.SetValue("FontColor", m_POSOSDSetting[0].ToString(), RegistryValueKind.String);
-                        myKey.SetValue("FontSize", m_POSOSDSetting[1].ToString(), RegistryValueKind.String);
-                        myKey.SetValue("Transparent", m_POSOSDSetting[2].ToString(), RegistryValueKind.String);
-                        myKey.SetValue("Region", m_POSOSDSetting[3].ToString(), RegistryValueKind.String);
-                        myKey.SetValue("TimeOut", m_POSOSDSetting[4].ToString(), RegistryValueKind.String);
-                        myKey.SetValue("POSShowBg", m_POSOSDSetting[5].ToString(), RegistryValueKind.String);
-                        myKey.SetValue("POSShowOnSnapshot", m_POSOSDSetting[6].ToString(), RegistryValueKind.String);
+                        myKey.SetValue("FontColor", m_POSOSDSetting[POS_FONT_COLOT_INDEX].ToString(), RegistryValueKind.String);
+                        myKey.SetValue("FontSize", m_POSOSDSetting[POS_FONT_SIZE].ToString(), RegistryValueKind.String);
+                        myKey.SetValue("Transparent", m_POSOSDSetting[POS_TRANSPARENT_INDEX].ToString(), RegistryValueKind.String);
+                        myKey.SetValue("Region", m_POSOSDSetting[POS_REGION_INDEX].ToString(), RegistryValueKind.String);
+                        myKey.SetValue("TimeOut", m_POSOSDSetting[POS_TIMEOUT_INDEX].ToString(), RegistryValueKind.String);
+                        myKey.SetValue("POSShowBg", m_POSOSDSetting[POS_SHOW_BG_INDEX].ToString(), RegistryValueKind.String);
+                        myKey.SetValue("POSShowOnSnapshot", m_POSOSDSetting[POS_SHOW_ON_SNAPSHOT_INDEX].ToString(), RegistryValueKind.String);
                     }
                 }
             }
@@ -93,13 +93,13 @@ namespace VV
                     }//end if "POSEnable"
                     // Convert.ToInt32 throws if a stored value is not numeric text. Nothing in
                     // this method catches that, so a corrupted value propagates to the caller.
-                    m_POSOSDSetting[0]= Convert.ToInt32(myKey.GetValue("FontColor", ((int)VV.POSTextWindow.TextColor.YELLOW).ToString()));
-                    m_POSOSDSetting[1]=Convert.ToInt32(myKey.GetValue("FontSize", ((int)VV.POSTextWindow.FontSize.Medium)));
-                    m_POSOSDSetting[2]=Convert.ToInt32(myKey.GetValue("Transparent", ((int)VV.POSTextWindow.TransparentStatus.Translucent)));
-                    m_POSOSDSetting[3]=Convert.ToInt32(myKey.GetValue("Region", ((int)VV.POSTextWindow.ShowRegion.BottomLeft)));
-                    m_POSOSDSetting[4]=Convert.ToInt32(myKey.GetValue("TimeOut", ((int)VV.POSTextWindow.MessageTimeOut._5)));
-                    m_POSOSDSetting[5]=Convert.ToInt32(myKey.GetValue("POSShowBg", ((int)VV.POSTextWindow.Background.Black)));
-                    m_POSOSDSetting[6]=Convert.ToInt32(myKey.GetValue("POSShowOnSnapshot", ((int)VV.POSTextWindow.ShowOnSnapshot.Disable)));
+                    m_POSOSDSetting[POS_FONT_COLOT_INDEX]= Convert.ToInt32(myKey.GetValue("FontColor", ((int)VV.POSTextWindow.TextColor.YELLOW).ToString()));
+                    m_POSOSDSetting[POS_FONT_SIZE]=Convert.ToInt32(myKey.GetValue("FontSize", ((int)VV.POSTextWindow.FontSize.Medium)));
+                    m_POSOSDSetting[POS_TRANSPARENT_INDEX]=Convert.ToInt32(myKey.GetValue("Transparent", ((int)VV.POSTextWindow.TransparentStatus.Translucent)));
+                    m_POSOSDSetting[POS_REGION_INDEX]=Convert.ToInt32(myKey.GetValue("Region", ((int)VV.POSTextWindow.ShowRegion.BottomLeft)));
+                    m_POSOSDSetting[POS_TIMEOUT_INDEX]=Convert.ToInt32(myKey.GetValue("TimeOut", ((int)VV.POSTextWindow.MessageTimeOut._5)));
+                    m_POSOSDSetting[POS_SHOW_BG_INDEX]=Convert.ToInt32(myKey.GetValue("POSShowBg", ((int)VV.POSTextWindow.Background.Black)));
+                    m_POSOSDSetting[POS_SHOW_ON_SNAPSHOT_INDEX]=Convert.ToInt32(myKey.GetValue("POSShowOnSnapshot", ((int)VV.POSTextWindow.ShowOnSnapshot.Disable)));
                 }//end if myKey
                 else
                 {
@@ -107,13 +107,13 @@ namespace VV
                     // GetValue defaults above so that a first run and a partly written key behave
                     // the same.
                     m_showPOSOSD = true;
-                    m_POSOSDSetting[0] = ((int)VV.POSTextWindow.TextColor.YELLOW);
-                    m_POSOSDSetting[1] = ((int)VV.POSTextWindow.FontSize.Medium);
-                    m_POSOSDSetting[2] = ((int)VV.POSTextWindow.TransparentStatus.Translucent);
-                    m_POSOSDSetting[3] = ((int)VV.POSTextWindow.ShowRegion.BottomLeft);
-                    m_POSOSDSetting[4] = ((int)VV.POSTextWindow.MessageTimeOut._5);
-                    m_POSOSDSetting[5] = ((int)VV.POSTextWindow.Background.Black);
-                    m_POSOSDSetting[6] = ((int)VV.POSTextWindow.ShowOnSnapshot.Disable);
+                    m_POSOSDSetting[POS_FONT_COLOT_INDEX] = ((int)VV.POSTextWindow.TextColor.YELLOW);
+                    m_POSOSDSetting[POS_FONT_SIZE] = ((int)VV.POSTextWindow.FontSize.Medium);
+                    m_POSOSDSetting[POS_TRANSPARENT_INDEX] = ((int)VV.POSTextWindow.TransparentStatus.Translucent);
+                    m_POSOSDSetting[POS_REGION_INDEX] = ((int)VV.POSTextWindow.ShowRegion.BottomLeft);
+                    m_POSOSDSetting[POS_TIMEOUT_INDEX] = ((int)VV.POSTextWindow.MessageTimeOut._5);
+                    m_POSOSDSetting[POS_SHOW_BG_INDEX] = ((int)VV.POSTextWindow.Background.Black);
+                    m_POSOSDSetting[POS_SHOW_ON_SNAPSHOT_INDEX] = ((int)VV.POSTextWindow.ShowOnSnapshot.Disable);
                 }
             }//end using myKey
         }//end function LoadPOSSettings
@@ -146,15 +146,15 @@ namespace VV
                 // The dialog is filled from the current fields before UpdateGUI so that its
                 // controls show the stored state.
                 onTextWindowSettingsForm.SetEnable(m_showPOSOSD);
-                onTextWindowSettingsForm.SetColor(m_POSOSDSetting[0]);
-                onTextWindowSettingsForm.SetFontSize(m_POSOSDSetting[1]);
-                onTextWindowSettingsForm.SetTransparentValue(m_POSOSDSetting[2]);
-                onTextWindowSettingsForm.SetRegion(m_POSOSDSetting[3]);
-                onTextWindowSettingsForm.SetTimeOut(m_POSOSDSetting[4]);
+                onTextWindowSettingsForm.SetColor(m_POSOSDSetting[POS_FONT_COLOT_INDEX]);
+                onTextWindowSettingsForm.SetFontSize(m_POSOSDSetting[POS_FONT_SIZE]);
+                onTextWindowSettingsForm.SetTransparentValue(m_POSOSDSetting[POS_TRANSPARENT_INDEX]);
+                onTextWindowSettingsForm.SetRegion(m_POSOSDSetting[POS_REGION_INDEX]);
+                onTextWindowSettingsForm.SetTimeOut(m_POSOSDSetting[POS_TIMEOUT_INDEX]);
                 // Slots 5 and 6 hold enum integers, but the dialog takes booleans, so each is
                 // converted by comparing it with its Enable value.
-                onTextWindowSettingsForm.SetEnablePosBg(m_POSOSDSetting[5] == (int)VV.POSTextWindow.Background.Black);
-                onTextWindowSettingsForm.SetEnableShowPosOnSnapshot(m_POSOSDSetting[6] == (int)VV.POSTextWindow.ShowOnSnapshot.Enable);
+                onTextWindowSettingsForm.SetEnablePosBg(m_POSOSDSetting[POS_SHOW_BG_INDEX] == (int)VV.POSTextWindow.Background.Black);
+                onTextWindowSettingsForm.SetEnableShowPosOnSnapshot(m_POSOSDSetting[POS_SHOW_ON_SNAPSHOT_INDEX] == (int)VV.POSTextWindow.ShowOnSnapshot.Enable);
                 onTextWindowSettingsForm.UpdateGUI();
                 onTextWindowSettingsForm.EnableTextShowOnScreen = this.m_enableShowTextOnScreen;
                 // A color with no matching case leaves the dialog's text color as the dialog set
@@ -413,18 +413,18 @@ namespace VV
         /// </summary>
         private void onScreenSettingsForm_OnOSDShowOnSnapshotValueChangeEvent(object sender, int value)
         {
-            m_POSOSDSetting[6] = value;
-            m_liveVideoViewManager.SetOSDShowOnSnapshotValue(m_POSOSDSetting[6]);
-            m_eventVideoViewManager.SetOSDShowOnSnapshotValue(m_POSOSDSetting[6]);
-            m_playbackViewManager.SetOSDShowOnSnapshotValue(m_POSOSDSetting[6]);
+            m_POSOSDSetting[POS_SHOW_ON_SNAPSHOT_INDEX] = value;
+            m_liveVideoViewManager.SetOSDShowOnSnapshotValue(m_POSOSDSetting[POS_SHOW_ON_SNAPSHOT_INDEX]);
+            m_eventVideoViewManager.SetOSDShowOnSnapshotValue(m_POSOSDSetting[POS_SHOW_ON_SNAPSHOT_INDEX]);
+            m_playbackViewManager.SetOSDShowOnSnapshotValue(m_POSOSDSetting[POS_SHOW_ON_SNAPSHOT_INDEX]);
         }
 
         private void onScreenSettingsForm_OnOSDBgTransparentValueChangeEvent(object sender, int value)
         {
-            m_POSOSDSetting[5] = value;
-            m_liveVideoViewManager.SetOSDBgTransparancyValue(m_POSOSDSetting[5]);
-            m_eventVideoViewManager.SetOSDBgTransparancyValue(m_POSOSDSetting[5]);
-            m_playbackViewManager.SetOSDBgTransparancyValue(m_POSOSDSetting[5]);
+            m_POSOSDSetting[POS_SHOW_BG_INDEX] = value;
+            m_liveVideoViewManager.SetOSDBgTransparancyValue(m_POSOSDSetting[POS_SHOW_BG_INDEX]);
+            m_eventVideoViewManager.SetOSDBgTransparancyValue(m_POSOSDSetting[POS_SHOW_BG_INDEX]);
+            m_playbackViewManager.SetOSDBgTransparancyValue(m_POSOSDSetting[POS_SHOW_BG_INDEX]);
         }
 
 
@@ -551,38 +551,38 @@ namespace VV
 
         private void onScreenSettingsForm_OnOSDTransparentValueChangeEvent(object sender, int value)
         {
-            m_POSOSDSetting[2] = value;
-            m_liveVideoViewManager.SetOSDTransparancyValue(m_POSOSDSetting[2]);
-            m_eventVideoViewManager.SetOSDTransparancyValue(m_POSOSDSetting[2]);
-            m_playbackViewManager.SetOSDTransparancyValue(m_POSOSDSetting[2]);
+            m_POSOSDSetting[POS_TRANSPARENT_INDEX] = value;
+            m_liveVideoViewManager.SetOSDTransparancyValue(m_POSOSDSetting[POS_TRANSPARENT_INDEX]);
+            m_eventVideoViewManager.SetOSDTransparancyValue(m_POSOSDSetting[POS_TRANSPARENT_INDEX]);
+            m_playbackViewManager.SetOSDTransparancyValue(m_POSOSDSetting[POS_TRANSPARENT_INDEX]);
         }
         private void onScreenSettingsForm_OnOSDRegionChanged(object sender, int region)
         {
-            m_POSOSDSetting[3] = region;
-            m_liveVideoViewManager.SetOSDTextRegion(m_POSOSDSetting[3]);
-            m_eventVideoViewManager.SetOSDTextRegion(m_POSOSDSetting[3]);
-            m_playbackViewManager.SetOSDTextRegion(m_POSOSDSetting[3]);
+            m_POSOSDSetting[POS_REGION_INDEX] = region;
+            m_liveVideoViewManager.SetOSDTextRegion(m_POSOSDSetting[POS_REGION_INDEX]);
+            m_eventVideoViewManager.SetOSDTextRegion(m_POSOSDSetting[POS_REGION_INDEX]);
+            m_playbackViewManager.SetOSDTextRegion(m_POSOSDSetting[POS_REGION_INDEX]);
         }
         private void onScreenSettingsForm_OnOSDMessageTimeOutValueChangedEvent(object sender, int timeOut)
         {
-            m_POSOSDSetting[4] = timeOut;
-            m_liveVideoViewManager.SetOSDMessageTimeOut(m_POSOSDSetting[4]);
-            m_eventVideoViewManager.SetOSDMessageTimeOut(m_POSOSDSetting[4]);
-            m_playbackViewManager.SetOSDMessageTimeOut(m_POSOSDSetting[4]);
+            m_POSOSDSetting[POS_TIMEOUT_INDEX] = timeOut;
+            m_liveVideoViewManager.SetOSDMessageTimeOut(m_POSOSDSetting[POS_TIMEOUT_INDEX]);
+            m_eventVideoViewManager.SetOSDMessageTimeOut(m_POSOSDSetting[POS_TIMEOUT_INDEX]);
+            m_playbackViewManager.SetOSDMessageTimeOut(m_POSOSDSetting[POS_TIMEOUT_INDEX]);
         }
         private void onScreenSettingsForm_OnOSDFontSizeChanged(object sender, int size)
         {
-            m_POSOSDSetting[1] = size;
-            m_liveVideoViewManager.SetOSDFontSize(m_POSOSDSetting[1]);
-            m_eventVideoViewManager.SetOSDFontSize(m_POSOSDSetting[1]);
-            m_playbackViewManager.SetOSDFontSize(m_POSOSDSetting[1]);
+            m_POSOSDSetting[POS_FONT_SIZE] = size;
+            m_liveVideoViewManager.SetOSDFontSize(m_POSOSDSetting[POS_FONT_SIZE]);
+            m_eventVideoViewManager.SetOSDFontSize(m_POSOSDSetting[POS_FONT_SIZE]);
+            m_playbackViewManager.SetOSDFontSize(m_POSOSDSetting[POS_FONT_SIZE]);
         }
         private void onScreenSettingsForm_OnOSDFontColorChanged(object sender, int color)
         {            
-            m_POSOSDSetting[0] = color;
-            m_liveVideoViewManager.SetOSDColor(m_POSOSDSetting[0]);
-            m_eventVideoViewManager.SetOSDColor(m_POSOSDSetting[0]);
-            m_playbackViewManager.SetOSDColor(m_POSOSDSetting[0]);
+            m_POSOSDSetting[POS_FONT_COLOT_INDEX] = color;
+            m_liveVideoViewManager.SetOSDColor(m_POSOSDSetting[POS_FONT_COLOT_INDEX]);
+            m_eventVideoViewManager.SetOSDColor(m_POSOSDSetting[POS_FONT_COLOT_INDEX]);
+            m_playbackViewManager.SetOSDColor(m_POSOSDSetting[POS_FONT_COLOT_INDEX]);
         }
         private void onScreenSettingsForm_OnOSDEnable(object sender, bool isEnable)
         {

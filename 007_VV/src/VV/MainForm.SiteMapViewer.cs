@@ -239,30 +239,30 @@ namespace VV
             // m_POSOSDSetting is indexed by position: 0 color, 1 font size, 2 transparency, 3 text
             // region, 4 message timeout, 5 background transparency, 6 show-on-snapshot. The same
             // value goes to live, event and playback views so all three stay consistent.
-            m_liveVideoViewManager.SetOSDTransparancyValue(m_POSOSDSetting[2]);
-            m_eventVideoViewManager.SetOSDTransparancyValue(m_POSOSDSetting[2]);
-            m_playbackViewManager.SetOSDTransparancyValue(m_POSOSDSetting[2]);
-            m_liveVideoViewManager.SetOSDColor(m_POSOSDSetting[0]);
-            m_eventVideoViewManager.SetOSDColor(m_POSOSDSetting[0]);
-            m_playbackViewManager.SetOSDColor(m_POSOSDSetting[0]);
+            m_liveVideoViewManager.SetOSDTransparancyValue(m_POSOSDSetting[POS_TRANSPARENT_INDEX]);
+            m_eventVideoViewManager.SetOSDTransparancyValue(m_POSOSDSetting[POS_TRANSPARENT_INDEX]);
+            m_playbackViewManager.SetOSDTransparancyValue(m_POSOSDSetting[POS_TRANSPARENT_INDEX]);
+            m_liveVideoViewManager.SetOSDColor(m_POSOSDSetting[POS_FONT_COLOT_INDEX]);
+            m_eventVideoViewManager.SetOSDColor(m_POSOSDSetting[POS_FONT_COLOT_INDEX]);
+            m_playbackViewManager.SetOSDColor(m_POSOSDSetting[POS_FONT_COLOT_INDEX]);
             m_liveVideoViewManager.SetOSDEnable(this.m_showPOSOSD);
             m_eventVideoViewManager.SetOSDEnable(this.m_showPOSOSD);
             m_playbackViewManager.SetOSDEnable(this.m_showPOSOSD);
-            m_liveVideoViewManager.SetOSDFontSize(m_POSOSDSetting[1]);
-            m_eventVideoViewManager.SetOSDFontSize(m_POSOSDSetting[1]);
-            m_playbackViewManager.SetOSDFontSize(m_POSOSDSetting[1]);
-            m_liveVideoViewManager.SetOSDTextRegion(m_POSOSDSetting[3]);
-            m_eventVideoViewManager.SetOSDTextRegion(m_POSOSDSetting[3]);
-            m_playbackViewManager.SetOSDTextRegion(m_POSOSDSetting[3]);
-            m_liveVideoViewManager.SetOSDMessageTimeOut(m_POSOSDSetting[4]);
-            m_eventVideoViewManager.SetOSDMessageTimeOut(m_POSOSDSetting[4]);
-            m_playbackViewManager.SetOSDMessageTimeOut(m_POSOSDSetting[4]);
-            m_liveVideoViewManager.SetOSDBgTransparancyValue(m_POSOSDSetting[5]);
-            m_eventVideoViewManager.SetOSDBgTransparancyValue(m_POSOSDSetting[5]);
-            m_playbackViewManager.SetOSDBgTransparancyValue(m_POSOSDSetting[5]);
-            m_liveVideoViewManager.SetOSDShowOnSnapshotValue(m_POSOSDSetting[6]);
-            m_eventVideoViewManager.SetOSDShowOnSnapshotValue(m_POSOSDSetting[6]);
-            m_playbackViewManager.SetOSDShowOnSnapshotValue(m_POSOSDSetting[6]);
+            m_liveVideoViewManager.SetOSDFontSize(m_POSOSDSetting[POS_FONT_SIZE]);
+            m_eventVideoViewManager.SetOSDFontSize(m_POSOSDSetting[POS_FONT_SIZE]);
+            m_playbackViewManager.SetOSDFontSize(m_POSOSDSetting[POS_FONT_SIZE]);
+            m_liveVideoViewManager.SetOSDTextRegion(m_POSOSDSetting[POS_REGION_INDEX]);
+            m_eventVideoViewManager.SetOSDTextRegion(m_POSOSDSetting[POS_REGION_INDEX]);
+            m_playbackViewManager.SetOSDTextRegion(m_POSOSDSetting[POS_REGION_INDEX]);
+            m_liveVideoViewManager.SetOSDMessageTimeOut(m_POSOSDSetting[POS_TIMEOUT_INDEX]);
+            m_eventVideoViewManager.SetOSDMessageTimeOut(m_POSOSDSetting[POS_TIMEOUT_INDEX]);
+            m_playbackViewManager.SetOSDMessageTimeOut(m_POSOSDSetting[POS_TIMEOUT_INDEX]);
+            m_liveVideoViewManager.SetOSDBgTransparancyValue(m_POSOSDSetting[POS_SHOW_BG_INDEX]);
+            m_eventVideoViewManager.SetOSDBgTransparancyValue(m_POSOSDSetting[POS_SHOW_BG_INDEX]);
+            m_playbackViewManager.SetOSDBgTransparancyValue(m_POSOSDSetting[POS_SHOW_BG_INDEX]);
+            m_liveVideoViewManager.SetOSDShowOnSnapshotValue(m_POSOSDSetting[POS_SHOW_ON_SNAPSHOT_INDEX]);
+            m_eventVideoViewManager.SetOSDShowOnSnapshotValue(m_POSOSDSetting[POS_SHOW_ON_SNAPSHOT_INDEX]);
+            m_playbackViewManager.SetOSDShowOnSnapshotValue(m_POSOSDSetting[POS_SHOW_ON_SNAPSHOT_INDEX]);
         }
 
         private void SaveIniSettings()

@@ -414,9 +414,9 @@ namespace VV
                 short channel = 1;
                 short maskSize = 0;
                 object pixelMapObject = null;
-                // Masking is applied only when the sixth entry of m_POSOSDSetting equals 1; any
+                // Masking is applied only when the show-on-snapshot setting is Enable; any
                 // other value takes every snapshot unmasked.
-                bool displayMasking = m_POSOSDSetting[6] == 1;
+                bool displayMasking = m_POSOSDSetting[POS_SHOW_ON_SNAPSHOT_INDEX] == (int)VV.POSTextWindow.ShowOnSnapshot.Enable;
                 object imageObject = null;
                 if (referenceImageType == ReferenceImageType.SaveLiveToDB ||
                     referenceImageType == ReferenceImageType.SaveLiveToPC ||
