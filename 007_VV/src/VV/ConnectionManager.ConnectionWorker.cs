@@ -451,7 +451,7 @@ namespace VV
                                                                             m_currentSiteObjList[j].Name,
                                                                             m_currentSiteObjList[j].userName,
                                                                             m_currentSiteObjList[j].Password,
-                                                                            (m_currentSiteObjList[j].Security_mode == 1),
+                                                                            (m_currentSiteObjList[j].Security_mode == (int)SiteManagementCtrl.GarraRexCamSecurityMode.Advance),
                                                                             Convert.ToInt16(m_currentSiteObjList[j].Dev_Type),
                                                                             m_currentSiteObjList[j].Serial_Num,
                                                                             m_currentSiteObjList[j].Reg_code,
