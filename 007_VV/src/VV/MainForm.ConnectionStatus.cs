@@ -606,7 +606,7 @@ namespace VV
                     case ConnectionManager.ConnectionError.WrongAccessMode:
                         m_ic.LogError(siteID, m_userID, 2003);
                         title = LangTranslator.Translate(Global.SSS_WRONG_ACCESS_MODE);
-                        if (siteObj.Security_mode == 0)
+                        if (siteObj.Security_mode == (int)SiteManagementCtrl.GarraRexCamSecurityMode.Basic)
                         {
                             description += LangTranslator.Translate("Please set to use advanced security mode in the site management.");
                         }

@@ -439,7 +439,7 @@ namespace VV
                 camIndex = 0;
                 AsyncLogWriter.logMessage(this, "Site:" + siteObj.Name + " dialback.");
                 isAccept = true;
-                isAdvancedSecurityMode = siteObj.Security_mode == 1 ? true : false;
+                isAdvancedSecurityMode = siteObj.Security_mode == (int)SiteManagementCtrl.GarraRexCamSecurityMode.Advance ? true : false;
                 regCode = siteObj.Reg_code;
                 username = siteObj.userName;
                 password = siteObj.Password;

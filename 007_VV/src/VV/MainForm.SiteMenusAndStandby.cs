@@ -550,7 +550,7 @@ namespace VV
             GarraRex.Objects.SiteObj pSite = m_siteTreeViewManager.GetSiteObjectBySiteID(siteID);
             // PTZ needs the database-level PTZ right. On top of that, the site must have
             // Security_mode 0, or the user's group must hold the CamCtrl right for this site.
-            bool hasPTZRight = (m_databaseUserControlRights.IsAllowPTZ() && (pSite.Security_mode == 0 || m_siteUserControlRights.GetGroupRight(siteID, SDKContainer.GroupRights.CamCtrl))) ? true : false;
+            bool hasPTZRight = (m_databaseUserControlRights.IsAllowPTZ() && (pSite.Security_mode == (int)SiteManagementCtrl.GarraRexCamSecurityMode.Basic || m_siteUserControlRights.GetGroupRight(siteID, SDKContainer.GroupRights.CamCtrl))) ? true : false;
             return hasPTZRight;
         }
 
