@@ -862,9 +862,9 @@ namespace VV
             m_eventVideoViewManager.DrawVideoView(VideoViewXml.VideoViewCollections.GetVideoView(VideoViewXml.VideoViewStyles.Style.view1x1));
         }
 
-        private void m_eventAssociatedCamManager_OnEventAssociatedCamChangedEvent(bool m_isShowInSpotWindows, VideoViewXml.VideoView newVideoView)
+        private void m_eventAssociatedCamManager_OnEventAssociatedCamChangedEvent(bool isShowInSpotWindows, VideoViewXml.VideoView newVideoView)
         {
-            if (m_isShowInSpotWindows && m_eventVideoViewManager.GetDisplayStatus() == PopUpPanelEx.DisplayStatus.MainScreen)
+            if (isShowInSpotWindows && m_eventVideoViewManager.GetDisplayStatus() == PopUpPanelEx.DisplayStatus.MainScreen)
             {
                 m_eventVideoViewManager.ShowPopUpScreen();
             }
