@@ -310,7 +310,7 @@ namespace VV.SiteMapCtrl
         /// </summary>
         private ArrayList ChangeLableToTextObj()
         {
-            ArrayList list = new ArrayList();
+            ArrayList textObjs = new ArrayList();
             foreach (System.Windows.Forms.Label item in m_textObj)
             {
                 TextObj textObj = new TextObj();
@@ -320,9 +320,9 @@ namespace VV.SiteMapCtrl
                 textObj.heigh = item.Height;
                 textObj.size = item.Font.Size;
                 textObj.text = item.Text;
-                list.Add(textObj);
+                textObjs.Add(textObj);
             }
-            return list;
+            return textObjs;
         }
         /// <summary>
         /// Reverse of ChangeLableToTextObj. The font family is always Microsoft Sans Serif, because
@@ -670,12 +670,12 @@ namespace VV.SiteMapCtrl
         /// </summary>
         private void CheckOnClick(ToolStripButton button)
         {
-            ToolStripButton[] array = {cameraToolStripButton, siteIndicatorToolStripButton, linkToolStripButton, lineToolStripButton, pAToolStripButton, RecToolStripButton, sensorToolStripButton,
+            ToolStripButton[] toolButtons = {cameraToolStripButton, siteIndicatorToolStripButton, linkToolStripButton, lineToolStripButton, pAToolStripButton, RecToolStripButton, sensorToolStripButton,
                 speakerToolStripButton, switchToolStripButton, textToolStripButton, selectSiteToolStripButton,presetToolStripButton,videoServerToolStripButton,
                                         globalIndicatorToolStripButton,motionToolStripButton,videoServerToolStripButton,customImageToolStripButton};
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < toolButtons.Length; i++)
             {
-                array[i].Checked = false;
+                toolButtons[i].Checked = false;
             }
             button.Checked = true;
         }
@@ -685,12 +685,12 @@ namespace VV.SiteMapCtrl
         /// </summary>
         private void UncheckAll()
         {
-            ToolStripButton[] array = {cameraToolStripButton, siteIndicatorToolStripButton, linkToolStripButton, lineToolStripButton, pAToolStripButton, RecToolStripButton, sensorToolStripButton,
+            ToolStripButton[] toolButtons = {cameraToolStripButton, siteIndicatorToolStripButton, linkToolStripButton, lineToolStripButton, pAToolStripButton, RecToolStripButton, sensorToolStripButton,
                 speakerToolStripButton, switchToolStripButton, textToolStripButton, selectSiteToolStripButton,presetToolStripButton,videoServerToolStripButton,
                                         globalIndicatorToolStripButton,videoServerToolStripButton,customImageToolStripButton };
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < toolButtons.Length; i++)
             {
-                array[i].Checked = false;
+                toolButtons[i].Checked = false;
             }
             videoViewGroupBox.Visible = false;
             groupBoxCustomImages.Visible = false;
@@ -716,9 +716,9 @@ namespace VV.SiteMapCtrl
             m_siteShortFormList.Add(site);
             // Camera indexes are sized by the site's camera count when the manager knows the
             // cameras, otherwise by MAX_CAM_NO.
-            ArrayList list = m_siteMapManager.GetCameraList(newID.ToString());
-            if (list.Count > 0)
-                SetIndexes(list.Count, site.camIndexes);
+            ArrayList cameras = m_siteMapManager.GetCameraList(newID.ToString());
+            if (cameras.Count > 0)
+                SetIndexes(cameras.Count, site.camIndexes);
             else
                 SetIndexes(MAX_CAM_NO, site.camIndexes);
             return site.shortForm;
@@ -804,9 +804,9 @@ namespace VV.SiteMapCtrl
             m_showSiteForm.SetListView(m_siteShortFormList);
             // The button text has the form "label:value", and the part after the colon is shown in
             // the site form.
-            string[] array = selectSiteToolStripButton.Text.Split(':');
-            if (array.Length >= 2)
-                m_showSiteForm.SetLableText(array[1]);
+            string[] textParts = selectSiteToolStripButton.Text.Split(':');
+            if (textParts.Length >= 2)
+                m_showSiteForm.SetLableText(textParts[1]);
 
             m_showSiteForm.SetLocation(this.Location, this.Size);
             m_showSiteForm.Visible = true;
