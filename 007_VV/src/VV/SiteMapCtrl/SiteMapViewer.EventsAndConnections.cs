@@ -827,12 +827,12 @@ namespace VV.SiteMapCtrl
         /// </summary>
         private bool CheckIsConnectedCamera(int siteID, int camId)
         {
-            bool b = false;
+            bool isConnected = false;
             if (OnGetIsCameraConnected != null)
             {
-                OnGetIsCameraConnected(this, siteID.ToString(), camId - 1, ref b);
+                OnGetIsCameraConnected(this, siteID.ToString(), camId - 1, ref isConnected);
             }
-            return b;
+            return isConnected;
         }
 
         private bool CheckIsTriggeringSite(int siteID)
@@ -978,16 +978,16 @@ namespace VV.SiteMapCtrl
                 tempAo.imageID = 1;
                 if (CheckIsConnectedSite(tempAo.siteID) && OnGetIsAllowAudioControl != null)
                 {
-                    bool b = false;
-                    OnGetIsAllowAudioControl(this, ref b, tempAo.siteID.ToString());
-                    SetAudioEnable(tempAo.siteID.ToString(), b);
+                    bool isAllowed = false;
+                    OnGetIsAllowAudioControl(this, ref isAllowed, tempAo.siteID.ToString());
+                    SetAudioEnable(tempAo.siteID.ToString(), isAllowed);
                     // SetPAOn only turns PA points on, so a site without the audio right has its
                     // PA points turned off here.
-                    if (b)
-                        SetPAOn(tempAo.siteID.ToString(), b);
+                    if (isAllowed)
+                        SetPAOn(tempAo.siteID.ToString(), isAllowed);
                     else if (tempAo.type == 1)
                         tempAo.active = false;
-                    if (b)
+                    if (isAllowed)
                     {
                         tempAo.imageID = 0;
                     }

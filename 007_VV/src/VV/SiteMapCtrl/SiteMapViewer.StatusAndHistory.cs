@@ -206,21 +206,21 @@ namespace VV.SiteMapCtrl
                 string App_key = @"Software\CMSVV";
                 RegistryKey RegKey1 = Registry.CurrentUser.CreateSubKey(App_key);
                 RegistryKey RegKey2 = Registry.CurrentUser.OpenSubKey(App_key);
-                ArrayList list = new ArrayList();
+                ArrayList history = new ArrayList();
 
-                list.Add((string)RegKey2.GetValue("History1", string.Empty));
-                list.Add((string)RegKey2.GetValue("History2", string.Empty));
-                list.Add((string)RegKey2.GetValue("History3", string.Empty));
+                history.Add((string)RegKey2.GetValue("History1", string.Empty));
+                history.Add((string)RegKey2.GetValue("History2", string.Empty));
+                history.Add((string)RegKey2.GetValue("History3", string.Empty));
 
                 // Only the first match is removed and the loop stops at once, because removing an
                 // item while enumerating an ArrayList would throw.
-                foreach (string id in list)
+                foreach (string id in history)
                 {
                     // IDs are compared as integers so that text such as "07" and "7" count as the
                     // same map.
                     if (id != string.Empty && Convert.ToInt32(id) == Convert.ToInt32(name))
                     {
-                        list.Remove(id);
+                        history.Remove(id);
                         break;
                     }
                 }
@@ -228,8 +228,8 @@ namespace VV.SiteMapCtrl
                 // After a removal the list holds two entries, otherwise three. Either way, items 0
                 // and 1 are the two that survive behind the new entry.
                 RegKey1.SetValue("History1", name);
-                RegKey1.SetValue("History2", list[0]);
-                RegKey1.SetValue("History3", list[1]);
+                RegKey1.SetValue("History2", history[0]);
+                RegKey1.SetValue("History3", history[1]);
 
                 lock (m_lockImage)
                 {
@@ -274,13 +274,13 @@ namespace VV.SiteMapCtrl
         /// </summary>
         private void GetMotionIniStatus()
         {
-            bool flag = false;
+            bool anyPointQueried = false;
             for (int i = 0; i < m_motionObj.Count; i++)
             {
                 SensorObj motion = (SensorObj)m_motionObj[i];
                 if (CheckIsConnectedSite(motion.siteID))
                 {
-                    flag = true;
+                    anyPointQueried = true;
                     FenriNia.FenriNia.EventMatrix recEvent = new FenriNia.FenriNia.EventMatrix();
                     // Map sensor IDs are 1-based and the event matrix is 0-based, hence the minus
                     // one.
@@ -299,7 +299,7 @@ namespace VV.SiteMapCtrl
                     }
                 }
             }
-            if (flag)
+            if (anyPointQueried)
             {
                 RefreshSiteMapPictureBox();
             }
@@ -320,7 +320,7 @@ namespace VV.SiteMapCtrl
         /// </summary>
         private void SetSwitchImage(int switchIdx, bool isEnabled, bool isChecked, string siteID)
         {
-            bool flag = false;
+            bool switchFound = false;
             // An empty site ID would make Convert.ToInt32 throw below, so it is rejected first.
             if (siteID.Equals(string.Empty))
             {
@@ -331,7 +331,7 @@ namespace VV.SiteMapCtrl
                 SwitchObj switcher = (SwitchObj)m_switchObj[i];
                 if (switcher.siteID == Convert.ToInt32(siteID) && switcher.switchID == switchIdx)
                 {
-                    flag = true;
+                    switchFound = true;
                     if (isEnabled)
                     {
                         if (isChecked)
@@ -356,7 +356,7 @@ namespace VV.SiteMapCtrl
                     break;
                 }
             }
-            if (flag)
+            if (switchFound)
             {
                 RefreshSiteMapPictureBox();
             }
