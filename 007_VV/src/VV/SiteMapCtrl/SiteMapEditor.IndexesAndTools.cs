@@ -665,15 +665,15 @@ namespace VV.SiteMapCtrl
             {
                 Font f = new Font(FontFamily.GenericSerif, 9);
                 Brush b = new SolidBrush(Color.Blue);
-                string s = LangTranslator.Translate("Double click to select an image");
-                e.Graphics.DrawString(s, f, b, new PointF(0, Pb.Height/2 - e.Graphics.MeasureString(s, f).Height/2));
+                string hint = LangTranslator.Translate("Double click to select an image");
+                e.Graphics.DrawString(hint, f, b, new PointF(0, Pb.Height/2 - e.Graphics.MeasureString(hint, f).Height/2));
             }
             else
             {
                 Font f = new Font(FontFamily.GenericSerif, 9);
                 Brush b = new SolidBrush(Color.Red);
-                string s = LangTranslator.Translate("Drag here to add to map");
-                e.Graphics.DrawString(s, f, b, new PointF(0, Pb.Height / 2 - e.Graphics.MeasureString(s, f).Height / 2));
+                string hint = LangTranslator.Translate("Drag here to add to map");
+                e.Graphics.DrawString(hint, f, b, new PointF(0, Pb.Height / 2 - e.Graphics.MeasureString(hint, f).Height / 2));
             }
         }
         
@@ -957,10 +957,10 @@ namespace VV.SiteMapCtrl
         /// </summary>
         private void DeleteTempFiles(string path)
         {
-            string[] s = Directory.GetFiles(path);
-            foreach (string x in s)
+            string[] files = Directory.GetFiles(path);
+            foreach (string file in files)
             {                
-                File.Delete(x);
+                File.Delete(file);
             }
         }
 

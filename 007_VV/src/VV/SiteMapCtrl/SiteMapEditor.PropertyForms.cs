@@ -628,8 +628,8 @@ namespace VV.SiteMapCtrl
 
             for (int i = 0; i < m_siteNameList.Count; i++)
             {
-                string str = (string)m_siteNameList[i];
-                if (str.Trim().Equals(siteName.Trim()))
+                string listedName = (string)m_siteNameList[i];
+                if (listedName.Trim().Equals(siteName.Trim()))
                 {
                     siteID = (int)m_siteIDList[i];
 
