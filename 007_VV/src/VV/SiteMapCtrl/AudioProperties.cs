@@ -297,7 +297,7 @@ namespace VV.SiteMapCtrl
         {
             try
             {
-                string str = "";
+                string label = "";
                 using (Graphics g = previewPictureBox.CreateGraphics())
                 {
                     // Refresh clears the previous preview, so it must come before drawing or it
@@ -316,9 +316,9 @@ namespace VV.SiteMapCtrl
                         channel_str = "(" + m_audio.siteShortFont.Trim() + '-' + ChannelIDComboBox.SelectedItem.ToString() + ")";
                     }
                     
-                    str = m_audio.name + channel_str;
+                    label = m_audio.name + channel_str;
 
-                    g.DrawString(str, m_drawImageFont, m_drawImageBrush, 0, 0);
+                    g.DrawString(label, m_drawImageFont, m_drawImageBrush, 0, 0);
                 }
             }
             catch

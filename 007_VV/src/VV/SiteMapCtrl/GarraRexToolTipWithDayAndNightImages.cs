@@ -46,11 +46,11 @@ namespace GarraRexToolTipWithDayAndNightImagesCtrl
                 control.BeginInvoke(new MethodInvoker(Reload));
                 return;
             }
-            string text = GetToolTip(control);
-            if (text != string.Empty)
+            string toolTipText = GetToolTip(control);
+            if (toolTipText != string.Empty)
             {
                 Point point = control.PointToClient(Cursor.Position);
-                Show(text, control, point.X + 16, point.Y + 16, AutoPopDelay);
+                Show(toolTipText, control, point.X + 16, point.Y + 16, AutoPopDelay);
             }
         }
 
