@@ -91,7 +91,7 @@ namespace VV.Face
 
         void m_panel_Paint(object sender, PaintEventArgs e)
         {
-            string s;
+            string caption;
             SizeF size;
 
             //if panel is visible
@@ -100,21 +100,21 @@ namespace VV.Face
                 if (m_isUsed)
                 {
                     //write date time
-                    s = m_dateTime.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
-                    size = e.Graphics.MeasureString(s, m_panel.Font);
-                    CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, s, m_panel.Font,
+                    caption = m_dateTime.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
+                    size = e.Graphics.MeasureString(caption, m_panel.Font);
+                    CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, caption, m_panel.Font,
                                                     new Point(1, (int)(m_panel.Height - size.Height - 5)),
                                                     Brushes.Black, Brushes.Yellow);
 
                     //write site name and cam num
-                    s = m_siteName + "-C" + m_camNum;
-                    size = e.Graphics.MeasureString(s, m_panel.Font);
-                    CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, s, m_panel.Font,
+                    caption = m_siteName + "-C" + m_camNum;
+                    size = e.Graphics.MeasureString(caption, m_panel.Font);
+                    CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, caption, m_panel.Font,
                                                     new Point(1, 1),
                                                     Brushes.Black, Brushes.Yellow);
 
                     //write extra info
-                    s = "";
+                    caption = "";
                     // m_extraInfo must be FaceData when m_type is Face and LPRData when it is LPR.
                     // Otherwise the cast throws.
                     if (m_extraInfo != null)
@@ -122,9 +122,9 @@ namespace VV.Face
                         if (m_type == Types.Face)
                         {
                             FaceData faceData = (FaceData)m_extraInfo;
-                            s = faceData.name;
-                            size = e.Graphics.MeasureString(s, m_panel.Font);
-                            CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, s, m_panel.Font,
+                            caption = faceData.name;
+                            size = e.Graphics.MeasureString(caption, m_panel.Font);
+                            CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, caption, m_panel.Font,
                                                             new Point(1, (int)(size.Height * 1 + 5)),
                                                             Brushes.Black, Brushes.Yellow);
                         }
@@ -134,27 +134,27 @@ namespace VV.Face
 
                             // The "(X), " prefix marks a plate that is not in the list.
                             if (lprData.isInList == false)
-                                s = "(X), ";
+                                caption = "(X), ";
 
                             // Newlines are removed so the plate stays on the single second text
                             // line.
-                            s += lprData.lp.Replace("\n", "");
+                            caption += lprData.lp.Replace("\n", "");
 
-                            if (s != "")
+                            if (caption != "")
                             {
-                                size = e.Graphics.MeasureString(s, m_panel.Font);
-                                CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, s, m_panel.Font,
+                                size = e.Graphics.MeasureString(caption, m_panel.Font);
+                                CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, caption, m_panel.Font,
                                                                 new Point(1, (int)(size.Height * 1 + 5)),
                                                                 Brushes.Black, Brushes.Yellow);
                             }
 
-                            s = "";
+                            caption = "";
 
                             if (lprData.alias != "")
                             {
-                                s += lprData.alias.Replace("\n", "");
-                                size = e.Graphics.MeasureString(s, m_panel.Font);
-                                CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, s, m_panel.Font,
+                                caption += lprData.alias.Replace("\n", "");
+                                size = e.Graphics.MeasureString(caption, m_panel.Font);
+                                CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, caption, m_panel.Font,
                                                                 new Point(1, (int)(size.Height * 2 + 5)),
                                                                 Brushes.Black, Brushes.Yellow);
                             }
