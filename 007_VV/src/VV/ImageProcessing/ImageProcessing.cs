@@ -42,11 +42,11 @@ namespace VV.ImageProcessing
             using (MemoryStream fileStream = new MemoryStream())
             {
                 bitmap.Save(fileStream, ImageFormat.Bmp);
-                byte[] b = fileStream.GetBuffer();
+                byte[] bmpFileBytes = fileStream.GetBuffer();
                 // The 54 bytes skipped are the 14-byte file header plus the 40-byte info header.
                 // buffer.Length sets how many bytes are copied, so the buffer must not be longer
                 // than the saved data.
-                Array.Copy(b, 54, buffer, 0, buffer.Length); //raw image located at 54 index of bitmap file buffer
+                Array.Copy(bmpFileBytes, 54, buffer, 0, buffer.Length); //raw image located at 54 index of bitmap file buffer
             }
         }
     }
