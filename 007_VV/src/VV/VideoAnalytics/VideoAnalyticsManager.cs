@@ -601,10 +601,10 @@ namespace VV.VideoAnalytics
                     {
                         // Splits on every underscore and uses only the first two parts, so a
                         // serial that itself contains an underscore is parsed wrongly.
-                        string[] tmp = keys[i].Split(new char[]{'_'});
-                        if (tmp.Length >= 2)
+                        string[] keyParts = keys[i].Split(new char[]{'_'});
+                        if (keyParts.Length >= 2)
                         {
-                            retList.Add(new VideoAnalysticReportKey(tmp[0], System.Convert.ToInt32(tmp[1])));
+                            retList.Add(new VideoAnalysticReportKey(keyParts[0], System.Convert.ToInt32(keyParts[1])));
                         }
                     }
                     return retList;
