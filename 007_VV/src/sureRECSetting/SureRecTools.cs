@@ -488,13 +488,13 @@ namespace sureRECSetting
             if (rawDataFromDataSet == null)
                 return "";
             // A non-string value throws InvalidCastException.
-            string str = (string)rawDataFromDataSet;
+            string rawUrl = (string)rawDataFromDataSet;
             // Keeps only the text between the first and second '@'. A string with no '@' is
             // returned unchanged.
-            string[] strs = str.Split('@');
-            if (strs.Length <= 1)
+            string[] urlParts = rawUrl.Split('@');
+            if (urlParts.Length <= 1)
                 return (string)rawDataFromDataSet;
-            return strs[1];
+            return urlParts[1];
         }
 
         #endregion
