@@ -93,13 +93,13 @@ namespace VV.SiteMapCtrl
                     m_accessableSiteMap = new string[1];
                 }
 
-                foreach (string str in m_accessableSiteMap)
+                foreach (string mapID in m_accessableSiteMap)
                 {
                     // Convert.ToInt32 throws on text that is not numeric. The catch below then
                     // logs it, and the viewer is not reset.
-                    if (Convert.ToInt32(str) == m_siteMapID)
+                    if (Convert.ToInt32(mapID) == m_siteMapID)
                     {
-                        SetSiteMapID(str);
+                        SetSiteMapID(mapID);
                         IsSiteMapAvailable = true;
                         break;
                     }

@@ -727,10 +727,10 @@ namespace VV.SiteMapCtrl
             }
 
             bool isSiteMapID = false;
-            foreach (GarraRex.Objects.SiteMapObj s in m_siteMapObj)
+            foreach (GarraRex.Objects.SiteMapObj siteMap in m_siteMapObj)
             {
               // IDs are compared as numbers, so "007" and "7" count as the same map.
-              if (Convert.ToInt32(s.mapID) == Convert.ToInt32(mapID))
+              if (Convert.ToInt32(siteMap.mapID) == Convert.ToInt32(mapID))
                 {
                     isSiteMapID = true;
                     break;
@@ -829,9 +829,9 @@ namespace VV.SiteMapCtrl
            
             foreach (GarraRex.Objects.SiteMapObj obj in db)
             {
-                foreach(string s in m_accessableSiteMap)
+                foreach(string accessibleMapID in m_accessableSiteMap)
                 {
-                 if (Convert.ToInt32(s) == Convert.ToInt32(obj.mapID))
+                 if (Convert.ToInt32(accessibleMapID) == Convert.ToInt32(obj.mapID))
                  {
                      // dataFileName and pictureFileName are reused here to carry the site name and
                      // the connection profile name.
