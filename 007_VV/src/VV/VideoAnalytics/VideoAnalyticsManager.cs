@@ -449,10 +449,10 @@ namespace VV.VideoAnalytics
         /// </summary>
         public void clearEngineEvent()
         {
-            System.Collections.Generic.Dictionary<int, SiteInfoExItem>.Enumerator list = m_siteInfoExItemList.GetEnumerator();
-            while (list.MoveNext())
+            System.Collections.Generic.Dictionary<int, SiteInfoExItem>.Enumerator siteEntries = m_siteInfoExItemList.GetEnumerator();
+            while (siteEntries.MoveNext())
             {
-                SiteInfoExItem site = list.Current.Value;
+                SiteInfoExItem site = siteEntries.Current.Value;
                 site.ErrorCode = com.garrarex.AnalyticMod.ErrorCode.kNoError;
             }
         }
