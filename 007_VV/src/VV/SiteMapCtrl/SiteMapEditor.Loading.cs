@@ -54,8 +54,8 @@ namespace VV.SiteMapCtrl
                     fs.Close();
 
                     siteMapPictureBox.Image = image;
-                    siteMapPictureBox.Width = (int)image.Width;
-                    siteMapPictureBox.Height = (int)image.Height;
+                    siteMapPictureBox.Width = image.Width;
+                    siteMapPictureBox.Height = image.Height;
 
                 }
                 else
