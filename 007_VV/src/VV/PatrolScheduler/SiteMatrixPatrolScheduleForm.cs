@@ -1053,7 +1053,7 @@ namespace VV.PatrolScheduler
                 // match goes through the selection handler.
                 if (m_patrolList.Count > 0 && Convert.ToInt32(m_patrolList[this.patrolScheduleTableListView.SelectedIndices[0]].ID) == ((WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.Schedule)m_weeklyScheudleArrayList[i]).ScheduleID) {
                     patrolWeeklyScheduleGraphCtrl_OnScheduleIsSelectedEvent(
-                    (object)this, false, (WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.Schedule)m_weeklyScheudleArrayList[i]);
+                    this, false, (WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.Schedule)m_weeklyScheudleArrayList[i]);
                 }
             }
             patrolWeeklyScheduleGraphCtrl.Refresh();
