@@ -548,8 +548,7 @@ namespace VV.SiteMapCtrl
 			// Callers pass 1-based camera numbers, while the tree manager takes a 0-based index.
 			// For example, camera 1 becomes index 0.
 			camId--;
-			string camName = m_siteTreeViewManager.GetCameraName(siteID, camId);
-			return camName;
+			return m_siteTreeViewManager.GetCameraName(siteID, camId);
 		}
 
 		public ArrayList GetCameraList(string siteID)
