@@ -1018,8 +1018,7 @@ namespace VV.VideoAnalytics
         {
             if (!m_isInitialized)
                 return null;
-            var tmpRet = m_analyticMod.siteGetBySiteInfo(m_siteTreeViewManager.GetSiteObjectBySiteID(siteID).Serial_Num, camId);
-            return tmpRet;
+            return m_analyticMod.siteGetBySiteInfo(m_siteTreeViewManager.GetSiteObjectBySiteID(siteID).Serial_Num, camId);
         }
 
         /// <summary>
