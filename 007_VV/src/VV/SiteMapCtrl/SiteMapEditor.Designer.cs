@@ -23,7 +23,7 @@ namespace VV.SiteMapCtrl
             curButton.Checked = true;
             if (m_editMode == EditMode.Add)
             {
-                if (m_componentCount < 100)
+                if (m_componentCount < MAX_COMPONENTS_NO)
                 {
                     m_componentType = ObjectIndex.CAMERA;
                     m_currentCameraObj = new XMLCameraObj();
@@ -52,7 +52,7 @@ namespace VV.SiteMapCtrl
         {
             if (m_editMode == EditMode.Add)
             {
-                if (m_componentCount < 100)
+                if (m_componentCount < MAX_COMPONENTS_NO)
                 {
                     m_componentType = ObjectIndex.PRESET_POINT;
                     m_currentPresetP = new PresetPointObj();
@@ -91,7 +91,7 @@ namespace VV.SiteMapCtrl
 
             if (m_editMode == EditMode.Add)
             {
-                if (m_componentCount < 100)
+                if (m_componentCount < MAX_COMPONENTS_NO)
                 {
                     m_componentType = ObjectIndex.PRESET_POINT;
                     m_currentPresetP = new PresetPointObj();
@@ -189,7 +189,7 @@ namespace VV.SiteMapCtrl
 
         private void StyleButton_Click(object sender, EventArgs e)
         {
-            if (m_componentCount >= 100)
+            if (m_componentCount >= MAX_COMPONENTS_NO)
             {
                 m_componentType = ObjectIndex.NONE;
                 m_componentFullMessageBox = new AutoHideMessageBox(Location, Size, m_title, m_componentFull, 5, false);
@@ -227,7 +227,7 @@ namespace VV.SiteMapCtrl
 
         private void LineWidthButton_Click(object sender, EventArgs e)
         {
-            if (m_componentCount >= 100)
+            if (m_componentCount >= MAX_COMPONENTS_NO)
             {
                 m_componentType = ObjectIndex.NONE;
                 m_componentFullMessageBox = new AutoHideMessageBox(Location, Size, m_title, m_componentFull, 5, false);
@@ -254,7 +254,7 @@ namespace VV.SiteMapCtrl
 
         private void LineColorButton_Click(object sender, EventArgs e)
         {
-            if (m_componentCount >= 100)
+            if (m_componentCount >= MAX_COMPONENTS_NO)
             {
                 m_componentType = ObjectIndex.NONE;
                 m_componentFullMessageBox = new AutoHideMessageBox(Location, Size, m_title, m_componentFull, 5, false);
@@ -423,7 +423,7 @@ namespace VV.SiteMapCtrl
             curButton.Checked = true;
             if (m_editMode == EditMode.Add)
             {
-                if (m_componentCount < 100)
+                if (m_componentCount < MAX_COMPONENTS_NO)
                 {
                     m_isRightClick = false;
                     m_componentType = ObjectIndex.RECT;
@@ -454,7 +454,7 @@ namespace VV.SiteMapCtrl
             curButton.Checked = true;
             if (m_editMode == EditMode.Add)
             {
-                if (m_componentCount < 100)
+                if (m_componentCount < MAX_COMPONENTS_NO)
                 {
                     m_isRightClick = false;
                     m_componentType = ObjectIndex.RECT;
@@ -486,7 +486,7 @@ namespace VV.SiteMapCtrl
                 curButton.Checked = true;
                 if (m_editMode == EditMode.Add)
                 {
-                    if (m_componentCount < 100)
+                    if (m_componentCount < MAX_COMPONENTS_NO)
                     {
                         m_isRightClick = false;
                         m_componentType = ObjectIndex.RECT;
@@ -580,7 +580,7 @@ namespace VV.SiteMapCtrl
             curButton.Checked = true;
             if (m_editMode == EditMode.Add)
             {
-                if (m_componentCount < 100)
+                if (m_componentCount < MAX_COMPONENTS_NO)
                 {
                     m_isRightClick = false;
                     m_componentType = ObjectIndex.TEXT;
@@ -612,7 +612,7 @@ namespace VV.SiteMapCtrl
 
             if (m_editMode == EditMode.Add)
             {
-                if (m_componentCount < 100)
+                if (m_componentCount < MAX_COMPONENTS_NO)
                 {
                     m_componentType = ObjectIndex.TEXT;
                     m_isRightClick = false;
@@ -638,7 +638,7 @@ namespace VV.SiteMapCtrl
         {
             if (m_editMode == EditMode.Add)
             {
-                if (m_componentCount < 100)
+                if (m_componentCount < MAX_COMPONENTS_NO)
                 {
                     m_currentXMLVideoViewObj = new XMLVideoViewObj();
                     m_currentGlobalIndicatorObj.imageID = 0;
@@ -655,7 +655,7 @@ namespace VV.SiteMapCtrl
 
             if (m_editMode == EditMode.Add)
             {
-                if (m_componentCount < 100)
+                if (m_componentCount < MAX_COMPONENTS_NO)
                 {
                     m_componentType = ObjectIndex.SENSOR;
                     m_currentSensorObj = new SensorObj();
@@ -736,7 +736,7 @@ namespace VV.SiteMapCtrl
 
             if (m_editMode == EditMode.Add)
             {
-                if (m_componentCount < 100)
+                if (m_componentCount < MAX_COMPONENTS_NO)
                 {
                     m_componentType = ObjectIndex.SENSOR;
                     m_currentSensorObj = new SensorObj();
@@ -812,7 +812,7 @@ namespace VV.SiteMapCtrl
 
             if (m_editMode == EditMode.Add)
             {
-                if (m_componentCount < 100)
+                if (m_componentCount < MAX_COMPONENTS_NO)
                 {
                     m_componentType = ObjectIndex.SWITCH;
                     m_currentSwitchObj = new SwitchObj();
@@ -861,7 +861,7 @@ namespace VV.SiteMapCtrl
 
         private void PA_Click(object sender, EventArgs e)
         {
-            if (m_componentCount < 100)
+            if (m_componentCount < MAX_COMPONENTS_NO)
             {
                 if (m_editMode == EditMode.Add)
                 {
@@ -905,7 +905,7 @@ namespace VV.SiteMapCtrl
 
         private void Audio_Click(object sender, EventArgs e)
         {
-            if (m_componentCount < 100)
+            if (m_componentCount < MAX_COMPONENTS_NO)
             {
                 if (m_editMode == EditMode.Add)
                 {

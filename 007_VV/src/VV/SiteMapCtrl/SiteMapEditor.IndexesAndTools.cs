@@ -440,7 +440,7 @@ namespace VV.SiteMapCtrl
         {
             // The map holds at most 100 components. The same limit of 100 appears as a literal in
             // the transmitter, indicator and motion handlers, so all of them must change together.
-            if (m_componentCount >= 100)
+            if (m_componentCount >= MAX_COMPONENTS_NO)
             {
                 // A new auto-hide box is created on every refusal so it opens at the editor's
                 // current Location and Size.
@@ -801,7 +801,7 @@ namespace VV.SiteMapCtrl
 
             // A new transmitter is prepared only in add mode and below the limit. The type buttons
             // below are built in every case.
-            if (m_editMode == EditMode.Add && m_componentCount < 100)
+            if (m_editMode == EditMode.Add && m_componentCount < MAX_COMPONENTS_NO)
             {
                 m_currentTransmitterObj = new SensorObj();
                 m_currentTransmitterObj.imageID = 0;
@@ -845,7 +845,7 @@ namespace VV.SiteMapCtrl
 
             if (m_editMode == EditMode.Add)
             {                
-                if (m_componentCount >= 100)
+                if (m_componentCount >= MAX_COMPONENTS_NO)
                 {
                     m_componentType = ObjectIndex.NONE;
                     m_componentFullMessageBox.Show();
@@ -864,7 +864,7 @@ namespace VV.SiteMapCtrl
 
         private void toolstripbutton_globalIndicator_Click()
         {
-            if (m_editMode == EditMode.Add && m_componentCount < 100)
+            if (m_editMode == EditMode.Add && m_componentCount < MAX_COMPONENTS_NO)
             {
                 m_currentGlobalIndicatorObj = new SensorObj();
                 m_currentGlobalIndicatorObj.alarmList = new ArrayList();
@@ -889,7 +889,7 @@ namespace VV.SiteMapCtrl
 
         private void GIndicator_Click(object sender, EventArgs e)
         {
-            if (m_componentCount < 100)
+            if (m_componentCount < MAX_COMPONENTS_NO)
             {
                 m_editMode = EditMode.Add;
 
@@ -910,7 +910,7 @@ namespace VV.SiteMapCtrl
         }
         private void toolStripButton_motion_Click()
         {
-            if (m_editMode == EditMode.Add && m_componentCount < 100)
+            if (m_editMode == EditMode.Add && m_componentCount < MAX_COMPONENTS_NO)
             {
                 m_currentMotionObj = new SensorObj();
                 //== the tx motion with different image index, but both psoint to 0
@@ -933,7 +933,7 @@ namespace VV.SiteMapCtrl
 
         private void Motion_Click(object sender, EventArgs e)
         {
-            if (m_componentCount < 100)
+            if (m_componentCount < MAX_COMPONENTS_NO)
             {
                 m_editMode = EditMode.Add;
 
