@@ -198,7 +198,7 @@ namespace VV.SiteMapCtrl
                         // Sensor icons come in rows of 10. This keeps the sensor kind (imageID %
                         // 10) and picks the dim row 10 to 19. For example, a red FIRE icon at 23
                         // becomes 13, "AlarmSensor_FIRE_dim".
-                        se.imageID = se.imageID % 10 + 10;
+                        se.imageID = se.imageID % SENSOR_TYPE + SENSOR_TYPE;
                     }
                 }
 
@@ -223,7 +223,7 @@ namespace VV.SiteMapCtrl
                         sw.active = false;
 
                         // Always gives index 1, "new_switch_dim".
-                        sw.imageID = sw.imageID % 1 + 1;
+                        sw.imageID = sw.imageID % SWITCH_TYPE + SWITCH_TYPE;
                     }
                 }
 

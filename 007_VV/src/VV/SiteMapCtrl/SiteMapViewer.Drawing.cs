@@ -949,15 +949,15 @@ namespace VV.SiteMapCtrl
                 if (sensor.alarmList.Count == 1 && sensor.specialType == SensorObj.SpecialType.NONE)
                 {
                     //image mod;
-                    if (sensor.imageID != sensor.imageID % 10 + 50)
+                    if (sensor.imageID != sensor.imageID % SENSOR_TYPE + 50)
                     {
                         //image mod;
-                        sensor.imageID = sensor.imageID % 10 + 50;
+                        sensor.imageID = sensor.imageID % SENSOR_TYPE + 50;
                     }
                     else
                     {
                         //image mod;
-                        sensor.imageID = sensor.imageID % 10 + 10;
+                        sensor.imageID = sensor.imageID % SENSOR_TYPE + SENSOR_TYPE;
                     }
                 }
                 else
@@ -965,15 +965,15 @@ namespace VV.SiteMapCtrl
                     // Every other triggering sensor uses the same rule with
                     // MAX_NUM_OF_SITE_TO_SHOW_IN_GROUP_INDICATOR_TIPS as the upper offset in place
                     // of 50.
-                    if (sensor.imageID != sensor.imageID % 10 + MAX_NUM_OF_SITE_TO_SHOW_IN_GROUP_INDICATOR_TIPS)
+                    if (sensor.imageID != sensor.imageID % SENSOR_TYPE + MAX_NUM_OF_SITE_TO_SHOW_IN_GROUP_INDICATOR_TIPS)
                     {
                         //image mod;
-                        sensor.imageID = sensor.imageID % 10 + MAX_NUM_OF_SITE_TO_SHOW_IN_GROUP_INDICATOR_TIPS;
+                        sensor.imageID = sensor.imageID % SENSOR_TYPE + MAX_NUM_OF_SITE_TO_SHOW_IN_GROUP_INDICATOR_TIPS;
                     }
                     else
                     {
                         //image mod;
-                        sensor.imageID = sensor.imageID % 10 + 10;
+                        sensor.imageID = sensor.imageID % SENSOR_TYPE + SENSOR_TYPE;
                     }
                 }
                 result = true;
@@ -1074,7 +1074,7 @@ namespace VV.SiteMapCtrl
                 // imageID % 1 is always 0, so this branch runs only when imageID is 0. The event
                 // then asks for the switch to be turned on (true). Any other image asks for off
                 // (false).
-                if (m_currentSwitchObj.imageID == m_currentSwitchObj.imageID % 1)              //image mod;
+                if (m_currentSwitchObj.imageID == m_currentSwitchObj.imageID % SWITCH_TYPE)              //image mod;
                 {
                     if (OnSwitchClickEvent != null)
                     {

@@ -400,7 +400,7 @@ namespace VV.SiteMapCtrl
             }
             foreach (SensorObj o in m_sensorObj)
             {
-                o.imageID = o.imageID % 10 + 10;
+                o.imageID = o.imageID % SENSOR_TYPE + SENSOR_TYPE;
                 o.active = false;
             }
             foreach (SensorObj o in m_motionObj)
