@@ -87,8 +87,7 @@ namespace sureRECSetting
             // Schedule rows are always counted; the exclusion applies only to manual rows.
             foreach (System.Data.DataRow drr in dr)
             {
-                int nn = Convert.ToInt16((string)drr[m_p_scheduleDataSet.TableRecording.ColResourceColumn]);
-                count += nn;
+                count += Convert.ToInt16((string)drr[m_p_scheduleDataSet.TableRecording.ColResourceColumn]);
             }
 
             // To determine the manual recording's resource consumption
@@ -102,8 +101,7 @@ namespace sureRECSetting
                 // row.
                 if (manualIdUrl.Equals(excludedUrl) == false)
                 {
-                    int nn = Convert.ToInt16((string)drm[m_p_manualDataSet.TableRecording.ColResourceColumn]);
-                    count += nn;
+                    count += Convert.ToInt16((string)drm[m_p_manualDataSet.TableRecording.ColResourceColumn]);
                 }
 
             }
