@@ -831,8 +831,7 @@ namespace sureRECSetting
                             }
                         }
 
-                        string tempStr = ScheduleParser.SP_convertList2Linear(newTemplInfo.NXRScheduleList);
-                        dr[m_scheduleDataSet.TableRecording.ColSchStringColumn] = tempStr;
+                        dr[m_scheduleDataSet.TableRecording.ColSchStringColumn] = ScheduleParser.SP_convertList2Linear(newTemplInfo.NXRScheduleList);
 
                         dr[m_scheduleDataSet.TableRecording.ColOnEventFrameRateColumn] = newTemplInfo.OnEventFRate;
                         dr[m_scheduleDataSet.TableRecording.ColOnEventFrameSizeColumn] = newTemplInfo.OnEventFSize;
