@@ -689,7 +689,7 @@ namespace VV.SiteMapCtrl
                                                     LangTranslator.Translate("Network Loss")};
 
 
-            m_currentSensorObj.siteShortFont = GetSiteShortFormList(m_siteID);
+            m_currentSensorObj.siteShortFont = GetSiteShortForm(m_siteID);
             ArrayList usedSensorIndex = GetSensorIndexArrayList(m_siteID);
             usedSensorIndex.Sort();
 

@@ -152,7 +152,7 @@ namespace VV.SiteMapCtrl
 						m_currentCameraObj.locationX = pnt.X;
 						m_currentCameraObj.locationY = pnt.Y;
 						m_currentCameraObj.cameraName = m_siteMapManager.GetCameraName( videpPanel.SiteID, videpPanel.CamIndex + 1 );
-						m_currentCameraObj.siteShortFont = GetSiteShortFormList( m_currentCameraObj.siteID );
+						m_currentCameraObj.siteShortFont = GetSiteShortForm( m_currentCameraObj.siteID );
 						i++;
 						m_cameraObj.Add( m_currentCameraObj );
 

@@ -216,7 +216,7 @@ namespace VV.SiteMapCtrl
                 default:
                     break;
             }
-            GetSiteShortFormList(Convert.ToInt32(e.ClickedItem.Tag.ToString()));
+            GetSiteShortForm(Convert.ToInt32(e.ClickedItem.Tag.ToString()));
         }
         public void SetMaxNumOfCam(int num)
         {
@@ -502,7 +502,7 @@ namespace VV.SiteMapCtrl
                     {
                         if (m_siteIDList.Contains(i))
                         {
-                            GetSiteShortFormList(i);
+                            GetSiteShortForm(i);
                         }
                         else
                         {

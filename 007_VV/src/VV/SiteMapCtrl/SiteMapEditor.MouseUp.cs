@@ -136,7 +136,7 @@ namespace VV.SiteMapCtrl
                                             camera.locationX = this.m_currentCameraObj.locationX;
                                             camera.locationY = this.m_currentCameraObj.locationY;
                                             camera.siteID = this.m_siteID;
-                                            camera.siteShortFont = GetSiteShortFormList(camera.siteID);
+                                            camera.siteShortFont = GetSiteShortForm(camera.siteID);
                                             // The number is taken and then removed from the pool
                                             // at once, so two cameras placed one after the other
                                             // never get the same number.
@@ -206,7 +206,7 @@ namespace VV.SiteMapCtrl
                                                     sensor.locationY = this.m_currentSensorObj.locationY;
                                                     sensor.siteID = this.m_siteID;
                                                     sensor.imageID = this.m_currentSensorObj.imageID;
-                                                    sensor.siteShortFont = GetSiteShortFormList(this.m_siteID);
+                                                    sensor.siteShortFont = GetSiteShortForm(this.m_siteID);
 
                                                     sensor.specialType = this.m_currentSensorObj.specialType;
 
@@ -288,7 +288,7 @@ namespace VV.SiteMapCtrl
                                                 switchObj.locationX = mouseEndPoint.X;
                                                 switchObj.locationY = mouseEndPoint.Y;
                                                 switchObj.siteID = this.m_siteID;
-                                                switchObj.siteShortFont = GetSiteShortFormList(this.m_siteID);
+                                                switchObj.siteShortFont = GetSiteShortForm(this.m_siteID);
                                                 switchObj.switchID = this.GetNewSwitchID(this.m_siteID);
                                                 switchObj.imageID = this.m_currentSwitchObj.imageID;
                                                 // This object is added to the list before its ID is
@@ -548,7 +548,7 @@ namespace VV.SiteMapCtrl
                                         audio.imageID = this.m_currentAudioObj.imageID;
                                         audio.type = this.m_currentAudioObj.type;
                                         audio.siteID = this.m_siteID;
-                                        audio.siteShortFont = GetSiteShortFormList(this.m_siteID);
+                                        audio.siteShortFont = GetSiteShortForm(this.m_siteID);
                                         this.m_audioObj.Add(audio);
                                         this.m_componentCount++;
                                     }
@@ -667,7 +667,7 @@ namespace VV.SiteMapCtrl
                                         sensorObj.locationY = mouseEndPoint.Y;
                                         sensorObj.imageID = this.m_currentGlobalS.imageID;
                                         sensorObj.siteID = this.m_siteID;
-                                        sensorObj.siteShortFont = GetSiteShortFormList(this.m_siteID);
+                                        sensorObj.siteShortFont = GetSiteShortForm(this.m_siteID);
                                         this.m_globalSensorObj.Add(sensorObj);
                                         this.m_componentCount++;
                                     }
@@ -803,7 +803,7 @@ namespace VV.SiteMapCtrl
                                         sensorObj.locationY = mouseEndPoint.Y;
                                         sensorObj.siteID = this.m_siteID;
                                         sensorObj.imageID = this.m_currentTransmitterObj.imageID;
-                                        sensorObj.siteShortFont = GetSiteShortFormList(this.m_siteID);
+                                        sensorObj.siteShortFont = GetSiteShortForm(this.m_siteID);
                                         this.m_transmitterObj.Add(sensorObj);
                                         this.m_componentCount++;
                                     }
@@ -855,7 +855,7 @@ namespace VV.SiteMapCtrl
                                                 motionObj.locationY = this.m_currentMotionObj.locationY;
                                                 motionObj.siteID = this.m_siteID;
                                                 motionObj.imageID = this.m_currentMotionObj.imageID;
-                                                motionObj.siteShortFont = GetSiteShortFormList(this.m_siteID);
+                                                motionObj.siteShortFont = GetSiteShortForm(this.m_siteID);
                                                 // Motion objects are SensorObj but use their own
                                                 // motion ID pool, separate from sensor IDs. -1 above
                                                 // means that pool is full.
@@ -904,7 +904,7 @@ namespace VV.SiteMapCtrl
                                         customImageObj.locationX = mouseEndPoint.X;
                                         customImageObj.locationY = mouseEndPoint.Y;
                                         customImageObj.imageID = this.m_currentCustomImageObj.imageID;
-                                        customImageObj.siteShortFont = GetSiteShortFormList(this.m_siteID);
+                                        customImageObj.siteShortFont = GetSiteShortForm(this.m_siteID);
                                         this.m_customImagesObj.Add(customImageObj);
                                         this.m_componentCount++;
                                     }

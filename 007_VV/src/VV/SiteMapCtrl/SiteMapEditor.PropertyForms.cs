@@ -641,30 +641,30 @@ namespace VV.SiteMapCtrl
             switch (m_componentType)
             {
                 case ObjectIndex.CAMERA:
-                    m_camPropertyForm.SetCameraName(GetSiteShortFormList(siteID));
+                    m_camPropertyForm.SetCameraName(GetSiteShortForm(siteID));
                     m_camPropertyForm.SetIDList(GetCamIndexArrayList(siteID), -1);
                     break;
                 case ObjectIndex.SWITCH:
-                    m_switchPropertyForm.SetSiteShortFont(GetSiteShortFormList(siteID));
+                    m_switchPropertyForm.SetSiteShortFont(GetSiteShortForm(siteID));
                     m_switchPropertyForm.SetIDLIst(GetSwitchIndexArrayList(siteID), -1);
                     break;
                 case ObjectIndex.SENSOR:
-                    m_sensorPropertyForm.SetSiteShortFont(GetSiteShortFormList(siteID));
+                    m_sensorPropertyForm.SetSiteShortFont(GetSiteShortForm(siteID));
                     m_sensorPropertyForm.SetIDList(GetSensorIndexArrayList(siteID), -1);
                     break;
                 case ObjectIndex.GLOBAL_SENSOR:
-                    m_globalSPropertyForm.SetSiteShortFont(GetSiteShortFormList(siteID));
+                    m_globalSPropertyForm.SetSiteShortFont(GetSiteShortForm(siteID));
                     break;
                 case ObjectIndex.PA:
                 case ObjectIndex.SPEAKER:
-                    m_audioPropertyform.SetSiteShortFont(GetSiteShortFormList(siteID));
+                    m_audioPropertyform.SetSiteShortFont(GetSiteShortForm(siteID));
                     break;
                 case ObjectIndex.GO_TO:
-                    m_linkPropertyForm.SetSiteShortFont(GetSiteShortFormList(siteID));
+                    m_linkPropertyForm.SetSiteShortFont(GetSiteShortForm(siteID));
 
                     break;
                 case ObjectIndex.MOTION:
-                    m_sensorPropertyForm.SetSiteShortFont(GetSiteShortFormList(siteID));
+                    m_sensorPropertyForm.SetSiteShortFont(GetSiteShortForm(siteID));
                     m_sensorPropertyForm.SetIDList(GetMotionIndexArrayList(siteID), -1);
                     break;
             }

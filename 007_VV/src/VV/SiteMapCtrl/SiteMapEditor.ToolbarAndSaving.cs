@@ -699,7 +699,7 @@ namespace VV.SiteMapCtrl
         /// Returns the short form for a site, creating one on first use. Example: site 7 becomes
         /// "S7". Site 0 yields a single space and adds nothing.
         /// </summary>
-        private string GetSiteShortFormList(int newID)
+        private string GetSiteShortForm(int newID)
         {
             if (newID == 0) return " ";
             SiteShortForm site = new SiteShortForm();
@@ -725,7 +725,7 @@ namespace VV.SiteMapCtrl
         }
         private void AddSiteShortForm(int siteId, string shortFont)
         {
-            GetSiteShortFormList(siteId);
+            GetSiteShortForm(siteId);
         }
         /// <summary>
         /// Loads a new background picture. It takes effect only in the editor until saved, and
