@@ -71,12 +71,12 @@ namespace EventJson
             {
                 do
                 {
-                    int tmp1 = input.IndexOf(open_bracket, search_bracket_index + 1);
+                    int next_open_index = input.IndexOf(open_bracket, search_bracket_index + 1);
                     result = input.IndexOf(close_bracket, search_bracket_index + 1);
 
-                    if ((tmp1 != -1) && (result != -1) && (tmp1 < result))
+                    if ((next_open_index != -1) && (result != -1) && (next_open_index < result))
                     {
-                        search_bracket_index = tmp1;
+                        search_bracket_index = next_open_index;
                         count_bracket++;
                     }
                     else if (result != -1)
