@@ -546,15 +546,15 @@ namespace JavaRemoteSetting
             return fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
         }
 
-        private Hashtable ParseLine(string str, char assignIden)
+        private Hashtable ParseLine(string line, char assignIden)
         {
             Hashtable result = new Hashtable();
 
-            string[] value = str.Split(assignIden);
-            for (int i = 0; i < value.Length - 1; i++)
+            string[] parts = line.Split(assignIden);
+            for (int i = 0; i < parts.Length - 1; i++)
             {
-                string key = value[i].Trim();
-                string val = value[i + 1].Trim();
+                string key = parts[i].Trim();
+                string val = parts[i + 1].Trim();
                 int keyPoint = key.LastIndexOf(" ") + 1;
                 if (keyPoint <= 0)
                 {
