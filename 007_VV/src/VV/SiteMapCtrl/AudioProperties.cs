@@ -113,30 +113,30 @@ namespace VV.SiteMapCtrl
             DrawImage();
         }
 
-        public void SetAudioObj(AudioObj s)
+        public void SetAudioObj(AudioObj audio)
         {
             // This keeps the caller's object and sends edits to the field-by-field copy m_audio,
             // so restoring means handing this one back.
-            m_initialAudioObj = s;
+            m_initialAudioObj = audio;
 
-            m_audio.siteShortFont = s.siteShortFont;
-            m_audio.active = s.active;
-            m_audio.siteID = s.siteID;
-            m_audio.imageID = s.imageID;
-            m_audio.size = s.size;
-            m_audio.channel = s.channel;
-            m_audio.showReferece = s.showReferece;
-            m_audio.type = s.type;
+            m_audio.siteShortFont = audio.siteShortFont;
+            m_audio.active = audio.active;
+            m_audio.siteID = audio.siteID;
+            m_audio.imageID = audio.imageID;
+            m_audio.size = audio.size;
+            m_audio.channel = audio.channel;
+            m_audio.showReferece = audio.showReferece;
+            m_audio.type = audio.type;
 
-            nameTextBox.Text = s.name;
-            m_audio.name = s.name;
+            nameTextBox.Text = audio.name;
+            m_audio.name = audio.name;
 
-            defaultNameCheckBox.Checked = s.showReferece;
+            defaultNameCheckBox.Checked = audio.showReferece;
 
-            SetEnable(s.active);
-            SetSiteName(s.siteID);
-            SetSize(s.size);
-            SetChannel(s.channel);
+            SetEnable(audio.active);
+            SetSiteName(audio.siteID);
+            SetSize(audio.size);
+            SetChannel(audio.channel);
 
             // Handlers are attached only after the initial values are loaded, so loading raises no
             // site change and does not rewrite m_audio. Otherwise a size other than 32, for
