@@ -18,23 +18,23 @@ namespace VV.SiteMapCtrl
     {
         
         //== sitemap area new ID
-        private void InitilizeSiteShortForm(ref SiteShortForm s)
+        private void InitilizeSiteShortForm(ref SiteShortForm site)
         {
             
             // All four lists are replaced, so any free numbers already recorded for this site are
             // dropped and the pools restart from SetIndexes.
-            s.camIndexes = new ArrayList();
-            s.switchIndexes = new ArrayList();
-            s.sensorIndexes = new ArrayList();
-            s.motionIndexes = new ArrayList();
+            site.camIndexes = new ArrayList();
+            site.switchIndexes = new ArrayList();
+            site.sensorIndexes = new ArrayList();
+            site.motionIndexes = new ArrayList();
             
             // Sensor and motion pools are both sized by MAX_SENSOR_NO, so each site has as many
             // free motion numbers as sensor numbers. Cameras are not seeded here: camIndexes
             // starts empty, so GetNewCamNo returns -1 for this site until AddCamIndex puts numbers
             // back.
-            SetIndexes(MAX_SENSOR_NO, s.sensorIndexes);
-            SetIndexes(MAX_SWITCH_NO, s.switchIndexes);
-            SetIndexes(MAX_SENSOR_NO, s.motionIndexes);
+            SetIndexes(MAX_SENSOR_NO, site.sensorIndexes);
+            SetIndexes(MAX_SWITCH_NO, site.switchIndexes);
+            SetIndexes(MAX_SENSOR_NO, site.motionIndexes);
         }
         /// <summary>
         /// Returns the lowest free camera number for the site without removing it; the caller must
