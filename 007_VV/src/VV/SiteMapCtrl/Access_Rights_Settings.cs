@@ -127,11 +127,11 @@ namespace VV.SiteMapCtrl
                 {
                     // Map rows carry the description and site id as subitems 1 and 2, which
                     // rightLSV_SelectedIndexChanged reads.
-                    ListViewItem item2 = new ListViewItem(m_siteMapobj[i].name);
-                    item2.Name = m_siteMapobj[i].mapID;
-                    item2.SubItems.Add(m_siteMapobj[i].description);
-                    item2.SubItems.Add(m_siteMapobj[i].siteID);
-                    this.rightLSV.Items.Add(item2);
+                    ListViewItem mapItem = new ListViewItem(m_siteMapobj[i].name);
+                    mapItem.Name = m_siteMapobj[i].mapID;
+                    mapItem.SubItems.Add(m_siteMapobj[i].description);
+                    mapItem.SubItems.Add(m_siteMapobj[i].siteID);
+                    this.rightLSV.Items.Add(mapItem);
                 }
             }
         }
