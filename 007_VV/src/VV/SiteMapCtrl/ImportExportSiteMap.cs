@@ -958,7 +958,6 @@ namespace VV.SiteMapCtrl
 
                         buffer = reader.ReadLine();
                         string[] strArray = buffer.Split(',');
-                        string strTemp = strArray[2];
                         // The version must match VERSION exactly. Any other value stops the import
                         // with nothing added.
                         bEqual = strArray[2].Equals(VERSION);
