@@ -730,18 +730,18 @@ namespace VV.SiteMapCtrl
             toolStrip_type1.Items.Add(new ToolStripLabel(LangTranslationLib.LangTranslator.Translate("Type:")));
             for (int i = 0; i < imageList_smallCam.Images.Count; i++)
             {
-                ToolStripButton sender1 = new ToolStripButton();
-                sender1.BackgroundImageLayout = ImageLayout.Stretch;
-                sender1.Tag = i;
-                sender1.Image = imageList_smallCam.Images[i];
-                sender1.Size = new Size(36, 37);
-                sender1.ImageScaling = ToolStripItemImageScaling.None;
-                sender1.Click += new System.EventHandler(NewCam_Click);
-                toolStrip_type1.Items.Add(sender1);
-                toolStrip_Type1Collections.Add(sender1);
+                ToolStripButton typeButton = new ToolStripButton();
+                typeButton.BackgroundImageLayout = ImageLayout.Stretch;
+                typeButton.Tag = i;
+                typeButton.Image = imageList_smallCam.Images[i];
+                typeButton.Size = new Size(36, 37);
+                typeButton.ImageScaling = ToolStripItemImageScaling.None;
+                typeButton.Click += new System.EventHandler(NewCam_Click);
+                toolStrip_type1.Items.Add(typeButton);
+                toolStrip_Type1Collections.Add(typeButton);
                 if (i == 0)
                 {
-                    sender1.Checked = true;
+                    typeButton.Checked = true;
                 }
             }
 
