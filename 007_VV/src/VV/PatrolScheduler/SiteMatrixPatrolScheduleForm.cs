@@ -187,7 +187,7 @@ namespace VV.PatrolScheduler
         private void InitialListArray() 
         {
             m_sevenDayPatrolListArray.Clear();
-            for (Int32 i = 0; i < 7; i++) {
+            for (Int32 i = 0; i < NO_OF_WEEKDAY; i++) {
                 m_sevenDayPatrolListArray.Add(new List<PatrolList>());
             }
         }
@@ -293,10 +293,10 @@ namespace VV.PatrolScheduler
         /// </summary>
         private String BuildDayString(Int32 tempDay) {
             String tempString = "";
-            Boolean[] isDayActive = new bool[7];
+            Boolean[] isDayActive = new bool[NO_OF_WEEKDAY];
             Int32 tempCountDay = 0;
 
-            for (Int32 i = 0; i < 7; i++) {
+            for (Int32 i = 0; i < NO_OF_WEEKDAY; i++) {
                 isDayActive[i] = Convert.ToBoolean(tempDay % 2);
                 tempDay /= 2;
             }
@@ -1120,12 +1120,12 @@ namespace VV.PatrolScheduler
         private void BuildPatrolSchedulerGUIArrayList() 
         {
             m_weeklyScheudleArrayList.Clear();
-            Boolean[] isDayActive = new bool[7];
+            Boolean[] isDayActive = new bool[NO_OF_WEEKDAY];
 
             for (int i = 0; i < m_patrolList.Count; i++) 
             {
                 Int32 tempDayvalue = m_patrolList[i].day;
-                for (Int32 j = 0; j < 7; j++) 
+                for (Int32 j = 0; j < NO_OF_WEEKDAY; j++) 
                 {
                     isDayActive[j] = Convert.ToBoolean(tempDayvalue % 2);
                     tempDayvalue /= 2;
@@ -1143,7 +1143,7 @@ namespace VV.PatrolScheduler
                     tempColor = AssignColor(Convert.ToInt32(m_patrolList[i].ID));
                 }
 
-                for (int j = 0; j < 7; j++) 
+                for (int j = 0; j < NO_OF_WEEKDAY; j++) 
                 {
                     if (isDayActive[j]) {
                         String endTime = "";
