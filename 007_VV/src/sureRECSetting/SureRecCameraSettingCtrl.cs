@@ -1253,7 +1253,7 @@ namespace sureRECSetting
             foreach (DataGridViewRow row in processRows)
             {
                 // Cell 0 holds the url, the same key the drag-done handler uses with Rows.Find.
-                string key = (string)row.Cells[0].Value;
+                string key = (string)row.Cells[kTableKeyIdx].Value;
                 DataRow dr = m_manualDataSet.TableRecording.Rows.Find(key);
 
                 if (dr != null)
@@ -1330,7 +1330,7 @@ namespace sureRECSetting
             List<DragPassObject> passList = null;
             foreach (DataGridViewRow row in processRows)
             {
-                string key = (string)row.Cells[0].Value;
+                string key = (string)row.Cells[kTableKeyIdx].Value;
                 DataRow dr = m_scheduleDataSet.TableRecording.Rows.Find(key);
 
                 if (dr != null)
@@ -1712,7 +1712,7 @@ namespace sureRECSetting
                     if (hitInfo.RowIndex >= 0)
                     {
                         DataGridViewRow tableRow = m_tableScheduleRec.Rows[hitInfo.RowIndex];
-                        string key = (string)tableRow.Cells[0].Value;
+                        string key = (string)tableRow.Cells[kTableKeyIdx].Value;
                         DataRow dr = null;
                         dr = m_scheduleDataSet.TableRecording.Rows.Find(key);
 
