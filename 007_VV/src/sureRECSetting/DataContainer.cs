@@ -333,14 +333,14 @@ namespace sureRECSetting {
         /// </summary>
         public void DC_refreshCamList()
         {
-            SiteObj[] so = m_p_siteTreeViewManager.GetSiteObjs();
+            SiteObj[] siteObjs = m_p_siteTreeViewManager.GetSiteObjs();
 
-            DataRowCollection row = m_camListDataSet.TableCamList.Rows;
+            DataRowCollection rows = m_camListDataSet.TableCamList.Rows;
             // Existing rows are removed first, so each call mirrors the current site tree.
-            row.Clear();
-            for (int j = 0; j < so.Length; j++)
+            rows.Clear();
+            for (int j = 0; j < siteObjs.Length; j++)
             {
-                GarraRex.Objects.SiteObj site = so[j];
+                GarraRex.Objects.SiteObj site = siteObjs[j];
 
                 TxerTypes serverType = SureRecTools.SC_serial2ServerType(site.siteType, site.Serial_Num, site.Model);
                 // Only these server types can be recorded, and all other sites are left out of the
@@ -372,7 +372,7 @@ namespace sureRECSetting {
                 // is still built.
                 try
                 {
-                    row.Add(dataRow);
+                    rows.Add(dataRow);
                 }
                 catch (Exception)
                 {
