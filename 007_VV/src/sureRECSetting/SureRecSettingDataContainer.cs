@@ -411,11 +411,11 @@ namespace sureRECSetting
                 recEntry.VideoStream = (string)row[m_sRecManualDataSet.TableRecording.ColVideoStreamColumn];
             }
 
-            var rows2 = m_sRecScheduleDataSet.TableRecording.Rows;
-            for (int i = 0; i < rows2.Count; i++)
+            var scheduleRows = m_sRecScheduleDataSet.TableRecording.Rows;
+            for (int i = 0; i < scheduleRows.Count; i++)
             {
                 NXRSiteRecordingInfo recEntry = new NXRSiteRecordingInfo();
-                System.Data.DataRow row = rows2[i];
+                System.Data.DataRow row = scheduleRows[i];
 
                 string url = (string)row[m_sRecScheduleDataSet.TableRecording.ColUrlColumn];
 
