@@ -305,7 +305,7 @@ namespace sureRECSetting
 				}
 				else
 				{
-					NXRSettingsManager nm = m_p_dataContainer.m_p_nxrSettingManager;
+					NXRSettingsManager settingsManager = m_p_dataContainer.m_p_nxrSettingManager;
 					NXR nxr = m_p_dataContainer.m_nxrs[m_savingIdx];
 					SureRecCameraSettingCtrl ctrl = m_sRecCtrlPool[m_savingIdx];
 					SureRecSettingDataContainer sRecData = m_p_dataContainer.m_sRecSettingList[m_savingIdx];
@@ -319,10 +319,10 @@ namespace sureRECSetting
                             sRecData.m_sRecManualDataSet, sRecData.m_sRecScheduleDataSet, m_p_dataContainer.m_camListDataSet);
 						// Subscribed just before each post and removed again in the handler, so
 						// one result advances the chain exactly one step.
-						nm.OnPostRecordingCamSettingsEvent += new NXRSettingsManager.PostRecordingCamSettingsEvent(m_p_nxrSettingManager_OnPostRecordingCamSettingsEvent);
+						settingsManager.OnPostRecordingCamSettingsEvent += new NXRSettingsManager.PostRecordingCamSettingsEvent(m_p_nxrSettingManager_OnPostRecordingCamSettingsEvent);
 						// A post that cannot start is reported as a failure straight away, so the
 						// chain still moves on to the next recorder.
-						if (!nm.PostRecordingCamSettings(nxr, settingList))
+						if (!settingsManager.PostRecordingCamSettings(nxr, settingList))
 						{
 						    m_p_nxrSettingManager_OnPostRecordingCamSettingsEvent(false, false);
 						}
