@@ -39,30 +39,30 @@ namespace VV.SiteMapCtrl
 		{
 			add
 			{
-				BackgroundPicReceivedEvent e;
-				BackgroundPicReceivedEvent e2 = this.m_backgroundPicReceived;
+				BackgroundPicReceivedEvent expected;
+				BackgroundPicReceivedEvent observed = this.m_backgroundPicReceived;
 				do
 				{
-					e = e2;
+					expected = observed;
 					// Lock-free add: the new chain is published only if the field still holds the
-					// snapshot taken in e2, so a subscriber added at the same moment on another
+					// expected snapshot, so a subscriber added at the same moment on another
 					// thread is kept. Otherwise the loop retries with the newer value.
-					e2 = System.Threading.Interlocked.CompareExchange<BackgroundPicReceivedEvent>(ref this.m_backgroundPicReceived, (BackgroundPicReceivedEvent)System.Delegate.Combine(e, value), e2);
+					observed = System.Threading.Interlocked.CompareExchange<BackgroundPicReceivedEvent>(ref this.m_backgroundPicReceived, (BackgroundPicReceivedEvent)System.Delegate.Combine(expected, value), observed);
 				}
-				while (!object.ReferenceEquals(e2, e));
+				while (!object.ReferenceEquals(observed, expected));
 			}
 			remove
 			{
-				BackgroundPicReceivedEvent e;
-				BackgroundPicReceivedEvent e2 = this.m_backgroundPicReceived;
+				BackgroundPicReceivedEvent expected;
+				BackgroundPicReceivedEvent observed = this.m_backgroundPicReceived;
 				do
 				{
-					e = e2;
+					expected = observed;
 					// Same compare-and-swap retry as the add accessor, so a concurrent add or
 					// remove is not lost.
-					e2 = System.Threading.Interlocked.CompareExchange<BackgroundPicReceivedEvent>(ref this.m_backgroundPicReceived, (BackgroundPicReceivedEvent)System.Delegate.Remove(e, value), e2);
+					observed = System.Threading.Interlocked.CompareExchange<BackgroundPicReceivedEvent>(ref this.m_backgroundPicReceived, (BackgroundPicReceivedEvent)System.Delegate.Remove(expected, value), observed);
 				}
-				while (!object.ReferenceEquals(e2, e));
+				while (!object.ReferenceEquals(observed, expected));
 			}
 		}
 
@@ -70,25 +70,25 @@ namespace VV.SiteMapCtrl
 		{
 			add
 			{
-				PreviewPicReceivedEvent e;
-				PreviewPicReceivedEvent e2 = this.m_previewPicReceived;
+				PreviewPicReceivedEvent expected;
+				PreviewPicReceivedEvent observed = this.m_previewPicReceived;
 				do
 				{
-					e = e2;
-					e2 = System.Threading.Interlocked.CompareExchange<PreviewPicReceivedEvent>(ref this.m_previewPicReceived, (PreviewPicReceivedEvent)System.Delegate.Combine(e, value), e2);
+					expected = observed;
+					observed = System.Threading.Interlocked.CompareExchange<PreviewPicReceivedEvent>(ref this.m_previewPicReceived, (PreviewPicReceivedEvent)System.Delegate.Combine(expected, value), observed);
 				}
-				while (!object.ReferenceEquals(e2, e));
+				while (!object.ReferenceEquals(observed, expected));
 			}
 			remove
 			{
-				PreviewPicReceivedEvent e;
-				PreviewPicReceivedEvent e2 = this.m_previewPicReceived;
+				PreviewPicReceivedEvent expected;
+				PreviewPicReceivedEvent observed = this.m_previewPicReceived;
 				do
 				{
-					e = e2;
-					e2 = System.Threading.Interlocked.CompareExchange<PreviewPicReceivedEvent>(ref this.m_previewPicReceived, (PreviewPicReceivedEvent)System.Delegate.Remove(e, value), e2);
+					expected = observed;
+					observed = System.Threading.Interlocked.CompareExchange<PreviewPicReceivedEvent>(ref this.m_previewPicReceived, (PreviewPicReceivedEvent)System.Delegate.Remove(expected, value), observed);
 				}
-				while (!object.ReferenceEquals(e2, e));
+				while (!object.ReferenceEquals(observed, expected));
 			}
 		}
 
@@ -96,25 +96,25 @@ namespace VV.SiteMapCtrl
 		{
 			add
 			{
-				DataFileReceivedEvent e;
-				DataFileReceivedEvent e2 = this.m_dataFileReceived;
+				DataFileReceivedEvent expected;
+				DataFileReceivedEvent observed = this.m_dataFileReceived;
 				do
 				{
-					e = e2;
-					e2 = System.Threading.Interlocked.CompareExchange<DataFileReceivedEvent>(ref this.m_dataFileReceived, (DataFileReceivedEvent)System.Delegate.Combine(e, value), e2);
+					expected = observed;
+					observed = System.Threading.Interlocked.CompareExchange<DataFileReceivedEvent>(ref this.m_dataFileReceived, (DataFileReceivedEvent)System.Delegate.Combine(expected, value), observed);
 				}
-				while (!object.ReferenceEquals(e2, e));
+				while (!object.ReferenceEquals(observed, expected));
 			}
 			remove
 			{
-				DataFileReceivedEvent e;
-				DataFileReceivedEvent e2 = this.m_dataFileReceived;
+				DataFileReceivedEvent expected;
+				DataFileReceivedEvent observed = this.m_dataFileReceived;
 				do
 				{
-					e = e2;
-					e2 = System.Threading.Interlocked.CompareExchange<DataFileReceivedEvent>(ref this.m_dataFileReceived, (DataFileReceivedEvent)System.Delegate.Remove(e, value), e2);
+					expected = observed;
+					observed = System.Threading.Interlocked.CompareExchange<DataFileReceivedEvent>(ref this.m_dataFileReceived, (DataFileReceivedEvent)System.Delegate.Remove(expected, value), observed);
 				}
-				while (!object.ReferenceEquals(e2, e));
+				while (!object.ReferenceEquals(observed, expected));
 			}
 		}
 
@@ -122,25 +122,25 @@ namespace VV.SiteMapCtrl
 		{
 			add
 			{
-				VideoViewNodeFileReceivedEvent e;
-				VideoViewNodeFileReceivedEvent e2 = this.m_videoViewNodeFileReceived;
+				VideoViewNodeFileReceivedEvent expected;
+				VideoViewNodeFileReceivedEvent observed = this.m_videoViewNodeFileReceived;
 				do
 				{
-					e = e2;
-					e2 = System.Threading.Interlocked.CompareExchange<VideoViewNodeFileReceivedEvent>(ref this.m_videoViewNodeFileReceived, (VideoViewNodeFileReceivedEvent)System.Delegate.Combine(e, value), e2);
+					expected = observed;
+					observed = System.Threading.Interlocked.CompareExchange<VideoViewNodeFileReceivedEvent>(ref this.m_videoViewNodeFileReceived, (VideoViewNodeFileReceivedEvent)System.Delegate.Combine(expected, value), observed);
 				}
-				while (!object.ReferenceEquals(e2, e));
+				while (!object.ReferenceEquals(observed, expected));
 			}
 			remove
 			{
-				VideoViewNodeFileReceivedEvent e;
-				VideoViewNodeFileReceivedEvent e2 = this.m_videoViewNodeFileReceived;
+				VideoViewNodeFileReceivedEvent expected;
+				VideoViewNodeFileReceivedEvent observed = this.m_videoViewNodeFileReceived;
 				do
 				{
-					e = e2;
-					e2 = System.Threading.Interlocked.CompareExchange<VideoViewNodeFileReceivedEvent>(ref this.m_videoViewNodeFileReceived, (VideoViewNodeFileReceivedEvent)System.Delegate.Remove(e, value), e2);
+					expected = observed;
+					observed = System.Threading.Interlocked.CompareExchange<VideoViewNodeFileReceivedEvent>(ref this.m_videoViewNodeFileReceived, (VideoViewNodeFileReceivedEvent)System.Delegate.Remove(expected, value), observed);
 				}
-				while (!object.ReferenceEquals(e2, e));
+				while (!object.ReferenceEquals(observed, expected));
 			}
 		}
 
@@ -148,25 +148,25 @@ namespace VV.SiteMapCtrl
 		{
 			add
 			{
-				SiteMapReceivedEvent e;
-				SiteMapReceivedEvent e2 = this.m_siteMapReceived;
+				SiteMapReceivedEvent expected;
+				SiteMapReceivedEvent observed = this.m_siteMapReceived;
 				do
 				{
-					e = e2;
-					e2 = System.Threading.Interlocked.CompareExchange<SiteMapReceivedEvent>(ref this.m_siteMapReceived, (SiteMapReceivedEvent)System.Delegate.Combine(e, value), e2);
+					expected = observed;
+					observed = System.Threading.Interlocked.CompareExchange<SiteMapReceivedEvent>(ref this.m_siteMapReceived, (SiteMapReceivedEvent)System.Delegate.Combine(expected, value), observed);
 				}
-				while (!object.ReferenceEquals(e2, e));
+				while (!object.ReferenceEquals(observed, expected));
 			}
 			remove
 			{
-				SiteMapReceivedEvent e;
-				SiteMapReceivedEvent e2 = this.m_siteMapReceived;
+				SiteMapReceivedEvent expected;
+				SiteMapReceivedEvent observed = this.m_siteMapReceived;
 				do
 				{
-					e = e2;
-					e2 = System.Threading.Interlocked.CompareExchange<SiteMapReceivedEvent>(ref this.m_siteMapReceived, (SiteMapReceivedEvent)System.Delegate.Remove(e, value), e2);
+					expected = observed;
+					observed = System.Threading.Interlocked.CompareExchange<SiteMapReceivedEvent>(ref this.m_siteMapReceived, (SiteMapReceivedEvent)System.Delegate.Remove(expected, value), observed);
 				}
-				while (!object.ReferenceEquals(e2, e));
+				while (!object.ReferenceEquals(observed, expected));
 			}
 		}
 
@@ -174,25 +174,25 @@ namespace VV.SiteMapCtrl
 		{
 			add
 			{
-				SiteMapInsertEvent e;
-				SiteMapInsertEvent e2 = this.m_siteMapInsert;
+				SiteMapInsertEvent expected;
+				SiteMapInsertEvent observed = this.m_siteMapInsert;
 				do
 				{
-					e = e2;
-					e2 = System.Threading.Interlocked.CompareExchange<SiteMapInsertEvent>(ref this.m_siteMapInsert, (SiteMapInsertEvent)System.Delegate.Combine(e, value), e2);
+					expected = observed;
+					observed = System.Threading.Interlocked.CompareExchange<SiteMapInsertEvent>(ref this.m_siteMapInsert, (SiteMapInsertEvent)System.Delegate.Combine(expected, value), observed);
 				}
-				while (!object.ReferenceEquals(e2, e));
+				while (!object.ReferenceEquals(observed, expected));
 			}
 			remove
 			{
-				SiteMapInsertEvent e;
-				SiteMapInsertEvent e2 = this.m_siteMapInsert;
+				SiteMapInsertEvent expected;
+				SiteMapInsertEvent observed = this.m_siteMapInsert;
 				do
 				{
-					e = e2;
-					e2 = System.Threading.Interlocked.CompareExchange<SiteMapInsertEvent>(ref this.m_siteMapInsert, (SiteMapInsertEvent)System.Delegate.Remove(e, value), e2);
+					expected = observed;
+					observed = System.Threading.Interlocked.CompareExchange<SiteMapInsertEvent>(ref this.m_siteMapInsert, (SiteMapInsertEvent)System.Delegate.Remove(expected, value), observed);
 				}
-				while (!object.ReferenceEquals(e2, e));
+				while (!object.ReferenceEquals(observed, expected));
 			}
 		}
 
@@ -200,25 +200,25 @@ namespace VV.SiteMapCtrl
 		{
 			add
 			{
-				SiteMapCustomImageDataFileEvent e;
-				SiteMapCustomImageDataFileEvent e2 = this.m_siteMapCustomImageDataFile;
+				SiteMapCustomImageDataFileEvent expected;
+				SiteMapCustomImageDataFileEvent observed = this.m_siteMapCustomImageDataFile;
 				do
 				{
-					e = e2;
-					e2 = System.Threading.Interlocked.CompareExchange<SiteMapCustomImageDataFileEvent>(ref this.m_siteMapCustomImageDataFile, (SiteMapCustomImageDataFileEvent)System.Delegate.Combine(e, value), e2);
+					expected = observed;
+					observed = System.Threading.Interlocked.CompareExchange<SiteMapCustomImageDataFileEvent>(ref this.m_siteMapCustomImageDataFile, (SiteMapCustomImageDataFileEvent)System.Delegate.Combine(expected, value), observed);
 				}
-				while (!object.ReferenceEquals(e2, e));
+				while (!object.ReferenceEquals(observed, expected));
 			}
 			remove
 			{
-				SiteMapCustomImageDataFileEvent e;
-				SiteMapCustomImageDataFileEvent e2 = this.m_siteMapCustomImageDataFile;
+				SiteMapCustomImageDataFileEvent expected;
+				SiteMapCustomImageDataFileEvent observed = this.m_siteMapCustomImageDataFile;
 				do
 				{
-					e = e2;
-					e2 = System.Threading.Interlocked.CompareExchange<SiteMapCustomImageDataFileEvent>(ref this.m_siteMapCustomImageDataFile, (SiteMapCustomImageDataFileEvent)System.Delegate.Remove(e, value), e2);
+					expected = observed;
+					observed = System.Threading.Interlocked.CompareExchange<SiteMapCustomImageDataFileEvent>(ref this.m_siteMapCustomImageDataFile, (SiteMapCustomImageDataFileEvent)System.Delegate.Remove(expected, value), observed);
 				}
-				while (!object.ReferenceEquals(e2, e));
+				while (!object.ReferenceEquals(observed, expected));
 			}
 		}
 
