@@ -16,7 +16,7 @@ namespace FolderZipper
         /// <param name="password">設定壓縮檔之密碼</param>
         public static void ZipFiles(string inputFolderPath, string outputPathAndFile, string password)
         {
-            ArrayList ar = GenerateFileList(inputFolderPath);
+            ArrayList fileList = GenerateFileList(inputFolderPath);
             int TrimLength = (Directory.GetParent(inputFolderPath).ToString()).Length;
             TrimLength += 1;
 
@@ -30,7 +30,7 @@ namespace FolderZipper
 
                 ZipEntry entry;
 
-                foreach (string file in ar)
+                foreach (string file in fileList)
                 {
                     entry = new ZipEntry(file.Remove(0, TrimLength));
 
