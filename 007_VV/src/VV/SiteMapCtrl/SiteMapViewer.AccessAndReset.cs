@@ -122,8 +122,8 @@ namespace VV.SiteMapCtrl
             }
         }
         /// <summary>
-        /// Dims the icons for a site, or for one camera, after a disconnect. Part 1 walks the
-        /// cameras. Part 2 handles the other icon types, and runs only when the whole site is no
+        /// Dims the icons for a site, or for one camera, after a disconnect. It first walks the
+        /// cameras, then the other icon types; the second pass runs only when the whole site is no
         /// longer connected.
         /// </summary>
         void SiteDisconnectEvent(string siteID, int camID)
