@@ -714,11 +714,11 @@ namespace VV.VideoAnalytics
                                 if (!isSecResolution)
                                 {
                                     // minute stat
-                                    CountStatItem countStateItemTmp = existingCountStatCollection[i].mItems[existingCountStatCollection[i].mItems.Count - 2];
-                                    countStateItemTmp.mCountIn = newCountStatCollection[j].mItems[newCountStatCollection[j].mItems.Count - 1].mCountIn;
-                                    countStateItemTmp.mCountOut = newCountStatCollection[j].mItems[newCountStatCollection[j].mItems.Count - 1].mCountOut;
-                                    countStateItemTmp.mState = newCountStatCollection[j].mItems[newCountStatCollection[j].mItems.Count - 1].mState;
-                                    existingCountStatCollection[i].mItems[existingCountStatCollection[i].mItems.Count - 2] = countStateItemTmp;
+                                    CountStatItem closedMinuteItem = existingCountStatCollection[i].mItems[existingCountStatCollection[i].mItems.Count - 2];
+                                    closedMinuteItem.mCountIn = newCountStatCollection[j].mItems[newCountStatCollection[j].mItems.Count - 1].mCountIn;
+                                    closedMinuteItem.mCountOut = newCountStatCollection[j].mItems[newCountStatCollection[j].mItems.Count - 1].mCountOut;
+                                    closedMinuteItem.mState = newCountStatCollection[j].mItems[newCountStatCollection[j].mItems.Count - 1].mState;
+                                    existingCountStatCollection[i].mItems[existingCountStatCollection[i].mItems.Count - 2] = closedMinuteItem;
 
                                     countStateItem = existingCountStatCollection[i].mItems[existingCountStatCollection[i].mItems.Count - 1];
                                     countStateItem.mCountIn = 0;
@@ -769,11 +769,11 @@ namespace VV.VideoAnalytics
                                         // shift statistics
                                         for (int k = 0; k < existingCountStatCollection[i].mItems.Count - 1; k++)
                                         {
-                                            CountStatItem countStateItem2 = existingCountStatCollection[i].mItems[k];
-                                            countStateItem2.mCountIn = existingCountStatCollection[i].mItems[k + 1].mCountIn;
-                                            countStateItem2.mCountOut = existingCountStatCollection[i].mItems[k + 1].mCountOut;
-                                            countStateItem2.mState = existingCountStatCollection[i].mItems[k + 1].mState;
-                                            existingCountStatCollection[i].mItems[k] = countStateItem2;
+                                            CountStatItem shiftedItem = existingCountStatCollection[i].mItems[k];
+                                            shiftedItem.mCountIn = existingCountStatCollection[i].mItems[k + 1].mCountIn;
+                                            shiftedItem.mCountOut = existingCountStatCollection[i].mItems[k + 1].mCountOut;
+                                            shiftedItem.mState = existingCountStatCollection[i].mItems[k + 1].mState;
+                                            existingCountStatCollection[i].mItems[k] = shiftedItem;
                                         }
                                         
                                         countStateItem.mCountIn = newCountStatCollection[j].mItems[newCountStatCollection[j].mItems.Count - 1].mCountIn;
