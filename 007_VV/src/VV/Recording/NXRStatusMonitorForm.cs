@@ -1674,9 +1674,9 @@ namespace VV.Recording
                 {
                     for (int i = 0; i < m_nxrObjs.Length; i++)
                     {
-                        NXRStatusMonitorUnit u = FindMonitorUnitBbyNXRID(Convert.ToInt32(m_nxrObjs[i].ID));
+                        NXRStatusMonitorUnit monitorUnit = FindMonitorUnitBbyNXRID(Convert.ToInt32(m_nxrObjs[i].ID));
 
-                        if (u.ClearEvent())
+                        if (monitorUnit.ClearEvent())
                         {
                             m_ic.LogUserOperation(UserOperation.ClearSureRecEvent, m_nxrObjs[i].name);
                         }
