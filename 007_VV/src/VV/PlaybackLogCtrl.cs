@@ -61,7 +61,7 @@ namespace VV
 
         /// <summary>
         /// Events the host (PlaybackViewManager) subscribes to; their delegate types stand in
-        /// PlaybackLogCtrl.17.cs.
+        /// PlaybackLogCtrl.EventsAndFields.cs.
         /// </summary>
         public event ChangeLogDisplayModeEvent OnChangeLogDisplayModeEvent;
 
