@@ -209,17 +209,17 @@ namespace VV
 
         void m_playbackTvtManager_OnBackupStatus(FootageExtractionCtrl.FootageExtractionForTvtManager.TvtFootageExtractionInfo.TvtFootageExtractionStates status, int progress)
         {
-            if (jt != null)
+            if (m_onTvtBackupStatus != null)
             {
-                jt(this, status, progress);
+                m_onTvtBackupStatus(this, status, progress);
             }
         }
 
         void m_playbackTvtManager_OnBackupStatus(PlaybackTvtManager.TvtSearchProgressStatus status, List<FootageExtractionForTvtManager.TvtRecLog> tvtRecLog)
         {
-            if (js != null)
+            if (m_onTvtSearchStatus != null)
             {
-                js(this, status, tvtRecLog);
+                m_onTvtSearchStatus(this, status, tvtRecLog);
             }
         }
 
@@ -405,9 +405,9 @@ namespace VV
         /// </summary>
         void onDisplayModuleMouseEvent(int mouseAction, long hitTexHandle, int texX, int texY, int x, int y, bool isShift, bool isControl, bool isMouseLD, bool isMouseMD, bool isMouseRD, long user)
         {
-            if (jp != null)
+            if (m_onDisplayModuleMouseEvent != null)
             {
-                jp(this, m_sdkIndex, mouseAction, x, y);
+                m_onDisplayModuleMouseEvent(this, m_sdkIndex, mouseAction, x, y);
             }
         }
 
@@ -699,15 +699,15 @@ namespace VV
                             if (totalAudioSize > 0)
                             {
                                 
-                                if (ir != null)
+                                if (m_onAccountInfoReceivedEvent != null)
                                 {
-                                    ir(this, m_sdkIndex, m_garraRexAccountRight);
+                                    m_onAccountInfoReceivedEvent(this, m_sdkIndex, m_garraRexAccountRight);
                                 }
                                 
                                 
-                                if (jk != null)
+                                if (m_onPAChannelReceivedEvent != null)
                                 {
-                                    jk(this, m_sdkIndex, m_tvtSdkPackList.mNumOfAudioSource, camIndex);
+                                    m_onPAChannelReceivedEvent(this, m_sdkIndex, m_tvtSdkPackList.mNumOfAudioSource, camIndex);
                                 }
 
                             }

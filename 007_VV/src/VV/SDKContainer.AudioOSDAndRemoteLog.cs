@@ -653,9 +653,9 @@ namespace VV
         {
             // The event is raised only when a handler is subscribed, and it carries this
             // container's index.
-            if (it != null)
+            if (m_onPAWavFinishedEvent != null)
             {
-                it(this, m_sdkIndex);
+                m_onPAWavFinishedEvent(this, m_sdkIndex);
             }
         }
 
@@ -967,7 +967,7 @@ namespace VV
             switch (this.m_sdkType)
             {
                 case SDKContainer.Type.GarraRexVMS:
-                    iw(this, m_sdkIndex, m_serverRecordingSettings, true);
+                    m_onRecordingInfoEvent(this, m_sdkIndex, m_serverRecordingSettings, true);
                     break;
                 case SDKContainer.Type.TvtSdk:
                     // TVT devices are always reported as manual recording. Recording counts as
@@ -987,7 +987,7 @@ namespace VV
                         }
                     }
                     m_serverRecordingSettings.isRecordingEnabled = isRecording;
-                    iw(this, m_sdkIndex, m_serverRecordingSettings, true);
+                    m_onRecordingInfoEvent(this, m_sdkIndex, m_serverRecordingSettings, true);
                     break;
             }
         }

@@ -26,14 +26,14 @@ namespace VV
 
         public event SDKContainer.HDDStateChangedEvent OnHDDStateChangedEvent
         {
-            add { this.jf += value; }
-            remove { this.jf -= value; }
+            add { this.m_onHDDStateChangedEvent += value; }
+            remove { this.m_onHDDStateChangedEvent -= value; }
         }
 
         public event SDKContainer.PAStateChangedEvent OnPAStateChangedEvent
         {
-            add { this.jg += value; }
-            remove { this.jg -= value; }
+            add { this.m_onPAStateChangedEvent += value; }
+            remove { this.m_onPAStateChangedEvent -= value; }
         }
 
         private SDKContainer.VideoQuality m_videoQuality = SDKContainer.VideoQuality.Medium;
@@ -47,8 +47,8 @@ namespace VV
 
         public event SDKContainer.FootagePasswordProtectionEnableSettingEvent OnFootagePasswordProtectionEnableSettingEvent
         {
-            add { this.jh += value; }
-            remove { this.jh -= value; }
+            add { this.m_onFootagePasswordProtectionEnableSettingEvent += value; }
+            remove { this.m_onFootagePasswordProtectionEnableSettingEvent -= value; }
         }
 
         private SDKContainer.VideoDisplayTextColor m_lastSelectedVideoDisplayTextColor = SDKContainer.VideoDisplayTextColor.None;
@@ -71,20 +71,20 @@ namespace VV
 
         public event SDKContainer.RequestExternalCamPropertiesReceivedEvent OnRequestExternalCamPropertiesReceivedEvent
         {
-            add { this.ji += value; }
-            remove { this.ji -= value; }
+            add { this.m_onRequestExternalCamPropertiesReceivedEvent += value; }
+            remove { this.m_onRequestExternalCamPropertiesReceivedEvent -= value; }
         }
 
         public event SDKContainer.SetPASettingAck OnSetPASettingAck
         {
-            add { this.jj += value; }
-            remove { this.jj -= value; }
+            add { this.m_onSetPASettingAck += value; }
+            remove { this.m_onSetPASettingAck -= value; }
         }
 
         public event SDKContainer.PAChannelReceivedEvent OnPAChannelReceivedEvent
         {
-            add { this.jk += value; }
-            remove { this.jk -= value; }
+            add { this.m_onPAChannelReceivedEvent += value; }
+            remove { this.m_onPAChannelReceivedEvent -= value; }
         }
 
 
@@ -93,23 +93,23 @@ namespace VV
         /// </summary>
         public event SDKContainer.RequestPlaybackThumbnailEvent OnRequestPlaybackThumbnailEvent
         {
-            add { this.jl += value; }
-            remove { this.jl -= value; }
+            add { this.m_onRequestPlaybackThumbnailEvent += value; }
+            remove { this.m_onRequestPlaybackThumbnailEvent -= value; }
         }
         public event SDKContainer.PlaybackThumbnailReceivedEvent OnPlaybackThumbnailReceivedEvent
         {
-            add { this.jm += value; }
-            remove { this.jm -= value; }
+            add { this.m_onPlaybackThumbnailReceivedEvent += value; }
+            remove { this.m_onPlaybackThumbnailReceivedEvent -= value; }
         }
         public event SDKContainer.LiveThumbnailReceivedEvent OnLiveThumbnailReceivedEvent
         {
-            add { this.jn += value; }
-            remove { this.jn -= value; }
+            add { this.m_onLiveThumbnailReceivedEvent += value; }
+            remove { this.m_onLiveThumbnailReceivedEvent -= value; }
         }
         public event SDKContainer.RequestPlaybackThumbnailEndedEvent OnRequestPlaybackThumbnailEndedEvent
         {
-            add { this.jo += value; }
-            remove { this.jo -= value; }
+            add { this.m_onRequestPlaybackThumbnailEndedEvent += value; }
+            remove { this.m_onRequestPlaybackThumbnailEndedEvent -= value; }
         }
 
         /// <summary>
@@ -117,8 +117,8 @@ namespace VV
         /// </summary>
         public event SDKContainer.DisplayModuleMouseEvent OnDisplayModuleMouseEvent
         {
-            add { this.jp += value; }
-            remove { this.jp -= value; }
+            add { this.m_onDisplayModuleMouseEvent += value; }
+            remove { this.m_onDisplayModuleMouseEvent -= value; }
         }
 
         /// <summary>
@@ -210,13 +210,13 @@ namespace VV
 
         public event SDKContainer.DownloadedPTZDriverEvent OnDownloadedPTZDriverEvent
         {
-            add { this.jq += value; }
-            remove { this.jq -= value; }
+            add { this.m_onDownloadedPTZDriverEvent += value; }
+            remove { this.m_onDownloadedPTZDriverEvent -= value; }
         }
         public event SDKContainer.RequestCurrentDuplicatedRecDiskEvent OnRequestCurrentDuplicatedRecDiskEvent
         {
-            add { this.jr += value; }
-            remove { this.jr -= value; }
+            add { this.m_onRequestCurrentDuplicatedRecDiskEvent += value; }
+            remove { this.m_onRequestCurrentDuplicatedRecDiskEvent -= value; }
         }
 
         public bool IsRequestingVideoInfoForVideoSettings
@@ -249,23 +249,23 @@ namespace VV
 
         public event SDKContainer.TvtSearchStatus OnTvtSearchStatus
         {
-            add { this.js += value; }
-            remove { this.js -= value; }
+            add { this.m_onTvtSearchStatus += value; }
+            remove { this.m_onTvtSearchStatus -= value; }
         }
         public event SDKContainer.TvtBackupStatus OnTvtBackupStatus
         {
-            add { this.jt += value; }
-            remove { this.jt -= value; }
+            add { this.m_onTvtBackupStatus += value; }
+            remove { this.m_onTvtBackupStatus -= value; }
         }
         public event SDKContainer.AssociatedCamChangedEvent OnAssociatedCamChangedEvent
         {
-            add { this.ju += value; }
-            remove { this.ju -= value; }
+            add { this.m_onAssociatedCamChangedEvent += value; }
+            remove { this.m_onAssociatedCamChangedEvent -= value; }
         }
         public event SDKContainer.AssociatedFishEyeEvent OnAssociatedFishEyeEvent
         {
-            add { this.jv += value; }
-            remove { this.jv -= value; }
+            add { this.m_onAssociatedFishEyeEvent += value; }
+            remove { this.m_onAssociatedFishEyeEvent -= value; }
         }
 
         /// <summary>

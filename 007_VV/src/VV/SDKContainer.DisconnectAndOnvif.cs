@@ -248,8 +248,8 @@ namespace VV
                             m_garraRexAccountRight.groupRight[Convert.ToInt32(GroupRights.VideoBackup)] = false;
                             m_garraRexAccountRight.groupRight[Convert.ToInt32(GroupRights.SystemSetting)] = false;
                         }
-                        if (ir != null)
-                            ir(this, m_sdkIndex, m_garraRexAccountRight);
+                        if (m_onAccountInfoReceivedEvent != null)
+                            m_onAccountInfoReceivedEvent(this, m_sdkIndex, m_garraRexAccountRight);
                     }
 
                     // The PTZ property requests are sent once per state cycle. Moving to
@@ -574,8 +574,8 @@ namespace VV
                         OnConnectedEvent(this, SDKIndex);
 
                     //BUG 3174
-                    if (ir != null)
-                        ir(this, m_sdkIndex, m_garraRexAccountRight);
+                    if (m_onAccountInfoReceivedEvent != null)
+                        m_onAccountInfoReceivedEvent(this, m_sdkIndex, m_garraRexAccountRight);
 
                     //BG 5875/5889 Onvif Connection: using this event was first step to display a blue border around to show the Onvif cam/site was connected.
 

@@ -13,52 +13,52 @@ namespace VV
         {
             // Combining replaces the delegate with a new one rather than changing it. A raise
             // already under way keeps calling the list it started with.
-            add { hy += value; }
+            add { m_onMouseLeftClickEvent += value; }
             // When the last handler goes, the list becomes null. Code that raises this event has
             // to allow for having no subscribers.
-            remove { hy -= value; }
+            remove { m_onMouseLeftClickEvent -= value; }
         }
 
         public event MouseRightClickEvent OnMouseRightClickEvent
         {
-            add { hz += value; }
-            remove { hz -= value; }
+            add { m_onMouseRightClickEvent += value; }
+            remove { m_onMouseRightClickEvent -= value; }
         }
 
         public event MouseMoveEvent OnMouseMoveEvent
         {
-            add { ia += value; }
-            remove { ia -= value; }
+            add { m_onMouseMoveEvent += value; }
+            remove { m_onMouseMoveEvent -= value; }
         }
 
         public event MouseLeftUpEvent OnMouseLeftUpEvent
         {
-            add { ib += value; }
-            remove { ib -= value; }
+            add { m_onMouseLeftUpEvent += value; }
+            remove { m_onMouseLeftUpEvent -= value; }
         }
 
         public event MouseLeaveEvent OnMouseLeaveEvent
         {
-            add { ie += value; }
-            remove { ie -= value; }
+            add { m_onMouseLeaveEvent += value; }
+            remove { m_onMouseLeaveEvent -= value; }
         }
 
         public event OsdIconMouseMoveEvent OnOsdIconMouseMoveEvent
         {
-            add { ig += value; }
-            remove { ig -= value; }
+            add { m_onOsdIconMouseMoveEvent += value; }
+            remove { m_onOsdIconMouseMoveEvent -= value; }
         }
 
         public event OsdIconMouseLeaveEvent OnOsdIconMouseLeaveEvent
         {
-            add { ih += value; }
-            remove { ih -= value; }
+            add { m_onOsdIconMouseLeaveEvent += value; }
+            remove { m_onOsdIconMouseLeaveEvent -= value; }
         }
 
         public event OsdIconLeftClickEvent OnOsdIconLeftClickEvent
         {
-            add { ii += value; }
-            remove { ii -= value; }
+            add { m_onOsdIconLeftClickEvent += value; }
+            remove { m_onOsdIconLeftClickEvent -= value; }
         }
 
         /// <summary>
@@ -67,20 +67,20 @@ namespace VV
         /// </summary>
         public event SwitchStatusChangedEvent OnSwitchStatusChangedEvent
         {
-            add { ij += value; }
-            remove { ij -= value; }
+            add { m_onSwitchStatusChangedEvent += value; }
+            remove { m_onSwitchStatusChangedEvent -= value; }
         }
 
         public event ArmedStatusChangedEvent OnArmStatusChangedEvent
         {
-            add { ik += value; }
-            remove { ik -= value; }
+            add { m_onArmStatusChangedEvent += value; }
+            remove { m_onArmStatusChangedEvent -= value; }
         }
 
         public event SecuritySwtichStatusChangedEvent OnSecuritySwtichStatusChangedEvent
         {
-            add { il += value; }
-            remove { il -= value; }
+            add { m_onSecuritySwtichStatusChangedEvent += value; }
+            remove { m_onSecuritySwtichStatusChangedEvent -= value; }
         }
 
         /// <summary>
@@ -89,38 +89,38 @@ namespace VV
         /// </summary>
         public event FootageProgressInfoEvent OnFootageProgressInfoEvent
         {
-            add { im += value; }
-            remove { im -= value; }
+            add { m_onFootageProgressInfoEvent += value; }
+            remove { m_onFootageProgressInfoEvent -= value; }
         }
 
         public event FootageExtractionConfirmEvent OnFootageExtractionConfirmEvent
         {
-            add { io += value; }
-            remove { io -= value; }
+            add { m_onFootageExtractionConfirmEvent += value; }
+            remove { m_onFootageExtractionConfirmEvent -= value; }
         }
 
         public event VideoBCSReceivedEvent OnVideoBCSReceivedEvent
         {
-            add { iq += value; }
-            remove { iq -= value; }
+            add { m_onVideoBCSReceivedEvent += value; }
+            remove { m_onVideoBCSReceivedEvent -= value; }
         }
 
         public event AccountInfoReceivedEvent OnAccountInfoReceivedEvent
         {
-            add { ir += value; }
-            remove { ir -= value; }
+            add { m_onAccountInfoReceivedEvent += value; }
+            remove { m_onAccountInfoReceivedEvent -= value; }
         }
 
         public event PAWavFinishedEvent OnPAWavFinishedEvent
         {
-            add { it += value; }
-            remove { it -= value; }
+            add { m_onPAWavFinishedEvent += value; }
+            remove { m_onPAWavFinishedEvent -= value; }
         }
 
         public event RemoteLogFinishedEvent OnRemoteLogFinishedEvent
         {
-            add { iu += value; }
-            remove { iu -= value; }
+            add { m_onRemoteLogFinishedEvent += value; }
+            remove { m_onRemoteLogFinishedEvent -= value; }
         }
 
         /// <summary>
@@ -129,56 +129,56 @@ namespace VV
         /// </summary>
         public event RemoteLogDataReceivedEvent OnRemoteLogDataReceivedEvent
         {
-            add { iv += value; }
-            remove { iv -= value; }
+            add { m_onRemoteLogDataReceivedEvent += value; }
+            remove { m_onRemoteLogDataReceivedEvent -= value; }
         }
 
         public event RecordingInfoEvent OnRecordingInfoEvent
         {
-            add { iw += value; }
-            remove { iw -= value; }
+            add { m_onRecordingInfoEvent += value; }
+            remove { m_onRecordingInfoEvent -= value; }
         }
 
         public event RecordingInfoChangedEvent OnRecordingInfoChangedEvent
         {
-            add { ix += value; }
-            remove { ix -= value; }
+            add { m_onRecordingInfoChangedEvent += value; }
+            remove { m_onRecordingInfoChangedEvent -= value; }
         }
 
         public event CamNameReceivedEvent OnCamNameReceivedEvent
         {
-            add { iy += value; }
-            remove { iy -= value; }
+            add { m_onCamNameReceivedEvent += value; }
+            remove { m_onCamNameReceivedEvent -= value; }
         }
 
         public event ComPortRunTimeDataRecievedEvent OnComPortRunTimeDataRecievedEvent
         {
-            add { iz += value; }
-            remove { iz -= value; }
+            add { m_onComPortRunTimeDataRecievedEvent += value; }
+            remove { m_onComPortRunTimeDataRecievedEvent -= value; }
         }
 
         public event SearchComPortDataReceivedEvent OnSearchComPortDataReceivedEvent
         {
-            add { ja += value; }
-            remove { ja -= value; }
+            add { m_onSearchComPortDataReceivedEvent += value; }
+            remove { m_onSearchComPortDataReceivedEvent -= value; }
         }
 
         public event OsdLinkClickedEvent OnOsdLinkClickedEvent
         {
-            add { jb += value; }
-            remove { jb -= value; }
+            add { m_onOsdLinkClickedEvent += value; }
+            remove { m_onOsdLinkClickedEvent -= value; }
         }
 
         public event DialbackAuthenticationRequestEvent OnDialbackAuthenticationRequestEvent
         {
-            add { jc += value; }
-            remove { jc -= value; }
+            add { m_onDialbackAuthenticationRequestEvent += value; }
+            remove { m_onDialbackAuthenticationRequestEvent -= value; }
         }
 
         public event EventSuspensionReceivedEvent OnEventSuspensionReceivedEvent
         {
-            add { jd += value; }
-            remove { jd -= value; }
+            add { m_onEventSuspensionReceivedEvent += value; }
+            remove { m_onEventSuspensionReceivedEvent -= value; }
         }
 
         /// <summary>
@@ -187,8 +187,8 @@ namespace VV
         /// </summary>
         public event SiteSettingSavedEvent OnSiteSettingSavedEvent
         {
-            add { je += value; }
-            remove { je -= value; }
+            add { m_onSiteSettingSavedEvent += value; }
+            remove { m_onSiteSettingSavedEvent -= value; }
         }
     }
 }

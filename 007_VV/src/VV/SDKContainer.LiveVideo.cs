@@ -23,16 +23,16 @@ namespace VV
             int iStartMonth = int.Parse(e.start_date_time.Substring(16, 2));
             int iStartYear = int.Parse(e.start_date_time.Substring(19, 4));
             DateTime startDateTime = new DateTime(iStartYear, iStartMonth, iStartDay, iStartHour, iStartMinute, iStartSecond, iStartMilliSecond); 
-            if (this.iz != null)
+            if (this.m_onComPortRunTimeDataRecievedEvent != null)
             {
                 if (((e.cam_num >= 0) && (e.cam_num < Global.MAX_NUM_OF_CAMERA)) && (m_camNameList != null))
                 {
-                    this.iz(m_sdkIndex, (SearchDataInfoTypes)e.type, e.cam_num, m_camNameList[e.cam_num], (e.source_type == 0 ? true : false), startDateTime, e.data);
+                    this.m_onComPortRunTimeDataRecievedEvent(m_sdkIndex, (SearchDataInfoTypes)e.type, e.cam_num, m_camNameList[e.cam_num], (e.source_type == 0 ? true : false), startDateTime, e.data);
                 }
                 else
                 {
                     this.GetCamName();
-                    this.iz(m_sdkIndex, (SearchDataInfoTypes)e.type, 0, "", (e.source_type == 0 ? true : false), startDateTime, e.data);
+                    this.m_onComPortRunTimeDataRecievedEvent(m_sdkIndex, (SearchDataInfoTypes)e.type, 0, "", (e.source_type == 0 ? true : false), startDateTime, e.data);
                 }
             }
             if (m_comPortRunTimeDataHistory.Length >= MAX_COM_PORT_DATA)
@@ -68,9 +68,9 @@ namespace VV
             {
                 this.m_camNameList = e.cam_name_list.Split('\n');
             }
-            if (this.iy != null)
+            if (this.m_onCamNameReceivedEvent != null)
             {
-                this.iy(this, this.m_sdkIndex, m_camNameList);
+                this.m_onCamNameReceivedEvent(this, this.m_sdkIndex, m_camNameList);
             }
         }
 
@@ -78,9 +78,9 @@ namespace VV
         {
             AsyncLogWriter.logMessage((Object)this, "Log finished, traceLogType="+e.req_log_type);
             Console.WriteLine("Log finished, traceLogType="+e.req_log_type);
-            if (this.iu != null)
+            if (this.m_onRemoteLogFinishedEvent != null)
             {
-                this.iu(this, this.m_sdkIndex, (TraceLogType)e.req_log_type);
+                this.m_onRemoteLogFinishedEvent(this, this.m_sdkIndex, (TraceLogType)e.req_log_type);
             }
         }
 
@@ -122,9 +122,9 @@ namespace VV
                 }
             }
 
-            if (this.ir != null)
+            if (this.m_onAccountInfoReceivedEvent != null)
             {
-                this.ir(this, this.m_sdkIndex, this.m_garraRexAccountRight);
+                this.m_onAccountInfoReceivedEvent(this, this.m_sdkIndex, this.m_garraRexAccountRight);
             }
         }
 
@@ -175,9 +175,9 @@ namespace VV
                 }
             }
 
-            if (this.ir != null)
+            if (this.m_onAccountInfoReceivedEvent != null)
             {
-                this.ir(this, this.m_sdkIndex, this.m_garraRexAccountRight);
+                this.m_onAccountInfoReceivedEvent(this, this.m_sdkIndex, this.m_garraRexAccountRight);
             }
         }
 
@@ -281,26 +281,26 @@ namespace VV
                     saturationDefaultValue = e.saturationDefaultValue;
                 }
 
-                if (this.iq != null)
+                if (this.m_onVideoBCSReceivedEvent != null)
                 {
-                    this.iq(this, m_sdkIndex, brightness, brightnessMaxValue, brightnessMinValue, brightnessDefaultValue, constrast, constrastMaxValue, constrastMinValue, constrastDefaultValue, saturation, saturationMaxValue, saturationMinValue, saturationDefaultValue);
+                    this.m_onVideoBCSReceivedEvent(this, m_sdkIndex, brightness, brightnessMaxValue, brightnessMinValue, brightnessDefaultValue, constrast, constrastMaxValue, constrastMinValue, constrastDefaultValue, saturation, saturationMaxValue, saturationMinValue, saturationDefaultValue);
                 }
             }
         }
 
         private void SDKContainer_TS_on_footage_extraction_confirm(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_footage_extraction_confirmEvent e)
         {
-            if (this.io != null)
+            if (this.m_onFootageExtractionConfirmEvent != null)
             {
-                this.io(this, ref e.accept, e.begin_date_time, e.end_date_time, e.size);
+                this.m_onFootageExtractionConfirmEvent(this, ref e.accept, e.begin_date_time, e.end_date_time, e.size);
             }
         }
 
         private void SDKContainer_TS_on_footage_progress_info(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_footage_progress_infoEvent e)
         {
-            if (this.im != null)
+            if (this.m_onFootageProgressInfoEvent != null)
             {
-                this.im(this, e.progress_type, e.progress_percentage, e.downloading_file_name, e.downloading_file_percentage);
+                this.m_onFootageProgressInfoEvent(this, e.progress_type, e.progress_percentage, e.downloading_file_name, e.downloading_file_percentage);
             }
         }
 
@@ -372,25 +372,25 @@ namespace VV
             }
             if ((m_lastSDKState == SDKState.Connected) || (m_lastSDKState == SDKState.Live))
             {
-                if (ju != null)
+                if (m_onAssociatedCamChangedEvent != null)
                 {
-                    this.ju(this);
+                    this.m_onAssociatedCamChangedEvent(this);
                 }
             }
         }
 
         void SDKContainer_nxm_on_mouse_leave(object sender, EventArgs e)
         {
-            if (this.ie != null)
+            if (this.m_onMouseLeaveEvent != null)
             {
-                this.ie(this, this.m_sdkIndex);
+                this.m_onMouseLeaveEvent(this, this.m_sdkIndex);
             }
 
             if (this.GetIsPTZControlEnabled() && m_isPTZStarted)
             {
-                if (this.ib != null)
+                if (this.m_onMouseLeftUpEvent != null)
                 {
-                    this.ib(sender, 0, 0, this.m_sdkIndex);
+                    this.m_onMouseLeftUpEvent(sender, 0, 0, this.m_sdkIndex);
                 }
             }
             
@@ -412,9 +412,9 @@ namespace VV
             }
             if (!bHandle)
             {
-                if (ib != null)
+                if (m_onMouseLeftUpEvent != null)
                 {
-                    ib(this, e.x, e.y, m_sdkIndex);
+                    m_onMouseLeftUpEvent(this, e.x, e.y, m_sdkIndex);
                 }
             }
         }
@@ -433,7 +433,7 @@ namespace VV
         {
             Boolean bHandle = false;
 
-            if (this.ig != null)
+            if (this.m_onOsdIconMouseMoveEvent != null)
             {
                 for (short i = 0; i < MAX_NO_OF_ICON; i++)
                 {
@@ -443,7 +443,7 @@ namespace VV
                         {
                             bHandle = true;
                             m_isMouseInsideOSDIcon = true;
-                            this.ig(sender, m_sdkIndex, (short)m_camIndex, i);
+                            this.m_onOsdIconMouseMoveEvent(sender, m_sdkIndex, (short)m_camIndex, i);
                         }
                     }
                 }
@@ -451,17 +451,17 @@ namespace VV
             if (m_isMouseInsideOSDIcon && (!bHandle))
             {
                 m_isMouseInsideOSDIcon = false;
-                if (this.ih != null)
+                if (this.m_onOsdIconMouseLeaveEvent != null)
                 {
-                    this.ih(sender, m_sdkIndex);
+                    this.m_onOsdIconMouseLeaveEvent(sender, m_sdkIndex);
                 }
             }
 
             if (!bHandle)
             {
-                if (this.ia != null)
+                if (this.m_onMouseMoveEvent != null)
                 {
-                    this.ia(this, (short)x, (short)y, m_sdkIndex);
+                    this.m_onMouseMoveEvent(this, (short)x, (short)y, m_sdkIndex);
                 }
             }
         }
@@ -470,9 +470,9 @@ namespace VV
         {
             m_serverSecuritySwitchStatusSettings.isLocked = !Convert.ToBoolean(e.type);
             m_serverSecuritySwitchStatusSettings.isEnabled = Convert.ToBoolean(e.is_enabled);
-            if (this.il != null)
+            if (this.m_onSecuritySwtichStatusChangedEvent != null)
             {
-                this.il(this, this.SDKIndex, m_serverSecuritySwitchStatusSettings.isLocked, m_serverSecuritySwitchStatusSettings.isEnabled);
+                this.m_onSecuritySwtichStatusChangedEvent(this, this.SDKIndex, m_serverSecuritySwitchStatusSettings.isLocked, m_serverSecuritySwitchStatusSettings.isEnabled);
             }
         }
 
@@ -480,9 +480,9 @@ namespace VV
         {
             m_serverArmDisarmStatusSettings.isArmed = Convert.ToBoolean(e.is_armed);
             m_serverArmDisarmStatusSettings.isEnabled = Convert.ToBoolean(e.is_enabled);
-            if (this.ik != null)
+            if (this.m_onArmStatusChangedEvent != null)
             {
-                this.ik(this, this.SDKIndex, m_serverArmDisarmStatusSettings.isArmed, m_serverArmDisarmStatusSettings.isEnabled);
+                this.m_onArmStatusChangedEvent(this, this.SDKIndex, m_serverArmDisarmStatusSettings.isArmed, m_serverArmDisarmStatusSettings.isEnabled);
             }
         }
 
@@ -530,9 +530,9 @@ namespace VV
                 bIsEnabled = true;
                 bIsSwitchOn = true;
             }
-            if (this.ij != null)
+            if (this.m_onSwitchStatusChangedEvent != null)
             {
-                this.ij(this, this.SDKIndex, e.sw_id, bIsEnabled, bIsSwitchOn, this.m_maxNumOfSwitches);
+                this.m_onSwitchStatusChangedEvent(this, this.SDKIndex, e.sw_id, bIsEnabled, bIsSwitchOn, this.m_maxNumOfSwitches);
             }
         }
 
@@ -546,9 +546,9 @@ namespace VV
                 {
                     if (e.x >= m_osdIconRect[i].Left && e.x <= m_osdIconRect[i].Right && e.y >= m_osdIconRect[i].Top && e.y <= m_osdIconRect[i].Bottom)
                     {
-                        if (this.ii != null)
+                        if (this.m_onOsdIconLeftClickEvent != null)
                         {
-                            this.ii(sender, m_sdkIndex, (short)m_camIndex, i);
+                            this.m_onOsdIconLeftClickEvent(sender, m_sdkIndex, (short)m_camIndex, i);
                         }
                         bHandle = true;
                         break;
@@ -557,9 +557,9 @@ namespace VV
             }
             if (!bHandle)
             {
-                if (hy != null)
+                if (m_onMouseLeftClickEvent != null)
                 {
-                    hy(this, e.x, e.y, m_sdkIndex, e.id);
+                    m_onMouseLeftClickEvent(this, e.x, e.y, m_sdkIndex, e.id);
                 }
             }
         }
@@ -580,9 +580,9 @@ namespace VV
             }
             if (!bHandle)
             {
-                if (hz != null)
+                if (m_onMouseRightClickEvent != null)
                 {
-                    hz(this, e.x, e.y, m_sdkIndex, e.id);
+                    m_onMouseRightClickEvent(this, e.x, e.y, m_sdkIndex, e.id);
                 }
             }
         }
@@ -784,9 +784,9 @@ namespace VV
                     this.m_garraRexAccountRight.groupRight[Convert.ToInt32(GroupRights.VideoBackup)] = false;
                     this.m_garraRexAccountRight.groupRight[Convert.ToInt32(GroupRights.SystemSetting)] = false;
                 }
-                if (this.ir != null)
+                if (this.m_onAccountInfoReceivedEvent != null)
                 {
-                    this.ir(this, this.m_sdkIndex, this.m_garraRexAccountRight);
+                    this.m_onAccountInfoReceivedEvent(this, this.m_sdkIndex, this.m_garraRexAccountRight);
                 }
                 if (this.OnConnectedEvent != null)
                 {
@@ -885,9 +885,9 @@ namespace VV
 
         void SDKContainer_nxm_on_right_down(object sender, _DGarraRex_VMSEvents_nxm_on_right_downEvent e)
         {
-            if (hz != null)
+            if (m_onMouseRightClickEvent != null)
             {
-                hz(this, e.x, e.y, m_sdkIndex, 0);
+                m_onMouseRightClickEvent(this, e.x, e.y, m_sdkIndex, 0);
             }
         }
 
@@ -903,9 +903,9 @@ namespace VV
                     {
                         if (i != (short)OSD_ICON_TYPE.LINK_BUTTON)
                         {
-                            if (this.ii != null)
+                            if (this.m_onOsdIconLeftClickEvent != null)
                             {
-                                this.ii(sender, m_sdkIndex, (short)m_camIndex, i);
+                                this.m_onOsdIconLeftClickEvent(sender, m_sdkIndex, (short)m_camIndex, i);
                             }
                         }
                         bHandle = true;
@@ -915,9 +915,9 @@ namespace VV
             }
             if (!bHandle)
             {
-                if (hy != null)
+                if (m_onMouseLeftClickEvent != null)
                 {
-                    hy(this, e.x, e.y, m_sdkIndex, 0);
+                    m_onMouseLeftClickEvent(this, e.x, e.y, m_sdkIndex, 0);
                 }
             }
         }

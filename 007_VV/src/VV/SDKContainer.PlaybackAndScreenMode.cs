@@ -1082,9 +1082,9 @@ namespace VV
         {
             // Forwards the SDK's external camera properties event to the ji handler, if one is
             // attached.
-            if (ji != null)
+            if (m_onRequestExternalCamPropertiesReceivedEvent != null)
             {
-                ji(sender);
+                m_onRequestExternalCamPropertiesReceivedEvent(sender);
             }
         }
         #endregion

@@ -136,9 +136,9 @@ namespace VV
         private void m_delayRecordingInfoChangeTimer_Tick(object sender, EventArgs e)
         {
             m_delayRecordingInfoChangeTimer.Stop();
-            if (ix != null)
+            if (m_onRecordingInfoChangedEvent != null)
             {
-                ix(this, m_sdkIndex);
+                m_onRecordingInfoChangedEvent(this, m_sdkIndex);
             }
         }
 
@@ -149,9 +149,9 @@ namespace VV
         private void m_delayRecordingInfoTimer_Tick(object sender, EventArgs e)
         {
             m_delayRecordingInfoTimer.Stop();
-            if (iw != null)
+            if (m_onRecordingInfoEvent != null)
             {
-                iw(this, m_sdkIndex, m_serverRecordingSettings, false);
+                m_onRecordingInfoEvent(this, m_sdkIndex, m_serverRecordingSettings, false);
             }
         }
         #endregion
@@ -523,9 +523,9 @@ namespace VV
             // The log payload comes in as a boxed byte array and is decoded as UTF-8.
             byte[] log_data = (byte[])e.data;
             string data = Encoding.UTF8.GetString(log_data);
-            if (iv != null)
+            if (m_onRemoteLogDataReceivedEvent != null)
             {
-                iv(this, SDKIndex, (TraceLogType)e.log_type, data);
+                m_onRemoteLogDataReceivedEvent(this, SDKIndex, (TraceLogType)e.log_type, data);
             }
         }
 

@@ -27,7 +27,7 @@ namespace VV
             switch (m_sdkType)
             {
                 case SDKContainer.Type.GarraRexVMS:
-                    ik.Invoke(this, m_sdkIndex, m_serverArmDisarmStatusSettings.isArmed, m_serverArmDisarmStatusSettings.isEnabled);
+                    m_onArmStatusChangedEvent.Invoke(this, m_sdkIndex, m_serverArmDisarmStatusSettings.isArmed, m_serverArmDisarmStatusSettings.isEnabled);
                     break;
             }
         }
@@ -37,7 +37,7 @@ namespace VV
             switch (m_sdkType)
             {
                 case SDKContainer.Type.GarraRexVMS:
-                    il.Invoke(this, m_sdkIndex, m_serverSecuritySwitchStatusSettings.isLocked, m_serverSecuritySwitchStatusSettings.isEnabled);
+                    m_onSecuritySwtichStatusChangedEvent.Invoke(this, m_sdkIndex, m_serverSecuritySwitchStatusSettings.isLocked, m_serverSecuritySwitchStatusSettings.isEnabled);
                     break;
             }
         }
@@ -145,7 +145,7 @@ namespace VV
         /// <param name="e"></param>
         private void SDKContainer_TS_on_recording_info(object sender, AxMeldeLin._DGarraRex_VMSEvents_TS_on_recording_infoEvent e)
         {
-            if (iw != null)
+            if (m_onRecordingInfoEvent != null)
             {
                 if (ShowConnectionStatusInSDK)
                 {
@@ -186,7 +186,7 @@ namespace VV
                 if (!m_isFirstRecordingInfoReceived)
                 {
                     m_isFirstRecordingInfoReceived = true;
-                    iw.Invoke(this, m_sdkIndex, m_serverRecordingSettings, false);
+                    m_onRecordingInfoEvent.Invoke(this, m_sdkIndex, m_serverRecordingSettings, false);
                 }
                 else
                 {
@@ -914,9 +914,9 @@ namespace VV
 
         private void SDKContainer_TS_on_setting_saved(object sender, AxMeldeLin._DGarraRex_VMSEvents_TS_on_setting_savedEvent e)
         {
-            if (je != null)
+            if (m_onSiteSettingSavedEvent != null)
             {
-                je(this, m_sdkIndex, e.is_saved == 0 ? false : true);
+                m_onSiteSettingSavedEvent(this, m_sdkIndex, e.is_saved == 0 ? false : true);
             }
         }
 
@@ -937,9 +937,9 @@ namespace VV
 
         private void SDKContainer_TS_on_setting_saved(object sender, AxObneTro._DGarraRex_VMS_PLAYBACKEvents_TS_on_footage_extraction_protection_enable_received_eventEvent e)
         {
-            if (jh != null)
+            if (m_onFootagePasswordProtectionEnableSettingEvent != null)
             {
-                jh(this, m_sdkIndex, e.enable == 0 ? false : true);
+                m_onFootagePasswordProtectionEnableSettingEvent(this, m_sdkIndex, e.enable == 0 ? false : true);
             }
         }
 

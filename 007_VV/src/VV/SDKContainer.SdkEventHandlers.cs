@@ -146,9 +146,9 @@ namespace VV
 
                     // The decoded footer object is passed even when UnPacket found no footer, so
                     // subscribers get an object in every case.
-                    if (jn != null)
+                    if (m_onLiveThumbnailReceivedEvent != null)
                     {
-                        jn(this, SiteID, e.cam_num, imageNew, rtnCode, dateTime, camName, startBlockNum, (PlaybackThumbnailImageTypes)imageType, (PlaybackThumbnailImageResolutions)camResolution, (ThumbnailType)thumbnailType, imageWidth, netFrameFooterInfoReceived, errorState);
+                        m_onLiveThumbnailReceivedEvent(this, SiteID, e.cam_num, imageNew, rtnCode, dateTime, camName, startBlockNum, (PlaybackThumbnailImageTypes)imageType, (PlaybackThumbnailImageResolutions)camResolution, (ThumbnailType)thumbnailType, imageWidth, netFrameFooterInfoReceived, errorState);
                     }
                   
                 }
@@ -256,18 +256,18 @@ namespace VV
         {
             if (CamIndex == e.cam_id)
             {
-                if (this.jv != null)
+                if (this.m_onAssociatedFishEyeEvent != null)
                 {
-                    this.jv(this, m_sdkIndex, e.cam_id, (e.is_associated > 0 ? true : false));
+                    this.m_onAssociatedFishEyeEvent(this, m_sdkIndex, e.cam_id, (e.is_associated > 0 ? true : false));
                 }
             }
         }
 
         private void SDKContainer_TS_on_associated_fisheye_changed(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_associated_fisheye_changedEvent e)
         {
-            if (this.jv != null)
+            if (this.m_onAssociatedFishEyeEvent != null)
             {
-                this.jv(this, m_sdkIndex, e.cam_id, (e.is_associated > 0 ? true : false));
+                this.m_onAssociatedFishEyeEvent(this, m_sdkIndex, e.cam_id, (e.is_associated > 0 ? true : false));
             }
         }
 
@@ -280,9 +280,9 @@ namespace VV
             {
                 bool enable = m_onvifInterfaceManagerEx.GetRelayEnableStatus(idx);
                 bool active = m_onvifInterfaceManagerEx.GetRelayActiveStatus(idx);;
-                if (ij != null)
+                if (m_onSwitchStatusChangedEvent != null)
                 {
-                    ij(this, SDKIndex, (idx + 1), enable, active, this.m_maxNumOfSwitches);
+                    m_onSwitchStatusChangedEvent(this, SDKIndex, (idx + 1), enable, active, this.m_maxNumOfSwitches);
                 }
             }
             catch(Exception ex)
@@ -293,9 +293,9 @@ namespace VV
 
         private void SDKContainer_TS_on_request_current_duplicated_rec_disk(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_request_current_duplicated_rec_diskEvent e)
         {
-            if (this.jr != null)
+            if (this.m_onRequestCurrentDuplicatedRecDiskEvent != null)
             {
-                this.jr(this, e.disk_num, e.available_mask);
+                this.m_onRequestCurrentDuplicatedRecDiskEvent(this, e.disk_num, e.available_mask);
             }
         }
 
@@ -336,9 +336,9 @@ namespace VV
 
                         // Listeners are told only after the copy succeeds. A failed copy throws,
                         // is logged, and no notification is sent.
-                        if (this.jq != null)
+                        if (this.m_onDownloadedPTZDriverEvent != null)
                         {
-                            this.jq(this, m_sdkIndex, m_siteID);
+                            this.m_onDownloadedPTZDriverEvent(this, m_sdkIndex, m_siteID);
                         }
                     }
                 }
@@ -356,9 +356,9 @@ namespace VV
 
         private void SDKContainer_TS_on_mouse_left_up(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_mouse_left_upEvent e)
         {
-            if (ib != null)
+            if (m_onMouseLeftUpEvent != null)
             {
-                ib(this, e.x, e.y, m_sdkIndex);
+                m_onMouseLeftUpEvent(this, e.x, e.y, m_sdkIndex);
             }
         }
 
@@ -369,17 +369,17 @@ namespace VV
 
         private void SDKContainer_TS_on_playback_thumbnail_receive_ended_event(object sender, EventArgs e)
         {
-            if (this.jo != null)
+            if (this.m_onRequestPlaybackThumbnailEndedEvent != null)
             {
-                this.jo(this);
+                this.m_onRequestPlaybackThumbnailEndedEvent(this);
             }
         }
 
         private void SDKContainer_TS_on_request_playback_thumbnail_event(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_request_playback_thumbnail_eventEvent e)
         {
-            if (this.jl != null)
+            if (this.m_onRequestPlaybackThumbnailEvent != null)
             {
-                this.jl(this, e.cam_mask);
+                this.m_onRequestPlaybackThumbnailEvent(this, e.cam_mask);
             }
         }
         /// <summary>
@@ -488,9 +488,9 @@ namespace VV
 
                     }
 
-                    if (jm != null)
+                    if (m_onPlaybackThumbnailReceivedEvent != null)
                     {
-                        jm(this, e.cam_num, imageNew, rtnCode, dateTime, camName, startBlockNum, (PlaybackThumbnailImageTypes)imageType, (PlaybackThumbnailImageResolutions)camResolution, (ThumbnailType)thumbnailType, imageWidth,netFrameFooterInfoReceived, errorState);
+                        m_onPlaybackThumbnailReceivedEvent(this, e.cam_num, imageNew, rtnCode, dateTime, camName, startBlockNum, (PlaybackThumbnailImageTypes)imageType, (PlaybackThumbnailImageResolutions)camResolution, (ThumbnailType)thumbnailType, imageWidth,netFrameFooterInfoReceived, errorState);
                     }
 
                 
@@ -509,11 +509,11 @@ namespace VV
 
         private void SDKContainer_TS_on_search_com_port_data_file_generated(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_search_com_port_data_file_generatedEvent e)
         {
-            if (this.ja != null)
+            if (this.m_onSearchComPortDataReceivedEvent != null)
             {
                 // For playback, NoFileFound also counts as success, unlike the live handler, where
                 // only Okay does.
-                this.ja(m_sdkIndex, (e.result == (short)SearchResultTypes.Okay || e.result == (short)SearchResultTypes.NoFileFound) ? true : false);
+                this.m_onSearchComPortDataReceivedEvent(m_sdkIndex, (e.result == (short)SearchResultTypes.Okay || e.result == (short)SearchResultTypes.NoFileFound) ? true : false);
             }
         }
 
@@ -623,9 +623,9 @@ namespace VV
                 m_camNameList = e.descriptionList.Split('\n');
             }
 
-            if (this.iy != null)
+            if (this.m_onCamNameReceivedEvent != null)
             {
-                iy(this, m_sdkIndex, m_camNameList);
+                m_onCamNameReceivedEvent(this, m_sdkIndex, m_camNameList);
             }
         }
 
@@ -635,17 +635,17 @@ namespace VV
             // as free.
             m_currentAudioSetting.isPAUsingByOthers = (e.status == 1) ? true : false;
 
-            if (this.jg != null)
+            if (this.m_onPAStateChangedEvent != null)
             {
-                this.jg(this, m_sdkIndex, (e.status == 1) ? true : false);
+                this.m_onPAStateChangedEvent(this, m_sdkIndex, (e.status == 1) ? true : false);
             }
         }
 
         private void SDKContainer_TS_on_hdd_state_changed(object sender, _DGarraRex_VMSEvents_TS_on_hdd_state_changedEvent e)
         {
-            if (this.jf != null)
+            if (this.m_onHDDStateChangedEvent != null)
             {
-                this.jf(this, m_sdkIndex, (HDDStatus)e.hdd_status);
+                this.m_onHDDStateChangedEvent(this, m_sdkIndex, (HDDStatus)e.hdd_status);
             }
         }
 
@@ -667,16 +667,16 @@ namespace VV
                 int[] sourceIDArr = ConvertStringArrToIntArr(sourceIDStrArr);
                 DateTime[] expiryTimeArr = ConvertStringArrToDataTimeArr(expiryTimeStrArr);
 
-                if (this.jd != null)
+                if (this.m_onEventSuspensionReceivedEvent != null)
                 {
-                    this.jd(this, m_sdkIndex, eventIDArr, sourceIDArr, expiryTimeArr);
+                    this.m_onEventSuspensionReceivedEvent(this, m_sdkIndex, eventIDArr, sourceIDArr, expiryTimeArr);
                 }
             }
             else
             {
-                if (this.jd != null)
+                if (this.m_onEventSuspensionReceivedEvent != null)
                 {
-                    this.jd(this, m_sdkIndex, null,null,null);
+                    this.m_onEventSuspensionReceivedEvent(this, m_sdkIndex, null,null,null);
                 }
             }
         }
@@ -789,9 +789,9 @@ namespace VV
                 }
             }
 
-            if (ir != null)
+            if (m_onAccountInfoReceivedEvent != null)
             {
-                ir(this, m_sdkIndex,m_garraRexAccountRight);
+                m_onAccountInfoReceivedEvent(this, m_sdkIndex,m_garraRexAccountRight);
             }
         }
 
@@ -802,7 +802,7 @@ namespace VV
         /// </summary>
         private void SDKContainer_TS_on_dialback_authentication_request(object sender, _DGarraRex_VMSEvents_TS_on_dialback_authentication_requestEvent e)
         {
-            if (this.jc != null)
+            if (this.m_onDialbackAuthenticationRequestEvent != null)
             {
                 bool is_accept = false;
                 bool is_encrypt = false;
@@ -811,7 +811,7 @@ namespace VV
                 string input_password = "";
                 ConnectionType input_connection_type = ConnectionType.Broadband;
 
-                this.jc(this, m_sdkIndex, e.output_tx_serial, ref is_accept, ref is_encrypt, ref input_tx_reg_code, ref input_username, ref input_password, ref input_connection_type);
+                this.m_onDialbackAuthenticationRequestEvent(this, m_sdkIndex, e.output_tx_serial, ref is_accept, ref is_encrypt, ref input_tx_reg_code, ref input_username, ref input_password, ref input_connection_type);
 
                 e.input_is_accept = Convert.ToInt16(is_accept ? 1 : 0);
                 if (is_accept)
@@ -913,26 +913,26 @@ namespace VV
 
         private void SDKContainer_TS_on_search_com_port_data_file_generated(object sender, _DGarraRex_VMSEvents_TS_on_search_com_port_data_file_generatedEvent e)
         {
-            if (this.ja != null)
+            if (this.m_onSearchComPortDataReceivedEvent != null)
             {
                 // Only Okay is reported as success for the live SDK.
-                this.ja(m_sdkIndex, (e.result == (short)SearchResultTypes.Okay) ? true : false);
+                this.m_onSearchComPortDataReceivedEvent(m_sdkIndex, (e.result == (short)SearchResultTypes.Okay) ? true : false);
             }
         }
 
         private void SDKContainer_TS_on_osd_link_clicked(object sender, _DGarraRex_VMSEvents_TS_on_osd_link_clickedEvent e)
         {
-            if (this.jb != null)
+            if (this.m_onOsdLinkClickedEvent != null)
             {
-                this.jb(sender, m_sdkIndex, e.type, e.str);
+                this.m_onOsdLinkClickedEvent(sender, m_sdkIndex, e.type, e.str);
             }
         }
 
         private void SDKContainer_TS_on_osd_link_clicked(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_osd_link_clickedEvent e)
         {
-            if (this.jb != null)
+            if (this.m_onOsdLinkClickedEvent != null)
             {
-                this.jb(sender, m_sdkIndex, e.type, e.str);
+                this.m_onOsdLinkClickedEvent(sender, m_sdkIndex, e.type, e.str);
             }
         }
 
@@ -968,14 +968,14 @@ namespace VV
             int year = int.Parse(e.start_date_time.Substring(19, 4));
             DateTime dateTime = new DateTime(year, month, day, hour, minute, second, millisecond);
 
-            if (this.iz != null)
+            if (this.m_onComPortRunTimeDataRecievedEvent != null)
             {
                 // The camera name is looked up only for an index inside 0 to MAX_NUM_OF_CAMERA-1
                 // and once names have been received. Otherwise the data is still forwarded, as
                 // camera 0 with an empty name.
                 if (e.cam_num >= 0 && e.cam_num < Global.MAX_NUM_OF_CAMERA && m_camNameList != null && e.cam_num < m_camNameList.Length)
                 {
-                    this.iz(
+                    this.m_onComPortRunTimeDataRecievedEvent(
                         m_sdkIndex,
                         (SearchDataInfoTypes)e.type,
                         (short)e.cam_num,
@@ -989,7 +989,7 @@ namespace VV
                     // Requests the camera names so that later records can be labelled; the reply
                     // arrives through the long camera name event.
                     GetCamName();
-                    this.iz(
+                    this.m_onComPortRunTimeDataRecievedEvent(
                         m_sdkIndex,
                         (SearchDataInfoTypes)e.type,
                         0,

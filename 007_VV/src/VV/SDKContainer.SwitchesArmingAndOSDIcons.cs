@@ -48,8 +48,8 @@ namespace VV
                     }
                     // Switch 1 is always reported first from nx_switch1, whether or not the
                     // expansion feature is present.
-                    if (ij != null)
-                        ij(this, SDKIndex, 1, state, active, m_maxNumOfSwitches);
+                    if (m_onSwitchStatusChangedEvent != null)
+                        m_onSwitchStatusChangedEvent(this, SDKIndex, 1, state, active, m_maxNumOfSwitches);
                     short hasExpansion = 0;
                     handle.TS_get_is_support_feature(FeatureList.GetFeatureCode(FeatureList.AlarmAndRelayFeature.Support1RelayChannel), ref hasExpansion);
                     // When the Support1RelayChannel feature is reported, switches 2 to 4 are
@@ -57,11 +57,11 @@ namespace VV
                     // values are read, and switch 1 is reported a second time.
                     if (Convert.ToBoolean(hasExpansion))
                     {
-                        if (ij != null)
+                        if (m_onSwitchStatusChangedEvent != null)
                         {
-                            ij(this, SDKIndex, 2, false, false, m_maxNumOfSwitches);
-                            ij(this, SDKIndex, 3, false, false, m_maxNumOfSwitches);
-                            ij(this, SDKIndex, 4, false, false, m_maxNumOfSwitches);
+                            m_onSwitchStatusChangedEvent(this, SDKIndex, 2, false, false, m_maxNumOfSwitches);
+                            m_onSwitchStatusChangedEvent(this, SDKIndex, 3, false, false, m_maxNumOfSwitches);
+                            m_onSwitchStatusChangedEvent(this, SDKIndex, 4, false, false, m_maxNumOfSwitches);
                         }
                     }
                     else
@@ -93,8 +93,8 @@ namespace VV
                                 state = true;
                                 active = true;
                             }
-                            if (ij != null)
-                                ij(this, SDKIndex, iswitch + 1, state, active, m_maxNumOfSwitches);
+                            if (m_onSwitchStatusChangedEvent != null)
+                                m_onSwitchStatusChangedEvent(this, SDKIndex, iswitch + 1, state, active, m_maxNumOfSwitches);
                         }
                     }
 
@@ -106,8 +106,8 @@ namespace VV
                     {
                         state = m_onvifInterfaceManagerEx.GetRelayEnableStatus(iswitch);
                         active = m_onvifInterfaceManagerEx.GetRelayActiveStatus(iswitch);
-                        if (ij != null)
-                            ij(this, SDKIndex, iswitch + 1, state, active, m_maxNumOfSwitches);
+                        if (m_onSwitchStatusChangedEvent != null)
+                            m_onSwitchStatusChangedEvent(this, SDKIndex, iswitch + 1, state, active, m_maxNumOfSwitches);
                     }
                     break;
                 case Type.MPClient:
@@ -115,8 +115,8 @@ namespace VV
                     {
                         state = m_mpClientManager.GetRelayEnableStatus(iswitch);
                         active = m_mpClientManager.GetRelayActiveStatus(iswitch);
-                        if (ij != null)
-                            ij(this, SDKIndex, iswitch + 1, state, active, m_maxNumOfSwitches);
+                        if (m_onSwitchStatusChangedEvent != null)
+                            m_onSwitchStatusChangedEvent(this, SDKIndex, iswitch + 1, state, active, m_maxNumOfSwitches);
                     }
                     break;
                 case Type.TvtSdk:
@@ -135,8 +135,8 @@ namespace VV
                         active = false;
                         if (tvtp != null)
                             active = tvtp.mTvtSdk.GetRelayActiveStatus(iswitch);
-                        if (ij != null)
-                            ij(this, SDKIndex, iswitch + 1, state, active, m_maxNumOfSwitches);
+                        if (m_onSwitchStatusChangedEvent != null)
+                            m_onSwitchStatusChangedEvent(this, SDKIndex, iswitch + 1, state, active, m_maxNumOfSwitches);
                     }
 
                     break;

@@ -361,10 +361,10 @@ namespace VV
                     m_maxNumOfSwitches = tvtPack.mTvtSdk.getTotalSensorOutputSize();
                 }
 
-                if (ij != null)
+                if (m_onSwitchStatusChangedEvent != null)
                 {
                     // The camera index is reported 1-based.
-                    ij(this, SDKIndex, camIdx + 1, isSensorTriggeringViaHardware, isTriggering, m_maxNumOfSwitches);
+                    m_onSwitchStatusChangedEvent(this, SDKIndex, camIdx + 1, isSensorTriggeringViaHardware, isTriggering, m_maxNumOfSwitches);
                 }
             }
             catch (System.Exception ex)
@@ -380,7 +380,7 @@ namespace VV
         private void onTvtRecStatusChangeInMainThread(object recType)
         {
             int type = (int)recType;
-            if (iw != null)
+            if (m_onRecordingInfoEvent != null)
             {
                 m_isFirstRecordingInfoReceived = true;
                 bool isServerRecording = false;
@@ -415,7 +415,7 @@ namespace VV
                 {
                     m_serverRecordingSettings.serverRecordingType = ServerRecordingType.ManualRecording;
                     m_serverRecordingSettings.isRecordingEnabled = isServerRecording;
-                    iw(this, m_sdkIndex, m_serverRecordingSettings, false);
+                    m_onRecordingInfoEvent(this, m_sdkIndex, m_serverRecordingSettings, false);
                 }
             }
         }
@@ -608,9 +608,9 @@ namespace VV
                 LogWriter.Close();
             }
 
-            if (iu != null)
+            if (m_onRemoteLogFinishedEvent != null)
             {
-                iu(this, m_sdkIndex, (TraceLogType)logType);
+                m_onRemoteLogFinishedEvent(this, m_sdkIndex, (TraceLogType)logType);
             }
         }
         /// <summary>

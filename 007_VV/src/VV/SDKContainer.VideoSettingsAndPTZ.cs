@@ -46,8 +46,8 @@ namespace VV
             if (m_isRequestingVideoInfoForVideoSettings)
             {
                 m_isRequestingVideoInfoForVideoSettings = false;
-                if (ji != null)
-                    ji(sender);
+                if (m_onRequestExternalCamPropertiesReceivedEvent != null)
+                    m_onRequestExternalCamPropertiesReceivedEvent(sender);
             }
         }
 
@@ -59,17 +59,17 @@ namespace VV
 
         private void SDKContainer_TS_on_set_pa_setting_ack(object sender, AxMeldeLin._DGarraRex_VMSEvents_TS_on_set_pa_setting_ackEvent e)
         {
-            if (jj != null)
+            if (m_onSetPASettingAck != null)
             {
-                jj(this, m_sdkIndex, e.is_success == 0 ? true : false);
+                m_onSetPASettingAck(this, m_sdkIndex, e.is_success == 0 ? true : false);
             }
         }
 
         private void SDKContainer_TS_on_pa_setting_received(object sender, AxMeldeLin._DGarraRex_VMSEvents_TS_on_pa_setting_receivedEvent e)
         {
             m_currentAudioSetting.isSupportMultiPA = true;
-            if (jk != null)
-                jk(this, m_sdkIndex, e.max_pa_channel, e.select_pa_channel);
+            if (m_onPAChannelReceivedEvent != null)
+                m_onPAChannelReceivedEvent(this, m_sdkIndex, e.max_pa_channel, e.select_pa_channel);
         }
 
         /// <summary>
