@@ -22,19 +22,19 @@ namespace VV
     {
         private void PlaybackViewManager_OnSendCommentEvent(object sender, string comment)
         {
-            int num = this.m_actualCamIndexForSingleCamPlayback;
+            int camIndex = this.m_actualCamIndexForSingleCamPlayback;
             if (this.m_isConnectedNXR)
             {
                 if (this.m_playbackLogCtrl.GetIsMultiCamModeEnabled())
                 {
-                    num = Convert.ToInt32(((Control)sender).Tag) + this.m_currentSelectedSection * Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR;
+                    camIndex = Convert.ToInt32(((Control)sender).Tag) + this.m_currentSelectedSection * Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR;
                 }
                 else
                 {
-                    num = this.m_actualCamIndexForSingleCamPlayback;
+                    camIndex = this.m_actualCamIndexForSingleCamPlayback;
                 }
                 DataStorageProtocol dataStorageProtocol = new DataStorageProtocol();
-                dataStorageProtocol.CamIndex = num;
+                dataStorageProtocol.CamIndex = camIndex;
                 dataStorageProtocol.SiteDateTime = this.m_lastSiteDateTime;
                 dataStorageProtocol.SearchDataInfoType = SearchDataInfoTypes.Comment;
                 dataStorageProtocol.Data = comment;
@@ -76,9 +76,9 @@ namespace VV
             {
                 this.m_isPlaybackToExactSecond = true;
                 startDateTime = startDateTime.AddSeconds(-10.0);
-                List<int> list = new List<int>();
-                list.Add(camIndex - 1);
-                this.StartPlaybackByDateTimeAndSpecifiedCamMask(this.m_siteIDGoingToConnect, list, startDateTime, isNXR);
+                List<int> camIndexList = new List<int>();
+                camIndexList.Add(camIndex - 1);
+                this.StartPlaybackByDateTimeAndSpecifiedCamMask(this.m_siteIDGoingToConnect, camIndexList, startDateTime, isNXR);
                 return;
             }
             this.m_isPlaybackToExactSecond = true;
@@ -113,40 +113,40 @@ namespace VV
             List<int> selectedMultiCamList = this.m_playbackLogCtrl.GetSelectedMultiCamList();
             if (selectedMultiCamList != null)
             {
-                bool[] array = new bool[Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION];
+                bool[] camAllowedToSelect = new bool[Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION];
                 if (selectedMultiCamList.Count == 0)
                 {
-                    for (int i = 0; i < array.Length; i++)
+                    for (int i = 0; i < camAllowedToSelect.Length; i++)
                     {
-                        array[i] = true;
+                        camAllowedToSelect[i] = true;
                     }
-                    this.m_playbackLogCtrl.SetCamAllowedToSelect(array);
+                    this.m_playbackLogCtrl.SetCamAllowedToSelect(camAllowedToSelect);
                     return;
                 }
                 if (selectedMultiCamList.Count >= this.m_maxNumOfCamAllowedToSelected)
                 {
-                    for (int j = 0; j < array.Length; j++)
+                    for (int j = 0; j < camAllowedToSelect.Length; j++)
                     {
-                        bool flag = false;
+                        bool isSelected = false;
                         for (int k = 0; k < selectedMultiCamList.Count; k++)
                         {
                             if (selectedMultiCamList[k] % Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION == j)
                             {
-                                flag = true;
+                                isSelected = true;
                                 break;
                             }
                         }
-                        array[j] = flag;
+                        camAllowedToSelect[j] = isSelected;
                     }
                 }
                 else
                 {
-                    for (int l = 0; l < array.Length; l++)
+                    for (int l = 0; l < camAllowedToSelect.Length; l++)
                     {
-                        array[l] = true;
+                        camAllowedToSelect[l] = true;
                     }
                 }
-                this.m_playbackLogCtrl.SetCamAllowedToSelect(array);
+                this.m_playbackLogCtrl.SetCamAllowedToSelect(camAllowedToSelect);
             }
         }
         private void m_playbackLogCtrl_OnMultiCamSelectionChangedEvent()
@@ -190,7 +190,7 @@ namespace VV
             if (this.m_isGetNXRSiteRecordingInfo)
             {
                 this.m_isGetNXRSiteRecordingInfo = false;
-                bool flag = false;
+                bool siteFound = false;
                 if (siteRecordingInfo != null)
                 {
                     AsyncLogWriter.logMessage(this, "m_ic_OnGetNXRSiteRecordingInfoReceivedEvent, siteRecordingInfo.Coun=" + siteRecordingInfo.Count);
@@ -203,7 +203,7 @@ namespace VV
                     {
                         if ((siteRecordingInfo[i].SiteID == siteID || siteRecordingInfo[i].NXRSerialNum == serial_Num) && (!hasSiteCam || siteRecordingInfo[i].SiteCamIndex == siteCamIndex))
                         {
-                            flag = true;
+                            siteFound = true;
                             AsyncLogWriter.logMessage(this, "m_ic_OnGetNXRSiteRecordingInfoReceivedEvent, siteRecordingInfo[i].NXRCamIndex=" + siteRecordingInfo[i].NXRCamIndex);
                             this.m_isSpecifiedNXRCamIndex = true;
                             this.m_specifiedNXRCamIndex = siteRecordingInfo[i].NXRCamIndex;
@@ -223,7 +223,7 @@ namespace VV
                         }
                     }
                 }
-                if (!flag)
+                if (!siteFound)
                 {
                     MessageBox.Show(LangTranslator.Translate("No suitable sureREC can be found for the selected site."), LangTranslator.Translate("Error"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -460,16 +460,16 @@ namespace VV
                 this.m_sdkContainer.SetCursor(Cursors.Hand);
             }
         }
-        private void m_sdkContainer_OnOsdLinkClickedEvent(object sender, int sdkIndex, string type, string str)
+        private void m_sdkContainer_OnOsdLinkClickedEvent(object sender, int sdkIndex, string type, string link)
         {
-            VV.EnvironmentManager.OpenWithPredefinedApp(str);
+            VV.EnvironmentManager.OpenWithPredefinedApp(link);
         }
         private void GetPlaybackLogInSDKInMainThread(object state)
         {
-            object[] array = (object[])state;
-            DateTime startDateTime = (DateTime)array[0];
-            short logType = (short)array[1];
-            string filePath = (string)array[2];
+            object[] args = (object[])state;
+            DateTime startDateTime = (DateTime)args[0];
+            short logType = (short)args[1];
+            string filePath = (string)args[2];
             this.GetPlaybackLogInSDK(startDateTime, logType, filePath);
         }
         private void GetPlaybackLogInSDK(DateTime startDateTime, short logType, string filePath)

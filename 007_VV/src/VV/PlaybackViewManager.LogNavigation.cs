@@ -51,25 +51,25 @@ namespace VV
                     {
                         if (m_camNameListInNXR != null && m_actualCamIndexForSingleCamPlayback >= 0)
                         {
-                            SiteObj[] objArray = m_siteTreeViewManager.GetSiteObjs();
-                            if (objArray != null)
+                            SiteObj[] siteObjs = m_siteTreeViewManager.GetSiteObjs();
+                            if (siteObjs != null)
                             {
-                                bool flag = false;
-                                for (int i = 0; i < objArray.Length; i++)
+                                bool siteNameFound = false;
+                                for (int i = 0; i < siteObjs.Length; i++)
                                 {
                                     // A site matches when the entry at this camera's index reads
                                     // "<index+1>:<site name>". For example, index 2 with site
                                     // "Gate" matches "3:Gate".
-                                    if ((((m_actualCamIndexForSingleCamPlayback + 1).ToString() + ":") + objArray[i].Name) == m_camNameListInNXR[m_actualCamIndexForSingleCamPlayback])
+                                    if ((((m_actualCamIndexForSingleCamPlayback + 1).ToString() + ":") + siteObjs[i].Name) == m_camNameListInNXR[m_actualCamIndexForSingleCamPlayback])
                                     {
-                                        flag = true;
-                                        m_sdkContainer.SetSiteName(objArray[i].Name);
+                                        siteNameFound = true;
+                                        m_sdkContainer.SetSiteName(siteObjs[i].Name);
                                         break;
                                     }
                                 }
                                 // If no site name matches, or there is no site list or camera
                                 // index, the NXR's own name is used as the site name.
-                                if (!flag && m_nxrObj != null && m_sdkContainer != null)
+                                if (!siteNameFound && m_nxrObj != null && m_sdkContainer != null)
                                 {
                                     AsyncLogWriter.logMessage(this, ("Set site name to NXR name=" + m_nxrObj.name) + " for sureREC");
                                     m_sdkContainer.SetSiteName(m_nxrObj.name);
@@ -126,7 +126,7 @@ namespace VV
                         List<int> selectedMultiCamList = m_playbackLogCtrl.GetSelectedMultiCamList();
                         m_manualMultiSelectedCamMask = selectedMultiCamList;
                         uint bitMask = 0;
-                        bool flag = false;
+                        bool isCancelled = false;
                         for (int i = 0; i < selectedMultiCamList.Count; i++)
                         {
                             // The pre-dialog mask uses the raw index with no modulo. A shift count
@@ -143,16 +143,16 @@ namespace VV
                                 m_lastGetPlaybackThumbnailDateTime = m_recordingLog[m_playbackLogCtrl.GetSelectedDateTimeIndex()].startDateTime;
                                 StartGetPlaybackThumbnail();
                             }
-                            int num2 = m_maxNumOfCamInTxer;
-                            int num3 = ProjectGlobal.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION;
+                            int maxNumOfCam = m_maxNumOfCamInTxer;
+                            int unitMaxNumOfCam = ProjectGlobal.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION;
                             if (!m_isConnectedNXR)
                             {
-                                num3 = m_siteTreeViewManager.GetMaxNumOfCam(m_siteObj.SiteID);
+                                unitMaxNumOfCam = m_siteTreeViewManager.GetMaxNumOfCam(m_siteObj.SiteID);
                             }
                             // The fourth argument tells the dialog whether this unit's camera
-                            // count equals the global maximum. num3 keeps the section constant for
+                            // count equals the global maximum. unitMaxNumOfCam keeps the section constant for
                             // NXR connections.
-                            using (FormSelectPlaybackCam cam = new FormSelectPlaybackCam(num2, m_maxNumOfCamAllowedToSelected, m_isConnectedNXR, num3 == ProjectGlobal.MAX_NUM_OF_CAM, GetIsConnectedTvt()))
+                            using (FormSelectPlaybackCam cam = new FormSelectPlaybackCam(maxNumOfCam, m_maxNumOfCamAllowedToSelected, m_isConnectedNXR, unitMaxNumOfCam == ProjectGlobal.MAX_NUM_OF_CAM, GetIsConnectedTvt()))
                             {
                                 // While the selection dialog is being set up,
                                 // m_frmSelectPlaybackCam points at it under
@@ -208,11 +208,11 @@ namespace VV
                                 {
                                     Monitor.Exit(m_lockFrmSelectPlaybackCam);
                                 }
-                                // Cancel sets flag, so playback is not started and the log control
+                                // Cancel sets isCancelled, so playback is not started and the log control
                                 // is enabled again.
                                 if (cam.ShowDialog() != DialogResult.OK)
                                 {
-                                    flag = true;
+                                    isCancelled = true;
                                     m_playbackLogCtrl.Enabled = true;
                                     lock (this.m_lockFrmSelectPlaybackCam)
                                     {
@@ -221,15 +221,15 @@ namespace VV
                                 }
                                 else
                                 {
-                                    int num6;
+                                    int camIdx;
                                     m_playbackLogCtrl.ClearSelectedCamMask();
                                     bool[] selectedCamList = cam.GetSelectedCamList();
                                     m_playbackLogCtrl.BypassRepaint = true;
-                                    for (num6 = 0; num6 < selectedCamList.Length; num6++)
+                                    for (camIdx = 0; camIdx < selectedCamList.Length; camIdx++)
                                     {
-                                        if (selectedCamList[num6])
+                                        if (selectedCamList[camIdx])
                                         {
-                                            m_playbackLogCtrl.SetSelectedPreviewCam(num6);
+                                            m_playbackLogCtrl.SetSelectedPreviewCam(camIdx);
                                         }
                                     }
                                     m_playbackLogCtrl.BypassRepaint = true;
@@ -242,13 +242,13 @@ namespace VV
                                     selectedMultiCamList = m_playbackLogCtrl.GetSelectedMultiCamList();
                                     m_manualMultiSelectedCamMask = selectedMultiCamList;
                                     bitMask = 0;
-                                    for (num6 = 0; num6 < selectedMultiCamList.Count; num6++)
+                                    for (camIdx = 0; camIdx < selectedMultiCamList.Count; camIdx++)
                                     {
                                         // After the dialog, cam indexes are reduced modulo the NXR
                                         // section size so the mask is relative to the current
                                         // section. For example, with a section size of 16, camera
                                         // 17 becomes bit 1 (mask 0x2).
-                                        bitMask = bitMask | (1u << (selectedMultiCamList[num6] % Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR));
+                                        bitMask = bitMask | (1u << (selectedMultiCamList[camIdx] % Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR));
                                     }
                                 }
                             }
@@ -263,7 +263,7 @@ namespace VV
                         }
                         // Playback starts only after OK with at least one camera selected. A zero
                         // mask or a caught exception leaves the controls as they were.
-                        if (!flag && (bitMask > 0))
+                        if (!isCancelled && (bitMask > 0))
                         {
                             m_playbackLogCtrl.Enabled = false;
                             m_searchPlaybackTimeManager.EnableControl(false);
@@ -289,7 +289,7 @@ namespace VV
                     List<int> selectedMultiCamList = m_playbackLogCtrl.GetSelectedMultiCamList();
                     m_manualMultiSelectedCamMask = selectedMultiCamList;
                     uint bitMask = 0;
-                    bool flag = false;
+                    bool isCancelled = false;
                     for (int i = 0; i < selectedMultiCamList.Count; i++)
                     {
                         bitMask = bitMask | (1u << selectedMultiCamList[i]);
@@ -300,22 +300,22 @@ namespace VV
                         if (noSelection)
                         {
                             m_playbackLogCtrl.ClearSelectedCamMask();
-                            bool[] flagArray2 = new bool[Global.MAX_NUM_OF_CAMERA];
-                            CalroZa.EnvironmentManager.SetboolArrayToSameValue(flagArray2, false);
-                            for (num2 = 0; num2 < flagArray2.Length; num2++)
+                            bool[] selectedCamList = new bool[Global.MAX_NUM_OF_CAMERA];
+                            CalroZa.EnvironmentManager.SetboolArrayToSameValue(selectedCamList, false);
+                            for (num2 = 0; num2 < selectedCamList.Length; num2++)
                             {
                                 // When noSelection is set, the current mask is turned into a
                                 // per-camera bool array, and the preview selection is rebuilt from
                                 // it without showing the dialog.
-                                if ((bitMask & (((int)1) << num2)) > 0)
+                                if ((bitMask & (1 << num2)) > 0)
                                 {
-                                    flagArray2[num2] = true;
+                                    selectedCamList[num2] = true;
                                 }
                             }
                             m_playbackLogCtrl.BypassRepaint = true;
-                            for (num2 = 0; num2 < flagArray2.Length; num2++)
+                            for (num2 = 0; num2 < selectedCamList.Length; num2++)
                             {
-                                if (flagArray2[num2])
+                                if (selectedCamList[num2])
                                 {
                                     m_playbackLogCtrl.SetSelectedPreviewCam(num2);
                                 }
@@ -344,12 +344,12 @@ namespace VV
                                 StartGetPlaybackThumbnail();
                             }
                             num2 = m_maxNumOfCamInTxer;
-                            int num3 = ProjectGlobal.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION;
+                            int unitMaxNumOfCam = ProjectGlobal.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION;
                             if (!m_isConnectedNXR)
                             {
-                                num3 = m_siteTreeViewManager.GetMaxNumOfCam(m_siteObj.SiteID);
+                                unitMaxNumOfCam = m_siteTreeViewManager.GetMaxNumOfCam(m_siteObj.SiteID);
                             }
-                            using (FormSelectPlaybackCam cam = new FormSelectPlaybackCam(num2, m_maxNumOfCamAllowedToSelected, m_isConnectedNXR, num3 == ProjectGlobal.MAX_NUM_OF_CAM, GetIsConnectedTvt()))
+                            using (FormSelectPlaybackCam cam = new FormSelectPlaybackCam(num2, m_maxNumOfCamAllowedToSelected, m_isConnectedNXR, unitMaxNumOfCam == ProjectGlobal.MAX_NUM_OF_CAM, GetIsConnectedTvt()))
                             {
                                 Monitor.Enter(m_lockFrmSelectPlaybackCam);
                                 try
@@ -410,7 +410,7 @@ namespace VV
                                 }
                                 if (cam.ShowDialog() != DialogResult.OK)
                                 {
-                                    flag = true;
+                                    isCancelled = true;
                                     m_playbackLogCtrl.Enabled = true;
                                 }
                                 else
@@ -447,7 +447,7 @@ namespace VV
                     {
                         AsyncLogWriter.logCatch(this, exception2);
                     }
-                    if (!flag && (bitMask > 0))
+                    if (!isCancelled && (bitMask > 0))
                     {
                         m_playbackLogCtrl.Enabled = false;
                         m_searchPlaybackTimeManager.EnableControl(false);
@@ -676,17 +676,17 @@ namespace VV
                         }
                         else
                         {
-                            int num = 0;
-                            string str3 = "";
+                            int sectionIndex = 0;
+                            string sureRecID = "";
                             // A sureREC camera node gives the recorder ID and section. The section
                             // is kept so the log opens on that section.
-                            m_siteTreeViewManager.GetSureRecIDAndSectionInCam(selectedNode.Tag, ref str3, ref num);
-                            if (str3 != "")
+                            m_siteTreeViewManager.GetSureRecIDAndSectionInCam(selectedNode.Tag, ref sureRecID, ref sectionIndex);
+                            if (sureRecID != "")
                             {
-                                m_siteIDGoingToConnect = str3;
+                                m_siteIDGoingToConnect = sureRecID;
                                 m_isConnectedNXR = true;
                                 m_isSpecifiedNXRSection = true;
-                                m_specifiedNXRSectionID = num;
+                                m_specifiedNXRSectionID = sectionIndex;
                                 GetRemotePlaybackLog(m_siteIDGoingToConnect, DateTime.Now, true);
                             }
                         }
