@@ -185,14 +185,14 @@ namespace VV
             }
             else
             {
-                int num;
+                int idx;
                 if (this.GetReqThumbnailMode() == ReqThumbnailModes.AllThumbnailModes)
                 {
-                    for (num = 0; num < this.m_previewPictureBox.Length; num++)
+                    for (idx = 0; idx < this.m_previewPictureBox.Length; idx++)
                     {
                         lock (this.m_lockImages)
                         {
-                            this.m_previewPictureBox[num].Image = null;
+                            this.m_previewPictureBox[idx].Image = null;
                         }
                     }
                 }
@@ -200,11 +200,11 @@ namespace VV
                 {
                     if (this.m_isSupportPreview)
                     {
-                        for (num = 0; num < this.m_tnSearchPictureBox.Length; num++)
+                        for (idx = 0; idx < this.m_tnSearchPictureBox.Length; idx++)
                         {
                             lock (this.m_lockImages)
                             {
-                                this.m_tnSearchPictureBox[num].Image = null;
+                                this.m_tnSearchPictureBox[idx].Image = null;
                             }
                         }
                     }
@@ -219,26 +219,26 @@ namespace VV
         /// </summary>
         private int GetPreviewCamNum(PictureBox pictureBox)
         {
-            int num = Convert.ToInt32(pictureBox.Tag);
+            int camNum = Convert.ToInt32(pictureBox.Tag);
             if (this.m_maxCamNum == 8)
             {
-                if ((num >= 8) && (num <= 11))
+                if ((camNum >= 8) && (camNum <= 11))
                 {
-                    num -= 4;
+                    camNum -= 4;
                 }
             }
             else if (this.m_maxCamNum == 9)
             {
-                if ((num >= 8) && (num <= 12))
+                if ((camNum >= 8) && (camNum <= 12))
                 {
-                    num -= 3;
+                    camNum -= 3;
                 }
             }
-            else if ((this.m_maxCamNum == 12) && ((num >= 7) && (num <= 14)))
+            else if ((this.m_maxCamNum == 12) && ((camNum >= 7) && (camNum <= 14)))
             {
-                num -= 3;
+                camNum -= 3;
             }
-            return num;
+            return camNum;
         }
 
         private void pictureBoxPreview1_Paint(object sender, PaintEventArgs e)
@@ -250,10 +250,10 @@ namespace VV
             if (((PictureBox) sender).BackgroundImage != null)
             {
                 int camNum = this.GetPreviewCamNum((PictureBox) sender);
-                string text = ((int) (camNum + 1)).ToString();
+                string camLabel = (camNum + 1).ToString();
                 if (!this.m_isNXR && (!this.m_forceToMultiCamSupport && !this.toolStripButtonEnableMultiCamPlayback.Checked))
                 {
-                    CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, text, this.Font, new Point(3, 3), Brushes.White);
+                    CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, camLabel, this.Font, new Point(3, 3), Brushes.White);
                     if (this.m_isNeedToDrawSelectedCam && (this.m_selectedCamIndex == camNum))
                     {
                         e.Graphics.DrawRectangle(this.m_pictureBoxPreviewPen, new Rectangle(new Point(0, 0), ((PictureBox) sender).Size));
@@ -261,27 +261,27 @@ namespace VV
                 }
                 // The timestamp is looked up by camera number, which matches how
                 // SetPlaybackThumbnail stored it.
-                string s = this.m_previewImageDateTime[camNum].ToString("HH:mm", this.m_cultureInfo);
-                SizeF ef = e.Graphics.MeasureString(s, this.Font);
-                CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, s, this.Font, new Point((int) ((((PictureBox) sender).Width / 2) - (ef.Width / 2f)), (int) ((((PictureBox) sender).Height - ef.Height) - 5f)), Brushes.Black, Brushes.Yellow);
+                string timeText = this.m_previewImageDateTime[camNum].ToString("HH:mm", this.m_cultureInfo);
+                SizeF timeTextSize = e.Graphics.MeasureString(timeText, this.Font);
+                CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, timeText, this.Font, new Point((int) ((((PictureBox) sender).Width / 2) - (timeTextSize.Width / 2f)), (int) ((((PictureBox) sender).Height - timeTextSize.Height) - 5f)), Brushes.Black, Brushes.Yellow);
             }
         }
 
         private void pictureBoxPreview1_MouseHover(object sender, EventArgs e)
         {
             int previewCamNum;
-            string text;
+            string camLabel;
             if (((PictureBox) sender).BackgroundImage != null)
             {
                 previewCamNum = this.GetPreviewCamNum((PictureBox) sender);
-                text = ((int) (previewCamNum + 1)).ToString();
+                camLabel = (previewCamNum + 1).ToString();
                 if (this.m_isNXR || (this.m_forceToMultiCamSupport || this.toolStripButtonEnableMultiCamPlayback.Checked))
                 {
-                    text = this.m_cameraIdxTextBox[previewCamNum].Text;
+                    camLabel = this.m_cameraIdxTextBox[previewCamNum].Text;
                 }
                 if (this.m_forceToMultiCamSupport || this.toolStripButtonEnableMultiCamPlayback.Checked)
                 {
-                    this.m_playbackThumbnailCtrl.SetImage(((PictureBox) sender).BackgroundImage, null, text, true, "", ((PictureBox) sender).Size, 1.0);
+                    this.m_playbackThumbnailCtrl.SetImage(((PictureBox) sender).BackgroundImage, null, camLabel, true, "", ((PictureBox) sender).Size, 1.0);
                     lock (this.m_lockImages)
                     {
                         ((PictureBox) sender).Image = Resources.pb_play;
@@ -291,11 +291,11 @@ namespace VV
                 {
                     if (this.m_isNXR)
                     {
-                        this.m_playbackThumbnailCtrl.SetImage(((PictureBox) sender).BackgroundImage, Resources.pb_play, text, true, "", ((PictureBox) sender).Size, IMAGE_PREVIEW_RATIO_LARGE_FOR_NXR);
+                        this.m_playbackThumbnailCtrl.SetImage(((PictureBox) sender).BackgroundImage, Resources.pb_play, camLabel, true, "", ((PictureBox) sender).Size, IMAGE_PREVIEW_RATIO_LARGE_FOR_NXR);
                     }
                     else
                     {
-                        this.m_playbackThumbnailCtrl.SetImage(((PictureBox) sender).BackgroundImage, null, text, true, "", ((PictureBox) sender).Size, IMAGE_PREVIEW_RATIO);
+                        this.m_playbackThumbnailCtrl.SetImage(((PictureBox) sender).BackgroundImage, null, camLabel, true, "", ((PictureBox) sender).Size, IMAGE_PREVIEW_RATIO);
                     }
                     lock (this.m_lockImages)
                     {
@@ -357,8 +357,7 @@ namespace VV
                 this.numericUpDownSearchMin.Value = this.dateTimePickerSelectedDateTime.Value.Minute;
                 if (this.richTextBoxSelectedDateTime != null)
                 {
-                    string text = this.dateTimePickerSelectedDateTime.Value.ToString("dd-MMM,yyyy HH:mm (ddd)", this.m_cultureInfo);
-                    this.richTextBoxSelectedDateTime.Text = text;
+                    this.richTextBoxSelectedDateTime.Text = this.dateTimePickerSelectedDateTime.Value.ToString("dd-MMM,yyyy HH:mm (ddd)", this.m_cultureInfo);
                     this.richTextBoxSelectedDateTime.SelectAll();
                     this.richTextBoxSelectedDateTime.SelectionBackColor = SystemColors.Control;
                     this.richTextBoxSelectedDateTime.DeselectAll();
@@ -469,36 +468,36 @@ namespace VV
             // camera number kept in m_selectedCamIndexList. These rules match GetPreviewCamNum
             // except that here there is no upper bound on the Tag.
             int tag = (int) ((Button) sender).Tag;
-            int num2 = tag;
+            int camNum = tag;
             if (this.m_maxCamNum == 8)
             {
                 if (tag >= 8)
                 {
-                    num2 = tag - 4;
+                    camNum = tag - 4;
                 }
             }
             else if (this.m_maxCamNum == 9)
             {
                 if (tag >= 8)
                 {
-                    num2 = tag - 3;
+                    camNum = tag - 3;
                 }
             }
             else if ((this.m_maxCamNum == 12) && (tag >= 7))
             {
-                num2 = tag - 3;
+                camNum = tag - 3;
             }
             // Each click toggles the camera: the first click adds it and shows the tick, the
             // second click removes it and clears the tick.
-            if (!this.m_selectedCamIndexList.Contains(num2))
+            if (!this.m_selectedCamIndexList.Contains(camNum))
             {
                 this.m_previewSelectButton[tag].BackgroundImage = Resources.Tick;
-                this.m_selectedCamIndexList.Add(num2);
+                this.m_selectedCamIndexList.Add(camNum);
             }
             else
             {
                 this.m_previewSelectButton[tag].BackgroundImage = null;
-                this.m_selectedCamIndexList.Remove(num2);
+                this.m_selectedCamIndexList.Remove(camNum);
             }
             this.UpdateSelectedCamChanged();
         }

@@ -311,12 +311,12 @@ namespace VV
         private string camListToString(int[] camList, int size)
         {
             int i;
-            string str = "";
+            string camListString = "";
             for (i = 0; i < size; i++)
             {
-                str += (camList[i] + " ");
+                camListString += (camList[i] + " ");
             }
-            return str;
+            return camListString;
         }
 
         /// <summary>
@@ -338,15 +338,15 @@ namespace VV
                     validList[camList[i] - 1] = 0;
                 }
             }
-            string str = "";
+            string hiddenCamListString = "";
             for (i = 0; i < Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION; i++)
             {
                 if (validList[i] > 0)
                 {
-                    str += (validList[i] + " ");
+                    hiddenCamListString += (validList[i] + " ");
                 }
             }
-            return str;
+            return hiddenCamListString;
         }
 
         /// <summary>
