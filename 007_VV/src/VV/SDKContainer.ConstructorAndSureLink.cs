@@ -150,38 +150,38 @@ namespace VV
         public static short GetFrameRate(object sender, VideoViewXml.VideoView view, SDKContainer.PerformanceModeSettings livePerformanceMode1to4Cam, SDKContainer.PerformanceModeSettings livePerformanceMode5to9Cam, SDKContainer.PerformanceModeSettings livePerformanceMode10to16Cam, SDKContainer.PerformanceModeSettings livePerformanceMode17to25Cam, SDKContainer.PerformanceModeSettings livePerformanceMode26to36Cam, SDKContainer.PerformanceModeSettings livePerformanceMode37to64Cam)
         {
             int numOfSlotInAVideoView = VideoViewXml.VideoViewCollections.GetNumOfSlotInAVideoView(view.Style);
-            short num = 0;
+            short frameRate = 0;
 
             // Each band checks both a lower and an upper bound, so a slot count of 0 or less skips
             // every band and falls through to the final else.
             if (numOfSlotInAVideoView > 0 && numOfSlotInAVideoView <= 4)
             {
-                num = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode1to4Cam);
+                frameRate = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode1to4Cam);
             }
             else if (numOfSlotInAVideoView > 4 && numOfSlotInAVideoView <= 9)
             {
 
-                num = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode5to9Cam);
+                frameRate = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode5to9Cam);
             }
             else if (numOfSlotInAVideoView > 9 && numOfSlotInAVideoView <= 16)
             {
-                num = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode10to16Cam);
+                frameRate = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode10to16Cam);
             }
             else if (numOfSlotInAVideoView > 16 && numOfSlotInAVideoView <= 25)
             {
 
-                num = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode17to25Cam);
+                frameRate = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode17to25Cam);
             }
             else if (numOfSlotInAVideoView > 25 && numOfSlotInAVideoView <= 36)
             {
-                num = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode26to36Cam);
+                frameRate = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode26to36Cam);
             }
             else
             {
 
-                num = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode37to64Cam);
+                frameRate = SDKContainer.GetFrameBasedOnPerformanceMode(livePerformanceMode37to64Cam);
             }
-            return num;
+            return frameRate;
         }
 
         public CommonClass.SlinkManager MySlinkManager

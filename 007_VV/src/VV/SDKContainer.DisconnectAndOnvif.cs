@@ -783,34 +783,34 @@ namespace VV
                 #endregion
                 SetCursor(Cursors.Default);
 
-                TvtObject obj = new TvtObject();
+                TvtObject tvtObject = new TvtObject();
                 // mCurrentCamIndex is 1-based here, and TvtObject takes a 0-based camera index.
-                obj.mCamIndex = m_tvtSdkPackList.mCurrentCamIndex - 1;
-                obj.mNetworkUrl = url;
-                obj.mPassword = m_tvtSdkPackList.mPassword;
-                obj.mSiteName = m_siteName;
-                obj.mTvtOnError = onTvtError;
-                obj.mTvtOnEventChanged = onEventChanged;
-                obj.mTvtOnFrameReady = onTvtLiveVideoReady;
-                obj.mTvtOnAudioReady = onTvtLiveAudioReady;
+                tvtObject.mCamIndex = m_tvtSdkPackList.mCurrentCamIndex - 1;
+                tvtObject.mNetworkUrl = url;
+                tvtObject.mPassword = m_tvtSdkPackList.mPassword;
+                tvtObject.mSiteName = m_siteName;
+                tvtObject.mTvtOnError = onTvtError;
+                tvtObject.mTvtOnEventChanged = onEventChanged;
+                tvtObject.mTvtOnFrameReady = onTvtLiveVideoReady;
+                tvtObject.mTvtOnAudioReady = onTvtLiveAudioReady;
 
                 // The state callback is cached in a field, so the same delegate instance is queued
                 // each time and stays referenced.
                 if (m_tvtOnSysStateChangedCallback == null)
                     m_tvtOnSysStateChangedCallback = onTvtSysStateChanged;
 
-                obj.mTvtOnRecStatusInfo = onTvtRecStatusChange;
-                obj.mTvtOnRelayStatusInfo = onTvtRelayStatusChange;
-                obj.mTvtOnSysStateChanged = m_tvtOnSysStateChangedCallback;
+                tvtObject.mTvtOnRecStatusInfo = onTvtRecStatusChange;
+                tvtObject.mTvtOnRelayStatusInfo = onTvtRelayStatusChange;
+                tvtObject.mTvtOnSysStateChanged = m_tvtOnSysStateChangedCallback;
 
-                obj.mUrl = url;
-                obj.mUsername = m_tvtSdkPackList.mUsername;
+                tvtObject.mUrl = url;
+                tvtObject.mUsername = m_tvtSdkPackList.mUsername;
                 // A connection type of 1 is used to queue this object as a disconnect request for
                 // the URL.
-                obj.mConnectionType = 1;
-                obj.mSdkIndex = m_sdkIndex;
+                tvtObject.mConnectionType = 1;
+                tvtObject.mSdkIndex = m_sdkIndex;
 
-                if (!m_tvtSdkPackList.addTvtObjectToQueue(url, obj, SDKIndex))
+                if (!m_tvtSdkPackList.addTvtObjectToQueue(url, tvtObject, SDKIndex))
                 {
                     MelveTix.AsyncLogWriter.logMessage(this, "SDK[" + SDKIndex + "] TvtDisconnect from " + url + ",S=" + m_siteName + ",CamIdx=" + m_tvtSdkPackList.mCurrentCamIndex + ",Status=" + "Cannot add to disconnect queue");
                 }
