@@ -443,9 +443,9 @@ namespace VV
                             }
                         }
                     }
-                    catch (Exception exception2)
+                    catch (Exception exception)
                     {
-                        AsyncLogWriter.logCatch(this, exception2);
+                        AsyncLogWriter.logCatch(this, exception);
                     }
                     if (!isCancelled && (bitMask > 0))
                     {
