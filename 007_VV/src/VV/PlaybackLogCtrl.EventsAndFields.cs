@@ -7,7 +7,7 @@ using CommonClass;
 
 namespace VV
 {
-    public partial class PlaybackLogCtrl : UserControl //02187
+    public partial class PlaybackLogCtrl : UserControl
     {
         #region Delegates and Events
         public delegate void FaceDetectionFunctionBarBackClickedEvent();
@@ -74,11 +74,8 @@ namespace VV
         public delegate void ShowWaitingImageEvent(int imageIndex);
         public event ShowWaitingImageEvent onShowWaitingImage;
 
-        // 02065 - BEGIN
         public delegate void ThumnailModeChangedEvent(ReqThumbnailModes mode);
-        // 02065 - END
 
-        // 02105 - BEGIN
 
         // TN Mode
         public enum ReqThumbnailModes
@@ -117,9 +114,7 @@ namespace VV
             PlaybackLog,
             PlaybackVideo
         }
-        // 02105 - END
 
-        // 02132 - BEGIN
         public enum OnScreenIcon 
         {
             /// <summary>
@@ -134,7 +129,6 @@ namespace VV
             PowerFailure, 
             NetworkLoss
         };
-        // 02132 - END
 
         #endregion
 
@@ -146,9 +140,7 @@ namespace VV
         /// </summary>
         public delegate void SetLogDisplayModeDel(int mode);
 
-        // 00859 - BEGIN
         public delegate void SetCurrentSelectedNXRSectionDel(int index);
-        // 00859 - END
         public delegate void SetPlaybackThumbnailDel(ushort camNum, Image image, DateTime camDateTime, String camName);
         public delegate void SetPlaybackThumbnailForSearchModeDel(ushort camNum, Image image, DateTime camDateTime, String camName, int dateTimeIdx);
         public delegate void SetFaceDetectionImageDel(int idx, ushort camNum, Image image, DateTime camDateTime, uint faceId);

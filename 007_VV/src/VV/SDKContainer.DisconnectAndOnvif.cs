@@ -206,7 +206,6 @@ namespace VV
 
                     DisconnectSDKHandle(null);
 
-                    //BUG 7181
                     if (m_isStandby)
                     {
                         // When the slot is in standby, it goes back to waiting for a dial-back on
@@ -573,7 +572,6 @@ namespace VV
                     if (OnConnectedEvent != null)
                         OnConnectedEvent(this, SDKIndex);
 
-                    //BUG 3174
                     if (m_onAccountInfoReceivedEvent != null)
                         m_onAccountInfoReceivedEvent(this, m_sdkIndex, m_garraRexAccountRight);
 
