@@ -7,7 +7,7 @@ public partial class PlaybackLogCtrl
     /// <summary>
     /// Call after all controls exist; it resumes their layout and initialization.
     /// </summary>
-    private void InitializeComponentPart7()
+    private void InitializeFaceDetectionAndMenuLayout()
     {
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PlaybackLogCtrl));
         

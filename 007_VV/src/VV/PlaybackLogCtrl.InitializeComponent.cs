@@ -3,8 +3,8 @@ namespace VV
     public partial class PlaybackLogCtrl
     {
         /// <summary>
-        /// Creates the controls that InitializeComponentPart2 to Part7 lay out, holds their layout
-        /// while those run (Part7 resumes it), and runs them in order.
+        /// Creates the controls that the six layout methods below lay out, holds their layout
+        /// while those run (InitializeFaceDetectionAndMenuLayout resumes it), and runs them in order.
         /// </summary>
         private void InitializeComponent()
         {
@@ -533,12 +533,12 @@ namespace VV
             this.richTextBoxSelectedDateTime.Size = new System.Drawing.Size(170, 18);
             this.recordingLogBarPanel.Controls.Add(this.richTextBoxSelectedDateTime);
             this.SuspendLayout();
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
-            this.InitializeComponentPart7();
+            this.InitializeLogBarAndPreviewLayout();
+            this.InitializePreviewImagesLayout();
+            this.InitializeThumbnailSearchTabLayout();
+            this.InitializeThumbnailSearchPanelsLayout();
+            this.InitializeThumbnailSearchButtons();
+            this.InitializeFaceDetectionAndMenuLayout();
         }
     }
 }

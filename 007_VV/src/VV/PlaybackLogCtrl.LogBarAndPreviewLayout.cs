@@ -28,7 +28,7 @@ namespace VV
         /// Every preview cell shares the handlers numbered 1, so they must tell cells apart by
         /// sender. Navigation row 0 is zero-height, hiding the disk selector until resized.
         /// </summary>
-        void InitializeComponentPart2()
+        void InitializeLogBarAndPreviewLayout()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PlaybackLogCtrl));
 

@@ -7,7 +7,7 @@ namespace VV
 {
   public partial class PlaybackLogCtrl : UserControl
   {
-      private void InitializeComponentPart6()
+      private void InitializeThumbnailSearchButtons()
       {
           System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PlaybackLogCtrl));
           this.btnTNSearchLog11.Location = new System.Drawing.Point(72, 0);

@@ -8,7 +8,7 @@ namespace VV
          /// <summary>
          /// Each picture box is added last so its buttons stay drawn above it.
          /// </summary>
-         private void InitializeComponentPart5(){
+         private void InitializeThumbnailSearchPanelsLayout(){
             System.ComponentModel.ComponentResourceManager semanticResources = new System.ComponentModel.ComponentResourceManager(typeof(PlaybackLogCtrl));
             this.pictureBoxTNSearchImage17.Cursor = System.Windows.Forms.Cursors.Default;
             this.pictureBoxTNSearchImage17.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -14,7 +14,7 @@ namespace VV
         /// Every preview tile shares one set of event handlers, so handlers must identify the tile
         /// by sender.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeThumbnailSearchTabLayout()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PlaybackLogCtrl));
             panelPreviewImage9.Controls.Add(this.btnPreviewImageSelect9);
