@@ -193,8 +193,8 @@ namespace VV
                 m_playbackTvtManager.OnPlaybackEvent += new PlaybackTvtManager.PlaybackEvent(m_playbackTvtManager_OnPlaybackEvent);
                 m_playbackTvtManager.OnMouseDoubleClickedEvent += new PlaybackTvtManager.MouseDoubleClickedEvent(m_playbackTvtManager_OnMouseDoubleClickedEvent);
                 // OnSearchStatus and OnBackupStatus both bind to overloads of the same name. The
-                // delegate type picks the overload: search results go to js and backup progress
-                // goes to jt.
+                // delegate type picks the overload: search results go to m_onTvtSearchStatus and backup progress
+                // goes to m_onTvtBackupStatus.
                 m_playbackTvtManager.OnSearchStatus += new PlaybackTvtManager.SearchStatus(m_playbackTvtManager_OnBackupStatus);
                 m_playbackTvtManager.OnBackupStatus += new PlaybackTvtManager.BackupStatus(m_playbackTvtManager_OnBackupStatus);
 

@@ -1080,7 +1080,7 @@ namespace VV
 
         private void SDKContainer_TS_on_external_cam_properties_received(object sender, EventArgs e)
         {
-            // Forwards the SDK's external camera properties event to the ji handler, if one is
+            // Forwards the SDK's external camera properties event to the m_onRequestExternalCamPropertiesReceivedEvent handler, if one is
             // attached.
             if (m_onRequestExternalCamPropertiesReceivedEvent != null)
             {

@@ -17,7 +17,7 @@ namespace VV
 
         #region Public Function
         /// <summary>
-        /// Reports every relay to the ij callback as (index from 1, state, active, count). A raw
+        /// Reports every relay to the m_onSwitchStatusChangedEvent callback as (index from 1, state, active, count). A raw
         /// value of -2 or -1 maps to state=false and active=false, 0 to state=true and
         /// active=false, and 1 to state=true and active=true.
         /// </summary>

@@ -78,16 +78,16 @@ namespace VV
 
                     if (image != null && rtnCode >= 0)
                     {
-                        byte[] a = (byte[])image;
+                        byte[] imageBytes = (byte[])image;
 
                         // UnPacket returns zero or less when no footer is found. Such images are
                         // still decoded whole, because some valid images arrive without footer
                         // info.
-                        int error = netFrameFooterInfoReceived.UnPacket(a, a.Length);
+                        int error = netFrameFooterInfoReceived.UnPacket(imageBytes, imageBytes.Length);
                         if (error <= 0)
                         {
                             //some okay images does not have footer info
-                            using (var ms = new MemoryStream(a))
+                            using (var ms = new MemoryStream(imageBytes))
                             {
                                 using (var img = Image.FromStream(ms))
                                 {
@@ -98,7 +98,7 @@ namespace VV
                                 // is read by offset: 0 hour, 3 minute, 6 second, 9 day, 12 month,
                                 // 15 a four-digit year. For example, "10:36:35 08/10/2015" gives 8
                                 // October 2015 10:36:35. A shorter or differently laid out string
-                                // throws here and is caught below, so jn is not raised.
+                                // throws here and is caught below, so m_onLiveThumbnailReceivedEvent is not raised.
                                 int hour = int.Parse(dateTimeStr.Substring(0, 2));
                                 int minute = int.Parse(dateTimeStr.Substring(3, 2));
                                 int second = int.Parse(dateTimeStr.Substring(6, 2));
@@ -117,8 +117,8 @@ namespace VV
                             // The footer sits at the end of the buffer, so only the leading bytes
                             // are decoded. For example, a 5000-byte buffer with a 64-byte footer
                             // decodes bytes 0 to 4935.
-                            int imageLen = a.Length - footerSize;
-                            using (var ms = new MemoryStream(a, 0, imageLen))
+                            int imageLen = imageBytes.Length - footerSize;
+                            using (var ms = new MemoryStream(imageBytes, 0, imageLen))
                             {
                                 using (var img = Image.FromStream(ms))
                                 {
@@ -138,7 +138,7 @@ namespace VV
                             // Copies the trailing footerSize bytes, starting at imageLen, into
                             // their own array.
                             byte[] newFooter = new byte[footerSize];
-                            Array.Copy(a, imageLen, newFooter, 0, footerSize);
+                            Array.Copy(imageBytes, imageLen, newFooter, 0, footerSize);
 
                         }
 
@@ -385,7 +385,7 @@ namespace VV
         /// <summary>
         /// Playback counterpart of the live thumbnail handler. It has no face-overlay or
         /// camera-index filter, so every thumbnail with a non-negative camera number is read and
-        /// forwarded to jm.
+        /// forwarded to m_onPlaybackThumbnailReceivedEvent.
         /// </summary>
         private void SDKContainer_TS_on_playback_thumbnail_received_event(object sender, _DGarraRex_VMS_PLAYBACKEvents_TS_on_playback_thumbnail_received_eventEvent e)
         {
@@ -428,15 +428,15 @@ namespace VV
 
                     if (image != null && rtnCode >= 0)
                     {
-                        byte[] a = (byte[])image;
+                        byte[] imageBytes = (byte[])image;
 
                         // Zero or less means there is no footer, and the whole buffer is treated
                         // as the image.
-                        int error = netFrameFooterInfoReceived.UnPacket(a, a.Length);
+                        int error = netFrameFooterInfoReceived.UnPacket(imageBytes, imageBytes.Length);
                         if (error <= 0)
                         {
                             //some okay images does not have footer info
-                            using (var ms = new MemoryStream(a))
+                            using (var ms = new MemoryStream(imageBytes))
                             {
                                 using (var img = Image.FromStream(ms))
                                 {
@@ -445,7 +445,7 @@ namespace VV
 
                                 // Fixed offsets of "HH:mm:ss dd/MM/yyyy", with the day before the
                                 // month. A malformed string throws, the outer catch logs it, and
-                                // jm is not raised.
+                                // m_onPlaybackThumbnailReceivedEvent is not raised.
                                 int hour = int.Parse(dateTimeStr.Substring(0, 2));
                                 int minute = int.Parse(dateTimeStr.Substring(3, 2));
                                 int second = int.Parse(dateTimeStr.Substring(6, 2));
@@ -463,8 +463,8 @@ namespace VV
                             MelveTix.AsyncLogWriter.logMessage(this, "SDKContainer_TS_on_playback_thumbnail_received_event, footer got,footerSize=" + footerSize);
                             // The image occupies the buffer minus the trailing footer. For
                             // example, 5000 bytes with a 64-byte footer leaves 4936 image bytes.
-                            int imageLen = a.Length - footerSize;
-                            using (var ms = new MemoryStream(a, 0, imageLen))
+                            int imageLen = imageBytes.Length - footerSize;
+                            using (var ms = new MemoryStream(imageBytes, 0, imageLen))
                             {
                                 using (var img = Image.FromStream(ms))
                                 {
@@ -482,7 +482,7 @@ namespace VV
                             }
 
                             byte[] newFooter = new byte[footerSize];
-                            Array.Copy(a, imageLen, newFooter, 0, footerSize);
+                            Array.Copy(imageBytes, imageLen, newFooter, 0, footerSize);
 
                         }
 
