@@ -364,7 +364,7 @@ namespace VV
             {
                 if (m_camIsInstalled[i - 1] && m_camIsSelected[i - 1])
                 {
-                    m_sdkContainer.SetScreenModeWindowsActive((short)i, WS_Active);
+                    m_sdkContainer.SetScreenModeWindowsActive(i, WS_Active);
                 }
                 else
                 {
@@ -372,11 +372,11 @@ namespace VV
                     {
                         if (m_isConnectedNXR || m_is100FrameModeRecording)
                         {
-                            m_sdkContainer.SetScreenModeWindowsActive((short)i, WS_Active);
+                            m_sdkContainer.SetScreenModeWindowsActive(i, WS_Active);
                             continue;
                         }
                     }
-                    m_sdkContainer.SetScreenModeWindowsActive((short)i, WS_Freeze);
+                    m_sdkContainer.SetScreenModeWindowsActive(i, WS_Freeze);
                 }
             }
         }
