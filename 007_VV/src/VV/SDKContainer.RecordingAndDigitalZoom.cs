@@ -388,12 +388,12 @@ namespace VV
             // The rectangle is approached in ten equal steps from the full frame. With left=0.2
             // the left edge moves by 0.02 per step and reaches 0.2 on step 10; with right=0.8 the
             // right edge moves from 1.0 down to 0.8 in the same way.
-            double unitX_L = left / 10.0;
-            double unitY_T = top / 10.0;
-            double unitX_R = (1.0 - right) / 10.0;
-            double unitY_B = (1.0 - bottom) / 10.0;
+            double unitX_L = left / MAX_NUM_ZOOM_ANIMATION_STEP;
+            double unitY_T = top / MAX_NUM_ZOOM_ANIMATION_STEP;
+            double unitX_R = (1.0 - right) / MAX_NUM_ZOOM_ANIMATION_STEP;
+            double unitY_B = (1.0 - bottom) / MAX_NUM_ZOOM_ANIMATION_STEP;
 
-            for (double i = 1.0; i <= 10.0; ++i)
+            for (double i = 1.0; i <= MAX_NUM_ZOOM_ANIMATION_STEP; ++i)
             {
                 double l = unitX_L * i;
                 double t = unitY_T * i;
