@@ -107,37 +107,37 @@ namespace VV.Playback.PlaybackLogCtrl
       /// </summary>
       public void SetFaceFilter(string face_filter)
       {
-         string abc1;
-         string abc2;
-         string abc3;
-         string abc4;
-         string abc5;
-         string abc6;
-         string abc7;
-         string abc8;
-         string abc9;
-         string abc10;
-         string abc11;
-         string abc12;
-         string abc13;
+         string genderCodes;
+         string ageCodes;
+         string orientationCodes;
+         string hatCodes;
+         string glassesCodes;
+         string backpackCodes;
+         string bagCodes;
+         string topCodes;
+         string bottomsCodes;
+         string topColorCodes;
+         string bottomsColorCodes;
+         string maskCodes;
+         string skirtCodes;
 
          // Each table lines up with its combo box's items: position 0 "?" is the dashed "no
          // filter" item and the last "-" is "Unrecognized". For example, "fF" selects index 2 of
          // Gender.
-         abc1 = "?MF-";
-         abc2 = "?0146-";
-         abc3 = "?FBS-";
-         abc4 = "?YN-";
-         abc5 = "?YN-";
-         abc6 = "?YN-";
-         abc7 = "?YN-";
-         abc8 = "?SL-";
-         abc9 = "?SL?-";
-         abc10 = "?ROYGBIVKWNE-";
-         abc11 = "?ROYGBIVKWNE-";
-         abc12 = "?YN-";
+         genderCodes = "?MF-";
+         ageCodes = "?0146-";
+         orientationCodes = "?FBS-";
+         hatCodes = "?YN-";
+         glassesCodes = "?YN-";
+         backpackCodes = "?YN-";
+         bagCodes = "?YN-";
+         topCodes = "?SL-";
+         bottomsCodes = "?SL?-";
+         topColorCodes = "?ROYGBIVKWNE-";
+         bottomsColorCodes = "?ROYGBIVKWNE-";
+         maskCodes = "?YN-";
          // Only "Y" (index 3) is meaningful here, and it selects the Skirt item in Bottoms.
-         abc13 = "???Y";
+         skirtCodes = "???Y";
 
          // Reset first so that any key missing from the string means "no filter" for that box.
          this.comboBoxGender.SelectedIndex = 0;
@@ -157,102 +157,102 @@ namespace VV.Playback.PlaybackLogCtrl
          int index = 0;
          for (int i = 0; i < face_filter.Length; i+= 2)
          {
-            String s1 = face_filter.Substring(i, 1);
-            String s2 = face_filter.Substring(i + 1, 1);
+            String keyLetter = face_filter.Substring(i, 1);
+            String valueLetter = face_filter.Substring(i + 1, 1);
 
-            if(s1 == "f")
+            if(keyLetter == "f")
             {
                // A value letter not in the table leaves the box as it is. A repeated key overrides
                // the earlier one.
-               index = abc1.IndexOf(s2);
+               index = genderCodes.IndexOf(valueLetter);
                if (index >= 0)
                {
                   this.comboBoxGender.SelectedIndex = index;
                }
             }
-            if(s1 == "a")
+            if(keyLetter == "a")
             {
-               index = abc2.IndexOf(s2);
+               index = ageCodes.IndexOf(valueLetter);
                if (index >= 0)
                {
                   this.comboBoxAge.SelectedIndex = index;
                }
             }
-            if(s1 == "d")
+            if(keyLetter == "d")
             {
-               index = abc3.IndexOf(s2);
+               index = orientationCodes.IndexOf(valueLetter);
                if (index >= 0)
                {
                   this.comboBoxOrientation.SelectedIndex = index;
                }
             }
-            if(s1 == "h")
+            if(keyLetter == "h")
             {
-               index = abc4.IndexOf(s2);
+               index = hatCodes.IndexOf(valueLetter);
                if (index >= 0)
                {
                   this.comboBoxHat.SelectedIndex = index;
                }
             }
-            if(s1 == "g")
+            if(keyLetter == "g")
             {
-               index = abc5.IndexOf(s2);
+               index = glassesCodes.IndexOf(valueLetter);
                if (index >= 0)
                {
                   this.comboBoxGlasses.SelectedIndex = index;
                }
             }
-            if(s1 == "b")
+            if(keyLetter == "b")
             {
-               index = abc6.IndexOf(s2);
+               index = backpackCodes.IndexOf(valueLetter);
                if (index >= 0)
                {
                   this.comboBoxBackpack.SelectedIndex = index;
                }
             }
-            if(s1 == "s")
+            if(keyLetter == "s")
             {
-               index = abc7.IndexOf(s2);
+               index = bagCodes.IndexOf(valueLetter);
                if (index >= 0)
                {
                   this.comboBoxBag.SelectedIndex = index;
                }
             }
-            if(s1 == "c")
+            if(keyLetter == "c")
             {
-               index = abc8.IndexOf(s2);
+               index = topCodes.IndexOf(valueLetter);
                if (index >= 0)
                {
                   this.comboBoxTop.SelectedIndex = index;
                }
             }
-            if(s1 == "t")
+            if(keyLetter == "t")
             {
-               index = abc9.IndexOf(s2);
+               index = bottomsCodes.IndexOf(valueLetter);
                if (index >= 0)
                {
                   this.comboBoxBottoms.SelectedIndex = index;
                }
             }
-            if(s1 == "u")
+            if(keyLetter == "u")
             {
-               index = abc10.IndexOf(s2);
+               index = topColorCodes.IndexOf(valueLetter);
                if (index >= 0)
                {
                   this.comboBoxTopColor.SelectedIndex = index;
                }
             }
-            if(s1 == "n")
+            if(keyLetter == "n")
             {
-               index = abc11.IndexOf(s2);
+               index = bottomsColorCodes.IndexOf(valueLetter);
                if (index >= 0)
                {
                   this.comboBoxBottomsColor.SelectedIndex = index;
                }
             }
-            if(s1 == "m")
+            if(keyLetter == "m")
             {
-               index = abc12.IndexOf(s2);
+               index = maskCodes.IndexOf(valueLetter);
                if (index >= 0)
                {
                   this.comboBoxMask.SelectedIndex = index;
@@ -260,9 +260,9 @@ namespace VV.Playback.PlaybackLogCtrl
             }
             // Must come after the "t" pair. Skirt is written as "t?", which selects index 0, so
             // "kY" is what restores it.
-            if (s1 == "k")
+            if (keyLetter == "k")
             {
-                index = abc13.IndexOf(s2);
+                index = skirtCodes.IndexOf(valueLetter);
                 // Index 0 is skipped so "k?" never clears a bottoms choice already made by "t".
                 if (index >= 1)
                 {
@@ -279,35 +279,35 @@ namespace VV.Playback.PlaybackLogCtrl
       {
          // Must stay in step with the tables in SetFaceFilter and with the item order of each
          // combo box.
-         string abc1 = "?MF-";
-         string abc2 = "?0146-";
-         string abc3 = "?FBS-";
-         string abc4 = "?YN-";
-         string abc5 = "?YN-";
-         string abc6 = "?YN-";
-         string abc7 = "?YN-";
-         string abc8 = "?SL-";
-         string abc9 = "?SL?-";
-         string abc10 = "?ROYGBIVKWNE-";
-         string abc11 = "?ROYGBIVKWNE-";
-         string abc12 = "?YN-";
+         string genderCodes = "?MF-";
+         string ageCodes = "?0146-";
+         string orientationCodes = "?FBS-";
+         string hatCodes = "?YN-";
+         string glassesCodes = "?YN-";
+         string backpackCodes = "?YN-";
+         string bagCodes = "?YN-";
+         string topCodes = "?SL-";
+         string bottomsCodes = "?SL?-";
+         string topColorCodes = "?ROYGBIVKWNE-";
+         string bottomsColorCodes = "?ROYGBIVKWNE-";
+         string maskCodes = "?YN-";
          // Records Skirt (index 3) as "kY", because the bottoms table holds "?" at that position.
          // For example, Skirt gives "t?kY".
-         string abc13 = "???Y-";
+         string skirtCodes = "???Y-";
          
-         m_faceFilter  = "f" + abc1.Substring(this.comboBoxGender.SelectedIndex, 1);
-         m_faceFilter += "a" + abc2.Substring(this.comboBoxAge.SelectedIndex, 1);
-         m_faceFilter += "d" + abc3.Substring(this.comboBoxOrientation.SelectedIndex, 1);
-         m_faceFilter += "h" + abc4.Substring(this.comboBoxHat.SelectedIndex, 1);
-         m_faceFilter += "g" + abc5.Substring(this.comboBoxGlasses.SelectedIndex, 1);
-         m_faceFilter += "b" + abc6.Substring(this.comboBoxBackpack.SelectedIndex, 1);
-         m_faceFilter += "s" + abc7.Substring(this.comboBoxBag.SelectedIndex, 1);
-         m_faceFilter += "c" + abc8.Substring(this.comboBoxTop.SelectedIndex, 1);
-         m_faceFilter += "t" + abc9.Substring(this.comboBoxBottoms.SelectedIndex, 1);
-         m_faceFilter += "u" + abc10.Substring(this.comboBoxTopColor.SelectedIndex, 1);
-         m_faceFilter += "n" + abc11.Substring(this.comboBoxBottomsColor.SelectedIndex, 1);
-         m_faceFilter += "m" + abc12.Substring(this.comboBoxMask.SelectedIndex, 1);
-         m_faceFilter += "k" + abc13.Substring(this.comboBoxBottoms.SelectedIndex, 1);
+         m_faceFilter  = "f" + genderCodes.Substring(this.comboBoxGender.SelectedIndex, 1);
+         m_faceFilter += "a" + ageCodes.Substring(this.comboBoxAge.SelectedIndex, 1);
+         m_faceFilter += "d" + orientationCodes.Substring(this.comboBoxOrientation.SelectedIndex, 1);
+         m_faceFilter += "h" + hatCodes.Substring(this.comboBoxHat.SelectedIndex, 1);
+         m_faceFilter += "g" + glassesCodes.Substring(this.comboBoxGlasses.SelectedIndex, 1);
+         m_faceFilter += "b" + backpackCodes.Substring(this.comboBoxBackpack.SelectedIndex, 1);
+         m_faceFilter += "s" + bagCodes.Substring(this.comboBoxBag.SelectedIndex, 1);
+         m_faceFilter += "c" + topCodes.Substring(this.comboBoxTop.SelectedIndex, 1);
+         m_faceFilter += "t" + bottomsCodes.Substring(this.comboBoxBottoms.SelectedIndex, 1);
+         m_faceFilter += "u" + topColorCodes.Substring(this.comboBoxTopColor.SelectedIndex, 1);
+         m_faceFilter += "n" + bottomsColorCodes.Substring(this.comboBoxBottomsColor.SelectedIndex, 1);
+         m_faceFilter += "m" + maskCodes.Substring(this.comboBoxMask.SelectedIndex, 1);
+         m_faceFilter += "k" + skirtCodes.Substring(this.comboBoxBottoms.SelectedIndex, 1);
 
          // Every index is zero only when nothing is chosen. In that case the stored filter is
          // empty rather than "f?a?...k?".
