@@ -848,12 +848,12 @@ namespace VV
                     // The decode rate is set before every decode, because the decoder is shared by
                     // all slots.
                     TvtSdkPackList.mAudioDecoder.PcmSetDecodeRate(64001);
-                    int temp = TvtSdkPackList.mAudioDecoder.PcmDecodeAudio(m_tvtSdkPackList.mAudioBuffer, outDecryptedSize, m_tvtSdkPackList.mAudioOutBuffer);
+                    int decodedSize = TvtSdkPackList.mAudioDecoder.PcmDecodeAudio(m_tvtSdkPackList.mAudioBuffer, outDecryptedSize, m_tvtSdkPackList.mAudioOutBuffer);
 		            // A non-positive result means no PCM was produced, so nothing is queued to the
 		            // shared player.
-		            if(temp > 0)
+		            if(decodedSize > 0)
 		            {
-                            TvtSdkPackList.mAudioPlayer.FillData(m_tvtSdkPackList.mAudioOutBuffer, temp);
+                            TvtSdkPackList.mAudioPlayer.FillData(m_tvtSdkPackList.mAudioOutBuffer, decodedSize);
 		            }
                 }
 
