@@ -123,17 +123,17 @@ namespace VV
                                 // The shift is the drag start slot minus the slot under the
                                 // pointer, so dragging right gives a negative shift. For example,
                                 // starting at slot 5 and reaching slot 3 stores 2.
-                                short temp = (short)(m_panelMouseMoveStartIndex - i);
+                                short shift = (short)(m_panelMouseMoveStartIndex - i);
 
                                 // When the shift has not changed, the loop is left without
                                 // repainting. Hit testing for the tooltip then still runs on this
                                 // same move.
-                                if (m_panelMoveDifferent == temp)
+                                if (m_panelMoveDifferent == shift)
                                 {
                                     break;
                                 }
 
-                                m_panelMoveDifferent = (short)temp;
+                                m_panelMoveDifferent = shift;
                                 recordingLogBarPanel.Invalidate();
                                 
                                 // After a repaint caused by a drag, the handler returns at once,

@@ -91,11 +91,11 @@ namespace VV
                 // centred horizontally and sits 5 pixels above the bottom edge.
                 if (!string.IsNullOrEmpty(m_datetimeIdxLbl[index].Text))
                 {
-                    string s = "";
-                        s = m_tnSearchModeDateTime[index].ToString("dd-MMM HH:mm", m_cultureInfo);
-                    SizeF stringSize = e.Graphics.MeasureString(s, Font);
+                    string timeText = "";
+                        timeText = m_tnSearchModeDateTime[index].ToString("dd-MMM HH:mm", m_cultureInfo);
+                    SizeF stringSize = e.Graphics.MeasureString(timeText, Font);
 
-                    CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, s, this.Font, new Point((int)(((PictureBox)sender).Width / 2 - stringSize.Width / 2), (int)(((PictureBox)sender).Height - stringSize.Height - 5)), Brushes.Black, Brushes.Yellow);
+                    CalroZa.EnvironmentManager.DrawOutlineText(e.Graphics, timeText, this.Font, new Point((int)(((PictureBox)sender).Width / 2 - stringSize.Width / 2), (int)(((PictureBox)sender).Height - stringSize.Height - 5)), Brushes.Black, Brushes.Yellow);
                 }
 
 
