@@ -723,31 +723,31 @@ namespace VV
         {
             // The step is the length of one log block, taken from the first two entries of the
             // searched range.
-            TimeSpan span = (TimeSpan) (this.m_searchedRecordingLogRange[1] - this.m_searchedRecordingLogRange[0]);
-            decimal num = (decimal) span.TotalMinutes;
-            DateTime time = this.m_searchedRecordingLogRange[0];
+            TimeSpan span = this.m_searchedRecordingLogRange[1] - this.m_searchedRecordingLogRange[0];
+            decimal stepMinutes = (decimal) span.TotalMinutes;
+            DateTime firstBlockStart = this.m_searchedRecordingLogRange[0];
             if (this.OnChangeThumbnailToMinEvent != null)
             {
                 this.m_isZoomedInMin = true;
                 this.comboBoxFixedTnSearchTime.SelectedIndex = 0;
                 // The new range starts a third of the blocks before the current first block,
                 // moving the window earlier. The step in minutes is passed as the new block size.
-                this.OnChangeThumbnailToMinEvent(time.AddMinutes((double) ((-(Global.MAX_NUM_OF_RECORDING_LOG / 3) * num))), (int) num);
+                this.OnChangeThumbnailToMinEvent(firstBlockStart.AddMinutes((double) ((-(Global.MAX_NUM_OF_RECORDING_LOG / 3) * stepMinutes))), (int) stepMinutes);
             }
         }
 
         private void btnTNSearchDown_Click(object sender, EventArgs e)
         {
-            TimeSpan span = (TimeSpan) (this.m_searchedRecordingLogRange[1] - this.m_searchedRecordingLogRange[0]);
-            decimal num = (decimal) span.TotalMinutes;
+            TimeSpan span = this.m_searchedRecordingLogRange[1] - this.m_searchedRecordingLogRange[0];
+            decimal stepMinutes = (decimal) span.TotalMinutes;
             // This begins one step after the last block. Moving back two thirds of the blocks from
             // there shifts the window later by about a third.
-            DateTime time = this.m_searchedRecordingLogRange[Global.MAX_NUM_OF_RECORDING_LOG - 1].AddMinutes((double) num);
+            DateTime pastLastBlock = this.m_searchedRecordingLogRange[Global.MAX_NUM_OF_RECORDING_LOG - 1].AddMinutes((double) stepMinutes);
             if (this.OnChangeThumbnailToMinEvent != null)
             {
                 this.m_isZoomedInMin = true;
                 this.comboBoxFixedTnSearchTime.SelectedIndex = 0;
-                this.OnChangeThumbnailToMinEvent(time.AddMinutes((double) ((-((Global.MAX_NUM_OF_RECORDING_LOG / 3) * 2) * num))), (int) num);
+                this.OnChangeThumbnailToMinEvent(pastLastBlock.AddMinutes((double) ((-((Global.MAX_NUM_OF_RECORDING_LOG / 3) * 2) * stepMinutes))), (int) stepMinutes);
             }
         }
 
@@ -874,13 +874,13 @@ namespace VV
 
         private void monthCalendarDateSelection_DateSelected(object sender, DateRangeEventArgs e)
         {
-            DateTime time = this.monthCalendarDateSelection.SelectionStart;
+            DateTime selectedDate = this.monthCalendarDateSelection.SelectionStart;
             // The date comes from the calendar, while the hour and minute are kept from the
             // current selection. Seconds are set to 0.
-            DateTime time2 = new DateTime(time.Year, this.monthCalendarDateSelection.SelectionStart.Month, this.monthCalendarDateSelection.SelectionStart.Day, this.m_selectedDateTime.Hour, this.m_selectedDateTime.Minute, 0);
+            DateTime newDateTime = new DateTime(selectedDate.Year, this.monthCalendarDateSelection.SelectionStart.Month, this.monthCalendarDateSelection.SelectionStart.Day, this.m_selectedDateTime.Hour, this.m_selectedDateTime.Minute, 0);
             if (this.OnGoToLogDateTimeEvent != null)
             {
-                this.OnGoToLogDateTimeEvent(time2, true);
+                this.OnGoToLogDateTimeEvent(newDateTime, true);
             }
         }
     }
