@@ -76,7 +76,7 @@ namespace VV
 
         void SDKContainer_TS_on_log_file_finished(object sender, _DGarraRex_VMSEvents_TS_on_log_file_finishedEvent e)
         {
-            AsyncLogWriter.logMessage((Object)this, "Log finished, traceLogType="+e.req_log_type);
+            AsyncLogWriter.logMessage(this, "Log finished, traceLogType="+e.req_log_type);
             Console.WriteLine("Log finished, traceLogType="+e.req_log_type);
             if (this.m_onRemoteLogFinishedEvent != null)
             {
@@ -306,7 +306,7 @@ namespace VV
 
         public Boolean[] GetAssociatedCamList()
         {
-            AsyncLogWriter.logMessage((Object)this, "Get Site[" + this.m_siteName + "][" + SDKIndex + "] associated cam");
+            AsyncLogWriter.logMessage(this, "Get Site[" + this.m_siteName + "][" + SDKIndex + "] associated cam");
             return this.m_associatedCamList;
         }
 
@@ -367,7 +367,7 @@ namespace VV
 
             if (m_isGarraRexSiteConnected == false)
             {
-                AsyncLogWriter.logMessage((Object)this, "Site[" + this.m_siteName + "][" + SDKIndex
+                AsyncLogWriter.logMessage(this, "Site[" + this.m_siteName + "][" + SDKIndex
                                 + "][" + SDKIndex + "]skipped, due to not connected");
             }
             if ((m_lastSDKState == SDKState.Connected) || (m_lastSDKState == SDKState.Live))
@@ -616,7 +616,7 @@ namespace VV
             if ((e.error_code != -8)
                 && (e.error_code != -9))
             {
-                AsyncLogWriter.logMessage((Object)this, m_unitType.ToString() + "->SDK[" + SDKIndex
+                AsyncLogWriter.logMessage(this, m_unitType.ToString() + "->SDK[" + SDKIndex
                                     + "]'s Error=" + e.error_code);
                 if (this.OnErrorEvent != null)
                 {
@@ -746,7 +746,7 @@ namespace VV
         {
             if (ShowConnectionStatusInSDK == true)
             {
-                AsyncLogWriter.logMessage((Object)this, m_unitType.ToString() + "->SDK[" + SDKIndex
+                AsyncLogWriter.logMessage(this, m_unitType.ToString() + "->SDK[" + SDKIndex
                                + "]'s Status=" + (SDKState)e.state);
             }
             if (e.state == (int)SDKState.Idle)
