@@ -479,7 +479,7 @@ namespace VV{
                 m_isPlaybackByBookmark = true;
                 m_currentSelectedBookmark = m_siteTreeViewManager.GetBookMarkByID(bookmarkID);
                 // An unknown bookmark ID leaves m_isPlaybackByBookmark set but starts nothing.
-                if ((object)m_currentSelectedBookmark != null) {
+                if (m_currentSelectedBookmark != null) {
                     m_siteIDGoingToConnect = m_currentSelectedBookmark.siteID;
 
                     // A bookmark playbackType of 0 means a site. Any other value means an NXR.
@@ -621,7 +621,7 @@ namespace VV{
             if (m_isAllowLoginUserToBackup && m_isAllowSiteToBackup) {
                 m_isBackupByBookmark = true;
                 m_currentSelectedBookmark = m_siteTreeViewManager.GetBookMarkByID(bookmarkID);
-                if ((object)m_currentSelectedBookmark != null) {
+                if (m_currentSelectedBookmark != null) {
                     m_siteIDGoingToConnect = m_currentSelectedBookmark.siteID;
                     m_isConnectedNXR = m_currentSelectedBookmark.playbackType == 0 ? false : true;
 
@@ -660,7 +660,7 @@ namespace VV{
         public void StartLoadLogByBookmark(string bookmarkID) {
             m_isLoadLogByBookmark = true;
             m_currentSelectedBookmark = m_siteTreeViewManager.GetBookMarkByID(bookmarkID);
-            if ((object)m_currentSelectedBookmark != null) {
+            if (m_currentSelectedBookmark != null) {
                 m_siteIDGoingToConnect = m_currentSelectedBookmark.siteID;
                 m_isConnectedNXR = m_currentSelectedBookmark.playbackType == 0 ? false : true;
 
