@@ -374,22 +374,22 @@ namespace VV
         public void AddBookmark()
         {
             DateTime currentFrameDateTime = this.m_sdkContainer.GetCurrentFrameDateTime();
-            if (this.kp == null)
+            if (this.m_onAddBookMarkEvent == null)
             {
                 return;
             }
             if (this.m_isConnectedNXR)
             {
                 int actualCamIndexForSingleCamPlayback = this.m_actualCamIndexForSingleCamPlayback;
-                this.kp(this, this.m_nxrObj.ID, this.m_nxrObj.name, currentFrameDateTime, this.m_isConnectedNXR, actualCamIndexForSingleCamPlayback);
+                this.m_onAddBookMarkEvent(this, this.m_nxrObj.ID, this.m_nxrObj.name, currentFrameDateTime, this.m_isConnectedNXR, actualCamIndexForSingleCamPlayback);
                 return;
             }
             if (this.m_is100FrameModeRecording)
             {
-                this.kp(this, this.m_siteObj.SiteID, this.m_siteObj.Name, currentFrameDateTime, this.m_isConnectedNXR, this.m_actualCamIndexForSingleCamPlayback);
+                this.m_onAddBookMarkEvent(this, this.m_siteObj.SiteID, this.m_siteObj.Name, currentFrameDateTime, this.m_isConnectedNXR, this.m_actualCamIndexForSingleCamPlayback);
                 return;
             }
-            this.kp(this, this.m_siteObj.SiteID, this.m_siteObj.Name, currentFrameDateTime, this.m_isConnectedNXR, -1);
+            this.m_onAddBookMarkEvent(this, this.m_siteObj.SiteID, this.m_siteObj.Name, currentFrameDateTime, this.m_isConnectedNXR, -1);
         }
         private void m_searchPlaybackTimeManager_OnAddBookMarkEvent(object sender)
         {

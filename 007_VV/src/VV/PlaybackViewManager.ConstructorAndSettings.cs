@@ -204,33 +204,33 @@ namespace VV
         #endregion
 
         /// <summary>
-        /// The add and remove accessors forward to the kn backing delegate, so raising the event
-        /// means invoking kn.
+        /// The add and remove accessors forward to the m_onCaptureClickedEvent backing delegate, so raising the event
+        /// means invoking m_onCaptureClickedEvent.
         /// </summary>
-        private CaptureClickedEvent kn;
-        private PlaybackThumbnailReceivedEvent ko;
-        private AddBookMarkEvent kp;
+        private CaptureClickedEvent m_onCaptureClickedEvent;
+        private PlaybackThumbnailReceivedEvent m_onPlaybackThumbnailReceivedEvent;
+        private AddBookMarkEvent m_onAddBookMarkEvent;
 
         public event CaptureClickedEvent OnCaptureClickedEvent
         {
-            add { this.kn += value; }
-            remove { this.kn -= value; }
+            add { this.m_onCaptureClickedEvent += value; }
+            remove { this.m_onCaptureClickedEvent -= value; }
         }
 
         /// <summary>
-        /// Handlers are stored in ko.
+        /// Handlers are stored in m_onPlaybackThumbnailReceivedEvent.
         /// </summary>
         public event PlaybackThumbnailReceivedEvent OnPlaybackThumbnailReceivedEvent
         {
-            add { this.ko += value; }
-            remove { this.ko -= value; }
+            add { this.m_onPlaybackThumbnailReceivedEvent += value; }
+            remove { this.m_onPlaybackThumbnailReceivedEvent -= value; }
         }
 
         public event AddBookMarkEvent OnAddBookMarkEvent
         {
-            // Handlers are stored in kp.
-            add { this.kp += value; }
-            remove { this.kp -= value; }
+            // Handlers are stored in m_onAddBookMarkEvent.
+            add { this.m_onAddBookMarkEvent += value; }
+            remove { this.m_onAddBookMarkEvent -= value; }
         }
 
         /// <summary>

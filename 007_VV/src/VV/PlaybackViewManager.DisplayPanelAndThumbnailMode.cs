@@ -957,7 +957,7 @@ namespace VV
         private void m_btnCapture_Click(object sender, EventArgs e)
         {
             int idx = (int)(((Button)sender).Tag);
-            if (kn != null) kn(this, idx);
+            if (m_onCaptureClickedEvent != null) m_onCaptureClickedEvent(this, idx);
         }      
     }    
 }

@@ -426,9 +426,9 @@ namespace VV
 			if (state == 2)
 			{
 				#region face detection video play
-				if ((m_currentState == State.DoPlayback) && (ko != null))
+				if ((m_currentState == State.DoPlayback) && (m_onPlaybackThumbnailReceivedEvent != null))
 				{
-					ko(this, camIdx, image, rtnCode, camDateTime, camName, camImageSize, camImageType, camResolution, type, faceId, footer);
+					m_onPlaybackThumbnailReceivedEvent(this, camIdx, image, rtnCode, camDateTime, camName, camImageSize, camImageType, camResolution, type, faceId, footer);
 				}
 				#endregion
 			}
