@@ -114,11 +114,11 @@ namespace VV
                                     ((recordingLogBarPanel.Width - tableLayoutPanelNavigationTools.Width - 25 - LEFT_MARGIN_TO_DATETIME) /
                                      (Global.MAX_NUM_OF_RECORDING_LOG + 1)), recordingLogDateTimePanel.Height);
 
-                            int interval2 =
+                            int slotWidth =
                                 (recordingLogBarPanel.Width - tableLayoutPanelNavigationTools.Width - 25 - LEFT_MARGIN_TO_DATETIME) /
                                 (Global.MAX_NUM_OF_RECORDING_LOG + 1);
 
-                            if ((e.X - minLocation.X) <= (interval2 / DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX))
+                            if ((e.X - minLocation.X) <= (slotWidth / DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX))
                             {
                                 // The shift is the drag start slot minus the slot under the
                                 // pointer, so dragging right gives a negative shift. For example,
