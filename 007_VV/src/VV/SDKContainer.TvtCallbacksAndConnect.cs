@@ -18,11 +18,11 @@ namespace VV
             if (camId != (m_tvtSdkPackList.mCurrentCamIndex - 1))
                 return;
 
-            bool isMPNotUsingTvtSdk = GetIsMPUsingTvtSdk();
-            if (isMPNotUsingTvtSdk == false)
+            bool mpUsingTvtSdk = GetIsMPUsingTvtSdk();
+            if (mpUsingTvtSdk == false)
             {
-                bool val = mTvtSdk.isAuthorise(0, camId);
-                if (val == false)
+                bool isAuthorised = mTvtSdk.isAuthorise(0, camId);
+                if (isAuthorised == false)
                     return;
             }
 
@@ -324,11 +324,11 @@ namespace VV
             if (mTvtSdk == null)
                 return;
 
-            bool isMPNotUsingTvtSdk = GetIsMPUsingTvtSdk();
-            if (isMPNotUsingTvtSdk == false)
+            bool mpUsingTvtSdk = GetIsMPUsingTvtSdk();
+            if (mpUsingTvtSdk == false)
             {
-                bool val = mTvtSdk.isAuthorise(0, m_tvtSdkPackList.mCurrentCamIndex - 1);
-                if (val == false)
+                bool isAuthorised = mTvtSdk.isAuthorise(0, m_tvtSdkPackList.mCurrentCamIndex - 1);
+                if (isAuthorised == false)
                     return;
             }
 
@@ -432,8 +432,8 @@ namespace VV
                 return;
 
             // mTvtSdk is used without a null check here, unlike the other callbacks.
-            bool val = mTvtSdk.isAuthorise(0, srcId);
-            if (val == false)
+            bool isAuthorised = mTvtSdk.isAuthorise(0, srcId);
+            if (isAuthorised == false)
                 return;
 
             TvtSdkPackList.EventInfo info = new VV.TvtSdkPackList.EventInfo();
