@@ -990,8 +990,7 @@ namespace VV
 
         public void RefreshDisplayDigitalPTZIcon()
         {
-            bool isDigitalZoomAllowed = IsDigitalZoomAllowed();
-            if (isDigitalZoomAllowed)
+            if (IsDigitalZoomAllowed())
             {
                 short currDigitalZoom = m_sdkContainer.GetDigitalZoom((short)m_currentSelectedCam);
                 SetDisplayDigitalPTZIcon((short)m_currentSelectedCam, true, (currDigitalZoom > 100));
