@@ -162,7 +162,7 @@ namespace TORTEVIO
         {
             try
             {
-                SiteIdleTime newSiteAlarm;
+                SiteIdleTime newSiteIdleTime;
            
                 lock (m_lock)
                 {
@@ -174,19 +174,19 @@ namespace TORTEVIO
                     else if (this.m_siteRemoteIdleTimeDic.ContainsKey(siteID))
                     {
                         //updating
-                        var sa = this.m_siteRemoteIdleTimeDic[siteID];
-                        sa.RemoteIdleTimeInSec = remoteIdleTimeInSec;
-                        this.m_siteRemoteIdleTimeDic[siteID] = sa;
-                        sa.Start();
+                        var siteIdleTime = this.m_siteRemoteIdleTimeDic[siteID];
+                        siteIdleTime.RemoteIdleTimeInSec = remoteIdleTimeInSec;
+                        this.m_siteRemoteIdleTimeDic[siteID] = siteIdleTime;
+                        siteIdleTime.Start();
                     }
                     else
                     {
-                        newSiteAlarm = new SiteIdleTime();
-                        newSiteAlarm.SiteID = siteID;                      
-                        newSiteAlarm.RemoteIdleTimeInSec = remoteIdleTimeInSec;
-                        newSiteAlarm.OnTimerElaspedEvent += new SiteIdleTime.TimerElaspedEvent(siteIdleTime_OnTimerElaspedEvent);
-                        this.m_siteRemoteIdleTimeDic.Add(siteID, newSiteAlarm);
-                        newSiteAlarm.Start();
+                        newSiteIdleTime = new SiteIdleTime();
+                        newSiteIdleTime.SiteID = siteID;                      
+                        newSiteIdleTime.RemoteIdleTimeInSec = remoteIdleTimeInSec;
+                        newSiteIdleTime.OnTimerElaspedEvent += new SiteIdleTime.TimerElaspedEvent(siteIdleTime_OnTimerElaspedEvent);
+                        this.m_siteRemoteIdleTimeDic.Add(siteID, newSiteIdleTime);
+                        newSiteIdleTime.Start();
                     }
                     this.IdleCheckHandle();                    
                 }
