@@ -320,7 +320,7 @@ namespace VV
                     m_isZoomedInMin = false;
                     if (OnChangeSelectedDateTimeEvent != null)
                     {
-                        OnChangeSelectedDateTimeEvent((DateTime)m_selectedDateTime);
+                        OnChangeSelectedDateTimeEvent(m_selectedDateTime);
                     }
                     recordingLogBarPanel.Invalidate();
                     recordingLogDateTimePanel.Invalidate();
@@ -343,7 +343,7 @@ namespace VV
                     m_isZoomedInMin = false;
                     if (OnChangeSelectedDateTimeEvent != null)
                     {
-                        OnChangeSelectedDateTimeEvent((DateTime)m_selectedDateTime);
+                        OnChangeSelectedDateTimeEvent(m_selectedDateTime);
                     }
                     recordingLogBarPanel.Invalidate();
                     recordingLogDateTimePanel.Invalidate();
