@@ -38,17 +38,17 @@ namespace VV{
                 return;
             }
 
-            // The SDK state is compared with 0, which this code treats as "not connected". When
+            // The SDK state is compared with Idle, which this code treats as "not connected". When
             // connected to another unit, it must disconnect before it can connect to the requested
             // one.
-            if ((m_connectedUnitID != siteID) && ((int)m_sdkContainer.GetState() != 0)) {
+            if ((m_connectedUnitID != siteID) && (m_sdkContainer.GetState() != SDKContainer.SDKState.Idle)) {
                 m_currentState = State.DisconnectAndWaitForConnect;//Need to disconnect first
             }
-            else if ((m_connectedUnitID == siteID) && ((int)m_sdkContainer.GetState() != 0)) {
+            else if ((m_connectedUnitID == siteID) && (m_sdkContainer.GetState() != SDKContainer.SDKState.Idle)) {
                 AsyncLogWriter.logMessage(this, "_currentState = State.RecLogFile 2");
                 m_currentState = State.RecLogFile;//already connect and is on right site
             }
-            else if ((int)m_sdkContainer.GetState() == 0) {
+            else if (m_sdkContainer.GetState() == SDKContainer.SDKState.Idle) {
                 m_currentState = State.Connect;//didn't connect, directly connect to site/NXR
             }
 
