@@ -749,7 +749,7 @@ namespace VV
                     if (!toolStripButtonEnableMultiCamPlayback.Checked)
                     {
                         //draw double-click cam index mark
-                        if ((int)GetReqThumbnailMode() == 0 || m_isSupportPreview == false)
+                        if (GetReqThumbnailMode() == ReqThumbnailModes.AllThumbnailModes || m_isSupportPreview == false)
                         {
                             if (m_maxCamNum != 1 && m_isNeedToDrawSelectedCam)
                             {
