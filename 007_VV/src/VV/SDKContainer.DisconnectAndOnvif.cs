@@ -224,7 +224,7 @@ namespace VV
                     m_maxNumOfSwitches = GetMaxNumOfSwitches(GarraRexVMSSDK());
 
                     if (OnConnectedEvent != null)
-                        OnConnectedEvent(this, (int)m_sdkIndex);
+                        OnConnectedEvent(this, m_sdkIndex);
 
                     if (m_framePanelCtrl != null)
                     {

@@ -43,7 +43,7 @@ namespace VV
             // bytes. With hardware decoding the buffer holds the data as delivered, so the size
             // comes from the SDK instead.
             int bufferSize = width * height * 4;
-            if ((SDKContainer.VideoMode)TvtSdkPackList.mVideoMode == SDKContainer.VideoMode.Direct3D_HW_Decode)
+            if (TvtSdkPackList.mVideoMode == SDKContainer.VideoMode.Direct3D_HW_Decode)
             {
                 bufferSize = size;
             }
@@ -86,7 +86,7 @@ namespace VV
                 // Parser mode 6 goes with the hardware-decode buffer layout and 1 with the
                 // software layout. It must match the buffer-size choice above.
                 int parserMode = 1;
-                if ((SDKContainer.VideoMode)TvtSdkPackList.mVideoMode == SDKContainer.VideoMode.Direct3D_HW_Decode)
+                if (TvtSdkPackList.mVideoMode == SDKContainer.VideoMode.Direct3D_HW_Decode)
                     parserMode = 6;
 
                 m_tvtSdkPackList.mDisplayMod.SetFrameBufferInfo(m_tvtSdkPackList.mFrameBuffer,
