@@ -290,8 +290,8 @@ namespace VV
                 int maxWidth = 0, maxHeight = 0;
                 {
                     System.Drawing.Size size = GetWindowsSize();
-                    maxHeight = (int)size.Height;
-                    maxWidth = (int)size.Width;
+                    maxHeight = size.Height;
+                    maxWidth = size.Width;
                 }
 
                 int btnW = m_btnROILocal[camIdx].Width;

@@ -359,7 +359,7 @@ namespace VV
                                     m_ic.LogUserOperation(TO.UserOperation.PlaybackNXRVideo, m_nxrObj.name, string.Empty);
                                     // The NXR mask bit is the camera's position inside its
                                     // section. For example, camID 20 gives bit 4.
-                                    m_sdkContainer.StartPlayback(m_currentSelectedBookmark.startTime, (uint)(1 << ((int)m_currentSelectedBookmark.camID % Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR)), SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
+                                    m_sdkContainer.StartPlayback(m_currentSelectedBookmark.startTime, (uint)(1 << (m_currentSelectedBookmark.camID % Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR)), SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
 
                                 }
                                 else
@@ -696,12 +696,12 @@ namespace VV
                                         // The site path leaves it set.
                                         m_isPlaybackToExactSecond = false;
                                         m_ic.LogUserOperation(TO.UserOperation.PlaybackNXRVideo, m_nxrObj.name, string.Empty);
-                                        m_sdkContainer.StartPlayback(m_searchDateTimeByOutside, (uint)(1 << ((int)m_actualCamIndexForSingleCamPlayback % Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR)), SDKContainer.PlaybackModes.PLAYBACK_MODE_2_SECOND); // PlaybackModes.PLAYBACK_MODE_2_SECOND for FF to that exact timing
+                                        m_sdkContainer.StartPlayback(m_searchDateTimeByOutside, (uint)(1 << (m_actualCamIndexForSingleCamPlayback % Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR)), SDKContainer.PlaybackModes.PLAYBACK_MODE_2_SECOND); // PlaybackModes.PLAYBACK_MODE_2_SECOND for FF to that exact timing
                                     }
                                     else
                                     {
                                         m_ic.LogUserOperation(TO.UserOperation.PlaybackNXRVideo, m_nxrObj.name, string.Empty);
-                                        m_sdkContainer.StartPlayback(m_searchDateTimeByOutside, (uint)(1 << ((int)m_actualCamIndexForSingleCamPlayback % Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR)), SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
+                                        m_sdkContainer.StartPlayback(m_searchDateTimeByOutside, (uint)(1 << (m_actualCamIndexForSingleCamPlayback % Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION_NXR)), SDKContainer.PlaybackModes.PLAYBACK_MODE_NEAREST);
                                     }
                                 }
                             }

@@ -330,21 +330,21 @@ namespace VV{
         public DateTime GetMiddleOfDateFromStartDate(DateTime startDateTime) {
             try {
                 if (m_logDisplayMode == LogDisplayMode.MIN) {
-                    startDateTime = startDateTime.AddMinutes((int)Global.MAX_NUM_OF_RECORDING_LOG / 2);
+                    startDateTime = startDateTime.AddMinutes(Global.MAX_NUM_OF_RECORDING_LOG / 2);
                 }
                 else if (m_logDisplayMode == LogDisplayMode.TEN_MINS) {
                     // In TEN_MINS mode each entry spans ten minutes, so the step is 10 × MAX / 2
                     // minutes.
-                    startDateTime = startDateTime.AddMinutes(10 * (int)Global.MAX_NUM_OF_RECORDING_LOG / 2);
+                    startDateTime = startDateTime.AddMinutes(10 * Global.MAX_NUM_OF_RECORDING_LOG / 2);
                 }
                 else if (m_logDisplayMode == LogDisplayMode.HOUR) {
-                    startDateTime = startDateTime.AddHours((int)Global.MAX_NUM_OF_RECORDING_LOG / 2);
+                    startDateTime = startDateTime.AddHours(Global.MAX_NUM_OF_RECORDING_LOG / 2);
                 }
                 else if (m_logDisplayMode == LogDisplayMode.DAY) {
-                    startDateTime = startDateTime.AddDays((int)Global.MAX_NUM_OF_RECORDING_LOG / 2);
+                    startDateTime = startDateTime.AddDays(Global.MAX_NUM_OF_RECORDING_LOG / 2);
                 }
                 else if (m_logDisplayMode == LogDisplayMode.MONTH) {
-                    startDateTime = startDateTime.AddMonths((int)Global.MAX_NUM_OF_RECORDING_LOG / 2);
+                    startDateTime = startDateTime.AddMonths(Global.MAX_NUM_OF_RECORDING_LOG / 2);
                 }
             }
             catch (Exception e) {
@@ -365,23 +365,23 @@ namespace VV{
                 if (m_logDisplayMode == LogDisplayMode.MIN) {
                     // The unary minus binds to the cast value before the division, so this is
                     // -(MAX) / 2. With MAX = 60 that is -30 minutes.
-                    requestedDateTime = requestedDateTime.AddMinutes(-(int)Global.MAX_NUM_OF_RECORDING_LOG / 2);
+                    requestedDateTime = requestedDateTime.AddMinutes(-Global.MAX_NUM_OF_RECORDING_LOG / 2);
                 }
                 else if (m_logDisplayMode == LogDisplayMode.TEN_MINS) {
-                    requestedDateTime = requestedDateTime.AddMinutes(-10 * (int)Global.MAX_NUM_OF_RECORDING_LOG / 2);
+                    requestedDateTime = requestedDateTime.AddMinutes(-10 * Global.MAX_NUM_OF_RECORDING_LOG / 2);
                 }
                 else if (m_logDisplayMode == LogDisplayMode.HOUR) {
                     // Hours, minutes and seconds are taken off in that order, each read from the
                     // already-adjusted value. Only the date part and the milliseconds remain.
-                    requestedDateTime = requestedDateTime.AddHours(-(int)requestedDateTime.Hour);
-                    requestedDateTime = requestedDateTime.AddMinutes(-(int)requestedDateTime.Minute);
-                    requestedDateTime = requestedDateTime.AddSeconds(-(int)requestedDateTime.Second);
+                    requestedDateTime = requestedDateTime.AddHours(-requestedDateTime.Hour);
+                    requestedDateTime = requestedDateTime.AddMinutes(-requestedDateTime.Minute);
+                    requestedDateTime = requestedDateTime.AddSeconds(-requestedDateTime.Second);
                 }
                 else if (m_logDisplayMode == LogDisplayMode.DAY) {
-                    requestedDateTime = requestedDateTime.AddDays(-(int)Global.MAX_NUM_OF_RECORDING_LOG / 2);
+                    requestedDateTime = requestedDateTime.AddDays(-Global.MAX_NUM_OF_RECORDING_LOG / 2);
                 }
                 else if (m_logDisplayMode == LogDisplayMode.MONTH) {
-                    requestedDateTime = requestedDateTime.AddMonths(-(int)Global.MAX_NUM_OF_RECORDING_LOG / 2);
+                    requestedDateTime = requestedDateTime.AddMonths(-Global.MAX_NUM_OF_RECORDING_LOG / 2);
                 }
             }
             catch (Exception e) {
