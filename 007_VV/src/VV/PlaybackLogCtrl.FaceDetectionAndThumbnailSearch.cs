@@ -357,11 +357,11 @@ namespace VV
                     // For example, with a length of 4 you get -2, -1, +1, +2.
                     for (int n = 0; n < m_searchDateTimeRangeInMin.Length / 2; n++)
                     {
-                        m_searchDateTimeRangeInMin[n] = tmpDateTime.AddMinutes((double)(-1 * (m_searchDateTimeRangeInMin.Length / 2 - n)));
+                        m_searchDateTimeRangeInMin[n] = tmpDateTime.AddMinutes(-1 * (m_searchDateTimeRangeInMin.Length / 2 - n));
                     }
                     for (int n = 0; n < m_searchDateTimeRangeInMin.Length / 2; n++)
                     {
-                        m_searchDateTimeRangeInMin[n + m_searchDateTimeRangeInMin.Length / 2] = tmpDateTime.AddMinutes((double)(n + 1));
+                        m_searchDateTimeRangeInMin[n + m_searchDateTimeRangeInMin.Length / 2] = tmpDateTime.AddMinutes(n + 1);
                     }
                 }
             }
@@ -429,7 +429,7 @@ namespace VV
                     comboBoxFixedTnSearchTime.SelectedIndex = 0;
                     // Moves back by idx slots of the new, wider width, so the clicked slot keeps
                     // roughly its place in the wider window.
-                    DateTime roundedDateTimeTmp = m_searchedRecordingLogRange[idx].AddMinutes((double)(-idx * dateTimeRangeInMin));
+                    DateTime roundedDateTimeTmp = m_searchedRecordingLogRange[idx].AddMinutes(-idx * dateTimeRangeInMin);
                     roundedDateTimeTmp = new DateTime(roundedDateTimeTmp.Year, roundedDateTimeTmp.Month, roundedDateTimeTmp.Day, roundedDateTimeTmp.Hour, roundedDateTimeTmp.Minute - roundedDateTimeTmp.Minute % DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX, 0);
                     if (dateTimeRangeInMin >= 60)
                     {

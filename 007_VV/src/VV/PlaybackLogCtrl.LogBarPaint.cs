@@ -332,7 +332,7 @@ namespace VV
                                 g.DrawString(alarmIdxList, m_recordingLogEventDrawFont, m_recordingLogBGBrush, new Point(recLogBar.X, recLogBar.Y - 4));
                                 if (appendInd)
                                 {
-                                    g.DrawString(strAlarmListTruncatedInd, m_recordingLogEventDrawFont, m_recordingLogBGBrush, new Point(recLogBar.X, recLogBar.Y + (int)(6)));
+                                    g.DrawString(strAlarmListTruncatedInd, m_recordingLogEventDrawFont, m_recordingLogBGBrush, new Point(recLogBar.X, recLogBar.Y + 6));
                                 }                                
                             }
 
