@@ -475,7 +475,7 @@ namespace VV
         private void GetPlaybackLogInSDK(DateTime startDateTime, short logType, string filePath)
         {
             this.m_playbackLogCtrl.Enabled = false;
-            if (!this.m_isGetRemotePlaybackLogDueToZoomOut && !this.m_isGetRemotePlaybackLogDueToZoomIn && logType != 5)
+            if (!this.m_isGetRemotePlaybackLogDueToZoomOut && !this.m_isGetRemotePlaybackLogDueToZoomIn && logType != (short)LogDisplayMode.MONTH)
             {
                 this.m_playbackLogCtrl.SetLastManualSelectedDateTime(this.GetMiddleOfDateFromStartDate(startDateTime));
             }
