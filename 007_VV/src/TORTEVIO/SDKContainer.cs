@@ -724,7 +724,7 @@ namespace VV
                         }
                         break;
                     }
-                case 9:
+                case (int)GarraRexSysState.kSysStateStopLive:
                     {
                         TvtSdkPackList.printDebugMessage(this, "SDK[" + SDKIndex + "] current url = " + m_tvtSdkPackList.mUrl + ",SiteName=" + m_siteName + ",CamIdx=" + m_tvtSdkPackList.mCurrentCamIndex + ", 5. In Stop Live status,m_tvtSdkPackList.mIsDisconnectin=" + m_tvtSdkPackList.mIsDisconnecting);
 
