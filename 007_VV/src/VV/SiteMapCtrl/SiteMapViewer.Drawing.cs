@@ -855,7 +855,7 @@ namespace VV.SiteMapCtrl
             m_graphics = SiteMapPictureBox.CreateGraphics();
             m_paForm.RefreshWaveList();
 
-            //MD-566 for fix switch pic too
+            // the fix-site-map button shows its state's picture too
             lock (m_lockImage)
             {
                 if (m_isFixSiteMap == true)
