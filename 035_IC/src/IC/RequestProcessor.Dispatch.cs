@@ -119,23 +119,23 @@ namespace IC
                             string siteID = GetSiteID(req.body.parameters);
 
                             GarraRex.Objects.SiteCheckObj result = m_systemStatus.GetSiteCheckResult(siteID);
-                            ArrayList list = new ArrayList();
+                            ArrayList ackParameters = new ArrayList();
                             GarraRex.CmsMsg.Parameter site_p = new GarraRex.CmsMsg.Parameter("Site_ID", siteID);
-                            list.Add(site_p);
+                            ackParameters.Add(site_p);
                             // A site with no recorded check result is reported with DialResult 0.
                             if (result == null)
                             {
                                 GarraRex.CmsMsg.Parameter dial_p = new GarraRex.CmsMsg.Parameter("DialResult", Convert.ToString(0));
-                                list.Add(dial_p);
+                                ackParameters.Add(dial_p);
                             }
                             else
                             {
                                 GarraRex.CmsMsg.Parameter p = new GarraRex.CmsMsg.Parameter("DialResult", Convert.ToString(result.dialResult));
-                                list.Add(p);
+                                ackParameters.Add(p);
                             }
                             m_zip = false;
                             m_file = "ackgetSCResult.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackgetSCResult", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackgetSCResult", ackParameters, req.header.msg_id);
                             break;
 
                         case "clrSCEnt":
@@ -156,13 +156,13 @@ namespace IC
                             }
                             else
                             {
-                                List<SiteCheckObj> list1 = m_systemStatus.GetAllSiteCheckResults();
+                                List<SiteCheckObj> siteCheckResults = m_systemStatus.GetAllSiteCheckResults();
                                 // An empty result list sends no per-site events, but the global
                                 // event is still broadcast below.
-                                for (int i = 0; i < list1.Count; i++)
+                                for (int i = 0; i < siteCheckResults.Count; i++)
                                 {
                                     GarraRex.Objects.SiteCheckObj obj = new GarraRex.Objects.SiteCheckObj();
-                                    obj.siteID = list1[i].siteID;
+                                    obj.siteID = siteCheckResults[i].siteID;
                                     obj.dialResult = 0;
                                     m_systemStatus.ProcessSiteCheckResultReceived(obj);
                                     BroadcastSiteCheckEvent(obj);
@@ -333,9 +333,9 @@ namespace IC
                             int CountP;
                             // CountP receives the row count from getAlarmImage.
                             m_resultset = getAlarmImage(req.body.parameters, req, out CountP);
-                            GarraRex.CmsMsg.Parameter CountP1 = new GarraRex.CmsMsg.Parameter("CountP", CountP.ToString());
-                            list = new ArrayList();
-                            list.Add(CountP1);
+                            GarraRex.CmsMsg.Parameter countParameter = new GarraRex.CmsMsg.Parameter("CountP", CountP.ToString());
+                            ackParameters = new ArrayList();
+                            ackParameters.Add(countParameter);
                             // From here the dataset is written under the ack name in the working
                             // directory, not under the temp path. Because m_zip stays true, it is
                             // compressed under that name too.
@@ -380,10 +380,10 @@ namespace IC
                         case "getCamPic":
                             // The camera image is returned inside the ack parameter list instead
                             // of in a dataset file.
-                            ArrayList list3 = getCameraImage(req.body.parameters, req, m_nm_id);
+                            ArrayList cameraImageParameters = getCameraImage(req.body.parameters, req, m_nm_id);
                             m_zip = false;
                             m_file = "ack" + req.body.command + ACK_EXT;
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list3, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, cameraImageParameters, req.header.msg_id);
                             break;
 
                         case "insertCamera":
@@ -516,14 +516,14 @@ namespace IC
 
                         case "logUserOp":
                             insertUser_OpLog(req.body.parameters, req);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             // An ack with add=true is sent regardless of what insertUser_OpLog
                             // did, because that method returns nothing here.
                             CmsMsg.Parameter apar = new CmsMsg.Parameter("add", "true");
-                            list.Add(apar);
+                            ackParameters.Add(apar);
                             m_zip = false;
                             m_file = "acklogUserOp.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "acklogUserOp", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "acklogUserOp", ackParameters, req.header.msg_id);
                             break;
 
                         // People-counting entries are stored without any reply to the client.
@@ -539,32 +539,32 @@ namespace IC
                             // it is inserted.
                             ucObj.readParameters(req.body.parameters);
                             insertUserConnlog(ucObj);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             apar = new CmsMsg.Parameter("add", "true");
-                            list.Add(apar);
+                            ackParameters.Add(apar);
                             m_zip = false;
                             m_file = "acklogUserConn.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "acklogUserConn", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "acklogUserConn", ackParameters, req.header.msg_id);
                             break;
 
                         case "logError":
                             insertErrorLog(req.body.parameters, req);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             apar = new CmsMsg.Parameter("add", "true");
-                            list.Add(apar);
+                            ackParameters.Add(apar);
                             m_zip = false;
                             m_file = "acklogError.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "acklogError", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "acklogError", ackParameters, req.header.msg_id);
                             break;
 
                         case "logEvent":
                             insertEventLog(req.body.parameters);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             apar = new CmsMsg.Parameter("add", "true");
-                            list.Add(apar);
+                            ackParameters.Add(apar);
                             m_zip = false;
                             m_file = "acklogEvent.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "acklogEvent", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "acklogEvent", ackParameters, req.header.msg_id);
                             break;
 
                         // The reply for a site-check entry is left to Process_SiteCheck_received.
@@ -584,22 +584,22 @@ namespace IC
                             m_file = "ack" + req.body.command + ACK_EXT;
                             // GetLog fills m_resultset and m_count through out parameters and uses
                             // the shared connection while the lock is held.
-                            int flag = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out m_count);
-                            if (flag >= 0)
+                            int logResult = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out m_count);
+                            if (logResult >= 0)
                             {
                                 m_countp = new GarraRex.CmsMsg.Parameter("CountP", m_count.ToString());
-                                list = new ArrayList();
-                                list.Add(m_countp);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(m_countp);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, ackParameters, req.header.msg_id);
                                 m_is2CallBack = true;
                                 m_resultset.Tables[0].WriteXml(m_file1 + RESPONSE_DATA_SET_EXT);
                             }
                             else
                             {
                                 GarraRex.CmsMsg.Parameter msg = new GarraRex.CmsMsg.Parameter("Busy", "true");
-                                list = new ArrayList();
-                                list.Add(msg);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(msg);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, ackParameters, req.header.msg_id);
                                 m_zip = false;
                                 m_file = "";
                             }
@@ -608,22 +608,22 @@ namespace IC
                         case "getUserLog":
                             m_zip = false;
                             m_file = "ack" + req.body.command + ACK_EXT;
-                            flag = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out m_count);
-                            if (flag >= 0)
+                            logResult = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out m_count);
+                            if (logResult >= 0)
                             {
                                 m_countp = new GarraRex.CmsMsg.Parameter("CountP", m_count.ToString());
-                                list = new ArrayList();
-                                list.Add(m_countp);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(m_countp);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, ackParameters, req.header.msg_id);
                                 m_is2CallBack = true;
                                 m_resultset.Tables[0].WriteXml(m_file1 + RESPONSE_DATA_SET_EXT);
                             }
                             else
                             {
                                 GarraRex.CmsMsg.Parameter msg = new GarraRex.CmsMsg.Parameter("Busy", "true");
-                                list = new ArrayList();
-                                list.Add(msg);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(msg);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, ackParameters, req.header.msg_id);
                                 m_zip = false;
                                 m_file = "";
                             }
@@ -633,21 +633,21 @@ namespace IC
                             // Unlike the other log queries, this one keeps the default m_zip and
                             // sends a single response. The rows go through m_file, so the zip step
                             // replaces the CountP ack buffer with the zip buffer.
-                            flag = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out m_count);
-                            if (flag >= 0)
+                            logResult = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out m_count);
+                            if (logResult >= 0)
                             {
                                 m_countp = new GarraRex.CmsMsg.Parameter("CountP", m_count.ToString());
-                                list = new ArrayList();
-                                list.Add(m_countp);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(m_countp);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, ackParameters, req.header.msg_id);
                                 m_resultset.Tables[0].WriteXml(m_file + RESPONSE_DATA_SET_EXT);
                             }
                             else
                             {
                                 GarraRex.CmsMsg.Parameter msg = new GarraRex.CmsMsg.Parameter("Busy", "true");
-                                list = new ArrayList();
-                                list.Add(msg);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(msg);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, ackParameters, req.header.msg_id);
                                 m_zip = false;
                                 m_file = "";
                             }
@@ -656,22 +656,22 @@ namespace IC
                         case "getSiteLogG":
                             m_zip = false;
                             m_file = "ack" + req.body.command + ACK_EXT;
-                            flag = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out m_count);
-                            if (flag >= 0)
+                            logResult = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out m_count);
+                            if (logResult >= 0)
                             {
                                 m_countp = new GarraRex.CmsMsg.Parameter("CountP", m_count.ToString());
-                                list = new ArrayList();
-                                list.Add(m_countp);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(m_countp);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, ackParameters, req.header.msg_id);
                                 m_is2CallBack = true;
                                 m_resultset.Tables[0].WriteXml(m_file1 + RESPONSE_DATA_SET_EXT);
                             }
                             else
                             {
                                 GarraRex.CmsMsg.Parameter msg = new GarraRex.CmsMsg.Parameter("Busy", "true");
-                                list = new ArrayList();
-                                list.Add(msg);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(msg);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, ackParameters, req.header.msg_id);
                                 m_zip = false;
                                 m_file = "";
                             }
@@ -680,22 +680,22 @@ namespace IC
                         case "getUserLogG":
                             m_zip = false;
                             m_file = "ack" + req.body.command + ACK_EXT;
-                            flag = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out m_count);
-                            if (flag >= 0)
+                            logResult = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out m_count);
+                            if (logResult >= 0)
                             {
                                 m_countp = new GarraRex.CmsMsg.Parameter("CountP", m_count.ToString());
-                                list = new ArrayList();
-                                list.Add(m_countp);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(m_countp);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, ackParameters, req.header.msg_id);
                                 m_is2CallBack = true;
                                 m_resultset.Tables[0].WriteXml(m_file1 + RESPONSE_DATA_SET_EXT);
                             }
                             else
                             {
                                 GarraRex.CmsMsg.Parameter msg = new GarraRex.CmsMsg.Parameter("Busy", "true");
-                                list = new ArrayList();
-                                list.Add(msg);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(msg);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, ackParameters, req.header.msg_id);
                                 m_zip = false;
                                 m_file = "";
                             }
@@ -704,22 +704,22 @@ namespace IC
                         case "getSiteLogA":
                             m_zip = false;
                             m_file = "ack" + req.body.command + ACK_EXT;
-                            flag = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out m_count);
-                            if (flag >= 0)
+                            logResult = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out m_count);
+                            if (logResult >= 0)
                             {
                                 m_countp = new GarraRex.CmsMsg.Parameter("CountP", m_count.ToString());
-                                list = new ArrayList();
-                                list.Add(m_countp);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(m_countp);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, ackParameters, req.header.msg_id);
                                 m_is2CallBack = true;
                                 m_resultset.Tables[0].WriteXml(m_file1 + RESPONSE_DATA_SET_EXT);
                             }
                             else
                             {
                                 GarraRex.CmsMsg.Parameter msg = new GarraRex.CmsMsg.Parameter("Busy", "true");
-                                list = new ArrayList();
-                                list.Add(msg);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(msg);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, ackParameters, req.header.msg_id);
                                 m_zip = false;
                                 m_file = "";
                             }
@@ -728,26 +728,26 @@ namespace IC
                         case "getUserLogA":
                             m_zip = false;
                             m_file = "ack" + req.body.command + ACK_EXT;
-                            flag = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out m_count);
-                            if (flag >= 0)
+                            logResult = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out m_count);
+                            if (logResult >= 0)
                             {
                                 m_countp = new GarraRex.CmsMsg.Parameter("CountP", m_count.ToString());
-                                list = new ArrayList();
-                                list.Add(m_countp);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(m_countp);
                                 // This repeats what the case set at its start, so the ack name and
                                 // m_zip hold on the success path.
                                 m_zip = false;
                                 m_file = "ackgetUserLogA.xma";
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list, req.header.msg_id);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, ackParameters, req.header.msg_id);
                                 m_is2CallBack = true;
                                 m_resultset.Tables[0].WriteXml(m_file1 + RESPONSE_DATA_SET_EXT);
                             }
                             else
                             {
                                 GarraRex.CmsMsg.Parameter msg = new GarraRex.CmsMsg.Parameter("Busy", "true");
-                                list = new ArrayList();
-                                list.Add(msg);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(msg);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, ackParameters, req.header.msg_id);
                                 m_zip = false;
                                 m_file = "";
                             }
@@ -756,13 +756,13 @@ namespace IC
                         case "getSysLogA":
                             // This one sends only the count ack. m_file is cleared after the rows
                             // are written, and no second callback is requested.
-                            flag = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out m_count);
-                            if (flag >= 0)
+                            logResult = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out m_count);
+                            if (logResult >= 0)
                             {
                                 m_countp = new GarraRex.CmsMsg.Parameter("CountP", m_count.ToString());
-                                list = new ArrayList();
-                                list.Add(m_countp);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(m_countp);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, ackParameters, req.header.msg_id);
                                 m_resultset.Tables[0].WriteXml(m_file + RESPONSE_DATA_SET_EXT);
                                 m_zip = false;
                                 m_file = "";
@@ -770,9 +770,9 @@ namespace IC
                             else
                             {
                                 GarraRex.CmsMsg.Parameter msg = new GarraRex.CmsMsg.Parameter("Busy", "true");
-                                list = new ArrayList();
-                                list.Add(msg);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(msg);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, ackParameters, req.header.msg_id);
                                 m_zip = false;
                                 m_file = "";
                             }
@@ -792,32 +792,32 @@ namespace IC
                             // Besides the row count, the site-check query reports the number of
                             // lost sites and the total number of sites. All three go in the ack
                             // when the flag is 0 or more.
-                            flag = m_reportGenerator.getSiteCheckLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out CountP, out int lostsite, out int sitecount);
+                            logResult = m_reportGenerator.getSiteCheckLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out CountP, out int lostsite, out int sitecount);
 
-                            if (flag >= 0)
+                            if (logResult >= 0)
                             {
                                 GarraRex.CmsMsg.Parameter prm;
 
                                 prm = new GarraRex.CmsMsg.Parameter("CountP", CountP.ToString());
-                                list = new ArrayList();
-                                list.Add(prm);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(prm);
 
                                 prm = new GarraRex.CmsMsg.Parameter("LostSite", lostsite.ToString());
-                                list.Add(prm);
+                                ackParameters.Add(prm);
 
                                 prm = new GarraRex.CmsMsg.Parameter("AllSite", sitecount.ToString());
-                                list.Add(prm);
+                                ackParameters.Add(prm);
 
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ackgetSiteCheckLog", list, req.header.msg_id);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ackgetSiteCheckLog", ackParameters, req.header.msg_id);
                                 m_is2CallBack = true;
                                 m_resultset.Tables[0].WriteXml(m_file1 + RESPONSE_DATA_SET_EXT);
                             }
                             else
                             {
                                 GarraRex.CmsMsg.Parameter msg = new GarraRex.CmsMsg.Parameter("Busy", "true");
-                                list = new ArrayList();
-                                list.Add(msg);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ackgetSiteCheckLog", list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(msg);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ackgetSiteCheckLog", ackParameters, req.header.msg_id);
                                 m_zip = false;
                                 m_file = "";
                             }
@@ -828,26 +828,26 @@ namespace IC
                             m_file = "ack" + req.body.command + ACK_EXT;
                             // The row count is written into CountP, which this case shares with
                             // getAlarmImage.
-                            flag = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out CountP);
+                            logResult = m_reportGenerator.GetLog(out m_resultset, m_sqlConn, req.body.command, req.body.parameters, out CountP);
 
-                            if (flag >= 0)
+                            if (logResult >= 0)
                             {
                                 GarraRex.CmsMsg.Parameter prm;
 
                                 prm = new GarraRex.CmsMsg.Parameter("CountP", CountP.ToString());
-                                list = new ArrayList();
-                                list.Add(prm);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(prm);
 
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ackgetSiteCheLis", list, req.header.msg_id);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ackgetSiteCheLis", ackParameters, req.header.msg_id);
                                 m_is2CallBack = true;
                                 m_resultset.Tables[0].WriteXml(m_file1 + RESPONSE_DATA_SET_EXT);
                             }
                             else
                             {
                                 GarraRex.CmsMsg.Parameter msg = new GarraRex.CmsMsg.Parameter("Busy", "true");
-                                list = new ArrayList();
-                                list.Add(msg);
-                                m_buffer = GeneralACKBuffer(m_nm_id, "ackgetSiteCheLis", list, req.header.msg_id);
+                                ackParameters = new ArrayList();
+                                ackParameters.Add(msg);
+                                m_buffer = GeneralACKBuffer(m_nm_id, "ackgetSiteCheLis", ackParameters, req.header.msg_id);
                                 m_zip = false;
                                 m_file = "";
                             }
@@ -878,15 +878,15 @@ namespace IC
                             // addSiteMap appends the inserted row at the end.
                             string mapID = m_resultset.Tables["SiteMap"].Rows[m_resultset.Tables["SiteMap"].Rows.Count - 1]["SiteMap_ID"].ToString();
 
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             apar = new CmsMsg.Parameter("add", "true");
-                            list.Add(apar);
+                            ackParameters.Add(apar);
                             apar = new CmsMsg.Parameter("SiteMap_ID", mapID);
-                            list.Add(apar);
+                            ackParameters.Add(apar);
 
                             m_zip = false;
                             m_file = "ackaddMap.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackaddMap", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackaddMap", ackParameters, req.header.msg_id);
                             break;
 
                         case "reqSiteMap":
@@ -926,17 +926,17 @@ namespace IC
                             break;
 
                         case "getDataFile":
-                            ArrayList list4 = getSiteMapDataFile(req.body.parameters, req, m_nm_id);
+                            ArrayList dataFileParameters = getSiteMapDataFile(req.body.parameters, req, m_nm_id);
                             m_zip = false;
                             m_file = "ack" + req.body.command + ACK_EXT;
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list4, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, dataFileParameters, req.header.msg_id);
                             break;
 
                         case "getSMCImg":
-                            ArrayList list5 = getSiteMapCustomImage(req.body.parameters, req, m_nm_id);
+                            ArrayList customImageParameters = getSiteMapCustomImage(req.body.parameters, req, m_nm_id);
                             m_zip = false;
                             m_file = "ack" + req.body.command + ACK_EXT;
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list5, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, customImageParameters, req.header.msg_id);
                             break;
 
                         case "updateMapInfo":
@@ -954,17 +954,17 @@ namespace IC
                         case "GeBitmap":
                             // The last argument chooses between the bitmap (true) and the preview
                             // image (false) for the same map.
-                            ArrayList list6 = getSiteMapImage(req.body.parameters, req, m_nm_id, true);
+                            ArrayList bitmapParameters = getSiteMapImage(req.body.parameters, req, m_nm_id, true);
                             m_zip = false;
                             m_file = "ack" + req.body.command + ACK_EXT;
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list6, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, bitmapParameters, req.header.msg_id);
                             break;
 
                         case "GetPre":
-                            ArrayList list7 = getSiteMapImage(req.body.parameters, req, m_nm_id, false);
+                            ArrayList previewParameters = getSiteMapImage(req.body.parameters, req, m_nm_id, false);
                             m_zip = false;
                             m_file = "ack" + req.body.command + ACK_EXT;
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list7, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, previewParameters, req.header.msg_id);
                             break;
 
                         case "reqMapByGroup":
@@ -991,16 +991,16 @@ namespace IC
                             string nodeID = m_resultset.Tables["GroupVideoView"].Rows[m_resultset.Tables["GroupVideoView"].Rows.Count - 1]["Node_ID"].ToString();
                             string Style = "1";
                             m_nm_id = 0;
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             apar = new CmsMsg.Parameter("add", "true");
-                            list.Add(apar);
+                            ackParameters.Add(apar);
                             apar = new CmsMsg.Parameter("Node_ID", nodeID);
-                            list.Add(apar);
+                            ackParameters.Add(apar);
                             apar = new CmsMsg.Parameter("Style", Style);
-                            list.Add(apar);
+                            ackParameters.Add(apar);
                             m_zip = false;
                             m_file = "ackaddGTreeNode.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackaddGTreeNode", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackaddGTreeNode", ackParameters, req.header.msg_id);
                             break;
 
                         case "addMyTreeNode":
@@ -1010,16 +1010,16 @@ namespace IC
                             string myNodeID = m_resultset.Tables["MyVideoView"].Rows[m_resultset.Tables["MyVideoView"].Rows.Count - 1]["MyNode_ID"].ToString();
                             string myStyle = m_resultset.Tables["MyVideoView"].Rows[m_resultset.Tables["MyVideoView"].Rows.Count - 1]["Style"].ToString();
                             m_nm_id = 0;
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             apar = new CmsMsg.Parameter("add", "true");
-                            list.Add(apar);
+                            ackParameters.Add(apar);
                             apar = new CmsMsg.Parameter("MyNode_ID", myNodeID);
-                            list.Add(apar);
+                            ackParameters.Add(apar);
                             apar = new CmsMsg.Parameter("Style", myStyle);
-                            list.Add(apar);
+                            ackParameters.Add(apar);
                             m_zip = false;
                             m_file = "ackaddMyTreeNode.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackaddMyTreeNode", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackaddMyTreeNode", ackParameters, req.header.msg_id);
                             break;
 
                         case "ReqGVideoView":
@@ -1033,17 +1033,17 @@ namespace IC
                             break;
 
                         case "ReqGViewFile":
-                            ArrayList list8 = getVideoViewXMLFile(req.body.parameters, req, m_nm_id, "GroupVideoView");
+                            ArrayList groupViewFileParameters = getVideoViewXMLFile(req.body.parameters, req, m_nm_id, "GroupVideoView");
                             m_zip = false;
                             m_file = "ack" + req.body.command + ACK_EXT;
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list8, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, groupViewFileParameters, req.header.msg_id);
                             break;
 
                         case "ReqMyViewFile":
-                            ArrayList list9 = getVideoViewXMLFile(req.body.parameters, req, m_nm_id, "MyVideoView");
+                            ArrayList myViewFileParameters = getVideoViewXMLFile(req.body.parameters, req, m_nm_id, "MyVideoView");
                             m_zip = false;
                             m_file = "ack" + req.body.command + ACK_EXT;
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, list9, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ack" + req.body.command, myViewFileParameters, req.header.msg_id);
                             break;
 
                         case "deleteGNode":
@@ -1087,28 +1087,28 @@ namespace IC
                             // database version is read afterwards, so it reflects the connection
                             // just made.
                             int iConnected = ConnectToDB(req.body.parameters, req);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             apar = new CmsMsg.Parameter("Connected", iConnected.ToString());
-                            list.Add(apar);
+                            ackParameters.Add(apar);
                             apar = new CmsMsg.Parameter("DBVersion", GetDatabaseVersion());
-                            list.Add(apar);
+                            ackParameters.Add(apar);
                             if (req.error.error_msg != string.Empty)
                             {
                                 apar = new CmsMsg.Parameter("ErrorCode", req.error.error_msg);
-                                list.Add(apar);
+                                ackParameters.Add(apar);
                             }
                             else
                             {
                                 apar = new CmsMsg.Parameter("DBVersion", GetDatabaseVersion());
-                                list.Add(apar);
+                                ackParameters.Add(apar);
                             }
                             m_zip = false;
                             m_file = "ackconSQLCE.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackconSQLCE", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackconSQLCE", ackParameters, req.header.msg_id);
                             break;
 
                         case "userlogin":
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             string id_user; ;
                             string id_group;
                             // On failure only userlogin=false is sent. On success only User_ID and
@@ -1117,18 +1117,18 @@ namespace IC
                             if (!bflag)
                             {
                                 apar = new CmsMsg.Parameter("userlogin", "false");
-                                list.Add(apar);
+                                ackParameters.Add(apar);
                             }
                             else
                             {
                                 apar = new CmsMsg.Parameter("User_ID", id_user);
-                                list.Add(apar);
+                                ackParameters.Add(apar);
                                 apar = new CmsMsg.Parameter("Group_ID", id_group);
-                                list.Add(apar);
+                                ackParameters.Add(apar);
                             }
                             m_zip = false;
                             m_file = "ackuserlogin.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackuserlogin", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackuserlogin", ackParameters, req.header.msg_id);
                             break;
 
                         case "updateSysSet":
@@ -1341,26 +1341,26 @@ namespace IC
                             string nxr = m_resultset.Tables["NXR"].Rows[m_resultset.Tables["NXR"].Rows.Count - 1]["NXRName"].ToString();
                             string nxr_id = m_resultset.Tables["NXR"].Rows[m_resultset.Tables["NXR"].Rows.Count - 1]["NXR_ID"].ToString();
                             m_nm_id = 0;
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             apar = new CmsMsg.Parameter("add", "true");
-                            list.Add(apar);
+                            ackParameters.Add(apar);
                             apar = new CmsMsg.Parameter("NXRName", nxr);
-                            list.Add(apar);
+                            ackParameters.Add(apar);
                             apar = new CmsMsg.Parameter("NXR_ID", nxr_id);
-                            list.Add(apar);
+                            ackParameters.Add(apar);
                             m_zip = false;
                             m_file = "ackaddNXR.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackaddNXR", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackaddNXR", ackParameters, req.header.msg_id);
                             break;
 
                         case "UpNXR":
                             updateNXR(req.body.parameters, req);
                             m_zip = false;
                             m_file = "ackUpNXR.xma";
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             apar = new CmsMsg.Parameter("update", "true");
-                            list.Add(apar);
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackUpNXR", list, req.header.msg_id);
+                            ackParameters.Add(apar);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackUpNXR", ackParameters, req.header.msg_id);
                             break;
 
                         // The delete ack uses the parameter name "update", as UpNXR does, so
@@ -1369,10 +1369,10 @@ namespace IC
                             DeleteNXR(req.body.parameters, req);
                             m_zip = false;
                             m_file = "ackdeleNXR.xma";
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             apar = new CmsMsg.Parameter("update", "true");
-                            list.Add(apar);
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackdeleNXR", list, req.header.msg_id);
+                            ackParameters.Add(apar);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackdeleNXR", ackParameters, req.header.msg_id);
                             break;
 
                         case "getSusTime":
@@ -1384,22 +1384,22 @@ namespace IC
                             // The add succeeds or fails as a boolean, which is sent as the text
                             // "True" or "False" in Success.
                             bool suspensionRet = AddEventSuspensionTime(req);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             CmsMsg.Parameter tmppara = new CmsMsg.Parameter("Success", suspensionRet.ToString());
-                            list.Add(tmppara);
+                            ackParameters.Add(tmppara);
                             m_file = "ackaddSusTime.xma";
                             m_zip = false;
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackaddSusTime", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackaddSusTime", ackParameters, req.header.msg_id);
                             break;
 
                         case "delSusTime":
                             suspensionRet = DeleteEventSuspensionTime(req);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             tmppara = new CmsMsg.Parameter("Success", suspensionRet.ToString());
-                            list.Add(tmppara);
+                            ackParameters.Add(tmppara);
                             m_file = "ackdelSusTime.xma";
                             m_zip = false;
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackdelSusTime", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackdelSusTime", ackParameters, req.header.msg_id);
                             break;
 
                         case "reqNXRRecByNXR":
@@ -1456,42 +1456,42 @@ namespace IC
                             // The integer result of the recorder-info call is passed to the client
                             // unchanged in nxrSiteSAck.
                             int nxrSiteSAck = InsertNXRSiteRecordingInfo(req);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             tmppara = new CmsMsg.Parameter("nxrSiteSAck", nxrSiteSAck.ToString());
-                            list.Add(tmppara);
+                            ackParameters.Add(tmppara);
                             m_zip = false;
                             m_file = "ackaddNXRRecInfo.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackaddNXRRecInfo", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackaddNXRRecInfo", ackParameters, req.header.msg_id);
                             break;
 
                         case "upNXRRecInfo":
                             nxrSiteSAck = UpdateNXRSiteRecordingInfo(req);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             tmppara = new CmsMsg.Parameter("nxrSiteSAck", nxrSiteSAck.ToString());
-                            list.Add(tmppara);
+                            ackParameters.Add(tmppara);
                             m_zip = false;
                             m_file = "ackupNXRRecInfo.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackupNXRRecInfo", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackupNXRRecInfo", ackParameters, req.header.msg_id);
                             break;
 
                         case "delNXRRecInfo":
                             nxrSiteSAck = DeleteNXRSiteRecordingInfo(req);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             tmppara = new CmsMsg.Parameter("nxrSiteSAck", nxrSiteSAck.ToString());
-                            list.Add(tmppara);
+                            ackParameters.Add(tmppara);
                             m_zip = false;
                             m_file = "ackdelNXRRecInfo.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackdelNXRRecInfo", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackdelNXRRecInfo", ackParameters, req.header.msg_id);
                             break;
 
                         case "delANXRRecInfo":
                             nxrSiteSAck = DeleteAllNXRSiteRecordingInfo(req);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             tmppara = new CmsMsg.Parameter("nxrSiteSAck", nxrSiteSAck.ToString());
-                            list.Add(tmppara);
+                            ackParameters.Add(tmppara);
                             m_zip = false;
                             m_file = "ackdelANXRRecInfo.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackdelANXRRecInfo", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackdelANXRRecInfo", ackParameters, req.header.msg_id);
                             break;
 
                         case "getNXRTp":
@@ -1506,71 +1506,71 @@ namespace IC
 
                         case "addNXRTp":
                             int nxrTpAck = InsertNXRRecordingTemplateInfo(req);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             tmppara = new CmsMsg.Parameter("nxrTpAck", nxrTpAck.ToString());
-                            list.Add(tmppara);
+                            ackParameters.Add(tmppara);
                             m_zip = false;
                             m_file = "ackaddNXRTp.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackaddNXRTp", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackaddNXRTp", ackParameters, req.header.msg_id);
                             break;
 
                         case "upNXRTp":
                             nxrTpAck = UpdateNXRRecordingTemplateInfo(req);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             tmppara = new CmsMsg.Parameter("nxrTpAck", nxrTpAck.ToString());
-                            list.Add(tmppara);
+                            ackParameters.Add(tmppara);
                             m_zip = false;
                             m_file = "ackupNXRTp.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackupNXRTp", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackupNXRTp", ackParameters, req.header.msg_id);
                             break;
 
                         case "delNXRTp":
                             nxrTpAck = DeleteNXRRecordingTemplateInfo(req);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             tmppara = new CmsMsg.Parameter("nxrTpAck", nxrTpAck.ToString());
-                            list.Add(tmppara);
+                            ackParameters.Add(tmppara);
                             m_zip = false;
                             m_file = "ackdelNXRTp.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackdelNXRTp", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackdelNXRTp", ackParameters, req.header.msg_id);
                             break;
 
                         case "delANXRTp":
                             nxrTpAck = DeleteAllNXRRecordingTemplateInfo(req);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             tmppara = new CmsMsg.Parameter("nxrTpAck", nxrTpAck.ToString());
-                            list.Add(tmppara);
+                            ackParameters.Add(tmppara);
                             m_zip = false;
                             m_file = "ackdelANXRTp.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackdelANXRTp", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackdelANXRTp", ackParameters, req.header.msg_id);
                             break;
 
                         case "getNXRIDbySID":
                             int[] nxrTpAckArray = GetNXRIDbyDSiteID(req);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             // One nxrTpAck parameter is added per id, all under the same name, so
                             // order carries the meaning. An empty array sends an ack with no
                             // parameters.
                             for (int i = 0; i < nxrTpAckArray.Length; i++)
                             {
                                 tmppara = new CmsMsg.Parameter("nxrTpAck", nxrTpAckArray[i].ToString());
-                                list.Add(tmppara);
+                                ackParameters.Add(tmppara);
                             }
                             m_zip = false;
                             m_file = "ackgetNXRIDbySID.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackgetNXRIDbySID", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackgetNXRIDbySID", ackParameters, req.header.msg_id);
                             break;
 
                         case "getNXRIDBySN":
                             nxrTpAckArray = GetNXRIDbyDSiteSerialNo(req);
-                            list = new ArrayList();
+                            ackParameters = new ArrayList();
                             for (int i = 0; i < nxrTpAckArray.Length; i++)
                             {
                                 tmppara = new CmsMsg.Parameter("nxrTpAck", nxrTpAckArray[i].ToString());
-                                list.Add(tmppara);
+                                ackParameters.Add(tmppara);
                             }
                             m_zip = false;
                             m_file = "ackgetNXRIDBySN.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackgetNXRIDBySN", list, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackgetNXRIDBySN", ackParameters, req.header.msg_id);
                             break;
 
                         case "getSiCamImIn":
