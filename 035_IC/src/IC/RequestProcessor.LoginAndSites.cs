@@ -831,7 +831,7 @@ namespace IC
         {
             try
             {
-                bool b = false;
+                bool isFileStored = false;
                 GarraRex.Objects.VideoViewNode vvNode = new GarraRex.Objects.VideoViewNode();
                 vvNode.readCmsMsg(parameters);
 
@@ -857,7 +857,7 @@ namespace IC
 
                     if (System.IO.Directory.Exists(path))
                     {
-                        b = true;
+                        isFileStored = true;
                         if (System.IO.File.Exists(path + nodeid))
                         {
                             System.IO.File.Delete(path + nodeid);
@@ -880,7 +880,7 @@ namespace IC
 
                     parameters = vvNode.convertToCmsMsgParameters();
                     
-                    if (b)
+                    if (isFileStored)
                     {
                         try
                         {

@@ -294,7 +294,7 @@ namespace IC
 
         public void deleteRight_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
-            bool flag = true;
+            bool canDelete = true;
 
             foreach (GarraRex.CmsMsg.Parameter para in parameters)
             {
@@ -302,11 +302,11 @@ namespace IC
                 {
                     if (para.value.Equals("1"))
                     {
-                        flag = false;
+                        canDelete = false;
                     }
                 }
             }
-            if (flag)
+            if (canDelete)
             {
                 try
                 {
@@ -425,7 +425,7 @@ namespace IC
 
         private void deleteAccess_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
-            bool flag = true;
+            bool canDelete = true;
 
             foreach (GarraRex.CmsMsg.Parameter para in parameters)
             {
@@ -433,11 +433,11 @@ namespace IC
                 {
                     if (para.value.Equals("1"))
                     {
-                        flag = false;
+                        canDelete = false;
                     }
                 }
             }
-            if (flag)
+            if (canDelete)
             {
                 try
                 {
@@ -531,7 +531,7 @@ namespace IC
 
         private void deleteCameraAccess_Ctrl(System.Collections.ArrayList parameters, GarraRex.CmsMsg req)
         {
-            bool flag = true;
+            bool canDelete = true;
 
             foreach (GarraRex.CmsMsg.Parameter para in parameters)
             {
@@ -539,11 +539,11 @@ namespace IC
                 {
                     if (para.value.Equals("1"))
                     {
-                        flag = false;
+                        canDelete = false;
                     }
                 }
             }
-            if (flag)
+            if (canDelete)
             {
                 try
                 {
