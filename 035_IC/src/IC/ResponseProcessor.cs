@@ -294,7 +294,7 @@ namespace IC
 
                     else if (m_msg.body.command == "ackLogin")
                     {
-                        bool flag = false;
+                        bool loggedIn = false;
                         for (short i = 0; i < m_msg.body.parameters.Count; ++i)
                         {
                             CmsMsg.Parameter p;
@@ -302,11 +302,11 @@ namespace IC
                             DebugLog.WriteLine(this, p.name + ": " + p.value);
                             if (p.name.Equals("Login"))
                             {
-                                flag = Convert.ToBoolean(p.value);
+                                loggedIn = Convert.ToBoolean(p.value);
                             }
                         }
-                        DebugLog.WriteLineEx(this, "ackLogin, flag=" + flag, "ackLogin");
-                        if (OnClientLoginedEvent != null) OnClientLoginedEvent(this, flag);
+                        DebugLog.WriteLineEx(this, "ackLogin, flag=" + loggedIn, "ackLogin");
+                        if (OnClientLoginedEvent != null) OnClientLoginedEvent(this, loggedIn);
                         DebugLog.WriteLine(this, "Logged In!");
                     }
 
