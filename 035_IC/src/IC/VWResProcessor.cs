@@ -978,8 +978,8 @@ namespace IC
 							{
 								case "SiteMap_ID":
 									string id = dt.Rows[i]["SiteMap_ID"].ToString();
-									int num = id.Trim().Length;
-									for(int j=num;j<8;j++)
+									int idLength = id.Trim().Length;
+									for(int j=idLength;j<8;j++)
 									{
 										id = "0" + id;
 									}
@@ -1048,8 +1048,8 @@ namespace IC
 								case "Node_ID":
                                     // Padding groupview id
                                     string id = dt.Rows[i]["Node_ID"].ToString();
-									int num = id.Trim().Length;
-                                    for (int j = num; j < 8; j++)
+									int idLength = id.Trim().Length;
+                                    for (int j = idLength; j < 8; j++)
 									{
 										id = "0" + id;
 									}
@@ -1059,8 +1059,8 @@ namespace IC
                                 case "MyNode_ID":
                                     // Padding groupview id
                                     id = dt.Rows[i]["MyNode_ID"].ToString();
-                                    num = id.Trim().Length;
-                                    for (int j = num; j < 8; j++)
+                                    idLength = id.Trim().Length;
+                                    for (int j = idLength; j < 8; j++)
                                     {
                                         id = "0" + id;
                                     }
