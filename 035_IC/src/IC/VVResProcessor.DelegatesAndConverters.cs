@@ -239,16 +239,16 @@ namespace IC
                                     // Time columns arrive as text and are parsed with the database
                                     // format helper. A DBNull value becomes an empty string after
                                     // ToString().
-                                    string dt = db.Tables["BookMark"].Rows[i]["StartTime"].ToString().Trim();
-                                    bmObjs[i].startTime = GarraRex.Helper.ParseDateTimeByDBFormat(dt);
+                                    string startTimeText = db.Tables["BookMark"].Rows[i]["StartTime"].ToString().Trim();
+                                    bmObjs[i].startTime = GarraRex.Helper.ParseDateTimeByDBFormat(startTimeText);
                                     break;
                                 case "EndTime":
-                                    string dt2 = db.Tables["BookMark"].Rows[i]["EndTime"].ToString().Trim();
-                                    bmObjs[i].endTime = GarraRex.Helper.ParseDateTimeByDBFormat(dt2);
+                                    string endTimeText = db.Tables["BookMark"].Rows[i]["EndTime"].ToString().Trim();
+                                    bmObjs[i].endTime = GarraRex.Helper.ParseDateTimeByDBFormat(endTimeText);
                                     break;
                                 case "ModifyDate":
-                                    string dt3 = db.Tables["BookMark"].Rows[i]["ModifyDate"].ToString().Trim();
-                                    bmObjs[i].modifyDate = GarraRex.Helper.ParseDateTimeByDBFormat(dt3);
+                                    string modifyDateText = db.Tables["BookMark"].Rows[i]["ModifyDate"].ToString().Trim();
+                                    bmObjs[i].modifyDate = GarraRex.Helper.ParseDateTimeByDBFormat(modifyDateText);
                                     break;
                                 case "Remark":
                                     bmObjs[i].remark = db.Tables["BookMark"].Rows[i]["Remark"].ToString().Trim();
