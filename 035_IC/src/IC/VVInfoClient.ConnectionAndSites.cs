@@ -173,7 +173,7 @@ namespace IC
         }
 
         /// <summary>
-        /// Routes a customer reply to the one subscriber of w whose target object is the one that
+        /// Routes a customer reply to the one subscriber of OnCustomerReceivedEvent whose target object is the one that
         /// made the request. Matching is by Target, so any handler method on that object qualifies,
         /// and only the first match is invoked. After it runs, the pending entry is removed so a
         /// later reply with the same ID finds nothing.
@@ -181,15 +181,15 @@ namespace IC
         private void m_ic_OnCustomerReceivedEvent(object sender,List<CustomerObj> customerObjList,int msg_id)
         {
             Delegate[] delegateArr= this.OnCustomerReceivedEvent.GetInvocationList();
-            Delegate tmp;
+            Delegate target;
             Object[] parameters;
             foreach (Delegate d in delegateArr) {
                 // The lookup does not depend on d and only its result matters. When no request is
                 // pending for msg_id, the loop logs once and stops without invoking anyone.
-                tmp = (Delegate)m_delegateHash[msg_id];
-                if (tmp != null)
+                target = (Delegate)m_delegateHash[msg_id];
+                if (target != null)
                 {
-                    if (d.Target.Equals(tmp.Target))
+                    if (d.Target.Equals(target.Target))
                     {
                         parameters = new object[2];
                         parameters[0] = this;
@@ -244,14 +244,14 @@ namespace IC
             try
             {
                 Delegate[] delegateArr = this.OnGetNothingEvent.GetInvocationList();
-                Delegate tmp;
+                Delegate target;
                 Object[] parameters;
                 foreach (Delegate d in delegateArr)
                 {
-                    tmp = (Delegate)m_delegateHash[msg_id];
-                    if (tmp != null)
+                    target = (Delegate)m_delegateHash[msg_id];
+                    if (target != null)
                     {
-                        if (d.Target.Equals(tmp.Target))
+                        if (d.Target.Equals(target.Target))
                         {
                             parameters = new object[1];
                             parameters[0] = this;
@@ -282,14 +282,14 @@ namespace IC
             try
             {
                 Delegate[] delegateArr = this.OnSiteReceivedEvent.GetInvocationList();
-                Delegate tmp;
+                Delegate target;
                 Object[] parameters;
                 foreach (Delegate d in delegateArr)
                 {
-                    tmp = (Delegate)m_delegateHash[msg_id];
-                    if (tmp != null)
+                    target = (Delegate)m_delegateHash[msg_id];
+                    if (target != null)
                     {
-                        if (d.Target.Equals(tmp.Target))
+                        if (d.Target.Equals(target.Target))
                         {
                             parameters = new object[2];
                             parameters[0] = this;
@@ -331,14 +331,14 @@ namespace IC
         private void m_ic_OnServerReceivedEvent(object sender, ServerObj[] serverobj, int msg_id)
         {
             Delegate[] delegateArr= this.OnServerReceivedEvent.GetInvocationList();
-            Delegate tmp;
+            Delegate target;
             Object[] parameters;
             foreach (Delegate d in delegateArr)
             {
-                tmp = (Delegate)m_delegateHash[msg_id];
-                if (tmp != null)
+                target = (Delegate)m_delegateHash[msg_id];
+                if (target != null)
                 {
-                    if (d.Target.Equals(tmp.Target))
+                    if (d.Target.Equals(target.Target))
                     {
                         parameters = new object[2];
                         parameters[0] = this;
