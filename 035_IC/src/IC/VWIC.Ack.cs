@@ -58,34 +58,34 @@ namespace IC
 					int AllSite = 0;
 					for (int i = 0; i < parameters.Count; i++)
 					{
-						Parameter tmp = (Parameter)parameters[i];
-						if (tmp.name.Equals("CountP"))
+						Parameter parameter = (Parameter)parameters[i];
+						if (parameter.name.Equals("CountP"))
 						{
 							// Convert.ToInt32 throws on text that is not a number. Nothing here
 							// catches that, so the exception reaches whoever invoked this handler.
-							int iTmp = Convert.ToInt32(tmp.value);
+							int logCount = Convert.ToInt32(parameter.value);
 							if (OnLogFormatChange != null)
 							{
-								OnLogFormatChange(this, iTmp);
+								OnLogFormatChange(this, logCount);
 							}
 							continue;
 						}
-						if (tmp.name.Equals("Error"))
+						if (parameter.name.Equals("Error"))
 						{
 							if (OnResultError != null)
 							{
-								OnResultError(this, tmp.value);
+								OnResultError(this, parameter.value);
 							}
 							continue;
 						}
-						if (tmp.name.Equals("LostSite"))
+						if (parameter.name.Equals("LostSite"))
 						{
-							LostSite = Convert.ToInt32(tmp.value);
+							LostSite = Convert.ToInt32(parameter.value);
 							continue;
 						}
-						if (tmp.name.Equals("AllSite"))
+						if (parameter.name.Equals("AllSite"))
 						{
-							AllSite = Convert.ToInt32(tmp.value);
+							AllSite = Convert.ToInt32(parameter.value);
 							if (OnLostConnection != null)
 							{
 								OnLostConnection(this, LostSite, AllSite);
