@@ -24,150 +24,150 @@ namespace IC
         {
             // Handlers run in the order they were added. Adding the same handler twice makes it
             // run twice per raise, and adding null leaves the list unchanged.
-            add { ye += value; }
+            add { m_userInfoReceivedEvent += value; }
             // Removing a handler that was never added does nothing. With duplicates, only the most
             // recently added copy goes. Once the last handler is removed the field is null again,
             // so any raise of it needs a null check.
-            remove { ye -= value; }
+            remove { m_userInfoReceivedEvent -= value; }
         }
         public event TxerReadyEvent OnTxerReadyEvent
         {
-            add { yf += value; }
-            remove { yf -= value; }
+            add { m_txerReadyEvent += value; }
+            remove { m_txerReadyEvent -= value; }
         }
         public event TxerErrorEvent OnTxerErrorEvent
         {
-            add { yg += value; }
-            remove { yg -= value; }
+            add { m_txerErrorEvent += value; }
+            remove { m_txerErrorEvent -= value; }
         }
         public event TxerRefreshEvent OnTxerRefreshEvent
         {
-            add { yh += value; }
-            remove { yh -= value; }
+            add { m_txerRefreshEvent += value; }
+            remove { m_txerRefreshEvent -= value; }
         }
         public event DataSetEvent OnDataSetEvent
         {
-            add { yi += value; }
-            remove { yi -= value; }
+            add { m_dataSetEvent += value; }
+            remove { m_dataSetEvent -= value; }
         }
         public event AlarmImageLogReceivedEvent OnAlarmImageLogReceivedEvent
         {
-            add { yj += value; }
-            remove { yj -= value; }
+            add { m_alarmImageLogReceivedEvent += value; }
+            remove { m_alarmImageLogReceivedEvent -= value; }
         }
         public event NewAlarmImageLogReceivedEvent
             OnNewAlarmImageLogReceivedEvent
         {
             // The same rules apply here and to every event below: one field per event, with add
             // and remove kept on matching fields.
-            add { yk += value; }
-            remove { yk -= value; }
+            add { m_newAlarmImageLogReceivedEvent += value; }
+            remove { m_newAlarmImageLogReceivedEvent -= value; }
         }
         public event ReportEvent OnReportEvent
         {
-            add { yl += value; }
-            remove { yl -= value; }
+            add { m_reportEvent += value; }
+            remove { m_reportEvent -= value; }
         }
         public event ReportCountEvent OnReportCountEvent
         {
-            add { ym += value; }
-            remove { ym -= value; }
+            add { m_reportCountEvent += value; }
+            remove { m_reportCountEvent -= value; }
         }
         public event FileEvent OnFileEvent
         {
-            add { yn += value; }
-            remove { yn -= value; }
+            add { m_fileEvent += value; }
+            remove { m_fileEvent -= value; }
         }
         public event CameraObjLogReceivedEvent OnCameraObjLogReceivedEvent
         {
-            add { yo += value; }
-            remove { yo -= value; }
+            add { m_cameraObjLogReceivedEvent += value; }
+            remove { m_cameraObjLogReceivedEvent -= value; }
         }
         public event SystemSettingsReceivedEvent
             OnSystemSettingsReceivedEvent
         {
-            add { yp += value; }
-            remove { yp -= value; }
+            add { m_systemSettingsReceivedEvent += value; }
+            remove { m_systemSettingsReceivedEvent -= value; }
         }
         public event UpdateSysStatusEvent OnUpdateSysStatusEvent
         {
-            add { yq += value; }
-            remove { yq -= value; }
+            add { m_updateSysStatusEvent += value; }
+            remove { m_updateSysStatusEvent -= value; }
         }
         public event DataByQueryReceivedEvent OnDataByQueryReceivedEvent
         {
-            add { yr += value; }
-            remove { yr -= value; }
+            add { m_dataByQueryReceivedEvent += value; }
+            remove { m_dataByQueryReceivedEvent -= value; }
         }
         public event SystemInfoReceivedEvent OnSystemInfoReceivedEvent
         {
-            add { ys += value; }
-            remove { ys -= value; }
+            add { m_systemInfoReceivedEvent += value; }
+            remove { m_systemInfoReceivedEvent -= value; }
         }
         public event SiteCheckBroadcastEvent OnSiteCheckBroadcastEvent
         {
-            add { yt += value; }
-            remove { yt -= value; }
+            add { m_siteCheckBroadcastEvent += value; }
+            remove { m_siteCheckBroadcastEvent -= value; }
         }
         public event SiteCheckDataSetEvent OnSiteCheckDataSetEvent
         {
-            add { yu += value; }
-            remove { yu -= value; }
+            add { m_siteCheckDataSetEvent += value; }
+            remove { m_siteCheckDataSetEvent -= value; }
         }
         public event LostSiteCountReceivedEvent OnLostSiteCountReceivedEvent
         {
-            add { yv += value; }
-            remove { yv -= value; }
+            add { m_lostSiteCountReceivedEvent += value; }
+            remove { m_lostSiteCountReceivedEvent -= value; }
         }
         public event SiteEventsReceviedEvent OnSiteEventsReceviedEvent
         {
-            add { yw += value; }
-            remove { yw -= value; }
+            add { m_siteEventsReceviedEvent += value; }
+            remove { m_siteEventsReceviedEvent -= value; }
         }
         public event SiteMapInsertedEvent OnSiteMapInsertedEvent
         {
-            add { yx += value; }
-            remove { yx -= value; }
+            add { m_siteMapInsertedEvent += value; }
+            remove { m_siteMapInsertedEvent -= value; }
         }
         public event GetConnectionInfoReceivedEvent
             OnGetConnectionInfoReceivedEvent
         {
-            add { yy += value; }
-            remove { yy -= value; }
+            add { m_getConnectionInfoReceivedEvent += value; }
+            remove { m_getConnectionInfoReceivedEvent -= value; }
         }
         public event SiteMapReceivedEvent
             OnSiteMapReceivedEvent
         {
-            add { yz += value; }
-            remove { yz -= value; }
+            add { m_siteMapReceivedEvent += value; }
+            remove { m_siteMapReceivedEvent -= value; }
         }
         public event SiteMapDataFileEvent OnSiteMapDataFileEvent
         {
-            add { za += value; }
-            remove { za -= value; }
+            add { m_siteMapDataFileEvent += value; }
+            remove { m_siteMapDataFileEvent -= value; }
         }
         public event SiteMapPreviewFileEvent OnSiteMapPreviewFileEvent
         {
-            add { zb += value; }
-            remove { zb -= value; }
+            add { m_siteMapPreviewFileEvent += value; }
+            remove { m_siteMapPreviewFileEvent -= value; }
         }
         public event DefaultSiteMapReceivedEvent
             OnDefaultSiteMapReceivedEvent
         {
-            add { zc += value; }
-            remove { zc -= value; }
+            add { m_defaultSiteMapReceivedEvent += value; }
+            remove { m_defaultSiteMapReceivedEvent -= value; }
         }
         public event StandbyUnitSettingsReceivedEvent
             OnStandbyUnitSettingsReceivedEvent
         {
-            add { zd += value; }
-            remove { zd -= value; }
+            add { m_standbyUnitSettingsReceivedEvent += value; }
+            remove { m_standbyUnitSettingsReceivedEvent -= value; }
         }
         public event UpdateDBSyncErrorEvent
             OnUpdateDBSyncErrorEvent
         {
-            add { ze += value; }
-            remove { ze -= value; }
+            add { m_updateDBSyncErrorEvent += value; }
+            remove { m_updateDBSyncErrorEvent -= value; }
         }
     }
     #endregion
