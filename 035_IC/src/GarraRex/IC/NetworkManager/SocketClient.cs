@@ -518,7 +518,7 @@ namespace GarraRex.IC.NetworkManager
                         // Only one receive is outstanding at a time. Each completion starts the
                         // next one, and data arrives in pieces of up to 256 bytes with no framing.
                         handle.BeginReceive(recvBuffer, 0, SOCKET_BUFFER_SIZE, SocketFlags.None,
-                        new AsyncCallback(OnReceiveCallBack), (object)recvBuffer);
+                        new AsyncCallback(OnReceiveCallBack), recvBuffer);
                     }
                 }
                 catch (SocketException se)
