@@ -30,189 +30,189 @@ namespace IC
                 // stored only if the field still holds the list the new one was built from;
                 // otherwise the loop retries with the current value. The same pattern is used for
                 // every event below.
-                NXRInsertEvent events = this.aba;
-                NXRInsertEvent msg2;
+                NXRInsertEvent current = this.m_nxrInsertEvent;
+                NXRInsertEvent snapshot;
                 do
                 {
-                    msg2 = events;
-                    NXRInsertEvent value2 = (NXRInsertEvent)System.Delegate.Combine(msg2, value);
-                    events = System.Threading.Interlocked.CompareExchange<NXRInsertEvent>(ref this.aba, value2, msg2);
+                    snapshot = current;
+                    NXRInsertEvent updated = (NXRInsertEvent)System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<NXRInsertEvent>(ref this.m_nxrInsertEvent, updated, snapshot);
                 }
-                while ((object)events != (object)msg2);
+                while ((object)current != (object)snapshot);
             }
             remove
             {
-                NXRInsertEvent events = this.aba;
-                NXRInsertEvent msg2;
+                NXRInsertEvent current = this.m_nxrInsertEvent;
+                NXRInsertEvent snapshot;
                 do
                 {
-                    msg2 = events;
-                    NXRInsertEvent value2 = (NXRInsertEvent)System.Delegate.Remove(msg2, value);
-                    events = System.Threading.Interlocked.CompareExchange<NXRInsertEvent>(ref this.aba, value2, msg2);
+                    snapshot = current;
+                    NXRInsertEvent updated = (NXRInsertEvent)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<NXRInsertEvent>(ref this.m_nxrInsertEvent, updated, snapshot);
                 }
-                while ((object)events != (object)msg2);
+                while ((object)current != (object)snapshot);
             }
         }
         public event EventSettingReceivedEvent OnEventSettingReceivedEvent
         {
             add
             {
-                EventSettingReceivedEvent events = this.abb;
-                EventSettingReceivedEvent msg2;
+                EventSettingReceivedEvent current = this.m_eventSettingReceivedEvent;
+                EventSettingReceivedEvent snapshot;
                 do
                 {
-                    msg2 = events;
-                    EventSettingReceivedEvent value2 = (EventSettingReceivedEvent)System.Delegate.Combine(msg2, value);
-                    events = System.Threading.Interlocked.CompareExchange<EventSettingReceivedEvent>(ref this.abb, value2, msg2);
+                    snapshot = current;
+                    EventSettingReceivedEvent updated = (EventSettingReceivedEvent)System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventSettingReceivedEvent>(ref this.m_eventSettingReceivedEvent, updated, snapshot);
                 }
-                while ((object)events != (object)msg2);
+                while ((object)current != (object)snapshot);
             }
             remove
             {
-                EventSettingReceivedEvent events = this.abb;
-                EventSettingReceivedEvent msg2;
+                EventSettingReceivedEvent current = this.m_eventSettingReceivedEvent;
+                EventSettingReceivedEvent snapshot;
                 do
                 {
-                    msg2 = events;
-                    EventSettingReceivedEvent value2 = (EventSettingReceivedEvent)System.Delegate.Remove(msg2, value);
-                    events = System.Threading.Interlocked.CompareExchange<EventSettingReceivedEvent>(ref this.abb, value2, msg2);
+                    snapshot = current;
+                    EventSettingReceivedEvent updated = (EventSettingReceivedEvent)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventSettingReceivedEvent>(ref this.m_eventSettingReceivedEvent, updated, snapshot);
                 }
-                while ((object)events != (object)msg2);
+                while ((object)current != (object)snapshot);
             }
         }
         public event CameraAccessRightReceivedEvent OnCameraAccessRightReceivedEvent
         {
             add
             {
-                CameraAccessRightReceivedEvent events = this.abc;
-                CameraAccessRightReceivedEvent msg2;
+                CameraAccessRightReceivedEvent current = this.m_cameraAccessRightReceivedEvent;
+                CameraAccessRightReceivedEvent snapshot;
                 do
                 {
-                    msg2 = events;
-                    CameraAccessRightReceivedEvent value2 = (CameraAccessRightReceivedEvent)System.Delegate.Combine(msg2, value);
-                    events = System.Threading.Interlocked.CompareExchange<CameraAccessRightReceivedEvent>(ref this.abc, value2, msg2);
+                    snapshot = current;
+                    CameraAccessRightReceivedEvent updated = (CameraAccessRightReceivedEvent)System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<CameraAccessRightReceivedEvent>(ref this.m_cameraAccessRightReceivedEvent, updated, snapshot);
                 }
-                while ((object)events != (object)msg2);
+                while ((object)current != (object)snapshot);
             }
             remove
             {
-                CameraAccessRightReceivedEvent events = this.abc;
-                CameraAccessRightReceivedEvent msg2;
+                CameraAccessRightReceivedEvent current = this.m_cameraAccessRightReceivedEvent;
+                CameraAccessRightReceivedEvent snapshot;
                 do
                 {
-                    msg2 = events;
-                    CameraAccessRightReceivedEvent value2 = (CameraAccessRightReceivedEvent)System.Delegate.Remove(msg2, value);
-                    events = System.Threading.Interlocked.CompareExchange<CameraAccessRightReceivedEvent>(ref this.abc, value2, msg2);
+                    snapshot = current;
+                    CameraAccessRightReceivedEvent updated = (CameraAccessRightReceivedEvent)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<CameraAccessRightReceivedEvent>(ref this.m_cameraAccessRightReceivedEvent, updated, snapshot);
                 }
-                while ((object)events != (object)msg2);
+                while ((object)current != (object)snapshot);
             }
         }
         public event CheckIsAdminUserEvent OnCheckIsAdminUserEvent
         {
             add
             {
-                CheckIsAdminUserEvent events = this.abd;
-                CheckIsAdminUserEvent msg2;
+                CheckIsAdminUserEvent current = this.m_checkIsAdminUserEvent;
+                CheckIsAdminUserEvent snapshot;
                 do
                 {
-                    msg2 = events;
-                    CheckIsAdminUserEvent value2 = (CheckIsAdminUserEvent)System.Delegate.Combine(msg2, value);
-                    events = System.Threading.Interlocked.CompareExchange<CheckIsAdminUserEvent>(ref this.abd, value2, msg2);
+                    snapshot = current;
+                    CheckIsAdminUserEvent updated = (CheckIsAdminUserEvent)System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<CheckIsAdminUserEvent>(ref this.m_checkIsAdminUserEvent, updated, snapshot);
                 }
-                while ((object)events != (object)msg2);
+                while ((object)current != (object)snapshot);
             }
             remove
             {
-                CheckIsAdminUserEvent events = this.abd;
-                CheckIsAdminUserEvent msg2;
+                CheckIsAdminUserEvent current = this.m_checkIsAdminUserEvent;
+                CheckIsAdminUserEvent snapshot;
                 do
                 {
-                    msg2 = events;
-                    CheckIsAdminUserEvent value2 = (CheckIsAdminUserEvent)System.Delegate.Remove(msg2, value);
-                    events = System.Threading.Interlocked.CompareExchange<CheckIsAdminUserEvent>(ref this.abd, value2, msg2);
+                    snapshot = current;
+                    CheckIsAdminUserEvent updated = (CheckIsAdminUserEvent)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<CheckIsAdminUserEvent>(ref this.m_checkIsAdminUserEvent, updated, snapshot);
                 }
-                while ((object)events != (object)msg2);
+                while ((object)current != (object)snapshot);
             }
         }
         public event GetAllSiteConnectionErrorInAllSiteMatrix OnGetAllSiteConnectionErrorInAllSiteMatrix
         {
             add
             {
-                GetAllSiteConnectionErrorInAllSiteMatrix events = this.abe;
-                GetAllSiteConnectionErrorInAllSiteMatrix msg2;
+                GetAllSiteConnectionErrorInAllSiteMatrix current = this.m_getAllSiteConnectionErrorInAllSiteMatrix;
+                GetAllSiteConnectionErrorInAllSiteMatrix snapshot;
                 do
                 {
-                    msg2 = events;
-                    GetAllSiteConnectionErrorInAllSiteMatrix value2 = (GetAllSiteConnectionErrorInAllSiteMatrix)System.Delegate.Combine(msg2, value);
-                    events = System.Threading.Interlocked.CompareExchange<GetAllSiteConnectionErrorInAllSiteMatrix>(ref this.abe, value2, msg2);
+                    snapshot = current;
+                    GetAllSiteConnectionErrorInAllSiteMatrix updated = (GetAllSiteConnectionErrorInAllSiteMatrix)System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetAllSiteConnectionErrorInAllSiteMatrix>(ref this.m_getAllSiteConnectionErrorInAllSiteMatrix, updated, snapshot);
                 }
-                while ((object)events != (object)msg2);
+                while ((object)current != (object)snapshot);
             }
             remove
             {
-                GetAllSiteConnectionErrorInAllSiteMatrix events = this.abe;
-                GetAllSiteConnectionErrorInAllSiteMatrix msg2;
+                GetAllSiteConnectionErrorInAllSiteMatrix current = this.m_getAllSiteConnectionErrorInAllSiteMatrix;
+                GetAllSiteConnectionErrorInAllSiteMatrix snapshot;
                 do
                 {
-                    msg2 = events;
-                    GetAllSiteConnectionErrorInAllSiteMatrix value2 = (GetAllSiteConnectionErrorInAllSiteMatrix)System.Delegate.Remove(msg2, value);
-                    events = System.Threading.Interlocked.CompareExchange<GetAllSiteConnectionErrorInAllSiteMatrix>(ref this.abe, value2, msg2);
+                    snapshot = current;
+                    GetAllSiteConnectionErrorInAllSiteMatrix updated = (GetAllSiteConnectionErrorInAllSiteMatrix)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetAllSiteConnectionErrorInAllSiteMatrix>(ref this.m_getAllSiteConnectionErrorInAllSiteMatrix, updated, snapshot);
                 }
-                while ((object)events != (object)msg2);
+                while ((object)current != (object)snapshot);
             }
         }
         public event GetAllSiteEventStatusInAllSiteMatrix OnGetAllSiteEventStatusInAllSiteMatrix
         {
             add
             {
-                GetAllSiteEventStatusInAllSiteMatrix events = this.abf;
-                GetAllSiteEventStatusInAllSiteMatrix msg2;
+                GetAllSiteEventStatusInAllSiteMatrix current = this.m_getAllSiteEventStatusInAllSiteMatrix;
+                GetAllSiteEventStatusInAllSiteMatrix snapshot;
                 do
                 {
-                    msg2 = events;
-                    GetAllSiteEventStatusInAllSiteMatrix value2 = (GetAllSiteEventStatusInAllSiteMatrix)System.Delegate.Combine(msg2, value);
-                    events = System.Threading.Interlocked.CompareExchange<GetAllSiteEventStatusInAllSiteMatrix>(ref this.abf, value2, msg2);
+                    snapshot = current;
+                    GetAllSiteEventStatusInAllSiteMatrix updated = (GetAllSiteEventStatusInAllSiteMatrix)System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetAllSiteEventStatusInAllSiteMatrix>(ref this.m_getAllSiteEventStatusInAllSiteMatrix, updated, snapshot);
                 }
-                while ((object)events != (object)msg2);
+                while ((object)current != (object)snapshot);
             }
             remove
             {
-                GetAllSiteEventStatusInAllSiteMatrix events = this.abf;
-                GetAllSiteEventStatusInAllSiteMatrix msg2;
+                GetAllSiteEventStatusInAllSiteMatrix current = this.m_getAllSiteEventStatusInAllSiteMatrix;
+                GetAllSiteEventStatusInAllSiteMatrix snapshot;
                 do
                 {
-                    msg2 = events;
-                    GetAllSiteEventStatusInAllSiteMatrix value2 = (GetAllSiteEventStatusInAllSiteMatrix)System.Delegate.Remove(msg2, value);
-                    events = System.Threading.Interlocked.CompareExchange<GetAllSiteEventStatusInAllSiteMatrix>(ref this.abf, value2, msg2);
+                    snapshot = current;
+                    GetAllSiteEventStatusInAllSiteMatrix updated = (GetAllSiteEventStatusInAllSiteMatrix)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetAllSiteEventStatusInAllSiteMatrix>(ref this.m_getAllSiteEventStatusInAllSiteMatrix, updated, snapshot);
                 }
-                while ((object)events != (object)msg2);
+                while ((object)current != (object)snapshot);
             }
         }
         public event ShowMonitorIdentityInSiteMatrixEvent OnShowMonitorIdentityInSiteMatrixEvent
         {
             add
             {
-                ShowMonitorIdentityInSiteMatrixEvent events = this.abg;
-                ShowMonitorIdentityInSiteMatrixEvent msg2;
+                ShowMonitorIdentityInSiteMatrixEvent current = this.m_showMonitorIdentityInSiteMatrixEvent;
+                ShowMonitorIdentityInSiteMatrixEvent snapshot;
                 do
                 {
-                    msg2 = events;
-                    ShowMonitorIdentityInSiteMatrixEvent value2 = (ShowMonitorIdentityInSiteMatrixEvent)System.Delegate.Combine(msg2, value);
-                    events = System.Threading.Interlocked.CompareExchange<ShowMonitorIdentityInSiteMatrixEvent>(ref this.abg, value2, msg2);
+                    snapshot = current;
+                    ShowMonitorIdentityInSiteMatrixEvent updated = (ShowMonitorIdentityInSiteMatrixEvent)System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<ShowMonitorIdentityInSiteMatrixEvent>(ref this.m_showMonitorIdentityInSiteMatrixEvent, updated, snapshot);
                 }
-                while ((object)events != (object)msg2);
+                while ((object)current != (object)snapshot);
             }
             remove
             {
-                ShowMonitorIdentityInSiteMatrixEvent events = this.abg;
-                ShowMonitorIdentityInSiteMatrixEvent msg2;
+                ShowMonitorIdentityInSiteMatrixEvent current = this.m_showMonitorIdentityInSiteMatrixEvent;
+                ShowMonitorIdentityInSiteMatrixEvent snapshot;
                 do
                 {
-                    msg2 = events;
-                    ShowMonitorIdentityInSiteMatrixEvent value2 = (ShowMonitorIdentityInSiteMatrixEvent)System.Delegate.Remove(msg2, value);
-                    events = System.Threading.Interlocked.CompareExchange<ShowMonitorIdentityInSiteMatrixEvent>(ref this.abg, value2, msg2);
+                    snapshot = current;
+                    ShowMonitorIdentityInSiteMatrixEvent updated = (ShowMonitorIdentityInSiteMatrixEvent)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<ShowMonitorIdentityInSiteMatrixEvent>(ref this.m_showMonitorIdentityInSiteMatrixEvent, updated, snapshot);
                 }
-                while ((object)events != (object)msg2);
+                while ((object)current != (object)snapshot);
             }
         }
 
