@@ -208,52 +208,52 @@ namespace IC
                         case "getConnInfo":
                             m_zip = false;
                             m_file = "";
-                            ArrayList p1 = new ArrayList();
-                            GarraRex.CmsMsg.Parameter tp1 = new GarraRex.CmsMsg.Parameter("ConnectList", "IS:Local PC");
-                            p1.Add(tp1);
+                            ArrayList connInfoParameters = new ArrayList();
+                            GarraRex.CmsMsg.Parameter connectList = new GarraRex.CmsMsg.Parameter("ConnectList", "IS:Local PC");
+                            connInfoParameters.Add(connectList);
                             m_file = "ackgetConnInfo.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackgetConnInfo", p1, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackgetConnInfo", connInfoParameters, req.header.msg_id);
                             break;
                         case "getSystemInfo":
                             m_zip = false;
                             m_file = "";
-                            ArrayList p2 = new ArrayList();
-                            GarraRex.CmsMsg.Parameter tp2 = new GarraRex.CmsMsg.Parameter("DBVersion", GetDatabaseVersion());
-                            p2.Add(tp2);
-                            tp2 = new GarraRex.CmsMsg.Parameter("DBDiskSpace", GetDatabaseSize().ToString());
-                            p2.Add(tp2);
+                            ArrayList systemInfoParameters = new ArrayList();
+                            GarraRex.CmsMsg.Parameter info = new GarraRex.CmsMsg.Parameter("DBVersion", GetDatabaseVersion());
+                            systemInfoParameters.Add(info);
+                            info = new GarraRex.CmsMsg.Parameter("DBDiskSpace", GetDatabaseSize().ToString());
+                            systemInfoParameters.Add(info);
                             // The check result is reported as the text "Good" or "Bad", not as a
                             // boolean.
                             if (CheckDatabaseTables())
                             {
-                                tp2 = new GarraRex.CmsMsg.Parameter("DBTablesCheck", "Good");
+                                info = new GarraRex.CmsMsg.Parameter("DBTablesCheck", "Good");
                             }
                             else
                             {
-                                tp2 = new GarraRex.CmsMsg.Parameter("DBTablesCheck", "Bad");
+                                info = new GarraRex.CmsMsg.Parameter("DBTablesCheck", "Bad");
                             }
-                            p2.Add(tp2);
-                            tp2 = new GarraRex.CmsMsg.Parameter("SYSHDDUsage", GetHDDFreeSpaceString().ToString());
-                            p2.Add(tp2);
-                            tp2 = new GarraRex.CmsMsg.Parameter("SYSMemoryUsage", GetFreeMemoryInThisPC().ToString());
-                            p2.Add(tp2);
-                            tp2 = new GarraRex.CmsMsg.Parameter("SYSOperation", GetSystemOperatingSystem()); 
-                            p2.Add(tp2);
+                            systemInfoParameters.Add(info);
+                            info = new GarraRex.CmsMsg.Parameter("SYSHDDUsage", GetHDDFreeSpaceString().ToString());
+                            systemInfoParameters.Add(info);
+                            info = new GarraRex.CmsMsg.Parameter("SYSMemoryUsage", GetFreeMemoryInThisPC().ToString());
+                            systemInfoParameters.Add(info);
+                            info = new GarraRex.CmsMsg.Parameter("SYSOperation", GetSystemOperatingSystem()); 
+                            systemInfoParameters.Add(info);
                             // Both times use the fixed pattern "yyyy-MM-dd HH:mm:ss" with
                             // m_cultureInfo, so the text does not depend on the server's current
                             // culture.
-                            tp2 = new GarraRex.CmsMsg.Parameter("SYSStartUpTime", GetISStartUpTime().ToString("yyyy-MM-dd HH:mm:ss", m_cultureInfo)); 
-                            p2.Add(tp2);
-                            tp2 = new GarraRex.CmsMsg.Parameter("SYSUpTime", GetPCStartUpTime().ToString("yyyy-MM-dd HH:mm:ss", m_cultureInfo)); 
-                            p2.Add(tp2);
-                            tp2 = new GarraRex.CmsMsg.Parameter("RECHDDUsage", GetHDDFreeSpaceString().ToString());
-                            p2.Add(tp2);
-                            tp2 = new GarraRex.CmsMsg.Parameter("RECMomeryUsage", "77%"); 
-                            p2.Add(tp2);
-                            tp2 = new GarraRex.CmsMsg.Parameter("RECOperation", "Circule");
-                            p2.Add(tp2);
+                            info = new GarraRex.CmsMsg.Parameter("SYSStartUpTime", GetISStartUpTime().ToString("yyyy-MM-dd HH:mm:ss", m_cultureInfo)); 
+                            systemInfoParameters.Add(info);
+                            info = new GarraRex.CmsMsg.Parameter("SYSUpTime", GetPCStartUpTime().ToString("yyyy-MM-dd HH:mm:ss", m_cultureInfo)); 
+                            systemInfoParameters.Add(info);
+                            info = new GarraRex.CmsMsg.Parameter("RECHDDUsage", GetHDDFreeSpaceString().ToString());
+                            systemInfoParameters.Add(info);
+                            info = new GarraRex.CmsMsg.Parameter("RECMomeryUsage", "77%"); 
+                            systemInfoParameters.Add(info);
+                            info = new GarraRex.CmsMsg.Parameter("RECOperation", "Circule");
+                            systemInfoParameters.Add(info);
                             m_file = "ackgetSystemInfo.xma";
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackgetSystemInfo", p2, req.header.msg_id);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackgetSystemInfo", systemInfoParameters, req.header.msg_id);
                             break;
 
                         case "insertSite":
@@ -262,21 +262,21 @@ namespace IC
                             // assumes insertSite returns that table with the inserted row appended
                             // last. An empty table would throw here and the request would end in
                             // "ERROR".
-                            string siteID2 = m_resultset.Tables["Site"].Rows[m_resultset.Tables["Site"].Rows.Count - 1]["Site_ID"].ToString();
+                            string newSiteID = m_resultset.Tables["Site"].Rows[m_resultset.Tables["Site"].Rows.Count - 1]["Site_ID"].ToString();
                             m_nm_id = 0;
-                            ArrayList p3 = new ArrayList();
-                            GarraRex.CmsMsg.Parameter tp3 = new GarraRex.CmsMsg.Parameter("add", "true");
-                            p3.Add(tp3);
-                            GarraRex.CmsMsg.Parameter tp4 = new GarraRex.CmsMsg.Parameter("Site_ID", siteID2);
-                            p3.Add(tp4);
+                            ArrayList insertSiteParameters = new ArrayList();
+                            GarraRex.CmsMsg.Parameter addedParameter = new GarraRex.CmsMsg.Parameter("add", "true");
+                            insertSiteParameters.Add(addedParameter);
+                            GarraRex.CmsMsg.Parameter siteIDParameter = new GarraRex.CmsMsg.Parameter("Site_ID", newSiteID);
+                            insertSiteParameters.Add(siteIDParameter);
                             m_zip = false;
                             m_file = "ackinsertSite.xma";
                             // The default admin right and the default monitoring right are created
                             // for the new id before the ack is built. The client therefore finds
                             // both in place once it receives the new id.
-                            insertDefaultAdminRight(siteID2);
-                            insertDefaultUserGroupIndividualSwitchMonitoringRight(siteID2);
-                            m_buffer = GeneralACKBuffer(m_nm_id, "ackinsertSite", p3, req.header.msg_id);
+                            insertDefaultAdminRight(newSiteID);
+                            insertDefaultUserGroupIndividualSwitchMonitoringRight(newSiteID);
+                            m_buffer = GeneralACKBuffer(m_nm_id, "ackinsertSite", insertSiteParameters, req.header.msg_id);
                             break;
 
                         case "deleteSite":
