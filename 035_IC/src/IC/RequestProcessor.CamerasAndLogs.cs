@@ -122,11 +122,11 @@ namespace IC
             }
         }
 
-        private void doUpdate(IAsyncResult c1)
+        private void doUpdate(IAsyncResult result)
         {
             try
             {
-                SqlCeCommand db1 = (SqlCeCommand)c1.AsyncState;
+                SqlCeCommand command = (SqlCeCommand)result.AsyncState;
             }
             catch (Exception e)
             {
