@@ -180,7 +180,7 @@ namespace IC
             // Each broadcast sender returns -4 without sending when no user is logged in.
             // Otherwise it returns whatever BroadcastMsg returns.
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             SiteMatrixFullScreenModeMsg smFullScreenModeMsg = new SiteMatrixFullScreenModeMsg();
             smFullScreenModeMsg.BroadcastCmd = BroadcastCommand.GetFullScreenModeSatus;
@@ -196,7 +196,7 @@ namespace IC
         public int SetFullScreenMode(int siteMatrixID, int monitorID, int frameID)
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             SiteMatrixFullScreenModeMsg smFullScreenModeMsg = new SiteMatrixFullScreenModeMsg();
             smFullScreenModeMsg.BroadcastCmd = BroadcastCommand.SetFullScreenMode;
@@ -209,7 +209,7 @@ namespace IC
         public int RestoreFullScreenMode(int siteMatrixID, int monitorID)
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             SiteMatrixFullScreenModeMsg smFullScreenModeMsg = new SiteMatrixFullScreenModeMsg();
             smFullScreenModeMsg.BroadcastCmd = BroadcastCommand.RestoreFullScreenMode;
@@ -221,7 +221,7 @@ namespace IC
         public int GetSiteMatrixPatrolScheduleRunningStatus(int siteMatrixID)
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
             
             SiteMatrixPatrolScheduleMsg sm_PSMsg = new SiteMatrixPatrolScheduleMsg();
             sm_PSMsg.BroadcastCmd = BroadcastCommand.GetPatrolScheduleRunningStatus;
@@ -236,7 +236,7 @@ namespace IC
         public int StartSiteMatrixPatrolSchedule(int siteMatrixID)
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             SiteMatrixPatrolScheduleMsg sm_PSMsg = new SiteMatrixPatrolScheduleMsg();
             sm_PSMsg.BroadcastCmd = BroadcastCommand.StartPatrolSchedule;
@@ -249,7 +249,7 @@ namespace IC
         public int StopSiteMatrixPatrolSchedule(int siteMatrixID)
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             SiteMatrixPatrolScheduleMsg sm_PSMsg = new SiteMatrixPatrolScheduleMsg();
             sm_PSMsg.BroadcastCmd = BroadcastCommand.StopPatrolSchedule;
@@ -262,7 +262,7 @@ namespace IC
         public int UpdateSiteMatrixPatrolSchedule(int siteMatrixID, int monitorID)
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             SiteMatrixPatrolScheduleMsg sm_PSMsg = new SiteMatrixPatrolScheduleMsg();
             sm_PSMsg.BroadcastCmd = BroadcastCommand.UpdatePatrolSchedule;
@@ -278,7 +278,7 @@ namespace IC
         public int UpdateAllSiteMatrixPatrolSchedule()
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             // This sends a full screen message object with the UpdateAllPatrolSchedule command.
             // The receiving handler above parses that command as a patrol schedule message.
@@ -292,7 +292,7 @@ namespace IC
         public int GetSiteMatrixPatrolScheduleRunningNodeID(int siteMatrixID, int monitorID)
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             SiteMatrixPatrolScheduleMsg sm_PSMsg = new SiteMatrixPatrolScheduleMsg();
             sm_PSMsg.BroadcastCmd = BroadcastCommand.GetCurrentRunningNodeID;
@@ -306,7 +306,7 @@ namespace IC
         public int GetSiteMatrixPatrolSiteOrViewChanged(int siteMatrixID, int monitorID)
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             SiteMatrixPatrolScheduleMsg sm_PSMsg = new SiteMatrixPatrolScheduleMsg();
             sm_PSMsg.BroadcastCmd = BroadcastCommand.GetSiteMatrixPatrolSiteOrViewChanged;
@@ -322,7 +322,7 @@ namespace IC
         public int BroadCastTestMsg()
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             SiteMatrixPatrolScheduleMsg sm_PSMsg = new SiteMatrixPatrolScheduleMsg();
             sm_PSMsg.BroadcastCmd = BroadcastCommand.TestMsg;
@@ -339,7 +339,7 @@ namespace IC
         public int UpdateReferencePicture(int siteMatrixID, int monitorID, int siteID, int camID)
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             ReferencePictureMsg referencePictureMsg = new ReferencePictureMsg();
             referencePictureMsg.BroadcastCmd = BroadcastCommand.UpdateReferencePicture;
@@ -354,7 +354,7 @@ namespace IC
         public int BroadcastSiteInfoChanged()
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             BroadcastingMsg broadcastMsg = new BroadcastingMsg();
             broadcastMsg.BroadcastCmd = BroadcastCommand.SiteUpdated;
@@ -369,7 +369,7 @@ namespace IC
         public int BroadcastViewInfoChanged()
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             BroadcastingMsg broadcastMsg = new BroadcastingMsg();
             broadcastMsg.BroadcastCmd = BroadcastCommand.ViewUpdated;
@@ -382,7 +382,7 @@ namespace IC
         public int BroadcastNXRInfoChanged()
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             BroadcastingMsg broadcastMsg = new BroadcastingMsg();
             broadcastMsg.BroadcastCmd = BroadcastCommand.NXRUpdated;
@@ -395,7 +395,7 @@ namespace IC
         public int BroadcastSiteMatrixSpotAssociationChanged(int siteMatrixID, int monitorID)
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             SiteMatrixSpotAssociationBroadcastMsg spotAssociationMsg = new SiteMatrixSpotAssociationBroadcastMsg();
             spotAssociationMsg.BroadcastCmd = BroadcastCommand.SpotAssociationChanged;
@@ -408,7 +408,7 @@ namespace IC
         public int SetSiteMatrixSpotAssociationChanged(int siteMatrixID, int monitorID)
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             SiteMatrixSpotAssociationBroadcastMsg spotAssociationMsg = new SiteMatrixSpotAssociationBroadcastMsg();
             spotAssociationMsg.BroadcastCmd = BroadcastCommand.SetSpotAssociation;
@@ -424,7 +424,7 @@ namespace IC
         public int RestoreSiteMatrixSpotAssociationChanged(int siteMatrixID, int monitorID)
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             SiteMatrixSpotAssociationBroadcastMsg spotAssociationMsg = new SiteMatrixSpotAssociationBroadcastMsg();
             spotAssociationMsg.BroadcastCmd = BroadcastCommand.RestoreSpotAssociation;
@@ -448,7 +448,7 @@ namespace IC
             // these negative codes.
             if (NXR_ID < 0 || del == null)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
             if (m_userLoggedIn)
             {
@@ -463,7 +463,7 @@ namespace IC
                 return messageId;
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -474,7 +474,7 @@ namespace IC
         {
             if (del == null)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
             if (m_userLoggedIn)
             {
@@ -485,7 +485,7 @@ namespace IC
                 return messageId;
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -503,7 +503,7 @@ namespace IC
                 siteRecordingInfo.SiteCamIndex == -1 || 
                 del == null)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
             if (m_userLoggedIn)
             {
@@ -516,7 +516,7 @@ namespace IC
                 return messageId;
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -532,7 +532,7 @@ namespace IC
                 siteRecordingInfo.SiteCamIndex == -1 || 
                 del == null)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
             if (m_userLoggedIn)
             {
@@ -544,7 +544,7 @@ namespace IC
                 return messageId;
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -556,7 +556,7 @@ namespace IC
         {
             if (siteRecordingInfoList == null || del == null)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             // Every entry is checked before anything is sent. One bad entry rejects the whole
@@ -568,7 +568,7 @@ namespace IC
                     siteRecordingInfoList[i].NXRCamIndex == -1 ||
                     siteRecordingInfoList[i].SiteCamIndex == -1)
                 {
-                    return -14;
+                    return (int)ReturnCode.eINVALID_PARAMETER;
                 }
             }
 
@@ -594,7 +594,7 @@ namespace IC
                 return messageId;
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -606,7 +606,7 @@ namespace IC
         {
             if (NXR_ID < 0 || del == null)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
             if (m_userLoggedIn)
             {
@@ -624,7 +624,7 @@ namespace IC
                 return messageId;
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -635,7 +635,7 @@ namespace IC
         {
             if (del == null)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
             if (m_userLoggedIn)
             {
@@ -647,7 +647,7 @@ namespace IC
                 return messageId;
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -658,7 +658,7 @@ namespace IC
         {
             if (del == null)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
             if (m_userLoggedIn)
             {
@@ -669,7 +669,7 @@ namespace IC
                 return messageId;
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -681,7 +681,7 @@ namespace IC
         {
             if (NXRScheduleTemplateID < 0 || del == null)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
             if (m_userLoggedIn)
             {
@@ -696,7 +696,7 @@ namespace IC
                 return messageId;
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -708,7 +708,7 @@ namespace IC
         {
             if (templateInfo == null || del == null)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
             if (m_userLoggedIn)
             {
@@ -720,7 +720,7 @@ namespace IC
                 return messageId;
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -732,7 +732,7 @@ namespace IC
         {
             if (templateInfo == null || del == null)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
             if (m_userLoggedIn)
             {
@@ -744,7 +744,7 @@ namespace IC
                 return messageId;
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -756,7 +756,7 @@ namespace IC
         {
             if (NXRScheduleTemplateID < 0 || del == null)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
             if (m_userLoggedIn)
             {
@@ -769,7 +769,7 @@ namespace IC
                 return messageId;
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
         
         /// <summary>
@@ -780,7 +780,7 @@ namespace IC
         {
             if (del == null)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
             if (m_userLoggedIn)
             {
@@ -791,7 +791,7 @@ namespace IC
                 return messageId;
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -803,7 +803,7 @@ namespace IC
         {
             if (siteID < 0 || del == null)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
             if (m_userLoggedIn)
             {
@@ -816,7 +816,7 @@ namespace IC
                 return messageId;
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -830,7 +830,7 @@ namespace IC
             // it is stored.
             if (string.IsNullOrEmpty(serialNo))
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
             if (m_userLoggedIn)
             {
@@ -844,7 +844,7 @@ namespace IC
                 return messageId;
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
     }
 }

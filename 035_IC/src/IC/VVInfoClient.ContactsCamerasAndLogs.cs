@@ -18,13 +18,13 @@ namespace IC
         {
             // Guards return -14 when input is missing or empty and -4 when no user is logged in.
             // Input is checked before login, so empty input gives -14 even when logged out.
-            if (group_id == null || group_id.Equals(string.Empty)) return -14;
-            if (site_id == null || site_id.Equals(string.Empty)) return -14;
+            if (group_id == null || group_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
+            if (site_id == null || site_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
                 return m_ic.deleteAccess_Ctrl(site_id, group_id);
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /*For ContactPerson management*/
@@ -55,7 +55,7 @@ namespace IC
 
                 return m_ic.addContactPerson(contactPersonObj.convertToCmsMsgParameters());
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
         /// <summary>
         /// Short form. The address, city, state, zip, country and remarks fields are not set on the
@@ -78,7 +78,7 @@ namespace IC
 
                 return m_ic.addContactPerson(contactPersonObj.convertToCmsMsgParameters());
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int UpdateContactPerson(string firstname, string lastname, string title, string job, string email, string phone1, string phone2, string fax, string address1, string address2, string address3, string city, string state, string zip, string country, string remarks, string person_id)
@@ -106,7 +106,7 @@ namespace IC
 
                 return m_ic.updateContactPerson(contactPersonObj.convertToCmsMsgParameters());
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -130,12 +130,12 @@ namespace IC
 
                 return m_ic.updateContactPerson(contactPersonObj.convertToCmsMsgParameters());
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int DeleteContactPerson(string person_id)
         {
-            if (person_id == null || person_id.Equals(string.Empty)) return -14;
+            if (person_id == null || person_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
@@ -144,12 +144,12 @@ namespace IC
 
                 return m_ic.deleteContactPerson(contactPersonObj.convertToCmsMsgParameters());
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int GetContactPerson(string customer_id)
         {
-            if (customer_id == null || customer_id.Equals(string.Empty)) return -14;
+            if (customer_id == null || customer_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
@@ -158,18 +158,18 @@ namespace IC
 
                 return m_ic.getContactPerson(contactPersonObj.convertToCmsMsgParameters());
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int GetContactPersonBySite(string site_id)
         {
-            if (site_id == null || site_id.Equals(string.Empty)) return -14;
+            if (site_id == null || site_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
                 return m_ic.getContactPersonBySite(site_id);
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace IC
             {
                 return m_ic.getContactPerson(new ArrayList());
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /*For User management*/
@@ -192,14 +192,14 @@ namespace IC
             {
                 return m_ic.getUser();
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int AddUser(string user_name, string password, string group_id)
         {
-            if (user_name == null || user_name.Equals(string.Empty)) return -14;
-            if (password == null || password.Equals(string.Empty)) return -14;
-            if (group_id == null || group_id.Equals(string.Empty)) return -14;
+            if (user_name == null || user_name.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
+            if (password == null || password.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
+            if (group_id == null || group_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
@@ -213,17 +213,17 @@ namespace IC
 
                 return m_ic.insertUser(userInfoObj.convertToCmsMsgParameters());
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int UpdateUser(string user_id, string user_name, string password, string group_id)
         {
-            if (user_id == null || user_id.Equals(string.Empty)) return -14;
-            if (user_name == null || user_name.Equals(string.Empty)) return -14;
+            if (user_id == null || user_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
+            if (user_name == null || user_name.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
             // An update must always include a password, so the password is rewritten on every user
             // update.
-            if (password == null || password.Equals(string.Empty)) return -14;
-            if (group_id == null || group_id.Equals(string.Empty)) return -14;
+            if (password == null || password.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
+            if (group_id == null || group_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
@@ -236,23 +236,23 @@ namespace IC
 
                 return m_ic.updateUser(userInfoObj.convertToCmsMsgParameters());
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int DeleteUser(string user_id)
         {
-            if (user_id == null || user_id.Equals(string.Empty)) return -14;
+            if (user_id == null || user_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
                 return m_ic.deleteUser(user_id);
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int GetCameraListBySite(string site_id)
         {
-            if (site_id == null || site_id.Equals(string.Empty)) return -14;
+            if (site_id == null || site_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
@@ -262,7 +262,7 @@ namespace IC
                 return m_ic.getCameraList(cameraObj.convertToCmsMsgParameters());
             }
 
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int GetAllCameraList()
@@ -275,14 +275,14 @@ namespace IC
                 return m_ic.getCameraList(cameraObj.convertToCmsMsgParameters());
             }
 
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int GetCameraListByCam(string site_id, int channelID)
         {
             // -1 is refused as a channel. Any other value is cast to short, so values outside
             // short range wrap around.
-            if (site_id == null || site_id.Equals(string.Empty) || channelID == -1) return -14;
+            if (site_id == null || site_id.Equals(string.Empty) || channelID == -1) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
@@ -293,12 +293,12 @@ namespace IC
                 return m_ic.getCameraList(cameraObj.convertToCmsMsgParameters());
             }
 
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int UpdateCameraInfo(string image_id, short channel, string name, string remarks)
         {
-            if (image_id == null || image_id.Equals(string.Empty)) return -14;
+            if (image_id == null || image_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
@@ -310,7 +310,7 @@ namespace IC
 
                 return m_ic.updateCameraList(cameraObj.convertToCmsMsgParameters());
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace IC
         /// </summary>
         public int UpdateCameraImage(string uploadingpath, string image_id)
         {
-            if (image_id == null || image_id.Equals(string.Empty)) return -14;
+            if (image_id == null || image_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
@@ -327,12 +327,12 @@ namespace IC
 
                 return m_ic.updateCameraList(uploadingpath, cameraObj.convertToCmsMsgParameters());
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int DeleteCameraImage(string image_id)
         {
-            if (image_id == null || image_id.Equals(string.Empty)) return -14;
+            if (image_id == null || image_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
@@ -341,12 +341,12 @@ namespace IC
 
                 return m_ic.deleteCameraList(cameraObj.convertToCmsMsgParameters());
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int AddCameraImage(string uploadingpath, string site_id, short channel, string name, string remarks)
         {
-            if (site_id == null || site_id.Equals(string.Empty)) return -14;
+            if (site_id == null || site_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
@@ -359,12 +359,12 @@ namespace IC
                 return m_ic.insertCameraList(uploadingpath, cameraObj.convertToCmsMsgParameters());
             }
 
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int GetCameraImage(string image_id)
         {
-            if (image_id == null || image_id.Equals(string.Empty)) return -14;
+            if (image_id == null || image_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
@@ -374,7 +374,7 @@ namespace IC
                 return m_ic.getCameraPicture(cameraObj.convertToCmsMsgParameters());
             }
 
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int GetSiteCameraImageInfo(Delegate del, string siteID, ushort camMask, ushort sortingType)
@@ -383,19 +383,19 @@ namespace IC
             // when no user is logged in.
             if (string.IsNullOrEmpty(siteID))
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             // A zero mask selects no camera, so the request is rejected before anything is sent.
             if (0 == camMask)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             int nSiteID = 0;
             if (!int.TryParse(siteID, out nSiteID))
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             // The id is sent in its parsed integer form, so " 7" or "007" goes out as "7". A value
@@ -421,7 +421,7 @@ namespace IC
                 return msgid;
             }
 
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
 
@@ -466,7 +466,7 @@ namespace IC
         {
             if (siteCameraImageInfo.SiteID == null || siteCameraImageInfo.SiteID == string.Empty)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             // The cache path depends on m_commonPath and m_clientType, so the same info can map to
@@ -516,11 +516,11 @@ namespace IC
             }
             catch
             {
-                return -100;
+                return (int)ReturnCode.eUNKNOWN_ERROR;
             }
 
             // Reached only when no user is logged in. A cache hit is never served without a login.
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
 
@@ -556,7 +556,7 @@ namespace IC
         {
             if (string.IsNullOrEmpty(siteCameraImageInfo.SiteID))
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             try
@@ -600,7 +600,7 @@ namespace IC
 
             // -100 is returned only when an exception escapes. That includes a duplicate msgid on
             // Add.
-            return -100;
+            return (int)ReturnCode.eUNKNOWN_ERROR;
         }
 
         private bool SaveImage(Image image, string path)
@@ -631,7 +631,7 @@ namespace IC
         {
             if (siteCameraImageInfo.SiteID == null || siteCameraImageInfo.SiteID == string.Empty)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             try
@@ -647,7 +647,7 @@ namespace IC
                 GarraRex.DebugTools.DebugLog.WriteExceptionLine(this, ex);
             }
 
-            return -100;
+            return (int)ReturnCode.eUNKNOWN_ERROR;
         }
 
 
@@ -705,7 +705,7 @@ namespace IC
         {
             if (null == del)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             if (m_userLoggedIn)
@@ -717,7 +717,7 @@ namespace IC
                 return msgid;
             }
 
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -727,7 +727,7 @@ namespace IC
         {
             if (null == del)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             if (m_userLoggedIn)
@@ -739,7 +739,7 @@ namespace IC
                 return msgid;
             }
 
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
 
@@ -750,7 +750,7 @@ namespace IC
         {
             if (del == null)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             if (m_userLoggedIn)
@@ -761,48 +761,48 @@ namespace IC
                 return msgid;
             }
 
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /*For User Group management*/
         public int AddGroup(string group_name)
         {
-            if (group_name == null || group_name.Equals(string.Empty)) return -14;
+            if (group_name == null || group_name.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
                 return m_ic.insertGroup(group_name);
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int UpdateGroup(string group_id, string group_name)
         {
-            if (group_id == null || group_id.Equals(string.Empty)) return -14;
-            if (group_name == null || group_name.Equals(string.Empty)) return -14;
+            if (group_id == null || group_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
+            if (group_name == null || group_name.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
                 return m_ic.updateGroup(group_id, group_name);
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int DeleteGroup(string group_id)
         {
-            if (group_id == null || group_id.Equals(string.Empty)) return -14;
+            if (group_id == null || group_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
                 return m_ic.deleteGroup(group_id);
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /*For KeyHolder management*/
         public int GetKeyHolder(string site_id)
         {
-            if (site_id == null || site_id.Equals(string.Empty)) return -14;
+            if (site_id == null || site_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
@@ -811,7 +811,7 @@ namespace IC
                 return m_ic.getKeyHolder(keyholderObj.convertToCmsMsgParameters());
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -822,7 +822,7 @@ namespace IC
             if (m_userLoggedIn)
                 return m_ic.getKeyHolder(new ArrayList());
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /// <summary>
@@ -851,7 +851,7 @@ namespace IC
                 return m_ic.addKeyHolder(keyHolderObj.convertToCmsMsgParameters());
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int UpdateKeyHolder(string key1firstname, string key1lastname, string key1phone1, string key1phone2, string key2firstname, string key2lastname, string key2phone1, string key2phone2, string key3firstname, string key3lastname, string key3phone1, string key3phone2, string site_id)
@@ -876,38 +876,38 @@ namespace IC
                 return m_ic.updateKeyHolder(keyHolderObj.convertToCmsMsgParameters());
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         /*Guards*/
         public int AddRight_Ctrl(string group_id, int right_id)
         {
-            if (group_id == null || group_id.Equals(string.Empty)) return -14;
+            if (group_id == null || group_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
                 // right_id goes out as its decimal string form.
                 return m_ic.insertRight_Ctrl(group_id, right_id.ToString());
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int DeleteRight_Ctrl(string group_id, int right_id)
         {
-            if (group_id == null || group_id.Equals(string.Empty)) return -14;
+            if (group_id == null || group_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
                 return m_ic.deleteRight_Ctrl(group_id, right_id.ToString());
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int AddCustomer(string company_name)
         {
             if (company_name == null || company_name.Equals(string.Empty))
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             if (m_userLoggedIn)
@@ -916,7 +916,7 @@ namespace IC
             }
             else
             {
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
             }
         }
 
@@ -927,7 +927,7 @@ namespace IC
         {
             if (customerObj.CompanyName == null || customerObj.CompanyName.Equals(string.Empty))
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             if (m_userLoggedIn)
@@ -946,30 +946,30 @@ namespace IC
             }
             else
             {
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
             }
         }
 
         public int UpdateCustomer(string customer_id, string company_name)
         {
-            if (customer_id == null || customer_id.Equals(string.Empty)) return -14;
-            if (company_name == null || company_name.Equals(string.Empty)) return -14;
+            if (customer_id == null || customer_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
+            if (company_name == null || company_name.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
                 return m_ic.updateCustomer(customer_id, company_name);
             }
 
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
 
         public int UpdateCustomer(CustomerObj customerObj)
         {
             // ID and CompanyName must both be present. MaxThroughPut is sent as it is.
-            if (customerObj.ID == null || customerObj.ID.Equals(string.Empty)) return -14;
+            if (customerObj.ID == null || customerObj.ID.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
-            if (customerObj.CompanyName == null || customerObj.CompanyName.Equals(string.Empty)) return -14;
+            if (customerObj.CompanyName == null || customerObj.CompanyName.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
@@ -986,25 +986,25 @@ namespace IC
                 return m_ic.UpdateCustomer(msgparams);
             }
 
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int DeleteCustomer(string customer_id)
         {
-            if (customer_id == null || customer_id.Equals(string.Empty)) return -14;
+            if (customer_id == null || customer_id.Equals(string.Empty)) return (int)ReturnCode.eINVALID_PARAMETER;
 
             if (m_userLoggedIn)
             {
                 return m_ic.deleteCustomer(customer_id);
             }
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int GetCustomer(Delegate del)
         {
             if (del == null)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             if (m_userLoggedIn)
@@ -1015,14 +1015,14 @@ namespace IC
                 return msgid;
             }
 
-            return -4;
+            return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int LogError(string site_id, string user_id, short errorCode)
         {
             if (site_id == null || site_id == string.Empty)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             // The error is sent whether or not a user is logged in, so errors can be logged before
@@ -1044,14 +1044,14 @@ namespace IC
                 return m_ic.logSoftwareSetting(softObj.convertToCmsMsgParameters());
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int LogUserConnection(string site_id, UserConnectionState state, string remarks)
         {
             if (site_id == null || site_id.Equals(string.Empty))
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             if (m_userLoggedIn)
@@ -1068,14 +1068,14 @@ namespace IC
                 return m_ic.logUserConn(userConnectionObj.convertToCmsMsgParameters());
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int LogUserConnection(string site_id, UserConnectionState state, UserConnectionType type, string remarks)
         {
             if (site_id == null || site_id.Equals(string.Empty))
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             if (m_userLoggedIn)
@@ -1091,14 +1091,14 @@ namespace IC
                 return m_ic.logUserConn(userConnectionObj.convertToCmsMsgParameters());
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int LogUserConnection(string site_id, UserConnectionState state, UserConnectionType type, DateTime siteDateTime, string remarks)
         {
             if (site_id == null || site_id.Equals(string.Empty))
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             if (m_userLoggedIn)
@@ -1115,14 +1115,14 @@ namespace IC
                 return m_ic.logUserConn(userConnectionObj.convertToCmsMsgParameters());
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
 
         public int LogUserConnection(string site_id, UserConnectionState state, string remarks, string user_id)
         {
             if (site_id == null || site_id.Equals(string.Empty))
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             if (m_userLoggedIn)
@@ -1139,7 +1139,7 @@ namespace IC
                 return m_ic.logUserConn(userConnectionObj.convertToCmsMsgParameters());
             }
             else
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
         }
         public int LogUserOperation(UserOperation operation)
         {
@@ -1149,7 +1149,7 @@ namespace IC
             }
             else
             {
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
             }
         }
 
@@ -1161,7 +1161,7 @@ namespace IC
             }
             else
             {
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
             }
         }
 
@@ -1173,7 +1173,7 @@ namespace IC
             }
             else
             {
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
             }
         }
 
@@ -1193,7 +1193,7 @@ namespace IC
             }
             else
             {
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
             }
         }
 
@@ -1202,7 +1202,7 @@ namespace IC
         {
             if (site_id == null || site_id == string.Empty)
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             // Events are sent without a login check. writerClientID always comes from m_clientID.
@@ -1228,7 +1228,7 @@ namespace IC
         {
             if (site_id == null || site_id.Equals(string.Empty))
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             return m_ic.getSiteLog(site_id, page_num, filter, startdatetime, enddatetime);
@@ -1238,7 +1238,7 @@ namespace IC
         {
             if (customer_id == null || customer_id.Equals(string.Empty))
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             return m_ic.getSiteLogWithCustomer(customer_id, page_num, filter, startdatetime, enddatetime);
@@ -1256,7 +1256,7 @@ namespace IC
         {
             if (user_id == null || user_id.Equals(string.Empty))
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             return m_ic.getUserLog(user_id, page_num, filter, startdatetime, enddatetime);
@@ -1266,7 +1266,7 @@ namespace IC
         {
             if (group_id == null || group_id.Equals(string.Empty))
             {
-                return -14;
+                return (int)ReturnCode.eINVALID_PARAMETER;
             }
 
             return m_ic.getUserLogWithGroup(group_id, page_num, filter, startdatetime, enddatetime);

@@ -22,7 +22,7 @@ namespace IC
         public int AddEventSuspensionTime(List<EventSuspensionSensorObj> sensorObjList)
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             // The list is flat, so each sensor contributes a group of five parameters in a fixed
             // order (SiteID, SensorType, SensorID, SuspensionTime, SensorName). The receiver can
@@ -54,7 +54,7 @@ namespace IC
         public int DeleteEventSuspensionTime(List<EventSuspensionSensorObj> sensorObjList)
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             ArrayList parameters = new ArrayList();
             // Each sensor adds four parameters, the same as in the add request but without
@@ -77,7 +77,7 @@ namespace IC
         public int DeleteEventSuspensionTimeBySiteID(int siteID)
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             ArrayList parameters = new ArrayList();
             parameters.Add(new Parameter("SiteID", siteID.ToString()));
@@ -92,7 +92,7 @@ namespace IC
         public int GetEventSuspensionTime()
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             ArrayList parameters = new ArrayList();
             return m_ic.GetEventSuspensionTime(parameters);
@@ -134,7 +134,7 @@ namespace IC
         public int CheckUserAccount(string username, string password)
         {
             if (!m_userLoggedIn)
-                return -4;
+                return (int)ReturnCode.eUSER_NOT_LOGIN;
 
             ArrayList parameters = new ArrayList();
             parameters.Add(new Parameter("User_Name", username));
