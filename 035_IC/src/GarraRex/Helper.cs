@@ -330,8 +330,7 @@ namespace GarraRex
             int hour = Convert.ToInt32(time[0]);
             int min = Convert.ToInt32(time[1]);
             int sec = Convert.ToInt32(time[2]);
-            DateTime retval = new DateTime(year, month, date, hour, min, sec);
-            return retval;
+            return new DateTime(year, month, date, hour, min, sec);
         }
 
         /// <summary>
