@@ -155,8 +155,7 @@ namespace GarraRex.Objects
         public int CompareTo(object obj)
         {
             ServerObj other = (ServerObj)obj;
-            int cmpResult = this.StartDate.CompareTo(other.StartDate);
-            return cmpResult;
+            return this.StartDate.CompareTo(other.StartDate);
         }
 
         #endregion
