@@ -240,9 +240,7 @@ namespace IC
 
                     cam.FileName = "RefImage";
 
-                    ArrayList ss = cam.convertToCmsMsgParameters();
-
-                    return ss;
+                    return cam.convertToCmsMsgParameters();
                 }               
                 
             }

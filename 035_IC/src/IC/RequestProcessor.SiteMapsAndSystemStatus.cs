@@ -856,8 +856,7 @@ namespace IC
 
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    string dbVersion = ds.Tables[0].Rows[0]["DBVersion"].ToString().Trim();
-                    return dbVersion;
+                    return ds.Tables[0].Rows[0]["DBVersion"].ToString().Trim();
                 }
                 else
                 {
