@@ -128,13 +128,11 @@ namespace IC
         /// </summary>
         public int GetSiteMatrixLostStatus()
         {
-            int msgID = m_ic.GetSiteMatrixLostStatus();
-            return msgID;
+            return m_ic.GetSiteMatrixLostStatus();
         }
         public int ClearSiteMatrixLost()
         {
-            int msgID = m_ic.ClearSiteMatrixLost();
-            return msgID;
+            return m_ic.ClearSiteMatrixLost();
         }
 
         public int GetStandbyUnitSettings()
@@ -835,8 +833,7 @@ namespace IC
         /// </summary>
         public int GetConnectionInfo()
         {
-            int msgID = m_ic.getConnectionInfo();
-            return msgID;
+            return m_ic.getConnectionInfo();
         }
 
         /// <summary>
@@ -943,8 +940,7 @@ namespace IC
             {
                 SiteObj siteobj = new SiteObj();
                 siteobj.SiteID = site_id;
-                int msgID = m_ic.deleteSite(siteobj.convertToCmsMsgParameters());
-                return msgID;
+                return m_ic.deleteSite(siteobj.convertToCmsMsgParameters());
             }
             else return (int)IC.ReturnCode.eUSER_NOT_LOGIN;
         }
@@ -1119,8 +1115,7 @@ namespace IC
             val += DateTime.Now.Second * 1000L;
             val += DateTime.Now.Millisecond;
 
-            string serialNumber = val.ToString("X");
-            return serialNumber;
+            return val.ToString("X");
         }
 
         /// <summary>

@@ -70,10 +70,7 @@ namespace IC
                 node.type = type;
                 node.groupID = groupID;
 
-                int result = m_ic.updateGroupNode(node.convertToCmsMsgParameters());
-
-              
-                return result;
+                return m_ic.updateGroupNode(node.convertToCmsMsgParameters());
             }
             else
             {
@@ -243,9 +240,7 @@ namespace IC
             {
                 VideoViewNode node = new VideoViewNode();
                 node.ID = Id;
-                int result = m_ic.deleteGroupNode(node.convertToCmsMsgParameters());
-
-                return result;
+                return m_ic.deleteGroupNode(node.convertToCmsMsgParameters());
             }
             else
             {
@@ -871,9 +866,7 @@ namespace IC
         {
             if (m_userLoggedIn)
             {
-                int result = m_ic.updateNXR(nxr.convertToCmsMsgParameters());
-
-                return result;
+                return m_ic.updateNXR(nxr.convertToCmsMsgParameters());
             }
             else
             {
@@ -892,9 +885,7 @@ namespace IC
         {
             if (m_userLoggedIn)
             {
-                int result = m_ic.addNXR(nxr.convertToCmsMsgParameters());
-
-                return result;
+                return m_ic.addNXR(nxr.convertToCmsMsgParameters());
             }
             else
             {
@@ -916,9 +907,7 @@ namespace IC
             {
                 NXR nxr = new NXR();
                 nxr.ID = ID;
-                int result = m_ic.deleteNXR(nxr.convertToCmsMsgParameters());
-
-                return result;
+                return m_ic.deleteNXR(nxr.convertToCmsMsgParameters());
             }
             else
             {
