@@ -1109,12 +1109,11 @@ namespace IC
 
                         case "userlogin":
                             ackParameters = new ArrayList();
-                            string id_user; ;
+                            string id_user;
                             string id_group;
                             // On failure only userlogin=false is sent. On success only User_ID and
                             // Group_ID are sent, without a userlogin flag.
-                            bool bflag = checkuserlogin(req.body.parameters,out id_user,out id_group);
-                            if (!bflag)
+                            if (!checkuserlogin(req.body.parameters,out id_user,out id_group))
                             {
                                 apar = new CmsMsg.Parameter("userlogin", "false");
                                 ackParameters.Add(apar);

@@ -28,8 +28,7 @@ namespace IC
             {
                 // CheckDatabaseVersion returns true only when the stored version is older. When it
                 // returns false, nothing in this method touches the database.
-                bool upgradeFlag = CheckDatabaseVersion();
-                if (upgradeFlag)
+                if (CheckDatabaseVersion())
                 {
                     Thread upgradeThread = null;
                     try
