@@ -1372,8 +1372,7 @@ namespace IC
         {
             // No callback is registered. The reply reaches all subscribers of
             // OnConnectionInfoReceivedEvent.
-            int message_id = m_ic.getConnectionInfo();
-            return message_id;
+            return m_ic.getConnectionInfo();
         }
         public int GetAllSites(Delegate del)
         {

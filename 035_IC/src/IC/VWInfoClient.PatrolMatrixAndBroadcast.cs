@@ -445,8 +445,7 @@ namespace IC
             list.Add(p1);
             Parameter p2 = new Parameter("MonitorID", monID);
             list.Add(p2);
-            int rID = m_ic.GetSiteMatrixPatrolSchedule(list);
-            return rID;
+            return m_ic.GetSiteMatrixPatrolSchedule(list);
         }
         public int UpdateStieMatrixPatrolEnableSetting(string siteMatrixID, bool IsPatrolEnable)
         {

@@ -457,9 +457,7 @@ namespace IC
                 n.type = type;
                 n.groupID = groupID;
 
-                int result = m_ic.updateGroupNode(n.convertToCmsMsgParameters());
-
-                return result;
+                return m_ic.updateGroupNode(n.convertToCmsMsgParameters());
             }
             return (int)ICResult.USER_NOT_AUTHENTICATED_ERROR;
         }
@@ -569,9 +567,7 @@ namespace IC
                 VideoViewNode n = new VideoViewNode();
                 n.ID = Id;
 
-                int result = m_ic.deleteGroupNode(n.convertToCmsMsgParameters());
-
-                return result;
+                return m_ic.deleteGroupNode(n.convertToCmsMsgParameters());
             }
             return (int)ICResult.USER_NOT_AUTHENTICATED_ERROR;
         }

@@ -33,8 +33,7 @@ namespace IC
 				// default and goes into the parameter list as it stands.
 				GarraRex.Objects.SiteObj site = new GarraRex.Objects.SiteObj();
 				site.SiteID = site_id;
-				int resultCode = m_ic.deleteSite(site.convertToCmsMsgParameters());			
-				return resultCode;
+				return m_ic.deleteSite(site.convertToCmsMsgParameters());
 			}
 			else
 			{
