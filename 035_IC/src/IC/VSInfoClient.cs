@@ -484,16 +484,16 @@ namespace IC
                 return ((int)VSIC.ErrorCode.VSNPrm);
 
             m_serverID = server_id;
-            ServerObj obj = new ServerObj();
-            obj.ServerID = server_id;
-            obj.Name = name;
-            obj.Site_Num = site_num;
-            obj.StartDate = DateTime.Now;
-            obj.LastDateTime = DateTime.Now;
-            obj.IP = ip;
-            obj.Port = port;
-            obj.EventImagePort = eventImagePort;
-            return m_ic.insertServer(obj.convertToCmsMsgParameters());
+            ServerObj server = new ServerObj();
+            server.ServerID = server_id;
+            server.Name = name;
+            server.Site_Num = site_num;
+            server.StartDate = DateTime.Now;
+            server.LastDateTime = DateTime.Now;
+            server.IP = ip;
+            server.Port = port;
+            server.EventImagePort = eventImagePort;
+            return m_ic.insertServer(server.convertToCmsMsgParameters());
         }
 
         /// <summary>
@@ -543,11 +543,11 @@ namespace IC
                 else if (del == null)
                     return ((int)VSIC.ErrorCode.VSNPrm);
 
-                SiteObj obj = new SiteObj();
-                obj.SiteID = site_id;
+                SiteObj site = new SiteObj();
+                site.SiteID = site_id;
                 // A negative msg_id means the request was not sent. In that case nothing is
                 // stored, so no reply can be routed for it, and 0 is returned.
-                int msg_id = m_ic.getSite(obj.convertToCmsMsgParameters());
+                int msg_id = m_ic.getSite(site.convertToCmsMsgParameters());
                 if (msg_id >= 0)
                 {
                     m_delegateHash.Add(msg_id, del);
@@ -582,9 +582,9 @@ namespace IC
                 else if (del == null)
                     return ((int)VSIC.ErrorCode.VSNPrm);
 
-                SiteObj obj = new SiteObj();
-                obj.Serial_Num = serial_num;
-                int msg_id = m_ic.getSite(obj.convertToCmsMsgParameters());
+                SiteObj site = new SiteObj();
+                site.Serial_Num = serial_num;
+                int msg_id = m_ic.getSite(site.convertToCmsMsgParameters());
                 if (msg_id >= 0)
                 {
                     m_delegateHash.Add(msg_id, del);
@@ -658,10 +658,10 @@ namespace IC
             if (name == null || name == string.Empty)
                 return ((int)VSIC.ErrorCode.VSNPrm);
 
-            ServerObj obj = new ServerObj();
-            obj.ServerID = m_serverID;
-            obj.Name = name;
-            return m_ic.updateServer( obj.convertToCmsMsgParameters() );
+            ServerObj server = new ServerObj();
+            server.ServerID = m_serverID;
+            server.Name = name;
+            return m_ic.updateServer( server.convertToCmsMsgParameters() );
         }
 
         /// <summary>
@@ -676,12 +676,12 @@ namespace IC
             if (ip == null || ip == string.Empty)
                 return ((int)VSIC.ErrorCode.VSNPrm);
 
-            ServerObj obj = new ServerObj();
-            obj.ServerID = m_serverID;
-            obj.IP = ip;
-            obj.Port = port;
-            obj.EventImagePort = eventImagePort;
-            return m_ic.updateServer(obj.convertToCmsMsgParameters());
+            ServerObj server = new ServerObj();
+            server.ServerID = m_serverID;
+            server.IP = ip;
+            server.Port = port;
+            server.EventImagePort = eventImagePort;
+            return m_ic.updateServer(server.convertToCmsMsgParameters());
         }
 
         /// <summary>
@@ -691,10 +691,10 @@ namespace IC
         /// <returns></returns>
         public int SetSiteNum(int site_num)
         {
-            ServerObj obj = new ServerObj();
-            obj.ServerID = m_serverID;
-            obj.Site_Num = site_num;
-            return m_ic.updateServer(obj.convertToCmsMsgParameters());
+            ServerObj server = new ServerObj();
+            server.ServerID = m_serverID;
+            server.Site_Num = site_num;
+            return m_ic.updateServer(server.convertToCmsMsgParameters());
         }
 
         /// <summary>
@@ -710,9 +710,9 @@ namespace IC
             else if (del == null)
                 return ((int)VSIC.ErrorCode.VSNPrm);
 
-            ServerObj obj = new ServerObj();
-            obj.ServerID = server_id;
-            int msg_id = m_ic.getServer(obj.convertToCmsMsgParameters());
+            ServerObj server = new ServerObj();
+            server.ServerID = server_id;
+            int msg_id = m_ic.getServer(server.convertToCmsMsgParameters());
             if (msg_id >= 0)
                 m_delegateHash.Add(msg_id, del);
             return msg_id;
@@ -759,13 +759,13 @@ namespace IC
             if (site_id == null || site_id == string.Empty)
                 return ((int)VSIC.ErrorCode.VSNPrm);
 
-            TxerConnectionObj obj = new TxerConnectionObj();
-            obj.serverID = m_serverID;
-            obj.siteID = site_id;
-            obj.state = state;
-            obj.type = type;
-            obj.operation = operation;
-            m_syncTxer.Add(obj);
+            TxerConnectionObj txerConnection = new TxerConnectionObj();
+            txerConnection.serverID = m_serverID;
+            txerConnection.siteID = site_id;
+            txerConnection.state = state;
+            txerConnection.type = type;
+            txerConnection.operation = operation;
+            m_syncTxer.Add(txerConnection);
             return 0;
         }
 
@@ -780,12 +780,12 @@ namespace IC
             else if (user_id == null || user_id == string.Empty)
                 return ((int)VSIC.ErrorCode.VSNPrm);
 
-            UserConnectionObj obj = new UserConnectionObj();
-            obj.clientID = m_clientID;
-            obj.siteID = site_id;
-            obj.userID = user_id;
-            obj.state = state;
-            m_syncUser.Add(obj);
+            UserConnectionObj userConnection = new UserConnectionObj();
+            userConnection.clientID = m_clientID;
+            userConnection.siteID = site_id;
+            userConnection.userID = user_id;
+            userConnection.state = state;
+            m_syncUser.Add(userConnection);
             return 0;
         }
 
@@ -796,15 +796,15 @@ namespace IC
             else if (user_id == null || user_id == string.Empty)
                 return ((int)VSIC.ErrorCode.VSNPrm);
 
-            EventObj obj = new EventObj();
-            obj.writerClientID = m_clientID;
-            obj.siteID = site_id;
-            obj.userID = user_id;
-            obj.eventtype = eventtype;
-            obj.eventstatus = eventstatus;
-            obj.sourceID = source_id;
-            obj.siteDateTime = sitedatetime;
-            m_syncEvent.Add(obj);
+            EventObj eventObj = new EventObj();
+            eventObj.writerClientID = m_clientID;
+            eventObj.siteID = site_id;
+            eventObj.userID = user_id;
+            eventObj.eventtype = eventtype;
+            eventObj.eventstatus = eventstatus;
+            eventObj.sourceID = source_id;
+            eventObj.siteDateTime = sitedatetime;
+            m_syncEvent.Add(eventObj);
             return 0;
         }
         /// <summary>
@@ -834,14 +834,14 @@ namespace IC
             if (site_id == null || site_id == string.Empty)
                 return ((int)VSIC.ErrorCode.VSNPrm);
 
-            AlarmImage obj = new AlarmImage();
-            obj.siteID = site_id;
-            obj.eventDateTime = eventDateTime;
-            obj.camera = camera;
-            obj.status = status;
-            obj.serverID = m_serverID;
+            AlarmImage alarmImage = new AlarmImage();
+            alarmImage.siteID = site_id;
+            alarmImage.eventDateTime = eventDateTime;
+            alarmImage.camera = camera;
+            alarmImage.status = status;
+            alarmImage.serverID = m_serverID;
 
-            return m_ic.logAlarmImageLog(obj.convertToCmsMsgParameters());
+            return m_ic.logAlarmImageLog(alarmImage.convertToCmsMsgParameters());
         }
 
 		/// <summary>
@@ -853,16 +853,16 @@ namespace IC
             if (site_id == null || site_id == string.Empty)
                 return ((int)VSIC.ErrorCode.VSNPrm);
 
-            TxerConnectionObj obj = new TxerConnectionObj();
-            obj.serverID = m_serverID;
-            obj.siteID = site_id;
-            obj.userID = user_id;
-            obj.type = type;
-            obj.state = state;
-            obj.operation = operation;
-            obj.siteDateTime = siteDateTime;
+            TxerConnectionObj txerConnection = new TxerConnectionObj();
+            txerConnection.serverID = m_serverID;
+            txerConnection.siteID = site_id;
+            txerConnection.userID = user_id;
+            txerConnection.type = type;
+            txerConnection.state = state;
+            txerConnection.operation = operation;
+            txerConnection.siteDateTime = siteDateTime;
 
-            return m_ic.logTxerConn(obj.convertToCmsMsgParameters());
+            return m_ic.logTxerConn(txerConnection.convertToCmsMsgParameters());
         }
 
         public bool IsConnected()
@@ -875,14 +875,14 @@ namespace IC
             if (site_id == null || site_id == string.Empty)
                 return ((int)VSIC.ErrorCode.VSNPrm);
 
-            TxerConnectionObj obj = new TxerConnectionObj();
-            obj.serverID = m_serverID;
-            obj.siteID = site_id;
-            obj.userID = user_id;
-            obj.state = state;
-            obj.siteDateTime = siteDateTime;
+            TxerConnectionObj txerConnection = new TxerConnectionObj();
+            txerConnection.serverID = m_serverID;
+            txerConnection.siteID = site_id;
+            txerConnection.userID = user_id;
+            txerConnection.state = state;
+            txerConnection.siteDateTime = siteDateTime;
 
-            return m_ic.logTxerConn(obj.convertToCmsMsgParameters());
+            return m_ic.logTxerConn(txerConnection.convertToCmsMsgParameters());
         }
 
         public int LogTxerConnection(string site_id, string user_id, GarraRex.Objects.TxerConnectionType type, DateTime siteDateTime)
@@ -890,14 +890,14 @@ namespace IC
             if (site_id == null || site_id == string.Empty)
                 return ((int)VSIC.ErrorCode.VSNPrm);
 
-            TxerConnectionObj obj = new TxerConnectionObj();
-            obj.serverID = m_serverID;
-            obj.siteID = site_id;
-            obj.userID = user_id;
-            obj.type = type;
-            obj.siteDateTime = siteDateTime;
+            TxerConnectionObj txerConnection = new TxerConnectionObj();
+            txerConnection.serverID = m_serverID;
+            txerConnection.siteID = site_id;
+            txerConnection.userID = user_id;
+            txerConnection.type = type;
+            txerConnection.siteDateTime = siteDateTime;
 
-            return m_ic.logTxerConn(obj.convertToCmsMsgParameters());
+            return m_ic.logTxerConn(txerConnection.convertToCmsMsgParameters());
         }
 
         public int LogTxerConnection(string site_id, string user_id, GarraRex.Objects.TxerConnectionOperation operation, DateTime siteDateTime)
@@ -905,14 +905,14 @@ namespace IC
             if (site_id == null || site_id == string.Empty)
                 return ((int)VSIC.ErrorCode.VSNPrm);
 
-            TxerConnectionObj obj = new TxerConnectionObj();
-            obj.serverID = m_serverID;
-            obj.siteID = site_id;
-            obj.userID = user_id;
-            obj.operation = operation;
-            obj.siteDateTime = siteDateTime;
+            TxerConnectionObj txerConnection = new TxerConnectionObj();
+            txerConnection.serverID = m_serverID;
+            txerConnection.siteID = site_id;
+            txerConnection.userID = user_id;
+            txerConnection.operation = operation;
+            txerConnection.siteDateTime = siteDateTime;
 
-            return m_ic.logTxerConn(obj.convertToCmsMsgParameters());
+            return m_ic.logTxerConn(txerConnection.convertToCmsMsgParameters());
         }
 
         /// <summary>
@@ -926,13 +926,13 @@ namespace IC
             {
                 client_id = (string)rk.GetValue("VSClientID", "NULL");
             }
-            SoftwareOperationObj obj = new SoftwareOperationObj();
-            obj.clientID = client_id;       // the client id of client or the server id of VS
-            obj.clientType = "VS";
-            obj.operation = operation;
-            obj.remarks = remarks;
+            SoftwareOperationObj softwareOperation = new SoftwareOperationObj();
+            softwareOperation.clientID = client_id;       // the client id of client or the server id of VS
+            softwareOperation.clientType = "VS";
+            softwareOperation.operation = operation;
+            softwareOperation.remarks = remarks;
 
-            return m_ic.logSoftwareSetting(obj.convertToCmsMsgParameters());
+            return m_ic.logSoftwareSetting(softwareOperation.convertToCmsMsgParameters());
         }
 
         /// <summary>
@@ -953,18 +953,18 @@ namespace IC
             {
                 client_id = (string)rk.GetValue("VSClientID", "NULL");
             }
-            EventObj obj = new EventObj();
-            obj.writerClientID = client_id;
-            obj.siteID = site_id;
-            obj.userID = user_id;
-            obj.eventtype = eventtype;
-            obj.eventstatus = eventstatus;                           
-            obj.sourceID = source_id; 
-            obj.siteDateTime = sitedatetime;
-            obj.serialNo = serialNo;
-            obj.refCode = refCode;
+            EventObj eventObj = new EventObj();
+            eventObj.writerClientID = client_id;
+            eventObj.siteID = site_id;
+            eventObj.userID = user_id;
+            eventObj.eventtype = eventtype;
+            eventObj.eventstatus = eventstatus;                           
+            eventObj.sourceID = source_id; 
+            eventObj.siteDateTime = sitedatetime;
+            eventObj.serialNo = serialNo;
+            eventObj.refCode = refCode;
 
-            return m_ic.logEvent(obj.convertToCmsMsgParameters());
+            return m_ic.logEvent(eventObj.convertToCmsMsgParameters());
         }
 
         /// <summary>
@@ -983,12 +983,12 @@ namespace IC
             {
                 client_id = (string)rk.GetValue("VSClientID", "NULL");
             }
-            UserConnectionObj obj = new UserConnectionObj();
-            obj.clientID = client_id;
-            obj.siteID = site_id;
-            obj.userID = user_id;
-            obj.state = state;
-            return m_ic.logUserConn(obj.convertToCmsMsgParameters());
+            UserConnectionObj userConnection = new UserConnectionObj();
+            userConnection.clientID = client_id;
+            userConnection.siteID = site_id;
+            userConnection.userID = user_id;
+            userConnection.state = state;
+            return m_ic.logUserConn(userConnection.convertToCmsMsgParameters());
         }
 
         public int LogUserConnection(string site_id, string user_id, GarraRex.Objects.UserConnectionState state, string remarks)
@@ -1003,13 +1003,13 @@ namespace IC
             {
                 client_id = (string)rk.GetValue("VSClientID", "NULL");
             }
-            UserConnectionObj obj = new UserConnectionObj();
-            obj.clientID = client_id;
-            obj.siteID = site_id;
-            obj.userID = user_id;
-            obj.state = state;
-            obj.remarks = remarks;
-            return m_ic.logUserConn(obj.convertToCmsMsgParameters());
+            UserConnectionObj userConnection = new UserConnectionObj();
+            userConnection.clientID = client_id;
+            userConnection.siteID = site_id;
+            userConnection.userID = user_id;
+            userConnection.state = state;
+            userConnection.remarks = remarks;
+            return m_ic.logUserConn(userConnection.convertToCmsMsgParameters());
         }
 
         /// <summary>
@@ -1033,19 +1033,19 @@ namespace IC
         /// </summary>
         public int ServerLogin(short port)
         {            
-            ServerObj obj = new ServerObj();
-            obj.ServerID = m_serverID;
-            obj.Port = port;
-            obj.LastDateTime = DateTime.Now;
-            return m_ic.serverLogin(obj.convertToCmsMsgParameters());
+            ServerObj server = new ServerObj();
+            server.ServerID = m_serverID;
+            server.Port = port;
+            server.LastDateTime = DateTime.Now;
+            return m_ic.serverLogin(server.convertToCmsMsgParameters());
         }
 
         public int ServerLogin()
         {
-            ServerObj obj = new ServerObj();
-            obj.ServerID = m_serverID;            
-            obj.LastDateTime = DateTime.Now;
-            return m_ic.serverLogin(obj.convertToCmsMsgParameters());
+            ServerObj server = new ServerObj();
+            server.ServerID = m_serverID;            
+            server.LastDateTime = DateTime.Now;
+            return m_ic.serverLogin(server.convertToCmsMsgParameters());
         }
 
         #endregion
