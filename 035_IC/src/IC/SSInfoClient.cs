@@ -649,10 +649,10 @@ namespace IC
         {
             if (name == null || name == string.Empty)
                 return (int)ErrorCodes.NullInfo;
-            ServerObj obj = new ServerObj();
-            obj.ServerID = m_serverID;
-            obj.Name = name;
-            return m_ic.updateServer(obj.convertToCmsMsgParameters());
+            ServerObj server = new ServerObj();
+            server.ServerID = m_serverID;
+            server.Name = name;
+            return m_ic.updateServer(server.convertToCmsMsgParameters());
         }
 
         /// <summary>
@@ -665,12 +665,12 @@ namespace IC
         {
             if (ip == null || ip == string.Empty)
                 return (int)ErrorCodes.NullInfo;
-            ServerObj obj = new ServerObj();
-            obj.ServerID = m_serverID;
-            obj.IP = ip;
-            obj.Port = port;
-            obj.EventImagePort = eventImagePort;
-            return m_ic.updateServer(obj.convertToCmsMsgParameters());
+            ServerObj server = new ServerObj();
+            server.ServerID = m_serverID;
+            server.IP = ip;
+            server.Port = port;
+            server.EventImagePort = eventImagePort;
+            return m_ic.updateServer(server.convertToCmsMsgParameters());
         }
 
         /// <summary>
@@ -680,10 +680,10 @@ namespace IC
         /// <returns>Message ID associated with the request message sent to CMS</returns>
         public int SetSiteNum(int site_num)
         {
-            ServerObj obj = new ServerObj();
-            obj.ServerID = m_serverID;
-            obj.Site_Num = site_num;
-            return m_ic.updateServer(obj.convertToCmsMsgParameters());
+            ServerObj server = new ServerObj();
+            server.ServerID = m_serverID;
+            server.Site_Num = site_num;
+            return m_ic.updateServer(server.convertToCmsMsgParameters());
         }
         #endregion
 
@@ -700,9 +700,9 @@ namespace IC
                 return (int)ErrorCodes.NullInfo;
             if (del == null)
                 return (int)ErrorCodes.NullInfo;
-            ServerObj obj = new ServerObj();
-            obj.ServerID = server_id;
-            int msgid = m_ic.getServer(obj.convertToCmsMsgParameters());
+            ServerObj server = new ServerObj();
+            server.ServerID = server_id;
+            int msgid = m_ic.getServer(server.convertToCmsMsgParameters());
             if (msgid >= 0)
                 m_delegateHash.Add(msgid, del);
             return msgid;
@@ -1081,8 +1081,8 @@ namespace IC
         public int ClearAllTxerConnection()
         {
             ArrayList list = new ArrayList();
-            Parameter obj = new Parameter("Server_ID", m_serverID);
-            list.Add(obj);
+            Parameter serverIDParameter = new Parameter("Server_ID", m_serverID);
+            list.Add(serverIDParameter);
             return m_ic.clrTxerConn(list);
         }
         /// <summary>
