@@ -144,14 +144,14 @@ namespace IC
                             // instead of a single site.
                             if (siteID != "0")
                             {
-                                GarraRex.Objects.SiteCheckObj obj = new GarraRex.Objects.SiteCheckObj();
-                                obj.siteID = siteID;
-                                obj.dialResult = 0;
-                                m_systemStatus.ProcessSiteCheckResultReceived(obj);
-                                m_systemStatus.ProcessSiteCheckResultReceived(obj);
+                                GarraRex.Objects.SiteCheckObj clearedResult = new GarraRex.Objects.SiteCheckObj();
+                                clearedResult.siteID = siteID;
+                                clearedResult.dialResult = 0;
+                                m_systemStatus.ProcessSiteCheckResultReceived(clearedResult);
+                                m_systemStatus.ProcessSiteCheckResultReceived(clearedResult);
                                 // Per-site events go out before the global event, so listeners see
                                 // every individual reset before the summary.
-                                BroadcastSiteCheckEvent(obj);
+                                BroadcastSiteCheckEvent(clearedResult);
                                 BroadcastGlobalSiteCheckResultEvent();
                             }
                             else
@@ -161,11 +161,11 @@ namespace IC
                                 // event is still broadcast below.
                                 for (int i = 0; i < siteCheckResults.Count; i++)
                                 {
-                                    GarraRex.Objects.SiteCheckObj obj = new GarraRex.Objects.SiteCheckObj();
-                                    obj.siteID = siteCheckResults[i].siteID;
-                                    obj.dialResult = 0;
-                                    m_systemStatus.ProcessSiteCheckResultReceived(obj);
-                                    BroadcastSiteCheckEvent(obj);
+                                    GarraRex.Objects.SiteCheckObj clearedResult = new GarraRex.Objects.SiteCheckObj();
+                                    clearedResult.siteID = siteCheckResults[i].siteID;
+                                    clearedResult.dialResult = 0;
+                                    m_systemStatus.ProcessSiteCheckResultReceived(clearedResult);
+                                    BroadcastSiteCheckEvent(clearedResult);
                                 }
                                 BroadcastGlobalSiteCheckResultEvent();
                             }
@@ -571,9 +571,9 @@ namespace IC
                         // m_zip keeps its default here.
                         case "logSChConn":
                             m_file = "";
-                            SiteCheckObj obj2 = new SiteCheckObj();
-                            obj2 = obj2.readParameters(req.body.parameters);
-                            Process_SiteCheck_received(m_nm_id, req.header.msg_id, req.body.command, obj2);
+                            SiteCheckObj siteCheck = new SiteCheckObj();
+                            siteCheck = siteCheck.readParameters(req.body.parameters);
+                            Process_SiteCheck_received(m_nm_id, req.header.msg_id, req.body.command, siteCheck);
                             break;
 
                         // For this and the following log queries, a flag of 0 or more means rows
