@@ -453,15 +453,15 @@ namespace IC
             if (site_id == null || site_id == string.Empty) 
                 return (int)(IC.ReturnCode.eINVALID_PARAMETER);
 
-            SiteCheckObj obj = new SiteCheckObj();
-            obj.dialResult = siteCheckResult;
-            obj.dialTimes = times;
-            obj.siteID = site_id;
-            obj.scheduleTime = scheduleTime;
-            obj.centerDateTime = sitechecktime;
-            obj.modelNum = modelNum;
-            obj.firmwareVersion = firmwareVersion;
-            return m_ic.logTxerConn(obj.convertToCmsMsgParameters());
+            SiteCheckObj siteCheck = new SiteCheckObj();
+            siteCheck.dialResult = siteCheckResult;
+            siteCheck.dialTimes = times;
+            siteCheck.siteID = site_id;
+            siteCheck.scheduleTime = scheduleTime;
+            siteCheck.centerDateTime = sitechecktime;
+            siteCheck.modelNum = modelNum;
+            siteCheck.firmwareVersion = firmwareVersion;
+            return m_ic.logTxerConn(siteCheck.convertToCmsMsgParameters());
         }
         /// <summary>
         /// 連到server端,讓客戶端取得訊息.

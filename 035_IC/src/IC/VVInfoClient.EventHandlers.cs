@@ -369,19 +369,19 @@ namespace IC
         /// Site matrix status changes are notifications, not replies. Every subscriber receives
         /// them, with no msg_id filtering.
         /// </summary>
-        private void m_ic_OnASiteEventStatusChangedInASiteMatrix(object sender, string siteMatrixID, SiteMatrixEventStatusObj obj)
+        private void m_ic_OnASiteEventStatusChangedInASiteMatrix(object sender, string siteMatrixID, SiteMatrixEventStatusObj eventStatus)
         {
             if (OnASiteEventStatusChangedInASiteMatrix != null)
             {
-                OnASiteEventStatusChangedInASiteMatrix(this, siteMatrixID, obj);
+                OnASiteEventStatusChangedInASiteMatrix(this, siteMatrixID, eventStatus);
             }
         }
 
-        private void m_ic_OnASiteConnectionErrorChangedInASiteMatrix(object sender, string siteMatrixID, SiteMatrixConnectionErrorObj obj)
+        private void m_ic_OnASiteConnectionErrorChangedInASiteMatrix(object sender, string siteMatrixID, SiteMatrixConnectionErrorObj connectionError)
         {
             if (OnASiteConnectionErrorChangedInASiteMatrix != null)
             {
-                OnASiteConnectionErrorChangedInASiteMatrix(this, siteMatrixID, obj);
+                OnASiteConnectionErrorChangedInASiteMatrix(this, siteMatrixID, connectionError);
             }
         }
 
