@@ -455,44 +455,44 @@ namespace GarraRex.Objects
         /// </summary>
         public Object Clone()
         {
-            NXR c = new NXR();
-            c.ID = this.ID;
-            c.name = this.name;
-            c.IP = this.IP;
-            c.port = this.port;
-            c.maxCamera = this.maxCamera;
-            c.password = this.password;
-            c.deleted = this.deleted;
+            NXR copy = new NXR();
+            copy.ID = this.ID;
+            copy.name = this.name;
+            copy.IP = this.IP;
+            copy.port = this.port;
+            copy.maxCamera = this.maxCamera;
+            copy.password = this.password;
+            copy.deleted = this.deleted;
             //=========
-            c.TotalFrameRateLimit = this.TotalFrameRateLimit;
-            c.MXFrameRateLimit = this.MXFrameRateLimit;
-            c.NXFrameRateLimit = this.NXFrameRateLimit;
-            c.ONVIFFrameRateLimit = this.ONVIFFrameRateLimit;
-            c.HDFrameRateRatio = this.HDFrameRateRatio;
-            c.FullFrameRateRatio = this.FullFrameRateRatio;
-            c.QuadFrameRateRatio = this.QuadFrameRateRatio;
+            copy.TotalFrameRateLimit = this.TotalFrameRateLimit;
+            copy.MXFrameRateLimit = this.MXFrameRateLimit;
+            copy.NXFrameRateLimit = this.NXFrameRateLimit;
+            copy.ONVIFFrameRateLimit = this.ONVIFFrameRateLimit;
+            copy.HDFrameRateRatio = this.HDFrameRateRatio;
+            copy.FullFrameRateRatio = this.FullFrameRateRatio;
+            copy.QuadFrameRateRatio = this.QuadFrameRateRatio;
             //============
-            c.throughputType = this.throughputType;
-            c.lanThroughput = this.lanThroughput;
-            c.broadbandThroughput = this.broadbandThroughput;
-            c.narrowbandThroughput = this.narrowbandThroughput;
+            copy.throughputType = this.throughputType;
+            copy.lanThroughput = this.lanThroughput;
+            copy.broadbandThroughput = this.broadbandThroughput;
+            copy.narrowbandThroughput = this.narrowbandThroughput;
             //=========
-            c.isAdvancedSecurityMode = this.isAdvancedSecurityMode;
-            c.isSupportLiveStream = this.isSupportLiveStream;
+            copy.isAdvancedSecurityMode = this.isAdvancedSecurityMode;
+            copy.isSupportLiveStream = this.isSupportLiveStream;
             //=====  SLink auth ======
-            c.username = this.username;
+            copy.username = this.username;
             //=========
-            c.lastUpdateTime = this.lastUpdateTime;
+            copy.lastUpdateTime = this.lastUpdateTime;
             //===========
-            c.Ref_Code = this.Ref_Code;
-            c.Model = this.Model;
-            c.Serial_Num = this.Serial_Num;
-            c.Address1 = this.Address1;
-            c.Address2 = this.Address2;
-            c.Address3 = this.Address3;
-            c.Remarks = this.Remarks;
-            c.Reg_Code = this.Reg_Code;
-            return c;
+            copy.Ref_Code = this.Ref_Code;
+            copy.Model = this.Model;
+            copy.Serial_Num = this.Serial_Num;
+            copy.Address1 = this.Address1;
+            copy.Address2 = this.Address2;
+            copy.Address3 = this.Address3;
+            copy.Remarks = this.Remarks;
+            copy.Reg_Code = this.Reg_Code;
+            return copy;
         }
 
         /// <summary>
