@@ -30,7 +30,7 @@ namespace GarraRex.Objects
 
             string s;
             ArrayList parameters = new ArrayList();
-            CmsMsg.Parameter paramter;
+            CmsMsg.Parameter parameter;
             for (short i = 0; i < array.Count; i++)
             {   
                 // If type does not match one of the three known names, no elements are written and
@@ -39,31 +39,31 @@ namespace GarraRex.Objects
                 {
                     TxerConnectionObj obj = (TxerConnectionObj)array[i];
                     s = obj.convertToString(); //always put parameters at the end of the package
-                    paramter = new CmsMsg.Parameter("Parameter", s);
-                    parameters.Add(paramter);
+                    parameter = new CmsMsg.Parameter("Parameter", s);
+                    parameters.Add(parameter);
                     
                 }
                 if (type.Equals("UserConnectionObj"))
                 {
                     UserConnectionObj obj = (UserConnectionObj)array[i];
                     s = obj.convertToString(); //always put parameters at the end of the package
-                    paramter = new CmsMsg.Parameter("Parameter", s);
-                    parameters.Add(paramter);
+                    parameter = new CmsMsg.Parameter("Parameter", s);
+                    parameters.Add(parameter);
 
                 }
                 if (type.Equals("EventObj"))
                 {
                     EventObj obj = (EventObj)array[i];
                     s = obj.convertToString(); //always put parameters at the end of the package
-                    paramter = new CmsMsg.Parameter("Parameter", s);
-                    parameters.Add(paramter);
+                    parameter = new CmsMsg.Parameter("Parameter", s);
+                    parameters.Add(parameter);
                 }
 
             }
             // Type is appended after all elements. That is why readParameters scans twice: the
             // first pass finds the type, the second decodes the elements.
-            paramter = new CmsMsg.Parameter("Type", type);
-            parameters.Add(paramter);
+            parameter = new CmsMsg.Parameter("Type", type);
+            parameters.Add(parameter);
             
             
             
