@@ -977,7 +977,7 @@ namespace IC
                 {
                     string filename = req.body.command + '_' + req.header.client + '_' + req.header.msg_id + REQUEST_EXT;
                     MemoryStream stream = new MemoryStream();
-                    XmlTextWriter writer = new XmlTextWriter((Stream)stream, System.Text.Encoding.UTF8);
+                    XmlTextWriter writer = new XmlTextWriter(stream, System.Text.Encoding.UTF8);
                     
                     writer.Formatting = Formatting.None;
 
