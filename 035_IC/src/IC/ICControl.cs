@@ -1046,7 +1046,7 @@ namespace IC
             }
             else
             {
-                return -2;
+                return GarraRex.ErrorCode.ALREADY_CONNECTED;
             }
         }
 
