@@ -187,51 +187,51 @@ namespace IC
 		{
 			add
 			{
-				// a holds the snapshot this attempt builds on, b holds what the field actually
-				// contained when the swap was tried, and c is the new invocation list built from
-				// a.
-				VWIC.TxerConnectionReceivedEvent a, b;
+				// snapshot holds the list this attempt builds on, current holds what the field actually
+				// contained when the swap was tried, and updated is the new invocation list built from
+				// snapshot.
+				VWIC.TxerConnectionReceivedEvent snapshot, current;
 				// This first read may be stale because the field is not volatile. That is
 				// harmless, because CompareExchange below only succeeds when the field still
 				// equals the snapshot. A stale value just costs one extra pass.
-				b = m_txerConnectionReceivedEvent;
+				current = m_txerConnectionReceivedEvent;
 				do
 				{
-					a = b;
+					snapshot = current;
                     // Delegates are immutable, so Combine builds a new invocation list and never
-                    // changes a. Combine(null, value) returns value, so the first subscriber needs
-                    // no special case. Combine(a, null) returns a, so adding null leaves the list
+                    // changes snapshot. Combine(null, value) returns value, so the first subscriber needs
+                    // no special case. Combine(snapshot, null) returns snapshot, so adding null leaves the list
                     // unchanged and the swap succeeds at once.
-                    VWIC.TxerConnectionReceivedEvent c = (VWIC.TxerConnectionReceivedEvent)System.Delegate.Combine(a,value);
-					// CompareExchange writes c only if the field still holds a, and it always
+                    VWIC.TxerConnectionReceivedEvent updated = (VWIC.TxerConnectionReceivedEvent)System.Delegate.Combine(snapshot,value);
+					// CompareExchange writes updated only if the field still holds snapshot, and it always
 					// returns the value it found. If another thread subscribed or unsubscribed in
-					// between, b differs from a. The loop then rebuilds c from b so that neither
+					// between, current differs from snapshot. The loop then rebuilds updated from current so that neither
 					// change is lost.
-					b = System.Threading.Interlocked.CompareExchange(ref m_txerConnectionReceivedEvent,c,a);
+					current = System.Threading.Interlocked.CompareExchange(ref m_txerConnectionReceivedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 
 			remove
 			{
 				// Removal uses the same snapshot-and-swap loop as add, so it is safe to run
 				// alongside adds and removes from other threads.
-				VWIC.TxerConnectionReceivedEvent a, b;
-				b = m_txerConnectionReceivedEvent;
+				VWIC.TxerConnectionReceivedEvent snapshot, current;
+				current = m_txerConnectionReceivedEvent;
 				do
 				{
-					a = b;
+					snapshot = current;
                     // Delegate.Remove takes out only the last occurrence of value. A handler added
                     // twice stays subscribed once after one removal. Removing a handler that was
-                    // never added, or removing null, returns a unchanged. Removing the only
+                    // never added, or removing null, returns snapshot unchanged. Removing the only
                     // handler returns null, so code that raises the event must check for null.
-                    VWIC.TxerConnectionReceivedEvent c = (VWIC.TxerConnectionReceivedEvent)System.Delegate.Remove(a,value);
-					// If the field changed since a was read, the swap fails and the removal is
+                    VWIC.TxerConnectionReceivedEvent updated = (VWIC.TxerConnectionReceivedEvent)System.Delegate.Remove(snapshot,value);
+					// If the field changed since snapshot was read, the swap fails and the removal is
 					// retried on the newer list. A removal can therefore never bring back a
 					// handler that another thread removed.
-					b = System.Threading.Interlocked.CompareExchange(ref m_txerConnectionReceivedEvent,c,a);
+					current = System.Threading.Interlocked.CompareExchange(ref m_txerConnectionReceivedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 		}
 		#endregion
@@ -245,34 +245,34 @@ namespace IC
 		{
 			add
 			{
-				VWIC.TxerConnectionUpdatedEvent a, b;
-				b = m_txerConnectionUpdatedEvent;
+				VWIC.TxerConnectionUpdatedEvent snapshot, current;
+				current = m_txerConnectionUpdatedEvent;
 				do
 				{
-					a = b;
+					snapshot = current;
                     // Combine returns a new list, so any thread that is currently raising the
                     // event from an older snapshot still sees the old handlers for that call.
-                    VWIC.TxerConnectionUpdatedEvent c = (VWIC.TxerConnectionUpdatedEvent)System.Delegate.Combine(a,value);
-					// The swap must compare against a, the list c was built from. Comparing
+                    VWIC.TxerConnectionUpdatedEvent updated = (VWIC.TxerConnectionUpdatedEvent)System.Delegate.Combine(snapshot,value);
+					// The swap must compare against snapshot, the list updated was built from. Comparing
 					// against any other read could overwrite a concurrent change.
-					b = System.Threading.Interlocked.CompareExchange(ref m_txerConnectionUpdatedEvent,c,a);
+					current = System.Threading.Interlocked.CompareExchange(ref m_txerConnectionUpdatedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 
 			remove
 			{
-				VWIC.TxerConnectionUpdatedEvent a, b;
-				b = m_txerConnectionUpdatedEvent;
+				VWIC.TxerConnectionUpdatedEvent snapshot, current;
+				current = m_txerConnectionUpdatedEvent;
 				do
 				{
-					a = b;
-                    // When value is absent, c equals a and the swap still succeeds without
+					snapshot = current;
+                    // When value is absent, updated equals snapshot and the swap still succeeds without
                     // changing anything, so unsubscribing twice does no harm.
-                    VWIC.TxerConnectionUpdatedEvent c = (VWIC.TxerConnectionUpdatedEvent)System.Delegate.Remove(a,value);
-					b = System.Threading.Interlocked.CompareExchange(ref m_txerConnectionUpdatedEvent,c,a);
+                    VWIC.TxerConnectionUpdatedEvent updated = (VWIC.TxerConnectionUpdatedEvent)System.Delegate.Remove(snapshot,value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_txerConnectionUpdatedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 		}
 		#endregion
@@ -286,31 +286,31 @@ namespace IC
 		{
 			add
 			{
-				VWIC.TxerConnectionRemovedEvent a, b;
-				b = m_txerConnectionRemovedEvent;
+				VWIC.TxerConnectionRemovedEvent snapshot, current;
+				current = m_txerConnectionRemovedEvent;
 				do
 				{
-					a = b;
-                    VWIC.TxerConnectionRemovedEvent c = (VWIC.TxerConnectionRemovedEvent)System.Delegate.Combine(a,value);
-					// If this swap fails, the next pass starts from b, the freshly returned value,
+					snapshot = current;
+                    VWIC.TxerConnectionRemovedEvent updated = (VWIC.TxerConnectionRemovedEvent)System.Delegate.Combine(snapshot,value);
+					// If this swap fails, the next pass starts from current, the freshly returned value,
 					// not from another read of the field.
-					b = System.Threading.Interlocked.CompareExchange(ref m_txerConnectionRemovedEvent,c,a);
+					current = System.Threading.Interlocked.CompareExchange(ref m_txerConnectionRemovedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 
 			remove
 			{
-				VWIC.TxerConnectionRemovedEvent a, b;
-				b = m_txerConnectionRemovedEvent;
+				VWIC.TxerConnectionRemovedEvent snapshot, current;
+				current = m_txerConnectionRemovedEvent;
 				do
 				{
-					a = b;
+					snapshot = current;
                     // If the last handler is removed, the field becomes null again.
-                    VWIC.TxerConnectionRemovedEvent c = (VWIC.TxerConnectionRemovedEvent)System.Delegate.Remove(a,value);
-					b = System.Threading.Interlocked.CompareExchange(ref m_txerConnectionRemovedEvent,c,a);
+                    VWIC.TxerConnectionRemovedEvent updated = (VWIC.TxerConnectionRemovedEvent)System.Delegate.Remove(snapshot,value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_txerConnectionRemovedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 		}
 		#endregion
@@ -323,30 +323,30 @@ namespace IC
 		{
 			add
 			{
-				VWIC.TxerConnectionReportedEvent a, b;
-				b = m_txerConnectionReportedEvent;
+				VWIC.TxerConnectionReportedEvent snapshot, current;
+				current = m_txerConnectionReportedEvent;
 				do
 				{
-					a = b;
-                    VWIC.TxerConnectionReportedEvent c = (VWIC.TxerConnectionReportedEvent)System.Delegate.Combine(a,value);
+					snapshot = current;
+                    VWIC.TxerConnectionReportedEvent updated = (VWIC.TxerConnectionReportedEvent)System.Delegate.Combine(snapshot,value);
 					// Under contention the loop may run several times, but each pass does bounded
 					// work and never blocks the thread.
-					b = System.Threading.Interlocked.CompareExchange(ref m_txerConnectionReportedEvent,c,a);
+					current = System.Threading.Interlocked.CompareExchange(ref m_txerConnectionReportedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 
 			remove
 			{
-				VWIC.TxerConnectionReportedEvent a, b;
-				b = m_txerConnectionReportedEvent;
+				VWIC.TxerConnectionReportedEvent snapshot, current;
+				current = m_txerConnectionReportedEvent;
 				do
 				{
-					a = b;
-                    VWIC.TxerConnectionReportedEvent c = (VWIC.TxerConnectionReportedEvent)System.Delegate.Remove(a,value);
-					b = System.Threading.Interlocked.CompareExchange(ref m_txerConnectionReportedEvent,c,a);
+					snapshot = current;
+                    VWIC.TxerConnectionReportedEvent updated = (VWIC.TxerConnectionReportedEvent)System.Delegate.Remove(snapshot,value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_txerConnectionReportedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 		}
 		#endregion
@@ -360,30 +360,30 @@ namespace IC
 		{
 			add
 			{
-				VWIC.TxerBroadcastEventEvent a, b;
-				b = m_txerBroadcastEventEvent;
+				VWIC.TxerBroadcastEventEvent snapshot, current;
+				current = m_txerBroadcastEventEvent;
 				do
 				{
-					a = b;
-                    VWIC.TxerBroadcastEventEvent c = (VWIC.TxerBroadcastEventEvent)System.Delegate.Combine(a,value);
+					snapshot = current;
+                    VWIC.TxerBroadcastEventEvent updated = (VWIC.TxerBroadcastEventEvent)System.Delegate.Combine(snapshot,value);
 					// Handlers run in the order they were added, because Combine appends value
-					// after the existing list a.
-					b = System.Threading.Interlocked.CompareExchange(ref m_txerBroadcastEventEvent,c,a);
+					// after the existing list snapshot.
+					current = System.Threading.Interlocked.CompareExchange(ref m_txerBroadcastEventEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 
 			remove
 			{
-				VWIC.TxerBroadcastEventEvent a, b;
-				b = m_txerBroadcastEventEvent;
+				VWIC.TxerBroadcastEventEvent snapshot, current;
+				current = m_txerBroadcastEventEvent;
 				do
 				{
-					a = b;
-                    VWIC.TxerBroadcastEventEvent c = (VWIC.TxerBroadcastEventEvent)System.Delegate.Remove(a,value);
-					b = System.Threading.Interlocked.CompareExchange(ref m_txerBroadcastEventEvent,c,a);
+					snapshot = current;
+                    VWIC.TxerBroadcastEventEvent updated = (VWIC.TxerBroadcastEventEvent)System.Delegate.Remove(snapshot,value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_txerBroadcastEventEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 		}
 
@@ -398,30 +398,30 @@ namespace IC
 		{
 			add
 			{
-				VWIC.SiteCheckBroadcastEvent a, b;
-				b = m_siteCheckBroadcastEvent;
+				VWIC.SiteCheckBroadcastEvent snapshot, current;
+				current = m_siteCheckBroadcastEvent;
 				do
 				{
-					a = b;
-                    VWIC.SiteCheckBroadcastEvent c = (VWIC.SiteCheckBroadcastEvent)System.Delegate.Combine(a,value);
-					b = System.Threading.Interlocked.CompareExchange(ref m_siteCheckBroadcastEvent,c,a);
+					snapshot = current;
+                    VWIC.SiteCheckBroadcastEvent updated = (VWIC.SiteCheckBroadcastEvent)System.Delegate.Combine(snapshot,value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_siteCheckBroadcastEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 
 			remove
 			{
-				VWIC.SiteCheckBroadcastEvent a, b;
-				b = m_siteCheckBroadcastEvent;
+				VWIC.SiteCheckBroadcastEvent snapshot, current;
+				current = m_siteCheckBroadcastEvent;
 				do
 				{
-					a = b;
-                    VWIC.SiteCheckBroadcastEvent c = (VWIC.SiteCheckBroadcastEvent)System.Delegate.Remove(a,value);
+					snapshot = current;
+                    VWIC.SiteCheckBroadcastEvent updated = (VWIC.SiteCheckBroadcastEvent)System.Delegate.Remove(snapshot,value);
 					// The swap is retried until it succeeds, so a remove that runs alongside an
 					// add of another handler keeps both effects.
-					b = System.Threading.Interlocked.CompareExchange(ref m_siteCheckBroadcastEvent,c,a);
+					current = System.Threading.Interlocked.CompareExchange(ref m_siteCheckBroadcastEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 		}
 		#endregion
@@ -434,28 +434,28 @@ namespace IC
 		{
 			add
 			{
-				VWIC.SiteReceivedEvent a, b;
-				b = m_siteReceivedEvent;
+				VWIC.SiteReceivedEvent snapshot, current;
+				current = m_siteReceivedEvent;
 				do
 				{
-					a = b;
-                    VWIC.SiteReceivedEvent c = (VWIC.SiteReceivedEvent)System.Delegate.Combine(a,value);
-					b = System.Threading.Interlocked.CompareExchange(ref m_siteReceivedEvent,c,a);
+					snapshot = current;
+                    VWIC.SiteReceivedEvent updated = (VWIC.SiteReceivedEvent)System.Delegate.Combine(snapshot,value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_siteReceivedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 
 			remove
 			{
-				VWIC.SiteReceivedEvent a, b;
-				b = m_siteReceivedEvent;
+				VWIC.SiteReceivedEvent snapshot, current;
+				current = m_siteReceivedEvent;
 				do
 				{
-					a = b;
-                    VWIC.SiteReceivedEvent c = (VWIC.SiteReceivedEvent)System.Delegate.Remove(a,value);
-					b = System.Threading.Interlocked.CompareExchange(ref m_siteReceivedEvent,c,a);
+					snapshot = current;
+                    VWIC.SiteReceivedEvent updated = (VWIC.SiteReceivedEvent)System.Delegate.Remove(snapshot,value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_siteReceivedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 		}
 		#endregion
@@ -468,28 +468,28 @@ namespace IC
 		{
 			add
 			{
-				VWIC.IncludeDeletedSiteReceivedEvent a, b;
-				b = m_includeDeletedSiteReceivedEvent;
+				VWIC.IncludeDeletedSiteReceivedEvent snapshot, current;
+				current = m_includeDeletedSiteReceivedEvent;
 				do
 				{
-					a = b;
-                    VWIC.IncludeDeletedSiteReceivedEvent c = (VWIC.IncludeDeletedSiteReceivedEvent)System.Delegate.Combine(a,value);
-					b = System.Threading.Interlocked.CompareExchange(ref m_includeDeletedSiteReceivedEvent,c,a);
+					snapshot = current;
+                    VWIC.IncludeDeletedSiteReceivedEvent updated = (VWIC.IncludeDeletedSiteReceivedEvent)System.Delegate.Combine(snapshot,value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_includeDeletedSiteReceivedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 
 			remove
 			{
-				VWIC.IncludeDeletedSiteReceivedEvent a, b;
-				b = m_includeDeletedSiteReceivedEvent;
+				VWIC.IncludeDeletedSiteReceivedEvent snapshot, current;
+				current = m_includeDeletedSiteReceivedEvent;
 				do
 				{
-					a = b;
-                    VWIC.IncludeDeletedSiteReceivedEvent c = (VWIC.IncludeDeletedSiteReceivedEvent)System.Delegate.Remove(a,value);
-					b = System.Threading.Interlocked.CompareExchange(ref m_includeDeletedSiteReceivedEvent,c,a);
+					snapshot = current;
+                    VWIC.IncludeDeletedSiteReceivedEvent updated = (VWIC.IncludeDeletedSiteReceivedEvent)System.Delegate.Remove(snapshot,value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_includeDeletedSiteReceivedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 		}
 		#endregion
@@ -502,28 +502,28 @@ namespace IC
 		{
 			add
 			{
-				VWIC.SiteCheckListReceivedEvent a, b;
-				b = m_siteCheckListReceivedEvent;
+				VWIC.SiteCheckListReceivedEvent snapshot, current;
+				current = m_siteCheckListReceivedEvent;
 				do
 				{
-					a = b;
-                    VWIC.SiteCheckListReceivedEvent c = (VWIC.SiteCheckListReceivedEvent)System.Delegate.Combine(a,value);
-					b = System.Threading.Interlocked.CompareExchange(ref m_siteCheckListReceivedEvent,c,a);
+					snapshot = current;
+                    VWIC.SiteCheckListReceivedEvent updated = (VWIC.SiteCheckListReceivedEvent)System.Delegate.Combine(snapshot,value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_siteCheckListReceivedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 
 			remove
 			{
-				VWIC.SiteCheckListReceivedEvent a, b;
-				b = m_siteCheckListReceivedEvent;
+				VWIC.SiteCheckListReceivedEvent snapshot, current;
+				current = m_siteCheckListReceivedEvent;
 				do
 				{
-					a = b;
-                    VWIC.SiteCheckListReceivedEvent c = (VWIC.SiteCheckListReceivedEvent)System.Delegate.Remove(a,value);
-					b = System.Threading.Interlocked.CompareExchange(ref m_siteCheckListReceivedEvent,c,a);
+					snapshot = current;
+                    VWIC.SiteCheckListReceivedEvent updated = (VWIC.SiteCheckListReceivedEvent)System.Delegate.Remove(snapshot,value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_siteCheckListReceivedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 		}
 		#endregion
@@ -536,28 +536,28 @@ namespace IC
 		{
 			add
 			{
-				VWIC.SiteInsertedEvent a, b;
-				b = m_siteInsertedEvent;
+				VWIC.SiteInsertedEvent snapshot, current;
+				current = m_siteInsertedEvent;
 				do
 				{
-					a = b;
-                    VWIC.SiteInsertedEvent c = (VWIC.SiteInsertedEvent)System.Delegate.Combine(a,value);
-					b = System.Threading.Interlocked.CompareExchange(ref m_siteInsertedEvent,c,a);
+					snapshot = current;
+                    VWIC.SiteInsertedEvent updated = (VWIC.SiteInsertedEvent)System.Delegate.Combine(snapshot,value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_siteInsertedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 
 			remove
 			{
-				VWIC.SiteInsertedEvent a, b;
-				b = m_siteInsertedEvent;
+				VWIC.SiteInsertedEvent snapshot, current;
+				current = m_siteInsertedEvent;
 				do
 				{
-					a = b;
-                    VWIC.SiteInsertedEvent c = (VWIC.SiteInsertedEvent)System.Delegate.Remove(a,value);
-					b = System.Threading.Interlocked.CompareExchange(ref m_siteInsertedEvent,c,a);
+					snapshot = current;
+                    VWIC.SiteInsertedEvent updated = (VWIC.SiteInsertedEvent)System.Delegate.Remove(snapshot,value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_siteInsertedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 		}
 		#endregion
@@ -570,31 +570,31 @@ namespace IC
 		{
 			add
 			{
-				VWIC.ServerReceivedEvent a, b;
-				b = m_serverReceivedEvent;
+				VWIC.ServerReceivedEvent snapshot, current;
+				current = m_serverReceivedEvent;
 				do
 				{
-					a = b;
+					snapshot = current;
 					// The cast is needed because Delegate.Combine returns the base Delegate type.
 					// The cast always succeeds, because both operands have this event's delegate
 					// type.
-					VWIC.ServerReceivedEvent c = (VWIC.ServerReceivedEvent)System.Delegate.Combine(a,value);
-					b = System.Threading.Interlocked.CompareExchange(ref m_serverReceivedEvent,c,a);
+					VWIC.ServerReceivedEvent updated = (VWIC.ServerReceivedEvent)System.Delegate.Combine(snapshot,value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_serverReceivedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 
 			remove
 			{
-				VWIC.ServerReceivedEvent a, b;
-				b = m_serverReceivedEvent;
+				VWIC.ServerReceivedEvent snapshot, current;
+				current = m_serverReceivedEvent;
 				do
 				{
-					a = b;
-					VWIC.ServerReceivedEvent c = (VWIC.ServerReceivedEvent)System.Delegate.Remove(a,value);
-					b = System.Threading.Interlocked.CompareExchange(ref m_serverReceivedEvent,c,a);
+					snapshot = current;
+					VWIC.ServerReceivedEvent updated = (VWIC.ServerReceivedEvent)System.Delegate.Remove(snapshot,value);
+					current = System.Threading.Interlocked.CompareExchange(ref m_serverReceivedEvent,updated,snapshot);
 				}
-				while(b != a);
+				while(current != snapshot);
 			}
 		}
 		#endregion
@@ -607,28 +607,28 @@ namespace IC
         {
             add
             {
-                VWIC.ContactPersonReceivedEvent a, b;
-                b = m_contactPersonReceivedEvent;
+                VWIC.ContactPersonReceivedEvent snapshot, current;
+                current = m_contactPersonReceivedEvent;
                 do
                 {
-                    a = b;
-                    VWIC.ContactPersonReceivedEvent c = (VWIC.ContactPersonReceivedEvent)System.Delegate.Combine(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_contactPersonReceivedEvent, c, a);
+                    snapshot = current;
+                    VWIC.ContactPersonReceivedEvent updated = (VWIC.ContactPersonReceivedEvent)System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_contactPersonReceivedEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
 
             remove
             {
-                VWIC.ContactPersonReceivedEvent a, b;
-                b = m_contactPersonReceivedEvent;
+                VWIC.ContactPersonReceivedEvent snapshot, current;
+                current = m_contactPersonReceivedEvent;
                 do
                 {
-                    a = b;
-                    VWIC.ContactPersonReceivedEvent c = (VWIC.ContactPersonReceivedEvent)System.Delegate.Remove(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_contactPersonReceivedEvent, c, a);
+                    snapshot = current;
+                    VWIC.ContactPersonReceivedEvent updated = (VWIC.ContactPersonReceivedEvent)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_contactPersonReceivedEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
         }
         #endregion
@@ -641,28 +641,28 @@ namespace IC
         {
             add
             {
-                VWIC.SiteContactPersonReceivedEvent a, b;
-                b = m_siteContactPersonReceivedEvent;
+                VWIC.SiteContactPersonReceivedEvent snapshot, current;
+                current = m_siteContactPersonReceivedEvent;
                 do
                 {
-                    a = b;
-                    VWIC.SiteContactPersonReceivedEvent c = (VWIC.SiteContactPersonReceivedEvent)System.Delegate.Combine(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_siteContactPersonReceivedEvent, c, a);
+                    snapshot = current;
+                    VWIC.SiteContactPersonReceivedEvent updated = (VWIC.SiteContactPersonReceivedEvent)System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_siteContactPersonReceivedEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
 
             remove
             {
-                VWIC.SiteContactPersonReceivedEvent a, b;
-                b = m_siteContactPersonReceivedEvent;
+                VWIC.SiteContactPersonReceivedEvent snapshot, current;
+                current = m_siteContactPersonReceivedEvent;
                 do
                 {
-                    a = b;
-                    VWIC.SiteContactPersonReceivedEvent c = (VWIC.SiteContactPersonReceivedEvent)System.Delegate.Remove(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_siteContactPersonReceivedEvent, c, a);
+                    snapshot = current;
+                    VWIC.SiteContactPersonReceivedEvent updated = (VWIC.SiteContactPersonReceivedEvent)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_siteContactPersonReceivedEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
         }
         #endregion
@@ -675,28 +675,28 @@ namespace IC
         {
             add
             {
-                VWIC.PatrolScheduleReceivedEvent a, b;
-                b = m_patrolScheduleReceivedEvent;
+                VWIC.PatrolScheduleReceivedEvent snapshot, current;
+                current = m_patrolScheduleReceivedEvent;
                 do
                 {
-                    a = b;
-                    VWIC.PatrolScheduleReceivedEvent c = (VWIC.PatrolScheduleReceivedEvent)System.Delegate.Combine(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_patrolScheduleReceivedEvent, c, a);
+                    snapshot = current;
+                    VWIC.PatrolScheduleReceivedEvent updated = (VWIC.PatrolScheduleReceivedEvent)System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_patrolScheduleReceivedEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
 
             remove
             {
-                VWIC.PatrolScheduleReceivedEvent a, b;
-                b = m_patrolScheduleReceivedEvent;
+                VWIC.PatrolScheduleReceivedEvent snapshot, current;
+                current = m_patrolScheduleReceivedEvent;
                 do
                 {
-                    a = b;
-                    VWIC.PatrolScheduleReceivedEvent c = (VWIC.PatrolScheduleReceivedEvent)System.Delegate.Remove(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_patrolScheduleReceivedEvent, c, a);
+                    snapshot = current;
+                    VWIC.PatrolScheduleReceivedEvent updated = (VWIC.PatrolScheduleReceivedEvent)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_patrolScheduleReceivedEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
         }
         #endregion
@@ -709,28 +709,28 @@ namespace IC
         {
             add
             {
-                VWIC.PatrolScheduleIDReceivedEvent a, b;
-                b = m_patrolScheduleIDReceivedEvent;
+                VWIC.PatrolScheduleIDReceivedEvent snapshot, current;
+                current = m_patrolScheduleIDReceivedEvent;
                 do
                 {
-                    a = b;
-                    VWIC.PatrolScheduleIDReceivedEvent c = (VWIC.PatrolScheduleIDReceivedEvent)System.Delegate.Combine(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_patrolScheduleIDReceivedEvent, c, a);
+                    snapshot = current;
+                    VWIC.PatrolScheduleIDReceivedEvent updated = (VWIC.PatrolScheduleIDReceivedEvent)System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_patrolScheduleIDReceivedEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
 
             remove
             {
-                VWIC.PatrolScheduleIDReceivedEvent a, b;
-                b = m_patrolScheduleIDReceivedEvent;
+                VWIC.PatrolScheduleIDReceivedEvent snapshot, current;
+                current = m_patrolScheduleIDReceivedEvent;
                 do
                 {
-                    a = b;
-                    VWIC.PatrolScheduleIDReceivedEvent c = (VWIC.PatrolScheduleIDReceivedEvent)System.Delegate.Remove(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_patrolScheduleIDReceivedEvent, c, a);
+                    snapshot = current;
+                    VWIC.PatrolScheduleIDReceivedEvent updated = (VWIC.PatrolScheduleIDReceivedEvent)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_patrolScheduleIDReceivedEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
         }
         #endregion
@@ -743,28 +743,28 @@ namespace IC
         {
             add
             {
-                VWIC.ViewListReceivedEvent a, b;
-                b = m_viewListReceivedEvent;
+                VWIC.ViewListReceivedEvent snapshot, current;
+                current = m_viewListReceivedEvent;
                 do
                 {
-                    a = b;
-                    VWIC.ViewListReceivedEvent c = (VWIC.ViewListReceivedEvent)System.Delegate.Combine(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_viewListReceivedEvent, c, a);
+                    snapshot = current;
+                    VWIC.ViewListReceivedEvent updated = (VWIC.ViewListReceivedEvent)System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_viewListReceivedEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
 
             remove
             {
-                VWIC.ViewListReceivedEvent a, b;
-                b = m_viewListReceivedEvent;
+                VWIC.ViewListReceivedEvent snapshot, current;
+                current = m_viewListReceivedEvent;
                 do
                 {
-                    a = b;
-                    VWIC.ViewListReceivedEvent c = (VWIC.ViewListReceivedEvent)System.Delegate.Remove(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_viewListReceivedEvent, c, a);
+                    snapshot = current;
+                    VWIC.ViewListReceivedEvent updated = (VWIC.ViewListReceivedEvent)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_viewListReceivedEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
         }
         #endregion
@@ -778,28 +778,28 @@ namespace IC
         {
             add
             {
-                VWIC.ReplyGetAllSiteEventStatusInAllSiteMatrixEvent a, b;
-                b = m_replyGetAllSiteEventStatusInAllSiteMatrixEvent;
+                VWIC.ReplyGetAllSiteEventStatusInAllSiteMatrixEvent snapshot, current;
+                current = m_replyGetAllSiteEventStatusInAllSiteMatrixEvent;
                 do
                 {
-                    a = b;
-                    VWIC.ReplyGetAllSiteEventStatusInAllSiteMatrixEvent c = (VWIC.ReplyGetAllSiteEventStatusInAllSiteMatrixEvent)System.Delegate.Combine(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_replyGetAllSiteEventStatusInAllSiteMatrixEvent, c, a);
+                    snapshot = current;
+                    VWIC.ReplyGetAllSiteEventStatusInAllSiteMatrixEvent updated = (VWIC.ReplyGetAllSiteEventStatusInAllSiteMatrixEvent)System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_replyGetAllSiteEventStatusInAllSiteMatrixEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
 
             remove
             {
-                VWIC.ReplyGetAllSiteEventStatusInAllSiteMatrixEvent a, b;
-                b = m_replyGetAllSiteEventStatusInAllSiteMatrixEvent;
+                VWIC.ReplyGetAllSiteEventStatusInAllSiteMatrixEvent snapshot, current;
+                current = m_replyGetAllSiteEventStatusInAllSiteMatrixEvent;
                 do
                 {
-                    a = b;
-                    VWIC.ReplyGetAllSiteEventStatusInAllSiteMatrixEvent c = (VWIC.ReplyGetAllSiteEventStatusInAllSiteMatrixEvent)System.Delegate.Remove(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_replyGetAllSiteEventStatusInAllSiteMatrixEvent, c, a);
+                    snapshot = current;
+                    VWIC.ReplyGetAllSiteEventStatusInAllSiteMatrixEvent updated = (VWIC.ReplyGetAllSiteEventStatusInAllSiteMatrixEvent)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_replyGetAllSiteEventStatusInAllSiteMatrixEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
         }
         #endregion
@@ -813,28 +813,28 @@ namespace IC
         {
             add
             {
-                VWIC.ReplyGetAllSiteConnectionErrorInAllSiteMatrixEvent a, b;
-                b = m_replyGetAllSiteConnectionErrorInAllSiteMatrixEvent;
+                VWIC.ReplyGetAllSiteConnectionErrorInAllSiteMatrixEvent snapshot, current;
+                current = m_replyGetAllSiteConnectionErrorInAllSiteMatrixEvent;
                 do
                 {
-                    a = b;
-                    VWIC.ReplyGetAllSiteConnectionErrorInAllSiteMatrixEvent c = (VWIC.ReplyGetAllSiteConnectionErrorInAllSiteMatrixEvent)System.Delegate.Combine(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_replyGetAllSiteConnectionErrorInAllSiteMatrixEvent, c, a);
+                    snapshot = current;
+                    VWIC.ReplyGetAllSiteConnectionErrorInAllSiteMatrixEvent updated = (VWIC.ReplyGetAllSiteConnectionErrorInAllSiteMatrixEvent)System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_replyGetAllSiteConnectionErrorInAllSiteMatrixEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
 
             remove
             {
-                VWIC.ReplyGetAllSiteConnectionErrorInAllSiteMatrixEvent a, b;
-                b = m_replyGetAllSiteConnectionErrorInAllSiteMatrixEvent;
+                VWIC.ReplyGetAllSiteConnectionErrorInAllSiteMatrixEvent snapshot, current;
+                current = m_replyGetAllSiteConnectionErrorInAllSiteMatrixEvent;
                 do
                 {
-                    a = b;
-                    VWIC.ReplyGetAllSiteConnectionErrorInAllSiteMatrixEvent c = (VWIC.ReplyGetAllSiteConnectionErrorInAllSiteMatrixEvent)System.Delegate.Remove(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_replyGetAllSiteConnectionErrorInAllSiteMatrixEvent, c, a);
+                    snapshot = current;
+                    VWIC.ReplyGetAllSiteConnectionErrorInAllSiteMatrixEvent updated = (VWIC.ReplyGetAllSiteConnectionErrorInAllSiteMatrixEvent)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_replyGetAllSiteConnectionErrorInAllSiteMatrixEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
         }
         #endregion
@@ -847,28 +847,28 @@ namespace IC
         {
             add
             {
-                VWIC.ClearASiteEventInASiteMatrixEvent a, b;
-                b = m_clearASiteEventInASiteMatrixEvent;
+                VWIC.ClearASiteEventInASiteMatrixEvent snapshot, current;
+                current = m_clearASiteEventInASiteMatrixEvent;
                 do
                 {
-                    a = b;
-                    VWIC.ClearASiteEventInASiteMatrixEvent c = (VWIC.ClearASiteEventInASiteMatrixEvent)System.Delegate.Combine(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_clearASiteEventInASiteMatrixEvent, c, a);
+                    snapshot = current;
+                    VWIC.ClearASiteEventInASiteMatrixEvent updated = (VWIC.ClearASiteEventInASiteMatrixEvent)System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_clearASiteEventInASiteMatrixEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
 
             remove
             {
-                VWIC.ClearASiteEventInASiteMatrixEvent a, b;
-                b = m_clearASiteEventInASiteMatrixEvent;
+                VWIC.ClearASiteEventInASiteMatrixEvent snapshot, current;
+                current = m_clearASiteEventInASiteMatrixEvent;
                 do
                 {
-                    a = b;
-                    VWIC.ClearASiteEventInASiteMatrixEvent c = (VWIC.ClearASiteEventInASiteMatrixEvent)System.Delegate.Remove(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_clearASiteEventInASiteMatrixEvent, c, a);
+                    snapshot = current;
+                    VWIC.ClearASiteEventInASiteMatrixEvent updated = (VWIC.ClearASiteEventInASiteMatrixEvent)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_clearASiteEventInASiteMatrixEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
         }
         #endregion
@@ -881,28 +881,28 @@ namespace IC
         {
             add
             {
-                VWIC.ClearASiteConnectionErrorInASiteMatrixEvent a, b;
-                b = m_clearASiteConnectionErrorInASiteMatrixEvent;
+                VWIC.ClearASiteConnectionErrorInASiteMatrixEvent snapshot, current;
+                current = m_clearASiteConnectionErrorInASiteMatrixEvent;
                 do
                 {
-                    a = b;
-                    VWIC.ClearASiteConnectionErrorInASiteMatrixEvent c = (VWIC.ClearASiteConnectionErrorInASiteMatrixEvent)System.Delegate.Combine(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_clearASiteConnectionErrorInASiteMatrixEvent, c, a);
+                    snapshot = current;
+                    VWIC.ClearASiteConnectionErrorInASiteMatrixEvent updated = (VWIC.ClearASiteConnectionErrorInASiteMatrixEvent)System.Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_clearASiteConnectionErrorInASiteMatrixEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
 
             remove
             {
-                VWIC.ClearASiteConnectionErrorInASiteMatrixEvent a, b;
-                b = m_clearASiteConnectionErrorInASiteMatrixEvent;
+                VWIC.ClearASiteConnectionErrorInASiteMatrixEvent snapshot, current;
+                current = m_clearASiteConnectionErrorInASiteMatrixEvent;
                 do
                 {
-                    a = b;
-                    VWIC.ClearASiteConnectionErrorInASiteMatrixEvent c = (VWIC.ClearASiteConnectionErrorInASiteMatrixEvent)System.Delegate.Remove(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_clearASiteConnectionErrorInASiteMatrixEvent, c, a);
+                    snapshot = current;
+                    VWIC.ClearASiteConnectionErrorInASiteMatrixEvent updated = (VWIC.ClearASiteConnectionErrorInASiteMatrixEvent)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_clearASiteConnectionErrorInASiteMatrixEvent, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
         }
         #endregion
@@ -916,30 +916,30 @@ namespace IC
         {
             add
             {
-                VWIC.GetAllSiteConnectionErrorInAllSiteMatrix a, b;
-                b = m_getAllSiteConnectionErrorInAllSiteMatrix;
+                VWIC.GetAllSiteConnectionErrorInAllSiteMatrix snapshot, current;
+                current = m_getAllSiteConnectionErrorInAllSiteMatrix;
                 do
                 {
-                    a = b;
-                    VWIC.GetAllSiteConnectionErrorInAllSiteMatrix c = (VWIC.GetAllSiteConnectionErrorInAllSiteMatrix)System.Delegate.Combine(a, value);
+                    snapshot = current;
+                    VWIC.GetAllSiteConnectionErrorInAllSiteMatrix updated = (VWIC.GetAllSiteConnectionErrorInAllSiteMatrix)System.Delegate.Combine(snapshot, value);
                     // The ref argument must name this event's own backing field. Pointing it at
                     // another field would lose subscriptions without any error.
-                    b = System.Threading.Interlocked.CompareExchange(ref m_getAllSiteConnectionErrorInAllSiteMatrix, c, a);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_getAllSiteConnectionErrorInAllSiteMatrix, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
 
             remove
             {
-                VWIC.GetAllSiteConnectionErrorInAllSiteMatrix a, b;
-                b = m_getAllSiteConnectionErrorInAllSiteMatrix;
+                VWIC.GetAllSiteConnectionErrorInAllSiteMatrix snapshot, current;
+                current = m_getAllSiteConnectionErrorInAllSiteMatrix;
                 do
                 {
-                    a = b;
-                    VWIC.GetAllSiteConnectionErrorInAllSiteMatrix c = (VWIC.GetAllSiteConnectionErrorInAllSiteMatrix)System.Delegate.Remove(a, value);
-                    b = System.Threading.Interlocked.CompareExchange(ref m_getAllSiteConnectionErrorInAllSiteMatrix, c, a);
+                    snapshot = current;
+                    VWIC.GetAllSiteConnectionErrorInAllSiteMatrix updated = (VWIC.GetAllSiteConnectionErrorInAllSiteMatrix)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_getAllSiteConnectionErrorInAllSiteMatrix, updated, snapshot);
                 }
-                while (b != a);
+                while (current != snapshot);
             }
         }
         #endregion
