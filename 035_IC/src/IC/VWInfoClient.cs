@@ -415,7 +415,6 @@ namespace IC
         /// </summary>
         public event SiteMapInsertedEvent OnSiteMapInsertedEvent;
 
-        // beta142 NXR stream failed issue
         //Get connection info
         public delegate void GetConnectionInfoReceivedEvent(
             object sender,
@@ -424,7 +423,6 @@ namespace IC
         /// Gives an array of connection info entries.
         /// </summary>
         public event GetConnectionInfoReceivedEvent OnGetConnectionInfoReceivedEvent;
-        // --- <beta142 NXR stream failed issue> ---
 
         //Get SiteMap
         public delegate void SiteMapReceivedEvent(object sender, SMaps[] mLite1);
