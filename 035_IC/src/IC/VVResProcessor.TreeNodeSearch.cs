@@ -7,11 +7,11 @@ namespace IC
 {
 	partial class VVResProcessor:ResponseProcessor
 	{
-        private TreeNode CheckChildNodes(int id, TreeNode parenetNode)
+        private TreeNode CheckChildNodes(int id, TreeNode parentNode)
         {
             // When nothing matches, the caller gets this detached empty node, never null.
             TreeNode rtnNode = new TreeNode();
-            foreach (TreeNode nodeItem in parenetNode.Nodes)
+            foreach (TreeNode nodeItem in parentNode.Nodes)
             {
                 // A null Tag converts to 0, so id 0 matches untagged nodes. A non-numeric Tag
                 // throws.
