@@ -523,15 +523,15 @@ namespace IC
 												t_Param = (Parameter)parameters[1];
 												if (t_Param.value != "")
 												{
-													string[] temp = t_Param.value.Replace(" ", "").Split(new char[]
+													string[] eventTexts = t_Param.value.Replace(" ", "").Split(new char[]
 													{
 														','
 													});
-													for (int i = 0; i < temp.Length; i++)
+													for (int i = 0; i < eventTexts.Length; i++)
 													{
-														RXEventObj cTmpObj = new RXEventObj();
-														cTmpObj.readFromString(temp[i]);
-														events.Add(cTmpObj);
+														RXEventObj siteEvent = new RXEventObj();
+														siteEvent.readFromString(eventTexts[i]);
+														events.Add(siteEvent);
 													}
 												}
 											}
@@ -680,17 +680,17 @@ namespace IC
 																	// empty.
 																	if (parameters.Count > 2)
 																	{
-																		foreach (Parameter tmp2 in parameters)
+																		foreach (Parameter nxrParameter in parameters)
 																		{
-																			if (tmp2.name.Equals("NXRName"))
+																			if (nxrParameter.name.Equals("NXRName"))
 																			{
-																				strName = tmp2.value;
+																				strName = nxrParameter.value;
 																			}
 																			else
 																			{
-																				if (tmp2.name.Equals("NXR_ID"))
+																				if (nxrParameter.name.Equals("NXR_ID"))
 																				{
-																					strNXR = tmp2.value;
+																					strNXR = nxrParameter.value;
 																				}
 																			}
 																		}
@@ -983,11 +983,11 @@ namespace IC
 													if (this.evnt_ackcheckIsAdminUser != null)
 													{
 														bool isAdmin = false;
-														foreach (Parameter tmp3 in parameters)
+														foreach (Parameter adminParameter in parameters)
 														{
-															if (tmp3.name.Equals("IsInAdminGroup"))
+															if (adminParameter.name.Equals("IsInAdminGroup"))
 															{
-																isAdmin = (tmp3.value == "true");
+																isAdmin = (adminParameter.value == "true");
 															}
 														}
 														this.evnt_ackcheckIsAdminUser(this, isAdmin);
