@@ -1384,8 +1384,8 @@ namespace IC
                             // "True" or "False" in Success.
                             bool suspensionRet = AddEventSuspensionTime(req);
                             ackParameters = new ArrayList();
-                            CmsMsg.Parameter tmppara = new CmsMsg.Parameter("Success", suspensionRet.ToString());
-                            ackParameters.Add(tmppara);
+                            CmsMsg.Parameter resultParameter = new CmsMsg.Parameter("Success", suspensionRet.ToString());
+                            ackParameters.Add(resultParameter);
                             m_file = "ackaddSusTime.xma";
                             m_zip = false;
                             m_buffer = GeneralACKBuffer(m_nm_id, "ackaddSusTime", ackParameters, req.header.msg_id);
@@ -1394,8 +1394,8 @@ namespace IC
                         case "delSusTime":
                             suspensionRet = DeleteEventSuspensionTime(req);
                             ackParameters = new ArrayList();
-                            tmppara = new CmsMsg.Parameter("Success", suspensionRet.ToString());
-                            ackParameters.Add(tmppara);
+                            resultParameter = new CmsMsg.Parameter("Success", suspensionRet.ToString());
+                            ackParameters.Add(resultParameter);
                             m_file = "ackdelSusTime.xma";
                             m_zip = false;
                             m_buffer = GeneralACKBuffer(m_nm_id, "ackdelSusTime", ackParameters, req.header.msg_id);
@@ -1456,8 +1456,8 @@ namespace IC
                             // unchanged in nxrSiteSAck.
                             int nxrSiteSAck = InsertNXRSiteRecordingInfo(req);
                             ackParameters = new ArrayList();
-                            tmppara = new CmsMsg.Parameter("nxrSiteSAck", nxrSiteSAck.ToString());
-                            ackParameters.Add(tmppara);
+                            resultParameter = new CmsMsg.Parameter("nxrSiteSAck", nxrSiteSAck.ToString());
+                            ackParameters.Add(resultParameter);
                             m_zip = false;
                             m_file = "ackaddNXRRecInfo.xma";
                             m_buffer = GeneralACKBuffer(m_nm_id, "ackaddNXRRecInfo", ackParameters, req.header.msg_id);
@@ -1466,8 +1466,8 @@ namespace IC
                         case "upNXRRecInfo":
                             nxrSiteSAck = UpdateNXRSiteRecordingInfo(req);
                             ackParameters = new ArrayList();
-                            tmppara = new CmsMsg.Parameter("nxrSiteSAck", nxrSiteSAck.ToString());
-                            ackParameters.Add(tmppara);
+                            resultParameter = new CmsMsg.Parameter("nxrSiteSAck", nxrSiteSAck.ToString());
+                            ackParameters.Add(resultParameter);
                             m_zip = false;
                             m_file = "ackupNXRRecInfo.xma";
                             m_buffer = GeneralACKBuffer(m_nm_id, "ackupNXRRecInfo", ackParameters, req.header.msg_id);
@@ -1476,8 +1476,8 @@ namespace IC
                         case "delNXRRecInfo":
                             nxrSiteSAck = DeleteNXRSiteRecordingInfo(req);
                             ackParameters = new ArrayList();
-                            tmppara = new CmsMsg.Parameter("nxrSiteSAck", nxrSiteSAck.ToString());
-                            ackParameters.Add(tmppara);
+                            resultParameter = new CmsMsg.Parameter("nxrSiteSAck", nxrSiteSAck.ToString());
+                            ackParameters.Add(resultParameter);
                             m_zip = false;
                             m_file = "ackdelNXRRecInfo.xma";
                             m_buffer = GeneralACKBuffer(m_nm_id, "ackdelNXRRecInfo", ackParameters, req.header.msg_id);
@@ -1486,8 +1486,8 @@ namespace IC
                         case "delANXRRecInfo":
                             nxrSiteSAck = DeleteAllNXRSiteRecordingInfo(req);
                             ackParameters = new ArrayList();
-                            tmppara = new CmsMsg.Parameter("nxrSiteSAck", nxrSiteSAck.ToString());
-                            ackParameters.Add(tmppara);
+                            resultParameter = new CmsMsg.Parameter("nxrSiteSAck", nxrSiteSAck.ToString());
+                            ackParameters.Add(resultParameter);
                             m_zip = false;
                             m_file = "ackdelANXRRecInfo.xma";
                             m_buffer = GeneralACKBuffer(m_nm_id, "ackdelANXRRecInfo", ackParameters, req.header.msg_id);
@@ -1506,8 +1506,8 @@ namespace IC
                         case "addNXRTp":
                             int nxrTpAck = InsertNXRRecordingTemplateInfo(req);
                             ackParameters = new ArrayList();
-                            tmppara = new CmsMsg.Parameter("nxrTpAck", nxrTpAck.ToString());
-                            ackParameters.Add(tmppara);
+                            resultParameter = new CmsMsg.Parameter("nxrTpAck", nxrTpAck.ToString());
+                            ackParameters.Add(resultParameter);
                             m_zip = false;
                             m_file = "ackaddNXRTp.xma";
                             m_buffer = GeneralACKBuffer(m_nm_id, "ackaddNXRTp", ackParameters, req.header.msg_id);
@@ -1516,8 +1516,8 @@ namespace IC
                         case "upNXRTp":
                             nxrTpAck = UpdateNXRRecordingTemplateInfo(req);
                             ackParameters = new ArrayList();
-                            tmppara = new CmsMsg.Parameter("nxrTpAck", nxrTpAck.ToString());
-                            ackParameters.Add(tmppara);
+                            resultParameter = new CmsMsg.Parameter("nxrTpAck", nxrTpAck.ToString());
+                            ackParameters.Add(resultParameter);
                             m_zip = false;
                             m_file = "ackupNXRTp.xma";
                             m_buffer = GeneralACKBuffer(m_nm_id, "ackupNXRTp", ackParameters, req.header.msg_id);
@@ -1526,8 +1526,8 @@ namespace IC
                         case "delNXRTp":
                             nxrTpAck = DeleteNXRRecordingTemplateInfo(req);
                             ackParameters = new ArrayList();
-                            tmppara = new CmsMsg.Parameter("nxrTpAck", nxrTpAck.ToString());
-                            ackParameters.Add(tmppara);
+                            resultParameter = new CmsMsg.Parameter("nxrTpAck", nxrTpAck.ToString());
+                            ackParameters.Add(resultParameter);
                             m_zip = false;
                             m_file = "ackdelNXRTp.xma";
                             m_buffer = GeneralACKBuffer(m_nm_id, "ackdelNXRTp", ackParameters, req.header.msg_id);
@@ -1536,8 +1536,8 @@ namespace IC
                         case "delANXRTp":
                             nxrTpAck = DeleteAllNXRRecordingTemplateInfo(req);
                             ackParameters = new ArrayList();
-                            tmppara = new CmsMsg.Parameter("nxrTpAck", nxrTpAck.ToString());
-                            ackParameters.Add(tmppara);
+                            resultParameter = new CmsMsg.Parameter("nxrTpAck", nxrTpAck.ToString());
+                            ackParameters.Add(resultParameter);
                             m_zip = false;
                             m_file = "ackdelANXRTp.xma";
                             m_buffer = GeneralACKBuffer(m_nm_id, "ackdelANXRTp", ackParameters, req.header.msg_id);
@@ -1551,8 +1551,8 @@ namespace IC
                             // parameters.
                             for (int i = 0; i < nxrTpAckArray.Length; i++)
                             {
-                                tmppara = new CmsMsg.Parameter("nxrTpAck", nxrTpAckArray[i].ToString());
-                                ackParameters.Add(tmppara);
+                                resultParameter = new CmsMsg.Parameter("nxrTpAck", nxrTpAckArray[i].ToString());
+                                ackParameters.Add(resultParameter);
                             }
                             m_zip = false;
                             m_file = "ackgetNXRIDbySID.xma";
@@ -1564,8 +1564,8 @@ namespace IC
                             ackParameters = new ArrayList();
                             for (int i = 0; i < nxrTpAckArray.Length; i++)
                             {
-                                tmppara = new CmsMsg.Parameter("nxrTpAck", nxrTpAckArray[i].ToString());
-                                ackParameters.Add(tmppara);
+                                resultParameter = new CmsMsg.Parameter("nxrTpAck", nxrTpAckArray[i].ToString());
+                                ackParameters.Add(resultParameter);
                             }
                             m_zip = false;
                             m_file = "ackgetNXRIDBySN.xma";
@@ -1588,10 +1588,10 @@ namespace IC
                             // The image info is built directly from the request parameters.
                             GarraRex.Objects.SiteCameraImageInfo siteCaInfo = new GarraRex.Objects.SiteCameraImageInfo(req.body.parameters);
                             bool undRes = updateSiteACameraImageDatabase(siteCaInfo);
-                            tmppara = new CmsMsg.Parameter("Result", undRes.ToString());
+                            resultParameter = new CmsMsg.Parameter("Result", undRes.ToString());
                             // The result is appended to the request's own parameter list, so the
                             // ack echoes the inputs followed by Result.
-                            req.body.parameters.Add(tmppara);
+                            req.body.parameters.Add(resultParameter);
 
                             m_zip = false;
                             m_file = "ackupSiACamaIm.xma";
@@ -1600,8 +1600,8 @@ namespace IC
 
                         case "deSiACamaIm":
                             bool delRes = deleteSiteACameraImage(req.body.parameters);
-                            tmppara = new CmsMsg.Parameter("Result", delRes.ToString());
-                            req.body.parameters.Add(tmppara);
+                            resultParameter = new CmsMsg.Parameter("Result", delRes.ToString());
+                            req.body.parameters.Add(resultParameter);
 
                             m_zip = false;
                             m_file = "ackdeSiACamaIm.xma";
@@ -1619,10 +1619,10 @@ namespace IC
                                 output = "1";
                             else
                                 output = "0";
-                            tmppara = new CmsMsg.Parameter("Result", output);
-                            req.body.parameters.Add(tmppara);
-                            tmppara = new CmsMsg.Parameter("Group_ID", GroupID.ToString());
-                            req.body.parameters.Add(tmppara);
+                            resultParameter = new CmsMsg.Parameter("Result", output);
+                            req.body.parameters.Add(resultParameter);
+                            resultParameter = new CmsMsg.Parameter("Group_ID", GroupID.ToString());
+                            req.body.parameters.Add(resultParameter);
                             m_zip = false;
                             m_file = "ackchkUserAT.xma";
                             m_buffer = GeneralACKBuffer(m_nm_id, "ackchkUserAT", req.body.parameters, req.header.msg_id);
