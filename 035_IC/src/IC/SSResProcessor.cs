@@ -64,8 +64,8 @@ namespace IC
                                 // IDs are left-padded with zeros to 8 characters, so "123" becomes
                                 // "00000123". IDs of 8 or more characters are kept as they are.
                                 CustomerID[i] = m_dataSet.Tables["Customer"].Rows[i][m_col.ColumnName].ToString().Trim();
-                                int iCnt1 = CustomerID[i].Length;
-                                for (int z = 0; z < (8 - iCnt1); z++)
+                                int idLength = CustomerID[i].Length;
+                                for (int z = 0; z < (8 - idLength); z++)
                                 {
                                     CustomerID[i] = "0" + CustomerID[i];
                                 }
@@ -174,8 +174,8 @@ namespace IC
                                 // The site ID is padded with zeros to 8 characters, in the same
                                 // way as customer IDs. For example, "42" becomes "00000042".
                                 siteobj[i].SiteID = m_dataSet.Tables["Site"].Rows[i]["Site_ID"].ToString().Trim();
-                                int iCnt1 = siteobj[i].SiteID.Length;
-                                for (int z = 0; z < (8 - iCnt1); z++)
+                                int idLength = siteobj[i].SiteID.Length;
+                                for (int z = 0; z < (8 - idLength); z++)
                                 {
                                     siteobj[i].SiteID = "0" + siteobj[i].SiteID;
                                 }
