@@ -329,7 +329,7 @@ namespace IC
 
         private DataSet getCustomer(ArrayList parameters, GarraRex.CmsMsg req)
         {
-            DataSet set1 = new DataSet("CMSDATASET");
+            DataSet customers = new DataSet("CMSDATASET");
             try
             {
                 GarraRex.CmsMsg.Parameter tp = new GarraRex.CmsMsg.Parameter("Deleted", "0");
@@ -339,7 +339,7 @@ namespace IC
                 try
                 {
                     sqlComm.TableMappings.Add("Table", "Customer");
-                    sqlComm.Fill(set1);
+                    sqlComm.Fill(customers);
                 }
                 finally
                 {
@@ -351,12 +351,12 @@ namespace IC
             {
                 ThrowException(e, req);
             }
-            return set1;
+            return customers;
         }
 
 		public DataSet insertCustomer(ArrayList parameters, GarraRex.CmsMsg req)
 		{
-            DataSet set1 = new DataSet();
+            DataSet customers = new DataSet();
             try
             {
                 GarraRex.CmsMsg.Parameter tp = new GarraRex.CmsMsg.Parameter("Deleted", "0");
@@ -369,7 +369,7 @@ namespace IC
                 try
                 {
                     sqlComm2.TableMappings.Add("Table", "Customer");
-                    sqlComm2.Fill(set1);
+                    sqlComm2.Fill(customers);
                 }
                 finally
                 {
@@ -381,7 +381,7 @@ namespace IC
             {
                 ThrowException(e, req);
             }
-            return set1;
+            return customers;
 		}
         public void updateCustomer(ArrayList parameters, GarraRex.CmsMsg req)
         {

@@ -444,19 +444,19 @@ namespace IC
                         // same DataSet.
                         ds.Reset();
                         string sp1 = "";
-                        DataSet ds1 = new DataSet("CMSDATASET");
+                        DataSet groupIDs = new DataSet("CMSDATASET");
 
                         //Copy the Site_ID and Group_ID 
                         sp = "SELECT Site_ID FROM Site";
                         // This reassigns sda, so the finally block disposes only this adapter and
-                        // not the one created for the existence query. sda1 is never disposed.
+                        // not the one created for the existence query. groupAdapter is never disposed.
                         sda = new SqlCeDataAdapter(sp, m_sqlConn);
                         sda.Fill(ds);
 
 
                         sp1 = "SELECT Group_ID FROM GroupInfo";
-                        SqlCeDataAdapter sda1 = new SqlCeDataAdapter(sp1, m_sqlConn);
-                        sda1.Fill(ds1);
+                        SqlCeDataAdapter groupAdapter = new SqlCeDataAdapter(sp1, m_sqlConn);
+                        groupAdapter.Fill(groupIDs);
 
 
                         if (ds.Tables.Count > 0)
@@ -465,9 +465,9 @@ namespace IC
                             {
                                 // With no groups, or no sites, the table is created but stays
                                 // empty.
-                                if (ds1.Tables.Count > 0)
+                                if (groupIDs.Tables.Count > 0)
                                 {
-                                    for (int j = 0; j < ds1.Tables[0].Rows.Count; j++)
+                                    for (int j = 0; j < groupIDs.Tables[0].Rows.Count; j++)
                                     {
                                         // 65535 is 0xFFFF, so all sixteen low bits of Switch_Mask
                                         // are set for every seeded pair.
@@ -477,7 +477,7 @@ namespace IC
                                         // the earlier inserts are not.
                                         cmd = new SqlCeCommand(sp, m_sqlConn);
                                         cmd.Parameters.AddWithValue("@siteID", ds.Tables[0].Rows[i].ItemArray[0].ToString());
-                                        cmd.Parameters.AddWithValue("@groupID", ds1.Tables[0].Rows[j].ItemArray[0].ToString());
+                                        cmd.Parameters.AddWithValue("@groupID", groupIDs.Tables[0].Rows[j].ItemArray[0].ToString());
                                         cmd.ExecuteNonQuery();
                                     }
                                 }
