@@ -37,22 +37,22 @@ namespace IC
                     // therefore match exactly after trimming on both sides.
                     // For example, an access row with "S01 " matches a name row whose
                     // trimmed value is "S01".
-                    string siteID1 = db.Tables["CameraAccess_Ctrl"].Rows[i]["Site_ID"].ToString().Trim();
+                    string accessSiteID = db.Tables["CameraAccess_Ctrl"].Rows[i]["Site_ID"].ToString().Trim();
                     // Convert.ToInt32 on the string form throws FormatException for a non-numeric
                     // or empty value, including DBNull, whose ToString is empty. It throws
                     // OverflowException for a number beyond the int range. Either exception aborts
                     // the whole conversion, and the callback is not called.
-                    int siteCam1 = Convert.ToInt32(db.Tables["CameraAccess_Ctrl"].Rows[i]["Cam_ID"].ToString());
+                    int accessCamID = Convert.ToInt32(db.Tables["CameraAccess_Ctrl"].Rows[i]["Cam_ID"].ToString());
 
                     // The list is created on first sight of a site so that later rows for the same
                     // site append to it. Duplicate Cam_IDs are stored twice, which is harmless
                     // because the access check below only asks Contains.
-                    if (!siteCamIndex.ContainsKey(siteID1))
+                    if (!siteCamIndex.ContainsKey(accessSiteID))
                     {
-                        siteCamIndex.Add(siteID1, new List<int>());
+                        siteCamIndex.Add(accessSiteID, new List<int>());
                     }
 
-                    siteCamIndex[siteID1].Add(siteCam1);
+                    siteCamIndex[accessSiteID].Add(accessCamID);
                 }
 
                 //Convert the Table to the CameraNameList object
