@@ -233,7 +233,7 @@ namespace IC
                                 info = new GarraRex.CmsMsg.Parameter("DBTablesCheck", "Bad");
                             }
                             systemInfoParameters.Add(info);
-                            info = new GarraRex.CmsMsg.Parameter("SYSHDDUsage", GetHDDFreeSpaceString().ToString());
+                            info = new GarraRex.CmsMsg.Parameter("SYSHDDUsage", GetHDDFreeSpaceString());
                             systemInfoParameters.Add(info);
                             info = new GarraRex.CmsMsg.Parameter("SYSMemoryUsage", GetFreeMemoryInThisPC().ToString());
                             systemInfoParameters.Add(info);
@@ -246,7 +246,7 @@ namespace IC
                             systemInfoParameters.Add(info);
                             info = new GarraRex.CmsMsg.Parameter("SYSUpTime", GetPCStartUpTime().ToString("yyyy-MM-dd HH:mm:ss", m_cultureInfo)); 
                             systemInfoParameters.Add(info);
-                            info = new GarraRex.CmsMsg.Parameter("RECHDDUsage", GetHDDFreeSpaceString().ToString());
+                            info = new GarraRex.CmsMsg.Parameter("RECHDDUsage", GetHDDFreeSpaceString());
                             systemInfoParameters.Add(info);
                             info = new GarraRex.CmsMsg.Parameter("RECMomeryUsage", "77%"); 
                             systemInfoParameters.Add(info);
