@@ -623,27 +623,27 @@ namespace IC
             fs.Close();
             // For local access no upload happens, and FileName carries the local path exactly as
             // passed in.
-            String str = uploadingpath;
+            String fileName = uploadingpath;
             if (this.CheckIsLocalAccess() == false)
             {
                 // This overload reads the caller's list by position. Index 0 must be the site ID
                 // and index 2 the channel ID, so callers must keep that order.
-                string str1 = ((Parameter)parameters[0]).value;
-                string str2 = ((Parameter)parameters[2]).value;
+                string siteID = ((Parameter)parameters[0]).value;
+                string channelID = ((Parameter)parameters[2]).value;
                 // The padded site ID is written back into the caller's Parameter object, so the
                 // padded form is also what the server receives. For example, "45" is sent as
                 // "00000045".
-                if (str1.Length < 8)
-                    ((Parameter)parameters[0]).value = String.Format("{0:D8}", System.Convert.ToUInt32(str1));
+                if (siteID.Length < 8)
+                    ((Parameter)parameters[0]).value = String.Format("{0:D8}", System.Convert.ToUInt32(siteID));
                 // Channel "2" becomes camera 3, giving "Reference_pic_site_00000045_cam_3.bmp". A
                 // non-numeric channel throws FormatException before any upload.
-                str = "Reference_pic_site_" + ((Parameter)parameters[0]).value + "_cam_" + System.Convert.ToString(System.Convert.ToInt32(str2) + 1) + ".bmp";
-                this.upload_Stream(str, ref bytes);
+                fileName = "Reference_pic_site_" + ((Parameter)parameters[0]).value + "_cam_" + System.Convert.ToString(System.Convert.ToInt32(channelID) + 1) + ".bmp";
+                this.upload_Stream(fileName, ref bytes);
             }
 
             // FileName and the two dates are appended after the caller's parameters, so the
             // positions read above are not shifted.
-            Parameter p = new Parameter("FileName", str);
+            Parameter p = new Parameter("FileName", fileName);
             parameters.Add(p);
             p = new Parameter("FileCreationDate", imageinfo.CreationTime.ToString(m_formatStr, m_cultureInfo));
             parameters.Add(p);
