@@ -984,9 +984,6 @@ namespace IC
                     x.Serialize(writer, req);
 
                     ICRequest icreq = new ICRequest(req.body.command, filename);
-                	icreq.buffer = new byte[stream.Length];
-                    // ToArray returns a new array of the written length, replacing the one
-                    // allocated on the previous line.
                     icreq.buffer = stream.ToArray();
 
                     this.upload_Stream(icreq.filename, ref icreq.buffer);
