@@ -148,7 +148,7 @@ namespace IC
         /// Serializer for CmsMsg. Only the parameterless constructor creates it, so sendRequest
         /// needs an instance built that way.
         /// </summary>
-        XmlSerializer x;
+        XmlSerializer m_serializer;
 
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace IC
             Initialize();
 
             CmsMsg cmsMsg = new CmsMsg();
-            x = new XmlSerializer(cmsMsg.GetType());
+            m_serializer = new XmlSerializer(cmsMsg.GetType());
 
             InitRequestProcessor();
         }
@@ -981,7 +981,7 @@ namespace IC
                     
                     writer.Formatting = Formatting.None;
 
-                    x.Serialize(writer, req);
+                    m_serializer.Serialize(writer, req);
 
                     ICRequest icreq = new ICRequest(req.body.command, filename);
                     icreq.buffer = stream.ToArray();
