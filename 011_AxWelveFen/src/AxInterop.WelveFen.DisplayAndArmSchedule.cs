@@ -11,34 +11,34 @@ namespace AxWelveFen {
                 // Take one snapshot of the current invocation list. If another thread replaces the
                 // field before the exchange below, the loop runs again with the newer value
                 // instead of overwriting it.
-                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler eh = this.TS_on_missing_object_area_receivedEvent;
-                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler eh2;
+                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler current = this.TS_on_missing_object_area_receivedEvent;
+                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler snapshot;
                 do {
-                    eh2 = eh;
-                    // Delegate.Combine returns a new multicast delegate and leaves eh2 unchanged.
-                    // When eh2 is null the result is value itself, so the first subscriber needs
+                    snapshot = current;
+                    // Delegate.Combine returns a new multicast delegate and leaves snapshot unchanged.
+                    // When snapshot is null the result is value itself, so the first subscriber needs
                     // no special case. A null value leaves the list as it was.
-                    _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler eh3 = ((_DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler)(System.Delegate.Combine(((System.Delegate)eh2), ((System.Delegate)value))));
-                    // CompareExchange writes eh3 only if the field still equals eh2, and always
-                    // returns what the field held. A returned value that differs from eh2 means
+                    _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler updated = ((_DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler)(System.Delegate.Combine(((System.Delegate)snapshot), ((System.Delegate)value))));
+                    // CompareExchange writes updated only if the field still equals snapshot, and always
+                    // returns what the field held. A returned value that differs from snapshot means
                     // another thread won the race, so the loop retries with that value.
-                    eh = System.Threading.Interlocked.CompareExchange(ref this.TS_on_missing_object_area_receivedEvent, eh3, eh2);
-                } while (((object)eh != (object)eh2));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_missing_object_area_receivedEvent, updated, snapshot);
+                } while (((object)current != (object)snapshot));
             }
             // Removal follows the same retry pattern as add, so a concurrent add is never dropped
             // by a remove that started from an older snapshot.
             remove {
-                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler eh = this.TS_on_missing_object_area_receivedEvent;
-                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler eh2;
+                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler current = this.TS_on_missing_object_area_receivedEvent;
+                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler snapshot;
                 do {
-                    eh2 = eh;
+                    snapshot = current;
                     // Delegate.Remove drops the last matching occurrence of value. If value was
                     // never subscribed, the list comes back unchanged and the exchange still
                     // succeeds, so removing an unknown handler is harmless. Removing the only
                     // handler leaves null in the field.
-                    _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler eh3 = ((_DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler)(System.Delegate.Remove(((System.Delegate)eh2), ((System.Delegate)value))));
-                    eh = System.Threading.Interlocked.CompareExchange(ref this.TS_on_missing_object_area_receivedEvent, eh3, eh2);
-                } while (((object)eh != (object)eh2));
+                    _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler updated = ((_DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_missing_object_area_receivedEventHandler)(System.Delegate.Remove(((System.Delegate)snapshot), ((System.Delegate)value))));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_missing_object_area_receivedEvent, updated, snapshot);
+                } while (((object)current != (object)snapshot));
             }
         }
         
@@ -49,28 +49,28 @@ namespace AxWelveFen {
         /// </summary>
         public event _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler TS_on_line_crossing_line_received {
             add {
-                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler eh = this.TS_on_line_crossing_line_receivedEvent;
-                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler eh2;
+                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler current = this.TS_on_line_crossing_line_receivedEvent;
+                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler snapshot;
                 do {
-                    eh2 = eh;
+                    snapshot = current;
                     // Combine builds a new delegate. The old list stays intact for any thread
                     // still reading it, and a null field yields just value.
-                    _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler eh3 = ((_DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler)(System.Delegate.Combine(((System.Delegate)eh2), ((System.Delegate)value))));
+                    _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler updated = ((_DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler)(System.Delegate.Combine(((System.Delegate)snapshot), ((System.Delegate)value))));
                     // The exchange succeeds only if bf is unchanged since the read. Otherwise the
                     // loop retries with the value that another thread published.
-                    eh = System.Threading.Interlocked.CompareExchange(ref this.TS_on_line_crossing_line_receivedEvent, eh3, eh2);
-                } while (((object)eh != (object)eh2));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_line_crossing_line_receivedEvent, updated, snapshot);
+                } while (((object)current != (object)snapshot));
             }
             remove {
-                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler eh = this.TS_on_line_crossing_line_receivedEvent;
-                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler eh2;
+                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler current = this.TS_on_line_crossing_line_receivedEvent;
+                _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler snapshot;
                 do {
-                    eh2 = eh;
+                    snapshot = current;
                     // Remove of a handler that is not present returns the list unchanged. Removing
                     // the last one yields null.
-                    _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler eh3 = ((_DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler)(System.Delegate.Remove(((System.Delegate)eh2), ((System.Delegate)value))));
-                    eh = System.Threading.Interlocked.CompareExchange(ref this.TS_on_line_crossing_line_receivedEvent, eh3, eh2);
-                } while (((object)eh != (object)eh2));
+                    _DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler updated = ((_DGarraRex_VMS_PRO_PLAYBACKEvents_TS_on_line_crossing_line_receivedEventHandler)(System.Delegate.Remove(((System.Delegate)snapshot), ((System.Delegate)value))));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_line_crossing_line_receivedEvent, updated, snapshot);
+                } while (((object)current != (object)snapshot));
             }
         }
         
@@ -80,27 +80,27 @@ namespace AxWelveFen {
         /// </summary>
         public event System.EventHandler TS_on_finish_camera_properties_event_received {
             add {
-                System.EventHandler eh = this.TS_on_finish_camera_properties_event_receivedEvent;
-                System.EventHandler eh2;
+                System.EventHandler current = this.TS_on_finish_camera_properties_event_receivedEvent;
+                System.EventHandler snapshot;
                 do {
-                    eh2 = eh;
-                    System.EventHandler eh3 = ((System.EventHandler)(System.Delegate.Combine(((System.Delegate)eh2), ((System.Delegate)value))));
-                    // A mismatch between the returned value and eh2 means a concurrent change
+                    snapshot = current;
+                    System.EventHandler updated = ((System.EventHandler)(System.Delegate.Combine(((System.Delegate)snapshot), ((System.Delegate)value))));
+                    // A mismatch between the returned value and snapshot means a concurrent change
                     // happened, and the loop repeats until this thread's combine is the one
                     // published.
-                    eh = System.Threading.Interlocked.CompareExchange(ref this.TS_on_finish_camera_properties_event_receivedEvent, eh3, eh2);
-                } while (((object)eh != (object)eh2));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_finish_camera_properties_event_receivedEvent, updated, snapshot);
+                } while (((object)current != (object)snapshot));
             }
             remove {
-                System.EventHandler eh = this.TS_on_finish_camera_properties_event_receivedEvent;
-                System.EventHandler eh2;
+                System.EventHandler current = this.TS_on_finish_camera_properties_event_receivedEvent;
+                System.EventHandler snapshot;
                 do {
-                    eh2 = eh;
-                    System.EventHandler eh3 = ((System.EventHandler)(System.Delegate.Remove(((System.Delegate)eh2), ((System.Delegate)value))));
+                    snapshot = current;
+                    System.EventHandler updated = ((System.EventHandler)(System.Delegate.Remove(((System.Delegate)snapshot), ((System.Delegate)value))));
                     // The retry loop guarantees that a concurrent add to bg is never overwritten
                     // by this removal.
-                    eh = System.Threading.Interlocked.CompareExchange(ref this.TS_on_finish_camera_properties_event_receivedEvent, eh3, eh2);
-                } while (((object)eh != (object)eh2));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_finish_camera_properties_event_receivedEvent, updated, snapshot);
+                } while (((object)current != (object)snapshot));
             }
         }
         

@@ -19,50 +19,50 @@ namespace AxTordaRex
             {
                 // The field is read directly only once. On a retry the fresh value comes from
                 // CompareExchange's return, so there is no second plain read that could race.
-                System.EventHandler eventHandler = this.TS_on_recording_info_changedEvent;
-                System.EventHandler eventHandler2;
+                System.EventHandler current = this.TS_on_recording_info_changedEvent;
+                System.EventHandler snapshot;
                 // Delegates are immutable, so each attempt builds a complete new invocation list
                 // and publishes it in one atomic swap. No lock is taken. A thread raising the
                 // event sees either the old list or the new one, never a half-built list.
                 do
                 {
-                    // eventHandler2 keeps the snapshot that Combine works from. It is also the
+                    // snapshot keeps the list that Combine works from. It is also the
                     // comparand that proves no other thread changed the field in the meantime.
-                    eventHandler2 = eventHandler;
+                    snapshot = current;
                     // When the current list is null, Combine returns value itself, so the first
                     // subscriber needs no special case. Adding the same handler twice stores two
                     // entries, and that handler then runs twice per raise. A null value leaves the
                     // list unchanged, so the exchange succeeds on the first pass.
-                    System.EventHandler value2 = (System.EventHandler)System.Delegate.Combine(eventHandler2, value);
-                    // CompareExchange writes value2 only if the field still holds eventHandler2,
+                    System.EventHandler updated = (System.EventHandler)System.Delegate.Combine(snapshot, value);
+                    // CompareExchange writes updated only if the field still holds snapshot,
                     // and it returns whatever the field held before the call. If the return
-                    // differs from eventHandler2, another thread changed the list between the read
+                    // differs from snapshot, another thread changed the list between the read
                     // and the swap. The loop then retries from that newer list, so neither
                     // thread's subscription is lost.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_recording_info_changedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_recording_info_changedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             // Unsubscribing an unknown or null handler is a no-op rather than an error.
             remove
             {
                 // This mirrors the add loop. Keep both accessors on the same field, or handlers
                 // could be added to one list and removed from another.
-                System.EventHandler eventHandler = this.TS_on_recording_info_changedEvent;
-                System.EventHandler eventHandler2;
+                System.EventHandler current = this.TS_on_recording_info_changedEvent;
+                System.EventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
+                    snapshot = current;
                     // Remove drops only the last matching occurrence, so a handler added twice
                     // must be removed twice. If value is not in the list, the same instance comes
                     // back and the exchange changes nothing. Removing the only handler leaves the
                     // field null, so code that raises this event must check for null first.
-                    System.EventHandler value2 = (System.EventHandler)System.Delegate.Remove(eventHandler2, value);
+                    System.EventHandler updated = (System.EventHandler)System.Delegate.Remove(snapshot, value);
                     // This is the same compare-and-retry as in add. A concurrent add or remove
                     // between the read and this call makes the loop run again on the newer list.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_recording_info_changedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_recording_info_changedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -76,30 +76,30 @@ namespace AxTordaRex
             {
                 // This is the same snapshot-then-swap sequence as the recording-info event. It
                 // works on this event's own backing field only.
-                _DGarraRex_VMS_PROEvents_TS_on_100_fps_recording_receivedEventHandler eventHandler = this.TS_on_100_fps_recording_receivedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_100_fps_recording_receivedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_100_fps_recording_receivedEventHandler current = this.TS_on_100_fps_recording_receivedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_100_fps_recording_receivedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_100_fps_recording_receivedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_100_fps_recording_receivedEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_100_fps_recording_receivedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_100_fps_recording_receivedEventHandler)System.Delegate.Combine(snapshot, value);
                     // A failed swap means another subscriber changed this list concurrently, so
                     // the loop repeats.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_100_fps_recording_receivedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_100_fps_recording_receivedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_100_fps_recording_receivedEventHandler eventHandler = this.TS_on_100_fps_recording_receivedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_100_fps_recording_receivedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_100_fps_recording_receivedEventHandler current = this.TS_on_100_fps_recording_receivedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_100_fps_recording_receivedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_100_fps_recording_receivedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_100_fps_recording_receivedEventHandler)System.Delegate.Remove(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_100_fps_recording_receivedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_100_fps_recording_receivedEventHandler)System.Delegate.Remove(snapshot, value);
                     // When the last handler goes, the field becomes null again.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_100_fps_recording_receivedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_100_fps_recording_receivedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -110,31 +110,31 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_com_port_setting_receviedEventHandler eventHandler = this.TS_on_com_port_setting_receviedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_com_port_setting_receviedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_com_port_setting_receviedEventHandler current = this.TS_on_com_port_setting_receviedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_com_port_setting_receviedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_com_port_setting_receviedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_com_port_setting_receviedEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_com_port_setting_receviedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_com_port_setting_receviedEventHandler)System.Delegate.Combine(snapshot, value);
                     // This is an atomic publish of the combined list. A retry happens only on a
                     // concurrent change.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_com_port_setting_receviedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_com_port_setting_receviedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_com_port_setting_receviedEventHandler eventHandler = this.TS_on_com_port_setting_receviedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_com_port_setting_receviedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_com_port_setting_receviedEventHandler current = this.TS_on_com_port_setting_receviedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_com_port_setting_receviedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_com_port_setting_receviedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_com_port_setting_receviedEventHandler)System.Delegate.Remove(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_com_port_setting_receviedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_com_port_setting_receviedEventHandler)System.Delegate.Remove(snapshot, value);
                     // Removing a handler that was never added returns the same list, and the loop
                     // ends on its first pass.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_com_port_setting_receviedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_com_port_setting_receviedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -145,31 +145,31 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_com_port_run_time_data_receivedEventHandler eventHandler = this.TS_on_com_port_run_time_data_receivedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_com_port_run_time_data_receivedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_com_port_run_time_data_receivedEventHandler current = this.TS_on_com_port_run_time_data_receivedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_com_port_run_time_data_receivedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_com_port_run_time_data_receivedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_com_port_run_time_data_receivedEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_com_port_run_time_data_receivedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_com_port_run_time_data_receivedEventHandler)System.Delegate.Combine(snapshot, value);
                     // The comparand is the snapshot taken just before Combine, so a stale list is
                     // never written back.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_com_port_run_time_data_receivedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_com_port_run_time_data_receivedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_com_port_run_time_data_receivedEventHandler eventHandler = this.TS_on_com_port_run_time_data_receivedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_com_port_run_time_data_receivedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_com_port_run_time_data_receivedEventHandler current = this.TS_on_com_port_run_time_data_receivedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_com_port_run_time_data_receivedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_com_port_run_time_data_receivedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_com_port_run_time_data_receivedEventHandler)System.Delegate.Remove(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_com_port_run_time_data_receivedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_com_port_run_time_data_receivedEventHandler)System.Delegate.Remove(snapshot, value);
                     // On a retry, Remove runs again on the newer list, so a handler that another
                     // thread has just added stays in place.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_com_port_run_time_data_receivedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_com_port_run_time_data_receivedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -180,29 +180,29 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_search_com_port_data_file_generatedEventHandler eventHandler = this.TS_on_search_com_port_data_file_generatedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_search_com_port_data_file_generatedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_search_com_port_data_file_generatedEventHandler current = this.TS_on_search_com_port_data_file_generatedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_search_com_port_data_file_generatedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_search_com_port_data_file_generatedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_search_com_port_data_file_generatedEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_search_com_port_data_file_generatedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_search_com_port_data_file_generatedEventHandler)System.Delegate.Combine(snapshot, value);
                     // This is an atomic swap. The loop ends once no other thread has touched the
                     // field since the snapshot.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_search_com_port_data_file_generatedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_search_com_port_data_file_generatedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_search_com_port_data_file_generatedEventHandler eventHandler = this.TS_on_search_com_port_data_file_generatedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_search_com_port_data_file_generatedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_search_com_port_data_file_generatedEventHandler current = this.TS_on_search_com_port_data_file_generatedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_search_com_port_data_file_generatedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_search_com_port_data_file_generatedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_search_com_port_data_file_generatedEventHandler)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_search_com_port_data_file_generatedEvent, value2, eventHandler2);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_search_com_port_data_file_generatedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_search_com_port_data_file_generatedEventHandler)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_search_com_port_data_file_generatedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -213,29 +213,29 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_osd_link_clickedEventHandler eventHandler = this.TS_on_osd_link_clickedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_osd_link_clickedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_osd_link_clickedEventHandler current = this.TS_on_osd_link_clickedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_osd_link_clickedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_osd_link_clickedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_osd_link_clickedEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_osd_link_clickedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_osd_link_clickedEventHandler)System.Delegate.Combine(snapshot, value);
                     // This is the same compare-and-retry publish used for every event in this
                     // class.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_osd_link_clickedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_osd_link_clickedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_osd_link_clickedEventHandler eventHandler = this.TS_on_osd_link_clickedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_osd_link_clickedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_osd_link_clickedEventHandler current = this.TS_on_osd_link_clickedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_osd_link_clickedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_osd_link_clickedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_osd_link_clickedEventHandler)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_osd_link_clickedEvent, value2, eventHandler2);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_osd_link_clickedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_osd_link_clickedEventHandler)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_osd_link_clickedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -246,30 +246,30 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_dialback_authentication_requestEventHandler eventHandler = this.TS_on_dialback_authentication_requestEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_dialback_authentication_requestEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_dialback_authentication_requestEventHandler current = this.TS_on_dialback_authentication_requestEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_dialback_authentication_requestEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_dialback_authentication_requestEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_dialback_authentication_requestEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_dialback_authentication_requestEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_dialback_authentication_requestEventHandler)System.Delegate.Combine(snapshot, value);
                     // Another thread's concurrent add forces a retry here instead of being
                     // overwritten.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_dialback_authentication_requestEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_dialback_authentication_requestEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_dialback_authentication_requestEventHandler eventHandler = this.TS_on_dialback_authentication_requestEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_dialback_authentication_requestEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_dialback_authentication_requestEventHandler current = this.TS_on_dialback_authentication_requestEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_dialback_authentication_requestEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_dialback_authentication_requestEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_dialback_authentication_requestEventHandler)System.Delegate.Remove(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_dialback_authentication_requestEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_dialback_authentication_requestEventHandler)System.Delegate.Remove(snapshot, value);
                     // A null result after removing the last handler is expected, not an error.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_dialback_authentication_requestEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_dialback_authentication_requestEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -280,28 +280,28 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_available_mx_digital_zoom_ratio_receivedEventHandler eventHandler = this.TS_on_available_mx_digital_zoom_ratio_receivedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_available_mx_digital_zoom_ratio_receivedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_available_mx_digital_zoom_ratio_receivedEventHandler current = this.TS_on_available_mx_digital_zoom_ratio_receivedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_available_mx_digital_zoom_ratio_receivedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_available_mx_digital_zoom_ratio_receivedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_available_mx_digital_zoom_ratio_receivedEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_available_mx_digital_zoom_ratio_receivedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_available_mx_digital_zoom_ratio_receivedEventHandler)System.Delegate.Combine(snapshot, value);
                     // The loop repeats only while other threads keep changing this list.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_available_mx_digital_zoom_ratio_receivedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_available_mx_digital_zoom_ratio_receivedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_available_mx_digital_zoom_ratio_receivedEventHandler eventHandler = this.TS_on_available_mx_digital_zoom_ratio_receivedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_available_mx_digital_zoom_ratio_receivedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_available_mx_digital_zoom_ratio_receivedEventHandler current = this.TS_on_available_mx_digital_zoom_ratio_receivedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_available_mx_digital_zoom_ratio_receivedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_available_mx_digital_zoom_ratio_receivedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_available_mx_digital_zoom_ratio_receivedEventHandler)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_available_mx_digital_zoom_ratio_receivedEvent, value2, eventHandler2);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_available_mx_digital_zoom_ratio_receivedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_available_mx_digital_zoom_ratio_receivedEventHandler)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_available_mx_digital_zoom_ratio_receivedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -312,28 +312,28 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_req_resolution_changedEventHandler eventHandler = this.TS_on_req_resolution_changedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_req_resolution_changedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_req_resolution_changedEventHandler current = this.TS_on_req_resolution_changedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_req_resolution_changedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_req_resolution_changedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_req_resolution_changedEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_req_resolution_changedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_req_resolution_changedEventHandler)System.Delegate.Combine(snapshot, value);
                     // This is an atomic publish. Readers never see a partly combined list.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_req_resolution_changedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_req_resolution_changedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_req_resolution_changedEventHandler eventHandler = this.TS_on_req_resolution_changedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_req_resolution_changedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_req_resolution_changedEventHandler current = this.TS_on_req_resolution_changedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_req_resolution_changedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_req_resolution_changedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_req_resolution_changedEventHandler)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_req_resolution_changedEvent, value2, eventHandler2);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_req_resolution_changedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_req_resolution_changedEventHandler)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_req_resolution_changedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -343,28 +343,28 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_event_suspension_received_eventEventHandler eventHandler = this.TS_on_event_suspension_received_eventEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_event_suspension_received_eventEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_event_suspension_received_eventEventHandler current = this.TS_on_event_suspension_received_eventEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_event_suspension_received_eventEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_event_suspension_received_eventEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_event_suspension_received_eventEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_event_suspension_received_eventEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_event_suspension_received_eventEventHandler)System.Delegate.Combine(snapshot, value);
                     // This is the same compare-and-retry as above, on this event's own field.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_event_suspension_received_eventEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_event_suspension_received_eventEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_event_suspension_received_eventEventHandler eventHandler = this.TS_on_event_suspension_received_eventEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_event_suspension_received_eventEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_event_suspension_received_eventEventHandler current = this.TS_on_event_suspension_received_eventEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_event_suspension_received_eventEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_event_suspension_received_eventEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_event_suspension_received_eventEventHandler)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_event_suspension_received_eventEvent, value2, eventHandler2);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_event_suspension_received_eventEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_event_suspension_received_eventEventHandler)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_event_suspension_received_eventEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -375,28 +375,28 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_setting_savedEventHandler eventHandler = this.TS_on_setting_savedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_setting_savedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_setting_savedEventHandler current = this.TS_on_setting_savedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_setting_savedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_setting_savedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_setting_savedEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_setting_savedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_setting_savedEventHandler)System.Delegate.Combine(snapshot, value);
                     // A lost race re-reads through the return value and combines again.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_setting_savedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_setting_savedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_setting_savedEventHandler eventHandler = this.TS_on_setting_savedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_setting_savedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_setting_savedEventHandler current = this.TS_on_setting_savedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_setting_savedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_setting_savedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_setting_savedEventHandler)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_setting_savedEvent, value2, eventHandler2);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_setting_savedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_setting_savedEventHandler)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_setting_savedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -406,28 +406,28 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_hdd_state_changedEventHandler eventHandler = this.TS_on_hdd_state_changedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_hdd_state_changedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_hdd_state_changedEventHandler current = this.TS_on_hdd_state_changedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_hdd_state_changedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_hdd_state_changedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_hdd_state_changedEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_hdd_state_changedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_hdd_state_changedEventHandler)System.Delegate.Combine(snapshot, value);
                     // The field is replaced only if it still matches the snapshot.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_hdd_state_changedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_hdd_state_changedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_hdd_state_changedEventHandler eventHandler = this.TS_on_hdd_state_changedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_hdd_state_changedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_hdd_state_changedEventHandler current = this.TS_on_hdd_state_changedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_hdd_state_changedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_hdd_state_changedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_hdd_state_changedEventHandler)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_hdd_state_changedEvent, value2, eventHandler2);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_hdd_state_changedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_hdd_state_changedEventHandler)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_hdd_state_changedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -438,28 +438,28 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_video_day_night_modeEventHandler eventHandler = this.TS_on_video_day_night_modeEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_video_day_night_modeEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_video_day_night_modeEventHandler current = this.TS_on_video_day_night_modeEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_video_day_night_modeEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_video_day_night_modeEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_video_day_night_modeEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_video_day_night_modeEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_video_day_night_modeEventHandler)System.Delegate.Combine(snapshot, value);
                     // The retry on a concurrent change keeps both threads' handlers.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_video_day_night_modeEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_video_day_night_modeEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_video_day_night_modeEventHandler eventHandler = this.TS_on_video_day_night_modeEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_video_day_night_modeEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_video_day_night_modeEventHandler current = this.TS_on_video_day_night_modeEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_video_day_night_modeEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_video_day_night_modeEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_video_day_night_modeEventHandler)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_video_day_night_modeEvent, value2, eventHandler2);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_video_day_night_modeEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_video_day_night_modeEventHandler)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_video_day_night_modeEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -469,28 +469,28 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_video_sense_up_featureEventHandler eventHandler = this.TS_on_video_sense_up_featureEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_video_sense_up_featureEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_video_sense_up_featureEventHandler current = this.TS_on_video_sense_up_featureEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_video_sense_up_featureEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_video_sense_up_featureEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_video_sense_up_featureEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_video_sense_up_featureEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_video_sense_up_featureEventHandler)System.Delegate.Combine(snapshot, value);
                     // This is an atomic swap of the whole invocation list.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_video_sense_up_featureEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_video_sense_up_featureEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_video_sense_up_featureEventHandler eventHandler = this.TS_on_video_sense_up_featureEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_video_sense_up_featureEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_video_sense_up_featureEventHandler current = this.TS_on_video_sense_up_featureEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_video_sense_up_featureEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_video_sense_up_featureEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_video_sense_up_featureEventHandler)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_video_sense_up_featureEvent, value2, eventHandler2);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_video_sense_up_featureEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_video_sense_up_featureEventHandler)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_video_sense_up_featureEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -500,28 +500,28 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_video_auto_iris_sensitivityEventHandler eventHandler = this.TS_on_video_auto_iris_sensitivityEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_video_auto_iris_sensitivityEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_video_auto_iris_sensitivityEventHandler current = this.TS_on_video_auto_iris_sensitivityEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_video_auto_iris_sensitivityEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_video_auto_iris_sensitivityEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_video_auto_iris_sensitivityEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_video_auto_iris_sensitivityEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_video_auto_iris_sensitivityEventHandler)System.Delegate.Combine(snapshot, value);
                     // The loop exits once the exchange sees the expected snapshot.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_video_auto_iris_sensitivityEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_video_auto_iris_sensitivityEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_video_auto_iris_sensitivityEventHandler eventHandler = this.TS_on_video_auto_iris_sensitivityEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_video_auto_iris_sensitivityEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_video_auto_iris_sensitivityEventHandler current = this.TS_on_video_auto_iris_sensitivityEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_video_auto_iris_sensitivityEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_video_auto_iris_sensitivityEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_video_auto_iris_sensitivityEventHandler)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_video_auto_iris_sensitivityEvent, value2, eventHandler2);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_video_auto_iris_sensitivityEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_video_auto_iris_sensitivityEventHandler)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_video_auto_iris_sensitivityEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -532,28 +532,28 @@ namespace AxTordaRex
         {
             add
             {
-                System.EventHandler eventHandler = this.TS_on_external_cam_properties_receivedEvent;
-                System.EventHandler eventHandler2;
+                System.EventHandler current = this.TS_on_external_cam_properties_receivedEvent;
+                System.EventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    System.EventHandler value2 = (System.EventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    System.EventHandler updated = (System.EventHandler)System.Delegate.Combine(snapshot, value);
                     // This is the same compare-and-retry as above.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_external_cam_properties_receivedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_external_cam_properties_receivedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                System.EventHandler eventHandler = this.TS_on_external_cam_properties_receivedEvent;
-                System.EventHandler eventHandler2;
+                System.EventHandler current = this.TS_on_external_cam_properties_receivedEvent;
+                System.EventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    System.EventHandler value2 = (System.EventHandler)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_external_cam_properties_receivedEvent, value2, eventHandler2);
+                    snapshot = current;
+                    System.EventHandler updated = (System.EventHandler)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_external_cam_properties_receivedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -563,29 +563,29 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_pa_setting_receivedEventHandler eventHandler = this.TS_on_pa_setting_receivedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_pa_setting_receivedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_pa_setting_receivedEventHandler current = this.TS_on_pa_setting_receivedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_pa_setting_receivedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_pa_setting_receivedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_pa_setting_receivedEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_pa_setting_receivedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_pa_setting_receivedEventHandler)System.Delegate.Combine(snapshot, value);
                     // The combined list is published atomically, and a retry happens on
                     // contention.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_pa_setting_receivedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_pa_setting_receivedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_pa_setting_receivedEventHandler eventHandler = this.TS_on_pa_setting_receivedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_pa_setting_receivedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_pa_setting_receivedEventHandler current = this.TS_on_pa_setting_receivedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_pa_setting_receivedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_pa_setting_receivedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_pa_setting_receivedEventHandler)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_pa_setting_receivedEvent, value2, eventHandler2);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_pa_setting_receivedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_pa_setting_receivedEventHandler)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_pa_setting_receivedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -596,28 +596,28 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_set_pa_setting_ackEventHandler eventHandler = this.TS_on_set_pa_setting_ackEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_set_pa_setting_ackEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_set_pa_setting_ackEventHandler current = this.TS_on_set_pa_setting_ackEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_set_pa_setting_ackEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_set_pa_setting_ackEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_set_pa_setting_ackEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_set_pa_setting_ackEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_set_pa_setting_ackEventHandler)System.Delegate.Combine(snapshot, value);
                     // This is the same atomic publish as above.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_set_pa_setting_ackEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_set_pa_setting_ackEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_set_pa_setting_ackEventHandler eventHandler = this.TS_on_set_pa_setting_ackEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_set_pa_setting_ackEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_set_pa_setting_ackEventHandler current = this.TS_on_set_pa_setting_ackEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_set_pa_setting_ackEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_set_pa_setting_ackEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_set_pa_setting_ackEventHandler)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_set_pa_setting_ackEvent, value2, eventHandler2);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_set_pa_setting_ackEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_set_pa_setting_ackEventHandler)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_set_pa_setting_ackEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -627,28 +627,28 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_remote_pa_status_receivedEventHandler eventHandler = this.TS_on_remote_pa_status_receivedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_remote_pa_status_receivedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_remote_pa_status_receivedEventHandler current = this.TS_on_remote_pa_status_receivedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_remote_pa_status_receivedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_remote_pa_status_receivedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_remote_pa_status_receivedEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_remote_pa_status_receivedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_remote_pa_status_receivedEventHandler)System.Delegate.Combine(snapshot, value);
                     // The field is replaced only if no other thread changed it since the snapshot.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_remote_pa_status_receivedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_remote_pa_status_receivedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_remote_pa_status_receivedEventHandler eventHandler = this.TS_on_remote_pa_status_receivedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_remote_pa_status_receivedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_remote_pa_status_receivedEventHandler current = this.TS_on_remote_pa_status_receivedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_remote_pa_status_receivedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_remote_pa_status_receivedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_remote_pa_status_receivedEventHandler)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_remote_pa_status_receivedEvent, value2, eventHandler2);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_remote_pa_status_receivedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_remote_pa_status_receivedEventHandler)System.Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_remote_pa_status_receivedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -659,30 +659,30 @@ namespace AxTordaRex
         {
             add
             {
-                _DGarraRex_VMS_PROEvents_TS_on_external_cam_properties_with_cam_id_feature_id_receivedEventHandler eventHandler = this.TS_on_external_cam_properties_with_cam_id_feature_id_receivedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_external_cam_properties_with_cam_id_feature_id_receivedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_external_cam_properties_with_cam_id_feature_id_receivedEventHandler current = this.TS_on_external_cam_properties_with_cam_id_feature_id_receivedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_external_cam_properties_with_cam_id_feature_id_receivedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_external_cam_properties_with_cam_id_feature_id_receivedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_external_cam_properties_with_cam_id_feature_id_receivedEventHandler)System.Delegate.Combine(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_external_cam_properties_with_cam_id_feature_id_receivedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_external_cam_properties_with_cam_id_feature_id_receivedEventHandler)System.Delegate.Combine(snapshot, value);
                     // This is the same compare-and-retry publish.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_external_cam_properties_with_cam_id_feature_id_receivedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_external_cam_properties_with_cam_id_feature_id_receivedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
             remove
             {
-                _DGarraRex_VMS_PROEvents_TS_on_external_cam_properties_with_cam_id_feature_id_receivedEventHandler eventHandler = this.TS_on_external_cam_properties_with_cam_id_feature_id_receivedEvent;
-                _DGarraRex_VMS_PROEvents_TS_on_external_cam_properties_with_cam_id_feature_id_receivedEventHandler eventHandler2;
+                _DGarraRex_VMS_PROEvents_TS_on_external_cam_properties_with_cam_id_feature_id_receivedEventHandler current = this.TS_on_external_cam_properties_with_cam_id_feature_id_receivedEvent;
+                _DGarraRex_VMS_PROEvents_TS_on_external_cam_properties_with_cam_id_feature_id_receivedEventHandler snapshot;
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    _DGarraRex_VMS_PROEvents_TS_on_external_cam_properties_with_cam_id_feature_id_receivedEventHandler value2 = (_DGarraRex_VMS_PROEvents_TS_on_external_cam_properties_with_cam_id_feature_id_receivedEventHandler)System.Delegate.Remove(eventHandler2, value);
+                    snapshot = current;
+                    _DGarraRex_VMS_PROEvents_TS_on_external_cam_properties_with_cam_id_feature_id_receivedEventHandler updated = (_DGarraRex_VMS_PROEvents_TS_on_external_cam_properties_with_cam_id_feature_id_receivedEventHandler)System.Delegate.Remove(snapshot, value);
                     // Removing the last handler leaves this field null, like every other event
                     // here.
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref this.TS_on_external_cam_properties_with_cam_id_feature_id_receivedEvent, value2, eventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.TS_on_external_cam_properties_with_cam_id_feature_id_receivedEvent, updated, snapshot);
                 }
-                while (eventHandler != eventHandler2);
+                while (current != snapshot);
             }
         }
     }
