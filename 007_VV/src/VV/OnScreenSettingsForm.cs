@@ -44,16 +44,16 @@ namespace VV
 		/// Handler lists behind the public events. Each is null while nothing is attached, so every
 		/// raise checks it first.
 		/// </summary>
-		private OnScreenSettingsForm.OSDEnable cc;
-		private OnScreenSettingsForm.OSDFontColorChanged cd;
-		private OnScreenSettingsForm.OSDFontSizeChanged ce;
-		private OnScreenSettingsForm.OSDRegionChanged cf;
-		private OnScreenSettingsForm.OSDTransparentValueChangeEvent cg;
-		private OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent ci;
-		private OnScreenSettingsForm.ShowFaceModeChangedEvent cj;
-		private OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback ck;
-		private OnScreenSettingsForm.OSDBgTransparentValueChangeEvent cl;
-		private OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent cn;
+		private OnScreenSettingsForm.OSDEnable m_onOSDEnable;
+		private OnScreenSettingsForm.OSDFontColorChanged m_onOSDFontColorChanged;
+		private OnScreenSettingsForm.OSDFontSizeChanged m_onOSDFontSizeChanged;
+		private OnScreenSettingsForm.OSDRegionChanged m_onOSDRegionChanged;
+		private OnScreenSettingsForm.OSDTransparentValueChangeEvent m_onOSDTransparentValueChangeEvent;
+		private OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent m_onOSDMessageTimeOutValueChangedEvent;
+		private OnScreenSettingsForm.ShowFaceModeChangedEvent m_onShowFaceModeChangedEvent;
+		private OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback m_onShowFaceModeChangedEventForPlayback;
+		private OnScreenSettingsForm.OSDBgTransparentValueChangeEvent m_onOSDBgTransparentValueChangeEvent;
+		private OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent m_onOSDShowOnSnapshotValueChangeEvent;
 		private bool m_enable;
 		private int m_color;
 		/// <summary>
@@ -196,25 +196,25 @@ namespace VV
 		{
 			add
 			{
-				OnScreenSettingsForm.OSDEnable oSDEnable = this.cc;
+				OnScreenSettingsForm.OSDEnable oSDEnable = this.m_onOSDEnable;
 				OnScreenSettingsForm.OSDEnable oSDEnable2;
 				do
 				{
 					oSDEnable2 = oSDEnable;
 					OnScreenSettingsForm.OSDEnable value2 = (OnScreenSettingsForm.OSDEnable)System.Delegate.Combine(oSDEnable2, value);
-					oSDEnable = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDEnable>(ref this.cc, value2, oSDEnable2);
+					oSDEnable = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDEnable>(ref this.m_onOSDEnable, value2, oSDEnable2);
 				}
 				while (oSDEnable != oSDEnable2);
 			}
 			remove
 			{
-				OnScreenSettingsForm.OSDEnable oSDEnable = this.cc;
+				OnScreenSettingsForm.OSDEnable oSDEnable = this.m_onOSDEnable;
 				OnScreenSettingsForm.OSDEnable oSDEnable2;
 				do
 				{
 					oSDEnable2 = oSDEnable;
 					OnScreenSettingsForm.OSDEnable value2 = (OnScreenSettingsForm.OSDEnable)System.Delegate.Remove(oSDEnable2, value);
-					oSDEnable = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDEnable>(ref this.cc, value2, oSDEnable2);
+					oSDEnable = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDEnable>(ref this.m_onOSDEnable, value2, oSDEnable2);
 				}
 				while (oSDEnable != oSDEnable2);
 			}
@@ -223,25 +223,25 @@ namespace VV
 		{
 			add
 			{
-				OnScreenSettingsForm.OSDFontColorChanged oSDFontColorChanged = this.cd;
+				OnScreenSettingsForm.OSDFontColorChanged oSDFontColorChanged = this.m_onOSDFontColorChanged;
 				OnScreenSettingsForm.OSDFontColorChanged oSDFontColorChanged2;
 				do
 				{
 					oSDFontColorChanged2 = oSDFontColorChanged;
 					OnScreenSettingsForm.OSDFontColorChanged value2 = (OnScreenSettingsForm.OSDFontColorChanged)System.Delegate.Combine(oSDFontColorChanged2, value);
-					oSDFontColorChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDFontColorChanged>(ref this.cd, value2, oSDFontColorChanged2);
+					oSDFontColorChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDFontColorChanged>(ref this.m_onOSDFontColorChanged, value2, oSDFontColorChanged2);
 				}
 				while (oSDFontColorChanged != oSDFontColorChanged2);
 			}
 			remove
 			{
-				OnScreenSettingsForm.OSDFontColorChanged oSDFontColorChanged = this.cd;
+				OnScreenSettingsForm.OSDFontColorChanged oSDFontColorChanged = this.m_onOSDFontColorChanged;
 				OnScreenSettingsForm.OSDFontColorChanged oSDFontColorChanged2;
 				do
 				{
 					oSDFontColorChanged2 = oSDFontColorChanged;
 					OnScreenSettingsForm.OSDFontColorChanged value2 = (OnScreenSettingsForm.OSDFontColorChanged)System.Delegate.Remove(oSDFontColorChanged2, value);
-					oSDFontColorChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDFontColorChanged>(ref this.cd, value2, oSDFontColorChanged2);
+					oSDFontColorChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDFontColorChanged>(ref this.m_onOSDFontColorChanged, value2, oSDFontColorChanged2);
 				}
 				while (oSDFontColorChanged != oSDFontColorChanged2);
 			}
@@ -250,25 +250,25 @@ namespace VV
 		{
 			add
 			{
-				OnScreenSettingsForm.OSDFontSizeChanged oSDFontSizeChanged = this.ce;
+				OnScreenSettingsForm.OSDFontSizeChanged oSDFontSizeChanged = this.m_onOSDFontSizeChanged;
 				OnScreenSettingsForm.OSDFontSizeChanged oSDFontSizeChanged2;
 				do
 				{
 					oSDFontSizeChanged2 = oSDFontSizeChanged;
 					OnScreenSettingsForm.OSDFontSizeChanged value2 = (OnScreenSettingsForm.OSDFontSizeChanged)System.Delegate.Combine(oSDFontSizeChanged2, value);
-					oSDFontSizeChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDFontSizeChanged>(ref this.ce, value2, oSDFontSizeChanged2);
+					oSDFontSizeChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDFontSizeChanged>(ref this.m_onOSDFontSizeChanged, value2, oSDFontSizeChanged2);
 				}
 				while (oSDFontSizeChanged != oSDFontSizeChanged2);
 			}
 			remove
 			{
-				OnScreenSettingsForm.OSDFontSizeChanged oSDFontSizeChanged = this.ce;
+				OnScreenSettingsForm.OSDFontSizeChanged oSDFontSizeChanged = this.m_onOSDFontSizeChanged;
 				OnScreenSettingsForm.OSDFontSizeChanged oSDFontSizeChanged2;
 				do
 				{
 					oSDFontSizeChanged2 = oSDFontSizeChanged;
 					OnScreenSettingsForm.OSDFontSizeChanged value2 = (OnScreenSettingsForm.OSDFontSizeChanged)System.Delegate.Remove(oSDFontSizeChanged2, value);
-					oSDFontSizeChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDFontSizeChanged>(ref this.ce, value2, oSDFontSizeChanged2);
+					oSDFontSizeChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDFontSizeChanged>(ref this.m_onOSDFontSizeChanged, value2, oSDFontSizeChanged2);
 				}
 				while (oSDFontSizeChanged != oSDFontSizeChanged2);
 			}
@@ -277,25 +277,25 @@ namespace VV
 		{
 			add
 			{
-				OnScreenSettingsForm.OSDRegionChanged oSDRegionChanged = this.cf;
+				OnScreenSettingsForm.OSDRegionChanged oSDRegionChanged = this.m_onOSDRegionChanged;
 				OnScreenSettingsForm.OSDRegionChanged oSDRegionChanged2;
 				do
 				{
 					oSDRegionChanged2 = oSDRegionChanged;
 					OnScreenSettingsForm.OSDRegionChanged value2 = (OnScreenSettingsForm.OSDRegionChanged)System.Delegate.Combine(oSDRegionChanged2, value);
-					oSDRegionChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDRegionChanged>(ref this.cf, value2, oSDRegionChanged2);
+					oSDRegionChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDRegionChanged>(ref this.m_onOSDRegionChanged, value2, oSDRegionChanged2);
 				}
 				while (oSDRegionChanged != oSDRegionChanged2);
 			}
 			remove
 			{
-				OnScreenSettingsForm.OSDRegionChanged oSDRegionChanged = this.cf;
+				OnScreenSettingsForm.OSDRegionChanged oSDRegionChanged = this.m_onOSDRegionChanged;
 				OnScreenSettingsForm.OSDRegionChanged oSDRegionChanged2;
 				do
 				{
 					oSDRegionChanged2 = oSDRegionChanged;
 					OnScreenSettingsForm.OSDRegionChanged value2 = (OnScreenSettingsForm.OSDRegionChanged)System.Delegate.Remove(oSDRegionChanged2, value);
-					oSDRegionChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDRegionChanged>(ref this.cf, value2, oSDRegionChanged2);
+					oSDRegionChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDRegionChanged>(ref this.m_onOSDRegionChanged, value2, oSDRegionChanged2);
 				}
 				while (oSDRegionChanged != oSDRegionChanged2);
 			}
@@ -304,25 +304,25 @@ namespace VV
 		{
 			add
 			{
-				OnScreenSettingsForm.OSDTransparentValueChangeEvent oSDTransparentValueChangeEvent = this.cg;
+				OnScreenSettingsForm.OSDTransparentValueChangeEvent oSDTransparentValueChangeEvent = this.m_onOSDTransparentValueChangeEvent;
 				OnScreenSettingsForm.OSDTransparentValueChangeEvent oSDTransparentValueChangeEvent2;
 				do
 				{
 					oSDTransparentValueChangeEvent2 = oSDTransparentValueChangeEvent;
 					OnScreenSettingsForm.OSDTransparentValueChangeEvent value2 = (OnScreenSettingsForm.OSDTransparentValueChangeEvent)System.Delegate.Combine(oSDTransparentValueChangeEvent2, value);
-					oSDTransparentValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDTransparentValueChangeEvent>(ref this.cg, value2, oSDTransparentValueChangeEvent2);
+					oSDTransparentValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDTransparentValueChangeEvent>(ref this.m_onOSDTransparentValueChangeEvent, value2, oSDTransparentValueChangeEvent2);
 				}
 				while (oSDTransparentValueChangeEvent != oSDTransparentValueChangeEvent2);
 			}
 			remove
 			{
-				OnScreenSettingsForm.OSDTransparentValueChangeEvent oSDTransparentValueChangeEvent = this.cg;
+				OnScreenSettingsForm.OSDTransparentValueChangeEvent oSDTransparentValueChangeEvent = this.m_onOSDTransparentValueChangeEvent;
 				OnScreenSettingsForm.OSDTransparentValueChangeEvent oSDTransparentValueChangeEvent2;
 				do
 				{
 					oSDTransparentValueChangeEvent2 = oSDTransparentValueChangeEvent;
 					OnScreenSettingsForm.OSDTransparentValueChangeEvent value2 = (OnScreenSettingsForm.OSDTransparentValueChangeEvent)System.Delegate.Remove(oSDTransparentValueChangeEvent2, value);
-					oSDTransparentValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDTransparentValueChangeEvent>(ref this.cg, value2, oSDTransparentValueChangeEvent2);
+					oSDTransparentValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDTransparentValueChangeEvent>(ref this.m_onOSDTransparentValueChangeEvent, value2, oSDTransparentValueChangeEvent2);
 				}
 				while (oSDTransparentValueChangeEvent != oSDTransparentValueChangeEvent2);
 			}
@@ -331,25 +331,25 @@ namespace VV
 		{
 			add
 			{
-				OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent oSDMessageTimeOutValueChangedEvent = this.ci;
+				OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent oSDMessageTimeOutValueChangedEvent = this.m_onOSDMessageTimeOutValueChangedEvent;
 				OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent oSDMessageTimeOutValueChangedEvent2;
 				do
 				{
 					oSDMessageTimeOutValueChangedEvent2 = oSDMessageTimeOutValueChangedEvent;
 					OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent value2 = (OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent)System.Delegate.Combine(oSDMessageTimeOutValueChangedEvent2, value);
-					oSDMessageTimeOutValueChangedEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent>(ref this.ci, value2, oSDMessageTimeOutValueChangedEvent2);
+					oSDMessageTimeOutValueChangedEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent>(ref this.m_onOSDMessageTimeOutValueChangedEvent, value2, oSDMessageTimeOutValueChangedEvent2);
 				}
 				while (oSDMessageTimeOutValueChangedEvent != oSDMessageTimeOutValueChangedEvent2);
 			}
 			remove
 			{
-				OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent oSDMessageTimeOutValueChangedEvent = this.ci;
+				OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent oSDMessageTimeOutValueChangedEvent = this.m_onOSDMessageTimeOutValueChangedEvent;
 				OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent oSDMessageTimeOutValueChangedEvent2;
 				do
 				{
 					oSDMessageTimeOutValueChangedEvent2 = oSDMessageTimeOutValueChangedEvent;
 					OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent value2 = (OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent)System.Delegate.Remove(oSDMessageTimeOutValueChangedEvent2, value);
-					oSDMessageTimeOutValueChangedEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent>(ref this.ci, value2, oSDMessageTimeOutValueChangedEvent2);
+					oSDMessageTimeOutValueChangedEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent>(ref this.m_onOSDMessageTimeOutValueChangedEvent, value2, oSDMessageTimeOutValueChangedEvent2);
 				}
 				while (oSDMessageTimeOutValueChangedEvent != oSDMessageTimeOutValueChangedEvent2);
 			}
@@ -358,25 +358,25 @@ namespace VV
 		{
 			add
 			{
-				OnScreenSettingsForm.ShowFaceModeChangedEvent showFaceModeChangedEvent = this.cj;
+				OnScreenSettingsForm.ShowFaceModeChangedEvent showFaceModeChangedEvent = this.m_onShowFaceModeChangedEvent;
 				OnScreenSettingsForm.ShowFaceModeChangedEvent showFaceModeChangedEvent2;
 				do
 				{
 					showFaceModeChangedEvent2 = showFaceModeChangedEvent;
 					OnScreenSettingsForm.ShowFaceModeChangedEvent value2 = (OnScreenSettingsForm.ShowFaceModeChangedEvent)System.Delegate.Combine(showFaceModeChangedEvent2, value);
-					showFaceModeChangedEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.ShowFaceModeChangedEvent>(ref this.cj, value2, showFaceModeChangedEvent2);
+					showFaceModeChangedEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.ShowFaceModeChangedEvent>(ref this.m_onShowFaceModeChangedEvent, value2, showFaceModeChangedEvent2);
 				}
 				while (showFaceModeChangedEvent != showFaceModeChangedEvent2);
 			}
 			remove
 			{
-				OnScreenSettingsForm.ShowFaceModeChangedEvent showFaceModeChangedEvent = this.cj;
+				OnScreenSettingsForm.ShowFaceModeChangedEvent showFaceModeChangedEvent = this.m_onShowFaceModeChangedEvent;
 				OnScreenSettingsForm.ShowFaceModeChangedEvent showFaceModeChangedEvent2;
 				do
 				{
 					showFaceModeChangedEvent2 = showFaceModeChangedEvent;
 					OnScreenSettingsForm.ShowFaceModeChangedEvent value2 = (OnScreenSettingsForm.ShowFaceModeChangedEvent)System.Delegate.Remove(showFaceModeChangedEvent2, value);
-					showFaceModeChangedEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.ShowFaceModeChangedEvent>(ref this.cj, value2, showFaceModeChangedEvent2);
+					showFaceModeChangedEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.ShowFaceModeChangedEvent>(ref this.m_onShowFaceModeChangedEvent, value2, showFaceModeChangedEvent2);
 				}
 				while (showFaceModeChangedEvent != showFaceModeChangedEvent2);
 			}
@@ -385,25 +385,25 @@ namespace VV
 		{
 			add
 			{
-				OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback showFaceModeChangedEventForPlayback = this.ck;
+				OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback showFaceModeChangedEventForPlayback = this.m_onShowFaceModeChangedEventForPlayback;
 				OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback showFaceModeChangedEventForPlayback2;
 				do
 				{
 					showFaceModeChangedEventForPlayback2 = showFaceModeChangedEventForPlayback;
 					OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback value2 = (OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback)System.Delegate.Combine(showFaceModeChangedEventForPlayback2, value);
-					showFaceModeChangedEventForPlayback = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback>(ref this.ck, value2, showFaceModeChangedEventForPlayback2);
+					showFaceModeChangedEventForPlayback = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback>(ref this.m_onShowFaceModeChangedEventForPlayback, value2, showFaceModeChangedEventForPlayback2);
 				}
 				while (showFaceModeChangedEventForPlayback != showFaceModeChangedEventForPlayback2);
 			}
 			remove
 			{
-				OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback showFaceModeChangedEventForPlayback = this.ck;
+				OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback showFaceModeChangedEventForPlayback = this.m_onShowFaceModeChangedEventForPlayback;
 				OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback showFaceModeChangedEventForPlayback2;
 				do
 				{
 					showFaceModeChangedEventForPlayback2 = showFaceModeChangedEventForPlayback;
 					OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback value2 = (OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback)System.Delegate.Remove(showFaceModeChangedEventForPlayback2, value);
-					showFaceModeChangedEventForPlayback = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback>(ref this.ck, value2, showFaceModeChangedEventForPlayback2);
+					showFaceModeChangedEventForPlayback = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback>(ref this.m_onShowFaceModeChangedEventForPlayback, value2, showFaceModeChangedEventForPlayback2);
 				}
 				while (showFaceModeChangedEventForPlayback != showFaceModeChangedEventForPlayback2);
 			}
@@ -412,25 +412,25 @@ namespace VV
 		{
 			add
 			{
-				OnScreenSettingsForm.OSDBgTransparentValueChangeEvent oSDBgTransparentValueChangeEvent = this.cl;
+				OnScreenSettingsForm.OSDBgTransparentValueChangeEvent oSDBgTransparentValueChangeEvent = this.m_onOSDBgTransparentValueChangeEvent;
 				OnScreenSettingsForm.OSDBgTransparentValueChangeEvent oSDBgTransparentValueChangeEvent2;
 				do
 				{
 					oSDBgTransparentValueChangeEvent2 = oSDBgTransparentValueChangeEvent;
 					OnScreenSettingsForm.OSDBgTransparentValueChangeEvent value2 = (OnScreenSettingsForm.OSDBgTransparentValueChangeEvent)System.Delegate.Combine(oSDBgTransparentValueChangeEvent2, value);
-					oSDBgTransparentValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDBgTransparentValueChangeEvent>(ref this.cl, value2, oSDBgTransparentValueChangeEvent2);
+					oSDBgTransparentValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDBgTransparentValueChangeEvent>(ref this.m_onOSDBgTransparentValueChangeEvent, value2, oSDBgTransparentValueChangeEvent2);
 				}
 				while (oSDBgTransparentValueChangeEvent != oSDBgTransparentValueChangeEvent2);
 			}
 			remove
 			{
-				OnScreenSettingsForm.OSDBgTransparentValueChangeEvent oSDBgTransparentValueChangeEvent = this.cl;
+				OnScreenSettingsForm.OSDBgTransparentValueChangeEvent oSDBgTransparentValueChangeEvent = this.m_onOSDBgTransparentValueChangeEvent;
 				OnScreenSettingsForm.OSDBgTransparentValueChangeEvent oSDBgTransparentValueChangeEvent2;
 				do
 				{
 					oSDBgTransparentValueChangeEvent2 = oSDBgTransparentValueChangeEvent;
 					OnScreenSettingsForm.OSDBgTransparentValueChangeEvent value2 = (OnScreenSettingsForm.OSDBgTransparentValueChangeEvent)System.Delegate.Remove(oSDBgTransparentValueChangeEvent2, value);
-					oSDBgTransparentValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDBgTransparentValueChangeEvent>(ref this.cl, value2, oSDBgTransparentValueChangeEvent2);
+					oSDBgTransparentValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDBgTransparentValueChangeEvent>(ref this.m_onOSDBgTransparentValueChangeEvent, value2, oSDBgTransparentValueChangeEvent2);
 				}
 				while (oSDBgTransparentValueChangeEvent != oSDBgTransparentValueChangeEvent2);
 			}
@@ -439,25 +439,25 @@ namespace VV
 		{
 			add
 			{
-				OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent oSDShowOnSnapshotValueChangeEvent = this.cn;
+				OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent oSDShowOnSnapshotValueChangeEvent = this.m_onOSDShowOnSnapshotValueChangeEvent;
 				OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent oSDShowOnSnapshotValueChangeEvent2;
 				do
 				{
 					oSDShowOnSnapshotValueChangeEvent2 = oSDShowOnSnapshotValueChangeEvent;
 					OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent value2 = (OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent)System.Delegate.Combine(oSDShowOnSnapshotValueChangeEvent2, value);
-					oSDShowOnSnapshotValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent>(ref this.cn, value2, oSDShowOnSnapshotValueChangeEvent2);
+					oSDShowOnSnapshotValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent>(ref this.m_onOSDShowOnSnapshotValueChangeEvent, value2, oSDShowOnSnapshotValueChangeEvent2);
 				}
 				while (oSDShowOnSnapshotValueChangeEvent != oSDShowOnSnapshotValueChangeEvent2);
 			}
 			remove
 			{
-				OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent oSDShowOnSnapshotValueChangeEvent = this.cn;
+				OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent oSDShowOnSnapshotValueChangeEvent = this.m_onOSDShowOnSnapshotValueChangeEvent;
 				OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent oSDShowOnSnapshotValueChangeEvent2;
 				do
 				{
 					oSDShowOnSnapshotValueChangeEvent2 = oSDShowOnSnapshotValueChangeEvent;
 					OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent value2 = (OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent)System.Delegate.Remove(oSDShowOnSnapshotValueChangeEvent2, value);
-					oSDShowOnSnapshotValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent>(ref this.cn, value2, oSDShowOnSnapshotValueChangeEvent2);
+					oSDShowOnSnapshotValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent>(ref this.m_onOSDShowOnSnapshotValueChangeEvent, value2, oSDShowOnSnapshotValueChangeEvent2);
 				}
 				while (oSDShowOnSnapshotValueChangeEvent != oSDShowOnSnapshotValueChangeEvent2);
 			}
@@ -961,9 +961,9 @@ namespace VV
 		private void enableCheckBox_CheckedChanged(object sender, EventArgs e)
 		{
 			this.m_enable = this.enableCheckBox.Checked;
-			if (this.cc != null)
+			if (this.m_onOSDEnable != null)
 			{
-				this.cc(this, this.m_enable);
+				this.m_onOSDEnable(this, this.m_enable);
 			}
 			this.UpdateGUI();
 		}
@@ -1002,10 +1002,10 @@ namespace VV
 			int fontSize = this.GetFontSize();
 			if (fontSize != this.m_size)
 			{
-				if (this.ce != null)
+				if (this.m_onOSDFontSizeChanged != null)
 				{
 					this.m_size = fontSize;
-					this.ce(this, fontSize);
+					this.m_onOSDFontSizeChanged(this, fontSize);
 				}
 			}
 		}
@@ -1018,10 +1018,10 @@ namespace VV
 			int color = this.GetColor();
 			if (this.m_color != color)
 			{
-				if (this.cd != null)
+				if (this.m_onOSDFontColorChanged != null)
 				{
 					this.m_color = color;
-					this.cd(this, this.m_color);
+					this.m_onOSDFontColorChanged(this, this.m_color);
 				}
 			}
 		}
@@ -1062,9 +1062,9 @@ namespace VV
 			if (this.textRegionComboBox.SelectedIndex != this.m_region)
 			{
 				this.m_region = this.textRegionComboBox.SelectedIndex;
-				if (this.cf != null)
+				if (this.m_onOSDRegionChanged != null)
 				{
-					this.cf(this, this.m_region);
+					this.m_onOSDRegionChanged(this, this.m_region);
 				}
 			}
 		}
@@ -1073,9 +1073,9 @@ namespace VV
 			if (this.m_transValue != this.transparencyComboBox.SelectedIndex)
 			{
 				this.m_transValue = this.transparencyComboBox.SelectedIndex;
-				if (this.cg != null)
+				if (this.m_onOSDTransparentValueChangeEvent != null)
 				{
-					this.cg(this, this.m_transValue);
+					this.m_onOSDTransparentValueChangeEvent(this, this.m_transValue);
 				}
 			}
 		}
@@ -1159,9 +1159,9 @@ namespace VV
 						this.m_timeOut = this.timeOutComboBox.SelectedIndex;
 					}
 				}
-				if (this.ci != null)
+				if (this.m_onOSDMessageTimeOutValueChangedEvent != null)
 				{
-					this.ci(this, this.m_timeOut);
+					this.m_onOSDMessageTimeOutValueChangedEvent(this, this.m_timeOut);
 				}
 			}
 		}
@@ -1329,17 +1329,17 @@ namespace VV
 			if (this.radioButtonPopUpFaceOnBottom.Checked)
 			{
 				this.m_faceOnLiveVideoMode = VV.Face.LiveFacePanelManager.Modes.BottomPanel;
-				if (this.cj != null)
+				if (this.m_onShowFaceModeChangedEvent != null)
 				{
-					this.cj(this, VV.Face.LiveFacePanelManager.Modes.BottomPanel);
+					this.m_onShowFaceModeChangedEvent(this, VV.Face.LiveFacePanelManager.Modes.BottomPanel);
 				}
 			}
 			else
 			{
 				this.m_faceOnLiveVideoMode = VV.Face.LiveFacePanelManager.Modes.Overlay;
-				if (this.cj != null)
+				if (this.m_onShowFaceModeChangedEvent != null)
 				{
-					this.cj(this, VV.Face.LiveFacePanelManager.Modes.Overlay);
+					this.m_onShowFaceModeChangedEvent(this, VV.Face.LiveFacePanelManager.Modes.Overlay);
 				}
 			}
 		}
@@ -1403,17 +1403,17 @@ namespace VV
 		private void checkBoxShowBackground_CheckedChanged(object sender, EventArgs e)
 		{
 			this.m_enablePosBg = this.checkBoxShowBackground.Checked;
-			if (this.cl != null)
+			if (this.m_onOSDBgTransparentValueChangeEvent != null)
 			{
-				this.cl(this, this.m_enablePosBg ? 1 : 0);
+				this.m_onOSDBgTransparentValueChangeEvent(this, this.m_enablePosBg ? 1 : 0);
 			}
 		}
 		private void checkBoxShowPosOnSnapshot_CheckedChanged(object sender, EventArgs e)
 		{
 			this.m_enableShowPosOnSnapshot = this.checkBoxShowPosOnSnapshot.Checked;
-			if (this.cn != null)
+			if (this.m_onOSDShowOnSnapshotValueChangeEvent != null)
 			{
-				this.cn(this, this.m_enableShowPosOnSnapshot ? 1 : 0);
+				this.m_onOSDShowOnSnapshotValueChangeEvent(this, this.m_enableShowPosOnSnapshot ? 1 : 0);
 			}
 		}
 		/// <summary>
@@ -1425,17 +1425,17 @@ namespace VV
 			if (this.radioButtonPopUpFaceOnBottomForPlayback.Checked)
 			{
 				this.m_faceOnPlaybackVideoMode = VV.Face.PlaybackFacePanelManager.Modes.BottomPanel;
-				if (this.ck != null)
+				if (this.m_onShowFaceModeChangedEventForPlayback != null)
 				{
-					this.ck(this, VV.Face.PlaybackFacePanelManager.Modes.BottomPanel);
+					this.m_onShowFaceModeChangedEventForPlayback(this, VV.Face.PlaybackFacePanelManager.Modes.BottomPanel);
 				}
 			}
 			else
 			{
 				this.m_faceOnPlaybackVideoMode = VV.Face.PlaybackFacePanelManager.Modes.Overlay;
-				if (this.ck != null)
+				if (this.m_onShowFaceModeChangedEventForPlayback != null)
 				{
-					this.ck(this, VV.Face.PlaybackFacePanelManager.Modes.Overlay);
+					this.m_onShowFaceModeChangedEventForPlayback(this, VV.Face.PlaybackFacePanelManager.Modes.Overlay);
 				}
 			}
 		}
