@@ -196,270 +196,270 @@ namespace VV
 		{
 			add
 			{
-				OnScreenSettingsForm.OSDEnable oSDEnable = this.m_onOSDEnable;
-				OnScreenSettingsForm.OSDEnable oSDEnable2;
+				OnScreenSettingsForm.OSDEnable currentHandlers = this.m_onOSDEnable;
+				OnScreenSettingsForm.OSDEnable previousHandlers;
 				do
 				{
-					oSDEnable2 = oSDEnable;
-					OnScreenSettingsForm.OSDEnable value2 = (OnScreenSettingsForm.OSDEnable)System.Delegate.Combine(oSDEnable2, value);
-					oSDEnable = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDEnable>(ref this.m_onOSDEnable, value2, oSDEnable2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.OSDEnable newHandlers = (OnScreenSettingsForm.OSDEnable)System.Delegate.Combine(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDEnable>(ref this.m_onOSDEnable, newHandlers, previousHandlers);
 				}
-				while (oSDEnable != oSDEnable2);
+				while (currentHandlers != previousHandlers);
 			}
 			remove
 			{
-				OnScreenSettingsForm.OSDEnable oSDEnable = this.m_onOSDEnable;
-				OnScreenSettingsForm.OSDEnable oSDEnable2;
+				OnScreenSettingsForm.OSDEnable currentHandlers = this.m_onOSDEnable;
+				OnScreenSettingsForm.OSDEnable previousHandlers;
 				do
 				{
-					oSDEnable2 = oSDEnable;
-					OnScreenSettingsForm.OSDEnable value2 = (OnScreenSettingsForm.OSDEnable)System.Delegate.Remove(oSDEnable2, value);
-					oSDEnable = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDEnable>(ref this.m_onOSDEnable, value2, oSDEnable2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.OSDEnable newHandlers = (OnScreenSettingsForm.OSDEnable)System.Delegate.Remove(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDEnable>(ref this.m_onOSDEnable, newHandlers, previousHandlers);
 				}
-				while (oSDEnable != oSDEnable2);
+				while (currentHandlers != previousHandlers);
 			}
 		}
 		public event OnScreenSettingsForm.OSDFontColorChanged OnOSDFontColorChanged
 		{
 			add
 			{
-				OnScreenSettingsForm.OSDFontColorChanged oSDFontColorChanged = this.m_onOSDFontColorChanged;
-				OnScreenSettingsForm.OSDFontColorChanged oSDFontColorChanged2;
+				OnScreenSettingsForm.OSDFontColorChanged currentHandlers = this.m_onOSDFontColorChanged;
+				OnScreenSettingsForm.OSDFontColorChanged previousHandlers;
 				do
 				{
-					oSDFontColorChanged2 = oSDFontColorChanged;
-					OnScreenSettingsForm.OSDFontColorChanged value2 = (OnScreenSettingsForm.OSDFontColorChanged)System.Delegate.Combine(oSDFontColorChanged2, value);
-					oSDFontColorChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDFontColorChanged>(ref this.m_onOSDFontColorChanged, value2, oSDFontColorChanged2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.OSDFontColorChanged newHandlers = (OnScreenSettingsForm.OSDFontColorChanged)System.Delegate.Combine(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDFontColorChanged>(ref this.m_onOSDFontColorChanged, newHandlers, previousHandlers);
 				}
-				while (oSDFontColorChanged != oSDFontColorChanged2);
+				while (currentHandlers != previousHandlers);
 			}
 			remove
 			{
-				OnScreenSettingsForm.OSDFontColorChanged oSDFontColorChanged = this.m_onOSDFontColorChanged;
-				OnScreenSettingsForm.OSDFontColorChanged oSDFontColorChanged2;
+				OnScreenSettingsForm.OSDFontColorChanged currentHandlers = this.m_onOSDFontColorChanged;
+				OnScreenSettingsForm.OSDFontColorChanged previousHandlers;
 				do
 				{
-					oSDFontColorChanged2 = oSDFontColorChanged;
-					OnScreenSettingsForm.OSDFontColorChanged value2 = (OnScreenSettingsForm.OSDFontColorChanged)System.Delegate.Remove(oSDFontColorChanged2, value);
-					oSDFontColorChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDFontColorChanged>(ref this.m_onOSDFontColorChanged, value2, oSDFontColorChanged2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.OSDFontColorChanged newHandlers = (OnScreenSettingsForm.OSDFontColorChanged)System.Delegate.Remove(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDFontColorChanged>(ref this.m_onOSDFontColorChanged, newHandlers, previousHandlers);
 				}
-				while (oSDFontColorChanged != oSDFontColorChanged2);
+				while (currentHandlers != previousHandlers);
 			}
 		}
 		public event OnScreenSettingsForm.OSDFontSizeChanged OnOSDFontSizeChanged
 		{
 			add
 			{
-				OnScreenSettingsForm.OSDFontSizeChanged oSDFontSizeChanged = this.m_onOSDFontSizeChanged;
-				OnScreenSettingsForm.OSDFontSizeChanged oSDFontSizeChanged2;
+				OnScreenSettingsForm.OSDFontSizeChanged currentHandlers = this.m_onOSDFontSizeChanged;
+				OnScreenSettingsForm.OSDFontSizeChanged previousHandlers;
 				do
 				{
-					oSDFontSizeChanged2 = oSDFontSizeChanged;
-					OnScreenSettingsForm.OSDFontSizeChanged value2 = (OnScreenSettingsForm.OSDFontSizeChanged)System.Delegate.Combine(oSDFontSizeChanged2, value);
-					oSDFontSizeChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDFontSizeChanged>(ref this.m_onOSDFontSizeChanged, value2, oSDFontSizeChanged2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.OSDFontSizeChanged newHandlers = (OnScreenSettingsForm.OSDFontSizeChanged)System.Delegate.Combine(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDFontSizeChanged>(ref this.m_onOSDFontSizeChanged, newHandlers, previousHandlers);
 				}
-				while (oSDFontSizeChanged != oSDFontSizeChanged2);
+				while (currentHandlers != previousHandlers);
 			}
 			remove
 			{
-				OnScreenSettingsForm.OSDFontSizeChanged oSDFontSizeChanged = this.m_onOSDFontSizeChanged;
-				OnScreenSettingsForm.OSDFontSizeChanged oSDFontSizeChanged2;
+				OnScreenSettingsForm.OSDFontSizeChanged currentHandlers = this.m_onOSDFontSizeChanged;
+				OnScreenSettingsForm.OSDFontSizeChanged previousHandlers;
 				do
 				{
-					oSDFontSizeChanged2 = oSDFontSizeChanged;
-					OnScreenSettingsForm.OSDFontSizeChanged value2 = (OnScreenSettingsForm.OSDFontSizeChanged)System.Delegate.Remove(oSDFontSizeChanged2, value);
-					oSDFontSizeChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDFontSizeChanged>(ref this.m_onOSDFontSizeChanged, value2, oSDFontSizeChanged2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.OSDFontSizeChanged newHandlers = (OnScreenSettingsForm.OSDFontSizeChanged)System.Delegate.Remove(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDFontSizeChanged>(ref this.m_onOSDFontSizeChanged, newHandlers, previousHandlers);
 				}
-				while (oSDFontSizeChanged != oSDFontSizeChanged2);
+				while (currentHandlers != previousHandlers);
 			}
 		}
 		public event OnScreenSettingsForm.OSDRegionChanged OnOSDRegionChanged
 		{
 			add
 			{
-				OnScreenSettingsForm.OSDRegionChanged oSDRegionChanged = this.m_onOSDRegionChanged;
-				OnScreenSettingsForm.OSDRegionChanged oSDRegionChanged2;
+				OnScreenSettingsForm.OSDRegionChanged currentHandlers = this.m_onOSDRegionChanged;
+				OnScreenSettingsForm.OSDRegionChanged previousHandlers;
 				do
 				{
-					oSDRegionChanged2 = oSDRegionChanged;
-					OnScreenSettingsForm.OSDRegionChanged value2 = (OnScreenSettingsForm.OSDRegionChanged)System.Delegate.Combine(oSDRegionChanged2, value);
-					oSDRegionChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDRegionChanged>(ref this.m_onOSDRegionChanged, value2, oSDRegionChanged2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.OSDRegionChanged newHandlers = (OnScreenSettingsForm.OSDRegionChanged)System.Delegate.Combine(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDRegionChanged>(ref this.m_onOSDRegionChanged, newHandlers, previousHandlers);
 				}
-				while (oSDRegionChanged != oSDRegionChanged2);
+				while (currentHandlers != previousHandlers);
 			}
 			remove
 			{
-				OnScreenSettingsForm.OSDRegionChanged oSDRegionChanged = this.m_onOSDRegionChanged;
-				OnScreenSettingsForm.OSDRegionChanged oSDRegionChanged2;
+				OnScreenSettingsForm.OSDRegionChanged currentHandlers = this.m_onOSDRegionChanged;
+				OnScreenSettingsForm.OSDRegionChanged previousHandlers;
 				do
 				{
-					oSDRegionChanged2 = oSDRegionChanged;
-					OnScreenSettingsForm.OSDRegionChanged value2 = (OnScreenSettingsForm.OSDRegionChanged)System.Delegate.Remove(oSDRegionChanged2, value);
-					oSDRegionChanged = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDRegionChanged>(ref this.m_onOSDRegionChanged, value2, oSDRegionChanged2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.OSDRegionChanged newHandlers = (OnScreenSettingsForm.OSDRegionChanged)System.Delegate.Remove(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDRegionChanged>(ref this.m_onOSDRegionChanged, newHandlers, previousHandlers);
 				}
-				while (oSDRegionChanged != oSDRegionChanged2);
+				while (currentHandlers != previousHandlers);
 			}
 		}
 		public event OnScreenSettingsForm.OSDTransparentValueChangeEvent OnOSDTransparentValueChangeEvent
 		{
 			add
 			{
-				OnScreenSettingsForm.OSDTransparentValueChangeEvent oSDTransparentValueChangeEvent = this.m_onOSDTransparentValueChangeEvent;
-				OnScreenSettingsForm.OSDTransparentValueChangeEvent oSDTransparentValueChangeEvent2;
+				OnScreenSettingsForm.OSDTransparentValueChangeEvent currentHandlers = this.m_onOSDTransparentValueChangeEvent;
+				OnScreenSettingsForm.OSDTransparentValueChangeEvent previousHandlers;
 				do
 				{
-					oSDTransparentValueChangeEvent2 = oSDTransparentValueChangeEvent;
-					OnScreenSettingsForm.OSDTransparentValueChangeEvent value2 = (OnScreenSettingsForm.OSDTransparentValueChangeEvent)System.Delegate.Combine(oSDTransparentValueChangeEvent2, value);
-					oSDTransparentValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDTransparentValueChangeEvent>(ref this.m_onOSDTransparentValueChangeEvent, value2, oSDTransparentValueChangeEvent2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.OSDTransparentValueChangeEvent newHandlers = (OnScreenSettingsForm.OSDTransparentValueChangeEvent)System.Delegate.Combine(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDTransparentValueChangeEvent>(ref this.m_onOSDTransparentValueChangeEvent, newHandlers, previousHandlers);
 				}
-				while (oSDTransparentValueChangeEvent != oSDTransparentValueChangeEvent2);
+				while (currentHandlers != previousHandlers);
 			}
 			remove
 			{
-				OnScreenSettingsForm.OSDTransparentValueChangeEvent oSDTransparentValueChangeEvent = this.m_onOSDTransparentValueChangeEvent;
-				OnScreenSettingsForm.OSDTransparentValueChangeEvent oSDTransparentValueChangeEvent2;
+				OnScreenSettingsForm.OSDTransparentValueChangeEvent currentHandlers = this.m_onOSDTransparentValueChangeEvent;
+				OnScreenSettingsForm.OSDTransparentValueChangeEvent previousHandlers;
 				do
 				{
-					oSDTransparentValueChangeEvent2 = oSDTransparentValueChangeEvent;
-					OnScreenSettingsForm.OSDTransparentValueChangeEvent value2 = (OnScreenSettingsForm.OSDTransparentValueChangeEvent)System.Delegate.Remove(oSDTransparentValueChangeEvent2, value);
-					oSDTransparentValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDTransparentValueChangeEvent>(ref this.m_onOSDTransparentValueChangeEvent, value2, oSDTransparentValueChangeEvent2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.OSDTransparentValueChangeEvent newHandlers = (OnScreenSettingsForm.OSDTransparentValueChangeEvent)System.Delegate.Remove(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDTransparentValueChangeEvent>(ref this.m_onOSDTransparentValueChangeEvent, newHandlers, previousHandlers);
 				}
-				while (oSDTransparentValueChangeEvent != oSDTransparentValueChangeEvent2);
+				while (currentHandlers != previousHandlers);
 			}
 		}
 		public event OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent OnOSDMessageTimeOutValueChangedEvent
 		{
 			add
 			{
-				OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent oSDMessageTimeOutValueChangedEvent = this.m_onOSDMessageTimeOutValueChangedEvent;
-				OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent oSDMessageTimeOutValueChangedEvent2;
+				OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent currentHandlers = this.m_onOSDMessageTimeOutValueChangedEvent;
+				OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent previousHandlers;
 				do
 				{
-					oSDMessageTimeOutValueChangedEvent2 = oSDMessageTimeOutValueChangedEvent;
-					OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent value2 = (OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent)System.Delegate.Combine(oSDMessageTimeOutValueChangedEvent2, value);
-					oSDMessageTimeOutValueChangedEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent>(ref this.m_onOSDMessageTimeOutValueChangedEvent, value2, oSDMessageTimeOutValueChangedEvent2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent newHandlers = (OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent)System.Delegate.Combine(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent>(ref this.m_onOSDMessageTimeOutValueChangedEvent, newHandlers, previousHandlers);
 				}
-				while (oSDMessageTimeOutValueChangedEvent != oSDMessageTimeOutValueChangedEvent2);
+				while (currentHandlers != previousHandlers);
 			}
 			remove
 			{
-				OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent oSDMessageTimeOutValueChangedEvent = this.m_onOSDMessageTimeOutValueChangedEvent;
-				OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent oSDMessageTimeOutValueChangedEvent2;
+				OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent currentHandlers = this.m_onOSDMessageTimeOutValueChangedEvent;
+				OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent previousHandlers;
 				do
 				{
-					oSDMessageTimeOutValueChangedEvent2 = oSDMessageTimeOutValueChangedEvent;
-					OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent value2 = (OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent)System.Delegate.Remove(oSDMessageTimeOutValueChangedEvent2, value);
-					oSDMessageTimeOutValueChangedEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent>(ref this.m_onOSDMessageTimeOutValueChangedEvent, value2, oSDMessageTimeOutValueChangedEvent2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent newHandlers = (OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent)System.Delegate.Remove(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDMessageTimeOutValueChangedEvent>(ref this.m_onOSDMessageTimeOutValueChangedEvent, newHandlers, previousHandlers);
 				}
-				while (oSDMessageTimeOutValueChangedEvent != oSDMessageTimeOutValueChangedEvent2);
+				while (currentHandlers != previousHandlers);
 			}
 		}
 		public event OnScreenSettingsForm.ShowFaceModeChangedEvent OnShowFaceModeChangedEvent
 		{
 			add
 			{
-				OnScreenSettingsForm.ShowFaceModeChangedEvent showFaceModeChangedEvent = this.m_onShowFaceModeChangedEvent;
-				OnScreenSettingsForm.ShowFaceModeChangedEvent showFaceModeChangedEvent2;
+				OnScreenSettingsForm.ShowFaceModeChangedEvent currentHandlers = this.m_onShowFaceModeChangedEvent;
+				OnScreenSettingsForm.ShowFaceModeChangedEvent previousHandlers;
 				do
 				{
-					showFaceModeChangedEvent2 = showFaceModeChangedEvent;
-					OnScreenSettingsForm.ShowFaceModeChangedEvent value2 = (OnScreenSettingsForm.ShowFaceModeChangedEvent)System.Delegate.Combine(showFaceModeChangedEvent2, value);
-					showFaceModeChangedEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.ShowFaceModeChangedEvent>(ref this.m_onShowFaceModeChangedEvent, value2, showFaceModeChangedEvent2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.ShowFaceModeChangedEvent newHandlers = (OnScreenSettingsForm.ShowFaceModeChangedEvent)System.Delegate.Combine(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.ShowFaceModeChangedEvent>(ref this.m_onShowFaceModeChangedEvent, newHandlers, previousHandlers);
 				}
-				while (showFaceModeChangedEvent != showFaceModeChangedEvent2);
+				while (currentHandlers != previousHandlers);
 			}
 			remove
 			{
-				OnScreenSettingsForm.ShowFaceModeChangedEvent showFaceModeChangedEvent = this.m_onShowFaceModeChangedEvent;
-				OnScreenSettingsForm.ShowFaceModeChangedEvent showFaceModeChangedEvent2;
+				OnScreenSettingsForm.ShowFaceModeChangedEvent currentHandlers = this.m_onShowFaceModeChangedEvent;
+				OnScreenSettingsForm.ShowFaceModeChangedEvent previousHandlers;
 				do
 				{
-					showFaceModeChangedEvent2 = showFaceModeChangedEvent;
-					OnScreenSettingsForm.ShowFaceModeChangedEvent value2 = (OnScreenSettingsForm.ShowFaceModeChangedEvent)System.Delegate.Remove(showFaceModeChangedEvent2, value);
-					showFaceModeChangedEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.ShowFaceModeChangedEvent>(ref this.m_onShowFaceModeChangedEvent, value2, showFaceModeChangedEvent2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.ShowFaceModeChangedEvent newHandlers = (OnScreenSettingsForm.ShowFaceModeChangedEvent)System.Delegate.Remove(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.ShowFaceModeChangedEvent>(ref this.m_onShowFaceModeChangedEvent, newHandlers, previousHandlers);
 				}
-				while (showFaceModeChangedEvent != showFaceModeChangedEvent2);
+				while (currentHandlers != previousHandlers);
 			}
 		}
 		public event OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback OnShowFaceModeChangedEventForPlayback
 		{
 			add
 			{
-				OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback showFaceModeChangedEventForPlayback = this.m_onShowFaceModeChangedEventForPlayback;
-				OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback showFaceModeChangedEventForPlayback2;
+				OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback currentHandlers = this.m_onShowFaceModeChangedEventForPlayback;
+				OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback previousHandlers;
 				do
 				{
-					showFaceModeChangedEventForPlayback2 = showFaceModeChangedEventForPlayback;
-					OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback value2 = (OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback)System.Delegate.Combine(showFaceModeChangedEventForPlayback2, value);
-					showFaceModeChangedEventForPlayback = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback>(ref this.m_onShowFaceModeChangedEventForPlayback, value2, showFaceModeChangedEventForPlayback2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback newHandlers = (OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback)System.Delegate.Combine(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback>(ref this.m_onShowFaceModeChangedEventForPlayback, newHandlers, previousHandlers);
 				}
-				while (showFaceModeChangedEventForPlayback != showFaceModeChangedEventForPlayback2);
+				while (currentHandlers != previousHandlers);
 			}
 			remove
 			{
-				OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback showFaceModeChangedEventForPlayback = this.m_onShowFaceModeChangedEventForPlayback;
-				OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback showFaceModeChangedEventForPlayback2;
+				OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback currentHandlers = this.m_onShowFaceModeChangedEventForPlayback;
+				OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback previousHandlers;
 				do
 				{
-					showFaceModeChangedEventForPlayback2 = showFaceModeChangedEventForPlayback;
-					OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback value2 = (OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback)System.Delegate.Remove(showFaceModeChangedEventForPlayback2, value);
-					showFaceModeChangedEventForPlayback = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback>(ref this.m_onShowFaceModeChangedEventForPlayback, value2, showFaceModeChangedEventForPlayback2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback newHandlers = (OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback)System.Delegate.Remove(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.ShowFaceModeChangedEventForPlayback>(ref this.m_onShowFaceModeChangedEventForPlayback, newHandlers, previousHandlers);
 				}
-				while (showFaceModeChangedEventForPlayback != showFaceModeChangedEventForPlayback2);
+				while (currentHandlers != previousHandlers);
 			}
 		}
 		public event OnScreenSettingsForm.OSDBgTransparentValueChangeEvent OnOSDBgTransparentValueChangeEvent
 		{
 			add
 			{
-				OnScreenSettingsForm.OSDBgTransparentValueChangeEvent oSDBgTransparentValueChangeEvent = this.m_onOSDBgTransparentValueChangeEvent;
-				OnScreenSettingsForm.OSDBgTransparentValueChangeEvent oSDBgTransparentValueChangeEvent2;
+				OnScreenSettingsForm.OSDBgTransparentValueChangeEvent currentHandlers = this.m_onOSDBgTransparentValueChangeEvent;
+				OnScreenSettingsForm.OSDBgTransparentValueChangeEvent previousHandlers;
 				do
 				{
-					oSDBgTransparentValueChangeEvent2 = oSDBgTransparentValueChangeEvent;
-					OnScreenSettingsForm.OSDBgTransparentValueChangeEvent value2 = (OnScreenSettingsForm.OSDBgTransparentValueChangeEvent)System.Delegate.Combine(oSDBgTransparentValueChangeEvent2, value);
-					oSDBgTransparentValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDBgTransparentValueChangeEvent>(ref this.m_onOSDBgTransparentValueChangeEvent, value2, oSDBgTransparentValueChangeEvent2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.OSDBgTransparentValueChangeEvent newHandlers = (OnScreenSettingsForm.OSDBgTransparentValueChangeEvent)System.Delegate.Combine(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDBgTransparentValueChangeEvent>(ref this.m_onOSDBgTransparentValueChangeEvent, newHandlers, previousHandlers);
 				}
-				while (oSDBgTransparentValueChangeEvent != oSDBgTransparentValueChangeEvent2);
+				while (currentHandlers != previousHandlers);
 			}
 			remove
 			{
-				OnScreenSettingsForm.OSDBgTransparentValueChangeEvent oSDBgTransparentValueChangeEvent = this.m_onOSDBgTransparentValueChangeEvent;
-				OnScreenSettingsForm.OSDBgTransparentValueChangeEvent oSDBgTransparentValueChangeEvent2;
+				OnScreenSettingsForm.OSDBgTransparentValueChangeEvent currentHandlers = this.m_onOSDBgTransparentValueChangeEvent;
+				OnScreenSettingsForm.OSDBgTransparentValueChangeEvent previousHandlers;
 				do
 				{
-					oSDBgTransparentValueChangeEvent2 = oSDBgTransparentValueChangeEvent;
-					OnScreenSettingsForm.OSDBgTransparentValueChangeEvent value2 = (OnScreenSettingsForm.OSDBgTransparentValueChangeEvent)System.Delegate.Remove(oSDBgTransparentValueChangeEvent2, value);
-					oSDBgTransparentValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDBgTransparentValueChangeEvent>(ref this.m_onOSDBgTransparentValueChangeEvent, value2, oSDBgTransparentValueChangeEvent2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.OSDBgTransparentValueChangeEvent newHandlers = (OnScreenSettingsForm.OSDBgTransparentValueChangeEvent)System.Delegate.Remove(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDBgTransparentValueChangeEvent>(ref this.m_onOSDBgTransparentValueChangeEvent, newHandlers, previousHandlers);
 				}
-				while (oSDBgTransparentValueChangeEvent != oSDBgTransparentValueChangeEvent2);
+				while (currentHandlers != previousHandlers);
 			}
 		}
 		public event OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent OnOSDShowOnSnapshotValueChangeEvent
 		{
 			add
 			{
-				OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent oSDShowOnSnapshotValueChangeEvent = this.m_onOSDShowOnSnapshotValueChangeEvent;
-				OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent oSDShowOnSnapshotValueChangeEvent2;
+				OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent currentHandlers = this.m_onOSDShowOnSnapshotValueChangeEvent;
+				OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent previousHandlers;
 				do
 				{
-					oSDShowOnSnapshotValueChangeEvent2 = oSDShowOnSnapshotValueChangeEvent;
-					OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent value2 = (OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent)System.Delegate.Combine(oSDShowOnSnapshotValueChangeEvent2, value);
-					oSDShowOnSnapshotValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent>(ref this.m_onOSDShowOnSnapshotValueChangeEvent, value2, oSDShowOnSnapshotValueChangeEvent2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent newHandlers = (OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent)System.Delegate.Combine(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent>(ref this.m_onOSDShowOnSnapshotValueChangeEvent, newHandlers, previousHandlers);
 				}
-				while (oSDShowOnSnapshotValueChangeEvent != oSDShowOnSnapshotValueChangeEvent2);
+				while (currentHandlers != previousHandlers);
 			}
 			remove
 			{
-				OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent oSDShowOnSnapshotValueChangeEvent = this.m_onOSDShowOnSnapshotValueChangeEvent;
-				OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent oSDShowOnSnapshotValueChangeEvent2;
+				OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent currentHandlers = this.m_onOSDShowOnSnapshotValueChangeEvent;
+				OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent previousHandlers;
 				do
 				{
-					oSDShowOnSnapshotValueChangeEvent2 = oSDShowOnSnapshotValueChangeEvent;
-					OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent value2 = (OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent)System.Delegate.Remove(oSDShowOnSnapshotValueChangeEvent2, value);
-					oSDShowOnSnapshotValueChangeEvent = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent>(ref this.m_onOSDShowOnSnapshotValueChangeEvent, value2, oSDShowOnSnapshotValueChangeEvent2);
+					previousHandlers = currentHandlers;
+					OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent newHandlers = (OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent)System.Delegate.Remove(previousHandlers, value);
+					currentHandlers = System.Threading.Interlocked.CompareExchange<OnScreenSettingsForm.OSDShowOnSnapshotValueChangeEvent>(ref this.m_onOSDShowOnSnapshotValueChangeEvent, newHandlers, previousHandlers);
 				}
-				while (oSDShowOnSnapshotValueChangeEvent != oSDShowOnSnapshotValueChangeEvent2);
+				while (currentHandlers != previousHandlers);
 			}
 		}
 		public bool EnableTextShowOnScreen
