@@ -1301,8 +1301,7 @@ namespace VV
 		private void btnTestShowFace_Click(object sender, EventArgs e)
 		{
 			VV.Face.LiveFacePanelManager freeManager = VV.Face.LiveFacePanelManager.GetFreeManager(this.m_liveFacePanelManagerList);
-			int num = freeManager.m_idx % 2;
-			if (num == 0)
+			if (freeManager.m_idx % 2 == 0)
 			{
 				VV.Face.LiveFacePanelManager.Types type = VV.Face.LiveFacePanelManager.Types.Face;
 				VV.Face.LiveFacePanelManager.FaceData faceData = new VV.Face.LiveFacePanelManager.FaceData();
