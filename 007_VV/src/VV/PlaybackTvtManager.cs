@@ -1102,7 +1102,6 @@ namespace VV
             }
         }
 
-        //Issue #40
         public bool getIsN9000Dvr()
         {
             if (m_tvtDvrSdk != null && m_tvtDvrSdk.getIsN9000Dvr() == true)
