@@ -314,7 +314,7 @@ namespace VV
                 // srcID 0, or the index goes out of range.
                 if (m_currentEventMatrixInPlayback[sdkIndex][(short)type][srcID].status != m_previousEventMatrixInPlayback[sdkIndex][(short)type][srcID].status)
                 {
-                    if ((m_currentEventMatrixInPlayback[sdkIndex][(short)type][srcID].status == EventStatus.Normal && m_previousEventMatrixInPlayback[sdkIndex][(short)type][srcID].status == EventStatus.NotAvailable) || m_currentEventMatrixInPlayback[sdkIndex][(short)type][(int)srcID].status == EventStatus.NotAvailable)
+                    if ((m_currentEventMatrixInPlayback[sdkIndex][(short)type][srcID].status == EventStatus.Normal && m_previousEventMatrixInPlayback[sdkIndex][(short)type][srcID].status == EventStatus.NotAvailable) || m_currentEventMatrixInPlayback[sdkIndex][(short)type][srcID].status == EventStatus.NotAvailable)
                         alarmed = true;
                     m_previousEventMatrixInPlayback[sdkIndex][(short)type][srcID].status = m_currentEventMatrixInPlayback[sdkIndex][(short)type][srcID].status;
 
@@ -685,11 +685,11 @@ namespace VV
             }
             else
             {
-                if (m_currentEventMatrix[sdkIndex][(short)type][(int)srcID].status != m_previousEventMatrix[sdkIndex][(short)type][(int)srcID].status)
+                if (m_currentEventMatrix[sdkIndex][(short)type][srcID].status != m_previousEventMatrix[sdkIndex][(short)type][srcID].status)
                 {
-                    if ((m_currentEventMatrix[sdkIndex][(short)type][(int)srcID].status == EventStatus.Normal && m_previousEventMatrix[sdkIndex][(short)type][(int)srcID].status == EventStatus.NotAvailable) || m_currentEventMatrix[sdkIndex][(short)type][(int)srcID].status == EventStatus.NotAvailable)
+                    if ((m_currentEventMatrix[sdkIndex][(short)type][srcID].status == EventStatus.Normal && m_previousEventMatrix[sdkIndex][(short)type][srcID].status == EventStatus.NotAvailable) || m_currentEventMatrix[sdkIndex][(short)type][srcID].status == EventStatus.NotAvailable)
                         alarmed = true;
-                    m_previousEventMatrix[sdkIndex][(short)type][(int)srcID].status = m_currentEventMatrix[sdkIndex][(short)type][(int)srcID].status;
+                    m_previousEventMatrix[sdkIndex][(short)type][srcID].status = m_currentEventMatrix[sdkIndex][(short)type][srcID].status;
 
                     if (OnEventStatusPacketDataReceiveEvent != null)
                         OnEventStatusPacketDataReceiveEvent(this, sdkIndex, type, (ushort)srcID, alarmed, false);
