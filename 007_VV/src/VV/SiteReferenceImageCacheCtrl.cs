@@ -142,7 +142,7 @@ namespace VV
                     string referencePicPath = EnvironmentManager.GetReferencePicPath(Convert.ToInt32(this.m_sdkSiteId), this.m_camIndex);
                     // Redraws the decoded image onto a new bitmap sized by the width and height
                     // the control reported, and saves that bitmap.
-                    Bitmap bitmap = new Bitmap((int)width, (int)height);
+                    Bitmap bitmap = new Bitmap(width, height);
                     Graphics graphics = Graphics.FromImage(bitmap);
                     graphics.DrawImage(image, new Point(0, 0));
                     graphics.Dispose();
