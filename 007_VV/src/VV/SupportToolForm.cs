@@ -86,7 +86,7 @@ namespace VV
                         {
                             if (j == 0)
                             {
-                                item.Text = (String)ds.Tables[0].Rows[i][0].ToString();
+                                item.Text = ds.Tables[0].Rows[i][0].ToString();
                             }
                             else
                             {
