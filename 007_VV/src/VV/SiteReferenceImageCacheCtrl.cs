@@ -111,14 +111,14 @@ namespace VV
             {
                 this.m_isupdating = false;
                 SiteReferenceImageCacheCtrl.ImageReceivedEvent handler = this.OnImageReceivedEvent;
-                object[] array = new object[5];
-                array[0] = this.m_sdkSiteId;
-                array[1] = this.m_camIndex;
-                array[3] = "";
-                array[4] = false;
+                object[] handlerArgs = new object[5];
+                handlerArgs[0] = this.m_sdkSiteId;
+                handlerArgs[1] = this.m_camIndex;
+                handlerArgs[3] = "";
+                handlerArgs[4] = false;
                 // BeginInvoke posts the handler to the control's UI thread and returns without
                 // waiting.
-                base.BeginInvoke(handler, array);
+                base.BeginInvoke(handler, handlerArgs);
             }
         }
 
@@ -182,12 +182,12 @@ namespace VV
             {
                 this.m_isupdating = false;
                 SiteReferenceImageCacheCtrl.ImageReceivedEvent handler = this.OnImageReceivedEvent;
-                object[] array = new object[5];
-                array[0] = this.m_sdkSiteId;
-                array[1] = this.m_camIndex;
-                array[3] = "";
-                array[4] = false;
-                base.BeginInvoke(handler, array);
+                object[] handlerArgs = new object[5];
+                handlerArgs[0] = this.m_sdkSiteId;
+                handlerArgs[1] = this.m_camIndex;
+                handlerArgs[3] = "";
+                handlerArgs[4] = false;
+                base.BeginInvoke(handler, handlerArgs);
             }
             if (this.m_timerAcquireImageTimeout <= 0)
             {
