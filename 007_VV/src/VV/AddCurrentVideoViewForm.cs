@@ -88,12 +88,12 @@ namespace VV
             {
                 VideoViewNode[] VideoViewNodes = m_siteTreeViewManager.GetGroupVideoViewNodes();
                 string stringName = "Profile";
-                for (int num = 1; num < 9999999; num++)
+                for (int profileNumber = 1; profileNumber < 9999999; profileNumber++)
                 {
                     bool IsExisting = false;
                     for (int i = 0; i < VideoViewNodes.Length; i++)
                     {
-                        if (stringName + num.ToString() == VideoViewNodes[i].name)
+                        if (stringName + profileNumber.ToString() == VideoViewNodes[i].name)
                         {
                             IsExisting = true;
                             break;
@@ -101,7 +101,7 @@ namespace VV
                     }
                     if (!IsExisting)
                     {
-                        viewNameTextBox.Text = stringName + num.ToString();
+                        viewNameTextBox.Text = stringName + profileNumber.ToString();
                         break;
                     }
                 }
