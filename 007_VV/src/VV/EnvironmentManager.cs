@@ -85,9 +85,9 @@ namespace VV
 
     // When the value is missing, the fallback text is returned and becomes the start of every path
     // built from it.
-    object o = Registry.GetValue(rk.Name, "Common Documents", "No Shared Documents Got!");
+    object commonDocuments = Registry.GetValue(rk.Name, "Common Documents", "No Shared Documents Got!");
 
-    return Convert.ToString(o);
+    return Convert.ToString(commonDocuments);
    }
    finally
    {
