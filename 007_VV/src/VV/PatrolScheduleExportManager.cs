@@ -348,9 +348,9 @@ namespace VV
                     // joined by tabs. A shorter first line makes Substring throw, which ends up as
                     // a format error.
                     str = str.Substring(0, 25);
-                    bool flag = str.Equals("T1000	1	Version	***end***");
+                    bool isValid = str.Equals("T1000	1	Version	***end***");
 
-                    if (!flag)
+                    if (!isValid)
                     {
                         m_errorMsg = SiteAccountExportManager.ErrorMessage.ERR_IMPORT_FILE_IS_INCORRECT;
                         return;
@@ -360,8 +360,8 @@ namespace VV
                     string[] words = str.Split(new char[] { '\t' });
                     string temp = words[2];
 
-                    flag = (words[2].Equals(VERSION) | words[2].Equals(VERSION));
-                    if (!flag)
+                    isValid = (words[2].Equals(VERSION) | words[2].Equals(VERSION));
+                    if (!isValid)
                     {
                         m_errorMsg = SiteAccountExportManager.ErrorMessage.ERR_IMPORT_FILE_IS_WRONG_VERSION;
                         return;
@@ -425,10 +425,10 @@ namespace VV
                                 // record has enough fields.
                                 do
                                 {
-                                    string temp3 = str;
+                                    string partialRecord = str;
                                     str = sr.ReadLine();
                                     if (str == null) break;
-                                    str = temp3 + "\r\n" + str;
+                                    str = partialRecord + "\r\n" + str;
                                     words = str.Split(new char[] { '\t' });
                                 }
                                 while (words.Length < nextRow);
@@ -488,10 +488,10 @@ namespace VV
                             {
                                 do
                                 {
-                                    string temp2 = str;
+                                    string partialRecord = str;
                                     str = sr.ReadLine();
                                     if (str == null) break;
-                                    str = temp2 + "\r\n" + str;
+                                    str = partialRecord + "\r\n" + str;
                                     words = str.Split(new char[] { '\t' });
                                 }
                                 while (words.Length < nextRow);
@@ -565,10 +565,10 @@ namespace VV
                                 {
                                     do
                                     {
-                                        string temp2 = str;
+                                        string partialRecord = str;
                                         str = sr.ReadLine();
                                         if (str == null) break;
-                                        str = temp2 + "\r\n" + str;
+                                        str = partialRecord + "\r\n" + str;
                                         words = str.Split(new char[] { '\t' });
                                     }
                                     while (words.Length < nextRow);
@@ -682,7 +682,7 @@ namespace VV
             {
 
                 string[] words = str.Split(new char[] { '\t' });
-                bool flag = words[0].Equals("T2001");
+                bool isScheduleRow = words[0].Equals("T2001");
                 
             }
             
