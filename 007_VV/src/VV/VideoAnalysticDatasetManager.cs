@@ -84,14 +84,14 @@ namespace VV
             this.m_isNeedToStop = false;
             m_key = key;
             m_poepleCountingDataType = PoepleCountingDataTypes.Graph;
-            ArrayList array = new ArrayList();
-            array.Add(countStatCollectionReport);
-            array.Add(reportTimeTypes);
-            array.Add(reportDisplayTypes);
-            array.Add(key);
+            ArrayList workerArgs = new ArrayList();
+            workerArgs.Add(countStatCollectionReport);
+            workerArgs.Add(reportTimeTypes);
+            workerArgs.Add(reportDisplayTypes);
+            workerArgs.Add(key);
             // RunWorkerAsync throws if the worker is still busy, so a new conversion must wait for
             // the last one to finish.
-            bgw1.RunWorkerAsync(array);
+            bgw1.RunWorkerAsync(workerArgs);
         }
 
         public void ConvertToReportWithThread(List<CountStatCollection> countStatCollectionReport, DateTime beginTime, DateTime endTime, VideoAnalyticsManager.VideoAnalysticReportKey key)
@@ -99,12 +99,12 @@ namespace VV
             this.m_isNeedToStop = false;
             m_key = key;
             m_poepleCountingDataType = PoepleCountingDataTypes.RawData;
-            ArrayList array = new ArrayList();
-            array.Add(countStatCollectionReport);
-            array.Add(beginTime);
-            array.Add(endTime);
-            array.Add(key);
-            bgw1.RunWorkerAsync(array);
+            ArrayList workerArgs = new ArrayList();
+            workerArgs.Add(countStatCollectionReport);
+            workerArgs.Add(beginTime);
+            workerArgs.Add(endTime);
+            workerArgs.Add(key);
+            bgw1.RunWorkerAsync(workerArgs);
         }
 
         void bgw1_DoWork(object sender, DoWorkEventArgs e)
