@@ -55,7 +55,7 @@ namespace VV
         string ALL_LINES_NAME = LangTranslator.Translate("All lines");
 
 
-        BackgroundWorker bgw1;
+        BackgroundWorker reportWorker;
         DataSet m_ds;
         PoepleCountingDataTypes m_poepleCountingDataType;
         bool m_isNeedToStop = false;
@@ -72,9 +72,9 @@ namespace VV
         public VideoAnalysticDatasetManager(VideoAnalyticsManager videoAnalyticsManager)
         {
             m_videoAnalyticsManager = videoAnalyticsManager;
-            bgw1 = new BackgroundWorker();
-            bgw1.DoWork += new DoWorkEventHandler(bgw1_DoWork);
-            bgw1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgw1_RunWorkerCompleted);
+            reportWorker = new BackgroundWorker();
+            reportWorker.DoWork += new DoWorkEventHandler(reportWorker_DoWork);
+            reportWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(reportWorker_RunWorkerCompleted);
         }
 
         public void ConvertToReportWithThread(List<List<CountStatCollection>> countStatCollectionReport, List<ReportTimeRange> reportTimeTypes, ReportDisplayTypes reportDisplayTypes, VideoAnalyticsManager.VideoAnalysticReportKey key)
@@ -91,7 +91,7 @@ namespace VV
             workerArgs.Add(key);
             // RunWorkerAsync throws if the worker is still busy, so a new conversion must wait for
             // the last one to finish.
-            bgw1.RunWorkerAsync(workerArgs);
+            reportWorker.RunWorkerAsync(workerArgs);
         }
 
         public void ConvertToReportWithThread(List<CountStatCollection> countStatCollectionReport, DateTime beginTime, DateTime endTime, VideoAnalyticsManager.VideoAnalysticReportKey key)
@@ -104,10 +104,10 @@ namespace VV
             workerArgs.Add(beginTime);
             workerArgs.Add(endTime);
             workerArgs.Add(key);
-            bgw1.RunWorkerAsync(workerArgs);
+            reportWorker.RunWorkerAsync(workerArgs);
         }
 
-        void bgw1_DoWork(object sender, DoWorkEventArgs e)
+        void reportWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             ArrayList tempArray = (ArrayList)e.Argument;
             if (m_poepleCountingDataType == PoepleCountingDataTypes.Graph)
@@ -148,7 +148,7 @@ namespace VV
         /// Runs after DoWork; if DoWork threw, the error is logged and the handler gets an empty
         /// dataset.
         /// </summary>
-        void bgw1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        void reportWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Error != null)
             {
