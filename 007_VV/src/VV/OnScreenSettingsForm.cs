@@ -692,8 +692,7 @@ namespace VV
 		{
 			OnScreenSettingsForm.TextColor textColor = (OnScreenSettingsForm.TextColor)colorIdx;
 			this.m_color = (int)textColor;
-			OnScreenSettingsForm.TextColor textColor2 = textColor;
-			switch (textColor2)
+			switch (textColor)
 			{
 			case OnScreenSettingsForm.TextColor.BLACK:
 				this.blackRadioButton.Checked = true;
