@@ -214,8 +214,7 @@ namespace VV
             long pUserHandle = (long)objArr[0];
             int camId = (int)objArr[1];
             stateMachine = m_tvtDvrSdk.getSysState();
-            string string1 = "Playback TVT state=" + stateMachine;
-            AsyncLogWriter.logMessage(this, string1);
+            AsyncLogWriter.logMessage(this, "Playback TVT state=" + stateMachine);
             try
             {
                 switch (stateMachine)
