@@ -368,10 +368,10 @@ namespace VV
                 }
             }
 
-            HttpListenerResponse response1 = httpClientContext.Response;
-            Stream stream1 = response1.OutputStream;
-            response1.StatusCode = 200;
-            stream1.Close();
+            HttpListenerResponse finalResponse = httpClientContext.Response;
+            Stream outputStream = finalResponse.OutputStream;
+            finalResponse.StatusCode = 200;
+            outputStream.Close();
         }
 
         HttpListener serverListener;
