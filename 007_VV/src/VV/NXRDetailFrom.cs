@@ -28,7 +28,7 @@ namespace VV
         private NXR[] m_nxrList;
 
         private NXRSettingsManager m_nxrSettingManager;
-        private List<NXRSiteRecordingInfo> nXRSiteRecordingInfoList2;
+        private List<NXRSiteRecordingInfo> m_nxrSiteRecordingInfoList;
         private bool m_isRequestingNXRSettingsManager;
 
         public NXRDetailFrom(NXRSettingsManager nXRSettingsManager)
@@ -123,7 +123,7 @@ namespace VV
             m_isRequestingNXRSettingsManager = false;
             AsyncLogWriter.logMessage(this, "OnPostRecordingFileReceivedEvent");
             AsyncLogWriter.logMessage(this, "Number of camera in camera info file : " + nXRSiteRecordingInfoList.Count);
-            this.nXRSiteRecordingInfoList2 = nXRSiteRecordingInfoList;
+            this.m_nxrSiteRecordingInfoList = nXRSiteRecordingInfoList;
             // The dialog closes only after the camera list arrives, so GetSiteObjList sees the
             // full list.
             DialogResult = DialogResult.OK;
@@ -401,16 +401,16 @@ namespace VV
 
         private void buttonSetConnectionStream_Click(object sender, EventArgs e)
         {
-            using (sureRECConnectionSettingForm sureRECConnectionSettingForm1 = new sureRECConnectionSettingForm(this.m_lanThroughput, this.m_broadbandThroughput, this.m_narrowbandThroughput))
+            using (sureRECConnectionSettingForm connectionSettingForm = new sureRECConnectionSettingForm(this.m_lanThroughput, this.m_broadbandThroughput, this.m_narrowbandThroughput))
             {
-                sureRECConnectionSettingForm1.StartPosition = FormStartPosition.CenterParent;
+                connectionSettingForm.StartPosition = FormStartPosition.CenterParent;
                 // Throughput choices change only on OK. They are copied to the NXR when the add
                 // button is clicked.
-                if (sureRECConnectionSettingForm1.ShowDialog() == DialogResult.OK)
+                if (connectionSettingForm.ShowDialog() == DialogResult.OK)
                 {
-                    this.m_lanThroughput = sureRECConnectionSettingForm1.LanThroughPut;
-                    this.m_broadbandThroughput = sureRECConnectionSettingForm1.BroadBandThroughPut;
-                    this.m_narrowbandThroughput = sureRECConnectionSettingForm1.NarrowbandThroughPut;
+                    this.m_lanThroughput = connectionSettingForm.LanThroughPut;
+                    this.m_broadbandThroughput = connectionSettingForm.BroadBandThroughPut;
+                    this.m_narrowbandThroughput = connectionSettingForm.NarrowbandThroughPut;
                 }
             }
         }
@@ -419,17 +419,17 @@ namespace VV
         {
             // Null when no camera list was received, for example on cancel or when live streaming
             // is unsupported. An empty list is returned then.
-            if (this.nXRSiteRecordingInfoList2 != null)
+            if (this.m_nxrSiteRecordingInfoList != null)
             {
-                AsyncLogWriter.logMessage(this, "nXRSiteRecordingInfoList count " + nXRSiteRecordingInfoList2.Count);
+                AsyncLogWriter.logMessage(this, "nXRSiteRecordingInfoList count " + m_nxrSiteRecordingInfoList.Count);
                 List<SiteObj> objList = new List<SiteObj>();
-                for (int i = 0; i < nXRSiteRecordingInfoList2.Count; i++)
+                for (int i = 0; i < m_nxrSiteRecordingInfoList.Count; i++)
                 {
-                    AsyncLogWriter.logMessage(this, "Create site obj from nxr camera info SN: " + nXRSiteRecordingInfoList2[i].NXRSerialNum);
+                    AsyncLogWriter.logMessage(this, "Create site obj from nxr camera info SN: " + m_nxrSiteRecordingInfoList[i].NXRSerialNum);
                     SiteObj newSiteObj = new SiteObj();
-                    newSiteObj.Name = nXRSiteRecordingInfoList2[i].DisplayName;
+                    newSiteObj.Name = m_nxrSiteRecordingInfoList[i].DisplayName;
                     newSiteObj.Phone = m_newNXR.IP + ":" + m_newNXR.port;
-                    newSiteObj.Serial_Num = nXRSiteRecordingInfoList2[i].NXRSerialNum;
+                    newSiteObj.Serial_Num = m_nxrSiteRecordingInfoList[i].NXRSerialNum;
                     newSiteObj.userName = m_newNXR.username;
                     newSiteObj.Password = m_newNXR.password;
                     newSiteObj.siteType = SiteType.sureREC;
