@@ -1629,11 +1629,11 @@ namespace VV
                             return false;
                         }
 
-                        TableSiteMatrix tableSiteMatrix1 = m_tableSiteMatrix[pc];
-                        monSelector.Visible = tableSiteMatrix1.MEnabled[mon];
-                        monSelector.MonName = tableSiteMatrix1.MName[mon];
+                        TableSiteMatrix pcTable = m_tableSiteMatrix[pc];
+                        monSelector.Visible = pcTable.MEnabled[mon];
+                        monSelector.MonName = pcTable.MName[mon];
 
-                        if (tableSiteMatrix1.MView[mon] == null || tableSiteMatrix1.MView[mon].Style == VideoViewStyles.Style.NONE || !tableSiteMatrix1.MEnabled[mon])
+                        if (pcTable.MView[mon] == null || pcTable.MView[mon].Style == VideoViewStyles.Style.NONE || !pcTable.MEnabled[mon])
                         {
                             monSelector.Enabled = false;
                             monSelector.VideoViewImage = m_autoViewImageList[0];
@@ -1658,10 +1658,10 @@ namespace VV
                             // The layout button is enabled only in Normal state and once the
                             // associated layout has been retrieved.
                             monSelector.VideoViewBtnEnabled = monStatus == MonStatus.Normal 
-                                && tableSiteMatrix1.MView[mon].AssociatedVideoViewRetrieveStatus.IsRetrieved();
+                                && pcTable.MView[mon].AssociatedVideoViewRetrieveStatus.IsRetrieved();
                             // m_autoViewImageList is indexed by style, so it must hold an image
                             // for every style up to MAX_VIDEO_VIEW_PER_MON.
-                            monSelector.VideoViewImage = m_autoViewImageList[(int)tableSiteMatrix1.MView[mon].Style];
+                            monSelector.VideoViewImage = m_autoViewImageList[(int)pcTable.MView[mon].Style];
                             monSelector.IsSpot = isSpot;
                             monSelector.IsSpotThisGroup = isSpotInGroup;
                             isUpdateSuccess = true;
@@ -1669,7 +1669,7 @@ namespace VV
 
                         if (isUpdatePosition)
                         {
-                            Point mapPosition = tableSiteMatrix1.MonitorProperties[mon].Position;
+                            Point mapPosition = pcTable.MonitorProperties[mon].Position;
                             monSelector.Left = mapPosition.X;
                             monSelector.Top = mapPosition.Y;
                         }
