@@ -476,8 +476,8 @@ namespace VV
 
             for (int i = 0; i < m_siteList.Count; i++)
             {
-                TreeNode node_1 = (TreeNode)m_siteList[i];
-                tNode.Nodes.Add(node_1);
+                TreeNode siteNode = (TreeNode)m_siteList[i];
+                tNode.Nodes.Add(siteNode);
             }
 
             tNode.Name = companyID;
