@@ -323,9 +323,9 @@ namespace VV
 
                 if (addNXRSchRecordingTemplateRecordForm.ShowDialog() == DialogResult.OK)
                 {
-                    NXRSettingsManager.NXRSchSettings newSetting2 = addNXRSchRecordingTemplateRecordForm.GetSettings();
+                    NXRSettingsManager.NXRSchSettings enteredSetting = addNXRSchRecordingTemplateRecordForm.GetSettings();
 
-                    AddNewSetting(newSetting2);
+                    AddNewSetting(enteredSetting);
                     UpdateSchGUI();
                 }
             }
