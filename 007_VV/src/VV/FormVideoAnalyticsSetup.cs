@@ -500,11 +500,11 @@ namespace VV
             {
                 stateImageIndex = (int)StatusImageIcons.Stop;
             }
-            else if (item.CamState.mAnalyticState == AnalyticState.kNotInited || item.CamState.mSdkCamState == 0)
+            else if (item.CamState.mAnalyticState == AnalyticState.kNotInited || (SDKState)item.CamState.mSdkCamState == SDKState.Idle)
             {
                 stateImageIndex = (int)StatusImageIcons.Error;
             }
-            else if (item.CamState.mAnalyticState == AnalyticState.kProcessing || item.CamState.mSdkCamState == 5)
+            else if (item.CamState.mAnalyticState == AnalyticState.kProcessing || (SDKState)item.CamState.mSdkCamState == SDKState.Live)
             {
                 if (item.ErrorCode == ErrorCode.kLowFrameRate)
                 {
