@@ -34,7 +34,7 @@ namespace VV
         /// Largest layout style offered. Larger styles are refused because m_videoViewCtrlList
         /// holds only this style's slot count.
         /// </summary>
-        public static VideoViewStyles.Style MAX_VIDEO_VIEW_PER_MON = (VideoViewStyles.Style)10;
+        public static VideoViewStyles.Style MAX_VIDEO_VIEW_PER_MON = VideoViewStyles.Style.view4x5;
         private class DragSourceInfo
         {
             public int m_pc;
