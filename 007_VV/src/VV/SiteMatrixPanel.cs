@@ -1725,7 +1725,7 @@ namespace VV
                     {
                         if (m_tableSiteMatrix == null || GetSelectedPcNoOfEnabledMon() <= 0)
                         {
-                            VideoView emptyVideoView = VideoViewCollections.GetVideoView((VideoViewStyles.Style)0);
+                            VideoView emptyVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.view1x1);
                             DrawVideoViewPanel(emptyVideoView);
                             m_videoViewCtrlList[0].Enabled = false;
                             m_videoViewCtrlList[0].SetText(SiteMatrixVideoViewCtrl.EMPTY_SLOT_STRING);
@@ -1755,7 +1755,7 @@ namespace VV
                             || !m_tableSiteMatrix[m_selectedPc].PatrolScheduleRunningRetrieveStatus.IsRetrieved()
                             || !m_tableSiteMatrix[m_selectedPc].MView[m_selectedMon].PatrolVideoViewRetrieveStatus.IsRetrieved())
                         {
-                            VideoView emptyVideoView = VideoViewCollections.GetVideoView((VideoViewStyles.Style)0);
+                            VideoView emptyVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.view1x1);
                             DrawVideoViewPanel(emptyVideoView);
                             m_videoViewCtrlList[0].Enabled = false;
                             m_videoViewCtrlList[0].SetText(SiteMatrixVideoViewCtrl.LOADING_STRING);
@@ -1770,7 +1770,7 @@ namespace VV
                         if (selectedVideoView.Style == VideoViewStyles.Style.NONE)
                         {
                             // Load dummy video view
-                            VideoView emptyVideoView = VideoViewCollections.GetVideoView((VideoViewStyles.Style)0);
+                            VideoView emptyVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.view1x1);
                             DrawVideoViewPanel(emptyVideoView);
                             // A NIL style shows one placeholder slot and disables the whole panel.
                             videoViewPanel.Enabled = false;
@@ -1789,7 +1789,7 @@ namespace VV
                             bool isEnable = false;
                             if (monStatus == MonStatus.Loading)
                             {
-                                VideoView emptyVideoView = VideoViewCollections.GetVideoView((VideoViewStyles.Style)0);
+                                VideoView emptyVideoView = VideoViewCollections.GetVideoView(VideoViewStyles.Style.view1x1);
                                 DrawVideoViewPanel(emptyVideoView);
 
                                 m_videoViewCtrlList[0].Enabled = false;
