@@ -28,9 +28,9 @@ namespace VV
         {
             lock (m_lockSiteVideoQualityList)
             {
-                bool b;
+                bool isExisting;
 
-                b = false;
+                isExisting = false;
                 for (int i = 0; i < m_siteVideoQualityList.Count; i++)
                 {
                     // Site IDs are compared as integers, so "007" and "7" count as the same site.
@@ -38,12 +38,12 @@ namespace VV
                     // the lock is held.
                     if (Convert.ToInt32(m_siteVideoQualityList[i].siteID) == Convert.ToInt32(siteID))
                     {
-                        b = true;
+                        isExisting = true;
                         break;
                     }
                 }
 
-                if (b == false)
+                if (isExisting == false)
                 {
                     SiteVideoQuality siteVideoQuality;
                     siteVideoQuality = new SiteVideoQuality();
