@@ -1075,29 +1075,29 @@ namespace VV {
                         string fileNameString = saveFileDialog.FileName;
                         // The false argument overwrites any existing file. Encoding.UTF8 writes a
                         // byte-order mark first.
-                        StreamWriter _testData = new StreamWriter(fileNameString, false, Encoding.UTF8);
+                        StreamWriter exportWriter = new StreamWriter(fileNameString, false, Encoding.UTF8);
 
                         try
                         {
                             header += " Event Log";
                             // File layout: a title line, a "From ... To ..." line, the column
                             // header line, then one line per record.
-                            _testData.WriteLine(header);
+                            exportWriter.WriteLine(header);
                             header = "";
                             header += "From ";
                             header += first;
                             header += " To ";
                             header += last;
-                            _testData.WriteLine(header);
+                            exportWriter.WriteLine(header);
                             for (int i = 0; i < rows.Count; i++)
                             {
-                                _testData.WriteLine(rows[i]);
+                                exportWriter.WriteLine(rows[i]);
                             }
 
                         }
                         finally
                         {
-                            _testData.Close();
+                            exportWriter.Close();
                         }
 
                         AutoHideMessageBox msgBox = new AutoHideMessageBox(Location, Size, LangTranslator.Translate("Remote Event Log"), LangTranslator.Translate("Export successfully!") + "\n" + LangTranslator.Translate("The file is saved at:") + fileNameString, 8, false);
@@ -2001,7 +2001,7 @@ namespace VV {
 
                 if (result == DialogResult.OK) {
                     string fileName = saveFileDialog.FileName;
-                    StreamWriter _testData = new StreamWriter(fileName, false, Encoding.UTF8);
+                    StreamWriter exportWriter = new StreamWriter(fileName, false, Encoding.UTF8);
                     try
                     {
                         // The array has headers in row 0 and item r - 1 in row r, so the loop
@@ -2009,7 +2009,7 @@ namespace VV {
                         // that is 51 rows of 5 cells.
                         str = ChangeTOArray(lv);
                         header += " Event Log";
-                        _testData.WriteLine(header);
+                        exportWriter.WriteLine(header);
                         header = "";
                         string temp = "";
                         header += "From ";
@@ -2035,31 +2035,31 @@ namespace VV {
                         temp = "";
                         temp = temp + lv.Items[0].Text;
                         header += temp.Substring(0, 10);
-                        _testData.WriteLine(header);
+                        exportWriter.WriteLine(header);
                         for (Int16 i = 0; i <= lv.Items.Count; i++) {
 
                             for (Int16 j = 0; j < lv.Columns.Count; j++) {
                                 if (i == 0) {
-                                    _testData.Write(lv.Columns[j].Text);
+                                    exportWriter.Write(lv.Columns[j].Text);
                                 }
                                 else {
                                     if (str[i, j].Contains("---")) {
-                                        _testData.Write(' ');
+                                        exportWriter.Write(' ');
                                     }
-                                    _testData.Write(str[i, j]);
+                                    exportWriter.Write(str[i, j]);
                                 }
-                                _testData.Write(',');
+                                exportWriter.Write(',');
                             }
-                            _testData.WriteLine();
+                            exportWriter.WriteLine();
                         }
-                        _testData.Close();
+                        exportWriter.Close();
                         AutoHideMessageBox msgBox = new AutoHideMessageBox(Location, Size, LangTranslator.Translate("Remote Event Log"), LangTranslator.Translate("Export successfully!") + "\n" + LangTranslator.Translate("The file is saved at:") + fileName, 8, false);
                         msgBox.Show();
 
                     }
                     finally
                     {
-                        if (_testData != null) ((IDisposable)(_testData)).Dispose();
+                        if (exportWriter != null) ((IDisposable)(exportWriter)).Dispose();
                     }
                 }
             }
