@@ -2059,7 +2059,7 @@ namespace VV {
                     }
                     finally
                     {
-                        if (exportWriter != null) ((IDisposable)(exportWriter)).Dispose();
+                        if (exportWriter != null) exportWriter.Dispose();
                     }
                 }
             }
