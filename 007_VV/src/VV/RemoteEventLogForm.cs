@@ -39,7 +39,7 @@ namespace VV {
         private static int MAX_RECORD_PER_PAGE = 50;
         private static int MAX_RECORD_PER_PAGE_FOR_FILTER = 50;
         private const int ONE_PAGE = 1;
-        private string[,] str;
+        private string[,] m_exportCells;
         private DateTime m_startDateTime;
         private int m_channel = -1;
 
@@ -86,9 +86,9 @@ namespace VV {
         public TraceLogType m_lastEventLogType = TraceLogType.ALARM;
 
         public RemoteEventLogForm() {
-            // str starts as 51 × 51. export_BTN_Click replaces it with an array sized from the
+            // m_exportCells starts as 51 × 51. export_BTN_Click replaces it with an array sized from the
             // list being exported.
-            str = new string[MAX, MAX];
+            m_exportCells = new string[MAX, MAX];
             m_startDateTime = new DateTime();
             // The default filter covers 30 calendar days, from midnight 29 days ago to 23:59:59
             // today.
@@ -2007,7 +2007,7 @@ namespace VV {
                         // The array has headers in row 0 and item r - 1 in row r, so the loop
                         // below runs i from 0 to Items.Count inclusive. For 50 items and 5 columns
                         // that is 51 rows of 5 cells.
-                        str = ChangeTOArray(lv);
+                        m_exportCells = ChangeTOArray(lv);
                         header += " Event Log";
                         exportWriter.WriteLine(header);
                         header = "";
@@ -2043,10 +2043,10 @@ namespace VV {
                                     exportWriter.Write(lv.Columns[j].Text);
                                 }
                                 else {
-                                    if (str[i, j].Contains("---")) {
+                                    if (m_exportCells[i, j].Contains("---")) {
                                         exportWriter.Write(' ');
                                     }
-                                    exportWriter.Write(str[i, j]);
+                                    exportWriter.Write(m_exportCells[i, j]);
                                 }
                                 exportWriter.Write(',');
                             }
