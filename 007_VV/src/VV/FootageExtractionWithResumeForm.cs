@@ -458,10 +458,9 @@ namespace VV
         /// </summary>
         public void AddSite(string siteID, string siteName)
         {
-            string tmpstr = siteName;
-            TreeNode tNode = new TreeNode(tmpstr);
+            TreeNode tNode = new TreeNode(siteName);
             tNode.Name = siteID;
-            tNode.Text = tmpstr;
+            tNode.Text = siteName;
             m_siteList.Add(tNode);
         }
 
@@ -471,8 +470,7 @@ namespace VV
         /// </summary>
         public void AddAllSiteToCompany(string companyID, string companyName)
         {
-            string tmpstr = companyName;
-            TreeNode tNode = new TreeNode(tmpstr);
+            TreeNode tNode = new TreeNode(companyName);
 
             for (int i = 0; i < m_siteList.Count; i++)
             {
@@ -481,7 +479,7 @@ namespace VV
             }
 
             tNode.Name = companyID;
-            tNode.Text = tmpstr;
+            tNode.Text = companyName;
             treeViewSiteSelection.Nodes.Add(tNode);
             m_siteList.Clear();
         }
