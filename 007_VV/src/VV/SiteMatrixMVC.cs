@@ -854,9 +854,9 @@ namespace VV
                                                             if (image.FileName == "")
                                                                 continue;
 
-                                                            m_siteMatrixModel.TryInsertCamInPool(image.SiteID, (int)image.ChannelID);
+                                                            m_siteMatrixModel.TryInsertCamInPool(image.SiteID, image.ChannelID);
 
-                                                            RetrieveStatus.Status camImageRetrieveStatus = m_siteMatrixModel.CamImagePoolRetrieveStatus[image.SiteID][(int)image.ChannelID].TrySynchronize(RETRIEVE_TIMEOUT);
+                                                            RetrieveStatus.Status camImageRetrieveStatus = m_siteMatrixModel.CamImagePoolRetrieveStatus[image.SiteID][image.ChannelID].TrySynchronize(RETRIEVE_TIMEOUT);
                                                             if (camImageRetrieveStatus == RetrieveStatus.Status.NotRetrieved)
                                                             {
                                                                 isModelUnsynced = true;
@@ -869,10 +869,10 @@ namespace VV
                                                                     m_ic.GetCameraImage(image.ImageID);
                                                                 else
                                                                 {
-                                                                    if (m_siteMatrixModel.CamImagePool[image.SiteID][(int)image.ChannelID] != null)
+                                                                    if (m_siteMatrixModel.CamImagePool[image.SiteID][image.ChannelID] != null)
                                                                     {
-                                                                        m_siteMatrixModel.CamImagePool[image.SiteID][(int)image.ChannelID].Dispose();
-                                                                        m_siteMatrixModel.CamImagePool[image.SiteID][(int)image.ChannelID] = null;
+                                                                        m_siteMatrixModel.CamImagePool[image.SiteID][image.ChannelID].Dispose();
+                                                                        m_siteMatrixModel.CamImagePool[image.SiteID][image.ChannelID] = null;
                                                                     }
 
                                                                     Image img = null;
@@ -887,8 +887,8 @@ namespace VV
                                                                         }
                                                                     }
 
-                                                                    m_siteMatrixModel.CamImagePool[image.SiteID][(int)image.ChannelID] = img;
-                                                                    m_siteMatrixModel.CamImagePoolRetrieveStatus[image.SiteID][(int)image.ChannelID].SetRetrieved();
+                                                                    m_siteMatrixModel.CamImagePool[image.SiteID][image.ChannelID] = img;
+                                                                    m_siteMatrixModel.CamImagePoolRetrieveStatus[image.SiteID][image.ChannelID].SetRetrieved();
 
                                                                     m_parent.BeginInvoke(new MethodInvoker(m_siteMatrixViewable.OnUpdateView));
                                                                 }
@@ -1780,10 +1780,10 @@ namespace VV
                 {
                     lock (m_lockReadWriteCamImagePoolLock)
                     {
-                        m_siteMatrixModel.TryInsertCamInPool(camObj.SiteID, (int)camObj.ChannelID);
+                        m_siteMatrixModel.TryInsertCamInPool(camObj.SiteID, camObj.ChannelID);
                         // TryInsertCamInPool runs first so that both nested dictionaries have a
                         // slot for this site and channel before the indexer assigns to it.
-                        m_siteMatrixModel.CamObjPool[camObj.SiteID][(int)camObj.ChannelID] = camObj;
+                        m_siteMatrixModel.CamObjPool[camObj.SiteID][camObj.ChannelID] = camObj;
                     }
                 }
             }
