@@ -2185,7 +2185,7 @@ namespace VV
             // Plot height is 75 - 2*5 = 65 px.
             firstCellHeight = height - borderLength - borderLength;
 
-            Bitmap bitmap = new Bitmap((int)overlayImageW, (int)overlayImageH);
+            Bitmap bitmap = new Bitmap(overlayImageW, overlayImageH);
             Pen p = new Pen(Color.FromArgb(180, Color.Yellow), penThickness);
 
             using (Graphics g = Graphics.FromImage(bitmap))
@@ -2438,7 +2438,7 @@ namespace VV
                 short overlayImageW = 0;
                 short overlayImageH = 0;
                 GetOverlayImageResolution(ref overlayImageW, ref overlayImageH);
-                Bitmap bitmap = new Bitmap((int)overlayImageW, (int)overlayImageH);
+                Bitmap bitmap = new Bitmap(overlayImageW, overlayImageH);
                 using (Graphics graphics = Graphics.FromImage(bitmap))
                 {
                     for (int i = 0; i < m_zoomRectRatioList.Length; i++)
@@ -3534,7 +3534,7 @@ namespace VV
                     m_tempRoiInfo.m_zoomRatio.TopRatio = rPaddingTop / roiHeight;
                     m_tempRoiInfo.m_zoomRatio.BottomRatio = rPaddingBottom / roiHeight;
 
-                    Bitmap bitmap = new Bitmap((int)overlayImageW, (int)overlayImageH);
+                    Bitmap bitmap = new Bitmap(overlayImageW, overlayImageH);
                     using (Graphics graphics = Graphics.FromImage(bitmap))
                     {
                         RectangleZoomRatioF dr = m_tempRoiInfo.ZoomRatio;
