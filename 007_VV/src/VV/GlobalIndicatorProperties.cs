@@ -589,8 +589,8 @@ namespace VV
         {
             for(int i = 0; i < m_SiteNameList.Count; i++)
             {
-                string m_name = (string)m_SiteNameList[i];
-                if (m_name.Trim().Equals(name.Trim()))
+                string siteName = (string)m_SiteNameList[i];
+                if (siteName.Trim().Equals(name.Trim()))
                 {
                     return (int)m_SiteIDList[i];
                 }
