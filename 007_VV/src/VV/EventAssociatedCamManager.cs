@@ -501,18 +501,18 @@ namespace VV
             {
                 if (a.Count == b.Count)
                 {
-                    bool[] tempValObj;
-                    bool[] tempValObj2;
-                    foreach (string m_assoVidKey in a.Keys)
+                    bool[] camFlagsA;
+                    bool[] camFlagsB;
+                    foreach (string viewKey in a.Keys)
                     {
-                        if (b.ContainsKey(m_assoVidKey))
+                        if (b.ContainsKey(viewKey))
                         {
-                            tempValObj = a[m_assoVidKey];
-                            tempValObj2 = b[m_assoVidKey];
+                            camFlagsA = a[viewKey];
+                            camFlagsB = b[viewKey];
 
-                            for (int x = 0; x < tempValObj.Length; x++)
+                            for (int x = 0; x < camFlagsA.Length; x++)
                             {
-                                if (tempValObj[x] != tempValObj2[x])
+                                if (camFlagsA[x] != camFlagsB[x])
                                     return false;
                             }
                         }
