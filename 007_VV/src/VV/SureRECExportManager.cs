@@ -403,12 +403,12 @@ namespace VV
                                         // defaults.
                                         if (items[++temp].Equals("***end***"))
                                         {
-                                            checkNXR.TotalFrameRateLimit = 1600;
-                                            checkNXR.MXFrameRateLimit = 12;
-                                            checkNXR.NXFrameRateLimit = 25;
-                                            checkNXR.HDFrameRateRatio = 8;
-                                            checkNXR.FullFrameRateRatio = 4;
-                                            checkNXR.QuadFrameRateRatio = 1;
+                                            checkNXR.TotalFrameRateLimit = Global.MAX_NUM_OF_REC_FRAME_RATE_PER_NXR_IN_QUAD;
+                                            checkNXR.MXFrameRateLimit = Global.MAX_NUM_OF_REC_FRAME_RATE_PER_MX_RES_SITE_IN_A_NXR;
+                                            checkNXR.NXFrameRateLimit = Global.MAX_NUM_OF_REC_FRAME_RATE_PER_NX_RES_SITE_IN_A_NXR;
+                                            checkNXR.HDFrameRateRatio = Global.MAX_HD_FRAME_RATE_RATIO_TO_QUAD;
+                                            checkNXR.FullFrameRateRatio = Global.MAX_FULL_FRAME_RATE_RATIO_TO_QUAD;
+                                            checkNXR.QuadFrameRateRatio = Global.MAX_QUAD_FRAME_RATE_RATIO_TO_QUAD;
                                         }
                                         else
                                         {
@@ -564,32 +564,32 @@ namespace VV
             // that lack these columns. Zero is kept.
             if (nxr.TotalFrameRateLimit < 0)
             {
-                nxr.TotalFrameRateLimit = 1600;
+                nxr.TotalFrameRateLimit = Global.MAX_NUM_OF_REC_FRAME_RATE_PER_NXR_IN_QUAD;
             }
 
             if (nxr.MXFrameRateLimit < 0)
             {
-                nxr.MXFrameRateLimit = 12;
+                nxr.MXFrameRateLimit = Global.MAX_NUM_OF_REC_FRAME_RATE_PER_MX_RES_SITE_IN_A_NXR;
             }
 
             if (nxr.NXFrameRateLimit < 0)
             {
-                nxr.NXFrameRateLimit = 25;
+                nxr.NXFrameRateLimit = Global.MAX_NUM_OF_REC_FRAME_RATE_PER_NX_RES_SITE_IN_A_NXR;
             }
 
             if (nxr.HDFrameRateRatio < 0)
             {
-                nxr.HDFrameRateRatio = 8;
+                nxr.HDFrameRateRatio = Global.MAX_HD_FRAME_RATE_RATIO_TO_QUAD;
             }
 
             if (nxr.FullFrameRateRatio < 0)
             {
-                nxr.FullFrameRateRatio = 4;
+                nxr.FullFrameRateRatio = Global.MAX_FULL_FRAME_RATE_RATIO_TO_QUAD;
             }
 
             if (nxr.QuadFrameRateRatio < 0)
             {
-                nxr.QuadFrameRateRatio = 1;
+                nxr.QuadFrameRateRatio = Global.MAX_QUAD_FRAME_RATE_RATIO_TO_QUAD;
             }
 
             #endregion
