@@ -694,7 +694,7 @@ namespace VV
     else if (phone.IndexOf (":") < 0 && IsValidIP (phone))
     {
      // A bare IP address with no port gets port 1024 appended. Host names are left without a port.
-     phone = phone +  ":"+ 1024.ToString();
+     phone = phone +  ":"+ Global.DEFAULT_CONNECTION_PORT.ToString();
     }
    }
 
