@@ -770,8 +770,7 @@ namespace VV
 		/// </summary>
 		public void SetTextColor(OnScreenSettingsForm.TextColor textcolor)
 		{
-			OnScreenSettingsForm.TextColor textColor = textcolor;
-			switch (textColor)
+			switch (textcolor)
 			{
 			case OnScreenSettingsForm.TextColor.BLACK:
 				this.blackTextRadioButton.Checked = true;
