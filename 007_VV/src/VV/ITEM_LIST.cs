@@ -159,16 +159,16 @@ namespace VV
             }
 
             // display the information only if it is valid
-            string text;
+            string selected_serial_num;
             bool res = false;
 
-            text = m_item_list.SelectedItems[0].Text;
+            selected_serial_num = m_item_list.SelectedItems[0].Text;
             // The host decides whether the current site may change: returning true accepts it.
             // With no subscriber, res stays false, so clicks and arrow keys never change the
             // current site; only IL_select_item does.
-            if ( (!text.Equals(m_cur_serial_num)) && (m_on_change_item != null) )
+            if ( (!selected_serial_num.Equals(m_cur_serial_num)) && (m_on_change_item != null) )
             {
-                res = m_on_change_item(text);
+                res = m_on_change_item(selected_serial_num);
             }
             // A refused change, or a click on the already current row, puts the selection back on
             // the current site, or clears it when there is none.
@@ -186,7 +186,7 @@ namespace VV
                 return false;
             }
 
-            m_cur_serial_num = text;
+            m_cur_serial_num = selected_serial_num;
 
             return true;
         }
