@@ -385,19 +385,19 @@ namespace VV
             if (this.camNameComboBox.SelectedIndex >= 0)
             {
                 // This relies on the index alignment set up when the camera list was filled.
-                XMLCameraObj obj = (XMLCameraObj)m_availableCamList[camNameComboBox.SelectedIndex];
+                XMLCameraObj camObj = (XMLCameraObj)m_availableCamList[camNameComboBox.SelectedIndex];
 
-                m_preset.siteID = obj.siteID;
-                m_preset.cameraID = obj.cameraID;
+                m_preset.siteID = camObj.siteID;
+                m_preset.cameraID = camObj.cameraID;
                 m_preset.name = this.nameTextBox.Text;
 
-                if (obj.cameraName == string.Empty)
+                if (camObj.cameraName == string.Empty)
                 {
-                    m_preset.cameraName = obj.siteShortFont + separatorChar + obj.cameraID;
+                    m_preset.cameraName = camObj.siteShortFont + separatorChar + camObj.cameraID;
                 }
                 else
                 {
-                    m_preset.cameraName = obj.cameraName;
+                    m_preset.cameraName = camObj.cameraName;
                 }
             }
             else
