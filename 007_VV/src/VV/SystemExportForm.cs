@@ -163,9 +163,9 @@ namespace VV
             m_groupVideoViewNodes = new List<VideoViewNode>();
             if (groupVV != null)
             {
-                foreach (var obj in groupVV)
+                foreach (var videoViewNode in groupVV)
                 {
-                    m_groupVideoViewNodes.Add(obj);
+                    m_groupVideoViewNodes.Add(videoViewNode);
                 }
             }
         }
