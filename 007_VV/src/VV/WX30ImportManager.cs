@@ -133,11 +133,11 @@ namespace VV
             // All imported sites go under one customer with ID "1", named by m_groupName, matching
             // the CustomerID set on each site.
             CustomerObj[] newCustomer = new CustomerObj[1];
-            CustomerObj obj = new CustomerObj();
-            obj.CompanyName = m_groupName;
-            obj.ID = "1";
-            obj.MaxThroughPut = 0;
-            newCustomer[0] = obj;
+            CustomerObj customer = new CustomerObj();
+            customer.CompanyName = m_groupName;
+            customer.ID = "1";
+            customer.MaxThroughPut = 0;
+            newCustomer[0] = customer;
             if (OnWX30ImportEvent != null)
             {
                 OnWX30ImportEvent(this, "Num of sites can be added:" + m_siteCanBeConnected.Count);
