@@ -1642,20 +1642,20 @@ namespace VV
                     {
                         m_siteMatrixModel.TableSiteMatrix[i].ConnectionErrorStatusRetrieveStatus.SetRetrieved();
                         m_siteMatrixModel.TableSiteMatrix[i].ConnectionErrorStatusList.Clear();
-                        foreach (SiteMatrixConnectionErrorObj obj in list)
+                        foreach (SiteMatrixConnectionErrorObj siteError in list)
                         {
                             // Empty site IDs are skipped, because Convert.ToInt32 on an empty
                             // string would throw.
-                            if (obj.siteID != String.Empty)
+                            if (siteError.siteID != String.Empty)
                             {
-                                obj.siteID = String.Format("{0:D8}", Convert.ToInt32(obj.siteID));
-                                if (!m_siteMatrixModel.TableSiteMatrix[i].ConnectionErrorStatusList.ContainsKey(obj.siteID))
+                                siteError.siteID = String.Format("{0:D8}", Convert.ToInt32(siteError.siteID));
+                                if (!m_siteMatrixModel.TableSiteMatrix[i].ConnectionErrorStatusList.ContainsKey(siteError.siteID))
                                 {
-                                    m_siteMatrixModel.TableSiteMatrix[i].ConnectionErrorStatusList.Add(obj.siteID, obj.isConnectionError);
+                                    m_siteMatrixModel.TableSiteMatrix[i].ConnectionErrorStatusList.Add(siteError.siteID, siteError.isConnectionError);
                                 }
                                 // A connection error for a site that has an event entry clears the
                                 // whole event list for this matrix, not just that site's entry.
-                                if (obj.isConnectionError && m_siteMatrixModel.TableSiteMatrix[i].HighestEventStatusList.ContainsKey(obj.siteID))
+                                if (siteError.isConnectionError && m_siteMatrixModel.TableSiteMatrix[i].HighestEventStatusList.ContainsKey(siteError.siteID))
                                 {
                                     m_siteMatrixModel.TableSiteMatrix[i].HighestEventStatusList.Clear();
                                 }
@@ -1679,16 +1679,16 @@ namespace VV
                     {
                         m_siteMatrixModel.TableSiteMatrix[i].HighestEventStatusListRetrieveStatus.SetRetrieved();
                         m_siteMatrixModel.TableSiteMatrix[i].HighestEventStatusList.Clear();
-                        foreach (SiteMatrixEventStatusObj obj in list)
+                        foreach (SiteMatrixEventStatusObj siteStatus in list)
                         {
                             // As in the connection error reply, empty site IDs are skipped. A
                             // non-numeric siteID throws and aborts the rest of the list.
-                            if (obj.siteID == String.Empty)
+                            if (siteStatus.siteID == String.Empty)
                                 continue;
-                            obj.siteID = String.Format("{0:D8}", Convert.ToInt32(obj.siteID));
-                            if (!m_siteMatrixModel.TableSiteMatrix[i].HighestEventStatusList.ContainsKey(obj.siteID))
+                            siteStatus.siteID = String.Format("{0:D8}", Convert.ToInt32(siteStatus.siteID));
+                            if (!m_siteMatrixModel.TableSiteMatrix[i].HighestEventStatusList.ContainsKey(siteStatus.siteID))
                             {
-                                m_siteMatrixModel.TableSiteMatrix[i].HighestEventStatusList.Add(obj.siteID, obj.highestEventStatus);
+                                m_siteMatrixModel.TableSiteMatrix[i].HighestEventStatusList.Add(siteStatus.siteID, siteStatus.highestEventStatus);
                             }
                         }
 
