@@ -169,30 +169,30 @@ namespace VV
                 {
                     for (int i = 0; i < eventIDList.Length; i++)
                     {
-                        EventSuspensionSensorObj obj = new EventSuspensionSensorObj();
-                        obj.SiteID = m_connectedSiteID;
-                        obj.SensorType = (SensorType)(Convert.ToInt32(eventIDList[i]));
-                        obj.ID = Convert.ToInt32(sourceIDList[i]);
-                        obj.ExpiryTime = expiryTimeList[i];
-                        obj.Enable = true;
-                        string eventName = EnvironmentManager.ConvertEventTypeToString(obj.SensorType);
+                        EventSuspensionSensorObj sensor = new EventSuspensionSensorObj();
+                        sensor.SiteID = m_connectedSiteID;
+                        sensor.SensorType = (SensorType)(Convert.ToInt32(eventIDList[i]));
+                        sensor.ID = Convert.ToInt32(sourceIDList[i]);
+                        sensor.ExpiryTime = expiryTimeList[i];
+                        sensor.Enable = true;
+                        string eventName = EnvironmentManager.ConvertEventTypeToString(sensor.SensorType);
                         // Source IDs index straight into the name arrays, so SetSensorList and
                         // SetCameraNameList must be called before this.
-                        if (obj.SensorType == SensorType.Alarm)
+                        if (sensor.SensorType == SensorType.Alarm)
                         {
-                            obj.SensorName = eventName + " - " + m_sensorNameList[obj.ID];
+                            sensor.SensorName = eventName + " - " + m_sensorNameList[sensor.ID];
                         }
-                        else if (obj.SensorType == SensorType.Motion ||
-                                    obj.SensorType == SensorType.VideoLoss ||
-                                    obj.SensorType == SensorType.CAMSENSOR)
+                        else if (sensor.SensorType == SensorType.Motion ||
+                                    sensor.SensorType == SensorType.VideoLoss ||
+                                    sensor.SensorType == SensorType.CAMSENSOR)
                         {
-                            obj.SensorName = eventName + " - " + m_camNameList[obj.ID];
+                            sensor.SensorName = eventName + " - " + m_camNameList[sensor.ID];
                         }
                         else
                         {
-                            obj.SensorName = eventName;
+                            sensor.SensorName = eventName;
                         }
-                        m_enabledSensorList.Add(obj);
+                        m_enabledSensorList.Add(sensor);
                     }
                 }
                 // The list is written to storage on the caller's thread before the grids are
@@ -896,50 +896,50 @@ namespace VV
                             i != (int)SensorType.VideoLoss &&
                             i != (int)SensorType.CAMSENSOR) || m_installedCamList[j] == true)
                         {
-                            EventSuspensionSensorObj obj = new EventSuspensionSensorObj();
-                            obj.SensorType = (SensorType)i;
-                            obj.ID = j;
-                            obj.SiteID = siteID;
-                            obj.Enable = false;
-                            string eventName = EnvironmentManager.ConvertEventTypeToString(obj.SensorType);
-                            if (obj.SensorType == SensorType.Alarm)
+                            EventSuspensionSensorObj sensor = new EventSuspensionSensorObj();
+                            sensor.SensorType = (SensorType)i;
+                            sensor.ID = j;
+                            sensor.SiteID = siteID;
+                            sensor.Enable = false;
+                            string eventName = EnvironmentManager.ConvertEventTypeToString(sensor.SensorType);
+                            if (sensor.SensorType == SensorType.Alarm)
                             {
-                                obj.SensorName = eventName + " - " + m_sensorNameList[obj.ID];
+                                sensor.SensorName = eventName + " - " + m_sensorNameList[sensor.ID];
                             }
-                            else if (obj.SensorType == SensorType.Motion ||
-                                        obj.SensorType == SensorType.VideoLoss)
+                            else if (sensor.SensorType == SensorType.Motion ||
+                                        sensor.SensorType == SensorType.VideoLoss)
                             {
                                 // Use the camera alias name when one is set
-                                if (GetCameraNameList(obj.ID) == string.Empty)
+                                if (GetCameraNameList(sensor.ID) == string.Empty)
                                 {
                                     // An empty alias falls back to a 1-based camera number; for
                                     // example, ID 0 gives "CAM 1".
-                                    obj.SensorName = eventName + " - " + LangTranslationLib.LangTranslator.Translate("CAM") + " " + (obj.ID + 1).ToString();
+                                    sensor.SensorName = eventName + " - " + LangTranslationLib.LangTranslator.Translate("CAM") + " " + (sensor.ID + 1).ToString();
                                 }
                                 else
                                 {
-                                    obj.SensorName = eventName + " - " + GetCameraNameList(obj.ID);
+                                    sensor.SensorName = eventName + " - " + GetCameraNameList(sensor.ID);
                                 }
                             }
-                            else if (obj.SensorType == SensorType.HardDisk)
+                            else if (sensor.SensorType == SensorType.HardDisk)
                             {
                                 // For DISK the ID is a DiskFullStatus value. NA leaves SensorName
                                 // unset.
-                                switch (obj.ID)
+                                switch (sensor.ID)
                                 {
                                     case (int) DiskFullStatus.NA:
                                         break;
                                     case (int) DiskFullStatus.DISK_USING_WARNING :
-                                        obj.SensorName = eventName + " - " + LangTranslationLib.LangTranslator.Translate("Warning level");
+                                        sensor.SensorName = eventName + " - " + LangTranslationLib.LangTranslator.Translate("Warning level");
                                         break;
                                     case (int) DiskFullStatus.DISK_FULL :
-                                        obj.SensorName = eventName + " - " + LangTranslationLib.LangTranslator.Translate("Disk full");
+                                        sensor.SensorName = eventName + " - " + LangTranslationLib.LangTranslator.Translate("Disk full");
                                         break;
                                     case (int) DiskFullStatus.DISK_NOT_FOUND :
-                                        obj.SensorName = eventName + " - " + LangTranslationLib.LangTranslator.Translate("Disk not found");
+                                        sensor.SensorName = eventName + " - " + LangTranslationLib.LangTranslator.Translate("Disk not found");
                                         break;
                                     case (int) DiskFullStatus.DISK_READ_WRITE_FAILURE :
-                                        obj.SensorName = eventName + " - " + LangTranslationLib.LangTranslator.Translate("Disk failure");
+                                        sensor.SensorName = eventName + " - " + LangTranslationLib.LangTranslator.Translate("Disk failure");
                                         break;
                                 }
                             }
@@ -947,7 +947,7 @@ namespace VV
                             {
                                 // CAMSENSOR ends up here, so in this list it gets only the event
                                 // name without a camera name.
-                                obj.SensorName = eventName;
+                                sensor.SensorName = eventName;
                             }
 
                             if (eventMatrix[i][j].status == FenriNia.FenriNia.EventStatus.Triggering
@@ -958,9 +958,9 @@ namespace VV
                                 || eventMatrix[i][j].status == FenriNia.FenriNia.EventStatus.ALARMSUSPENDED
                                 )
                             {
-                                m_triggeredSensorList.Add(obj);
+                                m_triggeredSensorList.Add(sensor);
                             }
-                            m_allSensorsList.Add(obj);
+                            m_allSensorsList.Add(sensor);
                         }
                     }
 
