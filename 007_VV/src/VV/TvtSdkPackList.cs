@@ -366,19 +366,19 @@ namespace VV
             }
 
             /*connect queue*/
-            public bool addToConnectionQueue(TvtObject obj, int sdkIndex)
+            public bool addToConnectionQueue(TvtObject tvtObj, int sdkIndex)
             {
-                printDebugMessage(this, "SDK[" + sdkIndex + "]" + "current URL = " + obj.mNetworkUrl + ",SiteName = " + obj.mSiteName
-                    + ",CamIdx=" + obj.mCamIndex + ",TvtSdkPackList->addToConnectionQueue");
+                printDebugMessage(this, "SDK[" + sdkIndex + "]" + "current URL = " + tvtObj.mNetworkUrl + ",SiteName = " + tvtObj.mSiteName
+                    + ",CamIdx=" + tvtObj.mCamIndex + ",TvtSdkPackList->addToConnectionQueue");
 
                 // Duplicate requests are rejected by TvtObject equality, so the same object cannot
                 // be queued twice while it is still pending.
-                if (mTvtObjConnectQueue.Contains(obj))
+                if (mTvtObjConnectQueue.Contains(tvtObj))
                 {
-                    printDebugMessage(this, "SDK[" + sdkIndex + "]" + "Queue already exist url = " + obj.mUrl + " Action" + obj.mConnectionType);
+                    printDebugMessage(this, "SDK[" + sdkIndex + "]" + "Queue already exist url = " + tvtObj.mUrl + " Action" + tvtObj.mConnectionType);
                     return false;
                 }
-                mTvtObjConnectQueue.Enqueue(obj);
+                mTvtObjConnectQueue.Enqueue(tvtObj);
                 return true;
             }
         }
