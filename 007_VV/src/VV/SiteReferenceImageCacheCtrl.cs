@@ -94,7 +94,7 @@ namespace VV
         private void axGarraRex_VMS_nx_on_system_state_changed(object sender, AxMeldeLin._DGarraRex_VMSEvents_nx_on_system_state_changedEvent e)
         {
             // Only state 5 starts polling. Other states are ignored.
-            if (e.state == 5)
+            if (e.state == (int)SDKContainer.SDKState.Live)
             {
                 this.m_timerAcquireImageTimeout = 100;
                 this.timerAcquireImage.Enabled = true;
