@@ -802,8 +802,7 @@ namespace VV
         {
             UnitTypes uType = UnitTypes.Live;
             int sdkIndex = 0;
-            ConnectionManager temp = GetSuitableSDK(ref uType, ref sdkIndex, siteID);
-            return temp.GetVideoSettings(videoSettingsType, sdkIndex, camIndex);
+            return GetSuitableSDK(ref uType, ref sdkIndex, siteID).GetVideoSettings(videoSettingsType, sdkIndex, camIndex);
         }
 
         public bool GetIsSupportFeature(string siteID, int featureCode)
@@ -852,8 +851,7 @@ namespace VV
         {
             UnitTypes uType = UnitTypes.Live;
             int sdkIndex = 0;
-            ConnectionManager temp = GetSuitableSDK(ref uType, ref sdkIndex, siteID);
-            temp.GetIsPTZCamera(sdkIndex, camIdx, ref isSupported);
+            GetSuitableSDK(ref uType, ref sdkIndex, siteID).GetIsPTZCamera(sdkIndex, camIdx, ref isSupported);
         }
 
         /// <summary>
