@@ -1314,14 +1314,14 @@ namespace VV
                     }
                     else if (connectionInfo.connectionState == ConnectionState.Disconnected)
                     {
-                        bool isFound2 = false;
+                        bool isDisconnectedSiteFound = false;
                         //Find the site object.
                         for (int i = 0; i < m_siteInfoList.Count; ++i)
                         {
                             SiteInfo siteObj = m_siteInfoList[i];
                             if (Convert.ToInt32(connectionInfo.siteID) == Convert.ToInt32(siteObj.siteID))
                             {
-                                isFound2 = true;
+                                isDisconnectedSiteFound = true;
                                 m_netTotal--;
                                 siteObj.connectionCount = siteObj.connectionCount - 1;
                                 _isNeedToUpdateGUI = true;
@@ -1358,7 +1358,7 @@ namespace VV
                             }
                         }
 
-                        if (isFound2 == false)
+                        if (isDisconnectedSiteFound == false)
                         {
                             MelveTix.AsyncLogWriter.logMessage(this, "[Error]: Cannot find the site to disconnect!");
 
