@@ -3314,7 +3314,7 @@ namespace VV
                             string siteId = string.Format("{0:D8}", draggedNode.id);
                             int numOfCamBySiteId = m_siteTreeViewManager.GetNumOfCameraForSiteNode(siteId);
                             int counter = 0;
-                            int counter2 = 0;
+                            int emptySlotCount = 0;
                             for (int i = 0; i < videoView.Count; i++)
                             {
                                 if (i < index)
@@ -3325,8 +3325,8 @@ namespace VV
                                 {
                                     if (!(videoView.VideoPanels[i].SiteID != ""))
                                     {
-                                        counter2++;
-                                        if (counter2 > MAX_NO_OF_CONNECTED_CAM_PER_PC - m_pcConnectionNo[m_selectedPc])
+                                        emptySlotCount++;
+                                        if (emptySlotCount > MAX_NO_OF_CONNECTED_CAM_PER_PC - m_pcConnectionNo[m_selectedPc])
                                         {
                                             OnShowMessage(MAX_CONN_REACH_MSG);
                                             m_videoViewCtrlList[i].AutoSetState();
