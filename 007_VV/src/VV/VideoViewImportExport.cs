@@ -258,10 +258,10 @@ namespace VV
         {
             try
             {
-                string path1 = path + Path.DirectorySeparatorChar + FileName.VideoViewXMLFolder;
-                if (!Directory.Exists(path1))
+                string videoViewFolder = path + Path.DirectorySeparatorChar + FileName.VideoViewXMLFolder;
+                if (!Directory.Exists(videoViewFolder))
                 {
-                    Directory.CreateDirectory(path1);
+                    Directory.CreateDirectory(videoViewFolder);
                 }
 
                 // write each VideoView xml file
@@ -269,7 +269,7 @@ namespace VV
                 {
                     if (File.Exists(m_videoViewNodes[i].filePath))
                     {
-                        string sourceDirectory = path1 + Path.DirectorySeparatorChar + m_videoViewNodes[i].ID;
+                        string sourceDirectory = videoViewFolder + Path.DirectorySeparatorChar + m_videoViewNodes[i].ID;
                         File.Copy(m_videoViewNodes[i].filePath, sourceDirectory, true);
 
                         ConverExportFile(sourceDirectory);
@@ -756,9 +756,9 @@ namespace VV
                                 MelveTix.AsyncLogWriter.logCatch(this, ex);
                             }
 
-                            String temp2 = temp + "Import";
-                            ConvertImportFile(temp, temp2);
-                            m_ic.UpdateGVideoViewFile(temp2, id, videoViewNode.videoViewStyle);
+                            String convertedFileName = temp + "Import";
+                            ConvertImportFile(temp, convertedFileName);
+                            m_ic.UpdateGVideoViewFile(convertedFileName, id, videoViewNode.videoViewStyle);
                         }
                     }
                 }
