@@ -2070,21 +2070,21 @@ namespace VV
             if (dataListIn != null && dataListIn.Count > 0)
             {
                 #region copy
-                CountStatCollection statC1 = new CountStatCollection();
+                CountStatCollection statCopy = new CountStatCollection();
                 CountStatItem statItem = new CountStatItem();
-                statC1.mBeginTime = dataListIn[0].mBeginTime;
-                statC1.mEndTime = dataListIn[0].mEndTime;
-                statC1.mId = dataListIn[0].mId;
-                statC1.mType = dataListIn[0].mType;
-                statC1.mItems = new List<CountStatItem>();
+                statCopy.mBeginTime = dataListIn[0].mBeginTime;
+                statCopy.mEndTime = dataListIn[0].mEndTime;
+                statCopy.mId = dataListIn[0].mId;
+                statCopy.mType = dataListIn[0].mType;
+                statCopy.mItems = new List<CountStatItem>();
                 for (int i = 0; i < dataListIn[0].mItems.Count; i++)
                 {
                     statItem.mCountIn = dataListIn[0].mItems[i].mCountIn;
                     statItem.mCountOut = dataListIn[0].mItems[i].mCountOut;
                     statItem.mState = dataListIn[0].mItems[i].mState;
-                    statC1.mItems.Add(statItem);
+                    statCopy.mItems.Add(statItem);
                 }
-                dataList.Add(statC1);
+                dataList.Add(statCopy);
                 #endregion
             }
 
