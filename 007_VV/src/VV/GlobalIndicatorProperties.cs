@@ -535,37 +535,37 @@ namespace VV
             if (company_names != null)
             {
                 #region All
-                TreeNode tn = new TreeNode("All Sites");
-                tn.Tag = "All";
+                TreeNode allSitesNode = new TreeNode("All Sites");
+                allSitesNode.Tag = "All";
 
                 for (short j = 0; j < company_names.Count; j++)
                 {
                     #region Company/Customer
-                    TreeNode tn2 = new TreeNode((string)company_names[j]);
-                    tn2.Name = (string)customer_ids[j];
-                    tn2.Tag = "Customer";
+                    TreeNode customerNode = new TreeNode((string)company_names[j]);
+                    customerNode.Name = (string)customer_ids[j];
+                    customerNode.Tag = "Customer";
                     for (short i = 0; i < siteobj.Length; i++)
                     {
-                        if (siteobj[i].CustomerID.Equals(tn2.Name))
+                        if (siteobj[i].CustomerID.Equals(customerNode.Name))
                         {
                             #region Site
-                            TreeNode tn3 = new TreeNode(siteobj[i].Name);
+                            TreeNode siteNode = new TreeNode(siteobj[i].Name);
 
-                            tn3.Name = siteobj[i].SiteID;
-                            tn3.Tag = "Site";
-                            tn2.Nodes.Add(tn3);
+                            siteNode.Name = siteobj[i].SiteID;
+                            siteNode.Tag = "Site";
+                            customerNode.Nodes.Add(siteNode);
                             #endregion
                         }
                     }
-                    tn.Nodes.Add(tn2);
-                    ResetParaentNode(tn2);
+                    allSitesNode.Nodes.Add(customerNode);
+                    ResetParaentNode(customerNode);
                     #endregion
                 }
 
-                ResetParaentNode(tn);
+                ResetParaentNode(allSitesNode);
                 #endregion
 
-                treeView1.Nodes.Add(tn);
+                treeView1.Nodes.Add(allSitesNode);
                 // Sorting uses the NodeSorter set in the constructor.
                 this.treeView1.Sort();
                 this.treeView1.ExpandAll();
