@@ -395,18 +395,18 @@ namespace VV
             {
                 
                 node.Checked = false;
-                foreach (TreeNode node2 in node.Nodes)
+                foreach (TreeNode siteNode in node.Nodes)
                 {
                     
-                    int sitID = GetSitID(node2.Text);
+                    int sitID = GetSitID(siteNode.Text);
                     if (m_alarmList.Contains(sitID))
                     {
-                        node2.Checked = true;
+                        siteNode.Checked = true;
                         node.Expand();
                     }
                     else
                     {
-                        node2.Checked = false;
+                        siteNode.Checked = false;
                     }
                 }
                 ResetParaentNode(node);
@@ -422,10 +422,10 @@ namespace VV
             m_newAlarmList.Clear();
             foreach (TreeNode node in treeView1.Nodes[0].Nodes)
             {
-                foreach (TreeNode node2 in node.Nodes)
+                foreach (TreeNode siteNode in node.Nodes)
                 {
-                    int siteID = GetSitID(node2.Text);
-                    if (node2.Checked)
+                    int siteID = GetSitID(siteNode.Text);
+                    if (siteNode.Checked)
                     {
                         m_newAlarmList.Add(siteID);
                     }
@@ -493,9 +493,9 @@ namespace VV
                 return;
 
             bool isCheck = true;
-            foreach (TreeNode node2 in parentnode.Nodes)
+            foreach (TreeNode childNode in parentnode.Nodes)
             {
-                if (!node2.Checked)
+                if (!childNode.Checked)
                 {
                     isCheck = false;
                     break;
@@ -514,11 +514,11 @@ namespace VV
         {
             if (node.Nodes.Count > 0)
             {
-                foreach (TreeNode node2 in node.Nodes)
+                foreach (TreeNode childNode in node.Nodes)
                 {
-                    if (node2.Checked != check)
+                    if (childNode.Checked != check)
                     {
-                        node2.Checked = check;
+                        childNode.Checked = check;
                     }
                 }
             }
