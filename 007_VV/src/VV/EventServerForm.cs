@@ -520,9 +520,9 @@ namespace VV
                         FileInfo[] fileInfo = subDir.GetFiles(jpgName);
                         if (fileInfo.Count() > 0)
                         {
-                            using (Bitmap bConv1 = new Bitmap(subDirectory + "\\" + jpgName))
-                            using (Bitmap b = new Bitmap(bConv1))
-                                imageBox.Image = (Bitmap)b.Clone();
+                            using (Bitmap fileBitmap = new Bitmap(subDirectory + "\\" + jpgName))
+                            using (Bitmap bitmapCopy = new Bitmap(fileBitmap))
+                                imageBox.Image = (Bitmap)bitmapCopy.Clone();
                             //show time
                             string timeDisplay = img.time;
                             int elapsedIdx = timeDisplay.IndexOf(".");
