@@ -442,7 +442,7 @@ namespace VV
                     graphics.DrawImage(imageList_motion.Images[m_sensor.imageID], destRect);
 
                 Font font = new Font(FontFamily.GenericSerif, 10);
-                Brush b = new SolidBrush(Color.Black);
+                Brush textBrush = new SolidBrush(Color.Black);
 
                 string[] spetype = { "AD", "PF", "ST", "SW", "NL" };
                 if (m_sensor.specialType == SensorObj.SpecialType.NONE)
@@ -461,7 +461,7 @@ namespace VV
                 }
 
                 // Draw String
-                graphics.DrawString(showstring, font, b, 0, 0);
+                graphics.DrawString(showstring, font, textBrush, 0, 0);
                 graphics.Dispose();
             }
 
