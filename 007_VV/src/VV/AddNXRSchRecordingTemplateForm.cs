@@ -600,25 +600,25 @@ namespace VV
 
             AsyncLogWriter.logMessage(this, "Add a template record, the resultstring=" + nxrSchedules);
 
-            NXRSiteRecordingTemplateInfo info1 = new NXRSiteRecordingTemplateInfo();
-            info1.Name = textBoxName.Text;
-            info1.TransmitterType = GetTxerType();
-            info1.Description = textBoxRemark.Text;
-            info1.NXRScheduleList = new List<string>();
+            NXRSiteRecordingTemplateInfo templateInfo = new NXRSiteRecordingTemplateInfo();
+            templateInfo.Name = textBoxName.Text;
+            templateInfo.TransmitterType = GetTxerType();
+            templateInfo.Description = textBoxRemark.Text;
+            templateInfo.NXRScheduleList = new List<string>();
 
-            info1.OnEventFRate = m_onEventFRate;
-            info1.OnEventFSize = m_onEventFSize;
-            info1.OnEventRecExt = m_onEventRecExt;
-            info1.OnMotionFRate = m_onMotionFRate;
-            info1.OnMotionFSize = m_onMotionFSize;
-            info1.OnMotionRecExt = m_onMotionRecExt;
+            templateInfo.OnEventFRate = m_onEventFRate;
+            templateInfo.OnEventFSize = m_onEventFSize;
+            templateInfo.OnEventRecExt = m_onEventRecExt;
+            templateInfo.OnMotionFRate = m_onMotionFRate;
+            templateInfo.OnMotionFSize = m_onMotionFSize;
+            templateInfo.OnMotionRecExt = m_onMotionRecExt;
 
             for (int i = 0; i < nxrSchedules.Length; i++)
             {
                 // Empty or null strings from the conversion are left out of the stored list.
                 if (!string.IsNullOrEmpty(nxrSchedules[i]))
                 {
-                    info1.NXRScheduleList.Add(nxrSchedules[i]);
+                    templateInfo.NXRScheduleList.Add(nxrSchedules[i]);
                 }
             }
 
@@ -629,28 +629,28 @@ namespace VV
             {
                 // The server record is identified by the ID loaded in SetTemplate, so a rename
                 // updates the same template.
-                info1.ID = m_backupNXRSiteRecordingTemplateInfo.ID;
-                m_ic.UpdateNXRRecordingTemplateInfo(info1, m_updateNXRRecordingTemplateReceivedDel);
+                templateInfo.ID = m_backupNXRSiteRecordingTemplateInfo.ID;
+                m_ic.UpdateNXRRecordingTemplateInfo(templateInfo, m_updateNXRRecordingTemplateReceivedDel);
                 // These are set as soon as the request is sent; the acknowledgement does not
                 // change them.
                 m_isEdited = true;
-                m_templEditedInfo = info1;
+                m_templEditedInfo = templateInfo;
                 
                 // The operation log records a rename as "old to new" and otherwise just the name.
-                if (m_oldNXRName == info1.Name)
+                if (m_oldNXRName == templateInfo.Name)
                 {
-                    m_ic.LogUserOperation(UserOperation.UpdateSureRECTemplate, info1.Name);
+                    m_ic.LogUserOperation(UserOperation.UpdateSureRECTemplate, templateInfo.Name);
                 }
                 else
                 {
-                    m_ic.LogUserOperation(UserOperation.UpdateSureRECTemplate, m_oldNXRName + " " + LangTranslator.Translate("to") + " " + info1.Name);
+                    m_ic.LogUserOperation(UserOperation.UpdateSureRECTemplate, m_oldNXRName + " " + LangTranslator.Translate("to") + " " + templateInfo.Name);
                 }
                 
             }
             else
             {
-                m_ic.InsertNXRRecordingTemplateInfo(info1, m_insertNXRRecordingTemplateReceivedDel);
-                m_ic.LogUserOperation(UserOperation.AddSureRECTemplate, info1.Name);
+                m_ic.InsertNXRRecordingTemplateInfo(templateInfo, m_insertNXRRecordingTemplateReceivedDel);
+                m_ic.LogUserOperation(UserOperation.AddSureRECTemplate, templateInfo.Name);
             }
         }
 
