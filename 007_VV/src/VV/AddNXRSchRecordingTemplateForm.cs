@@ -897,23 +897,23 @@ namespace VV
                 for (int i = 0; i < newSetting.WeekdayList.Count; i++)
                 {
                     // We convert multi days into several single day
-                    NXRSettingsManager.NXRSchSettings newSetting2 = new NXRSettingsManager.NXRSchSettings();
-                    newSetting2.StartDateTime = newSetting.StartDateTime;
-                    newSetting2.EndDateTime = newSetting.EndDateTime;
-                    newSetting2.RecFrameRate = newSetting.RecFrameRate;
-                    newSetting2.RecResolution = newSetting.RecResolution;
-                    newSetting2.ScheduleType = newSetting.ScheduleType;
+                    NXRSettingsManager.NXRSchSettings weekdaySetting = new NXRSettingsManager.NXRSchSettings();
+                    weekdaySetting.StartDateTime = newSetting.StartDateTime;
+                    weekdaySetting.EndDateTime = newSetting.EndDateTime;
+                    weekdaySetting.RecFrameRate = newSetting.RecFrameRate;
+                    weekdaySetting.RecResolution = newSetting.RecResolution;
+                    weekdaySetting.ScheduleType = newSetting.ScheduleType;
 
-                    newSetting2.WeekdayList = new List<WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY>();
-                    newSetting2.WeekdayList.Add(newSetting.WeekdayList[i]);
+                    weekdaySetting.WeekdayList = new List<WeeklyScheduleGraphCtrl.WeeklyScheduleGraphCtrl.WEEKDAY>();
+                    weekdaySetting.WeekdayList.Add(newSetting.WeekdayList[i]);
 
                     // The per-day entry is first merged with the existing rows (it is passed by
                     // ref and may be changed), then the rows it overlaps are split against it, and
                     // only then is it appended.
-                    sureRECSetting.SureRecTools.MergeNewScheduleSetting(ref newSetting2, m_nxrSchSettingsList);
-                    sureRECSetting.SureRecTools.SplitScheduleSetting(newSetting2, m_nxrSchSettingsList);
+                    sureRECSetting.SureRecTools.MergeNewScheduleSetting(ref weekdaySetting, m_nxrSchSettingsList);
+                    sureRECSetting.SureRecTools.SplitScheduleSetting(weekdaySetting, m_nxrSchSettingsList);
 
-                    m_nxrSchSettingsList.Add(newSetting2);
+                    m_nxrSchSettingsList.Add(weekdaySetting);
                 }
             }
         }
