@@ -763,7 +763,6 @@ namespace VV
             return "CAMERA " + (1 + camIndex).ToString();
         }
 
-        // Added in NXR-126
         public short GetMaxNumOfCam()
         {
             if (m_tvtDvrSdk != null)
@@ -797,7 +796,7 @@ namespace VV
                 // Frames for channels outside the configured camera count are dropped before any
                 // array is indexed.
                 if (camId < 0 || camId >= m_maxNumOfCam)
-                {// Added for NXR-131
+                {
                     return;
                 }
 
@@ -1016,7 +1015,7 @@ namespace VV
             }
         }
 
-        //Added in NXR-497, to populate Live build-in audio menu
+        // to populate the live built-in audio menu
         public short GetMaxNumOfBuildInAudio()
         {
             short maxNumOfCam = (short)m_tvtDvrSdk.getTotalAudioSize();
