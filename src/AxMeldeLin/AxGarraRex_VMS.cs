@@ -7,7 +7,7 @@ namespace AxMeldeLin
     /// <summary>
     /// Wraps the GarraRex_VMS ActiveX control: one recorder connection showing one camera's live,
     /// event or dial-back video, with its audio, PTZ, switches and camera settings. VV creates one
-    /// per video pane, 001's analytics and the reference image cache one each.
+    /// per video pane, the analytic module's and the reference image cache one each.
     /// </summary>
     [DefaultEvent("nx_on_system_state_changed")]
     [DesignTimeVisible(true)]

@@ -122,7 +122,7 @@ namespace Tests.Parts
         }
 
         /// <summary>
-        /// With a language chosen (a language file in 029's format), the main window's
+        /// With a language chosen (a language file in LangTranslationLib's format), the main window's
         /// translation reaches the main menu, which comes after the main tool strip and its logo
         /// label that has no text.
         /// </summary>

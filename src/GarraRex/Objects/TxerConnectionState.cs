@@ -86,7 +86,7 @@ namespace GarraRex.Objects
         StopRecvEventImage15,
         StopRecvEventImage16,
         ReceivingEventImageError,
-        // a site that the centre passes by without connecting, which the site map viewer (007)
+        // a site that the centre passes by without connecting, which the site map viewer (VV)
         // counts as not connected
         PASSBY
     }

@@ -259,7 +259,7 @@ namespace GarraRex.Objects
     Green,
     Yellow,
     No,
-    // the light of a connected site that is disarmed, as the site map viewer (007) shows it
+    // the light of a connected site that is disarmed, as the site map viewer (VV) shows it
     DISARM
   }
   public enum NXRRecordingEnableType
@@ -537,14 +537,14 @@ namespace GarraRex.Objects
     GarraRexMPOnvif,
     GarraRexMQOnvif,
     // the tree's entries that are no site of their own: play lists, site matrices and camera
-    // views, which the site matrix (007) sends no reference picture for
+    // views, which the site matrix (VV) sends no reference picture for
     PLAY_LIST,
     SITE_MATRIX,
     CAM_VIEW,
     // the Panasonic and Surevision sites, which the site tree lists apart (CommonClass.SiteTreeViewManager)
     SitePana,
     SiteSurevision,
-    // the cash-machine recorder, which VV's connection manager (007) always connects in QUADRO
+    // the cash-machine recorder, which VV's connection manager always connects in QUADRO
     GARRAREX_ATM,
     //the kinds the viewer's main form tests for and no site here is given
     ANALOG,
