@@ -445,8 +445,8 @@ namespace IC
             // Each relay copies nothing first: it checks the field and then invokes it, so it
             // reads the field twice and assumes the last handler is not removed between the check
             // and the call.
-            if (abg != null)
-                abg(this, type);
+            if (m_showMonitorIdentityInSiteMatrixEvent != null)
+                m_showMonitorIdentityInSiteMatrixEvent(this, type);
         }
 
         void m_ic_OnClearASiteConnectionErrorInASiteMatrixEvent(object sender, string siteID)
@@ -461,17 +461,17 @@ namespace IC
 
         void m_ic_OnGetAllSiteConnectionErrorInAllSiteMatrix(object sender, string nm_id)
         {
-            if (abe != null)
+            if (m_getAllSiteConnectionErrorInAllSiteMatrix != null)
             {
-                abe(this, nm_id);
+                m_getAllSiteConnectionErrorInAllSiteMatrix(this, nm_id);
             }
         }
 
         void m_ic_OnGetAllSiteEventStatusInAllSiteMatrix(object sender, string nm_id)
         {
-            if (abf != null)
+            if (m_getAllSiteEventStatusInAllSiteMatrix != null)
             {
-                abf(this, nm_id);
+                m_getAllSiteEventStatusInAllSiteMatrix(this, nm_id);
             }
         }
 
@@ -485,9 +485,9 @@ namespace IC
 
         void m_ic_OnCheckIsAdminUserEvent(object sender, bool isInAdminGroupUser)
         {
-            if (abd != null)
+            if (m_checkIsAdminUserEvent != null)
             {
-                abd(this, isInAdminGroupUser);
+                m_checkIsAdminUserEvent(this, isInAdminGroupUser);
             }
         }
 
@@ -497,9 +497,9 @@ namespace IC
         /// </summary>
         void m_ic_OnCameraAccessRightReceivedEvent(object sender, string[] siteID, int[] camID, string[] groupID)
         {
-            if (abc != null)
+            if (m_cameraAccessRightReceivedEvent != null)
             {
-                abc(this, siteID, camID, groupID);
+                m_cameraAccessRightReceivedEvent(this, siteID, camID, groupID);
             }
         }
 
@@ -510,9 +510,9 @@ namespace IC
         /// </summary>
         void m_ic_OnEventSettingReceivedEvent(object sender, EventSettingObj[] eventSettings, int msg_id)
         {
-            // abb is read once into a local; when no handler is subscribed to
+            // m_eventSettingReceivedEvent is read once into a local; when no handler is subscribed to
             // OnEventSettingReceivedEvent the reply is not delivered.
-            EventSettingReceivedEvent handlers = abb;
+            EventSettingReceivedEvent handlers = m_eventSettingReceivedEvent;
             if (handlers == null)
                 return;
             System.Delegate[] dels = handlers.GetInvocationList();
@@ -551,9 +551,9 @@ namespace IC
 
         void m_ic_OnNXRInsertEvent(object sender, string newID, string nxr_name)
         {
-            if (aba != null)
+            if (m_nxrInsertEvent != null)
             {
-                aba(this, newID, nxr_name);
+                m_nxrInsertEvent(this, newID, nxr_name);
             }
         }
 
