@@ -438,8 +438,8 @@ namespace VV.SiteMapCtrl
         // == check component max count
         private bool CheckMaximumComponentsAchieve()
         {
-            // The map holds at most 100 components. The same limit of 100 appears as a literal in
-            // the transmitter, indicator and motion handlers, so all of them must change together.
+            // The map holds at most MAX_COMPONENTS_NO (100) components. The transmitter, indicator
+            // and motion handlers check the same limit.
             if (m_componentCount >= MAX_COMPONENTS_NO)
             {
                 // A new auto-hide box is created on every refusal so it opens at the editor's
