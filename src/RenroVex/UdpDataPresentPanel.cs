@@ -596,14 +596,14 @@ namespace RenroVex
         private void drawCounting(Graphics g)
         {
             List<CountingSetting> countings = mInfo.mSiteSetting.mCountingSettings;
-            int num = countings.Count;
-            if (num <= 0)
+            int count = countings.Count;
+            if (count <= 0)
             {
                 return;
             }
             using (Pen pen = new Pen(Color.Red))
             {
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < count; i++)
                 {
                     CountingSetting countingSetting = countings[i];
 
@@ -630,14 +630,14 @@ namespace RenroVex
         private void drawIntrusion(Graphics g)
         {
             List<IntrusionSetting> setting = mInfo.mSiteSetting.mIntrusionSettings;
-            int num = setting.Count;
-            if (num <= 0)
+            int count = setting.Count;
+            if (count <= 0)
             {
                 return;
             }
             using (Pen pen = new Pen(Color.Red))
             {
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < count; i++)
                 {
                     IntrusionSetting m_IntrusionSetting = setting[i];
                     if (mInfo.mSelectedZone != m_IntrusionSetting.mZone)
@@ -650,14 +650,14 @@ namespace RenroVex
         private void drawLoitering(Graphics g)
         {
             List<LoiteringSetting> setting = mInfo.mSiteSetting.mLoiteringSettings;
-            int num = setting.Count;
-            if (num <= 0)
+            int count = setting.Count;
+            if (count <= 0)
             {
                 return;
             }
             using (Pen pen = new Pen(Color.Red))
             {
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < count; i++)
                 {
                     LoiteringSetting m_LoiteringSetting = setting[i];
                     
@@ -671,14 +671,14 @@ namespace RenroVex
         private void drawUnattendedObj(Graphics g)
         {
             List<UnattendedObjSetting> setting = mInfo.mSiteSetting.mUnattendedObjSettings;
-            int num = setting.Count;
-            if (num <= 0)
+            int count = setting.Count;
+            if (count <= 0)
             {
                 return;
             }
             using (Pen pen = new Pen(Color.Red))
             {
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < count; i++)
                 {
                     UnattendedObjSetting m_unattendSetting = setting[i];
                     if (mInfo.mSelectedZone != m_unattendSetting.mZone)
