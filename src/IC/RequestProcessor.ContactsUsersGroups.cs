@@ -683,10 +683,10 @@ public partial class RequestProcessor
 			try
 			{
 				string groupID = "";
-				int num = 0;
+				int siteCount = 0;
 				Dictionary<Int32, UInt32> SiteandSwitchMask = new Dictionary<Int32, UInt32>(); 
 				CmsMsg.Parameter p;
-				int num2 = 0;
+				int paramIndex = 0;
 
 				for (short i = 0; i < parameters.Count; i++)
 				{
@@ -697,25 +697,25 @@ public partial class RequestProcessor
 					}
 					else if (p.name.Equals("Num"))
 					{
-						num = Convert.ToInt32(p.value);
-						num2 = i + 1;
+						siteCount = Convert.ToInt32(p.value);
+						paramIndex = i + 1;
 						break;
 					}
 				}
 
 				int siteID = 0;
 				UInt32 switchmask = 0;
-				for (int ix = 0; ix < num; ix++)
+				for (int ix = 0; ix < siteCount; ix++)
 				{
 					siteID = 0;
 					switchmask = 0;
 
-					p = (CmsMsg.Parameter)parameters[num2];
+					p = (CmsMsg.Parameter)parameters[paramIndex];
 					if (p.name.Equals("Site_ID_" + ix.ToString()))
 					{
 						siteID = Convert.ToInt32(p.value);
 					}
-					p = (CmsMsg.Parameter)parameters[num2 + 1];
+					p = (CmsMsg.Parameter)parameters[paramIndex + 1];
 					if (p.name.Equals("Switch_Mask_" + ix.ToString()))
 					{
 						switchmask = Convert.ToUInt32(p.value);
@@ -730,7 +730,7 @@ public partial class RequestProcessor
 						SiteandSwitchMask[siteID] = switchmask;
 					}
 
-					num2 += 2;
+					paramIndex += 2;
 				}
 
 				string strSql = "";
@@ -932,7 +932,7 @@ public partial class RequestProcessor
 			DataSet ds = new DataSet();
 			try
 			{
-				bool flag = false;
+				bool isPictureCopied = false;
 				SiteMapObj map = new SiteMapObj();
 				map.readCmsMsg(parameters);
 
@@ -960,7 +960,7 @@ public partial class RequestProcessor
 
 						if (targetInSitemap && Directory.Exists(tPath))
 						{
-							flag = true;
+							isPictureCopied = true;
 							if (File.Exists(tPath + fileName))
 							{
 								File.Delete(tPath + fileName);
@@ -984,7 +984,7 @@ public partial class RequestProcessor
 							}
 						}
 					}
-					if (flag)
+					if (isPictureCopied)
 					{
 					string strSql = m_sqlBuilder.updateCommand("SiteMap", "SiteMap_ID", parameters);
 					SqlCeCommand cmd = new SqlCeCommand(strSql, m_sqlConn);
