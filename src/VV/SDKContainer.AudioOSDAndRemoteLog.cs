@@ -301,17 +301,17 @@ namespace VV
                         break;
 
                     case SDKContainer.Type.TvtSdk:
-                        maxVal = MAX_NUM_ZOOM_ANIMATION_STEP;
+                        maxVal = 10;
                         string url = this.m_tvtSdkPackList.mUrl;
                         TvtSdkPackList.mAudioPlayer.GetAudioLevel(ref retVal);
                         break;
 
                     case SDKContainer.Type.GarraRexOnvif:
-                        maxVal = MAX_NUM_ZOOM_ANIMATION_STEP;
+                        maxVal = 10;
                         retVal = this.m_onvifInterfaceManagerEx.GetAudioVolumn();
                         break;
                     case SDKContainer.Type.MPClient:
-                        maxVal = MAX_NUM_ZOOM_ANIMATION_STEP;
+                        maxVal = 10;
                         retVal = this.m_mpClientManager.GetAudioVolumn();
                         break;
                 }
@@ -662,10 +662,10 @@ namespace VV
         public void SetOSDTransparancyValue(int value)
         {
             // Maps the slider value inversely onto 0..255 with integer division: value 0 gives
-            // 255, value equal to MAX_NUM_ZOOM_ANIMATION_STEP gives 0, and half the step count
-            // gives about 127. Values outside 0..MAX are not clamped, so they produce numbers
+            // 255, value 10 gives 0, and value 5
+            // gives about 127. Values outside 0..10 are not clamped, so they produce numbers
             // outside 0..255.
-            string strValue = Convert.ToString((MAX_NUM_ZOOM_ANIMATION_STEP - value) * 255 / MAX_NUM_ZOOM_ANIMATION_STEP);
+            string strValue = Convert.ToString((10 - value) * 255 / 10);
             switch (this.m_sdkType)
             {
                 case SDKContainer.Type.GarraRexVMS:

@@ -37,8 +37,8 @@ namespace VV
                         // otherwise. For example 0x100 gives page 0 and 0x101 gives page 1.
                         this.m_playbackTvtCamPage = ((camIndex & 0xff) == 0) ? 0 : 1;
                         // The end time is the start time moved forward by
-                        // MAX_NUM_ZOOM_ANIMATION_STEP years, which gives the end a wide margin.
-                        m_playbackTvtManager.StartPlayback((int)camIndex, startDateTime, startDateTime.AddYears(MAX_NUM_ZOOM_ANIMATION_STEP));
+                        // 10 years, which gives the end a wide margin.
+                        m_playbackTvtManager.StartPlayback((int)camIndex, startDateTime, startDateTime.AddYears(10));
                     }
                     else
                     {
