@@ -828,7 +828,7 @@ namespace VV
             this.pictureBoxPreview10.Name = "pictureBoxPreview10";
             this.pictureBoxPreview10.Size = new System.Drawing.Size(101, 37);
             this.pictureBoxPreview10.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
-            this.pictureBoxPreview10.TabIndex = DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX;
+            this.pictureBoxPreview10.TabIndex = 10;
             this.pictureBoxPreview10.TabStop = false;
             this.pictureBoxPreview10.Click += new System.EventHandler(this.pictureBoxPreview1_Click);
             this.pictureBoxPreview10.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBoxPreview1_Paint);

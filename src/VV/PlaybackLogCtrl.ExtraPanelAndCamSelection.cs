@@ -780,7 +780,7 @@ namespace VV
 				}
 				else if (m_logDisplayMode == PlaybackViewManager.LogDisplayMode.TEN_MINS)
 				{
-					requestedDateTime = requestedDateTime.AddMinutes((int)((double)DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX * Global.MAX_NUM_OF_RECORDING_LOG / 2.0));
+					requestedDateTime = requestedDateTime.AddMinutes((int)(10.0 * Global.MAX_NUM_OF_RECORDING_LOG / 2.0));
 				}
 				else if (m_logDisplayMode == PlaybackViewManager.LogDisplayMode.HOUR)
 				{
@@ -825,7 +825,7 @@ namespace VV
 				}
 				else if (m_logDisplayMode == PlaybackViewManager.LogDisplayMode.TEN_MINS)
 				{
-					AddRecordingLogToTimePanel(i, startDateTime.AddMinutes(i * DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX));
+					AddRecordingLogToTimePanel(i, startDateTime.AddMinutes(i * 10));
 				}
 				else if (m_logDisplayMode == PlaybackViewManager.LogDisplayMode.HOUR)
 				{
@@ -858,7 +858,7 @@ namespace VV
 				}
 				else if (m_logDisplayMode == PlaybackViewManager.LogDisplayMode.TEN_MINS)
 				{
-					m_searchedRecordingLogRange[m_searchedRecordingLogRange.Length - 1] = ((DateTime)m_datetimeIdxLbl[this.TnSearchModeDateTimeEndIndex - 1].Tag).AddMinutes(DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX);
+					m_searchedRecordingLogRange[m_searchedRecordingLogRange.Length - 1] = ((DateTime)m_datetimeIdxLbl[this.TnSearchModeDateTimeEndIndex - 1].Tag).AddMinutes(10);
 				}
 				else if (m_logDisplayMode == PlaybackViewManager.LogDisplayMode.HOUR)
 				{

@@ -128,12 +128,12 @@ namespace VV
             else
             {
                 TimeSpan dateTimeRange = m_searchedRecordingLogRange[1] - m_searchedRecordingLogRange[0];
-                int dateTimeRangeInMin = DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX;
-                // Steps the slot width up one level: the start-index constant, then an hour, a
-                // day, a week and 30 days. A width of 30 days or more keeps the start-index value.
+                int dateTimeRangeInMin = 10;
+                // Steps the slot width up one level: 10 minutes, then an hour, a
+                // day, a week and 30 days. A width of 30 days or more keeps 10 minutes.
                 if (dateTimeRange.TotalMinutes < 10)
                 {
-                    dateTimeRangeInMin = DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX;
+                    dateTimeRangeInMin = 10;
                 }
                 else if (dateTimeRange.TotalMinutes < 60)
                 {
@@ -159,10 +159,9 @@ namespace VV
                         m_isZoomedInMin = true;
                         comboBoxFixedTnSearchTime.SelectedIndex = 0;
                         DateTime roundedDateTimeTmp = m_searchedRecordingLogRange[idx];
-                        // Rounds the start down to a multiple of
-                        // DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX minutes and clears the
+                        // Rounds the start down to a multiple of 10 minutes and clears the
                         // seconds.
-                        roundedDateTimeTmp = new DateTime(roundedDateTimeTmp.Year, roundedDateTimeTmp.Month, roundedDateTimeTmp.Day, roundedDateTimeTmp.Hour, roundedDateTimeTmp.Minute - roundedDateTimeTmp.Minute % DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX, 0);
+                        roundedDateTimeTmp = new DateTime(roundedDateTimeTmp.Year, roundedDateTimeTmp.Month, roundedDateTimeTmp.Day, roundedDateTimeTmp.Hour, roundedDateTimeTmp.Minute - roundedDateTimeTmp.Minute % 10, 0);
                         // For widths of an hour or more, the start is aligned to the whole hour
                         // instead.
                         if (dateTimeRangeInMin >= 60)
@@ -400,10 +399,10 @@ namespace VV
         {
             int idx = (int)((Button)sender).Tag;
             TimeSpan dateTimeRange = m_searchedRecordingLogRange[1] - m_searchedRecordingLogRange[0];
-            int dateTimeRangeInMin = DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX;
+            int dateTimeRangeInMin = 10;
             if (dateTimeRange.TotalMinutes < 10)
             {
-                dateTimeRangeInMin = DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX;
+                dateTimeRangeInMin = 10;
             }
             else if (dateTimeRange.TotalMinutes < 60)
             {
@@ -430,7 +429,7 @@ namespace VV
                     // Moves back by idx slots of the new, wider width, so the clicked slot keeps
                     // roughly its place in the wider window.
                     DateTime roundedDateTimeTmp = m_searchedRecordingLogRange[idx].AddMinutes(-idx * dateTimeRangeInMin);
-                    roundedDateTimeTmp = new DateTime(roundedDateTimeTmp.Year, roundedDateTimeTmp.Month, roundedDateTimeTmp.Day, roundedDateTimeTmp.Hour, roundedDateTimeTmp.Minute - roundedDateTimeTmp.Minute % DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX, 0);
+                    roundedDateTimeTmp = new DateTime(roundedDateTimeTmp.Year, roundedDateTimeTmp.Month, roundedDateTimeTmp.Day, roundedDateTimeTmp.Hour, roundedDateTimeTmp.Minute - roundedDateTimeTmp.Minute % 10, 0);
                     if (dateTimeRangeInMin >= 60)
                     {
                         roundedDateTimeTmp = new DateTime(roundedDateTimeTmp.Year, roundedDateTimeTmp.Month, roundedDateTimeTmp.Day, roundedDateTimeTmp.Hour, 0, 0);

@@ -442,7 +442,7 @@ namespace VV
             0});
             this.numericUpDownSearchHour.Name = "numericUpDownSearchHour";
             this.numericUpDownSearchHour.Size = new System.Drawing.Size(40, 24);
-            this.numericUpDownSearchHour.TabIndex = DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX;
+            this.numericUpDownSearchHour.TabIndex = 10;
             this.numericUpDownSearchHour.ValueChanged += new System.EventHandler(this.numericUpDownSearchHour_ValueChanged);
             this.numericUpDownSearchHour.Enter += new System.EventHandler(this.numericUpDownSearchHour_Enter);
             this.numericUpDownSearchHour.Leave += new System.EventHandler(this.numericUpDownSearchHour_Leave);

@@ -93,11 +93,9 @@ namespace VV
                 if (m_isPanelMouseDown)
                 {
                     m_panelMouseMovePosition= e.Location;
-                    // Once a drag is in progress, the horizontal distance is checked against
-                    // DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX and the slot tolerance is divided
-                    // by the same constant. Changing that constant therefore changes both how far
-                    // the pointer must move and how close it must be to a slot line.
-                    if (Math.Abs(m_panelMouseDownPosition.X - m_panelMouseMovePosition.X)>DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX)
+                    // Once a drag is in progress, the horizontal distance must exceed 10 pixels,
+                    // and the pointer must lie within a tenth of a slot's width of a slot line.
+                    if (Math.Abs(m_panelMouseDownPosition.X - m_panelMouseMovePosition.X)>10)
                     {
                         for (short i = 0; i < (Global.MAX_NUM_OF_RECORDING_LOG + 1); i++)
                         {
@@ -118,7 +116,7 @@ namespace VV
                                 (recordingLogBarPanel.Width - tableLayoutPanelNavigationTools.Width - 25 - LEFT_MARGIN_TO_DATETIME) /
                                 (Global.MAX_NUM_OF_RECORDING_LOG + 1);
 
-                            if ((e.X - minLocation.X) <= (slotWidth / DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX))
+                            if ((e.X - minLocation.X) <= (slotWidth / 10))
                             {
                                 // The shift is the drag start slot minus the slot under the
                                 // pointer, so dragging right gives a negative shift. For example,
@@ -765,12 +763,12 @@ namespace VV
         private void UpdatePanelExtraGUI(Object sender, EventArgs e)
         {
             // The extra panel's height is the bar panel height minus the bottom of the camera
-            // rows, plus DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX. Search result bars are tested
+            // rows, plus 10 pixels. Search result bars are tested
             // only while this panel is visible.
             panelExtraFunction.Height = recordingLogBarPanel.Height -
                                         (4 + m_maxCamNum *
                                          ((recordingLogBarPanel.Height - BUTTOM_MARGIN_TO_BAR - 4) / m_maxCamNum) +
-                                         BAR_HEIGHT_MARGIN / 2)+DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX;
+                                         BAR_HEIGHT_MARGIN / 2)+10;
 
             // The search form's range is reset to the log range shown each time it opens, so a
             // range picked earlier does not carry over.

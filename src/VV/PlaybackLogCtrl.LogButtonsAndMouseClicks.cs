@@ -418,10 +418,8 @@ namespace VV
                                 m_panelMouseMoveDateTime = m_recordingLog[0].startDateTime.AddMinutes(diff);
                                 break;
                             case PlaybackViewManager.LogDisplayMode.TEN_MINS:
-                                // Ten-minute view scales each slot by
-                                // DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX minutes rather than by
-                                // a literal.
-                                m_panelMouseMoveDateTime = m_recordingLog[0].startDateTime.AddMinutes(DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX * diff);
+                                // Ten-minute view scales each slot by 10 minutes.
+                                m_panelMouseMoveDateTime = m_recordingLog[0].startDateTime.AddMinutes(10 * diff);
                                 break;
                             case PlaybackViewManager.LogDisplayMode.HOUR:
                                 m_panelMouseMoveDateTime = m_recordingLog[0].startDateTime.AddHours(diff);
@@ -445,7 +443,7 @@ namespace VV
                                 m_panelMouseMoveDateTime = m_recordingLog[0].startDateTime.AddMinutes(diff);
                                 break;
                             case PlaybackViewManager.LogDisplayMode.TEN_MINS:
-                                m_panelMouseMoveDateTime = m_recordingLog[0].startDateTime.AddMinutes(DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX * diff);
+                                m_panelMouseMoveDateTime = m_recordingLog[0].startDateTime.AddMinutes(10 * diff);
                                 break;
                             case PlaybackViewManager.LogDisplayMode.HOUR:
                                 m_panelMouseMoveDateTime = m_recordingLog[0].startDateTime.AddHours(diff);
@@ -691,7 +689,7 @@ namespace VV
         {
             // The extra panel fills the space below the last camera row. The row layout is the
             // same as in the hit test, taken for m_maxCamNum rows.
-            panelExtraFunction.Height = recordingLogBarPanel.Height - (4 + (m_maxCamNum * ((recordingLogBarPanel.Height - BUTTOM_MARGIN_TO_BAR - 4) / m_maxCamNum)) + BAR_HEIGHT_MARGIN / 2) + DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX;
+            panelExtraFunction.Height = recordingLogBarPanel.Height - (4 + (m_maxCamNum * ((recordingLogBarPanel.Height - BUTTOM_MARGIN_TO_BAR - 4) / m_maxCamNum)) + BAR_HEIGHT_MARGIN / 2) + 10;
 
             m_formAdvancedPlaybackSearch.InitSelection(m_recordingLogRangeStartDateTime, m_recordingLogRangeEndDateTime);
 

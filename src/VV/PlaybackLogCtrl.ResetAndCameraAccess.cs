@@ -373,7 +373,7 @@ namespace VV
             {
                 // Uses the same row formula, so the extra panel fills the space left below the
                 // last row, including rounding leftovers.
-                int tmpHeight = (recordingLogBarPanel.Height - (4 + (m_maxCamNum * ((recordingLogBarPanel.Height - BUTTOM_MARGIN_TO_BAR - 4) / m_maxCamNum)) + (BAR_HEIGHT_MARGIN / 2))) + DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX;
+                int tmpHeight = (recordingLogBarPanel.Height - (4 + (m_maxCamNum * ((recordingLogBarPanel.Height - BUTTOM_MARGIN_TO_BAR - 4) / m_maxCamNum)) + (BAR_HEIGHT_MARGIN / 2))) + 10;
                 // Height is assigned only when it changes, which avoids extra layout passes.
                 if (panelExtraFunction.Height != tmpHeight)
                 {

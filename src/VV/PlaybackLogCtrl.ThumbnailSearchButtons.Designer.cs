@@ -127,7 +127,7 @@ namespace VV
           this.pictureBoxTNSearchImage10.Name = "pictureBoxTNSearchImage10";
           this.pictureBoxTNSearchImage10.Size = new System.Drawing.Size(97, 38);
           this.pictureBoxTNSearchImage10.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
-          this.pictureBoxTNSearchImage10.TabIndex = DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX;
+          this.pictureBoxTNSearchImage10.TabIndex = 10;
           this.pictureBoxTNSearchImage10.TabStop = false;
           this.panelTNSearchImage9.Controls.Add(this.btnTNSearchLog9);
           this.panelTNSearchImage9.Controls.Add(this.btnTNSearchZoomOut9);
@@ -182,7 +182,7 @@ namespace VV
           this.btnTNSearchZoomIn9.Margin = new System.Windows.Forms.Padding(1, 0, 0, 1);
           this.btnTNSearchZoomIn9.Name = "btnTNSearchZoomIn9";
           this.btnTNSearchZoomIn9.Size = new System.Drawing.Size(25, 25);
-          this.btnTNSearchZoomIn9.TabIndex = DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX;
+          this.btnTNSearchZoomIn9.TabIndex = 10;
           this.btnTNSearchZoomIn9.UseVisualStyleBackColor = false;
           this.pictureBoxTNSearchImage9.BackColor = System.Drawing.Color.Transparent;
           this.pictureBoxTNSearchImage9.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
@@ -236,7 +236,7 @@ namespace VV
           this.btnTNSearchZoomOut8.Margin = new System.Windows.Forms.Padding(0, 0, 1, 1);
           this.btnTNSearchZoomOut8.Name = "btnTNSearchZoomOut8";
           this.btnTNSearchZoomOut8.Size = new System.Drawing.Size(25, 25);
-          this.btnTNSearchZoomOut8.TabIndex = DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX;
+          this.btnTNSearchZoomOut8.TabIndex = 10;
           this.btnTNSearchZoomOut8.UseVisualStyleBackColor = false;
           this.btnTNSearchZoomIn8.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
           this.btnTNSearchZoomIn8.BackColor = System.Drawing.Color.Transparent;
@@ -290,7 +290,7 @@ namespace VV
           this.btnTNSearchLog7.Margin = new System.Windows.Forms.Padding(0);
           this.btnTNSearchLog7.Name = "btnTNSearchLog7";
           this.btnTNSearchLog7.Size = new System.Drawing.Size(25, 25);
-          this.btnTNSearchLog7.TabIndex = DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX;
+          this.btnTNSearchLog7.TabIndex = 10;
           this.btnTNSearchLog7.UseVisualStyleBackColor = false;
           this.btnTNSearchZoomOut7.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right));
           this.btnTNSearchZoomOut7.BackColor = System.Drawing.Color.Transparent;

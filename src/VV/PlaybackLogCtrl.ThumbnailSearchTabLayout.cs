@@ -37,7 +37,7 @@ namespace VV
             btnPreviewImageSelect9.Margin = new Padding(0);
             btnPreviewImageSelect9.Name = "btnPreviewImageSelect9";
             btnPreviewImageSelect9.Size = new Size(20, 20);
-            btnPreviewImageSelect9.TabIndex = DEFAULT_SEARCH_MODE_DATE_TIME_START_INDEX;
+            btnPreviewImageSelect9.TabIndex = 10;
             btnPreviewImageSelect9.UseVisualStyleBackColor = false;
             btnPreviewImageSelect9.Click += new EventHandler(btnPreviewImageSelect1_Click);
             
