@@ -917,7 +917,7 @@ namespace VV.SiteMapCtrl
                 // Stopping the timer before the work and restarting it in finally keeps ticks from
                 // piling up while a repaint runs, and the timer keeps flashing even when a tick
                 // throws, because every exception here is swallowed.
-                SensorAlarmFlashing(m_currentSensorObj.imageID + 10, m_currentSensorObj.imageID + MAX_NUM_OF_SITE_TO_SHOW_IN_GROUP_INDICATOR_TIPS);
+                SensorAlarmFlashing(m_currentSensorObj.imageID + 10, m_currentSensorObj.imageID + 20);
             }
             catch
             {
@@ -963,12 +963,11 @@ namespace VV.SiteMapCtrl
                 else
                 {
                     // Every other triggering sensor uses the same rule with
-                    // MAX_NUM_OF_SITE_TO_SHOW_IN_GROUP_INDICATOR_TIPS as the upper offset in place
-                    // of 50.
-                    if (sensor.imageID != sensor.imageID % SENSOR_TYPE + MAX_NUM_OF_SITE_TO_SHOW_IN_GROUP_INDICATOR_TIPS)
+                    // 20 as the upper offset in place of 50.
+                    if (sensor.imageID != sensor.imageID % SENSOR_TYPE + 20)
                     {
                         //image mod;
-                        sensor.imageID = sensor.imageID % SENSOR_TYPE + MAX_NUM_OF_SITE_TO_SHOW_IN_GROUP_INDICATOR_TIPS;
+                        sensor.imageID = sensor.imageID % SENSOR_TYPE + 20;
                     }
                     else
                     {

@@ -583,7 +583,7 @@ namespace VV.SiteMapCtrl
                     this.AlarmEventTrigger(siteID, FenriNia.FenriNia.EventTypes.Alarm, status, 19);
                     break;
                 case FenriNia.FenriNia.EventTypes.HardDisk:
-                    this.AlarmEventTrigger(siteID, FenriNia.FenriNia.EventTypes.Alarm, status, MAX_NUM_OF_SITE_TO_SHOW_IN_GROUP_INDICATOR_TIPS);
+                    this.AlarmEventTrigger(siteID, FenriNia.FenriNia.EventTypes.Alarm, status, 20);
                     break;
             }
         }

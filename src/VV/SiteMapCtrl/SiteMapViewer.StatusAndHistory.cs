@@ -609,7 +609,7 @@ namespace VV.SiteMapCtrl
                                         }
                                         else
                                         {
-                                            sensor.imageID = sensor.imageID % 10 + MAX_NUM_OF_SITE_TO_SHOW_IN_GROUP_INDICATOR_TIPS;
+                                            sensor.imageID = sensor.imageID % 10 + 20;
                                         }
                                         if (!m_triggeringSensor.Contains(sensor))
                                         {
@@ -625,7 +625,7 @@ namespace VV.SiteMapCtrl
                                             sensor.alarmList.Clear();
                                             m_triggeringSensor.Add(sensor);
                                         }                                        
-                                        sensor.imageID = sensor.imageID % 10 + MAX_NUM_OF_SITE_TO_SHOW_IN_GROUP_INDICATOR_TIPS;
+                                        sensor.imageID = sensor.imageID % 10 + 20;
                                         sensor.active = true;
                                         break;
                                     }
@@ -637,7 +637,7 @@ namespace VV.SiteMapCtrl
                                             m_triggeringSensor.Add(sensor);
                                         }
                                         sensor.alarmList.Clear();
-                                        sensor.imageID = sensor.imageID % 10 + MAX_NUM_OF_SITE_TO_SHOW_IN_GROUP_INDICATOR_TIPS;
+                                        sensor.imageID = sensor.imageID % 10 + 20;
                                         sensor.active = true;
                                         break;
                                     }
