@@ -284,8 +284,8 @@ namespace EventStatusCtrl
         public void toAdvView()
         {
             eventStatusListView.Columns[0].Width = 0;
-            eventStatusListView.Columns[1].Width = MAX_NUM_OF_ITEM_TO_DISPLAY;
-            eventStatusListView.Columns[3].Width = MAX_NUM_OF_ITEM_TO_DISPLAY;
+            eventStatusListView.Columns[1].Width = 100;
+            eventStatusListView.Columns[3].Width = 100;
             eventStatusListView.Columns[5].Width = 80;
             buttomTableLayoutPanel.RowStyles[1].Height = 67;
             autoDisplayCheckBox.Visible = true;
