@@ -636,7 +636,7 @@ namespace VV
             this.pictureBoxPreview14.Name = "pictureBoxPreview14";
             this.pictureBoxPreview14.Size = new System.Drawing.Size(101, 37);
             this.pictureBoxPreview14.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
-            this.pictureBoxPreview14.TabIndex = DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX;
+            this.pictureBoxPreview14.TabIndex = 14;
             this.pictureBoxPreview14.TabStop = false;
             this.pictureBoxPreview14.Click += new System.EventHandler(this.pictureBoxPreview1_Click);
             this.pictureBoxPreview14.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBoxPreview1_Paint);
@@ -667,7 +667,7 @@ namespace VV
             this.btnPreviewImageSelect13.Margin = new System.Windows.Forms.Padding(0);
             this.btnPreviewImageSelect13.Name = "btnPreviewImageSelect13";
             this.btnPreviewImageSelect13.Size = new System.Drawing.Size(20, 20);
-            this.btnPreviewImageSelect13.TabIndex = DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX;
+            this.btnPreviewImageSelect13.TabIndex = 14;
             this.btnPreviewImageSelect13.UseVisualStyleBackColor = false;
             this.btnPreviewImageSelect13.Click += new System.EventHandler(this.btnPreviewImageSelect1_Click);
             // 

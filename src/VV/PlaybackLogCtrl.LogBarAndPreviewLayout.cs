@@ -395,7 +395,7 @@ namespace VV
             this.btnLoadSelectedDateTime.Margin = new System.Windows.Forms.Padding(0);
             this.btnLoadSelectedDateTime.Name = "btnLoadSelectedDateTime";
             this.btnLoadSelectedDateTime.Size = new System.Drawing.Size(40, 33);
-            this.btnLoadSelectedDateTime.TabIndex = DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX;
+            this.btnLoadSelectedDateTime.TabIndex = 14;
             this.btnLoadSelectedDateTime.TextAlign = System.Drawing.ContentAlignment.BottomRight;
             this.btnLoadSelectedDateTime.UseVisualStyleBackColor = true;
             this.btnLoadSelectedDateTime.Click += new System.EventHandler(this.btnLoadSelectedDateTime_Click);
@@ -487,7 +487,7 @@ namespace VV
             this.panelLoading.Controls.Add(this.progressBar1);
             this.panelLoading.Location = new System.Drawing.Point(310, 82);
             this.panelLoading.Name = "panelLoading";
-            this.panelLoading.Size = new System.Drawing.Size(394, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+            this.panelLoading.Size = new System.Drawing.Size(394, 14);
             this.panelLoading.TabIndex = 7;
             this.panelLoading.Visible = false;
             // 
@@ -496,7 +496,7 @@ namespace VV
             this.progressBar1.Dock = System.Windows.Forms.DockStyle.Top;
             this.progressBar1.Location = new System.Drawing.Point(0, 0);
             this.progressBar1.Name = "progressBar1";
-            this.progressBar1.Size = new System.Drawing.Size(394, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+            this.progressBar1.Size = new System.Drawing.Size(394, 14);
             this.progressBar1.Style = System.Windows.Forms.ProgressBarStyle.Marquee;
             this.progressBar1.TabIndex = 0;
             // 

@@ -14,7 +14,7 @@ namespace VV
           this.btnTNSearchLog11.Margin = new System.Windows.Forms.Padding(0);
           this.btnTNSearchLog11.Name = "btnTNSearchLog11";
           this.btnTNSearchLog11.Size = new System.Drawing.Size(25, 25);
-          this.btnTNSearchLog11.TabIndex = DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX;
+          this.btnTNSearchLog11.TabIndex = 14;
           this.btnTNSearchLog11.UseVisualStyleBackColor = false;
           this.btnTNSearchZoomOut11.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right));
           this.btnTNSearchZoomOut11.BackColor = System.Drawing.Color.Transparent;
@@ -25,7 +25,7 @@ namespace VV
           this.btnTNSearchZoomOut11.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomOut11.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomOut11.ForeColor = System.Drawing.Color.Blue;
-          this.btnTNSearchZoomOut11.Location = new System.Drawing.Point(73, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomOut11.Location = new System.Drawing.Point(73, 14);
           this.btnTNSearchZoomOut11.Margin = new System.Windows.Forms.Padding(0, 0, 1, 1);
           this.btnTNSearchZoomOut11.Name = "btnTNSearchZoomOut11";
           this.btnTNSearchZoomOut11.Size = new System.Drawing.Size(25, 25);
@@ -40,7 +40,7 @@ namespace VV
           this.btnTNSearchZoomIn11.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomIn11.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomIn11.ForeColor = System.Drawing.Color.Black;
-          this.btnTNSearchZoomIn11.Location = new System.Drawing.Point(1, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomIn11.Location = new System.Drawing.Point(1, 14);
           this.btnTNSearchZoomIn11.Margin = new System.Windows.Forms.Padding(1, 0, 0, 1);
           this.btnTNSearchZoomIn11.Name = "btnTNSearchZoomIn11";
           this.btnTNSearchZoomIn11.Size = new System.Drawing.Size(25, 25);
@@ -94,7 +94,7 @@ namespace VV
           this.btnTNSearchZoomOut10.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomOut10.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomOut10.ForeColor = System.Drawing.Color.Blue;
-          this.btnTNSearchZoomOut10.Location = new System.Drawing.Point(73, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomOut10.Location = new System.Drawing.Point(73, 14);
           this.btnTNSearchZoomOut10.Margin = new System.Windows.Forms.Padding(0, 0, 1, 1);
           this.btnTNSearchZoomOut10.Name = "btnTNSearchZoomOut10";
           this.btnTNSearchZoomOut10.Size = new System.Drawing.Size(25, 25);
@@ -109,7 +109,7 @@ namespace VV
           this.btnTNSearchZoomIn10.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomIn10.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomIn10.ForeColor = System.Drawing.Color.Black;
-          this.btnTNSearchZoomIn10.Location = new System.Drawing.Point(1, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomIn10.Location = new System.Drawing.Point(1, 14);
           this.btnTNSearchZoomIn10.Margin = new System.Windows.Forms.Padding(1, 0, 0, 1);
           this.btnTNSearchZoomIn10.Name = "btnTNSearchZoomIn10";
           this.btnTNSearchZoomIn10.Size = new System.Drawing.Size(25, 25);
@@ -163,7 +163,7 @@ namespace VV
           this.btnTNSearchZoomOut9.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomOut9.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomOut9.ForeColor = System.Drawing.Color.Blue;
-          this.btnTNSearchZoomOut9.Location = new System.Drawing.Point(73, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomOut9.Location = new System.Drawing.Point(73, 14);
           this.btnTNSearchZoomOut9.Margin = new System.Windows.Forms.Padding(0, 0, 1, 1);
           this.btnTNSearchZoomOut9.Name = "btnTNSearchZoomOut9";
           this.btnTNSearchZoomOut9.Size = new System.Drawing.Size(25, 25);
@@ -178,7 +178,7 @@ namespace VV
           this.btnTNSearchZoomIn9.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomIn9.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomIn9.ForeColor = System.Drawing.Color.Black;
-          this.btnTNSearchZoomIn9.Location = new System.Drawing.Point(1, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomIn9.Location = new System.Drawing.Point(1, 14);
           this.btnTNSearchZoomIn9.Margin = new System.Windows.Forms.Padding(1, 0, 0, 1);
           this.btnTNSearchZoomIn9.Name = "btnTNSearchZoomIn9";
           this.btnTNSearchZoomIn9.Size = new System.Drawing.Size(25, 25);
@@ -232,7 +232,7 @@ namespace VV
           this.btnTNSearchZoomOut8.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomOut8.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomOut8.ForeColor = System.Drawing.Color.Blue;
-          this.btnTNSearchZoomOut8.Location = new System.Drawing.Point(72, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomOut8.Location = new System.Drawing.Point(72, 14);
           this.btnTNSearchZoomOut8.Margin = new System.Windows.Forms.Padding(0, 0, 1, 1);
           this.btnTNSearchZoomOut8.Name = "btnTNSearchZoomOut8";
           this.btnTNSearchZoomOut8.Size = new System.Drawing.Size(25, 25);
@@ -247,7 +247,7 @@ namespace VV
           this.btnTNSearchZoomIn8.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomIn8.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomIn8.ForeColor = System.Drawing.Color.Black;
-          this.btnTNSearchZoomIn8.Location = new System.Drawing.Point(1, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomIn8.Location = new System.Drawing.Point(1, 14);
           this.btnTNSearchZoomIn8.Margin = new System.Windows.Forms.Padding(1, 0, 0, 1);
           this.btnTNSearchZoomIn8.Name = "btnTNSearchZoomIn8";
           this.btnTNSearchZoomIn8.Size = new System.Drawing.Size(25, 25);
@@ -301,7 +301,7 @@ namespace VV
           this.btnTNSearchZoomOut7.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomOut7.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomOut7.ForeColor = System.Drawing.Color.Blue;
-          this.btnTNSearchZoomOut7.Location = new System.Drawing.Point(73, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomOut7.Location = new System.Drawing.Point(73, 14);
           this.btnTNSearchZoomOut7.Margin = new System.Windows.Forms.Padding(0, 0, 1, 1);
           this.btnTNSearchZoomOut7.Name = "btnTNSearchZoomOut7";
           this.btnTNSearchZoomOut7.Size = new System.Drawing.Size(25, 25);
@@ -316,7 +316,7 @@ namespace VV
           this.btnTNSearchZoomIn7.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomIn7.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomIn7.ForeColor = System.Drawing.Color.Black;
-          this.btnTNSearchZoomIn7.Location = new System.Drawing.Point(1, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomIn7.Location = new System.Drawing.Point(1, 14);
           this.btnTNSearchZoomIn7.Margin = new System.Windows.Forms.Padding(1, 0, 0, 1);
           this.btnTNSearchZoomIn7.Name = "btnTNSearchZoomIn7";
           this.btnTNSearchZoomIn7.Size = new System.Drawing.Size(25, 25);
@@ -370,7 +370,7 @@ namespace VV
           this.btnTNSearchZoomOut6.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomOut6.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomOut6.ForeColor = System.Drawing.Color.Blue;
-          this.btnTNSearchZoomOut6.Location = new System.Drawing.Point(73, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomOut6.Location = new System.Drawing.Point(73, 14);
           this.btnTNSearchZoomOut6.Margin = new System.Windows.Forms.Padding(0, 0, 1, 1);
           this.btnTNSearchZoomOut6.Name = "btnTNSearchZoomOut6";
           this.btnTNSearchZoomOut6.Size = new System.Drawing.Size(25, 25);
@@ -385,7 +385,7 @@ namespace VV
           this.btnTNSearchZoomIn6.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomIn6.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomIn6.ForeColor = System.Drawing.Color.Black;
-          this.btnTNSearchZoomIn6.Location = new System.Drawing.Point(1, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomIn6.Location = new System.Drawing.Point(1, 14);
           this.btnTNSearchZoomIn6.Margin = new System.Windows.Forms.Padding(1, 0, 0, 1);
           this.btnTNSearchZoomIn6.Name = "btnTNSearchZoomIn6";
           this.btnTNSearchZoomIn6.Size = new System.Drawing.Size(25, 25);
@@ -439,7 +439,7 @@ namespace VV
           this.btnTNSearchZoomOut5.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomOut5.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomOut5.ForeColor = System.Drawing.Color.Blue;
-          this.btnTNSearchZoomOut5.Location = new System.Drawing.Point(73, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomOut5.Location = new System.Drawing.Point(73, 14);
           this.btnTNSearchZoomOut5.Margin = new System.Windows.Forms.Padding(0, 0, 1, 1);
           this.btnTNSearchZoomOut5.Name = "btnTNSearchZoomOut5";
           this.btnTNSearchZoomOut5.Size = new System.Drawing.Size(25, 25);
@@ -454,7 +454,7 @@ namespace VV
           this.btnTNSearchZoomIn5.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomIn5.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomIn5.ForeColor = System.Drawing.Color.Black;
-          this.btnTNSearchZoomIn5.Location = new System.Drawing.Point(1, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomIn5.Location = new System.Drawing.Point(1, 14);
           this.btnTNSearchZoomIn5.Margin = new System.Windows.Forms.Padding(1, 0, 0, 1);
           this.btnTNSearchZoomIn5.Name = "btnTNSearchZoomIn5";
           this.btnTNSearchZoomIn5.Size = new System.Drawing.Size(25, 25);
@@ -508,7 +508,7 @@ namespace VV
           this.btnTNSearchZoomOut4.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomOut4.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomOut4.ForeColor = System.Drawing.Color.Blue;
-          this.btnTNSearchZoomOut4.Location = new System.Drawing.Point(73, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomOut4.Location = new System.Drawing.Point(73, 14);
           this.btnTNSearchZoomOut4.Margin = new System.Windows.Forms.Padding(0, 0, 1, 1);
           this.btnTNSearchZoomOut4.Name = "btnTNSearchZoomOut4";
           this.btnTNSearchZoomOut4.Size = new System.Drawing.Size(25, 25);
@@ -523,7 +523,7 @@ namespace VV
           this.btnTNSearchZoomIn4.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomIn4.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomIn4.ForeColor = System.Drawing.Color.Black;
-          this.btnTNSearchZoomIn4.Location = new System.Drawing.Point(1, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomIn4.Location = new System.Drawing.Point(1, 14);
           this.btnTNSearchZoomIn4.Margin = new System.Windows.Forms.Padding(1, 0, 0, 1);
           this.btnTNSearchZoomIn4.Name = "btnTNSearchZoomIn4";
           this.btnTNSearchZoomIn4.Size = new System.Drawing.Size(25, 25);
@@ -577,7 +577,7 @@ namespace VV
           this.btnTNSearchZoomOut3.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomOut3.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomOut3.ForeColor = System.Drawing.Color.Blue;
-          this.btnTNSearchZoomOut3.Location = new System.Drawing.Point(73, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomOut3.Location = new System.Drawing.Point(73, 14);
           this.btnTNSearchZoomOut3.Margin = new System.Windows.Forms.Padding(0, 0, 1, 1);
           this.btnTNSearchZoomOut3.Name = "btnTNSearchZoomOut3";
           this.btnTNSearchZoomOut3.Size = new System.Drawing.Size(25, 25);
@@ -592,7 +592,7 @@ namespace VV
           this.btnTNSearchZoomIn3.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomIn3.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomIn3.ForeColor = System.Drawing.Color.Black;
-          this.btnTNSearchZoomIn3.Location = new System.Drawing.Point(1, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomIn3.Location = new System.Drawing.Point(1, 14);
           this.btnTNSearchZoomIn3.Margin = new System.Windows.Forms.Padding(1, 0, 0, 1);
           this.btnTNSearchZoomIn3.Name = "btnTNSearchZoomIn3";
           this.btnTNSearchZoomIn3.Size = new System.Drawing.Size(25, 25);
@@ -646,7 +646,7 @@ namespace VV
           this.btnTNSearchZoomOut2.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomOut2.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomOut2.ForeColor = System.Drawing.Color.Blue;
-          this.btnTNSearchZoomOut2.Location = new System.Drawing.Point(73, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomOut2.Location = new System.Drawing.Point(73, 14);
           this.btnTNSearchZoomOut2.Margin = new System.Windows.Forms.Padding(0, 0, 1, 1);
           this.btnTNSearchZoomOut2.Name = "btnTNSearchZoomOut2";
           this.btnTNSearchZoomOut2.Size = new System.Drawing.Size(25, 25);
@@ -661,7 +661,7 @@ namespace VV
           this.btnTNSearchZoomIn2.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomIn2.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomIn2.ForeColor = System.Drawing.Color.Black;
-          this.btnTNSearchZoomIn2.Location = new System.Drawing.Point(1, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomIn2.Location = new System.Drawing.Point(1, 14);
           this.btnTNSearchZoomIn2.Margin = new System.Windows.Forms.Padding(1, 0, 0, 1);
           this.btnTNSearchZoomIn2.Name = "btnTNSearchZoomIn2";
           this.btnTNSearchZoomIn2.Size = new System.Drawing.Size(25, 25);
@@ -715,7 +715,7 @@ namespace VV
           this.btnTNSearchZoomOut1.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomOut1.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomOut1.ForeColor = System.Drawing.Color.Blue;
-          this.btnTNSearchZoomOut1.Location = new System.Drawing.Point(73, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomOut1.Location = new System.Drawing.Point(73, 14);
           this.btnTNSearchZoomOut1.Margin = new System.Windows.Forms.Padding(0, 0, 1, 1);
           this.btnTNSearchZoomOut1.Name = "btnTNSearchZoomOut1";
           this.btnTNSearchZoomOut1.Size = new System.Drawing.Size(25, 25);
@@ -730,7 +730,7 @@ namespace VV
           this.btnTNSearchZoomIn1.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Yellow;
           this.btnTNSearchZoomIn1.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
           this.btnTNSearchZoomIn1.ForeColor = System.Drawing.Color.Black;
-          this.btnTNSearchZoomIn1.Location = new System.Drawing.Point(1, DEFAULT_SEARCH_MODE_DATE_TIME_END_INDEX);
+          this.btnTNSearchZoomIn1.Location = new System.Drawing.Point(1, 14);
           this.btnTNSearchZoomIn1.Margin = new System.Windows.Forms.Padding(1, 0, 0, 1);
           this.btnTNSearchZoomIn1.Name = "btnTNSearchZoomIn1";
       }
