@@ -33,7 +33,7 @@ namespace VV
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PlaybackLogCtrl));
 
             this.selectedCamComboBox.FormattingEnabled = true;
-            this.selectedCamComboBox.Location = new System.Drawing.Point(0, DEFAULT_MENU_HEIGHT);
+            this.selectedCamComboBox.Location = new System.Drawing.Point(0, 50);
             this.selectedCamComboBox.Name = "selectedCamComboBox";
             this.selectedCamComboBox.Size = new System.Drawing.Size(57, 26);
             this.selectedCamComboBox.TabIndex = 12;

@@ -367,8 +367,8 @@ namespace VV
                                               (Global.MAX_NUM_OF_RECORDING_LOG + 1)));
                             // Each event row below the cameras is found by adding a fixed vertical
                             // offset to the bottom of the camera area. The system tamper row uses
-                            // DEFAULT_MENU_HEIGHT, and the power failure row uses 75.
-                            barLocation.Y = (DEFAULT_MENU_HEIGHT + (4 + m_maxCamNum *
+                            // 50, and the power failure row uses 75.
+                            barLocation.Y = (50 + (4 + m_maxCamNum *
                                                                     ((recordingLogBarPanel.Height - BUTTOM_MARGIN_TO_BAR -
                                                                       4) / m_maxCamNum) + BAR_HEIGHT_MARGIN / 2));
                             barLocation.Width = m_datetimeIdxLbl[0].Width / 2 + LEFT_MARGIN_TO_DATETIME + (i + 1) *

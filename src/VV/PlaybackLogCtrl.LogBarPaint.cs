@@ -373,7 +373,7 @@ namespace VV
                             if ((m_recordingLog[i].otherEventMask & 0x04) > 0)
                             {
                                 recLogBar.X = LEFT_MARGIN_TO_DATETIME + (m_datetimeIdxLbl[0].Width / 2) + i * ((recordingLogBarPanel.Width - tableLayoutPanelNavigationTools.Width - 25 - LEFT_MARGIN_TO_DATETIME) / (Global.MAX_NUM_OF_RECORDING_LOG + 1));
-                                recLogBar.Y = DEFAULT_MENU_HEIGHT + (4 + m_maxCamNum * ((recordingLogBarPanel.Height - BUTTOM_MARGIN_TO_BAR - 4) / m_maxCamNum) + (BAR_HEIGHT_MARGIN / 2));
+                                recLogBar.Y = 50 + (4 + m_maxCamNum * ((recordingLogBarPanel.Height - BUTTOM_MARGIN_TO_BAR - 4) / m_maxCamNum) + (BAR_HEIGHT_MARGIN / 2));
 
                                 g.DrawImage(m_sysTamperImg, recLogBar.X, recLogBar.Y);
                             }
@@ -505,7 +505,7 @@ namespace VV
                             else if (i <= 6)
                             {
                                 m_recordingLogTopPos.X = LEFT_MARGIN_TO_DATETIME + (m_datetimeIdxLbl[0].Width / 2) + 3 * ((recordingLogBarPanel.Width - tableLayoutPanelNavigationTools.Width - 25 - LEFT_MARGIN_TO_DATETIME) / (Global.MAX_NUM_OF_RECORDING_LOG + 1));
-                                m_recordingLogTopPos.X = m_recordingLogTopPos.X - richTextBoxSelectedDateTime.Width / 2 - DEFAULT_MENU_HEIGHT;
+                                m_recordingLogTopPos.X = m_recordingLogTopPos.X - richTextBoxSelectedDateTime.Width / 2 - 50;
                             }
                             
                             richTextBoxSelectedDateTime.Location = m_recordingLogTopPos;

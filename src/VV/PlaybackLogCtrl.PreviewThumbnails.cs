@@ -381,8 +381,8 @@ namespace VV
                     {
                         this.richTextBoxSelectedDateTime.Select(3, 3);
                     }
-                    // DEFAULT_MENU_HEIGHT is passed as the alpha value of the highlight colour.
-                    this.richTextBoxSelectedDateTime.SelectionBackColor = Color.FromArgb(DEFAULT_MENU_HEIGHT, Color.Yellow);
+                    // The highlight colour is yellow with an alpha value of 50.
+                    this.richTextBoxSelectedDateTime.SelectionBackColor = Color.FromArgb(50, Color.Yellow);
                 }
             }
             catch
