@@ -455,7 +455,7 @@ namespace VV
                             // is set, so the two can share a row position.
                             if ((m_recordingLog[i].otherEventMask & 8) > 0)
                             {
-                                barLocation.Y = (LEFT_MARGIN_TO_DATETIME + (4 + m_maxCamNum *
+                                barLocation.Y = (100 + (4 + m_maxCamNum *
                                                                             ((recordingLogBarPanel.Height - BUTTOM_MARGIN_TO_BAR -
                                                                               4) / m_maxCamNum) + BAR_HEIGHT_MARGIN / 2));
                             }

@@ -134,7 +134,7 @@ namespace VV
                 g.FillRectangle(m_recordingLogBGBrush, m_recordingLogBgBar);
 
                 //draw bar for event
-                m_recordingLogBgBar.Y = LEFT_MARGIN_TO_DATETIME + (4 + m_maxCamNum * ((recordingLogBarPanel.Height - BUTTOM_MARGIN_TO_BAR - 4) / m_maxCamNum) + (BAR_HEIGHT_MARGIN / 2));
+                m_recordingLogBgBar.Y = 100 + (4 + m_maxCamNum * ((recordingLogBarPanel.Height - BUTTOM_MARGIN_TO_BAR - 4) / m_maxCamNum) + (BAR_HEIGHT_MARGIN / 2));
                 g.FillRectangle(m_recordingLogBGBrush, m_recordingLogBgBar);
 
                 //draw bar for alarm
@@ -397,7 +397,7 @@ namespace VV
                             {
                                 recLogBar.X = LEFT_MARGIN_TO_DATETIME + (m_datetimeIdxLbl[0].Width / 2) + i * ((recordingLogBarPanel.Width - tableLayoutPanelNavigationTools.Width - 25 - LEFT_MARGIN_TO_DATETIME) / (Global.MAX_NUM_OF_RECORDING_LOG + 1));
                                 // The NL icon uses the PF row when that row is free, and otherwise
-                                // drops to a separate row offset by LEFT_MARGIN_TO_DATETIME, so
+                                // drops to a separate row offset by 100, so
                                 // the two icons never overlap.
                                 if (isDataExist == false)
                                 {
@@ -405,7 +405,7 @@ namespace VV
                                 }
                                 else
                                 {
-                                    recLogBar.Y = LEFT_MARGIN_TO_DATETIME + (4 + m_maxCamNum * ((recordingLogBarPanel.Height - BUTTOM_MARGIN_TO_BAR - 4) / m_maxCamNum) + (BAR_HEIGHT_MARGIN / 2));
+                                    recLogBar.Y = 100 + (4 + m_maxCamNum * ((recordingLogBarPanel.Height - BUTTOM_MARGIN_TO_BAR - 4) / m_maxCamNum) + (BAR_HEIGHT_MARGIN / 2));
                                 }
                                 
 
@@ -492,7 +492,7 @@ namespace VV
                             }
 
                             // The time box is centred on the marker line by default.
-                            m_recordingLogTopPos.X = m_recordingLogTopPos.X - richTextBoxSelectedDateTime.Width / 2 - LEFT_MARGIN_TO_DATETIME;
+                            m_recordingLogTopPos.X = m_recordingLogTopPos.X - richTextBoxSelectedDateTime.Width / 2 - 100;
                             m_recordingLogTopPos.Y = 1;
 
                             // Near either end it is pinned to a fixed column, three columns in

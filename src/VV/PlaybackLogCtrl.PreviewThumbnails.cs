@@ -793,9 +793,9 @@ namespace VV
             }
             this.recordingLogBarPanel.Invalidate();
             this.recordingLogDateTimePanel.Invalidate();
-            // LEFT_MARGIN_TO_DATETIME is reused as the sleep time in milliseconds, which throttles
+            // Sleeping 100 milliseconds throttles
             // repeated arrow-key steps on the UI thread.
-            Thread.Sleep(LEFT_MARGIN_TO_DATETIME);
+            Thread.Sleep(100);
         }
 
         private void btnTnNext_Click(object sender, EventArgs e)
@@ -819,7 +819,7 @@ namespace VV
             }
             this.recordingLogBarPanel.Invalidate();
             this.recordingLogDateTimePanel.Invalidate();
-            Thread.Sleep(LEFT_MARGIN_TO_DATETIME);
+            Thread.Sleep(100);
         }
 
         private void btnTnSearchFine_Click(object sender, EventArgs e)

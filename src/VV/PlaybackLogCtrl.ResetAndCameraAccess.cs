@@ -342,7 +342,7 @@ namespace VV
             // shrinks, leaving more room for the timeline.
             if (recordingLogBarPanel.Width < 900)
             {
-                tableLayoutPanelNavigationTools.Width = LEFT_MARGIN_TO_DATETIME;
+                tableLayoutPanelNavigationTools.Width = 100;
                 monthCalendarDateSelection.Visible = false;
                 panelTimeSelection.Visible = false;
                 tableLayoutPanelNavigationTools.RowStyles[3].Height = 0f;
