@@ -467,7 +467,7 @@ namespace VV
             this.comboBoxDuplicatedRecSelection.Items.AddRange(new object[] {
             "Master",
             "Mirror"});
-            this.comboBoxDuplicatedRecSelection.Location = new System.Drawing.Point(TOP_MARGIN_FROM_TITLE_TO_DATETIME, 6);
+            this.comboBoxDuplicatedRecSelection.Location = new System.Drawing.Point(55, 6);
             this.comboBoxDuplicatedRecSelection.Name = "comboBoxDuplicatedRecSelection";
             this.comboBoxDuplicatedRecSelection.Size = new System.Drawing.Size(164, 26);
             this.comboBoxDuplicatedRecSelection.TabIndex = 20;
