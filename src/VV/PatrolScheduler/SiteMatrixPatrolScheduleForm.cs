@@ -1162,9 +1162,9 @@ namespace VV.PatrolScheduler
                         for (int k = 0; k < m_patrolList[i].patrolViewList.Count; k++)
                         {
                             scheduleDescription += "\n -" + m_patrolList[i].patrolViewList[k].Name;
-                            // The view list is cut once the index passes DISPLAY_UNIT_IN_MIN (10).
+                            // The view list is cut once the index passes 10.
                             // That leaves at most 12 names before the ellipsis.
-                            if (k > DISPLAY_UNIT_IN_MIN) {
+                            if (k > 10) {
                                 scheduleDescription += "\n ...";
                                 break;
                             }
@@ -1402,7 +1402,7 @@ namespace VV.PatrolScheduler
                     Boolean isFind = true;
                     Int32 firstMonFindIndex = 0;
                     monitorPanel.Controls.Clear();
-                    monitorPanel.Padding = new System.Windows.Forms.Padding(DISPLAY_UNIT_IN_MIN);
+                    monitorPanel.Padding = new System.Windows.Forms.Padding(10);
                     siteMatrixNameLabel.Text = m_siteMatrixList[i].Name;
                     siteMatrixNameLabel.BackColor = Color.DeepSkyBlue;
                     for (int j = 0; j < 4; j++)
