@@ -886,7 +886,7 @@ namespace VV
                             tooltipStr += "\n -" + m_patrolList[i].patrolViewList[x].Name;
                             // View names stop once index 10 has been passed, so at most 11 names
                             // are listed before "...".
-                            if (x > DISPLAY_UNIT_IN_MIN)
+                            if (x > 10)
                             {
                                 tooltipStr += "\n ...";
                                 break;
