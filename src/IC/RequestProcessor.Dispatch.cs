@@ -1704,7 +1704,7 @@ namespace IC
                     int count = 0;
                     bool is_delete = false;
                     // The delete loop makes up to 10 attempts. Each failed attempt sleeps
-                    // MAX_CONNECTION milliseconds, which allows for a handler that still holds the
+                    // 100 milliseconds, which allows for a handler that still holds the
                     // file open. After the last failure the files stay on disk and only the log
                     // records the failures.
                     while (is_delete != true && count < 10)
@@ -1730,7 +1730,7 @@ namespace IC
                             count++;
                             is_delete = false;
                             DebugLog.WriteExceptionLineEx(this, "file delete2,ex=" + ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
-                            System.Threading.Thread.Sleep(MAX_CONNECTION);
+                            System.Threading.Thread.Sleep(100);
                         }
                     }
                 }
