@@ -689,7 +689,7 @@ namespace VV
             this.globalEventIndicatorCtrl.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.globalEventIndicatorCtrl.Location = new System.Drawing.Point(8, 55);
             this.globalEventIndicatorCtrl.Margin = new System.Windows.Forms.Padding(0);
-            this.globalEventIndicatorCtrl.MaximumSize = new System.Drawing.Size(MIN_SIZE_FOR_LIVE_SELECTION, 248);
+            this.globalEventIndicatorCtrl.MaximumSize = new System.Drawing.Size(300, 248);
             this.globalEventIndicatorCtrl.Name = "globalEventIndicatorCtrl";
             this.globalEventIndicatorCtrl.Size = new System.Drawing.Size(218, 131);
             this.globalEventIndicatorCtrl.TabIndex = 2;
@@ -699,7 +699,7 @@ namespace VV
             this.audioCtrl.GlobalAudioEnabled = true;
             this.audioCtrl.Location = new System.Drawing.Point(8, 283);
             this.audioCtrl.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.audioCtrl.MaximumSize = new System.Drawing.Size(MIN_SIZE_FOR_LIVE_SELECTION, MIN_SIZE_FOR_LIVE_SELECTION);
+            this.audioCtrl.MaximumSize = new System.Drawing.Size(300, 300);
             this.audioCtrl.Name = "audioCtrl";
             this.audioCtrl.Size = new System.Drawing.Size(115, 71);
             this.audioCtrl.TabIndex = 8;
@@ -709,7 +709,7 @@ namespace VV
             this.switchCtrl.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.switchCtrl.Location = new System.Drawing.Point(8, 190);
             this.switchCtrl.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.switchCtrl.MaximumSize = new System.Drawing.Size(MIN_SIZE_FOR_LIVE_SELECTION, MIN_SIZE_FOR_LIVE_SELECTION);
+            this.switchCtrl.MaximumSize = new System.Drawing.Size(300, 300);
             this.switchCtrl.Name = "switchCtrl";
             this.switchCtrl.Size = new System.Drawing.Size(250, 200);
             this.switchCtrl.TabIndex = 1;
