@@ -517,7 +517,7 @@ namespace VV
             this.connectionStatusClearEventToolStripMenuItem.Image = global::VV.Properties.Resources.alarm;
             this.connectionStatusClearEventToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.connectionStatusClearEventToolStripMenuItem.Name = "connectionStatusClearEventToolStripMenuItem";
-            this.connectionStatusClearEventToolStripMenuItem.Size = new System.Drawing.Size(MIN_SIZE_FOR_LIVE_SITE_STATUS, 24);
+            this.connectionStatusClearEventToolStripMenuItem.Size = new System.Drawing.Size(220, 24);
             this.connectionStatusClearEventToolStripMenuItem.Text = "&Clear event";
             this.connectionStatusClearEventToolStripMenuItem.Click += new System.EventHandler(this.connectionStatusClearEventToolStripMenuItem_Click);
             // toolStripSeparator35
@@ -527,13 +527,13 @@ namespace VV
             this.connectionStatusDisconnectSiteToolStripMenuItem.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.connectionStatusDisconnectSiteToolStripMenuItem.Image = global::VV.Properties.Resources._1245750749_mail_delete_small;
             this.connectionStatusDisconnectSiteToolStripMenuItem.Name = "connectionStatusDisconnectSiteToolStripMenuItem";
-            this.connectionStatusDisconnectSiteToolStripMenuItem.Size = new System.Drawing.Size(MIN_SIZE_FOR_LIVE_SITE_STATUS, 24);
+            this.connectionStatusDisconnectSiteToolStripMenuItem.Size = new System.Drawing.Size(220, 24);
             this.connectionStatusDisconnectSiteToolStripMenuItem.Text = "&Disconnect selected site";
             this.connectionStatusDisconnectSiteToolStripMenuItem.Click += new System.EventHandler(this.connectionStatusDisconnectSiteToolStripMenuItem_Click);
             // disconnectAllSitesToolStripMenuItem
             this.disconnectAllSitesToolStripMenuItem.Image = global::VV.Properties.Resources._1245750749_mail_delete_small;
             this.disconnectAllSitesToolStripMenuItem.Name = "disconnectAllSitesToolStripMenuItem";
-            this.disconnectAllSitesToolStripMenuItem.Size = new System.Drawing.Size(MIN_SIZE_FOR_LIVE_SITE_STATUS, 24);
+            this.disconnectAllSitesToolStripMenuItem.Size = new System.Drawing.Size(220, 24);
             this.disconnectAllSitesToolStripMenuItem.Text = "Disconnect all sites";
             this.disconnectAllSitesToolStripMenuItem.Click += new System.EventHandler(this.disconnectAllSitesToolStripMenuItem_Click);
             // toolStripSeparator16
@@ -542,14 +542,14 @@ namespace VV
             // siteTreeViewSiteSettingsMenuToolStripMenuItem
             this.siteTreeViewSiteSettingsMenuToolStripMenuItem.Image = global::VV.Properties.Resources.Settings_20x20;
             this.siteTreeViewSiteSettingsMenuToolStripMenuItem.Name = "siteTreeViewSiteSettingsMenuToolStripMenuItem";
-            this.siteTreeViewSiteSettingsMenuToolStripMenuItem.Size = new System.Drawing.Size(MIN_SIZE_FOR_LIVE_SITE_STATUS, 24);
+            this.siteTreeViewSiteSettingsMenuToolStripMenuItem.Size = new System.Drawing.Size(220, 24);
             this.siteTreeViewSiteSettingsMenuToolStripMenuItem.Text = "Site settings...";
             this.siteTreeViewSiteSettingsMenuToolStripMenuItem.Click += new System.EventHandler(this.siteRemoteSettingBtn_Click);
             // viewSiteDetailToolStripMenuItem
             this.viewSiteDetailToolStripMenuItem.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.viewSiteDetailToolStripMenuItem.Image = global::VV.Properties.Resources._1251874521_Information_small;
             this.viewSiteDetailToolStripMenuItem.Name = "viewSiteDetailToolStripMenuItem";
-            this.viewSiteDetailToolStripMenuItem.Size = new System.Drawing.Size(MIN_SIZE_FOR_LIVE_SITE_STATUS, 24);
+            this.viewSiteDetailToolStripMenuItem.Size = new System.Drawing.Size(220, 24);
             this.viewSiteDetailToolStripMenuItem.Text = "&View site detail";
             this.viewSiteDetailToolStripMenuItem.Click += new System.EventHandler(this.viewSiteDetailToolStripMenuItem_Click);
             // globalEventStatusImageList

@@ -399,7 +399,7 @@ namespace VV
             //
             this.saveCamRefToDBToolStripMenuItem.Image = global::VV.Properties.Resources.picture_small;
             this.saveCamRefToDBToolStripMenuItem.Name = "saveCamRefToDBToolStripMenuItem";
-            this.saveCamRefToDBToolStripMenuItem.Size = new System.Drawing.Size(MIN_SIZE_FOR_LIVE_SITE_STATUS, 22);
+            this.saveCamRefToDBToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
             this.saveCamRefToDBToolStripMenuItem.Text = "Save image to database";
             this.saveCamRefToDBToolStripMenuItem.Click += new System.EventHandler(this.saveCamRefToDBToolStripMenuItem_Click);
             //
@@ -407,7 +407,7 @@ namespace VV
             //
             this.viewCamReferenceImageFromDBToolStripMenuItem.Image = global::VV.Properties.Resources.picture_small;
             this.viewCamReferenceImageFromDBToolStripMenuItem.Name = "viewCamReferenceImageFromDBToolStripMenuItem";
-            this.viewCamReferenceImageFromDBToolStripMenuItem.Size = new System.Drawing.Size(MIN_SIZE_FOR_LIVE_SITE_STATUS, 22);
+            this.viewCamReferenceImageFromDBToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
             this.viewCamReferenceImageFromDBToolStripMenuItem.Text = "View image from database";
             this.viewCamReferenceImageFromDBToolStripMenuItem.Click += new System.EventHandler(this.viewCamReferenceImageFromDBToolStripMenuItem_Click);
             //
@@ -420,7 +420,7 @@ namespace VV
             //
             this.saveAsReferecePictureToolStripMenuItem.Image = global::VV.Properties.Resources._1247803945_Picture;
             this.saveAsReferecePictureToolStripMenuItem.Name = "saveAsReferecePictureToolStripMenuItem";
-            this.saveAsReferecePictureToolStripMenuItem.Size = new System.Drawing.Size(MIN_SIZE_FOR_LIVE_SITE_STATUS, 22);
+            this.saveAsReferecePictureToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
             this.saveAsReferecePictureToolStripMenuItem.Text = "Save image to PC";
             this.saveAsReferecePictureToolStripMenuItem.Click += new System.EventHandler(this.saveAsReferencePictureToolStripMenuItem_Click);
             //
