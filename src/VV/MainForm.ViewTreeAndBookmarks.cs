@@ -537,14 +537,14 @@ namespace VV
                             {
                                 Size size;
                                 // Snapshots stored in the database are at most
-                                // MIN_SIZE_FOR_LIVE_AUDIO pixels wide; smaller frames keep their
+                                // 320 pixels wide; smaller frames keep their
                                 // own width.
-                                if (img.Width > MIN_SIZE_FOR_LIVE_AUDIO)
+                                if (img.Width > 320)
                                 {
                                     // The height worked out here is replaced two steps below by
                                     // one derived from the display ratio, so only the width
                                     // carries over.
-                                    size = new Size(MIN_SIZE_FOR_LIVE_AUDIO, (int)(320.0f * img.Height / img.Width));
+                                    size = new Size(320, (int)(320.0f * img.Height / img.Width));
                                 }
                                 else
                                 {
