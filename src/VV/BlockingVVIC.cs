@@ -81,16 +81,17 @@ namespace VV
 
 		public SiteObj[] BlockingGetSite(int timeOut)
 		{
+			// Reset clears a signal left over from an earlier non-blocking request or a late
+			// answer before the request goes out, so that WaitOne waits for this request and an
+			// answer that arrives at once still ends the wait. WaitOne returns false on a timeout,
+			// and the result field keeps its initial value.
+			m_autoResetEvent.Reset();
 			m_siteObj = null;
 
 			m_ic.OnSiteReceivedEvent += new VVInfoClient.SiteReceivedEvent(m_ic_OnSiteReceivedEvent);
             del = new SiteReceiveDel(m_ic_OnSiteReceivedEvent);
 			m_ic.GetSite(del);
 
-			// Reset clears a signal left over from an earlier non-blocking request or a late
-			// answer, so that WaitOne waits for this request. WaitOne returns false on a timeout,
-			// and the result field keeps its initial value.
-			m_autoResetEvent.Reset();
 			m_autoResetEvent.WaitOne(timeOut, false);
 
 			return m_siteObj;
@@ -113,13 +114,13 @@ namespace VV
 
 		public CustomerObj[] BlockingGetCustomer(int timeOut)
 		{
+			m_autoResetEvent.Reset();
 			m_customer = null;
 
 			m_ic.OnCustomerReceivedEvent += new VVInfoClient.CustomerReceivedEvent(m_ic_OnCustomerReceivedEvent);
 			custdel = new CustomerReceivedDel(m_ic_OnCustomerReceivedEvent);
 			m_ic.GetCustomer(custdel);
 
-			m_autoResetEvent.Reset();
 			m_autoResetEvent.WaitOne(timeOut, false);
 
 			return m_customer;
@@ -134,12 +135,12 @@ namespace VV
 
 		public ContactPersonObj BlockingGetContactPerson(int timeOut, string customer_id)
 		{
+			m_autoResetEvent.Reset();
 			m_contactPerson = null;
 
 			m_ic.OnContactPersonReceivedEvent += new VVInfoClient.ContactPersonReceivedEvent(m_ic_OnContactPersonReceivedEvent);
 			m_ic.GetContactPerson(customer_id);
 
-			m_autoResetEvent.Reset();
 			m_autoResetEvent.WaitOne(timeOut, false);
 
 			return m_contactPerson;
@@ -155,12 +156,12 @@ namespace VV
 
 		public SiteContactPersonObj[] BlockingGetSiteContactPerson(int timeOut)
 		{
+			m_autoResetEvent.Reset();
 			m_siteContactPerson = null;
 
 			m_ic.OnSiteContactPersonReceivedEvent += new VVInfoClient.SiteContactPersonReceivedEvent(m_ic_OnSiteContactPersonReceivedEvent);
 			m_ic.GetSiteContactPerson();
 
-			m_autoResetEvent.Reset();
 			m_autoResetEvent.WaitOne(timeOut, false);
 
 			return m_siteContactPerson;
@@ -175,12 +176,12 @@ namespace VV
 
 		public KeyHolderObj[] BlockingGetKeyHolder(int timeOut)
 		{
+			m_autoResetEvent.Reset();
 			m_keyHolder = null;
 
 			m_ic.OnKeyHolderReceivedEvent += new VVInfoClient.KeyHolderReceivedEvent(m_ic_OnKeyHolderReceivedEvent);
 			m_ic.GetKeyHolder();
 
-			m_autoResetEvent.Reset();
 			m_autoResetEvent.WaitOne(timeOut, false);
 
 			return m_keyHolder;
@@ -195,13 +196,13 @@ namespace VV
 
 		public NXR[] BlockingGetNXR(int timeOut)
 		{
+			m_autoResetEvent.Reset();
 			m_nxrObject = null;
 
 			m_ic.OnNXRReceivedEvent += new VVInfoClient.NXRReceivedEvent(m_ic_OnNXRReceivedEvent);
 			AsyncLogWriter.logMessage(this, "Getting NXR table");
 			m_ic.GetAllNXR(new NXRReceivedDel(m_ic_OnNXRReceivedEvent));
 
-			m_autoResetEvent.Reset();
 			m_autoResetEvent.WaitOne(timeOut, false);
 
 			return m_nxrObject;
@@ -248,6 +249,7 @@ namespace VV
 
 		public DataSet BlockingGetPatrolScheduleTable(int timeOut)
 		{
+			m_autoResetEvent.Reset();
 			// The DataSet is created up front, so a timeout returns it with however many tables
 			// arrived before then.
 			m_patrolData = new DataSet();
@@ -268,7 +270,6 @@ namespace VV
 			viewListDel = new PatrolViewListDel(m_ic_OnPatrolViewListTableReceivedEvent);
 			m_ic.GetPatrolViewListTable(false);
 
-			m_autoResetEvent.Reset();
 			m_autoResetEvent.WaitOne(timeOut, false);
 
 			return m_patrolData;
@@ -356,6 +357,7 @@ namespace VV
 
 		public DataSet BlockingGetSiteMatrixPatrolSchedule(int timeOut)
 		{
+			m_autoResetEvent.Reset();
 			m_patrolData = new DataSet();
 			m_ic.OnSiteMatrixPatrolScheduleTableReceivedEvent += new VVInfoClient.SiteMatrixPatrolScheduleTableReceivedEvent(m_ic_OnSiteMatrixPatrolScheduleTableReceivedEvent);
 			m_ic.OnSiteMatrixPatrolViewListTableReceivedEvent += new VVInfoClient.SiteMatrixPatrolViewListTableReceivedEvent(m_ic_OnSiteMatrixPatrolViewListTableReceivedEvent);
@@ -369,7 +371,6 @@ namespace VV
 			smPatrolViewListDel = new SiteMatrixPatrolViewListDel(m_ic_OnSiteMatrixPatrolViewListTableReceivedEvent);
 			m_ic.GetSiteMatrixPatrolViewListTable(false);
 
-			m_autoResetEvent.Reset();
 			m_autoResetEvent.WaitOne(timeOut, false);
 
 			// The counter is cleared again so a later answer starts counting from zero.
@@ -435,6 +436,7 @@ namespace VV
 
 		public List<TableSiteMatrix> BlockingGetSiteMatrix(int timeOut)
 		{
+			m_autoResetEvent.Reset();
 			// The list starts empty, not null, so a timeout returns an empty list.
 			m_siteMatrixList = new List<TableSiteMatrix>();
 			m_ic.OnAllSiteMatrixWithoutInfoReceivedEvent += new VVInfoClient.AllSiteMatrixWithoutInfoReceivedEvent(m_ic_OnAllSiteMatrixWithoutInfoReceivedEvent);
@@ -442,7 +444,6 @@ namespace VV
 			m_ic.GetAllSiteMatrixWithoutViewInfo(false);
 
 
-			m_autoResetEvent.Reset();
 			m_autoResetEvent.WaitOne(timeOut, false);
 
 			return m_siteMatrixList;
@@ -457,6 +458,7 @@ namespace VV
 
 		public GroupInfo[] BlockingGetGroupInfo(int timeOut)
 		{
+			m_autoResetEvent.Reset();
 			m_groupInfo = null;
 
 			m_ic.OnGroupReceivedEvent += new VVInfoClient.GroupInfoReceivedEvent(m_ic_OnGroupReceivedEvent);
@@ -464,7 +466,6 @@ namespace VV
 			m_ic.GetGroup(groupInfoDel);
 			AsyncLogWriter.logMessage(this, "Getting group info table");
 
-			m_autoResetEvent.Reset();
 			m_autoResetEvent.WaitOne(timeOut, false);
 
 			return m_groupInfo;
@@ -490,6 +491,7 @@ namespace VV
 
 		public PatrolList[] BlockingGetAllPatrolSchedule(int timeOut, bool isGetSiteMatrixPatrolSchedule)
 		{
+			m_autoResetEvent.Reset();
 			m_patrolList = null;
 
 			m_ic.OnAllPatrolScheduleReceivedEvent += new VVInfoClient.AllPatrolScheduleReceivedEvent(m_ic_OnAllPatrolScheduleReceivedEvent);
@@ -497,7 +499,6 @@ namespace VV
 			m_ic.GetAllPatrolSchedule(isGetSiteMatrixPatrolSchedule);
 			AsyncLogWriter.logMessage(this, "Getting partrol schedule...");
 
-			m_autoResetEvent.Reset();
 			m_autoResetEvent.WaitOne(timeOut, false);
 
 			return m_patrolList;
@@ -539,6 +540,7 @@ namespace VV
 
 		public VideoViewNode[] BlockingGetGroupVideoView(int timeOut)
 		{
+			m_autoResetEvent.Reset();
 			m_videoviewNode = null;
 
 			m_ic.OnGroupVideoViewReceivedEvent += new VVInfoClient.GroupVideoViewReceivedEvent(m_ic_OnGroupVideoViewReceivedEvent);
@@ -546,7 +548,6 @@ namespace VV
 			m_ic.GetAllVideoView();
 			AsyncLogWriter.logMessage(this, "Getting groupVideo View...");
 
-			m_autoResetEvent.Reset();
 			m_autoResetEvent.WaitOne(timeOut, false);
 
 			return m_videoviewNode;
