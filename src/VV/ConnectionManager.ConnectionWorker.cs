@@ -661,21 +661,26 @@ namespace VV
                                                 {
                                                     AsyncLogWriter.logMessage(this, "SDK[" + sdkConnectionInfo.SDKIndex + "] Disconnected2");
 
-                                                    // Unlike the other two disconnect paths, this
-                                                    // listener call has no catch. An exception from it
-                                                    // skips the slot cleanup and goes to the catch
-                                                    // around the whole loop.
+                                                    // As in the other two disconnect paths, the
+                                                    // listener is called without the mapping lock, and any
+                                                    // exception it throws is swallowed so the lock is
+                                                    // taken again and the slot cleanup still runs.
                                                     Monitor.Exit(m_lockMappingTableReadWrite);
-
-                                                    if (OnConnectionStatusChangedEvent != null)
+                                                    try
                                                     {
-                                                        OnConnectionStatusChangedEvent(this,
-                                                            sdkConnectionInfo.CurrentSiteID,
-                                                            sdkConnectionInfo.CurrentCamIndex,
-                                                            SDKConnection.ConnectionState.Disconnected, sdkIndex);
+                                                        if (OnConnectionStatusChangedEvent != null)
+                                                        {
+                                                            OnConnectionStatusChangedEvent(this,
+                                                                sdkConnectionInfo.CurrentSiteID,
+                                                                sdkConnectionInfo.CurrentCamIndex,
+                                                                SDKConnection.ConnectionState.Disconnected, sdkIndex);
+                                                        }
                                                     }
-
-                                                    Monitor.Enter(m_lockMappingTableReadWrite);
+                                                    catch { }
+                                                    finally
+                                                    {
+                                                        Monitor.Enter(m_lockMappingTableReadWrite);
+                                                    }
 
                                                     m_sdkContainer[sdkConnectionInfo.SDKIndex].SetIsPTZControlEnabled(false);
                                                     m_eventManager.ResetEventStatus(sdkConnectionInfo.SDKIndex);
