@@ -178,8 +178,8 @@ namespace VV
                 string showCamList = this.camListToString(camList, camListSize);
                 string hideCamList = this.camListToHideString(camList, camListSize);
                 // Automatic layout picks the smallest grid that holds the selected cameras, for
-                // example 5 or 6 cameras use the 2x3 view and 7 to 12 use the nine view. Counts
-                // above 32 fall back to the hex view.
+                // example 5 or 6 cameras use the 2x3 view, 7 to 9 the nine view and 10 to 12 the
+                // 3x4 view. Counts above 32 fall back to the hex view.
                 if (camListSize == 1)
                 {
                     m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View1x1;
@@ -193,13 +193,13 @@ namespace VV
                 {
                     m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View2x3;
                 }
-                else if (camListSize > 6 && camListSize <= 8)
+                else if (camListSize > 6 && camListSize <= 9)
                 {
                     m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3;
                 }
-                else if (camListSize > 8 && camListSize <= 12)
+                else if (camListSize > 9 && camListSize <= 12)
                 {
-                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x3;
+                    m_calculatedScreenView = ViewSelectionCtrl.ViewSelectionCtrl.Views.View3x4;
                 }
                 else if (camListSize > 12 && camListSize <= MAX_NUM_OF_CAM_PER_NXR_SET)
                 {

@@ -215,6 +215,25 @@ namespace Tests.Parts
             Assert.Empty(PlaybackTreeBookmarks());
         }
 
+        /// <summary>
+        /// Automatic layout: nine cameras picked in the view selector take the nine view, ten the
+        /// 3x4 view, so that every camera has a window.
+        /// </summary>
+        [Fact]
+        public void AutomaticLayoutGivesTenCamerasTheThreeByFourView()
+        {
+            var views = new List<string>();
+            var selector = Shown.Field<ViewSelectionCtrl.ViewSelectionCtrl>(m_playback, "m_viewSelectionCtrl");
+            selector.SetSelectedView(ViewSelectionCtrl.ViewSelectionCtrl.Views.ViewAuto, false);
+            foreach (int count in new[] { 9, 10 })
+            {
+                selector.SetCamViewingList(Enumerable.Range(0, Global.MAX_NUM_OF_CAM_IN_PLAYBACK_SECTION).Select(i => i < count).ToArray(), false);
+                typeof(PlaybackViewManager).GetMethod("UpdateScreenMode", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m_playback, null);
+                views.Add(Shown.Field<object>(m_playback, "m_calculatedScreenView").ToString());
+            }
+            Assert.Equal(new[] { "View3x3", "View3x4" }, views);
+        }
+
         private void LoadLog()
         {
             int read = m_logsRead;
