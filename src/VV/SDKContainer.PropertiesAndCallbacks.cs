@@ -103,10 +103,8 @@ namespace VV
                         {
                             if (OpenMessageBoxThread != null)
                                 OpenMessageBoxThread(this, m_sdkIndex);
-                            // The connection-fail code used for playback differs from the one used
-                            // for live view above. Each handler reads the code for its own control
-                            // type.
-                            SDKContainer_TS_on_error(this, new _DGarraRex_VMS_PLAYBACKEvents_TS_on_errorEvent((short)-2013));
+                            // The same connection-fail code as for live view above.
+                            SDKContainer_TS_on_error(this, new _DGarraRex_VMS_PLAYBACKEvents_TS_on_errorEvent((short)-2103));
                         }
                     }
                     SDKContainer_TS_on_system_state_changed(this, new _DGarraRex_VMS_PLAYBACKEvents_TS_on_system_state_changedEvent(0));

@@ -234,6 +234,20 @@ namespace Tests.Parts
             Assert.Equal(new[] { "View3x3", "View3x4" }, views);
         }
 
+        /// <summary>
+        /// A playback connection that cannot be made reaches the error handler with the
+        /// connection-fail code the live view uses.
+        /// </summary>
+        [Fact]
+        public void PlaybackDisconnectForAFailedConnectionGivesTheConnectionFailCode()
+        {
+            var sdk = Shown.Field<SDKContainer>(m_playback, "m_sdkContainer");
+            var codes = new List<short>();
+            sdk.OnErrorEvent += (sender, sdkIndex, errorCode, blackout) => codes.Add(errorCode);
+            typeof(SDKContainer).GetMethod("DisconnectEventTriggerInMainThread", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sdk, new object[] { new object[] { CommonClass.SureLinkDecoder.Errors.CannotConnect } });
+            Assert.Equal(new short[] { -2103 }, codes);
+        }
+
         private void LoadLog()
         {
             int read = m_logsRead;
