@@ -169,9 +169,10 @@ namespace VV
 
         /// <summary>
         /// For NXR-class devices and TVT connections, this sets how many cameras may be selected at
-        /// once and turns on multi-camera mode in the log control. Feature codes are checked from
-        /// the largest camera count down, so a device reporting several features gets the largest
-        /// limit. The limit is 4 if none of the size-specific codes match.
+        /// once, turns on multi-camera mode in the log control and selects there the cameras
+        /// worked out below. Feature codes are checked from the largest camera count down, so a
+        /// device reporting several features gets the largest limit. The limit is 4 if none of
+        /// the size-specific codes match.
         /// </summary>
         private void UpdateSelectedCamIfManaulMultiSelectedCamIsSelected()
         {
@@ -300,6 +301,14 @@ namespace VV
                                     selectedCamList[i] = true;
                             }
                         }
+                    }
+                }
+
+                for (int i = 0; i < selectedCamList.Length; i++)
+                {
+                    if (selectedCamList[i])
+                    {
+                        m_playbackLogCtrl.SetSelectedPreviewCam(i);
                     }
                 }
             }
