@@ -292,7 +292,7 @@ namespace DraleVo
                 }
                 else
                 {
-                    m_upnp.TEUPNP_set_factory_default(ui.m_serial_num, key_content);
+                    m_upnp.TEUPNP_set_reset_password(ui.m_serial_num, key_content);
                 }
             }
         }

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using DraleVo;
+using Stubs.ActiveX;
 using Xunit;
 
 namespace Tests.Parts
@@ -29,6 +30,38 @@ namespace Tests.Parts
                 Assert.False(list.IL_remove_item("B200"));
                 Assert.Equal("", list.m_cur_serial_num);
                 Assert.Single(rows.Items);
+            }
+        }
+
+        /// <summary>
+        /// Password Reset on a selected camera, with a reset code entered and confirmed, asks the
+        /// camera for a password reset, not a factory reset.
+        /// </summary>
+        [Fact]
+        public void PasswordResetAsksForAPasswordReset()
+        {
+            using (var config = new GARRAREX_NETWORK_CONFIG())
+            {
+                config.Show();
+                var list = Shown.Find<ITEM_LIST>(config, "m_item_list");
+                list.IL_add_item("A100", "NX", "Gate", "10.0.0.1", 80, 0, "", "10:01", 2, 1, 1);
+                Assert.True(list.IL_select_item("A100"));
+                // the stand-in's camera reports no reset support; enabled as for a camera that has it
+                var item = Shown.Field<ToolStripMenuItem>(config, "m_pwd_reset_action");
+                item.Enabled = true;
+                using (VVStartTests.Answer(() => Application.OpenForms.OfType<KEY_REQUEST_FORM>().FirstOrDefault(f => f.Visible), form =>
+                {
+                    ((KEY_REQUEST_FORM)form).m_code.Text = "5678";
+                    form.AcceptButton.PerformClick();
+                }))
+                using (VVStartTests.Answer(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == "Yes")),
+                    box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick()))
+                {
+                    item.PerformClick();
+                }
+                var calls = ComControlStandIn.CallsTo(Shown.Field<AxHost>(config, "m_upnp")).Where(c => c.Key.StartsWith("TEUPNP_set_")).ToList();
+                Assert.Equal("TEUPNP_set_reset_password", calls.Single().Key);
+                Assert.Equal(new object[] { "A100", "5678" }, calls.Single().Value);
             }
         }
     }
