@@ -63,6 +63,24 @@ namespace Tests.Parts
             Assert.Equal(sent.centerDateTime, read.centerDateTime);
         }
 
+        /// <summary>
+        /// Template rows read without a schedule record column give every template, the last too.
+        /// </summary>
+        [Fact]
+        public void TemplateRowsWithoutScheduleRecordsGiveEveryTemplate()
+        {
+            var table = new System.Data.DataTable();
+            table.Columns.Add("NXRScheTemplateID", typeof(int));
+            table.Columns.Add("Name");
+            table.Rows.Add(1, "Day");
+            table.Rows.Add(2, "Night");
+            var ds = new System.Data.DataSet();
+            ds.Tables.Add(table);
+
+            var templates = new NXRSiteRecordingTemplateInfo().ReadDataSetMsg(ds);
+            Assert.Equal(new[] { "Day", "Night" }, templates.ConvertAll(t => t.Name));
+        }
+
         [Fact]
         public void BroadcastReplyOfASiteMatrixReadsBackAsTheViewerReadsIt()
         {

@@ -178,13 +178,11 @@ namespace GarraRex.Objects
                     if (ds.Tables[0].Columns.Contains("NXRScheduleRecord"))
                     {
                         template.NXRScheduleList.Add(ds.Tables[0].Rows[i]["NXRScheduleRecord"].ToString());
-                        // The last template is added only here, so without an NXRScheduleRecord
-                        // column the list holds only templates flushed on an ID change and the
-                        // last one is lost.
-                        if (i == ds.Tables[0].Rows.Count - 1)
-                        {
-                            templateList.Add(template);
-                        }
+                    }
+                    // The last template is flushed after the last row.
+                    if (i == ds.Tables[0].Rows.Count - 1)
+                    {
+                        templateList.Add(template);
                     }
                 }
                 return templateList;
