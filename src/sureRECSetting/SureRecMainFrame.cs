@@ -242,8 +242,8 @@ namespace sureRECSetting
 				m_savingIdx = 0;
 				m_saveWithError = false;
 				m_isSomeSaveSucceed = false;
-				SF_saveToSRecProc();
 				SF_setInterfaceEnabled(false);
+				SF_saveToSRecProc();
 			}
 			catch (Exception er)
 			{

@@ -312,6 +312,39 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// Applied while the manager still waits on another request, so that no post can start,
+        /// the frame reports the error and gives its buttons back.
+        /// </summary>
+        [Fact]
+        public void ApplyWhosePostCannotStartLeavesTheFrameEnabled()
+        {
+            var dc = new sureRECSetting.DataContainer();
+            using (var frame = OpenSettingsFrame(dc))
+            {
+                var table = Shown.Find<DataGridView>(frame, "m_tableScheduleRec");
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                Form scheduleForm = Application.OpenForms.OfType<sureRECSetting.ScheduleSettingForm>().Single();
+                using (Answer<sureRECSetting.AdvancedRecSettingForm>(advanced =>
+                {
+                    Shown.Find<ComboBox>(advanced, "m_recExtCb").SelectedItem = "2";
+                    Shown.Find<Button>(advanced, "m_saveBtn").PerformClick();
+                }))
+                {
+                    Shown.Find<Button>(scheduleForm, "m_onEventSettingBtn").PerformClick();
+                }
+                Shown.Find<Button>(scheduleForm, "m_save").PerformClick();
+                // the manager waits for IC's recorder list of a status request
+                m_nxrSettingsManager._processingType = NXRSettingsManager.ProcessingTypes.GetAllNXRForGetSureRecStatus;
+                Button apply = Shown.Find<Button>(frame, "m_applyBtn");
+                List<string> messages = Shown.Answering(() => apply.PerformClick());
+                m_nxrSettingsManager._processingType = NXRSettingsManager.ProcessingTypes.None;
+                Assert.StartsWith("Some error occurred while saving setting!", Assert.Single(messages));
+                Assert.True(apply.Enabled);
+                Assert.Empty(m_recorder.Posts);
+            }
+        }
+
+        /// <summary>
         /// A camera whose schedule entries are more than one request to the recorder holds is
         /// posted in one request of its own.
         /// </summary>
