@@ -97,13 +97,12 @@ namespace TelriNor
 		public const Int16 EVT_STATE_NOT_INSTALLED	= -1;		// detection not installed
 		public const Int16 EVT_STATE_NORMAL			= 0;		// detection in normal state
 		/// <summary>
-		/// These values are tested with bitwise AND, not equality. TRIGGERED_MASK is 3, so it
-		/// shares bits with TRIGGERING_MASK (1) and TAMPERED_MASK (2).
+		/// These values are bit flags, tested with bitwise AND, not equality.
 		/// </summary>
 		public const Int16 EVT_STATE_TRIGGERING_MASK	= 1;		// detection triggering mask
 		public const Int16 EVT_STATE_TAMPERED_MASK	= 2;		// detection tampered mask
-		public const Int16 EVT_STATE_TRIGGERED_MASK	= 3;		// detection triggeried mask
-		public const Int16 EVT_STATE_TAMPERING_MASK	= 4;		// detection tampering mask
+		public const Int16 EVT_STATE_TRIGGERED_MASK	= 4;		// detection triggeried mask
+		public const Int16 EVT_STATE_TAMPERING_MASK	= 8;		// detection tampering mask
 
 		// event type
 		public const Int16 EVT_TYPE_ARM_DISARM		= 0;		// arm/disarm state
@@ -173,12 +172,12 @@ namespace TelriNor
 			if ((state & EVT_STATE_TAMPERING_MASK) > 0)
 				return EVT_TAMPER_STATE.EVT_TEMPERING;
 
-			// Reached only when bit 4 is clear. For example, state 2 gives 2 & 2 = 2, so it
+			// Reached only when bit 8 is clear. For example, state 2 gives 2 & 2 = 2, so it
 			// reports TEMPERED.
 			if ((state & EVT_STATE_TAMPERED_MASK) > 0)
 				return EVT_TAMPER_STATE.EVT_TEMPERED;
 
-			// No tamper bit is set. For example, state 1 or 3 ends here as no tamper.
+			// No tamper bit is set. For example, state 1 or 4 ends here as no tamper.
 			return EVT_TAMPER_STATE.EVT_NO_TEMPER;
 		}
 
@@ -193,8 +192,8 @@ namespace TelriNor
 			if ((state & EVT_STATE_TRIGGERING_MASK) > 0)
 				return EVT_TRIGGER_STATE.EVT_TRIGGERING;
 
-			// Reached only with bit 1 clear, so only bit 2 can match the mask 3 here. For example,
-			// state 2 gives 2 & 3 = 2, so it reports TRIGGERED, while state 4 gives 4 & 3 = 0.
+			// Reached only with bit 1 clear. For example, state 4 gives 4 & 4 = 4, so it reports
+			// TRIGGERED, while state 2 (tampered) gives 2 & 4 = 0.
 			if ((state & EVT_STATE_TRIGGERED_MASK) > 0)
 				return EVT_TRIGGER_STATE.EVT_TRIGGERED;
 

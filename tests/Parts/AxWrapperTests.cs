@@ -38,5 +38,19 @@ namespace Tests.Parts
                 form.Close();
             }
         }
+
+        /// <summary>
+        /// A detection state with the tamper bit alone reads as tampered and not triggered, and a
+        /// triggered one as triggered and not tampered.
+        /// </summary>
+        [Fact]
+        public void DetectionStateBitsReadApart()
+        {
+            var tsut = new TelriNor.TSUT();
+            Assert.Equal(TelriNor.TSUT.EVT_TRIGGER_STATE.EVT_NO_TRIGGER, tsut.TSUT_get_trigger_state(2));
+            Assert.Equal(TelriNor.TSUT.EVT_TAMPER_STATE.EVT_TEMPERED, tsut.TSUT_get_temper_state(2));
+            Assert.Equal(TelriNor.TSUT.EVT_TRIGGER_STATE.EVT_TRIGGERED, tsut.TSUT_get_trigger_state(4));
+            Assert.Equal(TelriNor.TSUT.EVT_TAMPER_STATE.EVT_NO_TEMPER, tsut.TSUT_get_temper_state(4));
+        }
     }
 }
