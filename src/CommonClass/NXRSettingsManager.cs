@@ -1142,7 +1142,7 @@ namespace CommonClass
                                                          ref canLogin2,
                                                          ref tempLoginResultObj))
                                 {
-                                    ReportPostRecordingCamSettings(tempLoginResultObj.IsNXRConnected, false);
+                                    ReportPostRecordingCamSettings(false, false);
                                     break;
                                 }
                                 if (tempLoginResultObj.IsSupportLiveStreaming)

@@ -364,6 +364,25 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// A post to a recorder whose password has changed since it was stored is reported failed,
+        /// and nothing is posted.
+        /// </summary>
+        [Fact]
+        public void PostRefusedForAChangedPasswordIsReportedFailed()
+        {
+            Type encryption = typeof(NXRSettingsManager).Assembly.GetType("CommonClass.Encryption");
+            m_recorder.Settings = "[REC]\r\na_pwd=" + (string)encryption.GetMethod("Encrypt").Invoke(Activator.CreateInstance(encryption), new object[] { "changed" }) + "\r\nlmc=1\r\n";
+            var camera = new NXRSiteRecordingInfo { NXRCamIndex = 0 };
+            camera.SiteCamSchedule.NXRScheduleList.Add("0,143,0,1,1");
+            bool? posted = null;
+            m_nxrSettingsManager.OnPostRecordingCamSettingsEvent += (result, isAuthorizedLogin) => posted = result;
+            Assert.True(m_nxrSettingsManager.PostRecordingCamSettings(m_siteTree.GetNXRObject()[0], new List<NXRSiteRecordingInfo> { camera }));
+            Shown.WaitFor(() => posted != null);
+            Assert.False(posted);
+            Assert.Empty(m_recorder.Posts);
+        }
+
+        /// <summary>
         /// A template added from the settings frame's template list, with one schedule entry, is
         /// stored through IC and listed with its schedule when the list is read back.
         /// </summary>
