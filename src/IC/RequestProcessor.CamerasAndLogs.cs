@@ -26,11 +26,11 @@ namespace IC
         public DataSet getAlarmImage(ArrayList parameters, CmsMsg req, out int count)
         {
             count = 0;
+            short page = 1;
             DataSet ds = new DataSet("CMSDATASET");
             try
             {
-                SqlCeCommand cmd = new SqlCeCommand("dbo.PageAlarmImageLog", m_sqlConn);
-                cmd.CommandType = CommandType.StoredProcedure;
+                SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM AlarmImage WHERE Site_ID = @SiteID ORDER BY [DateTime] DESC", m_sqlConn);
 
                 foreach (CmsMsg.Parameter p in parameters)
                 {
@@ -41,18 +41,13 @@ namespace IC
                             break;
 
                         case "PageNum":
-                            cmd.Parameters.AddWithValue("@PageIndex", Convert.ToInt16(p.value));
+                            page = Convert.ToInt16(p.value);
                             break;
 
                         default:
                             break;
                     }
                 }
-
-                cmd.Parameters.AddWithValue("@PageSize", ALARM_IMAGE_PAGE_SIZE);
-
-                cmd.Parameters.AddWithValue("@COUNT", 0);
-                cmd.Parameters["@COUNT"].Direction = System.Data.ParameterDirection.ReturnValue;
 
                 SqlCeDataAdapter adap;
                 using (adap = new SqlCeDataAdapter(cmd))
@@ -61,12 +56,14 @@ namespace IC
                     count = adap.Fill(ds);
                 }
 
-                IDataParameter[] parms = adap.GetFillParameters();
-                for (short i = 0; i < parms.Length; i++)
+                // SQL Server Compact has no stored procedures: all of the site's images are read,
+                // counted, and those outside the page asked for are left out.
+                DataTable images = ds.Tables["AlarmImage"];
+                for (int i = 0; i < images.Rows.Count; i++)
                 {
-                    if (parms[i].ParameterName.Equals("@COUNT"))
+                    if (i < (page - 1) * ALARM_IMAGE_PAGE_SIZE || i >= page * ALARM_IMAGE_PAGE_SIZE)
                     {
-                        count = Convert.ToInt32(parms[i].Value);
+                        images.Rows[i].Delete();
                     }
                 }
             }

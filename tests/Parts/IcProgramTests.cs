@@ -291,6 +291,35 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// A site's alarm images are read page by page, fifteen to a page, with the count of all
+        /// of them.
+        /// </summary>
+        [Fact]
+        public void AlarmImagesOfASiteAreReadPageByPage()
+        {
+            string database = Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf");
+            using (var cn = new SqlCeConnection(String.Format("DataSource=\"{0}\"", database)))
+            {
+                cn.Open();
+                for (int i = 0; i < 17; i++)
+                    new SqlCeCommand("INSERT INTO AlarmImage (Site_ID, Camera, Status) VALUES (7, 1, 0)", cn).ExecuteNonQuery();
+                var processor = new RequestProcessor();
+                typeof(RequestProcessor).GetField("m_sqlConn", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(processor, cn);
+
+                int count;
+                var parameters = new System.Collections.ArrayList { new GarraRex.CmsMsg.Parameter("Site_ID", "7"), new GarraRex.CmsMsg.Parameter("PageNum", "2") };
+                DataSet page = processor.getAlarmImage(parameters, new GarraRex.CmsMsg(), out count);
+
+                Assert.Equal(17, count);
+                var xml = new StringWriter();
+                page.Tables["AlarmImage"].WriteXml(xml);
+                var sent = new DataSet();
+                sent.ReadXml(new StringReader(xml.ToString()));
+                Assert.Equal(2, sent.Tables[0].Rows.Count);
+            }
+        }
+
+        /// <summary>
         /// A database of an older version is upgraded on the first connection: it then holds the
         /// program's version.
         /// </summary>
