@@ -24,8 +24,8 @@ namespace IC
             // and removed.
             int selectIndex = 0;
 
-            // A null sitelist skips the merge but still reaches the raise below, which indexes
-            // m_monitorPatrolSchList[selectIndex] and throws if that list is empty.
+            // A null sitelist skips the merge but still reaches the raise below, which raises
+            // nothing while no schedule is pending.
             if (sitelist != null)
             {
                 // When schedules in several entries match, selectIndex ends as the last matching
@@ -61,7 +61,7 @@ namespace IC
 
             // The entry is removed only when a subscriber is attached; with none, the merged entry
             // stays pending for the next site-list message.
-            if (OnSiteMatrixPatrolViewListReceivedEvent != null)
+            if (OnSiteMatrixPatrolViewListReceivedEvent != null && m_monitorPatrolSchList.Count > 0)
             {
                 // Raised before RemoveAt, so subscribers still find the entry in
                 // m_monitorPatrolSchList during the call.

@@ -320,6 +320,20 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// A patrol site list that arrives while no patrol schedule is pending raises nothing.
+        /// </summary>
+        [Fact]
+        public void PatrolSiteListWithNoScheduleWaitingRaisesNothing()
+        {
+            var ic = new VVIC("sureSIGHTVV");
+            bool raised = false;
+            ic.OnSiteMatrixPatrolViewListReceivedEvent += (sender, schedule) => raised = true;
+            typeof(VVIC).GetMethod("m_vvresProcessor_OnSiteMatrixPatrolSiteListReceivedEvent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(ic, new object[] { null, new System.Collections.Generic.List<PatrolList>() });
+            Assert.False(raised);
+        }
+
+        /// <summary>
         /// A database of an older version is upgraded on the first connection: it then holds the
         /// program's version.
         /// </summary>
