@@ -288,11 +288,12 @@ namespace SiteManagementCtrl
                                             List<String> serialMaster = new List<String>();
                                             for (int j = 0; j < this.m_currentSiteObjList.Length; j++)
                                                 serialMaster.Add(m_currentSiteObjList[j].Serial_Num);
-                                            // MQ and generic ONVIF serials are generated from a
-                                            // prefix plus the registered serials, not read from
-                                            // the device. So CheckIsNewSite below tests a
-                                            // generated value, not a stored one.
-                                            simpleSiteInfo.SerialNum = EnvironmentManager.GetUnitSerialNum(ProjectGlobal.ProjectGlobal.MQ_SERIAL_NUM_PREFIX, serialMaster);
+                                            // MQ and generic ONVIF serials are not read from the
+                                            // device: a unit registered at this address keeps its
+                                            // stored serial, any other gets one generated from a
+                                            // prefix plus the registered serials.
+                                            SiteObj registered = Array.Find(m_currentSiteObjList, s => s.Phone == ipAddr + ":" + port);
+                                            simpleSiteInfo.SerialNum = registered != null ? registered.Serial_Num : EnvironmentManager.GetUnitSerialNum(ProjectGlobal.ProjectGlobal.MQ_SERIAL_NUM_PREFIX, serialMaster);
                                             simpleSiteInfo.NetworkIP = ipAddr + ":" + port;
                                             simpleSiteInfo.IP = ipAddr + ":" + port;
                                         }
@@ -312,7 +313,8 @@ namespace SiteManagementCtrl
                                 {
                                     serials.Add(m_currentSiteObjList[j].Serial_Num);
                                 }
-                                simpleSiteInfo.SerialNum = EnvironmentManager.GetUnitSerialNum(ProjectGlobal.ProjectGlobal.ONVIF_SERIAL_NUM_PREFIX, serials);
+                                SiteObj registered = Array.Find(m_currentSiteObjList, s => s.Phone == simpleSiteInfo.IP);
+                                simpleSiteInfo.SerialNum = registered != null ? registered.Serial_Num : EnvironmentManager.GetUnitSerialNum(ProjectGlobal.ProjectGlobal.ONVIF_SERIAL_NUM_PREFIX, serials);
                                 simpleSiteInfo.SiteName = hwList[i] + " [" + simpleSiteInfo.IP + "]";
                                 simpleSiteInfo.SiteType = SiteType.Onvif;
                             }
