@@ -1798,15 +1798,15 @@ namespace IC
 								        break;
 
 							        case "HDFrameRateRatio":
-								        res[i].TotalFrameRateLimit = Convert.ToInt32(value);
+								        res[i].HDFrameRateRatio = Convert.ToInt32(value);
 								        break;
 
 							        case "FullFrameRateRatio":
-								        res[i].TotalFrameRateLimit = Convert.ToInt32(value);
+								        res[i].FullFrameRateRatio = Convert.ToInt32(value);
 								        break;
 
 							        case "QuadFrameRateRatio":
-								        res[i].TotalFrameRateLimit = Convert.ToInt32(value);
+								        res[i].QuadFrameRateRatio = Convert.ToInt32(value);
 								        break;
 
 							        default:
