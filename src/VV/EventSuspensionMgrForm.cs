@@ -620,10 +620,10 @@ namespace VV
 
                         item = new EventSuspensionSensorObj();
                         item = GetEnabledSensorObj(eventID, sensorID);
-                        // Removals always carry time ID 0.
-                        item.SuspensionTimeID = 0;
                         if (item != null)
                         {
+                            // Removals always carry time ID 0.
+                            item.SuspensionTimeID = 0;
                             m_removeSensorList.Add(item);
                         }
                     }

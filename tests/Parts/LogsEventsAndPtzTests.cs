@@ -128,6 +128,29 @@ namespace Tests.Parts
             Assert.InRange(until, DateTime.Now.AddMinutes(29), DateTime.Now.AddMinutes(31));
         }
 
+        /// <summary>
+        /// A suspension ticked in the current list that the site's next reply no longer holds (its
+        /// alarm source has no name here, so the list is not redrawn) is not sent for removal.
+        /// </summary>
+        [Fact]
+        public void RemoveOfASuspensionTheSiteNoLongerListsReportsNothingSelected()
+        {
+            Viewer viewer = Start();
+            var suspensions = new EventSuspensionMgrForm(viewer.Ic);
+            m_disposables.Add(suspensions);
+            suspensions.SetSensorList(new[] { "Front door" });
+            suspensions.SetCameraNameList(new[] { "Gate camera" });
+            suspensions.ResetEventMatrix(new FenriNia.FenriNia.EventMatrix[0][], Convert.ToInt32(viewer.SiteID));
+            suspensions.Show();
+            suspensions.BuildTriggeredList(new[] { (int)SensorType.Motion }, new[] { 0 }, new[] { DateTime.Now.AddMinutes(30) });
+            suspensions.BuildTriggeredList(new[] { (int)SensorType.Alarm }, new[] { 1 }, new[] { DateTime.Now.AddMinutes(30) });
+            Shown.Find<DataGridView>(suspensions, "EnabledSensorDataGridView").Rows[0].Cells[0].Value = true;
+
+            List<string> boxes = Shown.Answering(() => Shown.Find<Button>(suspensions, "RemoveButton").PerformClick());
+
+            Assert.Equal(new[] { "Delete Error, No record has been selected" }, boxes);
+        }
+
         [Fact]
         public void EventStatusListShowsTheSensorNameOfAnAlarmOnly()
         {
