@@ -735,11 +735,11 @@ namespace VV
                     SiteTreeViewManager.SiteNodes draggedDKeyValuePair = m_siteTreeViewManager.GetDraggedSiteNode(draggedNode);
                     TreeNode targetNode = liveSiteSelectionTreeViewTreeView.GetNodeAt(liveSiteSelectionTreeViewTreeView.PointToClient(new Point(e.X, e.Y)));
 
-                    if (draggedDKeyValuePair.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Sites)
+                    if (draggedDKeyValuePair != null && draggedDKeyValuePair.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Sites)
                     {
                         SiteObj sobj = m_siteTreeViewManager.GetSiteObjectBySiteID(draggedDKeyValuePair.id.ToString());
 
-                        if (sobj.siteType == SiteType.sureREC)
+                        if (sobj != null && sobj.siteType == SiteType.sureREC)
                         {
                             MessageBox.Show(LangTranslator.Translate("Cannot edit sureREC site/Group"), LangTranslator.Translate("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;

@@ -93,6 +93,22 @@ namespace Tests.Parts
             Assert.True(deleted);
         }
 
+        /// <summary>
+        /// Text that names no site or group, dropped on the site tree from another program, is
+        /// left alone: the drop handler ends without an error.
+        /// </summary>
+        [Fact]
+        public void TextThatNamesNoSiteDroppedOnTheSiteTreeIsLeftAlone()
+        {
+            VVStartTests.RunLoggedIn(main =>
+            {
+                var tree = Shown.Field<TreeView>(main, "liveSiteSelectionTreeViewTreeView");
+                System.Drawing.Point point = tree.PointToScreen(new System.Drawing.Point(10, 10));
+                var drop = new DragEventArgs(new DataObject("Front gate"), 0, point.X, point.Y, DragDropEffects.Move, DragDropEffects.Move);
+                typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { drop });
+            });
+        }
+
         private static void Invoke(object owner, string method, params object[] args)
         {
             owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
