@@ -748,7 +748,7 @@ namespace VV
                     //to group
                     if (draggedDKeyValuePair != null && targetNode != null && draggedDKeyValuePair.siteNodeTypes == SiteTreeViewManager.SiteNodeTypes.Sites && targetNode.Level == 0)
                     {
-                        if (!m_siteTreeViewManager.GetIsSureRECSiteOrGroup((int)targetNode.Tag))
+                        if (!m_siteTreeViewManager.GetIsSureRECSiteOrGroup(targetNode.Tag))
                         {
                             m_ic.UpdateSiteCustomer(draggedDKeyValuePair.id.ToString(), CommonClass.SiteTreeViewManager.GetNodeID(targetNode).ToString());
                             m_siteTreeViewManager.GetFullLiveTreeView();
