@@ -1451,11 +1451,11 @@ namespace VV.PatrolScheduler
 
         /// <summary>
         /// m_activeMonIndex stores the selector's position in the panel, which other handlers use
-        /// to index monitorPanel.Controls. It stays -1 only until a selector has first been
-        /// matched.
+        /// to index monitorPanel.Controls. It is -1 while no selector in the panel matches.
         /// </summary>
         private void mon_OnMonitorClickEvent(object sender, Int32 siteMatrixID, Int32 monitorID)
         {
+            m_activeMonIndex = -1;
             for (Int32 i = 0; i < monitorPanel.Controls.Count; i++)
             {
                 if (((SiteMatrixPatrolSchMonSelector)monitorPanel.Controls[i]).MonitorID == monitorID) 
