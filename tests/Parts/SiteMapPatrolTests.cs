@@ -192,6 +192,25 @@ namespace Tests.Parts
             Assert.Equal("Back door", handedBack.name);
         }
 
+        /// <summary>
+        /// The editor's view tool, picked while a global indicator of the map is selected, leaves
+        /// that indicator's icon as it was.
+        /// </summary>
+        [Fact]
+        public void ViewToolLeavesTheSelectedGlobalIndicatorsIcon()
+        {
+            Start();
+            using (var editor = new SiteMapEditor(new SiteMapManager(m_ic, m_tree), m_images, m_bigImages))
+            {
+                var indicator = new SensorObj { imageID = 3 };
+                typeof(SiteMapEditor).GetField("m_currentGlobalIndicatorObj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(editor, indicator);
+
+                Item(Shown.Field<ToolStripButton>(editor, "videoViewToolStripButton"));
+
+                Assert.Equal(3, indicator.imageID);
+            }
+        }
+
         [Fact]
         public void ImportFromAFolderWithoutTheMapTableIsRefused()
         {

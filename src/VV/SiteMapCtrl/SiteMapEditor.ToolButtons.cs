@@ -641,7 +641,7 @@ namespace VV.SiteMapCtrl
                 if (m_componentCount < MAX_COMPONENTS_NO)
                 {
                     m_currentXMLVideoViewObj = new XMLVideoViewObj();
-                    m_currentGlobalIndicatorObj.imageID = 0;
+                    m_currentXMLVideoViewObj.imageID = 0;
                 }
             }
             videoViewGroupBox.Visible = true;
