@@ -193,6 +193,26 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// The viewer keeps the IDs of a map's ordinary sensors of a known site, which its alarms
+        /// are matched by, and gives an arm/disarm tamper sensor its event's ID, 17.
+        /// </summary>
+        [Fact]
+        public void ViewerKeepsTheOrdinarySensorsIdsAndGivesArmDisarmItsOwn()
+        {
+            Start();
+            var viewer = new SiteMapViewer(m_ic, m_tree, m_bigImages);
+            int site = Convert.ToInt32(m_siteID);
+            var sensors = new ArrayList();
+            foreach (var type in new[] { SensorObj.SpecialType.NONE, SensorObj.SpecialType.NONE, SensorObj.SpecialType.ARM_DISARM })
+                sensors.Add(new SensorObj { siteID = site, sensorID = sensors.Count + 1, specialType = type, siteShortFont = "FG" });
+            typeof(SiteMapViewer).GetField("m_sensorObj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(viewer, sensors);
+
+            Invoke(viewer, "LoadComponents");
+
+            Assert.Equal(new[] { 1, 2, 17 }, sensors.Cast<SensorObj>().Select(sensor => sensor.sensorID));
+        }
+
+        /// <summary>
         /// The editor's view tool, picked while a global indicator of the map is selected, leaves
         /// that indicator's icon as it was.
         /// </summary>

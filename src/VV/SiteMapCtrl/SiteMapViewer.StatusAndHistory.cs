@@ -847,9 +847,9 @@ namespace VV.SiteMapCtrl
             {
                 if (ConvertSiteIDToSiteName(sensor.siteID) != "")
                 {
-                    // The sensor ID is reassigned by special type, from 17 for an ordinary sensor
+                    // The sensor ID is reassigned by special type, from 17 for arm/disarm tamper
                     // to 21 for network loss.
-                    if (sensor.specialType == SensorObj.SpecialType.NONE)
+                    if (sensor.specialType == SensorObj.SpecialType.ARM_DISARM)
                     {
                         sensor.sensorID = 17;
                     }
