@@ -867,10 +867,12 @@ namespace VV
 
                 if (ret == DialogResult.OK)
                 {
-                    // Only the on-event frame rate and extension are read back; the sizes and the
-                    // on-motion values keep what they had.
                     m_onEventFRate = AdvRecSettingForm.m_curOnEventFRate;
+                    m_onEventFSize = AdvRecSettingForm.m_curOnEventFSize;
                     m_onEventRecExt = AdvRecSettingForm.m_curOnEventRecExt;
+                    m_onMotionFRate = AdvRecSettingForm.m_curOnMotionFRate;
+                    m_onMotionFSize = AdvRecSettingForm.m_curOnMotionFSize;
+                    m_onMotionRecExt = AdvRecSettingForm.m_curOnMotionRecExt;
                 }
             }
         }

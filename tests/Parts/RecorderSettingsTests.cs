@@ -422,6 +422,40 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// A template's on-motion recording extension, changed in the advanced form and saved
+        /// there, is the one the template then holds.
+        /// </summary>
+        [Fact]
+        public void TemplateTakesTheOnMotionSettingSavedInTheAdvancedForm()
+        {
+            var dc = new sureRECSetting.DataContainer();
+            int extension = -1;
+            using (var frame = OpenSettingsFrame(dc))
+            {
+                var templates = Shown.Descendants(frame).OfType<sureRECSetting.ScheduleTemplateCtrl>().Single();
+                using (Answer<VV.AddNXRSchRecordingTemplateForm>(form =>
+                {
+                    Shown.Find<TextBox>(form, "textBoxName").Text = "Motion";
+                    Shown.Find<Button>(form, "btnStepNext").PerformClick();
+                    using (Answer<sureRECSetting.AdvancedRecSettingForm>(advanced =>
+                    {
+                        Shown.Find<ComboBox>(advanced, "m_recExtCb").SelectedItem = "3";
+                        Shown.Find<Button>(advanced, "m_saveBtn").PerformClick();
+                    }))
+                    {
+                        typeof(VV.AddNXRSchRecordingTemplateForm).GetMethod("OnMotionSettingBtn_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                    }
+                    extension = Shown.Field<int>(form, "m_onMotionRecExt");
+                    form.Close();
+                }))
+                {
+                    Shown.Descendants(templates).OfType<Button>().Single(b => b.Text == "Add").PerformClick();
+                }
+            }
+            Assert.Equal(3, extension);
+        }
+
+        /// <summary>
         /// The status monitor, made as the user menu makes it, polls a recorder once its
         /// monitoring is switched on and lists each camera's connection and recording.
         /// </summary>
