@@ -893,13 +893,13 @@ namespace VV
 			int color = this.m_color;
 			if (this.whiteRadioButton.Checked)
 			{
-				color = 0;
+				color = 1;
 			}
 			else
 			{
 				if (this.blackRadioButton.Checked)
 				{
-					color = 1;
+					color = 0;
 				}
 			}
 			return this.m_color != color;

@@ -177,6 +177,25 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// The on-screen data settings report no colour change for the white or black they were
+        /// given, and a change once the other of the two is picked.
+        /// </summary>
+        [Fact]
+        public void OnScreenSettingsReportAColourChangeOnlyWhenAnotherIsPicked()
+        {
+            using (var form = new OnScreenSettingsForm(new System.Collections.Generic.List<VV.Face.LiveFacePanelManager>(), new System.Collections.Generic.List<VV.Face.PlaybackFacePanelManager>()))
+            {
+                form.SetColor((int)OnScreenSettingsForm.TextColor.WHITE);
+                bool white = form.CheckColorChanged();
+                form.SetColor((int)OnScreenSettingsForm.TextColor.BLACK);
+                bool black = form.CheckColorChanged();
+                Shown.Field<RadioButton>(form, "whiteRadioButton").Checked = true;
+
+                Assert.Equal(new[] { false, false, true }, new[] { white, black, form.CheckColorChanged() });
+            }
+        }
+
+        /// <summary>
         /// Runs the main window as Program runs it: the administrator logs in, a site of one camera
         /// is stored and quick-connected; then each step runs once its condition holds, and System >
         /// Exit, confirmed, ends the program.
