@@ -231,6 +231,32 @@ namespace Tests.Parts
             }
         }
 
+        /// <summary>
+        /// A view icon's properties, given the main window's view icons (more than the dialog's own
+        /// list, with their inactive forms after them in the large list): an inactive icon opens
+        /// on its own style, and a style picked for it is stored past all the active ones.
+        /// </summary>
+        [Fact]
+        public void InactiveViewIconIsPickedAgainstTheIconListItIsGiven()
+        {
+            Start();
+            ImageList small = new ImageList(), large = new ImageList();
+            for (int i = 0; i < 46; i++)
+            {
+                if (i < 23)
+                    small.Images.Add(new Bitmap(16, 16));
+                large.Images.Add(new Bitmap(64, 64));
+            }
+            using (var form = new XMLVideoViewProperties(new SiteMapManager(m_ic, m_tree), small, large))
+            {
+                form.SetVideoViewObj(new XMLVideoViewObj { active = false, imageID = 23 + 20, viewType = XMLVideoViewObj.ViewType.MY_VIEW });
+                var picker = Shown.Field<ToolStripDropDownButton>(form, "imageTypeToolStripDropDownButton");
+                Invoke(picker, "OnDropDownItemClicked", new ToolStripItemClickedEventArgs(picker.DropDownItems[5]));
+
+                Assert.Equal(23 + 5, Shown.Field<XMLVideoViewObj>(form, "m_newObj").imageID);
+            }
+        }
+
         [Fact]
         public void ImportFromAFolderWithoutTheMapTableIsRefused()
         {

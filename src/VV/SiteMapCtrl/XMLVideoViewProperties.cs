@@ -32,7 +32,7 @@ namespace VV.SiteMapCtrl
             InitializeComponent();
 
             m_siteMapManager = manager;
-            m_imageCount = smallImageList.Images.Count;
+            m_imageCount = videoViewImageList.Images.Count;
 
             largeImageList = bigVideoViewImageList;
             smallImageList = videoViewImageList;
