@@ -109,6 +109,25 @@ namespace Tests.Parts
             });
         }
 
+        /// <summary>
+        /// A site node dragged in the site tree and dropped on a group node, as the tree's drag
+        /// hands it on, is taken by the drop handler without an error.
+        /// </summary>
+        [Fact]
+        public void SiteDroppedOnAGroupOfTheSiteTreeIsTaken()
+        {
+            Func<VV.MainForm, TreeView> tree = main => Shown.Field<TreeView>(main, "liveSiteSelectionTreeViewTreeView");
+            VVStartTests.RunWithASite(main => tree(main).Nodes.Count > 0 && tree(main).Nodes[0].Nodes.Count > 0, (main, siteID) =>
+            {
+                TreeNode group = tree(main).Nodes[0], site = group.Nodes[0];
+                string sep = CommonClass.SiteTreeViewManager.TagSeparator;
+                string text = CommonClass.SiteTreeViewManager.TreeNodeString + sep + site.Level + sep + site.Tag + sep + 0;
+                System.Drawing.Point point = tree(main).PointToScreen(new System.Drawing.Point(group.Bounds.X + 5, group.Bounds.Y + 5));
+                var drop = new DragEventArgs(new DataObject(text), 0, point.X, point.Y, DragDropEffects.Move, DragDropEffects.Move);
+                typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree(main), new object[] { drop });
+            });
+        }
+
         private static void Invoke(object owner, string method, params object[] args)
         {
             owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
