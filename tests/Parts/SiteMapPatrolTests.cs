@@ -494,6 +494,27 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// The site matrix patrol scheduler, shown a matrix on its second monitor and then one with
+        /// no monitor enabled, shows that second matrix again without an error.
+        /// </summary>
+        [Fact]
+        public void MatrixWithoutAMonitorIsShownAgainAfterAnother()
+        {
+            Start();
+            using (var form = new VV.PatrolScheduler.SiteMatrixPatrolScheduleForm(m_tree, m_ic, new PatrolSchedule(m_ic, m_tree), m_images, m_images, m_groupID))
+            {
+                var first = new TableSiteMatrix { ID = 1, Name = "Hall" };
+                first.MEnabled[0] = first.MEnabled[1] = true;
+                typeof(VV.PatrolScheduler.SiteMatrixPatrolScheduleForm).GetField("m_siteMatrixList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new List<TableSiteMatrix> { first, new TableSiteMatrix { ID = 2, Name = "Yard" } });
+                Invoke(form, "BuildMonitorView", "1");
+                Invoke(form, "mon_OnMonitorClickEvent", form, 1, 2);
+                Invoke(form, "BuildMonitorView", "2");
+
+                Invoke(form, "BuildMonitorView", "2");
+            }
+        }
+
+        /// <summary>
         /// The patrol scheduler as the System menu opens it: Add, a name, every day all day, the
         /// site, OK; then the form closes once the list shows what was saved.
         /// </summary>
