@@ -464,10 +464,10 @@ namespace sureRECSetting
                     DialogResult dr = frm.ShowDialog();
                     if (dr == DialogResult.OK)
                     {
-                        // The on-event settings are written to the row as soon as the dialog
-                        // returns OK, not on Save. Cancel keeps them, and the flag still reaches
-                        // the caller. Each value is written only when its name differs from the
-                        // stored string, so the flag marks a real change.
+                        // The on-event and on-motion settings are written to the row as soon as
+                        // the dialog returns OK, not on Save. Cancel keeps them, and the flag still
+                        // reaches the caller. Each value is written only when its name differs from
+                        // the stored string, so the flag marks a real change.
                         if (!row[m_tarDataSet.TableRecording.ColOnEventFrameRateColumn].Equals(SureRecTools.SC_frameRate2name(frm.m_curOnEventFRate)))
                         {
                             row[m_tarDataSet.TableRecording.ColOnEventFrameRateColumn] = SureRecTools.SC_frameRate2name(frm.m_curOnEventFRate);
@@ -477,6 +477,18 @@ namespace sureRECSetting
                         if (!row[m_tarDataSet.TableRecording.ColOnEventRecExtColumn].Equals((string.Format("{0}", frm.m_curOnEventRecExt))))
                         {
                             row[m_tarDataSet.TableRecording.ColOnEventRecExtColumn] = string.Format("{0}", frm.m_curOnEventRecExt);
+                            m_isAdvSettingChanged = true;
+                        }
+
+                        if (!row[m_tarDataSet.TableRecording.ColOnMotionFrameRateColumn].Equals(SureRecTools.SC_frameRate2name(frm.m_curOnMotionFRate)))
+                        {
+                            row[m_tarDataSet.TableRecording.ColOnMotionFrameRateColumn] = SureRecTools.SC_frameRate2name(frm.m_curOnMotionFRate);
+                            m_isAdvSettingChanged = true;
+                        }
+
+                        if (!row[m_tarDataSet.TableRecording.ColOnMotionRecExtColumn].Equals((string.Format("{0}", frm.m_curOnMotionRecExt))))
+                        {
+                            row[m_tarDataSet.TableRecording.ColOnMotionRecExtColumn] = string.Format("{0}", frm.m_curOnMotionRecExt);
                             m_isAdvSettingChanged = true;
                         }
                     }

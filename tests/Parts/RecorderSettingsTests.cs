@@ -345,6 +345,38 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// The on-motion recording extension of a scheduled camera, changed in the advanced form
+        /// that its schedule form opens and saved there, is posted to the recorder when applied.
+        /// </summary>
+        [Fact]
+        public void OnMotionSettingIsPostedToTheRecorder()
+        {
+            var dc = new sureRECSetting.DataContainer();
+            using (var frame = OpenSettingsFrame(dc))
+            {
+                var table = Shown.Find<DataGridView>(frame, "m_tableScheduleRec");
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                Form scheduleForm = Application.OpenForms.OfType<sureRECSetting.ScheduleSettingForm>().Single();
+                using (Answer<sureRECSetting.AdvancedRecSettingForm>(advanced =>
+                {
+                    Shown.Find<ComboBox>(advanced, "m_recExtCb").SelectedItem = "4";
+                    Shown.Find<Button>(advanced, "m_saveBtn").PerformClick();
+                }))
+                {
+                    typeof(sureRECSetting.ScheduleSettingForm).GetMethod("OnMotionSettingBtn_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(scheduleForm, new object[] { scheduleForm, EventArgs.Empty });
+                }
+                Shown.Find<Button>(scheduleForm, "m_save").PerformClick();
+                var schedules = dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording;
+                Shown.Answering(() =>
+                {
+                    Shown.Find<Button>(frame, "m_applyBtn").PerformClick();
+                    Shown.WaitFor(() => m_recorder.Posts.Count > 0 && dc.DC_isSRecSettingReady && dc.m_sRecSettingList.Count > 0 && dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording != schedules);
+                });
+                Assert.Equal("4", m_recorder.Section("CAM_1")["on_motion_rec_ext"]);
+            }
+        }
+
+        /// <summary>
         /// A camera whose schedule entries are more than one request to the recorder holds is
         /// posted in one request of its own.
         /// </summary>
