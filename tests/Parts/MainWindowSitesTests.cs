@@ -105,7 +105,7 @@ namespace Tests.Parts
                 var tree = Shown.Field<TreeView>(main, "liveSiteSelectionTreeViewTreeView");
                 System.Drawing.Point point = tree.PointToScreen(new System.Drawing.Point(10, 10));
                 var drop = new DragEventArgs(new DataObject("Front gate"), 0, point.X, point.Y, DragDropEffects.Move, DragDropEffects.Move);
-                typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { drop });
+                Invoke(tree, "OnDragDrop", drop);
             });
         }
 
@@ -124,7 +124,7 @@ namespace Tests.Parts
                 string text = CommonClass.SiteTreeViewManager.TreeNodeString + sep + site.Level + sep + site.Tag + sep + 0;
                 System.Drawing.Point point = tree(main).PointToScreen(new System.Drawing.Point(group.Bounds.X + 5, group.Bounds.Y + 5));
                 var drop = new DragEventArgs(new DataObject(text), 0, point.X, point.Y, DragDropEffects.Move, DragDropEffects.Move);
-                typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree(main), new object[] { drop });
+                Invoke(tree(main), "OnDragDrop", drop);
             });
         }
 

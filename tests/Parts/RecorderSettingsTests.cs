@@ -289,24 +289,8 @@ namespace Tests.Parts
             var dc = new sureRECSetting.DataContainer();
             using (var frame = OpenSettingsFrame(dc))
             {
-                var table = Shown.Find<DataGridView>(frame, "m_tableScheduleRec");
-                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { new DataGridViewCellEventArgs(1, 0) });
-                Form scheduleForm = Application.OpenForms.OfType<sureRECSetting.ScheduleSettingForm>().Single();
-                using (Answer<sureRECSetting.AdvancedRecSettingForm>(advanced =>
-                {
-                    Shown.Find<ComboBox>(advanced, "m_recExtCb").SelectedItem = "2";
-                    Shown.Find<Button>(advanced, "m_saveBtn").PerformClick();
-                }))
-                {
-                    Shown.Find<Button>(scheduleForm, "m_onEventSettingBtn").PerformClick();
-                }
-                Shown.Find<Button>(scheduleForm, "m_save").PerformClick();
-                var schedules = dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording;
-                Shown.Answering(() =>
-                {
-                    Shown.Find<Button>(frame, "m_applyBtn").PerformClick();
-                    Shown.WaitFor(() => m_recorder.Posts.Count > 0 && dc.DC_isSRecSettingReady && dc.m_sRecSettingList.Count > 0 && dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording != schedules);
-                });
+                SaveRecordingExtension(frame, "2", scheduleForm => Shown.Find<Button>(scheduleForm, "m_onEventSettingBtn").PerformClick());
+                ApplyAndWaitForThePost(frame, dc);
                 Assert.Equal("2", m_recorder.Section("CAM_1")["on_event_rec_ext"]);
             }
         }
@@ -321,18 +305,7 @@ namespace Tests.Parts
             var dc = new sureRECSetting.DataContainer();
             using (var frame = OpenSettingsFrame(dc))
             {
-                var table = Shown.Find<DataGridView>(frame, "m_tableScheduleRec");
-                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { new DataGridViewCellEventArgs(1, 0) });
-                Form scheduleForm = Application.OpenForms.OfType<sureRECSetting.ScheduleSettingForm>().Single();
-                using (Answer<sureRECSetting.AdvancedRecSettingForm>(advanced =>
-                {
-                    Shown.Find<ComboBox>(advanced, "m_recExtCb").SelectedItem = "2";
-                    Shown.Find<Button>(advanced, "m_saveBtn").PerformClick();
-                }))
-                {
-                    Shown.Find<Button>(scheduleForm, "m_onEventSettingBtn").PerformClick();
-                }
-                Shown.Find<Button>(scheduleForm, "m_save").PerformClick();
+                SaveRecordingExtension(frame, "2", scheduleForm => Shown.Find<Button>(scheduleForm, "m_onEventSettingBtn").PerformClick());
                 // the manager waits for IC's recorder list of a status request
                 m_nxrSettingsManager._processingType = NXRSettingsManager.ProcessingTypes.GetAllNXRForGetSureRecStatus;
                 Button apply = Shown.Find<Button>(frame, "m_applyBtn");
@@ -354,24 +327,8 @@ namespace Tests.Parts
             var dc = new sureRECSetting.DataContainer();
             using (var frame = OpenSettingsFrame(dc))
             {
-                var table = Shown.Find<DataGridView>(frame, "m_tableScheduleRec");
-                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { new DataGridViewCellEventArgs(1, 0) });
-                Form scheduleForm = Application.OpenForms.OfType<sureRECSetting.ScheduleSettingForm>().Single();
-                using (Answer<sureRECSetting.AdvancedRecSettingForm>(advanced =>
-                {
-                    Shown.Find<ComboBox>(advanced, "m_recExtCb").SelectedItem = "4";
-                    Shown.Find<Button>(advanced, "m_saveBtn").PerformClick();
-                }))
-                {
-                    typeof(sureRECSetting.ScheduleSettingForm).GetMethod("OnMotionSettingBtn_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(scheduleForm, new object[] { scheduleForm, EventArgs.Empty });
-                }
-                Shown.Find<Button>(scheduleForm, "m_save").PerformClick();
-                var schedules = dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording;
-                Shown.Answering(() =>
-                {
-                    Shown.Find<Button>(frame, "m_applyBtn").PerformClick();
-                    Shown.WaitFor(() => m_recorder.Posts.Count > 0 && dc.DC_isSRecSettingReady && dc.m_sRecSettingList.Count > 0 && dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording != schedules);
-                });
+                SaveRecordingExtension(frame, "4", scheduleForm => typeof(sureRECSetting.ScheduleSettingForm).GetMethod("OnMotionSettingBtn_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(scheduleForm, new object[] { scheduleForm, EventArgs.Empty }));
+                ApplyAndWaitForThePost(frame, dc);
                 Assert.Equal("4", m_recorder.Section("CAM_1")["on_motion_rec_ext"]);
             }
         }
@@ -535,6 +492,41 @@ namespace Tests.Parts
             {
                 SynchronizationContext.SetSynchronizationContext(previous);
             }
+        }
+
+        /// <summary>
+        /// Opens the schedule form of the frame's first scheduled camera, saves the recording
+        /// extension given in the advanced form that openAdvanced opens from it, and saves the
+        /// schedule.
+        /// </summary>
+        private static void SaveRecordingExtension(Form frame, string extension, Action<Form> openAdvanced)
+        {
+            var table = Shown.Find<DataGridView>(frame, "m_tableScheduleRec");
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { new DataGridViewCellEventArgs(1, 0) });
+            Form scheduleForm = Application.OpenForms.OfType<sureRECSetting.ScheduleSettingForm>().Single();
+            using (Answer<sureRECSetting.AdvancedRecSettingForm>(advanced =>
+            {
+                Shown.Find<ComboBox>(advanced, "m_recExtCb").SelectedItem = extension;
+                Shown.Find<Button>(advanced, "m_saveBtn").PerformClick();
+            }))
+            {
+                openAdvanced(scheduleForm);
+            }
+            Shown.Find<Button>(scheduleForm, "m_save").PerformClick();
+        }
+
+        /// <summary>
+        /// Applies the frame's changes and waits until they are posted and the settings are read
+        /// back from the recorder.
+        /// </summary>
+        private void ApplyAndWaitForThePost(Form frame, sureRECSetting.DataContainer dc)
+        {
+            var schedules = dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording;
+            Shown.Answering(() =>
+            {
+                Shown.Find<Button>(frame, "m_applyBtn").PerformClick();
+                Shown.WaitFor(() => m_recorder.Posts.Count > 0 && dc.DC_isSRecSettingReady && dc.m_sRecSettingList.Count > 0 && dc.m_sRecSettingList[0].m_sRecScheduleDataSet.TableRecording != schedules);
+            });
         }
 
         /// <summary>Handles the first form of that type the program opens while the result is not disposed.</summary>
