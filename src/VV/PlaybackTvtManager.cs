@@ -1421,9 +1421,9 @@ namespace VV
                         if (result)
                         {
                             DateTime tempStartDateTime = DateTime.Now;
-                            EnvironmentManager.ConvertSDKDateTimeStringToDateTime(StartTime + " " + StartDate, out tempStartDateTime);
+                            EnvironmentManager.ConvertSDKDateTimeStringToDateTime(StartDate + " " + StartTime, out tempStartDateTime);
                             DateTime tempEndDateTime = DateTime.Now;
-                            EnvironmentManager.ConvertSDKDateTimeStringToDateTime(StopTime + " " + StopDate, out tempEndDateTime);
+                            EnvironmentManager.ConvertSDKDateTimeStringToDateTime(StopDate + " " + StopTime, out tempEndDateTime);
                             AsyncLogWriter.logMessage(this, "searched, dstartDateTime=" + tempStartDateTime + ",endDateTime=" + tempEndDateTime);
                             
                             //Since the TVT may return a value where its start datetime may < the start datetime in the search criteria or 
