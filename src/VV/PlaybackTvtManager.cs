@@ -1292,8 +1292,10 @@ namespace VV
                 }
 
                 // A stop before 100% leaves the job in the waiting state, so it can be resumed
-                // later. The short sleep comes before the download is cancelled.
-                if (progress < 100 && _stopExtractTvtRecLog && m_tvtDvrSdk != null)
+                // later; a failed request keeps its error. The short sleep comes before the
+                // download is cancelled.
+                if (progress < 100 && _stopExtractTvtRecLog && m_tvtDvrSdk != null
+                    && m_currentTvtFootageExtraciontStatus != TvtFootageExtractionInfo.TvtFootageExtractionStates.Error)
                 {
                     AsyncLogWriter.logMessage(this, "m_extractTvtRecLogThread_DoWork-Change to waiting");
                     System.Threading.Thread.Sleep(3000);

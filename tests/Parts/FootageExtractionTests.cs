@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
 using System.Windows.Forms;
 using FootageExtractionCtrl;
 using GarraRex.Objects;
@@ -36,6 +39,23 @@ namespace Tests.Parts
             form.SetRecordingStartTime(new DateTime(2021, 3, 4));
             form.OnStartStopExtractionEvent += (start, info) => { if (start) started.Add(info); };
             return form;
+        }
+
+        /// <summary>
+        /// VV's TVT playback manager on the recorder SDK's stand-in, which refuses every download
+        /// and finds no record, with idle as its idle timer; it is made without its display and
+        /// audio modules, whose native libraries are not here. Its workers report on the window
+        /// thread, as in the program.
+        /// </summary>
+        private static VV.PlaybackTvtManager NewTvtManager(System.Windows.Forms.Timer idle)
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            new MelveTix.AsyncLogWriter();
+            var manager = (VV.PlaybackTvtManager)FormatterServices.GetUninitializedObject(typeof(VV.PlaybackTvtManager));
+            manager.m_tvtDvrSdk = new TELREVEX.TvtDvrSdk();
+            typeof(VV.PlaybackTvtManager).GetField("m_idleTimer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(manager, idle);
+            typeof(VV.PlaybackTvtManager).GetField("m_tvtRecLogList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(manager, new List<Tvt.TvtRecLog>());
+            return manager;
         }
 
         [Fact]
@@ -150,6 +170,23 @@ namespace Tests.Parts
                 Shown.Find<Button>(form, "btnClearSchedule").PerformClick();
                 Assert.Equal(FootageExtractionResumeForm.ResumeOptions.ClearResume, Assert.Single(chosen));
                 Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+        }
+
+        /// <summary>An extraction whose download the recorder refuses at the start is reported failed, not waiting.</summary>
+        [Fact]
+        public void TvtDownloadRefusedAtTheStartIsReportedFailed()
+        {
+            using (var idle = new System.Windows.Forms.Timer())
+            {
+                var manager = NewTvtManager(idle);
+                var reports = new List<Tvt.TvtFootageExtractionInfo.TvtFootageExtractionStates>();
+                manager.OnBackupStatus += (status, progress) => reports.Add(status);
+                var info = new Tvt.TvtFootageExtractionInfo { Path = NewFolder() + "/cam1", FileName = ".avi" };
+                info.RecLogInfo = new Tvt.TvtRecLog("7", new DateTime(2021, 3, 4, 8, 0, 0), new DateTime(2021, 3, 4, 9, 0, 0), 0);
+                manager.ExtractTvtRecLog(true, info);
+                Shown.WaitFor(() => reports.Count > 0);
+                Assert.Equal(Tvt.TvtFootageExtractionInfo.TvtFootageExtractionStates.Error, Assert.Single(reports));
             }
         }
     }
