@@ -1187,6 +1187,7 @@ namespace VV
             AsyncLogWriter.logMessage(this, "Create m_searchTvtRecLogThread");
 
             m_searchTvtRecLogThread = new BackgroundWorker();
+            m_searchTvtRecLogThread.WorkerSupportsCancellation = true;
             m_searchTvtRecLogThread.DoWork += new DoWorkEventHandler(m_searchTvtRecLogThread_DoWork);
             m_searchTvtRecLogThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(m_searchTvtRecLogThread_RunWorkerCompleted);
             m_searchTvtRecLogThread.RunWorkerAsync();

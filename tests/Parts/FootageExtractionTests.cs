@@ -173,6 +173,24 @@ namespace Tests.Parts
             }
         }
 
+        /// <summary>A search started again while the previous one runs reports once, for the new one.</summary>
+        [Fact]
+        public void TvtSearchStartedAgainWhileRunningReportsOnce()
+        {
+            using (var idle = new System.Windows.Forms.Timer())
+            {
+                var manager = NewTvtManager(idle);
+                int reports = 0;
+                manager.OnSearchStatus += (status, logs) => reports++;
+                var search = new Tvt.TvtRecLogSearch("7", new DateTime(2021, 3, 4, 8, 0, 0), new DateTime(2021, 3, 4, 9, 0, 0), new List<int> { 0, 1 });
+                manager.SearchTvtRecLog(search);
+                manager.SearchTvtRecLog(search);
+                Shown.WaitFor(() => reports > 0);
+                Shown.Pump(500);
+                Assert.Equal(1, reports);
+            }
+        }
+
         /// <summary>An extraction whose download the recorder refuses at the start is reported failed, not waiting.</summary>
         [Fact]
         public void TvtDownloadRefusedAtTheStartIsReportedFailed()
