@@ -53,6 +53,7 @@ namespace VV
         private BackgroundWorker m_extractTvtRecLogThread;
 
         private volatile bool _stopSearchTvtRecLog = true;
+        private readonly object m_lockSearchTvtRecLog = new object();
         private volatile bool _stopExtractTvtRecLog = true;
         private bool m_isStartedPlayback;
         private int m_currentRequestedLogCamIdx;
@@ -1152,36 +1153,42 @@ namespace VV
         {
             AsyncLogWriter.logMessage(this, "SearchTvtRecLog");
 
-            m_tvtRecLogList.Clear();
-            m_tvtRecLogSearchInfo = tvtRecLogSearchInfo;
-
-            // The stop flag and index are reset before the new worker starts, so it begins at the
-            // first selected camera.
-            _stopSearchTvtRecLog = false;
-            m_currentSearchTvtRecLogIdx = 0;
-
-            //stop the previous created thread from running    
-            try
+            // A running search is told to stop and is waited for, so that no worker uses the list,
+            // criteria and index while they are reset and the old worker is detached.
+            _stopSearchTvtRecLog = true;
+            lock (m_lockSearchTvtRecLog)
             {
-                if (m_searchTvtRecLogThread != null)
+                m_tvtRecLogList.Clear();
+                m_tvtRecLogSearchInfo = tvtRecLogSearchInfo;
+
+                // The stop flag and index are reset before the new worker starts, so it begins at the
+                // first selected camera.
+                _stopSearchTvtRecLog = false;
+                m_currentSearchTvtRecLogIdx = 0;
+
+                //stop the previous created thread from running    
+                try
                 {
-                    AsyncLogWriter.logMessage(this, "Dispose m_searchTvtRecLogThread");
+                    if (m_searchTvtRecLogThread != null)
+                    {
+                        AsyncLogWriter.logMessage(this, "Dispose m_searchTvtRecLogThread");
 
-                    // Handlers are detached before disposal, so a cancelled worker that finishes
-                    // late cannot raise OnSearchStatus with the new list.
-                    if (m_searchTvtRecLogThread.IsBusy)
-                        m_searchTvtRecLogThread.CancelAsync();
+                        // Handlers are detached before disposal, so a cancelled worker that finishes
+                        // late cannot raise OnSearchStatus with the new list.
+                        if (m_searchTvtRecLogThread.IsBusy)
+                            m_searchTvtRecLogThread.CancelAsync();
 
-                    m_searchTvtRecLogThread.DoWork -= new DoWorkEventHandler(m_searchTvtRecLogThread_DoWork);
-                    m_searchTvtRecLogThread.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(m_searchTvtRecLogThread_RunWorkerCompleted);
+                        m_searchTvtRecLogThread.DoWork -= new DoWorkEventHandler(m_searchTvtRecLogThread_DoWork);
+                        m_searchTvtRecLogThread.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(m_searchTvtRecLogThread_RunWorkerCompleted);
 
-                    m_searchTvtRecLogThread.Dispose();
-                    m_searchTvtRecLogThread = null;
+                        m_searchTvtRecLogThread.Dispose();
+                        m_searchTvtRecLogThread = null;
+                    }
                 }
-            }
-            catch (Exception ex)
-            {
-                AsyncLogWriter.logCatch(this, ex);
+                catch (Exception ex)
+                {
+                    AsyncLogWriter.logCatch(this, ex);
+                }
             }
 
             AsyncLogWriter.logMessage(this, "Create m_searchTvtRecLogThread");
@@ -1393,123 +1400,126 @@ namespace VV
         {
             AsyncLogWriter.logMessage(this, "m_searchTvtRecLogThread_DoWork-Begin");
 
-            // Each selected camera is searched in turn. A failed FindRecFile still advances the
-            // index, so one bad camera does not stall the rest.
-            while (!_stopSearchTvtRecLog && m_currentSearchTvtRecLogIdx < m_tvtRecLogSearchInfo.SelectedCamList.Count)
+            lock (m_lockSearchTvtRecLog)
             {
-                if (m_tvtDvrSdk.FindRecFile(true, m_tvtRecLogSearchInfo.SelectedCamList[m_currentSearchTvtRecLogIdx],
-                    m_tvtRecLogSearchInfo.StartDateTime.ToString("HH:mm:ss", m_cultureInfo),
-                    m_tvtRecLogSearchInfo.StartDateTime.ToString("dd/MM/yyyy", m_cultureInfo),
-                    m_tvtRecLogSearchInfo.EndDateTime.ToString("HH:mm:ss", m_cultureInfo),
-                    m_tvtRecLogSearchInfo.EndDateTime.ToString("dd/MM/yyyy", m_cultureInfo)))
+                // Each selected camera is searched in turn. A failed FindRecFile still advances the
+                // index, so one bad camera does not stall the rest.
+                while (!_stopSearchTvtRecLog && !((BackgroundWorker)sender).CancellationPending && m_currentSearchTvtRecLogIdx < m_tvtRecLogSearchInfo.SelectedCamList.Count)
                 {
-                    // A stop request during the search ends the worker at once. The index is not
-                    // advanced.
-                    if (_stopSearchTvtRecLog)
+                    if (m_tvtDvrSdk.FindRecFile(true, m_tvtRecLogSearchInfo.SelectedCamList[m_currentSearchTvtRecLogIdx],
+                        m_tvtRecLogSearchInfo.StartDateTime.ToString("HH:mm:ss", m_cultureInfo),
+                        m_tvtRecLogSearchInfo.StartDateTime.ToString("dd/MM/yyyy", m_cultureInfo),
+                        m_tvtRecLogSearchInfo.EndDateTime.ToString("HH:mm:ss", m_cultureInfo),
+                        m_tvtRecLogSearchInfo.EndDateTime.ToString("dd/MM/yyyy", m_cultureInfo)))
                     {
-                        return;
-                    }
-
-                    int CamIdx = 0;
-                    string StartTime = "";
-                    string StartDate = "";
-                    string StopTime = "";
-                    string StopDate = "";
-
-                    bool result = true;
-                    List<string> addedTvtRecLogStringCode = new List<string>();
-                    while (result)
-                    {
-                        result = m_tvtDvrSdk.FindNextRec(ref CamIdx, ref StartTime, ref StartDate, ref StopTime, ref StopDate);
-                        if (result)
+                        // A stop request during the search ends the worker at once. The index is not
+                        // advanced.
+                        if (_stopSearchTvtRecLog)
                         {
-                            DateTime tempStartDateTime = DateTime.Now;
-                            EnvironmentManager.ConvertSDKDateTimeStringToDateTime(StartDate + " " + StartTime, out tempStartDateTime);
-                            DateTime tempEndDateTime = DateTime.Now;
-                            EnvironmentManager.ConvertSDKDateTimeStringToDateTime(StopDate + " " + StopTime, out tempEndDateTime);
-                            AsyncLogWriter.logMessage(this, "searched, dstartDateTime=" + tempStartDateTime + ",endDateTime=" + tempEndDateTime);
-                            
-                            //Since the TVT may return a value where its start datetime may < the start datetime in the search criteria or 
-                            //end datetime > the end datetime in the search criteria, we need to take note of this.
-                            //We need to break the result every hour to prevent the returned time from being broken as we pass to TVT for retrieving
-                            //the log.
-                            //For improper datetime, we just set it to the search time criteria.
-                            if ( tempStartDateTime < m_tvtRecLogSearchInfo.StartDateTime )
-                            {
-                                AsyncLogWriter.logError(this, "startDateTime < m_tvtRecLogSearchInfo.StartDateTime,startDateTime=" + tempStartDateTime + ",m_tvtRecLogSearchInfo.StartDateTime=" + m_tvtRecLogSearchInfo.StartDateTime);
-                                tempStartDateTime = m_tvtRecLogSearchInfo.StartDateTime;
-                            }
-                            if ( tempEndDateTime > m_tvtRecLogSearchInfo.EndDateTime )
-                            {
-                                AsyncLogWriter.logError(this, "endDateTime > m_tvtRecLogSearchInfo.EndDateTime,endDateTime=" + tempEndDateTime + ",m_tvtRecLogSearchInfo.EndDateTime=" + m_tvtRecLogSearchInfo.EndDateTime);
-                                tempEndDateTime = m_tvtRecLogSearchInfo.EndDateTime;
-                            }
+                            return;
+                        }
 
-                            // Empty or inverted ranges are logged and not added.
-                            if ( tempStartDateTime == tempEndDateTime )
+                        int CamIdx = 0;
+                        string StartTime = "";
+                        string StartDate = "";
+                        string StopTime = "";
+                        string StopDate = "";
+
+                        bool result = true;
+                        List<string> addedTvtRecLogStringCode = new List<string>();
+                        while (result)
+                        {
+                            result = m_tvtDvrSdk.FindNextRec(ref CamIdx, ref StartTime, ref StartDate, ref StopTime, ref StopDate);
+                            if (result)
                             {
-                                AsyncLogWriter.logError(this, "startDateTime == endDateTime,startDateTime=" + tempStartDateTime + ",endDateTime=" + tempEndDateTime);
-                            }
-                            else if ( tempStartDateTime > tempEndDateTime )
-                            {
-                                AsyncLogWriter.logError(this, "startDateTime > endDateTime,startDateTime=" + tempStartDateTime + ",endDateTime=" + tempEndDateTime);
-                            }
-                            else
-                            {
-                                TimeSpan tempTSTime = tempEndDateTime - tempStartDateTime;
-                                // Splits the clamped range into one-hour pieces, rounding up. For
-                                // example, 10:00 to 12:30 is 2.5 hours, which gives 3 chunks:
-                                // 10:00-11:00, 11:00-12:00 and 12:00-12:30. Only the last chunk
-                                // ends at the real end time.
-                                int iChunkSize = (int)Math.Ceiling(tempTSTime.TotalSeconds / 60 / 60);
-                                DateTime tempBeginDateTime = tempStartDateTime;
-                                for (int j = 0; j < iChunkSize; j += 1)
+                                DateTime tempStartDateTime = DateTime.Now;
+                                EnvironmentManager.ConvertSDKDateTimeStringToDateTime(StartDate + " " + StartTime, out tempStartDateTime);
+                                DateTime tempEndDateTime = DateTime.Now;
+                                EnvironmentManager.ConvertSDKDateTimeStringToDateTime(StopDate + " " + StopTime, out tempEndDateTime);
+                                AsyncLogWriter.logMessage(this, "searched, dstartDateTime=" + tempStartDateTime + ",endDateTime=" + tempEndDateTime);
+                            
+                                //Since the TVT may return a value where its start datetime may < the start datetime in the search criteria or 
+                                //end datetime > the end datetime in the search criteria, we need to take note of this.
+                                //We need to break the result every hour to prevent the returned time from being broken as we pass to TVT for retrieving
+                                //the log.
+                                //For improper datetime, we just set it to the search time criteria.
+                                if ( tempStartDateTime < m_tvtRecLogSearchInfo.StartDateTime )
                                 {
-                                    DateTime currBeginDateTime = tempBeginDateTime.AddHours(j);
-                                    DateTime currEndDateTime = tempEndDateTime;
-                                    // Every chunk except the last is exactly one hour long. The
-                                    // last one is cut at tempEndDateTime, so it can be shorter
-                                    // than an hour.
-                                    if ( (j+1) < iChunkSize )
+                                    AsyncLogWriter.logError(this, "startDateTime < m_tvtRecLogSearchInfo.StartDateTime,startDateTime=" + tempStartDateTime + ",m_tvtRecLogSearchInfo.StartDateTime=" + m_tvtRecLogSearchInfo.StartDateTime);
+                                    tempStartDateTime = m_tvtRecLogSearchInfo.StartDateTime;
+                                }
+                                if ( tempEndDateTime > m_tvtRecLogSearchInfo.EndDateTime )
+                                {
+                                    AsyncLogWriter.logError(this, "endDateTime > m_tvtRecLogSearchInfo.EndDateTime,endDateTime=" + tempEndDateTime + ",m_tvtRecLogSearchInfo.EndDateTime=" + m_tvtRecLogSearchInfo.EndDateTime);
+                                    tempEndDateTime = m_tvtRecLogSearchInfo.EndDateTime;
+                                }
+
+                                // Empty or inverted ranges are logged and not added.
+                                if ( tempStartDateTime == tempEndDateTime )
+                                {
+                                    AsyncLogWriter.logError(this, "startDateTime == endDateTime,startDateTime=" + tempStartDateTime + ",endDateTime=" + tempEndDateTime);
+                                }
+                                else if ( tempStartDateTime > tempEndDateTime )
+                                {
+                                    AsyncLogWriter.logError(this, "startDateTime > endDateTime,startDateTime=" + tempStartDateTime + ",endDateTime=" + tempEndDateTime);
+                                }
+                                else
+                                {
+                                    TimeSpan tempTSTime = tempEndDateTime - tempStartDateTime;
+                                    // Splits the clamped range into one-hour pieces, rounding up. For
+                                    // example, 10:00 to 12:30 is 2.5 hours, which gives 3 chunks:
+                                    // 10:00-11:00, 11:00-12:00 and 12:00-12:30. Only the last chunk
+                                    // ends at the real end time.
+                                    int iChunkSize = (int)Math.Ceiling(tempTSTime.TotalSeconds / 60 / 60);
+                                    DateTime tempBeginDateTime = tempStartDateTime;
+                                    for (int j = 0; j < iChunkSize; j += 1)
                                     {
-                                        currEndDateTime = currBeginDateTime.AddHours(1);
-                                    }
-                                    // This is reached when the range is an exact multiple of an
-                                    // hour and rounding leaves a zero-length tail. Such a chunk is
-                                    // logged and skipped rather than added.
-                                    if ( currBeginDateTime >= currEndDateTime )
-                                    {
-                                        AsyncLogWriter.logError(this, "currBeginDateTime >= currEndDateTime,startDateTime=" + currBeginDateTime + ",currEndDateTime=" + currEndDateTime);
-                                    }
-                                    else
-                                    {
-                                        AsyncLogWriter.logMessage(this, "divided, currBeginDateTime=" + currBeginDateTime + ",currEndDateTime=" + currEndDateTime);
-                                        TvtRecLog newTvtRecLog = new TvtRecLog(m_tvtRecLogSearchInfo.SiteID, currBeginDateTime, currEndDateTime, CamIdx);
-                                        // The same range and camera can come back from FindNextRec
-                                        // more than once. The hex code identifies a chunk, so each
-                                        // one is added only once per camera search. This list is
-                                        // rebuilt for every camera, so it does not dedupe across
-                                        // cameras.
-                                        if (!addedTvtRecLogStringCode.Contains(newTvtRecLog.toHexCode()))
+                                        DateTime currBeginDateTime = tempBeginDateTime.AddHours(j);
+                                        DateTime currEndDateTime = tempEndDateTime;
+                                        // Every chunk except the last is exactly one hour long. The
+                                        // last one is cut at tempEndDateTime, so it can be shorter
+                                        // than an hour.
+                                        if ( (j+1) < iChunkSize )
                                         {
-                                            m_tvtRecLogList.Add(newTvtRecLog);
-                                            addedTvtRecLogStringCode.Add(newTvtRecLog.toHexCode());
+                                            currEndDateTime = currBeginDateTime.AddHours(1);
+                                        }
+                                        // This is reached when the range is an exact multiple of an
+                                        // hour and rounding leaves a zero-length tail. Such a chunk is
+                                        // logged and skipped rather than added.
+                                        if ( currBeginDateTime >= currEndDateTime )
+                                        {
+                                            AsyncLogWriter.logError(this, "currBeginDateTime >= currEndDateTime,startDateTime=" + currBeginDateTime + ",currEndDateTime=" + currEndDateTime);
+                                        }
+                                        else
+                                        {
+                                            AsyncLogWriter.logMessage(this, "divided, currBeginDateTime=" + currBeginDateTime + ",currEndDateTime=" + currEndDateTime);
+                                            TvtRecLog newTvtRecLog = new TvtRecLog(m_tvtRecLogSearchInfo.SiteID, currBeginDateTime, currEndDateTime, CamIdx);
+                                            // The same range and camera can come back from FindNextRec
+                                            // more than once. The hex code identifies a chunk, so each
+                                            // one is added only once per camera search. This list is
+                                            // rebuilt for every camera, so it does not dedupe across
+                                            // cameras.
+                                            if (!addedTvtRecLogStringCode.Contains(newTvtRecLog.toHexCode()))
+                                            {
+                                                m_tvtRecLogList.Add(newTvtRecLog);
+                                                addedTvtRecLogStringCode.Add(newTvtRecLog.toHexCode());
+                                            }
                                         }
                                     }
                                 }
                             }
                         }
-                    }
 
-                    m_currentSearchTvtRecLogIdx += 1;
-                    // The search on this camera is closed before the next one is opened.
-                    m_tvtDvrSdk.FindRecFile(false, 0, "", "", "", "");
-                }
-                else
-                {
-                    AsyncLogWriter.logError(this, "FindRecFile, error");
-                    m_currentSearchTvtRecLogIdx += 1;
-                    m_tvtDvrSdk.FindRecFile(false, 0, "", "", "", "");
+                        m_currentSearchTvtRecLogIdx += 1;
+                        // The search on this camera is closed before the next one is opened.
+                        m_tvtDvrSdk.FindRecFile(false, 0, "", "", "", "");
+                    }
+                    else
+                    {
+                        AsyncLogWriter.logError(this, "FindRecFile, error");
+                        m_currentSearchTvtRecLogIdx += 1;
+                        m_tvtDvrSdk.FindRecFile(false, 0, "", "", "", "");
+                    }
                 }
             }
 

@@ -43,9 +43,10 @@ namespace Tests.Parts
 
         /// <summary>
         /// VV's TVT playback manager on the recorder SDK's stand-in, which refuses every download
-        /// and finds no record, with idle as its idle timer; it is made without its display and
-        /// audio modules, whose native libraries are not here. Its workers report on the window
-        /// thread, as in the program.
+        /// and finds no record, with idle as its idle timer. It is made without its constructor,
+        /// which opens display and audio modules whose native libraries are not here; the fields
+        /// its search and extraction workers use are set as the class sets them. Its workers
+        /// report on the window thread, as in the program.
         /// </summary>
         private static VV.PlaybackTvtManager NewTvtManager(System.Windows.Forms.Timer idle)
         {
@@ -53,8 +54,10 @@ namespace Tests.Parts
             new MelveTix.AsyncLogWriter();
             var manager = (VV.PlaybackTvtManager)FormatterServices.GetUninitializedObject(typeof(VV.PlaybackTvtManager));
             manager.m_tvtDvrSdk = new TELREVEX.TvtDvrSdk();
-            typeof(VV.PlaybackTvtManager).GetField("m_idleTimer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(manager, idle);
-            typeof(VV.PlaybackTvtManager).GetField("m_tvtRecLogList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(manager, new List<Tvt.TvtRecLog>());
+            void Set(string field, object value) => typeof(VV.PlaybackTvtManager).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(manager, value);
+            Set("m_idleTimer", idle);
+            Set("m_tvtRecLogList", new List<Tvt.TvtRecLog>());
+            Set("m_lockSearchTvtRecLog", new object());
             return manager;
         }
 
