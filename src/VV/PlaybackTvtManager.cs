@@ -1236,6 +1236,7 @@ namespace VV
                 m_extractTvtRecLogThread = new BackgroundWorker();
 
                 m_extractTvtRecLogThread.WorkerReportsProgress = true;
+                m_extractTvtRecLogThread.WorkerSupportsCancellation = true;
                 m_extractTvtRecLogThread.DoWork += new DoWorkEventHandler(m_extractTvtRecLogThread_DoWork);
                 m_extractTvtRecLogThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(m_extractTvtRecLogThread_RunWorkerCompleted);
                 m_extractTvtRecLogThread.ProgressChanged += new ProgressChangedEventHandler(m_extractTvtRecLogThread_ProgressChanged);
@@ -1255,9 +1256,9 @@ namespace VV
                 AsyncLogWriter.logMessage(this, "m_extractTvtRecLogThread_DoWork-Begin");
 
                 int progress = 0;
-                // The outer loop exits once a download completes, fails or is stopped. Each pass
-                // opens a new download request.
-                while (!_stopExtractTvtRecLog)
+                // The outer loop exits once a download completes, fails or is stopped, or a new
+                // extraction cancels this worker. Each pass opens a new download request.
+                while (!_stopExtractTvtRecLog && !((BackgroundWorker)sender).CancellationPending)
                 {
                     if (m_tvtDvrSdk.GetFileByTime(true, m_tvtExtractionInfo.RecLogInfo.CamIdx, m_tvtExtractionInfo.RecLogInfo.StartDateTime.ToString("HH:mm:ss", m_cultureInfo), 
                             m_tvtExtractionInfo.RecLogInfo.StartDateTime.ToString("dd/MM/yyyy", m_cultureInfo), 
@@ -1270,8 +1271,8 @@ namespace VV
                         m_currentTvtFootageExtraciontStatus = TvtFootageExtractionInfo.TvtFootageExtractionStates.Downloading;
 
                         // Progress is polled every 3 seconds until it reaches 100, a stop is
-                        // requested, or the SDK is released.
-                        while (progress < 100 && !_stopExtractTvtRecLog && m_tvtDvrSdk != null)
+                        // requested, the worker is cancelled, or the SDK is released.
+                        while (progress < 100 && !_stopExtractTvtRecLog && !((BackgroundWorker)sender).CancellationPending && m_tvtDvrSdk != null)
                         {
                             progress = m_tvtDvrSdk.GetDownloadPos();
                             AsyncLogWriter.logMessage(this, "m_extractTvtRecLogThread_DoWork-progress=" + progress);

@@ -210,5 +210,24 @@ namespace Tests.Parts
                 Assert.Equal(Tvt.TvtFootageExtractionInfo.TvtFootageExtractionStates.Error, Assert.Single(reports));
             }
         }
+
+        /// <summary>An extraction started again while the previous one runs reports once, for the new one.</summary>
+        [Fact]
+        public void TvtExtractionStartedAgainWhileRunningReportsOnce()
+        {
+            using (var idle = new System.Windows.Forms.Timer())
+            {
+                var manager = NewTvtManager(idle);
+                int reports = 0;
+                manager.OnBackupStatus += (status, progress) => reports++;
+                var info = new Tvt.TvtFootageExtractionInfo { Path = NewFolder() + "/cam1", FileName = ".avi" };
+                info.RecLogInfo = new Tvt.TvtRecLog("7", new DateTime(2021, 3, 4, 8, 0, 0), new DateTime(2021, 3, 4, 9, 0, 0), 0);
+                manager.ExtractTvtRecLog(true, info);
+                manager.ExtractTvtRecLog(true, info);
+                Shown.WaitFor(() => reports > 0);
+                Shown.Pump(500);
+                Assert.Equal(1, reports);
+            }
+        }
     }
 }
