@@ -614,8 +614,8 @@ namespace VV
                 bool existCam = false;
                 int oldScreenPage = m_currScreenPage;
                 // The loop keeps advancing until it finds a page with an installed and selected
-                // camera; if no page has one, it never ends. existCam is not reset per pass, so
-                // once set it stays set.
+                // camera; if no page has one, it stops back on the page it started from. existCam
+                // is not reset per pass, so once set it stays set.
                 do
                 {
                     m_currScreenPage++;
@@ -634,7 +634,7 @@ namespace VV
                         }
                     }
                 }
-                while (!existCam);
+                while (!existCam && m_currScreenPage != oldScreenPage);
 
                 // The windows are rebuilt only when the page really moved; with one page the
                 // modulo returns the same page and nothing is redrawn.

@@ -235,6 +235,21 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// Quad mode chosen again, to page on, with no camera selected stays on its page instead
+        /// of searching the pages for ever.
+        /// </summary>
+        [Fact]
+        public void QuadModeChosenAgainWithNoCameraSelectedStaysOnItsPage()
+        {
+            m_playback.ScreenModeChangeToQuadScreenMode();
+            SelectCameras();
+            var paging = new Thread(m_playback.ScreenModeChangeToQuadScreenMode) { IsBackground = true };
+            paging.Start();
+            Assert.True(paging.Join(5000));
+            Assert.Equal(0, Shown.Field<short>(m_playback, "m_currScreenPage"));
+        }
+
+        /// <summary>
         /// A playback connection that cannot be made reaches the error handler with the
         /// connection-fail code the live view uses.
         /// </summary>
@@ -253,6 +268,17 @@ namespace Tests.Parts
             int read = m_logsRead;
             m_playback.StartLoadLog(m_siteID, -1);
             Shown.WaitFor(() => m_logsRead > read);
+        }
+
+        /// <summary>Every camera installed, only the given ones (0-based) selected.</summary>
+        private void SelectCameras(params int[] cameras)
+        {
+            bool[] installed = Shown.Field<bool[]>(m_playback, "m_camIsInstalled"), selected = Shown.Field<bool[]>(m_playback, "m_camIsSelected");
+            for (int i = 0; i < installed.Length; i++)
+            {
+                installed[i] = true;
+                selected[i] = cameras.Contains(i);
+            }
         }
 
         private string State()
