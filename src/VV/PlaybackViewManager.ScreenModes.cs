@@ -619,14 +619,12 @@ namespace VV
                 do
                 {
                     m_currScreenPage++;
-                    // Integer division gives the number of full pages, so a partial last page is
-                    // never visited: 14 cameras in quad mode give 14 / 4 = 3 pages (0..2), and
-                    // cameras 13 and 14 are not reached by this paging. If the division is zero
-                    // the modulo throws, but the counts above ensure it is at least 1.
-                    m_currScreenPage = (short)(m_currScreenPage % (totalNumOfPages / cntPerPage));
-                    // Indexes m_camIsInstalled and m_camIsSelected by page slot, which assumes
-                    // both arrays hold at least totalNumOfPages * cntPerPage entries.
-                    for (short i = (short)(m_currScreenPage * cntPerPage); i < (short)(m_currScreenPage * cntPerPage + cntPerPage); i++)
+                    // A partial last page counts as a page: 14 cameras in quad mode give 4 pages
+                    // (0..3), the last holding cameras 13 and 14.
+                    m_currScreenPage = (short)(m_currScreenPage % ((totalNumOfPages + cntPerPage - 1) / cntPerPage));
+                    // Indexes m_camIsInstalled and m_camIsSelected by page slot, up to the camera
+                    // count, which assumes both arrays hold at least totalNumOfPages entries.
+                    for (short i = (short)(m_currScreenPage * cntPerPage); i < (short)(m_currScreenPage * cntPerPage + cntPerPage) && i < totalNumOfPages; i++)
                     {
                         if (m_camIsInstalled[i] && m_camIsSelected[i])
                         {

@@ -250,6 +250,20 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// Fourteen cameras in quad mode make four pages: from the first, the next page with a
+        /// selected camera is the partial last one, of cameras 13 and 14.
+        /// </summary>
+        [Fact]
+        public void QuadModeChosenAgainReachesThePartialLastPage()
+        {
+            m_playback.ScreenModeChangeToQuadScreenMode();
+            typeof(PlaybackViewManager).GetField("m_maxNumOfCamInTxer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(m_playback, (short)14);
+            SelectCameras(0, 12);
+            m_playback.ScreenModeChangeToQuadScreenMode();
+            Assert.Equal(3, Shown.Field<short>(m_playback, "m_currScreenPage"));
+        }
+
+        /// <summary>
         /// A playback connection that cannot be made reaches the error handler with the
         /// connection-fail code the live view uses.
         /// </summary>
