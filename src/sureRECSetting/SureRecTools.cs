@@ -458,13 +458,14 @@ namespace sureRECSetting
         public static GarraRex.Objects.NXRRecordingResolution SC_comboBoxGetFrameSize(System.Windows.Forms.ComboBox comboBox)
         {
             string selected = comboBox.SelectedItem.ToString();
-            // Labels are compared with the enum member names, and "4K" is compared directly. Any
-            // other label, such as "1080p" or "QHD", falls through to HD.
+            // Labels are compared with the enum member names, the 720P labels of every server
+            // type ("QHD", "720p", "SD", "Full") as SC_name2FrameSize reads them, and "4K"
+            // directly. Any other label, such as "1080p", falls through to HD.
             if (selected.Equals(GarraRex.Objects.NXRRecordingResolution.HD.ToString()))
             {
                 return GarraRex.Objects.NXRRecordingResolution.HD;
             }
-            if (selected.Equals(GarraRex.Objects.NXRRecordingResolution.Full.ToString()))
+            if (SC_name2FrameSize(selected) == GarraRex.Objects.NXRRecordingResolution.Full)
             {
                 return GarraRex.Objects.NXRRecordingResolution.Full;
             }

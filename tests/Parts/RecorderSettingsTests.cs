@@ -445,6 +445,26 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// A recording frame size picked from the list the record forms fill is the one read
+        /// back: QHD on an MX recorder, 720p on an MP, SD on an MQ.
+        /// </summary>
+        [Fact]
+        public void FrameSizePickedFromTheListIsTheOneRead()
+        {
+            var read = new List<NXRRecordingResolution>();
+            using (var sizes = new ComboBox())
+            {
+                foreach (var pick in new[] { Tuple.Create(TxerTypes.MX, "QHD"), Tuple.Create(TxerTypes.MP, "720p"), Tuple.Create(TxerTypes.MQ, "SD") })
+                {
+                    sureRECSetting.SureRecTools.SC_comboBoxSetFrameSize(sizes, pick.Item1);
+                    sizes.SelectedItem = pick.Item2;
+                    read.Add(sureRECSetting.SureRecTools.SC_comboBoxGetFrameSize(sizes));
+                }
+            }
+            Assert.Equal(new[] { NXRRecordingResolution.Full, NXRRecordingResolution.Full, NXRRecordingResolution.Full }, read.ToArray());
+        }
+
+        /// <summary>
         /// The status monitor, made as the user menu makes it, polls a recorder once its
         /// monitoring is switched on and lists each camera's connection and recording.
         /// </summary>
