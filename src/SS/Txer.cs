@@ -1873,9 +1873,9 @@ namespace SS
                                             {
                                                 if (IsTVT())
                                                 {
-                                                    // The TVT SDK receives the raw Phone string, not the
-                                                    // parsed host and port.
-                                                    m_tvtUrl = siteobj[0].Phone;
+                                                    // The TVT SDK receives the raw dial string chosen
+                                                    // above, not the parsed host and port.
+                                                    m_tvtUrl = m_currentIPIdxToDial == 0 ? siteobj[0].Phone : siteobj[0].Phone2;
                                                     // TVT connects are posted to the captured UI
                                                     // context, and the SDK callbacks post back there
                                                     // too.

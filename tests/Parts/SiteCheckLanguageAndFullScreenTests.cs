@@ -122,6 +122,24 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// A TVT recorder's site with two dial strings is dialled, on the redial that picks the
+        /// second, at the second.
+        /// </summary>
+        [Fact]
+        public void TvtSiteRedialDialsTheSecondAddress()
+        {
+            new MelveTix.AsyncLogWriter();
+            var txer = new SS.Txer(0, new IC.VVInfoClient("sureSIGHTVV", 0), null);
+            typeof(SS.Txer).GetField("m_TvtUiContext", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(txer, null);
+            typeof(SS.Txer).GetField("m_reqDBStatus", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(txer, SS.Txer.ReqDBStatus.DB_GET_SITE_BY_ID);
+            txer.CurrentIPIdxToDial = 1;
+            var site = new SiteObj { Phone = "127.0.0.1:9000", Phone2 = "127.0.0.1:9001", Dev_Type = "0", Serial_Num = "JN0001", userName = "admin", Password = "1234" };
+            typeof(SS.Txer).GetMethod("m_ssic_OnSiteReceivedEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(txer, new object[] { null, new[] { site } });
+            Assert.Equal("127.0.0.1:9001", Shown.Field<string>(txer, "m_tvtUrl"));
+            txer.Dispose();
+        }
+
+        /// <summary>
         /// With a language chosen (a language file in LangTranslationLib's format), the main window's
         /// translation reaches the main menu, which comes after the main tool strip and its logo
         /// label that has no text.
