@@ -2000,7 +2000,7 @@ namespace SS
             string host = "";
             int iP_ONVIFPort = 0;
 
-            EnvironmentManager.ConvertOnvifIpOrDdnsStringToIPAndPort(m_siteObj.Phone, ref host,  ref iP_ONVIFPort);
+            EnvironmentManager.ConvertOnvifIpOrDdnsStringToIPAndPort(m_currentIPIdxToDial == 0 ? m_siteObj.Phone : m_siteObj.Phone2, ref host,  ref iP_ONVIFPort);
 
             if (m_onvifInterface.connect(host, iP_ONVIFPort, m_siteObj.userName, m_siteObj.Password, 0) == false)
             {
