@@ -103,6 +103,20 @@ namespace Tests.Parts
             Assert.Equal(BroadcastClientType.SureSightProVV, read.DestClient.ClientType);
             Assert.Equal(-1, read.ViewOrSiteID);
         }
+
+        [Fact]
+        public void FileCommandPacketReadsBackItsDate()
+        {
+            var sent = new DateTime(2026, 12, 17, 1, 35, 39);
+            var packet = new TeleWinPacket();
+            packet.makeFtpCmdPacket(TeleWinPacket.FTPCMD_READFILE, System.Text.Encoding.ASCII.GetBytes("logs\\"), System.Text.Encoding.ASCII.GetBytes("a.xmd"), 600, sent);
+            int size = 0, prop = 0;
+            string path = null, name = null;
+            DateTime read = DateTime.MinValue;
+            packet.getFtpCmdPacket(ref size, ref path, ref name, ref prop, ref read);
+            Assert.Equal(sent, read);
+        }
+
             [Fact]
         public void FileUploadedOverThePacketLinkArrivesWhole()
         {

@@ -83,7 +83,7 @@ namespace GarraRex.IC.NetworkManager
             this.mc[21] = (byte)datetime.Second;
             this.mc[22] = (byte)datetime.Day;
             this.mc[23] = (byte)datetime.Month;
-            this.mc[24] = (byte)datetime.Year;
+            this.mc[24] = (byte)(datetime.Year % 100);
 
             for(int i = 0; i < pathName.Length; i ++)
                 this.mc[25 + i] = pathName[i];
@@ -117,7 +117,7 @@ namespace GarraRex.IC.NetworkManager
 
             datetime = new DateTime
             (
-                Convert.ToInt16(this.mc[24]),       //year
+                ToLongYear(this.mc[24]),       //year
                 Convert.ToInt16(this.mc[23]),       //month
                 Convert.ToInt16(this.mc[22]),       //day
                 Convert.ToInt16(this.mc[19]),       //hour
