@@ -993,6 +993,7 @@ namespace SS
 
         private void m_networkManager_OnIntraframePacketReceivedEvent(object sender, bool isIntraframe, bool isPlaybackFrame)
         {
+            UpdateDataReceivedTimer();
             if (m_networkManager != null && !isPlaybackFrame)
             {
                 m_lastUpdatedTxerDateTime = m_networkManager.GetCamDateTime();
@@ -1408,7 +1409,7 @@ namespace SS
 
         /// <summary>
         /// Restarts the idle clock on connect; the timer measures from m_prevDataReceivedTime,
-        /// which nothing else in this class updates.
+        /// which each received video frame also refreshes.
         /// </summary>
         private void m_networkManager_OnConnectEventHandler(object sender)
         {

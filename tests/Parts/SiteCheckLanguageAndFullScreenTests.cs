@@ -140,6 +140,26 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// A session that stopped sending more than the timeout ago and then sends a video frame
+        /// is not dropped at the next check.
+        /// </summary>
+        [Fact]
+        public void VideoFrameKeepsTheSessionFromTimingOut()
+        {
+            new MelveTix.AsyncLogWriter();
+            var txer = new SS.Txer(0, new IC.VVInfoClient("sureSIGHTVV", 0), null);
+            int disconnects = 0;
+            txer.OnDisconnectEvent += sender => disconnects++;
+            txer.CreateSocketHandle();
+            txer.IsActive = true;
+            typeof(SS.Txer).GetField("m_prevDataReceivedTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(txer, DateTime.Now.AddMinutes(-3));
+            typeof(SS.Txer).GetMethod("m_networkManager_OnIntraframePacketReceivedEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(txer, new object[] { null, true, false });
+            typeof(SS.Txer).GetMethod("m_dataReceivedTimer_Elapsed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(txer, new object[] { null, null });
+            txer.Dispose();
+            Assert.Equal(0, disconnects);
+        }
+
+        /// <summary>
         /// With a language chosen (a language file in LangTranslationLib's format), the main window's
         /// translation reaches the main menu, which comes after the main tool strip and its logo
         /// label that has no text.
