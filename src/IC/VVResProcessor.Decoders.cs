@@ -163,7 +163,7 @@ namespace IC
                             {
                                 aSiteInfo.BitRate = 0;
                             }
-                            if (allBusinessDays.Length > 0)
+                            if (allBusinessDays.Length > i)
                             {
                                 aSiteInfo.BusinessDays = allBusinessDays[i];
                             }
@@ -171,7 +171,7 @@ namespace IC
                             {
                                 aSiteInfo.BusinessDays = string.Empty;
                             }
-                            if (allBusinessHours.Length > 0)
+                            if (allBusinessHours.Length > i)
                             {
                                 aSiteInfo.BusinessHours = allBusinessHours[i];
                             }
