@@ -334,6 +334,38 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// A site's log report first counts the rows of the site's event, error and connection
+        /// logs in the time range.
+        /// </summary>
+        [Fact]
+        public void SiteLogReportCountsTheSiteLogs()
+        {
+            string database = Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf");
+            using (var cn = new SqlCeConnection(String.Format("DataSource=\"{0}\"", database)))
+            {
+                cn.Open();
+                new SqlCeCommand("INSERT INTO Site (Serial_Num, Reg_Code, Name) VALUES ('GX0001', '', 'Front gate')", cn).ExecuteNonQuery();
+                var sites = new DataSet();
+                new SqlCeDataAdapter("SELECT MAX(Site_ID) FROM Site", cn).Fill(sites);
+                string site = sites.Tables[0].Rows[0][0].ToString();
+                foreach (string log in new[] { "EventLog", "ErrorLog", "Conn_OpLog" })
+                    new SqlCeCommand("INSERT INTO " + log + " (Site_ID, CenterDateTime) VALUES (" + site + ", '20200101 12:00:00')", cn).ExecuteNonQuery();
+
+                var parameters = new System.Collections.ArrayList
+                {
+                    new GarraRex.CmsMsg.Parameter("Site_ID", site),
+                    new GarraRex.CmsMsg.Parameter("StartDateTime", "20200101 00:00:00"),
+                    new GarraRex.CmsMsg.Parameter("EndDateTime", "20200102 00:00:00"),
+                    new GarraRex.CmsMsg.Parameter("Filter", "0"),
+                };
+                object count = typeof(IC.Reporting.ReportGeneration).GetMethod("getSiteLogCount", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(new IC.Reporting.ReportGeneration(), new object[] { parameters, cn, "repSiteLog" });
+
+                Assert.Equal(3, count);
+            }
+        }
+
+        /// <summary>
         /// A database of an older version is upgraded on the first connection: it then holds the
         /// program's version.
         /// </summary>

@@ -41,6 +41,10 @@ namespace IC.Reporting
         // maximum number of records in a generated report
         private int REPORT_PAGE_SIZE = 100000;
 
+        // the number of rows of one log ({0}) in a time range, of sites not deleted
+        private const string SITE_LOG_COUNT = "SELECT COUNT(*) FROM {0}, Site WHERE Site.Site_ID = {0}.Site_ID AND Site.Deleted = 0"
+            + " AND {0}.CenterDateTime > @StartCenterDateTime AND {0}.CenterDateTime < @EndCenterDateTime";
+
         public ReportGeneration()
         {
             m_sqlBuilder = new SqlBuilder();
@@ -435,24 +439,26 @@ namespace IC.Reporting
             try
             {
                 cmd.Connection = cn;
+                // the rows of the event, error and connection logs that the report reads, one count
+                // for each log: of the site, of the customer's sites, or of all sites
+                string where = "";
                 switch (command)
                 {
                     case "repSiteLog":
-                        cmd.CommandText = "dbo.CountSiteConn_OpLog";
-                        cmd.CommandType = CommandType.StoredProcedure;
+                        where = " AND Site.Site_ID = @SiteID";
                         break;
 
                     case "repSiteLogG":
-                        cmd.CommandText = "dbo.CountSiteLogWCustomerID";
-                        cmd.CommandType = CommandType.StoredProcedure;
+                        where = " AND Site.Customer_ID = @Customer_ID";
                         break;
                     case "repSiteLogA":
-                        cmd.CommandText = "dbo.CountAllSiteConn_OpLog";
-                        cmd.CommandType = CommandType.StoredProcedure;
                         break;
 					default:
                         break;
                 }
+                cmd.CommandText = String.Format(SITE_LOG_COUNT, "EventLog") + where + " UNION ALL "
+                    + String.Format(SITE_LOG_COUNT, "ErrorLog") + where + " UNION ALL "
+                    + String.Format(SITE_LOG_COUNT, "Conn_OpLog") + where;
 
                 foreach (GarraRex.CmsMsg.Parameter param in parameters)
                 {
@@ -479,8 +485,6 @@ namespace IC.Reporting
                             break;
                     }
                 }
-                cmd.Parameters.AddWithValue("@return_value", 0);
-                cmd.Parameters["@return_value"].Direction = ParameterDirection.ReturnValue;
                 SqlCeDataAdapter adapter = new SqlCeDataAdapter(cmd);
                 DataSet resDS;
                 using (adapter)
@@ -488,13 +492,10 @@ namespace IC.Reporting
                     resDS = new DataSet();
                     adapter.Fill(resDS);
                 }
-                IDataParameter[] parms = adapter.GetFillParameters();
                 int retValue = 0;
-                for (short i = 0; i < parms.Length; i++)
+                foreach (DataRow row in resDS.Tables[0].Rows)
                 {
-                    if (parms[i].ParameterName.Equals("@return_value"))
-                        retValue = Convert.ToInt32(parms[i].Value);
-
+                    retValue += Convert.ToInt32(row[0]);
                 }
                 return retValue;
             }
