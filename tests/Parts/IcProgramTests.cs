@@ -344,25 +344,50 @@ namespace Tests.Parts
             using (var cn = new SqlCeConnection(String.Format("DataSource=\"{0}\"", database)))
             {
                 cn.Open();
-                new SqlCeCommand("INSERT INTO Site (Serial_Num, Reg_Code, Name) VALUES ('GX0001', '', 'Front gate')", cn).ExecuteNonQuery();
-                var sites = new DataSet();
-                new SqlCeDataAdapter("SELECT MAX(Site_ID) FROM Site", cn).Fill(sites);
-                string site = sites.Tables[0].Rows[0][0].ToString();
-                foreach (string log in new[] { "EventLog", "ErrorLog", "Conn_OpLog" })
-                    new SqlCeCommand("INSERT INTO " + log + " (Site_ID, CenterDateTime) VALUES (" + site + ", '20200101 12:00:00')", cn).ExecuteNonQuery();
-
-                var parameters = new System.Collections.ArrayList
-                {
-                    new GarraRex.CmsMsg.Parameter("Site_ID", site),
-                    new GarraRex.CmsMsg.Parameter("StartDateTime", "20200101 00:00:00"),
-                    new GarraRex.CmsMsg.Parameter("EndDateTime", "20200102 00:00:00"),
-                    new GarraRex.CmsMsg.Parameter("Filter", "0"),
-                };
                 object count = typeof(IC.Reporting.ReportGeneration).GetMethod("getSiteLogCount", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(new IC.Reporting.ReportGeneration(), new object[] { parameters, cn, "repSiteLog" });
+                    .Invoke(new IC.Reporting.ReportGeneration(), new object[] { SiteWithLogs(cn, SiteFilter.NIL), cn, "repSiteLog" });
 
                 Assert.Equal(3, count);
             }
+        }
+
+        /// <summary>A site's log asked for with the events filter holds the site's events only.</summary>
+        [Fact]
+        public void SiteLogFilteredToEventsHoldsTheEvents()
+        {
+            string database = Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf");
+            using (var cn = new SqlCeConnection(String.Format("DataSource=\"{0}\"", database)))
+            {
+                cn.Open();
+                DataSet logs;
+                int count;
+                int result = new IC.Reporting.ReportGeneration().GetLog(out logs, cn, "getSiteLog", SiteWithLogs(cn, SiteFilter.Events), out count);
+
+                Assert.Equal(0, result);
+                Assert.Equal(1, count);
+                Assert.Equal(1, logs.Tables[0].Rows.Count);
+            }
+        }
+
+        /// <summary>
+        /// A new site with one row in each of its event, error and connection logs; returns the
+        /// parameters of a request for that site's log of that day, with the filter given.
+        /// </summary>
+        private static System.Collections.ArrayList SiteWithLogs(SqlCeConnection cn, SiteFilter filter)
+        {
+            new SqlCeCommand("INSERT INTO Site (Serial_Num, Reg_Code, Name) VALUES ('GX0001', '', 'Front gate')", cn).ExecuteNonQuery();
+            var sites = new DataSet();
+            new SqlCeDataAdapter("SELECT MAX(Site_ID) FROM Site", cn).Fill(sites);
+            string site = sites.Tables[0].Rows[0][0].ToString();
+            foreach (string log in new[] { "EventLog", "ErrorLog", "Conn_OpLog" })
+                new SqlCeCommand("INSERT INTO " + log + " (Site_ID, CenterDateTime) VALUES (" + site + ", '20200101 12:00:00')", cn).ExecuteNonQuery();
+            return new System.Collections.ArrayList
+            {
+                new GarraRex.CmsMsg.Parameter("Site_ID", site),
+                new GarraRex.CmsMsg.Parameter("StartDateTime", "20200101 00:00:00"),
+                new GarraRex.CmsMsg.Parameter("EndDateTime", "20200102 00:00:00"),
+                new GarraRex.CmsMsg.Parameter("Filter", ((int)filter).ToString()),
+            };
         }
 
         /// <summary>

@@ -41,9 +41,10 @@ namespace IC.Reporting
         // maximum number of records in a generated report
         private int REPORT_PAGE_SIZE = 100000;
 
-        // the number of rows of one log ({0}) in a time range, of sites not deleted
+        // the number of rows of one log ({0}) in a time range, of sites not deleted, when the
+        // filter is one of those that take that log ({1}, as in getSiteLog)
         private const string SITE_LOG_COUNT = "SELECT COUNT(*) FROM {0}, Site WHERE Site.Site_ID = {0}.Site_ID AND Site.Deleted = 0"
-            + " AND {0}.CenterDateTime > @StartCenterDateTime AND {0}.CenterDateTime < @EndCenterDateTime";
+            + " AND {0}.CenterDateTime > @StartCenterDateTime AND {0}.CenterDateTime < @EndCenterDateTime AND @Filter IN ({1})";
 
         public ReportGeneration()
         {
@@ -456,9 +457,9 @@ namespace IC.Reporting
 					default:
                         break;
                 }
-                cmd.CommandText = String.Format(SITE_LOG_COUNT, "EventLog") + where + " UNION ALL "
-                    + String.Format(SITE_LOG_COUNT, "ErrorLog") + where + " UNION ALL "
-                    + String.Format(SITE_LOG_COUNT, "Conn_OpLog") + where;
+                cmd.CommandText = String.Format(SITE_LOG_COUNT, "EventLog", "0, 2") + where + " UNION ALL "
+                    + String.Format(SITE_LOG_COUNT, "ErrorLog", "0, 4") + where + " UNION ALL "
+                    + String.Format(SITE_LOG_COUNT, "Conn_OpLog", "0, 1, 3") + where;
 
                 foreach (GarraRex.CmsMsg.Parameter param in parameters)
                 {
@@ -579,8 +580,8 @@ namespace IC.Reporting
             {
                 StringBuilder sql = new StringBuilder();
 
-                //the combined log is built only when no filter is set
-                if (System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) == filter)
+                //the combined log holds the logs the filter names, all of them when no filter is set
+                if (filter >= System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) && filter <= System.Convert.ToInt32(GarraRex.Objects.SiteFilter.ErrorLog))
                 {
                     SqlCeCommand cmd = null;
 
@@ -692,8 +693,11 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    cmd = new SqlCeCommand(sql.ToString(), cn);
-                    cmd.ExecuteNonQuery();
+                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.Events))
+                    {
+                        cmd = new SqlCeCommand(sql.ToString(), cn);
+                        cmd.ExecuteNonQuery();
+                    }
 
                     //insert errorlog query result into temp
                     sql = new StringBuilder("Insert into temp (");
@@ -759,8 +763,11 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    cmd = new SqlCeCommand(sql.ToString(), cn);
-                    cmd.ExecuteNonQuery();
+                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.ErrorLog))
+                    {
+                        cmd = new SqlCeCommand(sql.ToString(), cn);
+                        cmd.ExecuteNonQuery();
+                    }
 
                     //insert connLog query result into temp
                     sql = new StringBuilder("Insert into temp (");
@@ -838,8 +845,11 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    cmd = new SqlCeCommand(sql.ToString(), cn);
-                    cmd.ExecuteNonQuery();
+                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.Connection) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.SiteOperation))
+                    {
+                        cmd = new SqlCeCommand(sql.ToString(), cn);
+                        cmd.ExecuteNonQuery();
+                    }
 
                     //select temp result
                     sql = new StringBuilder("Select ");
@@ -954,8 +964,8 @@ namespace IC.Reporting
             {
                 StringBuilder sql = new StringBuilder();
 
-                //the combined log is built only when no filter is set
-                if (System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) == filter)
+                //the combined log holds the logs the filter names, all of them when no filter is set
+                if (filter >= System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) && filter <= System.Convert.ToInt32(GarraRex.Objects.SiteFilter.ErrorLog))
                 {
                     SqlCeCommand cmd = null;
 
@@ -1077,8 +1087,11 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    cmd = new SqlCeCommand(sql.ToString(), cn);
-                    cmd.ExecuteNonQuery();
+                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.Events))
+                    {
+                        cmd = new SqlCeCommand(sql.ToString(), cn);
+                        cmd.ExecuteNonQuery();
+                    }
 
                     //insert errorlog query result into temp
                     sql = new StringBuilder("Insert into temp (");
@@ -1154,8 +1167,11 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    cmd = new SqlCeCommand(sql.ToString(), cn);
-                    cmd.ExecuteNonQuery();
+                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.ErrorLog))
+                    {
+                        cmd = new SqlCeCommand(sql.ToString(), cn);
+                        cmd.ExecuteNonQuery();
+                    }
 
                     //insert connLog query result into temp
                     sql = new StringBuilder("Insert into temp (");
@@ -1243,8 +1259,11 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    cmd = new SqlCeCommand(sql.ToString(), cn);
-                    cmd.ExecuteNonQuery();
+                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.Connection) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.SiteOperation))
+                    {
+                        cmd = new SqlCeCommand(sql.ToString(), cn);
+                        cmd.ExecuteNonQuery();
+                    }
 
                     //select temp result
                     sql = new StringBuilder("Select ");
@@ -1359,8 +1378,8 @@ namespace IC.Reporting
             {
                 StringBuilder sql = new StringBuilder();
 
-                //the combined log is built only when no filter is set
-                if (System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) == filter)
+                //the combined log holds the logs the filter names, all of them when no filter is set
+                if (filter >= System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) && filter <= System.Convert.ToInt32(GarraRex.Objects.SiteFilter.ErrorLog))
                 {
                     SqlCeCommand cmd=null;
 
@@ -1465,8 +1484,11 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    cmd = new SqlCeCommand(sql.ToString(), cn);
-                    cmd.ExecuteNonQuery();
+                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.Events))
+                    {
+                        cmd = new SqlCeCommand(sql.ToString(), cn);
+                        cmd.ExecuteNonQuery();
+                    }
 
                     //insert errorlog query result into temp
                     sql = new StringBuilder("Insert into temp (");
@@ -1525,8 +1547,11 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    cmd = new SqlCeCommand(sql.ToString(), cn);
-                    cmd.ExecuteNonQuery();
+                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.ErrorLog))
+                    {
+                        cmd = new SqlCeCommand(sql.ToString(), cn);
+                        cmd.ExecuteNonQuery();
+                    }
 
                     //insert connLog query result into temp
                     sql = new StringBuilder("Insert into temp (");
@@ -1597,8 +1622,11 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    cmd = new SqlCeCommand(sql.ToString(), cn);
-                    cmd.ExecuteNonQuery();
+                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.Connection) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.SiteOperation))
+                    {
+                        cmd = new SqlCeCommand(sql.ToString(), cn);
+                        cmd.ExecuteNonQuery();
+                    }
 
                     //select temp result
                     sql = new StringBuilder("Select ");
