@@ -369,6 +369,24 @@ namespace Tests.Parts
             }
         }
 
+        /// <summary>A site's log report of more rows than a page on screen holds is made.</summary>
+        [Fact]
+        public void SiteLogReportOfMoreRowsThanAScreenPageIsMade()
+        {
+            string database = Path.Combine(m_documents, "sureSIGHTVV", "VMS.sdf");
+            using (var cn = new SqlCeConnection(String.Format("DataSource=\"{0}\"", database)))
+            {
+                cn.Open();
+                var parameters = SiteWithLogs(cn, SiteFilter.NIL);
+                string site = ((GarraRex.CmsMsg.Parameter)parameters[0]).value;
+                for (int i = 0; i < 500; i++)
+                    new SqlCeCommand("INSERT INTO Conn_OpLog (Site_ID, CenterDateTime) VALUES (" + site + ", '20200101 13:00:00')", cn).ExecuteNonQuery();
+                parameters.Add(new GarraRex.CmsMsg.Parameter("PageNum", "1"));
+
+                Assert.Equal(0, new IC.Reporting.ReportGeneration().GetLogFile(cn, "repSiteLog", parameters, Path.Combine(m_documents, "report")));
+            }
+        }
+
         /// <summary>
         /// A new site with one row in each of its event, error and connection logs; returns the
         /// parameters of a request for that site's log of that day, with the filter given.

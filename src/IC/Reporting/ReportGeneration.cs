@@ -901,9 +901,10 @@ namespace IC.Reporting
                 //for pagination
                 if (page != 0)
                 {
+                    int pageSize = querycmd ? PAGE_SIZE : REPORT_PAGE_SIZE;
                     for (int i = 0; i < temp.Tables[0].Rows.Count; i++)
                     {
-                        if (i < ((page - 1) * PAGE_SIZE) || i >= page * PAGE_SIZE)
+                        if (i < ((page - 1) * pageSize) || i >= page * pageSize)
                         {
                             temp.Tables[0].Rows[i].Delete();
                         }
@@ -1313,9 +1314,10 @@ namespace IC.Reporting
                 //for pagination
                 if (page != 0)
                 {
+                    int pageSize = querycmd ? PAGE_SIZE : REPORT_PAGE_SIZE;
                     for (int i = 0; i < temp.Tables[0].Rows.Count; i++)
                     {
-                        if (i < ((page - 1) * PAGE_SIZE) || i >= page * PAGE_SIZE)
+                        if (i < ((page - 1) * pageSize) || i >= page * pageSize)
                         {
                             temp.Tables[0].Rows[i].Delete();
                         }
@@ -1677,9 +1679,10 @@ namespace IC.Reporting
                 //for pagination
                 if (page != 0)
                 {
+                    int pageSize = querycmd ? PAGE_SIZE : REPORT_PAGE_SIZE;
                     for (int i = 0; i < temp.Tables[0].Rows.Count; i++)
                     {
-                        if (i < ((page - 1) * PAGE_SIZE) || i >= page * PAGE_SIZE)
+                        if (i < ((page - 1) * pageSize) || i >= page * pageSize)
                         {
                             temp.Tables[0].Rows[i].Delete();
                         }
@@ -1813,9 +1816,10 @@ namespace IC.Reporting
                 //for pagination
                 if (page != 0)
                 {
+                    int pageSize = querycmd ? PAGE_SIZE : REPORT_PAGE_SIZE;
                     for (int i = 0; i < temp.Tables[0].Rows.Count; i++)
                     {
-                        if (i < ((page - 1) * PAGE_SIZE) || i >= page * PAGE_SIZE)
+                        if (i < ((page - 1) * pageSize) || i >= page * pageSize)
                         {
                             temp.Tables[0].Rows[i].Delete();
                         }
@@ -1943,9 +1947,10 @@ namespace IC.Reporting
                 //for pagination
                 if (page != 0)
                 {
+                    int pageSize = querycmd ? PAGE_SIZE : REPORT_PAGE_SIZE;
                     for (int i = 0; i < temp.Tables[0].Rows.Count; i++)
                     {
-                        if (i < ((page - 1) * PAGE_SIZE) || i >= page * PAGE_SIZE)
+                        if (i < ((page - 1) * pageSize) || i >= page * pageSize)
                         {
                             temp.Tables[0].Rows[i].Delete();
                         }
@@ -2088,9 +2093,10 @@ namespace IC.Reporting
                 //for pagination
                 if (page != 0)
                 {
+                    int pageSize = querycmd ? PAGE_SIZE : REPORT_PAGE_SIZE;
                     for (int i = 0; i < temp.Tables[0].Rows.Count; i++)
                     {
-                        if (i < ((page - 1) * PAGE_SIZE) || i >= page * PAGE_SIZE)
+                        if (i < ((page - 1) * pageSize) || i >= page * pageSize)
                         {
                             temp.Tables[0].Rows[i].Delete();
                         }
