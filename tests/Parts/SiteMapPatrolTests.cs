@@ -515,6 +515,24 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// The site matrix patrol scheduler, told of a disconnected matrix before its matrix list
+        /// and then before the enable settings have come back, rebuilds its grid without an error.
+        /// </summary>
+        [Fact]
+        public void MatrixAckBeforeTheEnableSettingsRebuildsTheGrid()
+        {
+            Start();
+            using (var form = new VV.PatrolScheduler.SiteMatrixPatrolScheduleForm(m_tree, m_ic, new PatrolSchedule(m_ic, m_tree), m_images, m_images, m_groupID))
+            {
+                Invoke(form, "m_siteMatrixPatrolSchedule_OnSyncSiteMatrixAckReceivedEvent", form, 1, 0, 5);
+                typeof(VV.PatrolScheduler.SiteMatrixPatrolScheduleForm).GetField("m_siteMatrixList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new List<TableSiteMatrix> { new TableSiteMatrix { ID = 1, Name = "Hall" } });
+                Invoke(form, "m_siteMatrixPatrolSchedule_OnSyncSiteMatrixAckReceivedEvent", form, 1, 0, 5);
+
+                Assert.Equal(1, Shown.Field<DataGridView>(form, "siteMatrixDataGridView").Rows.Count);
+            }
+        }
+
+        /// <summary>
         /// The patrol scheduler as the System menu opens it: Add, a name, every day all day, the
         /// site, OK; then the form closes once the list shows what was saved.
         /// </summary>

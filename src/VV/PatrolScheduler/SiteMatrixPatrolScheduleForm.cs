@@ -69,7 +69,7 @@ namespace VV.PatrolScheduler
 
         private CultureInfo m_cultureInfo = System.Globalization.CultureInfo.InvariantCulture;
 
-        List<SiteMatrixPatrolScheduleSetting> m_patrolEnableSettings;
+        List<SiteMatrixPatrolScheduleSetting> m_patrolEnableSettings = new List<SiteMatrixPatrolScheduleSetting>();
         SiteMatrixPatrolSchedule m_siteMatrixPatrolSchedule;
 
         String m_groupID = String.Empty;
@@ -80,7 +80,7 @@ namespace VV.PatrolScheduler
 
         int m_activeMonIndex = -1;
 
-        List<TableSiteMatrix> m_siteMatrixList;
+        List<TableSiteMatrix> m_siteMatrixList = new List<TableSiteMatrix>();
         List<TableSiteMatrix> m_onlineSiteMatrixList;
         List<MonStatusObj> m_monObjList = new List<MonStatusObj>();
         #endregion
