@@ -533,6 +533,31 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// Start All, with every matrix listed and only the second one online and enabled, starts
+        /// the second matrix's row and leaves the first.
+        /// </summary>
+        [Fact]
+        public void StartAllAmongAllMatricesMarksTheOnlineOnesRow()
+        {
+            Start();
+            using (var form = new VV.PatrolScheduler.SiteMatrixPatrolScheduleForm(m_tree, m_ic, new PatrolSchedule(m_ic, m_tree), m_images, m_images, m_groupID))
+            {
+                var matrices = new List<TableSiteMatrix> { new TableSiteMatrix { ID = 1, Name = "Hall" }, new TableSiteMatrix { ID = 2, Name = "Yard" } };
+                typeof(VV.PatrolScheduler.SiteMatrixPatrolScheduleForm).GetField("m_siteMatrixList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, matrices);
+                typeof(VV.PatrolScheduler.SiteMatrixPatrolScheduleForm).GetField("m_onlineSiteMatrixList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new List<TableSiteMatrix> { matrices[1] });
+                Invoke(form, "BuildGridView", matrices);
+                var setting = new SiteMatrixPatrolScheduleSetting { SiteMatrixID = "2" };
+                setting.EnableRuns[0] = true;
+                Invoke(form, "m_ic_OnAllSiteMatrixPatrolScheduleEnableSettingReceivedEvent", form, new List<SiteMatrixPatrolScheduleSetting> { setting });
+
+                Invoke(form, "startAllPatrolBtn_Click", form, EventArgs.Empty);
+
+                DataGridView grid = Shown.Field<DataGridView>(form, "siteMatrixDataGridView");
+                Assert.Equal(new[] { "Start", "Stop" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+            }
+        }
+
+        /// <summary>
         /// The patrol scheduler as the System menu opens it: Add, a name, every day all day, the
         /// site, OK; then the form closes once the list shows what was saved.
         /// </summary>

@@ -1642,9 +1642,9 @@ namespace VV.PatrolScheduler
         }
 
         /// <summary>
-        /// The branch is chosen by comparing the button text with the translated labels. Row i of
-        /// the grid is taken to be the matrix at index i of the online list. Only matrices with at
-        /// least one enabled monitor are started.
+        /// The branch is chosen by comparing the button text with the translated labels. Each
+        /// online matrix is marked on the grid row that holds its ID. Only matrices with at least
+        /// one enabled monitor are started.
         /// </summary>
         private void startAllPatrolBtn_Click(object sender, EventArgs e)
         {
@@ -1653,11 +1653,12 @@ namespace VV.PatrolScheduler
                 startAllPatrolBtn.Text = STOP_ALL;
                 for (int i = 0; i < m_onlineSiteMatrixList.Count; i++)
                 {
+                    int row = FindRowIndexBySMID(m_onlineSiteMatrixList[i].ID);
                     if (IsEnableSiteMatrixRun(m_onlineSiteMatrixList[i].ID.ToString()))
                     {
                         StartSiteMatrixPatrolSchedule(m_onlineSiteMatrixList[i].ID.ToString());
-                        siteMatrixDataGridView.Rows[i].Cells[1].Value = STOP;
-                        siteMatrixDataGridView.Rows[i].DefaultCellStyle.BackColor = Color.Pink;
+                        siteMatrixDataGridView.Rows[row].Cells[1].Value = STOP;
+                        siteMatrixDataGridView.Rows[row].DefaultCellStyle.BackColor = Color.Pink;
                     }
                 }
                 MelveTix.AsyncLogWriter.logMessage(this, "Start all patrol schedule");
@@ -1668,11 +1669,12 @@ namespace VV.PatrolScheduler
 
                 for (int i = 0; i < m_onlineSiteMatrixList.Count; i++)
                 {
-                    if (siteMatrixDataGridView.Rows[i].Cells[1].Value.ToString() == STOP)// check if it is running
+                    int row = FindRowIndexBySMID(m_onlineSiteMatrixList[i].ID);
+                    if (siteMatrixDataGridView.Rows[row].Cells[1].Value.ToString() == STOP)// check if it is running
                     {
                         StopSiteMatrixPatrolSchedule(m_onlineSiteMatrixList[i].ID.ToString());
-                        siteMatrixDataGridView.Rows[i].Cells[1].Value = START;
-                        siteMatrixDataGridView.Rows[i].DefaultCellStyle.BackColor = Color.White;
+                        siteMatrixDataGridView.Rows[row].Cells[1].Value = START;
+                        siteMatrixDataGridView.Rows[row].DefaultCellStyle.BackColor = Color.White;
                     }
                 }
                 MelveTix.AsyncLogWriter.logMessage(this, "Stop all patrol schedule");
