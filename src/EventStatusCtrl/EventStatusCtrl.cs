@@ -116,9 +116,13 @@ namespace EventStatusCtrl
             newRow[3] = txerName;
 
             string strEventType = "";
-            // This relies on every type below FlowAnalysis having a value inside m_eventTypeStr.
-            // Types of 2000 and above get an empty type text.
-            if (eventTypes < FenriNia.FenriNia.EventTypes.FlowAnalysis)
+            // This relies on every type below FlowAnalysis having a value inside m_eventTypeStr;
+            // Network Loss has its text at index 16. Types of 2000 and above get an empty type text.
+            if (eventTypes == FenriNia.FenriNia.EventTypes.NetworkLoss)
+            {
+                strEventType = m_eventTypeStr[16];
+            }
+            else if (eventTypes < FenriNia.FenriNia.EventTypes.FlowAnalysis)
             {
                 strEventType = m_eventTypeStr[(int)eventTypes];
             }
@@ -465,6 +469,10 @@ namespace EventStatusCtrl
                 // consecutive.
                 typeIdx = typeIdx - (int)FenriNia.FenriNia.EventTypes.Intrusion + 13;
             }
+            else if (typeIdx == (int)FenriNia.FenriNia.EventTypes.NetworkLoss)
+            {
+                typeIdx = 16;
+            }
 
             // The match is on the displayed type text, ignoring case, not on the type value.
             if (m_eventTypeStr[typeIdx].ToLower() == row[4].ToString().ToLower())
@@ -476,7 +484,8 @@ namespace EventStatusCtrl
         private FenriNia.FenriNia.EventTypes idx2Type(int idx)
         {
             // Indexes 0–12 equal the enum value. Indexes 13–15 map to Intrusion and the two types
-            // after it. Any other index selects All, so the list is unfiltered.
+            // after it, and index 16 to Network Loss. Any other index selects All, so the list is
+            // unfiltered.
             if (idx >= 0 && idx <= 12)
             {
                 return (FenriNia.FenriNia.EventTypes)idx;
@@ -485,8 +494,12 @@ namespace EventStatusCtrl
             {
                 return (FenriNia.FenriNia.EventTypes)(idx - 13 + (int)FenriNia.FenriNia.EventTypes.Intrusion);
             }
+            else if (idx == 16)
+            {
+                return FenriNia.FenriNia.EventTypes.NetworkLoss;
+            }
 
-            return (FenriNia.FenriNia.EventTypes.All); //16
+            return (FenriNia.FenriNia.EventTypes.All); //17
         }
 
         private void EventStatusCtrl_Load(object sender, EventArgs e)

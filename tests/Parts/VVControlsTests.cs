@@ -70,6 +70,22 @@ namespace Tests.Parts
         }
 
         [Fact]
+        public void NetworkLossEntryOfTheFilterShowsOnlyNetworkLossEvents()
+        {
+            var list = new EventStatusCtrl.EventStatusCtrl();
+            using (Shown.On(list))
+            {
+                list.AddEvent(new DateTime(2020, 5, 1, 8, 0, 0), "Gate", EventTypes.Alarm, EventStatus.Triggering, 0, "Door");
+                list.AddEvent(new DateTime(2020, 5, 1, 8, 0, 5), "Yard", EventTypes.NetworkLoss, EventStatus.Triggering, 0, "");
+                list.AddEvent(new DateTime(2020, 5, 1, 8, 0, 9), "Hall", EventTypes.Unattended, EventStatus.Triggering, 0, "");
+
+                Shown.Find<ComboBox>(list, "eventSelectionComboBox").SelectedIndex = 16;
+                ListViewItem shown = Assert.Single(Shown.Find<ListView>(list, "eventStatusListView").Items.Cast<ListViewItem>());
+                Assert.Equal(new[] { "Yard", "Network Loss" }, Texts(shown).Skip(3).Take(2));
+            }
+        }
+
+        [Fact]
         public void FilteredEventListKeepsItsEventsWhenTheOldestStoredEventGoes()
         {
             var list = new EventStatusCtrl.EventStatusCtrl();
