@@ -152,10 +152,10 @@ namespace PopUpPanelCtrlEx
         public void ShowFullScreenInSpecifiedMonitor(System.Windows.Forms.Screen screen, bool show)
         {
             // Does nothing while already full screen, so a second call with another monitor does
-            // not move the view.
+            // not move the view. show false floats the view instead.
             if (m_displayStatus != DisplayStatus.FullScreen)
             {
-                m_displayStatus = DisplayStatus.FullScreen;
+                m_displayStatus = show ? DisplayStatus.FullScreen : DisplayStatus.Floating;
                 if (m_bufferedControl != null)
                     m_bufferedControl.Visible = false;
 
@@ -167,7 +167,7 @@ namespace PopUpPanelCtrlEx
                 // monitor.
                 m_screen = screen;
                 m_popUpFormEx.Location = new System.Drawing.Point(rt.X, rt.Y);
-                m_popUpFormEx.ShowFullScreen(true, rt.X, rt.Y, screen.Bounds.Width, screen.Bounds.Height);
+                m_popUpFormEx.ShowFullScreen(show, rt.X, rt.Y, screen.Bounds.Width, screen.Bounds.Height);
 
                 if (m_bufferedControl != null)
                     m_bufferedControl.Visible = true;

@@ -194,6 +194,24 @@ namespace Tests.Parts
         }
 
         [Fact]
+        public void PopUpPanelAskedForNoFullScreenOnAMonitorFloats()
+        {
+            var popUp = new PopUpPanelCtrlEx.PopUpPanelEx();
+            var view = new Panel { Size = new Size(200, 150) };
+            using (Form main = Shown.On(popUp))
+            {
+                main.Controls.Add(view);
+                popUp.AddControl(view, new Panel());
+                popUp.ShowFullScreenInSpecifiedMonitor(Screen.PrimaryScreen, false);
+                using (Form floating = view.FindForm())
+                {
+                    Assert.Equal(PopUpPanelCtrlEx.PopUpPanelEx.DisplayStatus.Floating, popUp.GetDisplayStatus());
+                    Assert.Equal("Full Screen", Shown.Find<Button>(floating, "fullScreenButton").Text);
+                }
+            }
+        }
+
+        [Fact]
         public void GlobalIndicatorBlinksATriggeringAlarmAndAsksForTheAlert()
         {
             var global = new GlobalEventIndicatorCtrl.GlobalEventIndicatorCtrl();
