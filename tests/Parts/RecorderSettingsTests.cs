@@ -493,6 +493,41 @@ namespace Tests.Parts
         }
 
         /// <summary>
+        /// The status monitor, its one recorder deleted and two others added, shows the unit of
+        /// the one whose node is selected.
+        /// </summary>
+        [Fact]
+        public void StatusMonitorShowsAnAddedRecorderAfterTheShownOneIsDeleted()
+        {
+            var monitor = new VV.Recording.NXRStatusMonitorForm(m_siteTree.GetNXRObject(), m_siteTree, m_ic, null);
+            try
+            {
+                monitor.Show();
+                var tree = Shown.Find<TreeView>(monitor, "nxrTreeView");
+                Shown.WaitFor(() => tree.Nodes.Count == 1);
+                MethodInfo received = typeof(VV.Recording.NXRStatusMonitorForm).GetMethod("m_ic_OnNXRReceivedEvent", BindingFlags.NonPublic | BindingFlags.Instance);
+                NXR shown = Shown.Field<NXR[]>(monitor, "m_nxrObjs")[0];
+                received.Invoke(monitor, new object[] { m_ic, new NXR[0] });
+                NXR[] added = { (NXR)shown.Clone(), (NXR)shown.Clone() };
+                added[0].ID = "901";
+                added[0].name = "sureREC 2";
+                added[1].ID = "902";
+                added[1].name = "sureREC 3";
+                received.Invoke(monitor, new object[] { m_ic, added });
+                Shown.WaitFor(() => Shown.Descendants(monitor).OfType<VV.NXRStatusMonitorUnit>().Count() == 2);
+                tree.SelectedNode = tree.Nodes[1];
+
+                var unit = Shown.Descendants(monitor).OfType<VV.NXRStatusMonitorUnit>().Single(u => u.NXRID == 902);
+                Assert.Equal(DockStyle.Fill, unit.Dock);
+            }
+            finally
+            {
+                monitor.SetFormCloseFlag(true);
+                monitor.CloseForm();
+            }
+        }
+
+        /// <summary>
         /// The schedule record form polls the recorder's files from its timer, on the window's
         /// thread, which waits for the answer: the request must not need that thread to finish.
         /// </summary>

@@ -423,6 +423,10 @@ namespace VV.Recording
                                     m_NXRDic.Remove(nxrid);
 
                                     nxrMonitorUnitPanel.Controls.Remove(nxrMonitorUnitPanel.Controls[j]);
+                                    if (m_prevSelectedNXRID == nxrid)
+                                    {
+                                        m_prevSelectedNXRID = -1;
+                                    }
                                     updateThread.Remove(nxrid);
                                 }
                                 finally
