@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -209,6 +210,38 @@ namespace Tests.Parts
                     Assert.Equal("Full Screen", Shown.Find<Button>(floating, "fullScreenButton").Text);
                 }
             }
+        }
+
+        [Fact]
+        public void BannerRotationShowsTheNextBannerOnItsTimer()
+        {
+            Assert.Equal(new[] { "b0.png", "b1.png" }, ShownBanners(1, DateTime.MaxValue, DateTime.MaxValue));
+        }
+
+        /// <summary>
+        /// The banners a banner manager shows, of files b0.png, b1.png ... with these expiry dates:
+        /// its first display once the files are in, then one per tick of its rotation timer.
+        /// </summary>
+        static List<string> ShownBanners(int ticks, params DateTime[] expiries)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "banners" + Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(folder, "advertisement"));
+            var manager = new VV.WebInfo.WebBannerManager(folder);
+            var banners = new List<VV.WebInfo.WebBannerManager.BannerInfo>();
+            for (int i = 0; i < expiries.Length; i++)
+            {
+                File.WriteAllText(Path.Combine(folder, "advertisement", "b" + i + ".png"), "");
+                banners.Add(new VV.WebInfo.WebBannerManager.BannerInfo { FileName = "b" + i + ".png", ExpireDateTime = expiries[i] });
+            }
+            typeof(VV.WebInfo.WebBannerManager).GetField("m_lastBannerInfoList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(manager, banners);
+            var shown = new List<string>();
+            manager.OnDisplayAdvertisementEvent += (path, link) => shown.Add(Path.GetFileName(path));
+            typeof(VV.WebInfo.WebBannerManager).GetMethod("HandleAdvertisement", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manager, null);
+            for (int i = 0; i < ticks; i++)
+                typeof(VV.WebInfo.WebBannerManager).GetMethod("m_updateAdvTimer_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manager, new object[] { null, EventArgs.Empty });
+            Shown.Field<System.Windows.Forms.Timer>(manager, "m_updateAdvTimer").Dispose();
+            Directory.Delete(folder, true);
+            return shown;
         }
 
         [Fact]

@@ -70,6 +70,7 @@ namespace VV.WebInfo
 
         private void m_updateAdvTimer_Tick(object sender, EventArgs e)
         {
+            HandleAdvertisement();
         }
         
         private void m_wb_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
