@@ -218,6 +218,12 @@ namespace Tests.Parts
             Assert.Equal(new[] { "b0.png", "b1.png" }, ShownBanners(1, DateTime.MaxValue, DateTime.MaxValue));
         }
 
+        [Fact]
+        public void BannerRotationStartsWhenTheFirstBannerHasExpired()
+        {
+            Assert.Equal(new[] { "", "b1.png" }, ShownBanners(1, DateTime.Now.AddDays(-1), DateTime.MaxValue));
+        }
+
         /// <summary>
         /// The banners a banner manager shows, of files b0.png, b1.png ... with these expiry dates:
         /// its first display once the files are in, then one per tick of its rotation timer.

@@ -314,34 +314,31 @@ namespace VV.WebInfo
                         OnDisplayAdvertisementEvent("", "");
                     }
                 }
-                else
+                else if (File.Exists(m_tempPath + Path.DirectorySeparatorChar + m_lastBannerInfoList[m_currentDisplayImageIndex].FileName))
                 {
-                    if (File.Exists(m_tempPath + Path.DirectorySeparatorChar + m_lastBannerInfoList[m_currentDisplayImageIndex].FileName))
+                    if (OnDisplayAdvertisementEvent != null)
                     {
-                        if (OnDisplayAdvertisementEvent != null)
-                        {
-                            OnDisplayAdvertisementEvent(m_tempPath + Path.DirectorySeparatorChar + m_lastBannerInfoList[m_currentDisplayImageIndex].FileName, m_lastBannerInfoList[m_currentDisplayImageIndex].Link);
-                        }
-
-
-                    }
-                    if (m_lastBannerInfoList.Count > 1)
-                    {
-                        m_updateAdvTimer.Interval = m_lastBannerInfoList[m_currentDisplayImageIndex].DisplayInSecond * 1000;
-                        m_updateAdvTimer.Stop();
-                        m_updateAdvTimer.Start();
-                    }
-                    else // only display one advertisement
-                    {
-                        m_updateAdvTimer.Stop();
+                        OnDisplayAdvertisementEvent(m_tempPath + Path.DirectorySeparatorChar + m_lastBannerInfoList[m_currentDisplayImageIndex].FileName, m_lastBannerInfoList[m_currentDisplayImageIndex].Link);
                     }
 
-                    m_currentDisplayImageIndex++;
-                    if (m_currentDisplayImageIndex >= m_lastBannerInfoList.Count)
-                    {
-                        //start from 0 again
-                        m_currentDisplayImageIndex = 0;
-                    }
+
+                }
+                if (m_lastBannerInfoList.Count > 1)
+                {
+                    m_updateAdvTimer.Interval = m_lastBannerInfoList[m_currentDisplayImageIndex].DisplayInSecond * 1000;
+                    m_updateAdvTimer.Stop();
+                    m_updateAdvTimer.Start();
+                }
+                else // only display one advertisement
+                {
+                    m_updateAdvTimer.Stop();
+                }
+
+                m_currentDisplayImageIndex++;
+                if (m_currentDisplayImageIndex >= m_lastBannerInfoList.Count)
+                {
+                    //start from 0 again
+                    m_currentDisplayImageIndex = 0;
                 }
             }
             else // display the next images
