@@ -224,6 +224,12 @@ namespace Tests.Parts
             Assert.Equal(new[] { "", "b1.png" }, ShownBanners(1, DateTime.Now.AddDays(-1), DateTime.MaxValue));
         }
 
+        [Fact]
+        public void BannerRotationGoesOnPastTheSecondBanner()
+        {
+            Assert.Equal(new[] { "b0.png", "b1.png", "b2.png" }, ShownBanners(2, DateTime.MaxValue, DateTime.MaxValue, DateTime.MaxValue));
+        }
+
         /// <summary>
         /// The banners a banner manager shows, of files b0.png, b1.png ... with these expiry dates:
         /// its first display once the files are in, then one per tick of its rotation timer.

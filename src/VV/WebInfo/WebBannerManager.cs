@@ -358,6 +358,12 @@ namespace VV.WebInfo
                 m_updateAdvTimer.Stop();
                 m_updateAdvTimer.Start();
 
+                m_currentDisplayImageIndex++;
+                if (m_currentDisplayImageIndex >= m_lastBannerInfoList.Count)
+                {
+                    //start from 0 again
+                    m_currentDisplayImageIndex = 0;
+                }
             }
         }
     }
