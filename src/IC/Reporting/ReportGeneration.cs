@@ -41,8 +41,13 @@ namespace IC.Reporting
         // maximum number of records in a generated report
         private int REPORT_PAGE_SIZE = 100000;
 
+        // the site filters that take each log into the combined site log; no filter takes all three
+        private static readonly int[] EVENT_LOG_FILTERS = { (int)GarraRex.Objects.SiteFilter.NIL, (int)GarraRex.Objects.SiteFilter.Events };
+        private static readonly int[] ERROR_LOG_FILTERS = { (int)GarraRex.Objects.SiteFilter.NIL, (int)GarraRex.Objects.SiteFilter.ErrorLog };
+        private static readonly int[] CONN_OP_LOG_FILTERS = { (int)GarraRex.Objects.SiteFilter.NIL, (int)GarraRex.Objects.SiteFilter.Connection, (int)GarraRex.Objects.SiteFilter.SiteOperation };
+
         // the number of rows of one log ({0}) in a time range, of sites not deleted, when the
-        // filter is one of those that take that log ({1}, as in getSiteLog)
+        // filter is one of those that take that log ({1})
         private const string SITE_LOG_COUNT = "SELECT COUNT(*) FROM {0}, Site WHERE Site.Site_ID = {0}.Site_ID AND Site.Deleted = 0"
             + " AND {0}.CenterDateTime > @StartCenterDateTime AND {0}.CenterDateTime < @EndCenterDateTime AND @Filter IN ({1})";
 
@@ -457,9 +462,9 @@ namespace IC.Reporting
 					default:
                         break;
                 }
-                cmd.CommandText = String.Format(SITE_LOG_COUNT, "EventLog", "0, 2") + where + " UNION ALL "
-                    + String.Format(SITE_LOG_COUNT, "ErrorLog", "0, 4") + where + " UNION ALL "
-                    + String.Format(SITE_LOG_COUNT, "Conn_OpLog", "0, 1, 3") + where;
+                cmd.CommandText = String.Format(SITE_LOG_COUNT, "EventLog", String.Join(", ", EVENT_LOG_FILTERS)) + where + " UNION ALL "
+                    + String.Format(SITE_LOG_COUNT, "ErrorLog", String.Join(", ", ERROR_LOG_FILTERS)) + where + " UNION ALL "
+                    + String.Format(SITE_LOG_COUNT, "Conn_OpLog", String.Join(", ", CONN_OP_LOG_FILTERS)) + where;
 
                 foreach (GarraRex.CmsMsg.Parameter param in parameters)
                 {
@@ -693,7 +698,7 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.Events))
+                    if (Array.IndexOf(EVENT_LOG_FILTERS, filter) >= 0)
                     {
                         cmd = new SqlCeCommand(sql.ToString(), cn);
                         cmd.ExecuteNonQuery();
@@ -763,7 +768,7 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.ErrorLog))
+                    if (Array.IndexOf(ERROR_LOG_FILTERS, filter) >= 0)
                     {
                         cmd = new SqlCeCommand(sql.ToString(), cn);
                         cmd.ExecuteNonQuery();
@@ -845,7 +850,7 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.Connection) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.SiteOperation))
+                    if (Array.IndexOf(CONN_OP_LOG_FILTERS, filter) >= 0)
                     {
                         cmd = new SqlCeCommand(sql.ToString(), cn);
                         cmd.ExecuteNonQuery();
@@ -1088,7 +1093,7 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.Events))
+                    if (Array.IndexOf(EVENT_LOG_FILTERS, filter) >= 0)
                     {
                         cmd = new SqlCeCommand(sql.ToString(), cn);
                         cmd.ExecuteNonQuery();
@@ -1168,7 +1173,7 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.ErrorLog))
+                    if (Array.IndexOf(ERROR_LOG_FILTERS, filter) >= 0)
                     {
                         cmd = new SqlCeCommand(sql.ToString(), cn);
                         cmd.ExecuteNonQuery();
@@ -1260,7 +1265,7 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.Connection) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.SiteOperation))
+                    if (Array.IndexOf(CONN_OP_LOG_FILTERS, filter) >= 0)
                     {
                         cmd = new SqlCeCommand(sql.ToString(), cn);
                         cmd.ExecuteNonQuery();
@@ -1486,7 +1491,7 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.Events))
+                    if (Array.IndexOf(EVENT_LOG_FILTERS, filter) >= 0)
                     {
                         cmd = new SqlCeCommand(sql.ToString(), cn);
                         cmd.ExecuteNonQuery();
@@ -1549,7 +1554,7 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.ErrorLog))
+                    if (Array.IndexOf(ERROR_LOG_FILTERS, filter) >= 0)
                     {
                         cmd = new SqlCeCommand(sql.ToString(), cn);
                         cmd.ExecuteNonQuery();
@@ -1624,7 +1629,7 @@ namespace IC.Reporting
                     sql.Append("CenterDateTime");
                     sql.Append(" DESC");
 
-                    if (filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.NIL) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.Connection) || filter == System.Convert.ToInt32(GarraRex.Objects.SiteFilter.SiteOperation))
+                    if (Array.IndexOf(CONN_OP_LOG_FILTERS, filter) >= 0)
                     {
                         cmd = new SqlCeCommand(sql.ToString(), cn);
                         cmd.ExecuteNonQuery();
