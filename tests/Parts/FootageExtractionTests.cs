@@ -176,6 +176,14 @@ namespace Tests.Parts
             }
         }
 
+        /// <summary>An extraction of an hour of the recorder's first camera, into a new folder.</summary>
+        private static Tvt.TvtFootageExtractionInfo OneHourOfTheFirstCamera()
+        {
+            var info = new Tvt.TvtFootageExtractionInfo { Path = NewFolder() + "/cam1", FileName = ".avi" };
+            info.RecLogInfo = new Tvt.TvtRecLog("7", new DateTime(2021, 3, 4, 8, 0, 0), new DateTime(2021, 3, 4, 9, 0, 0), 0);
+            return info;
+        }
+
         /// <summary>A search started again while the previous one runs reports once, for the new one.</summary>
         [Fact]
         public void TvtSearchStartedAgainWhileRunningReportsOnce()
@@ -203,8 +211,7 @@ namespace Tests.Parts
                 var manager = NewTvtManager(idle);
                 var reports = new List<Tvt.TvtFootageExtractionInfo.TvtFootageExtractionStates>();
                 manager.OnBackupStatus += (status, progress) => reports.Add(status);
-                var info = new Tvt.TvtFootageExtractionInfo { Path = NewFolder() + "/cam1", FileName = ".avi" };
-                info.RecLogInfo = new Tvt.TvtRecLog("7", new DateTime(2021, 3, 4, 8, 0, 0), new DateTime(2021, 3, 4, 9, 0, 0), 0);
+                var info = OneHourOfTheFirstCamera();
                 manager.ExtractTvtRecLog(true, info);
                 Shown.WaitFor(() => reports.Count > 0);
                 Assert.Equal(Tvt.TvtFootageExtractionInfo.TvtFootageExtractionStates.Error, Assert.Single(reports));
@@ -220,8 +227,7 @@ namespace Tests.Parts
                 var manager = NewTvtManager(idle);
                 int reports = 0;
                 manager.OnBackupStatus += (status, progress) => reports++;
-                var info = new Tvt.TvtFootageExtractionInfo { Path = NewFolder() + "/cam1", FileName = ".avi" };
-                info.RecLogInfo = new Tvt.TvtRecLog("7", new DateTime(2021, 3, 4, 8, 0, 0), new DateTime(2021, 3, 4, 9, 0, 0), 0);
+                var info = OneHourOfTheFirstCamera();
                 manager.ExtractTvtRecLog(true, info);
                 manager.ExtractTvtRecLog(true, info);
                 Shown.WaitFor(() => reports > 0);
